@@ -1,0 +1,1430 @@
+namespace DRARELOR.WayBill
+{
+    public partial class FrmBigGoods : DotNet.WinForm.BaseForm
+    {
+        /// <summary>
+        /// 初始化界面布局
+        /// </summary>
+        private void InitializeLayout()
+        {
+            this.components = new System.ComponentModel.Container();
+            DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmBigGoods));
+            DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
+            DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
+            this.subBillGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.subCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subBillCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subQuantityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subStatusColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.BigGoodsGrid = new DevExpress.XtraGrid.GridControl();
+            this.BigGoodsBandedView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
+            this.detailBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.weightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.nameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.idColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.infoBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.volumeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.summaryBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.freightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.dateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.subBillColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.bigGoodsFeeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.subWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.subCountColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.subRemarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.remarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.checkEditRepository = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.checkEditRepository2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.summaryGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.splitContainer = new DevExpress.XtraEditors.SplitContainerControl();
+            this.bottomPanel = new DevExpress.XtraEditors.PanelControl();
+            this.detailSplitContainer = new DevExpress.XtraEditors.SplitContainerControl();
+            this.CodeSegmentEdit = new DevExpress.XtraEditors.TextEdit();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
+            this.statusBar = new DevExpress.XtraBars.Bar();
+            this.DeleteButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ClearButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportItem = new DevExpress.XtraBars.BarButtonItem();
+            this.ClearItem = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSaveItem = new DevExpress.XtraBars.BarButtonItem();
+            this.deleteButton = new DevExpress.XtraBars.BarButtonItem();
+            this.operationsMenu = new DevExpress.XtraBars.BarSubItem();
+            this.importButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.printButton = new DevExpress.XtraBars.BarButtonItem();
+            this.previewButton = new DevExpress.XtraBars.BarButtonItem();
+            this.settingsButton = new DevExpress.XtraBars.BarButtonItem();
+            this.searchButton = new DevExpress.XtraBars.BarButtonItem();
+            this.clearButton = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewItem = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSendToggle = new DevExpress.XtraBars.BarButtonItem();
+            this.exitBarButton = new DevExpress.XtraBars.BarButtonItem();
+            this.topDockControl = new DevExpress.XtraBars.BarDockControl();
+            this.bottomDockControl = new DevExpress.XtraBars.BarDockControl();
+            this.leftDockControl = new DevExpress.XtraBars.BarDockControl();
+            this.rightDockControl = new DevExpress.XtraBars.BarDockControl();
+            this.btnCancelItem = new DevExpress.XtraBars.BarButtonItem();
+            this.aboutButton = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPrintItem = new DevExpress.XtraBars.BarButtonItem();
+            this.SaveButton = new DevExpress.XtraEditors.SimpleButton();
+            this.freightLabel = new DevExpress.XtraEditors.LabelControl();
+            this.countLabel = new DevExpress.XtraEditors.LabelControl();
+            this.CustomerButtonEdit = new DevExpress.XtraEditors.ButtonEdit();
+            this.phoneLabel = new DevExpress.XtraEditors.LabelControl();
+            this.phoneLabel2 = new DevExpress.XtraEditors.LabelControl();
+            this.HeightEdit = new DevExpress.XtraEditors.TextEdit();
+            this.contactLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ConsigneeEdit = new DevExpress.XtraEditors.TextEdit();
+            this.noteLabel = new DevExpress.XtraEditors.LabelControl();
+            this.LengthEdit = new DevExpress.XtraEditors.TextEdit();
+            this.LoadAddressEdit = new DevExpress.XtraEditors.TextEdit();
+            this.addressLabel = new DevExpress.XtraEditors.LabelControl();
+            this.AreaLookUpEdit = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.companyLookUpView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.companyCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.companyNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.companyLabel = new DevExpress.XtraEditors.LabelControl();
+            this.weightHintLabel = new DevExpress.XtraEditors.LabelControl();
+            this.senderLabel = new DevExpress.XtraEditors.LabelControl();
+            this.billCodeLabel = new DevExpress.XtraEditors.LabelControl();
+            this.CodeButtonEdit = new DevExpress.XtraEditors.ButtonEdit();
+            this.dateLabel = new DevExpress.XtraEditors.LabelControl();
+            this.BillDateEdit = new DevExpress.XtraEditors.DateEdit();
+            this.BillNoEdit = new DevExpress.XtraEditors.TextEdit();
+            this.volumeLabel = new DevExpress.XtraEditors.LabelControl();
+            this.weightLabel = new DevExpress.XtraEditors.LabelControl();
+            this.receiverLabel = new DevExpress.XtraEditors.LabelControl();
+            this.WeightEdit = new DevExpress.XtraEditors.TextEdit();
+            this.sourceGroup = new DevExpress.XtraEditors.GroupControl();
+            this.TotalFeeLabel = new DevExpress.XtraEditors.LabelControl();
+            this.availableBalanceLabel = new DevExpress.XtraEditors.LabelControl();
+            this.countTitleLabel = new DevExpress.XtraEditors.LabelControl();
+            this.sourcePhoneLabel = new DevExpress.XtraEditors.LabelControl();
+            this.lblBalance = new DevExpress.XtraEditors.LabelControl();
+            this.lblArrears = new DevExpress.XtraEditors.LabelControl();
+            this.lblOpened = new DevExpress.XtraEditors.LabelControl();
+            this.sourceLabel = new DevExpress.XtraEditors.LabelControl();
+            this.statusLabel = new DevExpress.XtraEditors.LabelControl();
+            this.cancelReasonLabel = new DevExpress.XtraEditors.LabelControl();
+            this.groupCountInfo = new DevExpress.XtraEditors.GroupControl();
+            this.GoodsNamesMemo = new DevExpress.XtraEditors.MemoEdit();
+            this.mainBar = new DevExpress.XtraBars.Bar();
+            this.splashManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DRARELOR.WayBill.WaitForm1), true, true);
+            ((System.ComponentModel.ISupportInitialize)(this.subBillGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BigGoodsGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BigGoodsBandedView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEditRepository)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEditRepository2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.summaryGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).BeginInit();
+            this.splitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.bottomPanel)).BeginInit();
+            this.bottomPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.detailSplitContainer)).BeginInit();
+            this.detailSplitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CodeSegmentEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CustomerButtonEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.HeightEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ConsigneeEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LengthEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LoadAddressEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AreaLookUpEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.companyLookUpView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CodeButtonEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BillDateEdit.Properties.VistaTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BillDateEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BillNoEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WeightEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sourceGroup)).BeginInit();
+            this.sourceGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupCountInfo)).BeginInit();
+            this.groupCountInfo.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.GoodsNamesMemo.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // subBillGridView
+            // 
+            this.subBillGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.subCodeColumn,
+            this.subBillCodeColumn,
+            this.subQuantityColumn,
+            this.subStatusColumn});
+            this.subBillGridView.GridControl = this.BigGoodsGrid;
+            this.subBillGridView.IndicatorWidth = 40;
+            this.subBillGridView.Name = "gvSubBill";
+            this.subBillGridView.OptionsBehavior.Editable = false;
+            this.subBillGridView.OptionsView.ShowGroupPanel = false;
+            this.subBillGridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.DrawSubRowNumber);
+            // 
+            // subCodeColumn
+            // 
+            this.subCodeColumn.Caption = "运单编号";
+            this.subCodeColumn.FieldName = "BILL_CODE";
+            this.subCodeColumn.Name = "gcBILL_CODE";
+            this.subCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count)});
+            this.subCodeColumn.Visible = true;
+            this.subCodeColumn.VisibleIndex = 0;
+            // 
+            // subBillCodeColumn
+            // 
+            this.subBillCodeColumn.Caption = "子单号";
+            this.subBillCodeColumn.FieldName = "SUB_CODE";
+            this.subBillCodeColumn.Name = "gcSUB_CODE";
+            this.subBillCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count)});
+            this.subBillCodeColumn.Visible = true;
+            this.subBillCodeColumn.VisibleIndex = 1;
+            // 
+            // subQuantityColumn
+            // 
+            this.subQuantityColumn.Caption = "网点名称";
+            this.subQuantityColumn.FieldName = "SITE_NAME";
+            this.subQuantityColumn.Name = "gcSITE_NAME";
+            this.subQuantityColumn.Visible = true;
+            this.subQuantityColumn.VisibleIndex = 2;
+            // 
+            // subStatusColumn
+            // 
+            this.subStatusColumn.Caption = "创建日期";
+            this.subStatusColumn.FieldName = "CREATE_DATE";
+            this.subStatusColumn.Name = "gcCREATE_DATE";
+            this.subStatusColumn.Visible = true;
+            this.subStatusColumn.VisibleIndex = 3;
+            // 
+            // BigGoodsGrid
+            // 
+            this.BigGoodsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            gridLevelNode1.LevelTemplate = this.subBillGridView;
+            gridLevelNode1.RelationName = "子单列表";
+            this.BigGoodsGrid.LevelTree.Nodes.AddRange(new DevExpress.XtraGrid.GridLevelNode[] {
+            gridLevelNode1});
+            this.BigGoodsGrid.Location = new System.Drawing.Point(0, 0);
+            this.BigGoodsGrid.MainView = this.BigGoodsBandedView;
+            this.BigGoodsGrid.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.BigGoodsGrid.Name = "dgvContainer";
+            this.BigGoodsGrid.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.checkEditRepository,
+            this.checkEditRepository2});
+            this.BigGoodsGrid.Size = new System.Drawing.Size(1008, 522);
+            this.BigGoodsGrid.TabIndex = 26;
+            this.BigGoodsGrid.TabStop = false;
+            this.BigGoodsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.BigGoodsBandedView,
+            this.summaryGridView,
+            this.subBillGridView});
+            // 
+            // BigGoodsBandedView
+            // 
+            this.BigGoodsBandedView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
+            this.detailBand,
+            this.infoBand,
+            this.summaryBand});
+            this.BigGoodsBandedView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
+            this.weightColumn,
+            this.nameColumn,
+            this.idColumn,
+            this.billCodeColumn,
+            this.senderColumn,
+            this.receiverColumn,
+            this.volumeColumn,
+            this.freightColumn,
+            this.dateColumn,
+            this.subBillColumn,
+            this.bigGoodsFeeColumn,
+            this.subWeightColumn,
+            this.subCountColumn,
+            this.subRemarkColumn,
+            this.remarkColumn});
+            this.BigGoodsBandedView.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
+            this.BigGoodsBandedView.GridControl = this.BigGoodsGrid;
+            this.BigGoodsBandedView.Name = "bgvGoods";
+            this.BigGoodsBandedView.OptionsBehavior.Editable = false;
+            this.BigGoodsBandedView.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.Click;
+            this.BigGoodsBandedView.OptionsSelection.MultiSelect = true;
+            this.BigGoodsBandedView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.BigGoodsBandedView.OptionsView.ShowFooter = true;
+            this.BigGoodsBandedView.OptionsView.ShowGroupPanel = false;
+            this.BigGoodsBandedView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.OnCellClick);
+            this.BigGoodsBandedView.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.DrawCheckHeader);
+            this.BigGoodsBandedView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.DrawRowNumber);
+            this.BigGoodsBandedView.Click += new System.EventHandler(this.OnBandedViewClick);
+            this.BigGoodsBandedView.DataSourceChanged += new System.EventHandler(this.InitCheckColumn);
+            // 
+            // detailBand
+            // 
+            this.detailBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.detailBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.detailBand.Caption = "基本信息";
+            this.detailBand.Columns.Add(this.weightColumn);
+            this.detailBand.Columns.Add(this.nameColumn);
+            this.detailBand.Columns.Add(this.idColumn);
+            this.detailBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            this.detailBand.MinWidth = 250;
+            this.detailBand.Name = "gbMainInfo";
+            this.detailBand.Width = 250;
+            // 
+            // weightColumn
+            // 
+            this.weightColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.weightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.weightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.weightColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.weightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.weightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.weightColumn.Caption = "序号";
+            this.weightColumn.FieldName = "ID";
+            this.weightColumn.Name = "dbID";
+            this.weightColumn.OptionsColumn.ReadOnly = true;
+            this.weightColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "ID", "总计:{0}条")});
+            this.weightColumn.Width = 20;
+            // 
+            // nameColumn
+            // 
+            this.nameColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.nameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.nameColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.nameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.nameColumn.Caption = "运单编号";
+            this.nameColumn.FieldName = "BILL_CODE";
+            this.nameColumn.Name = "dbBILL_CODE";
+            this.nameColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count)});
+            this.nameColumn.Visible = true;
+            this.nameColumn.Width = 150;
+            // 
+            // idColumn
+            // 
+            this.idColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.idColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.idColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.Caption = "寄件日期";
+            this.idColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.idColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.idColumn.FieldName = "SEND_DATE";
+            this.idColumn.Name = "dbSEND_DATE";
+            this.idColumn.ToolTip = "寄件时间";
+            this.idColumn.Visible = true;
+            this.idColumn.Width = 100;
+            // 
+            // infoBand
+            // 
+            this.infoBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.infoBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.infoBand.Caption = "派件信息";
+            this.infoBand.Columns.Add(this.billCodeColumn);
+            this.infoBand.Columns.Add(this.senderColumn);
+            this.infoBand.Columns.Add(this.receiverColumn);
+            this.infoBand.Columns.Add(this.volumeColumn);
+            this.infoBand.MinWidth = 400;
+            this.infoBand.Name = "gridBand3";
+            this.infoBand.Width = 400;
+            // 
+            // billCodeColumn
+            // 
+            this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.billCodeColumn.Caption = "省份";
+            this.billCodeColumn.FieldName = "DISP_PROV";
+            this.billCodeColumn.Name = "dbRECEIVE_PROVINCE";
+            this.billCodeColumn.ToolTip = "收件省份";
+            this.billCodeColumn.Visible = true;
+            this.billCodeColumn.Width = 71;
+            // 
+            // senderColumn
+            // 
+            this.senderColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.senderColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.senderColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.senderColumn.Caption = "城市";
+            this.senderColumn.FieldName = "DISP_CITY";
+            this.senderColumn.Name = "dbRECEIVE_CITY";
+            this.senderColumn.ToolTip = "收件城市";
+            this.senderColumn.Visible = true;
+            this.senderColumn.Width = 71;
+            // 
+            // receiverColumn
+            // 
+            this.receiverColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiverColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiverColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiverColumn.Caption = "区县";
+            this.receiverColumn.FieldName = "DISP_COUN";
+            this.receiverColumn.Name = "dbRECEIVE_COUNTY";
+            this.receiverColumn.ToolTip = "收件区县";
+            this.receiverColumn.Visible = true;
+            this.receiverColumn.Width = 85;
+            // 
+            // volumeColumn
+            // 
+            this.volumeColumn.Caption = "详细地址";
+            this.volumeColumn.FieldName = "LOAD_ADDR";
+            this.volumeColumn.Name = "dbLOAD_DESTINATION";
+            this.volumeColumn.ToolTip = "收件详细地址";
+            this.volumeColumn.Visible = true;
+            this.volumeColumn.Width = 173;
+            // 
+            // summaryBand
+            // 
+            this.summaryBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.summaryBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.summaryBand.Caption = "其他";
+            this.summaryBand.Columns.Add(this.freightColumn);
+            this.summaryBand.Columns.Add(this.dateColumn);
+            this.summaryBand.Columns.Add(this.subBillColumn);
+            this.summaryBand.Columns.Add(this.bigGoodsFeeColumn);
+            this.summaryBand.Columns.Add(this.subWeightColumn);
+            this.summaryBand.Columns.Add(this.subCountColumn);
+            this.summaryBand.Columns.Add(this.subRemarkColumn);
+            this.summaryBand.Columns.Add(this.remarkColumn);
+            this.summaryBand.MinWidth = 650;
+            this.summaryBand.Name = "gridBand4";
+            this.summaryBand.Width = 650;
+            // 
+            // freightColumn
+            // 
+            this.freightColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.freightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.freightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.freightColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.freightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.freightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.freightColumn.Caption = "件数";
+            this.freightColumn.FieldName = "GOODS_NUM";
+            this.freightColumn.Name = "dbINER_NUM";
+            this.freightColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.freightColumn.Visible = true;
+            this.freightColumn.Width = 60;
+            // 
+            // dateColumn
+            // 
+            this.dateColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dateColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dateColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dateColumn.Caption = "实际重量";
+            this.dateColumn.FieldName = "WEIGHT";
+            this.dateColumn.Name = "dbFEE_WEIGHT";
+            this.dateColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.dateColumn.ToolTip = "重量";
+            this.dateColumn.Visible = true;
+            this.dateColumn.Width = 60;
+            // 
+            // subBillColumn
+            // 
+            this.subBillColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.subBillColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.subBillColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.subBillColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.subBillColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.subBillColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.subBillColumn.Caption = "计费重量";
+            this.subBillColumn.FieldName = "WEIGHT_FEE";
+            this.subBillColumn.Name = "dbWEIGHT_FEE";
+            this.subBillColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.subBillColumn.Visible = true;
+            this.subBillColumn.Width = 60;
+            // 
+            // bigGoodsFeeColumn
+            // 
+            this.bigGoodsFeeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.bigGoodsFeeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.bigGoodsFeeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.bigGoodsFeeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.bigGoodsFeeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.bigGoodsFeeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.bigGoodsFeeColumn.Caption = "大货费";
+            this.bigGoodsFeeColumn.FieldName = "CENTE_FEE";
+            this.bigGoodsFeeColumn.Name = "dbCENTE_FEE";
+            this.bigGoodsFeeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.bigGoodsFeeColumn.Visible = true;
+            this.bigGoodsFeeColumn.Width = 50;
+            // 
+            // subWeightColumn
+            // 
+            this.subWeightColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.subWeightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.subWeightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.subWeightColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.subWeightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.subWeightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.subWeightColumn.Caption = "长";
+            this.subWeightColumn.FieldName = "LENGTH";
+            this.subWeightColumn.Name = "dbLENGTH";
+            this.subWeightColumn.Visible = true;
+            this.subWeightColumn.Width = 50;
+            // 
+            // subCountColumn
+            // 
+            this.subCountColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.subCountColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.subCountColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.subCountColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.subCountColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.subCountColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.subCountColumn.Caption = "宽";
+            this.subCountColumn.FieldName = "BREADTH";
+            this.subCountColumn.Name = "dbBREADTH";
+            this.subCountColumn.Visible = true;
+            this.subCountColumn.Width = 50;
+            // 
+            // subRemarkColumn
+            // 
+            this.subRemarkColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.subRemarkColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.subRemarkColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.subRemarkColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.subRemarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.subRemarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.subRemarkColumn.Caption = "高";
+            this.subRemarkColumn.FieldName = "HEIGHT";
+            this.subRemarkColumn.Name = "dbHEIGHT";
+            this.subRemarkColumn.Visible = true;
+            this.subRemarkColumn.Width = 50;
+            // 
+            // remarkColumn
+            // 
+            this.remarkColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.remarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.remarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.remarkColumn.Caption = "备注";
+            this.remarkColumn.FieldName = "REMARK";
+            this.remarkColumn.Name = "dbRemark";
+            this.remarkColumn.ToolTip = "备注";
+            this.remarkColumn.Visible = true;
+            this.remarkColumn.Width = 260;
+            // 
+            // checkEditRepository
+            // 
+            this.checkEditRepository.AutoHeight = false;
+            this.checkEditRepository.Name = "repositoryItemCheckEdit1";
+            this.checkEditRepository.ReadOnly = true;
+            this.checkEditRepository.ValueChecked = "1";
+            this.checkEditRepository.ValueUnchecked = "0";
+            // 
+            // checkEditRepository2
+            // 
+            this.checkEditRepository2.AutoHeight = false;
+            this.checkEditRepository2.Name = "repositoryItemCheckEdit2";
+            // 
+            // summaryGridView
+            // 
+            this.summaryGridView.GridControl = this.BigGoodsGrid;
+            this.summaryGridView.Name = "gridView1";
+            // 
+            // splitContainer
+            // 
+            this.splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer.Horizontal = false;
+            this.splitContainer.Location = new System.Drawing.Point(0, 37);
+            this.splitContainer.Name = "splitMain";
+            this.splitContainer.Panel1.Controls.Add(this.bottomPanel);
+            this.splitContainer.Panel1.Text = "Panel1";
+            this.splitContainer.Panel2.Controls.Add(this.BigGoodsGrid);
+            this.splitContainer.Panel2.Text = "Panel2";
+            this.splitContainer.Size = new System.Drawing.Size(1008, 692);
+            this.splitContainer.SplitterPosition = 165;
+            this.splitContainer.TabIndex = 0;
+            this.splitContainer.Text = "";
+            // 
+            // bottomPanel
+            // 
+            this.bottomPanel.Controls.Add(this.detailSplitContainer);
+            this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.bottomPanel.Location = new System.Drawing.Point(0, 0);
+            this.bottomPanel.Name = "plTop";
+            this.bottomPanel.Size = new System.Drawing.Size(1008, 165);
+            this.bottomPanel.TabIndex = 104;
+            // 
+            // detailSplitContainer
+            // 
+            this.detailSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.detailSplitContainer.Location = new System.Drawing.Point(2, 2);
+            this.detailSplitContainer.Name = "splitContainerControl1";
+            this.detailSplitContainer.Panel1.Controls.Add(this.CodeSegmentEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.SaveButton);
+            this.detailSplitContainer.Panel1.Controls.Add(this.freightLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.countLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.CustomerButtonEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.phoneLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.phoneLabel2);
+            this.detailSplitContainer.Panel1.Controls.Add(this.HeightEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.contactLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.ConsigneeEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.noteLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.LengthEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.LoadAddressEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.addressLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.AreaLookUpEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.companyLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.weightHintLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.senderLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.billCodeLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.CodeButtonEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.dateLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.BillDateEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.BillNoEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.volumeLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.weightLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.receiverLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.WeightEdit);
+            this.detailSplitContainer.Panel1.Text = "Panel1";
+            this.detailSplitContainer.Panel2.Controls.Add(this.sourceGroup);
+            this.detailSplitContainer.Panel2.Controls.Add(this.groupCountInfo);
+            this.detailSplitContainer.Panel2.Text = "Panel2";
+            this.detailSplitContainer.Size = new System.Drawing.Size(1004, 161);
+            this.detailSplitContainer.SplitterPosition = 526;
+            this.detailSplitContainer.TabIndex = 0;
+            this.detailSplitContainer.Text = "";
+            // 
+            // CodeSegmentEdit
+            // 
+            this.CodeSegmentEdit.EditValue = "";
+            this.CodeSegmentEdit.Enabled = false;
+            this.CodeSegmentEdit.Location = new System.Drawing.Point(11, 50);
+            this.CodeSegmentEdit.MenuManager = this.barManager;
+            this.CodeSegmentEdit.Name = "txtBillLayer";
+            this.CodeSegmentEdit.Properties.AllowFocused = false;
+            this.CodeSegmentEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.CodeSegmentEdit.Properties.Appearance.BackColor = System.Drawing.Color.White;
+            this.CodeSegmentEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 14F);
+            this.CodeSegmentEdit.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(249, 114, 48);
+            this.CodeSegmentEdit.Properties.Appearance.Options.UseBackColor = true;
+            this.CodeSegmentEdit.Properties.Appearance.Options.UseFont = true;
+            this.CodeSegmentEdit.Properties.Appearance.Options.UseForeColor = true;
+            this.CodeSegmentEdit.Properties.Appearance.Options.UseTextOptions = true;
+            this.CodeSegmentEdit.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.CodeSegmentEdit.Properties.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.CodeSegmentEdit.Properties.ReadOnly = true;
+            this.CodeSegmentEdit.ShowToolTips = false;
+            this.CodeSegmentEdit.Size = new System.Drawing.Size(174, 30);
+            this.CodeSegmentEdit.TabIndex = 858;
+            this.CodeSegmentEdit.TabStop = false;
+            this.CodeSegmentEdit.Visible = false;
+            // 
+            // barManager
+            // 
+            this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.statusBar});
+            this.barManager.DockControls.Add(this.topDockControl);
+            this.barManager.DockControls.Add(this.bottomDockControl);
+            this.barManager.DockControls.Add(this.leftDockControl);
+            this.barManager.DockControls.Add(this.rightDockControl);
+            this.barManager.Form = this;
+            this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.DeleteButton,
+            this.ClearButton,
+            this.ExportItem,
+            this.btnSaveItem,
+            this.btnCancelItem,
+            this.aboutButton,
+            this.btnPrintItem,
+            this.ClearItem,
+            this.btnNewItem,
+            this.clearButton,
+            this.deleteButton,
+            this.operationsMenu,
+            this.importButton,
+            this.exportButton,
+            this.printButton,
+            this.previewButton,
+            this.settingsButton,
+            this.searchButton,
+            this.btnSendToggle,
+            this.exitBarButton});
+            this.barManager.MaxItemId = 21;
+            // 
+            // statusBar
+            // 
+            this.statusBar.BarName = "工具";
+            this.statusBar.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Top;
+            this.statusBar.DockCol = 0;
+            this.statusBar.DockRow = 0;
+            this.statusBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.statusBar.FloatLocation = new System.Drawing.Point(700, 246);
+            this.statusBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.DeleteButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ClearButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ExportItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ClearItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnSaveItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.deleteButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.operationsMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnNewItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnSendToggle, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.exitBarButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            this.statusBar.OptionsBar.AllowQuickCustomization = false;
+            this.statusBar.OptionsBar.UseWholeRow = true;
+            this.statusBar.Text = "工具";
+            // 
+            // DeleteButton
+            // 
+            this.DeleteButton.Caption = "添加(F3)";
+            this.DeleteButton.Description = "";
+            this.DeleteButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
+            this.DeleteButton.Id = 0;
+            this.DeleteButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
+            this.DeleteButton.Name = "btnAdd";
+            this.DeleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddButtonClick);
+            // 
+            // ClearButton
+            // 
+            this.ClearButton.Caption = "编辑(E)";
+            this.ClearButton.Description = "";
+            this.ClearButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
+            this.ClearButton.Id = 1;
+            this.ClearButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
+            this.ClearButton.Name = "btnEdit";
+            this.ClearButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadGoodsDetails);
+            // 
+            // ExportItem
+            // 
+            this.ExportItem.Caption = "删除(D)";
+            this.ExportItem.Description = "";
+            this.ExportItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
+            this.ExportItem.Id = 2;
+            this.ExportItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
+            this.ExportItem.Name = "btnDelete";
+            this.ExportItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedBills);
+            // 
+            // ClearItem
+            // 
+            this.ClearItem.Caption = "取消(Q)";
+            this.ClearItem.Description = "";
+            this.ClearItem.Enabled = false;
+            this.ClearItem.Glyph = global::DRARELOR.WayBill.Properties.Resources.page_cancel;
+            this.ClearItem.Id = 10;
+            this.ClearItem.Name = "btnCancel";
+            this.ClearItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCancelButtonClick);
+            // 
+            // btnSaveItem
+            // 
+            this.btnSaveItem.Caption = "刷新(F5)";
+            this.btnSaveItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
+            this.btnSaveItem.Id = 3;
+            this.btnSaveItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
+            this.btnSaveItem.Name = "btnRefresh";
+            this.btnSaveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadBills);
+            // 
+            // deleteButton
+            // 
+            this.deleteButton.Caption = "上传服务器(F2)";
+            this.deleteButton.Description = "";
+            this.deleteButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnUpload.Glyph")));
+            this.deleteButton.Id = 3;
+            this.deleteButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnUpload.LargeGlyph")));
+            this.deleteButton.Name = "btnUpload";
+            toolTipTitleItem1.Text = "系统提示";
+            toolTipItem1.Appearance.Image = global::DRARELOR.WayBill.Properties.Resources.bullet_error;
+            toolTipItem1.Appearance.Options.UseImage = true;
+            toolTipItem1.Image = global::DRARELOR.WayBill.Properties.Resources.bullet_error;
+            toolTipItem1.LeftIndent = 6;
+            toolTipItem1.Text = "建议每次上传不超过100条";
+            superToolTip1.Items.Add(toolTipTitleItem1);
+            superToolTip1.Items.Add(toolTipItem1);
+            this.deleteButton.SuperTip = superToolTip1;
+            this.deleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadClick);
+            // 
+            // operationsMenu
+            // 
+            this.operationsMenu.Caption = "导出";
+            this.operationsMenu.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportData.Glyph")));
+            this.operationsMenu.Id = 9;
+            this.operationsMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.importButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.printButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.previewButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.settingsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.searchButton)});
+            this.operationsMenu.Name = "btnExportData";
+            // 
+            // importButton
+            // 
+            this.importButton.Caption = "Word";
+            this.importButton.Enabled = false;
+            this.importButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.page_white_word;
+            this.importButton.Id = 10;
+            this.importButton.Name = "btnExportWord";
+            this.importButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.importButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportWord);
+            // 
+            // exportButton
+            // 
+            this.exportButton.Caption = "PDF";
+            this.exportButton.Enabled = false;
+            this.exportButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.icon_pdf;
+            this.exportButton.Id = 11;
+            this.exportButton.Name = "btnExportPDF";
+            this.exportButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportExcel);
+            // 
+            // printButton
+            // 
+            this.printButton.Caption = "CSV";
+            this.printButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.csv;
+            this.printButton.Id = 12;
+            this.printButton.Name = "btnExportCSV";
+            this.printButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportCsv);
+            // 
+            // previewButton
+            // 
+            this.previewButton.Caption = "Excel(xls)";
+            this.previewButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.excel_2013_021;
+            this.previewButton.Id = 13;
+            this.previewButton.Name = "btnExportExcelForxls";
+            this.previewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportPdf);
+            // 
+            // settingsButton
+            // 
+            this.settingsButton.Caption = "Excel(xlsx)";
+            this.settingsButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.excel_2013_01;
+            this.settingsButton.Id = 14;
+            this.settingsButton.Name = "btnExcelForxlsx";
+            this.settingsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportHtml);
+            // 
+            // searchButton
+            // 
+            this.searchButton.Caption = "HTML";
+            this.searchButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.html;
+            this.searchButton.Id = 15;
+            this.searchButton.Name = "btnExportHTML";
+            this.searchButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportText);
+            // 
+            // clearButton
+            // 
+            this.clearButton.Caption = "导入(I)";
+            this.clearButton.Description = "";
+            this.clearButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport.Glyph")));
+            this.clearButton.Id = 2;
+            this.clearButton.Name = "btnImport";
+            this.clearButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.clearButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnImportButtonClick);
+            // 
+            // btnNewItem
+            // 
+            this.btnNewItem.Caption = "Bug反馈(B)";
+            this.btnNewItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
+            this.btnNewItem.Id = 6;
+            this.btnNewItem.Name = "btnBug";
+            this.btnNewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFeedBackButtonClick);
+            // 
+            // btnSendToggle
+            // 
+            this.btnSendToggle.Caption = "检查网点开户";
+            this.btnSendToggle.Id = 19;
+            this.btnSendToggle.Name = "btnCheckSiteIsOpen";
+            this.btnSendToggle.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleSendButton);
+            // 
+            // exitBarButton
+            // 
+            this.exitBarButton.Caption = "测试开户接口";
+            this.exitBarButton.Id = 20;
+            this.exitBarButton.Name = "btnTestFeeInterface";
+            this.exitBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBarItemClick);
+            // 
+            // topDockControl
+            // 
+            this.topDockControl.CausesValidation = false;
+            this.topDockControl.Dock = System.Windows.Forms.DockStyle.Top;
+            this.topDockControl.Location = new System.Drawing.Point(0, 0);
+            this.topDockControl.Size = new System.Drawing.Size(1008, 37);
+            // 
+            // bottomDockControl
+            // 
+            this.bottomDockControl.CausesValidation = false;
+            this.bottomDockControl.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.bottomDockControl.Location = new System.Drawing.Point(0, 729);
+            this.bottomDockControl.Size = new System.Drawing.Size(1008, 0);
+            // 
+            // leftDockControl
+            // 
+            this.leftDockControl.CausesValidation = false;
+            this.leftDockControl.Dock = System.Windows.Forms.DockStyle.Left;
+            this.leftDockControl.Location = new System.Drawing.Point(0, 37);
+            this.leftDockControl.Size = new System.Drawing.Size(0, 692);
+            // 
+            // rightDockControl
+            // 
+            this.rightDockControl.CausesValidation = false;
+            this.rightDockControl.Dock = System.Windows.Forms.DockStyle.Right;
+            this.rightDockControl.Location = new System.Drawing.Point(1008, 37);
+            this.rightDockControl.Size = new System.Drawing.Size(0, 692);
+            // 
+            // btnCancelItem
+            // 
+            this.btnCancelItem.Caption = "保存服务器";
+            this.btnCancelItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
+            this.btnCancelItem.Id = 8;
+            this.btnCancelItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
+            this.btnCancelItem.Name = "btnSave1";
+            // 
+            // aboutButton
+            // 
+            this.aboutButton.Caption = "导出";
+            this.aboutButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
+            this.aboutButton.Id = 4;
+            this.aboutButton.Name = "btnExport";
+            // 
+            // btnPrintItem
+            // 
+            this.btnPrintItem.Caption = "导入";
+            this.btnPrintItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
+            this.btnPrintItem.Id = 5;
+            this.btnPrintItem.Name = "btnImport1";
+            // 
+            // SaveButton
+            // 
+            this.SaveButton.Image = global::DRARELOR.WayBill.Properties.Resources.save;
+            this.SaveButton.Location = new System.Drawing.Point(314, 133);
+            this.SaveButton.Name = "btnSave";
+            this.SaveButton.Size = new System.Drawing.Size(94, 22);
+            this.SaveButton.TabIndex = 857;
+            this.SaveButton.TabStop = false;
+            this.SaveButton.Text = "";
+            this.SaveButton.Click += new System.EventHandler(this.SaveBigGoods);
+            // 
+            // freightLabel
+            // 
+            this.freightLabel.Appearance.ForeColor = System.Drawing.Color.Blue;
+            this.freightLabel.Location = new System.Drawing.Point(409, 138);
+            this.freightLabel.Name = "lblSaveInfo";
+            this.freightLabel.Size = new System.Drawing.Size(117, 14);
+            this.freightLabel.TabIndex = 856;
+            this.freightLabel.Text = "";
+            // 
+            // countLabel
+            // 
+            this.countLabel.Location = new System.Drawing.Point(31, 137);
+            this.countLabel.Name = "lblRemark";
+            this.countLabel.Size = new System.Drawing.Size(28, 14);
+            this.countLabel.TabIndex = 853;
+            this.countLabel.Text = "";
+            // 
+            // CustomerButtonEdit
+            // 
+            this.CustomerButtonEdit.EnterMoveNextControl = true;
+            this.CustomerButtonEdit.Location = new System.Drawing.Point(65, 134);
+            this.CustomerButtonEdit.Name = "txtRemark";
+            this.CustomerButtonEdit.Properties.MaxLength = 50;
+            this.CustomerButtonEdit.Size = new System.Drawing.Size(243, 20);
+            this.CustomerButtonEdit.TabIndex = 854;
+            this.CustomerButtonEdit.TabStop = false;
+            this.CustomerButtonEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterMemo);
+            // 
+            // phoneLabel
+            // 
+            this.phoneLabel.Location = new System.Drawing.Point(287, 112);
+            this.phoneLabel.Name = "lblCM";
+            this.phoneLabel.Size = new System.Drawing.Size(16, 14);
+            this.phoneLabel.TabIndex = 852;
+            this.phoneLabel.Text = "";
+            // 
+            // phoneLabel2
+            // 
+            this.phoneLabel2.Location = new System.Drawing.Point(213, 111);
+            this.phoneLabel2.Name = "lblHeight";
+            this.phoneLabel2.Size = new System.Drawing.Size(16, 14);
+            this.phoneLabel2.TabIndex = 850;
+            this.phoneLabel2.Text = "";
+            // 
+            // HeightEdit
+            // 
+            this.HeightEdit.EditValue = "";
+            this.HeightEdit.EnterMoveNextControl = true;
+            this.HeightEdit.Location = new System.Drawing.Point(232, 109);
+            this.HeightEdit.Name = "txtHeight";
+            this.HeightEdit.Properties.Mask.BeepOnError = true;
+            this.HeightEdit.Properties.Mask.EditMask = "[0-9]*";
+            this.HeightEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.HeightEdit.Properties.MaxLength = 4;
+            this.HeightEdit.Size = new System.Drawing.Size(52, 20);
+            this.HeightEdit.TabIndex = 851;
+            this.HeightEdit.TabStop = false;
+            this.HeightEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterFourth);
+            // 
+            // contactLabel
+            // 
+            this.contactLabel.Location = new System.Drawing.Point(127, 111);
+            this.contactLabel.Name = "lblBreadth";
+            this.contactLabel.Size = new System.Drawing.Size(16, 14);
+            this.contactLabel.TabIndex = 848;
+            this.contactLabel.Text = "";
+            // 
+            // ConsigneeEdit
+            // 
+            this.ConsigneeEdit.EditValue = "";
+            this.ConsigneeEdit.EnterMoveNextControl = true;
+            this.ConsigneeEdit.Location = new System.Drawing.Point(152, 109);
+            this.ConsigneeEdit.Name = "txtBreadth";
+            this.ConsigneeEdit.Properties.Mask.BeepOnError = true;
+            this.ConsigneeEdit.Properties.Mask.EditMask = "[0-9]*";
+            this.ConsigneeEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.ConsigneeEdit.Properties.MaxLength = 4;
+            this.ConsigneeEdit.Size = new System.Drawing.Size(52, 20);
+            this.ConsigneeEdit.TabIndex = 849;
+            this.ConsigneeEdit.TabStop = false;
+            this.ConsigneeEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterThird);
+            // 
+            // noteLabel
+            // 
+            this.noteLabel.Location = new System.Drawing.Point(43, 110);
+            this.noteLabel.Name = "lblLength";
+            this.noteLabel.Size = new System.Drawing.Size(16, 14);
+            this.noteLabel.TabIndex = 846;
+            this.noteLabel.Text = "";
+            // 
+            // LengthEdit
+            // 
+            this.LengthEdit.EditValue = "";
+            this.LengthEdit.EnterMoveNextControl = true;
+            this.LengthEdit.Location = new System.Drawing.Point(65, 108);
+            this.LengthEdit.Name = "txtLength";
+            this.LengthEdit.Properties.Mask.BeepOnError = true;
+            this.LengthEdit.Properties.Mask.EditMask = "[0-9]*";
+            this.LengthEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.LengthEdit.Properties.MaxLength = 4;
+            this.LengthEdit.Size = new System.Drawing.Size(52, 20);
+            this.LengthEdit.TabIndex = 847;
+            this.LengthEdit.TabStop = false;
+            this.LengthEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterSecond);
+            // 
+            // LoadAddressEdit
+            // 
+            this.LoadAddressEdit.EnterMoveNextControl = true;
+            this.LoadAddressEdit.Location = new System.Drawing.Point(65, 83);
+            this.LoadAddressEdit.Name = "txtDispLoadAddr";
+            this.LoadAddressEdit.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.LoadAddressEdit.Properties.Appearance.Options.UseBackColor = true;
+            this.LoadAddressEdit.Properties.MaxLength = 50;
+            this.LoadAddressEdit.Size = new System.Drawing.Size(390, 20);
+            this.LoadAddressEdit.TabIndex = 845;
+            this.LoadAddressEdit.TabStop = false;
+            this.LoadAddressEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnWeightKeyDown);
+            // 
+            // addressLabel
+            // 
+            this.addressLabel.Location = new System.Drawing.Point(7, 84);
+            this.addressLabel.Name = "lblLoadAddr";
+            this.addressLabel.Size = new System.Drawing.Size(52, 14);
+            this.addressLabel.TabIndex = 844;
+            this.addressLabel.Text = "";
+            // 
+            // AreaLookUpEdit
+            // 
+            this.AreaLookUpEdit.EnterMoveNextControl = true;
+            this.AreaLookUpEdit.Location = new System.Drawing.Point(65, 57);
+            this.AreaLookUpEdit.Name = "dgvDispArea";
+            this.AreaLookUpEdit.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.AreaLookUpEdit.Properties.Appearance.Options.UseBackColor = true;
+            this.AreaLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.AreaLookUpEdit.Properties.MaxLength = 50;
+            this.AreaLookUpEdit.Properties.NullText = "";
+            this.AreaLookUpEdit.Properties.NullValuePrompt = "格式：江苏省-苏州市-吴中区";
+            this.AreaLookUpEdit.Properties.PopupFormSize = new System.Drawing.Size(390, 0);
+            this.AreaLookUpEdit.Properties.View = this.companyLookUpView;
+            this.AreaLookUpEdit.Size = new System.Drawing.Size(390, 20);
+            this.AreaLookUpEdit.TabIndex = 843;
+            this.AreaLookUpEdit.TabStop = false;
+            this.AreaLookUpEdit.ToolTip = "派件区域来自系统数据，如无数据表示该省市区在系统无记录";
+            this.AreaLookUpEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleBillCodeKey);
+            // 
+            // companyLookUpView
+            // 
+            this.companyLookUpView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.companyCodeColumn,
+            this.companyNameColumn});
+            this.companyLookUpView.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.companyLookUpView.Name = "gridLookUpEdit1View";
+            this.companyLookUpView.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.companyLookUpView.OptionsView.ShowGroupPanel = false;
+            // 
+            // companyCodeColumn
+            // 
+            this.companyCodeColumn.Caption = "区域名称";
+            this.companyCodeColumn.FieldName = "FullName";
+            this.companyCodeColumn.Name = "dbFullName";
+            this.companyCodeColumn.Visible = true;
+            this.companyCodeColumn.VisibleIndex = 0;
+            this.companyCodeColumn.Width = 260;
+            // 
+            // companyNameColumn
+            // 
+            this.companyNameColumn.Caption = "区县简拼";
+            this.companyNameColumn.FieldName = "SimpleSpelling";
+            this.companyNameColumn.Name = "dbSimpleSpelling";
+            this.companyNameColumn.Visible = true;
+            this.companyNameColumn.VisibleIndex = 1;
+            this.companyNameColumn.Width = 124;
+            // 
+            // companyLabel
+            // 
+            this.companyLabel.Location = new System.Drawing.Point(7, 59);
+            this.companyLabel.Name = "lblDispArea";
+            this.companyLabel.Size = new System.Drawing.Size(52, 14);
+            this.companyLabel.TabIndex = 842;
+            this.companyLabel.Text = "";
+            // 
+            // weightHintLabel
+            // 
+            this.weightHintLabel.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.weightHintLabel.Location = new System.Drawing.Point(190, 1);
+            this.weightHintLabel.Name = "lblCaution";
+            this.weightHintLabel.Size = new System.Drawing.Size(48, 14);
+            this.weightHintLabel.TabIndex = 841;
+            this.weightHintLabel.Text = "";
+            // 
+            // senderLabel
+            // 
+            this.senderLabel.Location = new System.Drawing.Point(322, 32);
+            this.senderLabel.Name = "lblKG";
+            this.senderLabel.Size = new System.Drawing.Size(15, 14);
+            this.senderLabel.TabIndex = 840;
+            this.senderLabel.Text = "";
+            // 
+            // billCodeLabel
+            // 
+            this.billCodeLabel.Location = new System.Drawing.Point(365, 33);
+            this.billCodeLabel.Name = "lblGoodsNum";
+            this.billCodeLabel.Size = new System.Drawing.Size(28, 14);
+            this.billCodeLabel.TabIndex = 836;
+            this.billCodeLabel.Text = "";
+            // 
+            // CodeButtonEdit
+            // 
+            this.CodeButtonEdit.EditValue = "1";
+            this.CodeButtonEdit.Enabled = false;
+            this.CodeButtonEdit.EnterMoveNextControl = true;
+            this.CodeButtonEdit.Location = new System.Drawing.Point(400, 30);
+            this.CodeButtonEdit.Name = "txtGoodsNum";
+            this.CodeButtonEdit.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.CodeButtonEdit.Properties.Appearance.Options.UseBackColor = true;
+            this.CodeButtonEdit.Properties.Mask.BeepOnError = true;
+            this.CodeButtonEdit.Properties.Mask.EditMask = "[0-9]*";
+            this.CodeButtonEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.CodeButtonEdit.Properties.MaxLength = 10;
+            this.CodeButtonEdit.Size = new System.Drawing.Size(55, 20);
+            this.CodeButtonEdit.TabIndex = 4;
+            this.CodeButtonEdit.TabStop = false;
+            // 
+            // dateLabel
+            // 
+            this.dateLabel.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.dateLabel.Location = new System.Drawing.Point(187, 35);
+            this.dateLabel.Name = "labelControl28";
+            this.dateLabel.Size = new System.Drawing.Size(7, 14);
+            this.dateLabel.TabIndex = 833;
+            this.dateLabel.Text = "";
+            // 
+            // BillDateEdit
+            // 
+            this.BillDateEdit.EditValue = null;
+            this.BillDateEdit.Location = new System.Drawing.Point(65, 5);
+            this.BillDateEdit.Name = "txtSentDate";
+            this.BillDateEdit.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.BillDateEdit.Properties.Appearance.Options.UseBackColor = true;
+            this.BillDateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.BillDateEdit.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.BillDateEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.BillDateEdit.Properties.MaxLength = 10;
+            this.BillDateEdit.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.BillDateEdit.Size = new System.Drawing.Size(120, 20);
+            this.BillDateEdit.TabIndex = 1;
+            this.BillDateEdit.TabStop = false;
+            // 
+            // BillNoEdit
+            // 
+            this.BillNoEdit.Enabled = false;
+            this.BillNoEdit.EnterMoveNextControl = true;
+            this.BillNoEdit.Location = new System.Drawing.Point(65, 30);
+            this.BillNoEdit.Name = "txtBillCode";
+            this.BillNoEdit.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.BillNoEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.BillNoEdit.Properties.Appearance.Options.UseBackColor = true;
+            this.BillNoEdit.Properties.Appearance.Options.UseFont = true;
+            this.BillNoEdit.Properties.MaxLength = 12;
+            this.BillNoEdit.Size = new System.Drawing.Size(120, 20);
+            this.BillNoEdit.TabIndex = 2;
+            this.BillNoEdit.TabStop = false;
+            this.BillNoEdit.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.OnCodeSegmentChanging);
+            this.BillNoEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterFirst);
+            this.BillNoEdit.Leave += new System.EventHandler(this.DisableKsField);
+            // 
+            // volumeLabel
+            // 
+            this.volumeLabel.Location = new System.Drawing.Point(7, 32);
+            this.volumeLabel.Name = "lblBillCode";
+            this.volumeLabel.Size = new System.Drawing.Size(52, 14);
+            this.volumeLabel.TabIndex = 831;
+            this.volumeLabel.Text = "";
+            // 
+            // weightLabel
+            // 
+            this.weightLabel.Location = new System.Drawing.Point(7, 7);
+            this.weightLabel.Name = "lblSendDate";
+            this.weightLabel.Size = new System.Drawing.Size(52, 14);
+            this.weightLabel.TabIndex = 834;
+            this.weightLabel.Text = "";
+            // 
+            // receiverLabel
+            // 
+            this.receiverLabel.Location = new System.Drawing.Point(206, 32);
+            this.receiverLabel.Name = "lblWeight";
+            this.receiverLabel.Size = new System.Drawing.Size(52, 14);
+            this.receiverLabel.TabIndex = 838;
+            this.receiverLabel.Text = "";
+            // 
+            // WeightEdit
+            // 
+            this.WeightEdit.EditValue = "";
+            this.WeightEdit.EnterMoveNextControl = true;
+            this.WeightEdit.Location = new System.Drawing.Point(264, 30);
+            this.WeightEdit.Name = "txtWeight";
+            this.WeightEdit.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.WeightEdit.Properties.Appearance.Options.UseBackColor = true;
+            this.WeightEdit.Properties.Mask.BeepOnError = true;
+            this.WeightEdit.Properties.Mask.EditMask = "[0-9]+(.[0-9]{1,2})?";
+            this.WeightEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.WeightEdit.Properties.MaxLength = 10;
+            this.WeightEdit.Properties.NullValuePrompt = ">0";
+            this.WeightEdit.Properties.NullValuePromptShowForEmptyValue = true;
+            this.WeightEdit.Size = new System.Drawing.Size(52, 20);
+            this.WeightEdit.TabIndex = 3;
+            this.WeightEdit.TabStop = false;
+            this.WeightEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterLookup);
+            // 
+            // sourceGroup
+            // 
+            this.sourceGroup.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sourceGroup.Appearance.Options.UseFont = true;
+            this.sourceGroup.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sourceGroup.AppearanceCaption.Options.UseFont = true;
+            this.sourceGroup.Controls.Add(this.TotalFeeLabel);
+            this.sourceGroup.Controls.Add(this.availableBalanceLabel);
+            this.sourceGroup.Controls.Add(this.countTitleLabel);
+            this.sourceGroup.Controls.Add(this.sourcePhoneLabel);
+            this.sourceGroup.Controls.Add(this.lblBalance);
+            this.sourceGroup.Controls.Add(this.lblArrears);
+            this.sourceGroup.Controls.Add(this.lblOpened);
+            this.sourceGroup.Controls.Add(this.sourceLabel);
+            this.sourceGroup.Controls.Add(this.statusLabel);
+            this.sourceGroup.Controls.Add(this.cancelReasonLabel);
+            this.sourceGroup.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.sourceGroup.Location = new System.Drawing.Point(287, 0);
+            this.sourceGroup.Name = "grpMoneyInfo";
+            this.sourceGroup.Size = new System.Drawing.Size(186, 161);
+            this.sourceGroup.TabIndex = 1;
+            this.sourceGroup.Text = "";
+            // 
+            // TotalFeeLabel
+            // 
+            this.TotalFeeLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.TotalFeeLabel.Location = new System.Drawing.Point(72, 115);
+            this.TotalFeeLabel.Name = "lblAvailableBalanceText";
+            this.TotalFeeLabel.Size = new System.Drawing.Size(7, 14);
+            this.TotalFeeLabel.TabIndex = 869;
+            this.TotalFeeLabel.Text = "";
+            // 
+            // availableBalanceLabel
+            // 
+            this.availableBalanceLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.availableBalanceLabel.Location = new System.Drawing.Point(10, 114);
+            this.availableBalanceLabel.Name = "lblAvailableBalance";
+            this.availableBalanceLabel.Size = new System.Drawing.Size(60, 14);
+            this.availableBalanceLabel.TabIndex = 868;
+            this.availableBalanceLabel.Text = "";
+            // 
+            // countTitleLabel
+            // 
+            this.countTitleLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.countTitleLabel.Location = new System.Drawing.Point(72, 37);
+            this.countTitleLabel.Name = "lblSiteText";
+            this.countTitleLabel.Size = new System.Drawing.Size(24, 14);
+            this.countTitleLabel.TabIndex = 867;
+            this.countTitleLabel.Text = "";
+            // 
+            // sourcePhoneLabel
+            // 
+            this.sourcePhoneLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.sourcePhoneLabel.Location = new System.Drawing.Point(34, 36);
+            this.sourcePhoneLabel.Name = "lbl";
+            this.sourcePhoneLabel.Size = new System.Drawing.Size(36, 14);
+            this.sourcePhoneLabel.TabIndex = 866;
+            this.sourcePhoneLabel.Text = "";
+            // 
+            // lblBalance
+            // 
+            this.lblBalance.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.lblBalance.Location = new System.Drawing.Point(72, 65);
+            this.lblBalance.Name = "lblBalanceMoneyText";
+            this.lblBalance.Size = new System.Drawing.Size(7, 14);
+            this.lblBalance.TabIndex = 865;
+            this.lblBalance.Text = "";
+            // 
+            // lblArrears
+            // 
+            this.lblArrears.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.lblArrears.Location = new System.Drawing.Point(72, 93);
+            this.lblArrears.Name = "lblWatchMoneyText";
+            this.lblArrears.Size = new System.Drawing.Size(7, 14);
+            this.lblArrears.TabIndex = 864;
+            this.lblArrears.Text = "";
+            // 
+            // lblOpened
+            // 
+            this.lblOpened.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.lblOpened.Location = new System.Drawing.Point(72, 138);
+            this.lblOpened.Name = "lblIsOpenSite";
+            this.lblOpened.Size = new System.Drawing.Size(12, 14);
+            this.lblOpened.TabIndex = 863;
+            this.lblOpened.Text = "";
+            // 
+            // sourceLabel
+            // 
+            this.sourceLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.sourceLabel.Location = new System.Drawing.Point(34, 137);
+            this.sourceLabel.Name = "labelControl1";
+            this.sourceLabel.Size = new System.Drawing.Size(36, 14);
+            this.sourceLabel.TabIndex = 862;
+            this.sourceLabel.Text = "";
+            // 
+            // statusLabel
+            // 
+            this.statusLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.statusLabel.Location = new System.Drawing.Point(10, 89);
+            this.statusLabel.Name = "lblWatchMoeny";
+            this.statusLabel.Size = new System.Drawing.Size(60, 14);
+            this.statusLabel.TabIndex = 861;
+            this.statusLabel.Text = "";
+            // 
+            // cancelReasonLabel
+            // 
+            this.cancelReasonLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.cancelReasonLabel.Location = new System.Drawing.Point(10, 64);
+            this.cancelReasonLabel.Name = "lblBalanceMoney";
+            this.cancelReasonLabel.Size = new System.Drawing.Size(60, 14);
+            this.cancelReasonLabel.TabIndex = 860;
+            this.cancelReasonLabel.Text = "";
+            // 
+            // groupCountInfo
+            // 
+            this.groupCountInfo.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupCountInfo.Appearance.Options.UseFont = true;
+            this.groupCountInfo.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupCountInfo.AppearanceCaption.Options.UseFont = true;
+            this.groupCountInfo.Controls.Add(this.GoodsNamesMemo);
+            this.groupCountInfo.Dock = System.Windows.Forms.DockStyle.Left;
+            this.groupCountInfo.Location = new System.Drawing.Point(0, 0);
+            this.groupCountInfo.Name = "grpSubBill";
+            this.groupCountInfo.Size = new System.Drawing.Size(287, 161);
+            this.groupCountInfo.TabIndex = 0;
+            this.groupCountInfo.Text = "";
+            // 
+            // GoodsNamesMemo
+            // 
+            this.GoodsNamesMemo.AllowDrop = true;
+            this.GoodsNamesMemo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GoodsNamesMemo.EditValue = "";
+            this.GoodsNamesMemo.Location = new System.Drawing.Point(2, 22);
+            this.GoodsNamesMemo.Name = "txtSubBill";
+            this.GoodsNamesMemo.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.GoodsNamesMemo.Properties.Appearance.Options.UseFont = true;
+            this.GoodsNamesMemo.Properties.MaxLength = 14000;
+            this.GoodsNamesMemo.Properties.NullValuePrompt = "输入子单号，最多1000条";
+            this.GoodsNamesMemo.Properties.NullValuePromptShowForEmptyValue = true;
+            this.GoodsNamesMemo.Properties.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.GoodsNamesMemo.Size = new System.Drawing.Size(283, 137);
+            this.GoodsNamesMemo.TabIndex = 833;
+            this.GoodsNamesMemo.TabStop = false;
+            this.GoodsNamesMemo.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnBillCodesKeyDown);
+            // 
+            // mainBar
+            // 
+            this.mainBar.BarName = "Tools";
+            this.mainBar.DockCol = 0;
+            this.mainBar.DockRow = 0;
+            this.mainBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.mainBar.OptionsBar.AllowQuickCustomization = false;
+            this.mainBar.OptionsBar.UseWholeRow = true;
+            this.mainBar.Text = "Tools";
+            // 
+            // FrmBigGoods
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1008, 729);
+            this.Controls.Add(this.splitContainer);
+            this.Controls.Add(this.leftDockControl);
+            this.Controls.Add(this.rightDockControl);
+            this.Controls.Add(this.bottomDockControl);
+            this.Controls.Add(this.topDockControl);
+            this.Name = "FrmBigGoods";
+            this.ShowInTaskbar = true;
+            this.Text = "";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.subBillGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BigGoodsGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BigGoodsBandedView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEditRepository)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEditRepository2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.summaryGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).EndInit();
+            this.splitContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.bottomPanel)).EndInit();
+            this.bottomPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.detailSplitContainer)).EndInit();
+            this.detailSplitContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.CodeSegmentEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CustomerButtonEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.HeightEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ConsigneeEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LengthEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LoadAddressEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AreaLookUpEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.companyLookUpView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CodeButtonEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BillDateEdit.Properties.VistaTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BillDateEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BillNoEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.WeightEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sourceGroup)).EndInit();
+            this.sourceGroup.ResumeLayout(false);
+            this.sourceGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupCountInfo)).EndInit();
+            this.groupCountInfo.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.GoodsNamesMemo.Properties)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}

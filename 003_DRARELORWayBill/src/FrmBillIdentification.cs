@@ -1,0 +1,254 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DotNet.Utilities;
+using DotNet.WinForm;
+using Newtonsoft.Json;
+using DRARELOR.WayBill.Business;
+using DRARELOR.WayBill.Model;
+using DRARELOR.WayBill.Utilities;
+
+namespace DRARELOR.WayBill
+{
+    public partial class FrmBillIdentification : BaseForm
+    {
+        private static SqLiteHelper sqLiteDatabase;
+        private static DataTable pictureTable;
+        //开放数据查询行，给其他窗口使用
+        private static DataRow currentRow;
+
+        private static readonly List<Dictionary<string, bool>> checkStates = new List<Dictionary<string, bool>>();
+
+        private readonly List<ApplicationErrorInfo> errorList = new List<ApplicationErrorInfo>();
+        private RepositoryItemCheckEdit checkEditRepository = new RepositoryItemCheckEdit();
+        private string lastBillNo = LoadBillRule();
+        /// <summary>
+        /// 图片状态显示
+        /// </summary>
+        private PictureStatus pictureStatus = new PictureStatus();
+        private string searchKeyword = string.Empty;
+        public static string cmdSqLite;
+        private MyDelegate imageUploadedHandler;
+        private DRARELOR_BILL_PicturedataEntity pictureData = new DRARELOR_BILL_PicturedataEntity();
+        private List<DRARELOR_BILL_PicturedataEntity> pictureDataList = new List<DRARELOR_BILL_PicturedataEntity>();
+        public Hashtable UploadPictureManager = new Hashtable(); //存放要上传的图片的类实例
+        public static string CommandText;
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraBars.BarManager barManager;
+        private DevExpress.XtraBars.Bar mainBar;
+        private DevExpress.XtraBars.BarButtonItem btnUploadPictures;
+        private DevExpress.XtraBars.BarButtonItem btnUploadLog;
+        private DevExpress.XtraBars.BarButtonItem browseItem;
+        private DevExpress.XtraBars.BarButtonItem cancelItem;
+        private DevExpress.XtraBars.BarButtonItem btnRefresh;
+        private DevExpress.XtraBars.BarButtonItem btnSubmit;
+        private DevExpress.XtraBars.BarButtonItem uploadButton;
+        private DevExpress.XtraBars.BarButtonItem clearButton;
+        private DevExpress.XtraBars.BarButtonItem settingsButton;
+        private DevExpress.XtraBars.BarButtonItem helpButton;
+        private DevExpress.XtraBars.BarButtonItem closeButton;
+        private DevExpress.XtraBars.BarButtonItem saveButton;
+        private DevExpress.XtraBars.BarDockControl barDockTop;
+        private DevExpress.XtraBars.BarDockControl barDockBottom;
+        private DevExpress.XtraBars.BarDockControl barDockLeft;
+        private DevExpress.XtraBars.BarDockControl barDockRight;
+        private DevExpress.XtraBars.BarButtonItem searchItem;
+        private DevExpress.XtraBars.BarButtonItem trayExitButton;
+        private DevExpress.XtraBars.BarButtonItem trayRestoreButton;
+        private System.Windows.Forms.ContextMenuStrip trayContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem trayMenuOpen;
+        private System.Windows.Forms.ToolStripSeparator trayMenuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem trayMenuClose;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private DevExpress.XtraBars.BarButtonItem printPreviewButton;
+        private DevExpress.Snap.Extensions.SnapDockManager snapDockManager;
+        private System.Windows.Forms.LinkLabel helpLink;
+        private System.Windows.Forms.Label totalCountLabel;
+        private System.Windows.Forms.Label statusLabel;
+        private System.Windows.Forms.Label dateLabel;
+        private System.Windows.Forms.Label countLabel;
+        private System.Windows.Forms.LinkLabel clearFilterLink;
+        private DevExpress.XtraBars.Docking.DockPanel dockPanel;
+        private DevExpress.XtraBars.Docking.ControlContainer dockContainer;
+        private DevExpress.XtraEditors.PanelControl filterPanel;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
+        private DevExpress.XtraBars.BarSubItem reportSubMenu;
+        private DevExpress.XtraBars.BarButtonItem reportDailyButton;
+        private DevExpress.XtraBars.BarButtonItem reportMonthlyButton;
+        private DevExpress.XtraBars.BarButtonItem reportExportButton;
+        private DevExpress.XtraEditors.DateEdit endDateEdit;
+        private DevExpress.XtraEditors.LabelControl startDateLabel;
+        private DevExpress.XtraEditors.DateEdit startDateEdit;
+        private DevExpress.XtraEditors.LabelControl endDateLabel;
+        private DevExpress.XtraEditors.SimpleButton searchButton;
+        private DevExpress.XtraEditors.SimpleButton QueryButton;
+        private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView;
+        private DevExpress.XtraGrid.Columns.GridColumn checkColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn billNoColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn statusColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn dateColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedCheckColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedBillNoColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedStatusColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedDateColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedCountColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedWeightColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedSenderColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedReceiverColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedAddressColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedPhoneColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedRemarkColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedTypeColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedCodeColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedNameColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedFlagColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedImageColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedOperatorColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit selectAllCheckEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit rowCheckEdit;
+        private DevExpress.XtraGrid.Views.Grid.GridView errorGridView;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn errorCheckColumn;
+        private System.Windows.Forms.NotifyIcon trayIcon;
+        private DevExpress.XtraEditors.LabelControl statusLabel2;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn errorBillNoColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn errorMessageColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand headerBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand detailBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand summaryBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand footerBand;
+        private System.Windows.Forms.Label messageLabel;
+        private DevExpress.XtraBars.BarButtonItem exitButton;
+        private DevExpress.XtraEditors.LabelControl fileCountLabel;
+        private DevExpress.XtraEditors.LabelControl successCountLabel;
+        private DevExpress.XtraEditors.LabelControl CompleteCountLabel;
+        private DevExpress.XtraEditors.LabelControl elapsedLabel;
+        private DevExpress.XtraEditors.LabelControl SumCountLabel;
+        private System.Windows.Forms.Label copyrightLabel;
+        private DevExpress.XtraBars.BarButtonItem aboutButton;
+        private DevExpress.XtraSplashScreen.SplashScreenManager splashManager;
+
+        /// <summary>
+        /// 上传事件
+        /// </summary>
+        public event MyDelegate MyEvent
+        {
+            add { imageUploadedHandler += value; }
+            remove { imageUploadedHandler -= value; }
+        }
+
+        public FrmBillIdentification()
+        {
+            InitializeComponent();
+            this.Load += new EventHandler(FrmBillIdentification_Load);
+            startDateEdit.Text = DateTime.Now.AddDays(-2d).ToShortDateString();
+            endDateEdit.Text = DateTime.Now.ToShortDateString();
+            BandedGridColumn bgcFlag = new BandedGridColumn();
+            bgcFlag.FieldName = "Check";
+            bgcFlag.Visible = true;
+            bgcFlag.VisibleIndex = 0;
+            bgcFlag.ColumnEdit = new RepositoryItemCheckEdit();
+            bgcFlag.OptionsColumn.AllowEdit = true;
+            footerBand.Columns.Insert(0, bgcFlag);
+            this.bandedGridView.Columns["Check"].Visible = false;
+        }
+
+        private void StartPictureUpload(List<DRARELOR_BILL_PicturedataEntity> uploadPictureList)
+        {
+            int threadno = 1;
+            var thderkey = string.Concat(BaseSystemInfo.UserInfo.Code, "_", threadno);
+            PictureUploadWorker sh = UploadPictureManager[thderkey] as PictureUploadWorker;
+            if (sh == null)
+            {
+                lock (this)
+                {
+                    sh = UploadPictureManager[thderkey] as PictureUploadWorker;
+                    if (sh == null)
+                    {
+                        sh = new PictureUploadWorker();
+                        UploadPictureManager[thderkey] = sh;
+                        sh.uploadPictureList = uploadPictureList;
+                        sh.SetUserId(BaseSystemInfo.UserInfo.Code);
+                        sh.SetThreadTask(new Thread(new ParameterizedThreadStart(UploadPicturesWorker)));
+                        sh.GetThreadTask().Priority = ThreadPriority.Normal;
+                        sh.GetThreadTask().Start(sh);
+                        sh.SetThreadStartTime(DateTime.Now);
+                    }
+                }
+            }
+        }
+
+        private void UploadPicturesWorker(object param)
+        {
+            try
+            {
+                PictureUploadWorker sh = param as PictureUploadWorker;
+                if (sh != null)
+                {
+                    foreach (DRARELOR_BILL_PicturedataEntity uploadPicture in sh.uploadPictureList)
+                    {
+                        try
+                        {
+                            string url = GetUploadFileUrl();
+                            string dataDigest = Convert.ToBase64String(new MD5CryptoServiceProvider().ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(JsonConvert.SerializeObject(uploadPicture) + "Test")));
+                            var wb = new WebClient();
+                            var data = new NameValueCollection();
+                            data.Add("strJson", JsonConvert.SerializeObject(uploadPicture));
+                            data.Add("sourceId", "Test");
+                            data.Add("dataDigest", dataDigest);
+                            data.Add("msg_type", "PictureDataUpload");
+                            byte[] result = wb.UploadValues(url, data);
+
+                            dynamic message = JsonConvert.DeserializeObject(Encoding.UTF8.GetString(result));
+                            if (message.Message.ToString() == "请求成功！")
+                            {
+                                new DRARELOR_BILL_PICTUREManager().DeleteBillPictures(uploadPicture.BillCode);
+                            }
+                            else
+                            {
+                                uploadPicture.DataStateCode = 5;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            new PictureLogHelper().WriteLogger("UpdateUploadPictureList  foreach  " + ex.ToString());
+                        }
+
+                        try
+                        {
+                            UpdatePictureStatus(uploadPicture);
+
+                            this.Invoke(new PictureUploadCallback(UpdateProgressLabel), new object[] { sh.Output });
+                        }
+                        catch (Exception ex)
+                        {
+                            new PictureLogHelper().WriteLogger("PushUploadPictureList" + ex.ToString());
+                        }
+                    }
+                    Thread.Sleep(1500);
+                    if (this.errorList.Count > 0)
+                    {
+                        new FrmImageError() { ErrorList = this.errorList.OrderBy(it => it.AppSource).ToList() }.ShowDialog(this);
+                    }
+
+                    errorList.Clear();
+                }
+            }
+            catch (Exception ex)
+            {
+                new PictureLogHelper().WriteLogger("UpdateUploadPictureList ALL " + ex.ToString());
+            }
+        }
+    }
+}

@@ -1,0 +1,357 @@
+/*
+ * Key-down handlers clean or clamp entry fields in place. Name, phone, service-type and address
+ * fields pass through CommonValidate.FilterSpecialChar. Amount, quantity, goods-payment, fee and
+ * piece-count fields turn a leading "00" into "0" and cap parsed values at a limit. The amount
+ * takes its cap from its Tag or falls back to 10000, the quantity always uses 100, and goods
+ * payment and fee are capped only when their Tag holds a number. Other handlers print the focused
+ * grid row's waybill, open chat with the project manager, clear the customer code, and refuse
+ * waybill codes that SignBill reports as signed.
+ */
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraReports.UI;
+using DotNet.Utilities;
+using DRARELOR.WayBill.Model;
+using DRARELOR.WayBill.Utilities;
+using DRARELOR.WayBill.WinFormUtil;
+
+namespace DRARELOR.WayBill
+{
+    /// <summary>
+    /// 运单录入界面
+    /// </summary>
+    public partial class FrmEnterBill : DotNet.WinForm.BaseForm
+    {
+        #region 验证
+
+        /// <summary>
+        /// 数字验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ValidateAmountKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            decimal num;
+            // This length test uses the untrimmed text, so whitespace-only input goes on to the
+            // trim below instead of returning here.
+            if (GetStringLength(GetControlText(AmountEdit)) <= 0)
+            {
+                return;
+            }
+            string text = (string)TrimString(GetControlText(AmountEdit));
+            // Only the first two characters are tested: "005" becomes "0", while "05" is left
+            // alone.
+            if (GetStringLength(text) >= 2 && AreStringsEqual(SubstringRange(text, 0, 2), "00"))
+            {
+                SetControlText(AmountEdit, "0");
+            }
+            decimal num1;
+            // The parse re-reads the control, so it sees "0" after the rewrite above. Underscores
+            // are stripped first, and text that still is not a decimal is left untouched.
+            if (!decimal.TryParse((string)ReplaceText(GetControlText(AmountEdit), "_", string.Empty), out num1))
+            {
+                return;
+            }
+            // The cap is 10000 unless the control's Tag holds a value, which then replaces it.
+            num = new decimal(10000);
+            if (GetControlTag(AmountEdit) != null)
+            {
+                decimal.TryParse(GetControlTag(AmountEdit).ToString(), out num);
+            }
+            if (num1 > num)
+            {
+                // Invariant culture keeps a dot as the decimal separator whatever the regional
+                // settings. For example, typing 12000 with no Tag rewrites the text to "10000".
+                SetControlText(AmountEdit, num.ToString((IFormatProvider)GetInvariantCulture()));
+                // The +10 offset aims past the last character so the caret sits at the end after
+                // the rewrite and typing continues there.
+                SetSelectionStart(AmountEdit, GetStringLength(GetControlText(AmountEdit)) + 10);
+                SetSelectionLength(AmountEdit, 0);
+                ScrollTextToCaret(AmountEdit);
+            }
+        }
+
+        /// <summary>
+        /// 收件人验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void NameKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            CommonValidate.FilterSpecialChar(ConsigneeNameText, false);
+        }
+
+        /// <summary>
+        /// 收件人电话验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ContactKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            CommonValidate.FilterSpecialChar(ConsigneeMobileText, true);
+        }
+
+        /// <summary>
+        /// 服务类型验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void PayTypeKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            CommonValidate.FilterSpecialChar(ServiceTypeCombo, true);
+        }
+
+        /// <summary>
+        /// 收件地址验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ReceiverAddressKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            CommonValidate.FilterSpecialChar(ReceiverAddressEdit, false);
+        }
+
+        /// <summary>
+        /// 寄件地址验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SenderAddressKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            CommonValidate.FilterSpecialChar(ContactSelectEdit, true);
+        }
+
+        /// <summary>
+        /// 数量验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ValidateQuantityKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            decimal num;
+            // The text is trimmed before measuring, so blank input returns early.
+            if (GetStringLength(TrimString(GetControlText(QuantityEdit))) <= 0)
+            {
+                return;
+            }
+            string text = (string)TrimString(GetControlText(QuantityEdit));
+            if (GetStringLength(text) >= 2 && AreStringsEqual(SubstringRange(text, 0, 2), "00"))
+            {
+                SetControlText(QuantityEdit, "0");
+            }
+            // This parses the trimmed text captured before the "00" rewrite, and "00" parses as 0,
+            // so both give the same result. The cap is a fixed 100 with no Tag override, so "150"
+            // becomes "100".
+            if (decimal.TryParse(text, out num) && num > 100)
+            {
+                SetControlText(QuantityEdit, "100");
+            }
+            // The caret is reset to the end on every key down, even when the text did not change.
+            SetSelectionStart(QuantityEdit, GetStringLength(GetControlText(QuantityEdit)) + 10);
+            SetSelectionLength(QuantityEdit, 0);
+            ScrollTextToCaret(QuantityEdit);
+        }
+
+        /// <summary>
+        /// 代收货款
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ValidateVolumeKeyDown(object sender, KeyEventArgs e)
+        {
+            decimal num;
+            decimal num1;
+            // Without a Tag there is no cap, and blank text is skipped.
+            if (GetControlTag(GoodsPaymentText) == null || IsEmptyString(TrimString(GetControlText(GoodsPaymentText))))
+            {
+                return;
+            }
+            // A Tag that does not parse as a decimal turns the cap off.
+            if (!decimal.TryParse(GetControlTag(GoodsPaymentText).ToString(), out num))
+            {
+                return;
+            }
+            // For example, with Tag "3000", text "3500" becomes "3000". Text that does not parse
+            // is left as typed.
+            if (decimal.TryParse((string)TrimString(GetControlText(GoodsPaymentText)), out num1) && num1 > num)
+            {
+                SetControlText(GoodsPaymentText, num.ToString((IFormatProvider)GetInvariantCulture()));
+                SetSelectionStart(GoodsPaymentText, GetStringLength(GetControlText(GoodsPaymentText)) + 10);
+                SetSelectionLength(GoodsPaymentText, 0);
+                ScrollTextToCaret(GoodsPaymentText);
+            }
+        }
+
+        /// <summary>
+        /// 费用验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ValidateFreightKeyDown(object sender, KeyEventArgs e)
+        {
+            decimal num;
+            decimal num1;
+            // Fee uses the same Tag-driven cap as goods payment, and its Tag and text checks
+            // mirror it.
+            if (GetControlTag(FeeEdit) == null || IsEmptyString(TrimString(GetControlText(FeeEdit))))
+            {
+                return;
+            }
+            if (!decimal.TryParse(GetControlTag(FeeEdit).ToString(), out num))
+            {
+                return;
+            }
+            if (decimal.TryParse((string)TrimString(GetControlText(FeeEdit)), out num1) && num1 > num)
+            {
+                SetControlText(FeeEdit, num.ToString((IFormatProvider)GetInvariantCulture()));
+                SetSelectionStart(FeeEdit, GetStringLength(GetControlText(FeeEdit)) + 10);
+                SetSelectionLength(FeeEdit, 0);
+                ScrollTextToCaret(FeeEdit);
+            }
+        }
+
+        /// <summary>
+        /// 件数验证
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ValidatePieceCountKeyDown(object sender, KeyEventArgs e)
+        {
+            // Piece count gets only the leading-"00" rule; no upper limit is applied.
+            if (GetStringLength(TrimString(GetControlText(PvZ9UmVIco))) <= 0)
+            {
+                return;
+            }
+            string text = (string)TrimString(GetControlText(PvZ9UmVIco));
+            if (GetStringLength(text) >= 2 && AreStringsEqual(SubstringRange(text, 0, 2), "00"))
+            {
+                SetControlText(PvZ9UmVIco, "0");
+            }
+            SetSelectionStart(PvZ9UmVIco, GetStringLength(GetControlText(PvZ9UmVIco)) + 10);
+            SetSelectionLength(PvZ9UmVIco, 0);
+            ScrollTextToCaret(PvZ9UmVIco);
+        }
+
+        #endregion
+
+        #region 事件
+
+        /// <summary>
+        /// 执行电子面单打印
+        /// </summary>
+        /// <param name="sender">发送者</param>
+        /// <param name="e">事件参数</param>
+        private void PrintSelectedBill(object sender, EventArgs e)
+        {
+            // An empty grid has no row to print.
+            if (GetViewRowCount(BillGridView) == 0)
+            {
+                return;
+            }
+            // Only the focused row's BILL_CODE is printed, and an empty code stops here.
+            string billCode = GetFocusedCellValue(BillGridView, DRARELOR_BILLEntity.FieldBILL_CODE).ToString();
+            if (IsEmptyString(billCode))
+            {
+                return;
+            }
+            // The report is built from the code and opened as a preview rather than sent straight
+            // to the printer.
+            ShowPrintPreview(new ReportPrintTool(new FrmBillReport(billCode)));
+        }
+
+        /// <summary>
+        /// 标记图标点击打开QQ聊天窗口
+        /// </summary>
+        /// <param name="sender">事件发送者</param>
+        /// <param name="e">事件参数</param>
+        private void OpenQqChat(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // When the chat client launch returns false, the user is asked whether to open web
+            // chat instead.
+            string qqNumber = (string)GetProjectManagerQq();
+            if (!QQHelper.ChatQQ(qqNumber, false))
+            {
+                DialogResult result =
+                    ShowMessageBox("打开QQ聊天失败，是否使用网页打开QQ聊天？",
+                        AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                // Only Yes opens web chat; No ends the handler with nothing further.
+                if (result == DialogResult.Yes)
+                {
+                    ChatQqOnWeb(qqNumber);
+                }
+            }
+        }
+
+        private void EditValidating(object sender, CancelEventArgs e)
+        {
+        }
+
+        private void ClearOnDeleteButton(object sender, ButtonPressedEventArgs e)
+        {
+            // Only the button whose Tag is "Delete", in any letter case, clears the customer code;
+            // other buttons do nothing here.
+            if (StringEquals(GetButtonTag(GetPressedButton(e)).ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
+            {
+                SetControlText(CustomerCodeEdit, string.Empty);
+            }
+        }
+
+        private void ConfirmValidating(object sender, CancelEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 点击加入QQ群聊
+        /// </summary>
+        /// <param name="sender">发送者</param>
+        /// <param name="e">事件参数</param>
+        private void OpenHelpLink(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            JoinQqGroupChat();
+        }
+
+        /// <summary>
+        /// 检查运单是否已签收，未签收时加载运单
+        /// </summary>
+        /// <param name="sender">发送者</param>
+        /// <param name="e">事件参数</param>
+        private void LoadBillStatus(object sender, EventArgs e)
+        {
+            string message = null;
+            // The trimmed code is checked. The ref message is filled by the check but is not shown
+            // in this method.
+            if (SignBill.IsSignBill((string)TrimString(GetControlText(BillCodeEdit)), ref message))
+            {
+                // The tooltip shows for 2000 ms at the bottom-left. Focus moves to the status
+                // label, and the code text is selected so the clerk can type over it.
+                TooltipHelper.ShowTip(BillCodeEdit, null, "该运单已被签收，无法录单", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                FocusControl(StatusLabel2);
+                SelectAllText(BillCodeEdit);
+                return;
+            }
+            // The state is saved before the load and restored after it. Because exceptions are
+            // caught and reported with the manager's user id, the restore still runs when the load
+            // fails.
+            SaveFormState();
+            try
+            {
+                LkKK9bidfo(null);
+            }
+            catch (Exception ex)
+            {
+                ProcessFormException(this, ex, GetBillProjectManagerUserId());
+            }
+            RestoreFormState();
+            // Unless AutoFillCheck is checked, the consigner text is cleared after each load.
+            if (!IsCheckEditChecked(AutoFillCheck))
+            {
+                SetControlText(ConsignerText, "");
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,697 @@
+/*
+ * Sets up shared static state once for the waybill image form and supplies many small helpers.
+ * Each helper casts its untyped arguments to a control, data or library type and makes a single
+ * call. The static constructor runs application start-up, reads the site area and opens a SQLite
+ * helper on the bill picture connection, so every form instance shares the same tables, local
+ * database and information service. BuildSubBill uses the bill number in billNoEdit and the
+ * current user's company to fill a sub-bill entity. Because the helpers take object, a wrong
+ * argument type fails only at run time with InvalidCastException.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using System.Data.Common;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraSplashScreen;
+using DotNet.Business;
+using DotNet.Utilities;
+
+namespace DRARELOR.WayBill
+{
+    public partial class FrmEnterUpdateImageBill
+    {
+        /// <summary>
+        /// Static and writable, so a value set by one form instance is seen by every other instance
+        /// until it is set again. It starts as false.
+        /// </summary>
+        public static bool EnterBillCodeText;
+        /// <summary>
+        /// readonly fixes only the list reference, so dictionaries can still be added to the list
+        /// or changed.
+        /// </summary>
+        private static readonly List<Dictionary<string, bool>> SmsDefaults;
+        private static string BillCodeInput;
+        /// <summary>
+        /// Assigned only in the static constructor from GetSiteArea(null), so it stays the same for
+        /// the whole process.
+        /// </summary>
+        private static readonly string ConfigKey;
+        /// <summary>
+        /// Shared by all instances and created with no columns or rows. Any columns must be added
+        /// before rows can be filled.
+        /// </summary>
+        private static DataTable BillTable;
+        /// <summary>
+        /// One SQLite helper per process, built on the bill picture connection string when the type
+        /// is first used.
+        /// </summary>
+        private static DotNet.Utilities.SqLiteHelper LocalDb;
+        private static DataTable BillTable2;
+        private static Business.InformationManagement InformationService;
+        private DevExpress.XtraEditors.CheckEdit AllowUpdateCheck;
+        private DevExpress.XtraEditors.CheckEdit ConfirmCheck;
+        private DevExpress.XtraEditors.TextEdit billNoEdit;
+
+        /// <summary>
+        /// The runtime runs this once, before the type is first used. StartApplication is called
+        /// before any field is assigned, so GetSiteArea and GetBillPictureConnection run after it.
+        /// If any step throws, the type cannot be used again and later uses raise
+        /// TypeInitializationException.
+        /// </summary>
+        static FrmEnterUpdateImageBill()
+        {
+            StartApplication();
+            EnterBillCodeText = false;
+            SmsDefaults = new List<Dictionary<string, bool>>();
+            BillCodeInput = string.Empty;
+            ConfigKey = (string)GetSiteArea(null);
+            BillTable = new DataTable();
+            LocalDb = new DotNet.Utilities.SqLiteHelper((string)GetBillPictureConnection());
+            BillTable2 = new DataTable();
+            InformationService = new Business.InformationManagement();
+        }
+
+        /// <summary>
+        /// 构建订单实体类
+        /// </summary>
+        private Model.DRARELOR_BILL_SUBEntity BuildSubBill(string customerOrderValue)
+        {
+            // Each setter writes one field of the new entity. The bill code is the current text of
+            // billNoEdit, and the create date is the local time of this call.
+            Model.DRARELOR_BILL_SUBEntity entity = new Model.DRARELOR_BILL_SUBEntity();
+            SetSubBillCode(entity, GetControlText(billNoEdit));
+            SetSubCode(entity, customerOrderValue);
+            SetSubCreateDate(entity, GetNow());
+            // GetCurrentUser reads BaseSystemInfo.UserInfo again on each call, so the site id and
+            // the site name come from whoever is signed in at that moment.
+            SetSubSiteId(entity, ConvertToDecimal(GetUserCompanyId(GetCurrentUser())));
+            SetSubSiteName(entity, GetUserCompanyName(GetCurrentUser()));
+            return entity;
+        }
+
+        /// <summary>
+        /// Tests only whether the key is present and ignores the stored bool. A key for
+        /// AllowUpdateCheck mapped to false still returns true. A null dictionary throws.
+        /// </summary>
+        private bool IsPrintOptionChecked(Dictionary<string, bool> ckDefaultValue)
+        {
+            return ckDefaultValue.ContainsKey(((Control)AllowUpdateCheck).Name);
+        }
+
+        /// <summary>
+        /// Works like IsPrintOptionChecked, but the key is the Name of ConfirmCheck.
+        /// </summary>
+        private bool IsImageOptionChecked(Dictionary<string, bool> ckDefaultValue)
+        {
+            return ckDefaultValue.ContainsKey(((Control)ConfirmCheck).Name);
+        }
+
+        /// <summary>
+        /// Delegate.Combine returns the other delegate when one is null and returns null when both
+        /// are null. It throws ArgumentException when the two delegate types differ.
+        /// </summary>
+        internal static object CombineHandlers(object a, object b)
+        {
+            object a2 = Delegate.Combine((Delegate)a, (Delegate)b);
+            return a2;
+        }
+
+        internal static object RemoveHandler(object a, object b)
+        {
+            // Removes the last occurrence of b's invocation list from a. The result is null when
+            // nothing is left, and a is returned unchanged when b is not found.
+            object a2 = Delegate.Remove((Delegate)a, (Delegate)b);
+            return a2;
+        }
+
+        internal static void AddFormLoadHandler(object a, object b)
+        {
+            ((Form)a).Load += (EventHandler)b;
+        }
+
+        internal static void SetFormIme(object a)
+        {
+            // The form is passed to ImeHelper.SetIme, which sets its input method.
+            Utilities.ImeHelper.SetIme((Form)a);
+        }
+
+        internal static void SetPictureImage(object a, object b)
+        {
+            ((PictureEdit)a).Image = (Image)b;
+        }
+
+        internal static void SetControlTag(object a, object b)
+        {
+            ((Control)a).Tag = b;
+        }
+
+        internal static void SetCaptionText(object a, object b)
+        {
+            ((BillSource)a).SetTitle((string)b);
+        }
+
+        /// <summary>
+        /// Passes the string to RNZ9ADdta on the BillSource. Its effect depends on that method.
+        /// </summary>
+        internal static void SetStatusText(object a, object b)
+        {
+            ((BillSource)a).RNZ9ADdta((string)b);
+        }
+
+        internal static object GetRowValue(object a, object b)
+        {
+            // Throws ArgumentException if the row's table has no column with this name.
+            object a2 = ((DataRow)a)[(string)b];
+            return a2;
+        }
+
+        internal static object TrimString(object a)
+        {
+            // A null string throws NullReferenceException.
+            object a2 = ((string)a).Trim();
+            return a2;
+        }
+
+        internal static void SetControlText(object a, object b)
+        {
+            ((Control)a).Text = (string)b;
+        }
+
+        internal static object MatchPattern(object a, object b)
+        {
+            // Always returns a Match object, never null. When nothing matches, Success is false
+            // and Value is empty, so GetCaptureValue gives an empty string.
+            object a2 = Regex.Match((string)a, (string)b);
+            return a2;
+        }
+
+        internal static object GetCaptureValue(object a)
+        {
+            object a2 = ((Capture)a).Value;
+            return a2;
+        }
+
+        internal static bool IsNullOrEmptyString(object a)
+        {
+            bool a2 = string.IsNullOrEmpty((string)a);
+            return a2;
+        }
+
+        internal static void SetEditValue(object a, object b)
+        {
+            ((BaseEdit)a).EditValue = b;
+        }
+
+        internal static object ConcatStrings(object a)
+        {
+            // Null elements in the array are treated as empty strings.
+            object a2 = string.Concat((string[])a);
+            return a2;
+        }
+
+        internal static object GetRows(object a)
+        {
+            object a2 = ((DataTable)a).Rows;
+            return a2;
+        }
+
+        internal static void ClearRows(object a)
+        {
+            ((DataRowCollection)a).Clear();
+        }
+
+        internal static object GetColumns(object a)
+        {
+            object a2 = ((DataTable)a).Columns;
+            return a2;
+        }
+
+        internal static bool ColumnExists(object a, object b)
+        {
+            bool a2 = ((DataColumnCollection)a).Contains((string)b);
+            return a2;
+        }
+
+        internal static object AddColumn(object a, object b, Type c)
+        {
+            // DataColumnCollection.Add throws DuplicateNameException when the name already exists,
+            // so callers check ColumnExists first.
+            object a2 = ((DataColumnCollection)a).Add((string)b, c);
+            return a2;
+        }
+
+        internal static object GetRowEnumerator(object a)
+        {
+            // The caller must call MoveNextItem before GetCurrentItem. Current is undefined until
+            // the first MoveNext returns true.
+            object a2 = ((InternalDataCollectionBase)a).GetEnumerator();
+            return a2;
+        }
+
+        internal static object GetCurrentItem(object a)
+        {
+            object a2 = ((IEnumerator)a).Current;
+            return a2;
+        }
+
+        internal static void SetRowValue(object a, object b, object c)
+        {
+            ((DataRow)a)[(string)b] = c;
+        }
+
+        internal static bool MoveNextItem(object a)
+        {
+            // Returns false once the rows are used up. The table must not be changed while it is
+            // being enumerated.
+            bool a2 = ((IEnumerator)a).MoveNext();
+            return a2;
+        }
+
+        internal static void DisposeObject(object a)
+        {
+            ((IDisposable)a).Dispose();
+        }
+
+        internal static int GetCollectionCount(object a)
+        {
+            int a2 = ((InternalDataCollectionBase)a).Count;
+            return a2;
+        }
+
+        internal static void SetControlEnabled(object a, bool b)
+        {
+            ((Control)a).Enabled = b;
+        }
+
+        internal static object GetPictureImage(object a)
+        {
+            object a2 = ((PictureEdit)a).Image;
+            return a2;
+        }
+
+        internal static object GetInvariantCulture()
+        {
+            object a = CultureInfo.InvariantCulture;
+            return a;
+        }
+
+        internal static bool FocusControl(object a)
+        {
+            // Returns false when the control cannot take focus, for example when it is hidden or
+            // disabled.
+            bool a2 = ((Control)a).Focus();
+            return a2;
+        }
+
+        internal static bool IsSplashVisible(object a)
+        {
+            // Lets callers check whether the wait form is already shown before calling
+            // ShowWaitDialog or CloseWaitDialog.
+            bool a2 = ((SplashScreenManager)a).IsSplashFormVisible;
+            return a2;
+        }
+
+        internal static void ShowWaitDialog(object a)
+        {
+            ((SplashScreenManager)a).ShowWaitForm();
+        }
+
+        /// <summary>
+        /// Changes the description of a wait form that is already showing. Call it between
+        /// ShowWaitDialog and CloseWaitDialog.
+        /// </summary>
+        internal static void SetWaitDescription(object a, object b)
+        {
+            ((SplashScreenManager)a).SetWaitFormDescription((string)b);
+        }
+
+        internal static void CloseWaitDialog(object a)
+        {
+            ((SplashScreenManager)a).CloseWaitForm();
+        }
+
+        internal static object GetCurrentUser()
+        {
+            object a = BaseSystemInfo.UserInfo;
+            return a;
+        }
+
+        internal static bool VerifyUserSignature(object a)
+        {
+            bool a2 = ServiceUtil.VerifySignature((BaseUserInfo)a);
+            return a2;
+        }
+
+        internal static DialogResult ShowInfoMessage(object a, object b)
+        {
+            DialogResult a2 = DotNet.WinForm.LoadingUtil.ShowInformationMessage((string)a, (string)b);
+            return a2;
+        }
+
+        internal static void CloseForm(object a)
+        {
+            ((Form)a).Close();
+        }
+
+        internal static object SelectRows(object a, object b)
+        {
+            // The filter uses DataTable expression syntax. When no row matches, the result is an
+            // empty DataRow array.
+            object a2 = ((DataTable)a).Select((string)b);
+            return a2;
+        }
+
+        internal static int ParseInt(object a)
+        {
+            // Uses the current culture. Throws FormatException for non-numeric text,
+            // OverflowException outside the Int32 range, and ArgumentNullException for null.
+            int a2 = int.Parse((string)a);
+            return a2;
+        }
+
+        internal static object GetRowAt(object a, int b)
+        {
+            // An index below zero or at Count or above throws IndexOutOfRangeException.
+            object a2 = ((DataRowCollection)a)[b];
+            return a2;
+        }
+
+        internal static object GetLookUpDataSource(object a)
+        {
+            object a2 = ((RepositoryItemLookUpEditBase)a).DataSource;
+            return a2;
+        }
+
+        internal static object GetDateProperties(object a)
+        {
+            object a2 = ((DateEdit)a).Properties;
+            return a2;
+        }
+
+        internal static DateTime GetNow()
+        {
+            DateTime a = DateTime.Now;
+            return a;
+        }
+
+        /// <summary>
+        /// Together with SetMinDate this limits the dates the editor accepts. A max below the min
+        /// leaves no valid date.
+        /// </summary>
+        internal static void SetMaxDate(object a, DateTime b)
+        {
+            ((RepositoryItemDateEdit)a).MaxValue = b;
+        }
+
+        internal static void SetMinDate(object a, DateTime b)
+        {
+            ((RepositoryItemDateEdit)a).MinValue = b;
+        }
+
+        /// <summary>
+        /// An index of -1 clears the selection. Other indexes must be within the item list.
+        /// </summary>
+        internal static void SetSelectedIndex(object a, int b)
+        {
+            ((ComboBoxEdit)a).SelectedIndex = b;
+        }
+
+        internal static object ConcatThreeStrings(object a, object b, object c)
+        {
+            // String concatenation treats null parts as empty, so this never returns null.
+            object a2 = (string)a + (string)b + (string)c;
+            return a2;
+        }
+
+        internal static void BindComboData(object a)
+        {
+            Utilities.CommonValidate.BindDataToCmb((BaseControl)a);
+        }
+
+        internal static bool QueueWorkItem(object a)
+        {
+            // The callback runs on a thread-pool thread. Any control access inside it must go back
+            // to the UI thread, for example through BeginInvokeDelegate.
+            bool a2 = ThreadPool.QueueUserWorkItem((WaitCallback)a);
+            return a2;
+        }
+
+        internal static object GetMobileRuleValue()
+        {
+            object a = Utilities.BillHelper.GetMobileRule();
+            return a;
+        }
+
+        internal static object GetPhoneRuleValue()
+        {
+            object a = Utilities.BillHelper.GetPhoneRule();
+            return a;
+        }
+
+        internal static object GetControlTag(object a)
+        {
+            object a2 = ((Control)a).Tag;
+            return a2;
+        }
+
+        internal static void LogException(object a)
+        {
+            DotNet.Utilities.LogUtil.WriteException((Exception)a);
+        }
+
+        internal static DialogResult ShowMessageBox(object a, object b, MessageBoxButtons c, MessageBoxIcon d)
+        {
+            DialogResult a2 = DevExpress.XtraEditors.XtraMessageBox.Show((string)a, (string)b, c, d);
+            return a2;
+        }
+
+        internal static object GetPictureProperties(object a)
+        {
+            object a2 = ((PictureEdit)a).Properties;
+            return a2;
+        }
+
+        internal static int GetTrackBarValue(object a)
+        {
+            // The track bar value is passed to SetZoomPercent as the zoom level of the picture.
+            int a2 = ((TrackBarControl)a).Value;
+            return a2;
+        }
+
+        internal static void SetZoomPercent(object a, int b)
+        {
+            ((RepositoryItemPictureEdit)a).ZoomPercent = b;
+        }
+
+        internal static object GetPressedButton(object a)
+        {
+            object a2 = ((ButtonPressedEventArgs)a).Button;
+            return a2;
+        }
+
+        internal static object GetButtonTag(object a)
+        {
+            object a2 = ((EditorButton)a).Tag;
+            return a2;
+        }
+
+        internal static bool EqualsWithComparison(object a, object b, StringComparison c)
+        {
+            // The first argument must not be null, but the second may be null, and then the result
+            // is false.
+            bool a2 = ((String)a).Equals((String)b, c);
+            return a2;
+        }
+
+        internal static void InitGridLookUp(object a, object b, object c, object d)
+        {
+            WinFormUtil.GridLookUpEditHelper.GridLookUpEditInit((GridLookUpEdit)a, b, (String)c, (String)d);
+        }
+
+        internal static void AddEditValueChangingHandler(object a, object b)
+        {
+            ((BaseEdit)a).EditValueChanging += (ChangingEventHandler)b;
+        }
+
+        internal static void AddKeyUpHandler(object a, object b)
+        {
+            ((Control)a).KeyUp += (KeyEventHandler)b;
+        }
+
+        internal static void AddEnterHandler(object a, object b)
+        {
+            ((Control)a).Enter += (EventHandler)b;
+        }
+
+        internal static object GetControlText(object a)
+        {
+            object a2 = ((Control)a).Text;
+            return a2;
+        }
+
+        internal static void ShowPopupEditor(object a)
+        {
+            ((PopupBaseEdit)a).ShowPopup();
+        }
+
+        internal static void FilterLookUp(object a, object b, object c)
+        {
+            // The first argument stays untyped here and is passed to FilterLookup without a cast.
+            WinFormUtil.GridLookUpEditHelper.FilterLookup(a, (String)b, (String)c);
+        }
+
+        internal static bool IsDesignMode(object a)
+        {
+            // DesignMode is true only when the form is sited in a designer. It reads false inside
+            // the constructor, even in the designer.
+            bool a2 = ((FrmEnterUpdateImageBill)a).DesignMode;
+            return a2;
+        }
+
+        internal static object GetLookUpProperties(object a)
+        {
+            object a2 = ((GridLookUpEdit)a).Properties;
+            return a2;
+        }
+
+        internal static object GetDisplayMember(object a)
+        {
+            object a2 = ((RepositoryItemLookUpEditBase)a).DisplayMember;
+            return a2;
+        }
+
+        internal static object GetDisplayValue(object a)
+        {
+            object a2 = ((ProcessNewValueEventArgs)a).DisplayValue;
+            return a2;
+        }
+
+        internal static object ReplaceText(object a, object b, object c)
+        {
+            // An empty old value throws ArgumentException, and a null old value throws
+            // ArgumentNullException. A null new value removes every match.
+            object a2 = ((String)a).Replace((String)b, (String)c);
+            return a2;
+        }
+
+        internal static object FormatText(object a, object b, object c)
+        {
+            // The format string may use only the placeholders {0} and {1}. A higher index throws
+            // FormatException.
+            object a2 = String.Format((String)a, b, c);
+            return a2;
+        }
+
+        /// <summary>
+        /// Setting Handled to true in the ProcessNewValue event makes the editor accept the typed
+        /// text as a new value.
+        /// </summary>
+        internal static void SetHandled(object a, bool b)
+        {
+            ((ProcessNewValueEventArgs)a).Handled = b;
+        }
+
+        internal static object BeginInvokeDelegate(object a, object b)
+        {
+            // Queues the delegate on the control's UI thread and returns at once. The control's
+            // handle must already exist, or InvalidOperationException is thrown.
+            object a2 = ((Control)a).BeginInvoke((Delegate)b);
+            return a2;
+        }
+
+        internal static bool AreStringsEqual(object a, object b)
+        {
+            // Ordinal, case-sensitive comparison. Two nulls are equal, and null does not equal an
+            // empty string.
+            bool a2 = (String)a == (String)b;
+            return a2;
+        }
+
+        internal static DialogResult ShowDialogForm(object a)
+        {
+            // Blocks until the dialog closes. GetCustomerEntity is then read from the same
+            // FrmCustomer instance.
+            DialogResult a2 = ((Form)a).ShowDialog();
+            return a2;
+        }
+
+        internal static object GetCustomerEntity(object a)
+        {
+            object a2 = ((FrmCustomer)a).CustomerEntity;
+            return a2;
+        }
+
+        internal static object GetCustomerName(object a)
+        {
+            // This getter and the ones after it each read one field of the customer chosen in
+            // FrmCustomer.
+            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_NAME;
+            return a2;
+        }
+
+        internal static object GetCustomerLinkman(object a)
+        {
+            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_LINKMAN;
+            return a2;
+        }
+
+        internal static object GetCustomerMobile(object a)
+        {
+            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_MOBILE;
+            return a2;
+        }
+
+        internal static object GetCustomerPhone(object a)
+        {
+            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_PHONE;
+            return a2;
+        }
+
+        internal static object GetCustomerProvince(object a)
+        {
+            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_PROVINCE;
+            return a2;
+        }
+
+        internal static object GetCustomerCity(object a)
+        {
+            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_CITY;
+            return a2;
+        }
+
+        internal static object GetCustomerDistrict(object a)
+        {
+            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_DISTRICT;
+            return a2;
+        }
+
+        internal static object GetCustomerAddress(object a)
+        {
+            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_ADDRESS;
+            return a2;
+        }
+
+        internal static object GetCompanyCode(object a)
+        {
+            object a2 = ((BaseUserInfo)a).CompanyCode;
+            return a2;
+        }
+
+        internal static DialogResult ShowMessageBoxSimple(object a, object b, MessageBoxButtons c)
+        {
+            // Like ShowMessageBox, but with no icon argument.
+            DialogResult a2 = DevExpress.XtraEditors.XtraMessageBox.Show((string)a, (string)b, c);
+            return a2;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace DRARELOR.WayBill
+{
+    using DotNet.WinForm;
+
+    public partial class FrmEnterUpdateImageBill : BaseForm
+    {
+    }
+}

@@ -1,0 +1,168 @@
+namespace DRARELOR.WayBill
+{
+    using DotNet.Business;
+    using DotNet.Model;
+    using DotNet.Utilities;
+    using DotNet.WinForm;
+    using Newtonsoft.Json;
+    using DRARELOR.WayBill.BLL;
+    using DRARELOR.WayBill.Model;
+    using System;
+    using System.Data;
+    using System.Windows.Forms;
+
+    public partial class FrmImageModify : BaseForm
+    {
+        private void SavePictureData(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("确认修改。", AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK)
+            {
+                return;
+            }
+            string strTableName = "DRARELOR_BILL_PICTUREDATA";
+            string[] strArray = new string[] { "ID" };
+            DotNet.Utilities.IDbHelper dbHelper = DotNet.Utilities.DbHelperFactory.GetDbHelper(DotNet.Utilities.CurrentDbType.SQLite, BillPrintHelper.BillPrintConnectionString);
+            SQLBuilder sqlBuilder = new DotNet.Business.SQLBuilder(dbHelper);
+            dbHelper.BeginTransaction();
+            this.GetUpdate();
+            string tableJson = JsonConvert.SerializeObject(this.HEHJDAcov);
+            DataTable dataTable = (DataTable)JsonConvert.DeserializeObject("[" + tableJson + "]", typeof(DataTable));
+            if (dataTable.Rows.Count <= 0)
+            {
+                return;
+            }
+            if (dataTable == null)
+            {
+                return;
+            }
+            for (int i = 0; i < dataTable.Rows.Count; i++)
+            {
+                sqlBuilder.BeginDelete(strTableName);
+                for (int LoopCounter = 0; LoopCounter < strArray.Length; LoopCounter++)
+                {
+                    string fieldName = strArray[LoopCounter];
+                    if (!string.IsNullOrWhiteSpace(fieldName))
+                    {
+                        sqlBuilder.SetWhere(fieldName, dataTable.Rows[i][fieldName].ToString(), null, " AND ");
+                    }
+                }
+                sqlBuilder.EndDelete();
+                sqlBuilder.BeginInsert(strTableName);
+                for (int j = 0; j < dataTable.Columns.Count; j++)
+                {
+                    string columnName = dataTable.Columns[j].ColumnName;
+                    sqlBuilder.SetValue(columnName, dataTable.Rows[i][columnName], null);
+                }
+                sqlBuilder.EndInsert();
+            }
+            try
+            {
+                dbHelper.CommitTransaction();
+            }
+            catch (Exception exception)
+            {
+                LogUtilities.WriteException(BaseSystemInfo.UserInfo, exception, null);
+                dbHelper.RollbackTransaction();
+            }
+            finally
+            {
+                dbHelper.Close();
+                dbHelper.Dispose();
+                if (MessageBox.Show("修改成功。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                {
+                    this.ParentForm.BindGridView();
+                    base.Close();
+                }
+            }
+        }
+
+        public void GetUpdate()
+        {
+            this.HEHJDAcov.ModifySendMan = this.AltValueEdit.Text == "" ? this.AltValueLabel.Text : this.AltValueEdit.Text;
+            if (!string.IsNullOrEmpty(this.CodeEdit.Text))
+            {
+                this.HEHJDAcov.ModifySendPhone = this.CodeEdit.Text;
+            }
+            else
+            {
+                this.HEHJDAcov.ModifySendPhone = this.SecondCaptionLabel.Text;
+            }
+            if (!string.IsNullOrEmpty(this.DimensionLookUp.Text))
+            {
+                string[] strArray = this.DimensionLookUp.Text.Split(new char[] { '-' });
+                this.HEHJDAcov.ModifySendProvince = strArray[0];
+                this.HEHJDAcov.ModifySendCity = strArray[1];
+                this.HEHJDAcov.ModifySendCounty = strArray[2];
+            }
+            else
+            {
+                string[] strArray2 = this.ThirdCaptionLabel.Text.Split(new char[] { '-' });
+                this.HEHJDAcov.ModifySendProvince = strArray2[0];
+                this.HEHJDAcov.ModifySendCity = strArray2[1];
+                this.HEHJDAcov.ModifySendCounty = strArray2[2];
+            }
+            if (!string.IsNullOrEmpty(this.RemarkMemo.Text))
+            {
+                this.HEHJDAcov.ModifyLoadDeparture = this.RemarkMemo.Text;
+            }
+            else
+            {
+                this.HEHJDAcov.ModifyLoadDeparture = this.FirstCaptionLabel.Text;
+            }
+            if (!string.IsNullOrEmpty(this.VolumeEdit.Text))
+            {
+                this.HEHJDAcov.ModifyReceiveMan = this.VolumeEdit.Text;
+            }
+            else
+            {
+                this.HEHJDAcov.ModifyReceiveMan = this.StatusLabel.Text;
+            }
+            if (!string.IsNullOrEmpty(this.LengthEdit.Text))
+            {
+                this.HEHJDAcov.ModifyReceivePhone = this.LengthEdit.Text;
+            }
+            else
+            {
+                this.HEHJDAcov.ModifyReceivePhone = this.SerialLabel.Text;
+            }
+            if (!string.IsNullOrEmpty(this.CategoryLookUp.Text))
+            {
+                string[] strArray3 = this.CategoryLookUp.Text.Split(new char[] { '-' });
+                this.HEHJDAcov.ModifyReceiveProvince = strArray3[0];
+                this.HEHJDAcov.ModifyReceiveCity = strArray3[1];
+                this.HEHJDAcov.ModifyReceiveCounty = strArray3[2];
+            }
+            else
+            {
+                string[] strArray4 = this.TypeLabel.Text.Split(new char[] { '-' });
+                this.HEHJDAcov.ModifyReceiveProvince = strArray4[0];
+                this.HEHJDAcov.ModifyReceiveCity = strArray4[1];
+                this.HEHJDAcov.ModifyReceiveCounty = strArray4[2];
+            }
+            if (!string.IsNullOrEmpty(this.NoteMemo.Text))
+            {
+                this.HEHJDAcov.ModifyLoadDestination = this.NoteMemo.Text;
+            }
+            else
+            {
+                this.HEHJDAcov.ModifyLoadDestination = this.ZoneLabel.Text;
+            }
+            this.HEHJDAcov.ModifiedOn = DateTime.Now.ToString();
+            this.HEHJDAcov.DataState = "";
+        }
+
+        private void HandleCancel(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

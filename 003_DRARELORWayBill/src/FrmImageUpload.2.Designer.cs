@@ -1,0 +1,6 @@
+namespace DRARELOR.WayBill
+{
+    partial class FrmImageUpload 
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using DotNet.WinForm;
+
+namespace DRARELOR.WayBill
+{
+    public partial class FrmImportData : BaseForm
+    {
+    }
+}

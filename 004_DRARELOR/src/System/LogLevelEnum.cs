@@ -1,0 +1,15 @@
+namespace System
+{
+    /// <summary>
+    /// Values rise with severity from Debug 0 to Fatal 4, so threshold checks can compare them
+    /// numerically.
+    /// </summary>
+    public enum LogLevelEnum
+    {
+        Debug = 0,
+        Info = 1,
+        Warn = 2,
+        Error = 3,
+        Fatal = 4
+    }
+}

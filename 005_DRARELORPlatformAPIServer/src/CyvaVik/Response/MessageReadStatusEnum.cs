@@ -1,0 +1,8 @@
+namespace DRARELOR.Platform.API.Server.CyvaVik.Response
+{
+    public enum MessageReadStatusEnum
+    {
+        Wait,
+        Done
+    }
+}

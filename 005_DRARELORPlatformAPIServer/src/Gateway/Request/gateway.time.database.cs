@@ -1,0 +1,20 @@
+using DRARELOR.Platform.API.Gateway.Net;
+using System.ComponentModel.DataAnnotations;
+
+namespace DRARELOR.Platform.API.Server.Gateway.Request
+{
+    /// <summary>
+    /// 获取数据库服务器时间的请求类
+    /// </summary>
+    public class GatewayTimeDatabaseRequest : AbsNetGatewayRequest<NetGatewayResponse>
+    {
+        /// <summary>
+        /// The request has no parameters, so the route name alone selects the database time
+        /// endpoint.
+        /// </summary>
+        protected override string ApiName()
+        {
+            return "gateway.time.database";
+        }
+    }
+}

@@ -1,0 +1,194 @@
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+using DotNet.Utilities;
+using System.Collections.Generic;
+using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+using DRARELOR.KDGJPrint.Utilities;
+using System.Linq;
+using DRARELOR.KDGJPrint.CommonModule.Utility;
+using DRARELOR.KDGJPrint.Manager;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using DRARELOR.KDGJPrint.Utilities.Utility;
+
+namespace DRARELOR.KDGJPrint.CommonModule.Import
+{
+    /// <summary>
+    /// excel导入
+    /// </summary>
+    public partial class FrmImportCodOrdersExcle : BaseForm
+    {
+        /// <summary>
+        /// Runs on a worker thread, so every control touch below goes through BeginInvoke or the
+        /// wait-form calls.
+        /// </summary>
+        private void CheckBill(object o)
+        {
+            if (!grh.IsSplashFormVisible)
+            {
+                grh.ShowWaitForm();
+            }
+
+            // Only the call whose BillCodeIndex has reached BillCodeCount goes on to save the
+            // bills and close the wait form.
+            if (BillCodeCount != BillCodeIndex)
+            {
+                return;
+            }
+
+            XmFhcHbw3nkNxRJprFII(Qg9sOybwHrr3NKAaUbdw(eQLfNLaUi), true);
+            eQLfNLaUi.BeginInvoke(new Action(evetcjUVs));
+
+            if (!grh.IsSplashFormVisible)
+            {
+                grh.ShowWaitForm();
+            }
+
+            qwj8jAbXGe9f3IbcGV0m();
+
+            // Skipped when there are no bills, or when listComplete already holds as many bills as
+            // PrintBillEntities.
+            if (PrintBillEntities.Any() && listComplete.Count() != PrintBillEntities.Count())
+            {
+                DrarelorPrintBillManager drarelorPrintBillManager =
+                    new DrarelorPrintBillManager(DBConHelper.DbHelper);
+                // When the counts match, gsh runs first and the source bills are then appended, so
+                // the loop below also writes those.
+                if (PrintSourceBillList.Count == PrintBillEntities.Count)
+                {
+                    gsh(PrintBillEntities);
+                    PrintBillEntities.AddRange(PrintSourceBillList);
+                }
+
+                foreach (var current in PrintBillEntities)
+                {
+                    if (current != null)
+                    {
+                        var list2 = new List<KeyValuePair<string, object>>
+                        {
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldReceiveProvince, current.ReceiveProvince),
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldReceiveCity, current.ReceiveCity),
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldReceiveCounty, current.ReceiveCounty),
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldModifiedOn, DateTime.Now)
+                        };
+                        // The order number pair goes in the first argument and the receiver
+                        // address fields in the second.
+                        var list = new List<KeyValuePair<string, object>>
+                        {
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldOrderNumber, current.OrderNumber)
+                        };
+                        drarelorPrintBillManager.SetProperty(list, list2);
+                    }
+                }
+
+                // Recording the saved bills makes the count check above skip a repeat call with
+                // the same list.
+                listComplete.AddRange(PrintBillEntities);
+                YBC30CdEa();
+            }
+
+            // The shown time is taken after this pause, so it always includes at least 1500 ms.
+            Thread.Sleep(1500);
+            TimeSpan elapsed = DateTime.Now - StartDt;
+            // Days are dropped, e.g. 0:02:05.300 shows as " 耗时:0时2分5秒300毫秒".
+            NX2VrGEnB.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒",
+                new object[] { elapsed.Hours, elapsed.Minutes, elapsed.Seconds, elapsed.Milliseconds });
+
+            if (grh != null && grh.IsSplashFormVisible)
+            {
+                grh.CloseWaitForm();
+                grf.Enabled = true;
+            }
+
+            xEUoyxbXp93dYKIlnxOM(this);
+            grf.Enabled = true;
+        }
+
+        private void StopCheckThreads()
+        {
+            if (CheckBillManager.Count == 0)
+            {
+                return;
+            }
+
+            // Every value must be a LoadPrintMarkEntity or the cast throws.
+            foreach (object thread in CheckBillManager.Values)
+            {
+                var loadPrintMarkEntity = (LoadPrintMarkEntity) thread;
+                if (loadPrintMarkEntity.Thread.ThreadState == System.Threading.ThreadState.WaitSleepJoin)
+                {
+                    loadPrintMarkEntity.Thread.Join();
+                }
+                else if (loadPrintMarkEntity.Thread.ThreadState == System.Threading.ThreadState.Running)
+                {
+                    loadPrintMarkEntity.Thread.Join();
+                }
+
+                loadPrintMarkEntity.Thread.Abort();
+            }
+
+            CheckBillManager.Clear();
+        }
+
+        private void btnSelect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The button stays disabled while importing and is re-enabled on every exit,
+                // including an exception.
+                qfcjpxXGK.Enabled = false;
+                // Checked in order: template, path, then file existence.
+                if (string.IsNullOrEmpty(gsf(yJT9PVJrq.Text)))
+                {
+                    MessageBox.Show("请选择录单模板", AppMessage.MSG0000, MessageBoxButtons.OK,
+                        MessageBoxIcon.Asterisk);
+                    qfcjpxXGK.Enabled = true;
+                    return;
+                }
+
+                if (string.IsNullOrEmpty(yJT9PVJrq.Text))
+                {
+                    MessageBox.Show("请选择Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK,
+                        MessageBoxIcon.Asterisk);
+                    qfcjpxXGK.Enabled = true;
+                    return;
+                }
+
+                if (!File.Exists(yJT9PVJrq.Text))
+                {
+                    MessageBox.Show("选中文件不存在，请重新选择导入Excel文件", AppMessage.MSG0000,
+                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    qfcjpxXGK.Enabled = true;
+                    return;
+                }
+
+                gB9xPabwvDwAoxwdavgJ(yJT9PVJrq.Text);
+                qfcjpxXGK.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                ProcessException(ex);
+                qfcjpxXGK.Enabled = true;
+            }
+        }
+
+        private void templete链接_Click(object sender, EventArgs e)
+        {
+            sPDxTgbwSXd5VfBgMIt8("代收订单导入模板");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && md5O28sED != null)
+            {
+                md5O28sED.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using System.Linq;
+using DevExpress.XtraSplashScreen;
+using DotNet.Utilities;
+using DRARELOR.KDGJModel;
+using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Models;
+using DRARELOR.KDGJPrint.Models.DictModel;
+using DRARELOR.KDGJPrint.Models.Dto.KDGJFwWWWService;
+using DRARELOR.KDGJPrint.Models.MallModels;
+using DRARELOR.KDGJPrint.Models.Printers;
+using DRARELOR.KDGJPrint.Utilities;
+using DRARELOR.KDGJPrint.Utilities.Extension;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+using DRARELOR.KDGJPrint.Web;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Business;
+using System.Threading;
+
+
+namespace DRARELOR.KDGJPrint.CommonModule.Import
+{
+    /// <summary>
+    /// 散客订单批量发货
+    /// </summary>
+    public partial class FrmImportLocalRetailExcel : BaseForm
+    {
+        #region 方法
+        /// <summary>
+        /// 批量下单
+        /// </summary>
+        private void DoNext(object o)
+        {
+            if (!IUWtidfe3.IsSplashFormVisible)
+            {
+                IUWtidfe3.ShowWaitForm();
+            }
+
+            //检查校验是否全部完成
+            if (BillCodeCount != BillCodeIndex)
+            {
+                return;
+            }
+
+            j0tcafRWf.Properties.Stopped = true;
+            //表格自动刷新
+            this.j0tcafRWf.BeginInvoke(new Action(duw));
+
+            if (!IUWtidfe3.IsSplashFormVisible)
+            {
+                IUWtidfe3.ShowWaitForm();
+            }
+            // Lets the queued refresh and the wait form paint before the database writes.
+            Application.DoEvents();
+
+            // Skips the database writes when there are no bills or when listComplete already holds
+            // as many entries as PrintBillEntities. Each pass adds the whole list, so a repeat
+            // call does not write again.
+            if (PrintBillEntities.Any() && listComplete.Count() != PrintBillEntities.Count())
+            {
+                var manager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
+                // When the counts match, the source list replaces the working list, so the stored
+                // addresses come from PrintSourceBillList.
+                if (PrintSourceBillList.Count == PrintBillEntities.Count)
+                {
+                    PrintBillEntities.Clear();
+                    PrintBillEntities.AddRange(PrintSourceBillList);
+                }
+
+                foreach (var entity in PrintBillEntities)
+                {
+                    if (entity != null)
+                    {
+                        var proListWhere = new List<KeyValuePair<string, object>>()
+                        {
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldReceiveProvince, entity.ReceiveProvince),
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldReceiveCity, entity.ReceiveCity),
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldReceiveCounty, entity.ReceiveCounty),
+
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldSendProvince, entity.SendProvince),
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldSendCity, entity.SendCity),
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldSendCounty, entity.SendCounty),
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldModifiedOn, DateTime.Now)
+                        };
+                        var proWhere = new List<KeyValuePair<string, object>>()
+                        {
+                            new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldOrderNumber, entity.OrderNumber)
+                        };
+                        // Matches rows by order number only, so every stored waybill with that
+                        // number gets these province, city and county values and a new modified
+                        // time. Null entries are skipped here but are still counted below.
+                        manager.SetProperty(proWhere, proListWhere);
+                    }
+                }
+
+                listComplete.AddRange(PrintBillEntities);
+            }
+
+            Thread.Sleep(500);
+            TimeSpan ts = HelperDateTime.TimeDiff(DateTime.Now, StartDt);
+            // Hours is the 0–23 part of the span, so whole days are dropped. For example, 1h 2m 3s
+            // 45ms shows as " 耗时:1时2分3秒45毫秒". The 500 ms pause above is included in the time
+            // shown.
+            MKhFXa7CP.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", ts.Hours, ts.Minutes, ts.Seconds,
+            ts.Milliseconds);
+
+            if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+            {
+                IUWtidfe3.CloseWaitForm();
+                AtA5Rs7SL.Enabled = true;
+            }
+            // Re-enabled whether or not the wait form was open.
+            AtA5Rs7SL.Enabled = true;
+            this.Refresh();
+        }
+
+        /// <summary>
+        /// 停止校验线程
+        /// </summary>
+        private void StopCheckThreads()
+        {
+            if (CheckBillManager.Count == 0)
+            {
+                return;
+            }
+
+            foreach (LoadPrintMarkEntity item in CheckBillManager.Values)
+            {
+                // Only threads in exactly these two states are aborted. The dictionary is cleared
+                // either way.
+                if (item.Thread.ThreadState == ThreadState.Running || item.Thread.ThreadState == ThreadState.WaitSleepJoin)
+                {
+                    item.Thread.Abort();
+                }
+            }
+            CheckBillManager.Clear();
+        }
+
+        /// <summary>
+        /// 验证
+        /// </summary>
+        private void btn_Verify_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                xdnLrvXMc.Enabled = false;
+                if (string.IsNullOrEmpty(K1Dv0nVgF.Text.Trim()))
+                {
+                    DoShowMessageBox("请选择录单模板", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    xdnLrvXMc.Enabled = true;
+                    return;
+                }
+
+                if (!File.Exists(K1Dv0nVgF.Text))
+                {
+                    DoShowMessageBox("选中文件不存在，请重新选择导入Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    xdnLrvXMc.Enabled = true;
+                    return;
+                }
+
+                if (!string.IsNullOrEmpty(K1Dv0nVgF.Text))
+                {
+                    // Opens the chosen file with the program associated with its type.
+                    System.Diagnostics.Process.Start(K1Dv0nVgF.Text);
+                }
+                else
+                {
+                    DoShowMessageBox("请选择Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    xdnLrvXMc.Enabled = true;
+                }
+                xdnLrvXMc.Enabled = true;
+            }
+            catch (Exception ee)
+            {
+                ProcessException(ee);
+                xdnLrvXMc.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// 下载模板
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void linkLabel_ExcelTemplate_Click(object sender, EventArgs e)
+        {
+            ExportExcelTemplate("散客订单导入模板");
+        }
+        #endregion
+
+        #region 组件初始化
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (yUrxyogvY != null))
+            {
+                // Disposed before the base form releases its own resources.
+                yUrxyogvY.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DotNet.Business;
+using DotNet.Model;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint.Model;
+
+using DevExpress.Utils;
+
+using DRARELOR.KDGJPrint.Utilities;
+
+namespace DRARELOR.KDGJPrint.CommonModule.UserControl
+{
+    public partial class OrderDetail : DevExpress.XtraEditors.XtraUserControl
+    {
+        /// <summary>
+        /// The cb1 and cb2 arguments are never read; the receiver and sender province lists are
+        /// always bound to dnx6Y1YWur and dbk.
+        /// </summary>
+        public void BindAreaInfo(ComboBox cb1, ComboBox cb2)
+        {
+            List<BaseAreaEntity> listProvince = areaManager.GetProvince();
+            dnx6Y1YWur.DataSource = listProvince;
+            dnx6Y1YWur.DisplayMember = "FullName";
+            dnx6Y1YWur.ValueMember = "Id";
+
+            // Each dropdown gets its own list from a separate call, so the receiver and sender
+            // selections don't share one data source and move together.
+            List<BaseAreaEntity> listProvinceSender = areaManager.GetProvince();
+            dbk.DataSource = listProvinceSender;
+            dbk.DisplayMember = "FullName";
+            dbk.ValueMember = "Id";
+        }
+
+        private void cbProvince_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                //查出省
+                BaseAreaEntity baseAreaEntity = dnx6Y1YWur.SelectedItem as BaseAreaEntity;
+
+                //查出市
+                if (baseAreaEntity != null)
+                {
+                    // Setting DataSource here can raise the city list's SelectedIndexChanged
+                    // event, which in turn fills the district list, so one province change
+                    // cascades down.
+                    List<BaseAreaEntity> listCity = areaManager.GetListByParent(baseAreaEntity.Id);
+                    dL76k1IOtr.DataSource = listCity;
+                    dL76k1IOtr.DisplayMember = "FullName";
+                    dL76k1IOtr.ValueMember = "Id";
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any lookup failure is only logged, and the city list keeps whatever entries it
+                // held before.
+                LogHelper.LogError(ex.ToString());
+            }
+        }
+
+        private void cbCity_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                BaseAreaEntity baseAreaEntity = dL76k1IOtr.SelectedItem as BaseAreaEntity;
+
+                //查出县
+                if (baseAreaEntity != null)
+                {
+                    List<BaseAreaEntity> listArea = areaManager.GetListByParent(baseAreaEntity.Id);
+                    iBq6MSqqaT.DataSource = listArea;
+                    iBq6MSqqaT.DisplayMember = "FullName";
+                    iBq6MSqqaT.ValueMember = "Id";
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.LogError(ex.ToString());
+            }
+        }
+
+        private void cbProvinceSender_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                //查出省
+                BaseAreaEntity baseAreaEntity = dbk.SelectedItem as BaseAreaEntity;
+
+                //查出市
+                if (baseAreaEntity != null)
+                {
+                    List<BaseAreaEntity> listCity = areaManager.GetListByParent(baseAreaEntity.Id);
+                    LVh6nWKYgh.DataSource = listCity;
+                    LVh6nWKYgh.DisplayMember = "FullName";
+                    LVh6nWKYgh.ValueMember = "Id";
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.LogError(ex.ToString());
+            }
+        }
+
+        private void cbCitySender_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                BaseAreaEntity baseAreaEntity = LVh6nWKYgh.SelectedItem as BaseAreaEntity;
+
+                //县
+                if (baseAreaEntity != null)
+                {
+                    List<BaseAreaEntity> listArea = areaManager.GetListByParent(baseAreaEntity.Id);
+                    FKw65VLwaZ.DataSource = listArea;
+                    FKw65VLwaZ.DisplayMember = "FullName";
+                    FKw65VLwaZ.ValueMember = "Id";
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.LogError(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The button stays disabled while validation and saving run, so a second click can't save
+        /// the same order twice.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            IUWtidfe3.Enabled = false;
+
+            if (IsValid())
+            {
+                SaveOrder();
+
+                IUWtidfe3.Enabled = true;
+
+                // The search results are refreshed only after a successful validation and save;
+                // the "0" argument is passed through to the callback as it stands.
+                if (searchDataMain != null)
+                {
+                    searchDataMain.Invoke("0");
+                }
+            }
+
+            // This runs on every path, including when validation fails, so the button is always
+            // re-enabled.
+            IUWtidfe3.Enabled = true;
+        }
+
+        /// <summary>
+        /// 验证
+        /// </summary>
+        /// <returns></returns>
+        private bool IsValid()
+        {
+            // Orders that fail the PrintStatus "0" check are rejected silently, with no tooltip
+            // shown.
+            bool c = LoadPrintRelationEntity.GetValueOfEncryptionInfo(OrderData.PrintStatus, "0");
+            if (!c)
+            {
+                return false;
+            }
+
+            bool d = LoadPrintRelationEntity.GetValueOfEncryptionInfo(OrderData.OrderSource, "1");
+            // For source "1", only EncryptionInfo values "0", "1", "3" or "4" can pass. For these
+            // orders only the receiver phones are checked, and the sender phones are skipped.
+            if (d)
+            {
+                if (LoadPrintRelationEntity.GetValueOfEncryptionInfo(OrderData.EncryptionInfo, "0")
+                    || LoadPrintRelationEntity.GetValueOfEncryptionInfo(OrderData.EncryptionInfo, "1")
+                    || LoadPrintRelationEntity.GetValueOfEncryptionInfo(OrderData.EncryptionInfo, "3")
+                    || LoadPrintRelationEntity.GetValueOfEncryptionInfo(OrderData.EncryptionInfo, "4"))
+                {
+                    // At least one of the receiver's two phone fields must contain non-whitespace
+                    // text.
+                    if (string.IsNullOrWhiteSpace(spRZ2iUUh.Text) && string.IsNullOrWhiteSpace(KaE1d59RU.Text))
+                    {
+                        TooltipHelper.ShowTip(spRZ2iUUh, "收件人手机,电话不可同时为空",
+                            ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                        spRZ2iUUh.Focus();
+                        return false;
+                    }
+
+                    return true;
+                }
+
+                return false;
+            }
+
+            // Any source other than "1" or "2" fails silently.
+            bool s = LoadPrintRelationEntity.GetValueOfEncryptionInfo(OrderData.OrderSource, "2");
+            if (!s)
+            {
+                return false;
+            }
+
+            // For source "2", the receiver phones are checked first and then the sender phones.
+            // The tooltip and focus go to the first field group that is missing.
+            bool aa = string.IsNullOrWhiteSpace(spRZ2iUUh.Text) && string.IsNullOrWhiteSpace(KaE1d59RU.Text);
+            if (aa)
+            {
+                TooltipHelper.ShowTip(spRZ2iUUh, "收件人手机,电话不可同时为空",
+                    ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                spRZ2iUUh.Focus();
+                return false;
+            }
+
+            bool bb = string.IsNullOrWhiteSpace(P6URQTNJQ.Text) && string.IsNullOrWhiteSpace(dbj.Text);
+            if (bb)
+            {
+                TooltipHelper.ShowTip(P6URQTNJQ, "发件人手机,电话不可同时为空",
+                    ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                P6URQTNJQ.Focus();
+                return false;
+            }
+
+            return true;
+        }
+      
+    }
+}

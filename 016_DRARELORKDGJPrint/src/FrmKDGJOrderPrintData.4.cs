@@ -1,0 +1,380 @@
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DotNet.Business;
+using DotNet.Model;
+using DotNet.Utilities;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DRARELOR.KDGJModel;
+using DRARELOR.KDGJModel.CS.ControlParms;
+using DRARELOR.KDGJModel.CS.Enums;
+using DRARELOR.KDGJModel.CS.Search;
+using DRARELOR.KDGJModel.Search;
+using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.CommonForm;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+using DRARELOR.KDGJPrint.Utilities.JsonModels;
+using DRARELOR.KDGJUtil;
+using DRARELOR.KDGJUtil.CSDKService;
+using DRARELOR.KDGJUtil.CSDKService.Model.Input;
+using DRARELOR.KDGJUtil.CSDKService.Model.Return;
+using DRARELOR.KDGJUtil.Model;
+
+namespace DRARELOR.KDGJPrint
+{
+    /// <summary>
+    /// 快递管家打印数据表
+    /// </summary>
+    public partial class FrmKDGJOrderPrintData : BaseForm
+    {
+        #region 全选和反选
+
+        public int GetCheckedCount(GridView gridViewBill)
+        {
+            int num = 0;
+            for (int i = 0; i < gridViewBill.RowCount; i++)
+            {
+                // A null cell value converts to false, so the row is counted as unchecked.
+                if (Convert.ToBoolean(gridViewBill.GetRowCellValue(i, gridViewBill.Columns["Check"])))
+                {
+                    num++;
+                }
+            }
+            return num;
+
+        }
+
+     
+
+        /// <summary>
+        /// gridViewBillConstrl行序号
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void gridViewBillConstrl_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
+        {
+            e.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+            if (e.Info.IsRowIndicator)
+            {
+                if (e.RowHandle >= 0)
+                {
+                    // Row handles start at 0, while the indicator shows a 1-based number, so
+                    // handle 0 is shown as "1".
+                    e.Info.DisplayText = (e.RowHandle + 1).ToString();
+                }
+                else if (e.RowHandle > -1000)
+                {
+                    e.Info.Appearance.BackColor = Color.AntiqueWhite;
+                    e.Info.DisplayText = "G" + e.RowHandle;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 列表内的全选按钮
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void gridViewBillConstrl_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Clicks != 1 || e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            // Hit-testing uses the cursor's screen position converted to grid-client coordinates,
+            // so the result matches what sits under the pointer at the time of the press.
+            Point point = cO431WxLye.GridControl.PointToClient(Cursor.Position);
+            GridHitInfo hInfo = (GridHitInfo)cO431WxLye.CalcHitInfo(point);
+            if (hInfo.InColumn && hInfo.Column.FieldName == "Check")
+            {
+                // A header click checks every row unless all are already checked, in which case it
+                // clears them all. With 5 rows and 3 checked, all 5 become checked; with 5 of 5
+                // checked, all are cleared. On an empty grid both counts are 0, so the clear
+                // branch runs and does nothing.
+                if (GetCheckedCount(cO431WxLye) != cO431WxLye.RowCount)
+                {
+                    SelectAllGridColumn(cO431WxLye);
+                }
+                else
+                {
+                    CancelAllGridColumn(cO431WxLye);
+                }
+            }
+
+            // InRowCell is tested before reading Column, so this branch only handles a click on a
+            // cell of the Check column and flips the focused row's current value.
+            if (hInfo.InRow && hInfo.InRowCell && hInfo.Column.FieldName == "Check")
+            {
+                if (Convert.ToBoolean(cO431WxLye.GetFocusedRowCellValue("Check")))
+                {
+                    CancelFocusedRow(cO431WxLye);
+                }
+                else
+                {
+                    SelectFocusedRow(cO431WxLye);
+                }
+            }
+        }
+        /// <summary>
+        /// 单击全选按钮调用 
+        /// </summary>
+        /// <param name="c"></param>
+        private void SelectAllGridColumn(GridView c)
+        {
+            for (int i = 0; i < c.RowCount; i++)
+            {
+                c.SetRowCellValue(i, c.Columns["Check"], true);
+            }
+        }
+
+        /// <summary>
+        /// 单击反选按钮调用
+        /// </summary>
+        /// <param name="c"></param>
+        private void CancelAllGridColumn(GridView c)
+        {
+            for (int i = 0; i < c.RowCount; i++)
+            {
+                c.SetRowCellValue(i, c.Columns["Check"], false);
+            }
+        }
+
+        /// <summary>
+        /// 订单数据——数字选择框添加行选中标记方法
+        /// </summary>
+        /// <param name="c">表格控件</param>
+        private void SelectFocusedRow(GridView c)
+        {
+            //给颜色行打标记
+            c.SetRowCellValue(c.FocusedRowHandle, c.Columns["Check"], true);
+        }
+
+        /// <summary>
+        /// 订单数据——数字选择框去除行选中标记方法
+        /// </summary>
+        /// <param name="c">表格控件</param>
+        private void CancelFocusedRow(GridView c)
+        {
+            //给颜色行打标记
+            c.SetRowCellValue(c.FocusedRowHandle, c.Columns["Check"], false);
+
+        }
+
+
+        //选择和取消勾选时,修改列表行颜色
+        private void gridViewBillConstrl_RowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+            // These view-wide appearance settings are reapplied on every cell paint. The values
+            // never change, so repeating them has no further effect. FromArgb(255, 250, 205) is
+            // the same colour as LemonChiffon, so focused and selected rows share one background.
+            cO431WxLye.Appearance.SelectedRow.BackColor = Color.LemonChiffon;
+            cO431WxLye.OptionsSelection.EnableAppearanceHideSelection = true;
+            cO431WxLye.Appearance.FocusedRow.BackColor = Color.FromArgb(255, 250, 205);
+            cO431WxLye.OptionsSelection.EnableAppearanceFocusedRow = true;
+            //行焦点颜色
+            if (e.RowHandle == cO431WxLye.FocusedRowHandle)
+            {
+                // The focused row and checked rows get the same bold red font, so the focus branch
+                // is tested first and checked rows only use the else branch.
+                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.ForeColor = Color.Red;
+            }
+            //被选择行颜色
+            else if (cO431WxLye.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
+            {
+                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.ForeColor = Color.Red;
+            }
+        }
+
+        #endregion
+
+        #region 其他方法
+
+        /// <summary>
+        /// 榜定当前授权平台
+        /// </summary>
+        /// <returns></returns>
+        private string GetSourcePlatformName()
+        {
+            string str = "";
+
+            foreach (var item in StoreInfoResultModelList)
+            {
+                if (sD3I1xdExo.EditValue == null)
+                {
+                    continue;
+                }
+                // The editor value is matched against "SourcePlatformName_ProviderCustomerCode".
+                // If several entries match, the last one wins. With no match or no selection, the
+                // result is an empty string.
+                if (this.sD3I1xdExo.EditValue.ToString() == item.SourcePlatformName + "_" + item.ProviderCustomerCode)
+                {
+                    str = item.ProviderCustomerCode;
+                }
+            }
+
+            return str;
+        }
+
+        #endregion
+
+        #region 发货
+        /// <summary>
+        /// 发货操作
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ToolStripButtonSend_Click(object sender, ItemClickEventArgs e)
+        {
+            if (Convert.ToInt32(this.cO431WxLye.RowCount) <= 0)
+            {
+                DotNetBarMessageBox.Show("请添加运单信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            var platformCode = this.sD3I1xdExo.EditValue;
+            if (platformCode == null || string.IsNullOrEmpty(platformCode.ToString()))
+            {
+                DotNetBarMessageBox.Show("请选择授权平台", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            List<OrderSendModel> list = new List<OrderSendModel>();
+
+            IDbHelper dbHelper = null;
+            try
+            {
+                // One SQLite helper serves every lookup in the loop and is disposed in the finally
+                // block, even if a lookup throws.
+                dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString);
+                DrarelorOrderPrintBillManager manager = new DrarelorOrderPrintBillManager(dbHelper);
+                for (int i = 0; i < this.cO431WxLye.RowCount; i++)
+                {
+                    object checkValue = this.cO431WxLye.GetRowCellValue(i, this.cO431WxLye.Columns["Check"]);
+                    if (checkValue == null)
+                    {
+                        continue;
+                    }
+                    bool isChecked;
+                    // If the cell text does not parse, TryParse leaves isChecked false, so the row
+                    // is skipped.
+                    bool.TryParse(checkValue.ToString(), out isChecked);
+                    if (!isChecked)
+                    {
+                        continue;
+                    }
+                    string obj = this.cO431WxLye.GetRowCellValue(i, "Id").ToString();
+
+                    DrarelorOrderPrintBillEntity entity = manager.GetObjectById(obj.ToString());
+
+                    list.Add(new OrderSendModel()
+                    {
+                        Id = entity.Id,
+                        CustomerPassword = this.GetSourcePlatformName(),
+                        PlatformCode = platformCode.ToString()
+                    });
+                }
+            }
+            finally
+            {
+                if (dbHelper != null)
+                {
+                    dbHelper.Dispose();
+                }
+            }
+
+            // This runs after the database pass, because only then is it known how many rows were
+            // actually checked.
+            if (!list.Any())
+            {
+                DotNetBarMessageBox.Show("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            if (DotNetBarMessageBox.Show(String.Format("确定发货选中的{0}条记录吗(请确保面单都已经打出)？", list.Count), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+            {
+                return;
+            }
+            HttpUtil httpUtil = new HttpUtil();
+            string url = BaseSystemInfo.WebApiUrl + "api/KDGJ/ZTOKDGJ";
+            // The sign is computed over this Base64 string, so "data" and "sign" must both come
+            // from the same value.
+            string data = Base64Helper.EncodeBase64("UTF-8", JsonHelper.ToJson(list));
+
+            var requestParms = new[]
+            {
+                new KeyValuePair<string, string>("action","UpdateOrderSend"),
+                new KeyValuePair<string, string>("token",BaseSystemInfo.Token),
+                new KeyValuePair<string,string>("data", data),
+                new KeyValuePair<string,string>("timeStamp",new DateCheck().GetUnixTime(0).ToString()),
+                new KeyValuePair<string,string>("sign",OpenSSLHelper.CreateMd5Sign(data)),
+                new KeyValuePair<string,string>("version","1.0"),
+            };
+            // The post is synchronous, so the form waits for the web service before returning.
+            StandardResult result = httpUtil.HttpPostStringSync<StandardResult>(url, requestParms.ToList());
+            if (result.Status)
+            {
+                DotNetBarMessageBox.Show(result.Data.ToString(), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                // After a successful send the list is reloaded, so the grid shows the state after
+                // shipping.
+                Search();//重新搜索
+            }
+            else
+            {
+                DotNetBarMessageBox.Show(String.Format("发货失败,失败原因:" + result.Data.ToString(), list.Count), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+        #endregion
+
+        #region 导出数据
+        /// <summary>
+        /// 导出为Excel格式
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void xls_Click(object sender, ItemClickEventArgs e)
+        {   
+            ExportHelper.Export(ExportEnum.Xls, gridViewBillsConstrl, cO431WxLye, "");
+        }
+
+        /// <summary>
+        /// 导出为xlsx格式
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void xlsx_Click(object sender, ItemClickEventArgs e)
+        {
+            if (this.cO431WxLye.RowCount == 0)
+            {
+                DotNetBarMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            ExportHelper.Export(ExportEnum.Xlsx, gridViewBillsConstrl, cO431WxLye, "");
+        }
+
+        /// <summary>
+        /// 导出为CSV格式
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CVS_Click(object sender, ItemClickEventArgs e)
+        {
+            if (this.cO431WxLye.RowCount == 0)
+            {
+                DotNetBarMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            ExportHelper.Export(ExportEnum.Csv, gridViewBillsConstrl, cO431WxLye, "");
+
+        }
+        #endregion
+    }
+}

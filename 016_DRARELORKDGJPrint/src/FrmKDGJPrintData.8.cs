@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+using DRARELOR.KDGJPrint.AddBillForm;
+
+namespace DRARELOR.KDGJPrint
+{
+    public partial class FrmKDGJPrintData : BaseForm
+    { 
+         
+        /// <summary>
+        /// Prints only when every ticked row has a routing mark; one blank mark blocks the whole
+        /// batch.
+        /// </summary>
+        private void barButtonOnlinePrint_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // RowCount counts all grid rows, ticked or not, so an empty grid gets the same prompt
+            // as nothing ticked.
+            if (kz.RowCount > 0)
+            {
+                List<DrarelorPrintBillEntity> billList = new List<DrarelorPrintBillEntity>();
+                using (IDbHelper billPrintDbHelper = DbHelperFactory.GetDbHelper(CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString))
+                {
+                    try
+                    {
+                        DrarelorPrintBillManager drarelorPrintBillManager = new DrarelorPrintBillManager(billPrintDbHelper);
+                        int emptyMarkCount = 0;
+                        //获取选中数据
+                        for (var i = 0; i < kz.RowCount; i++)
+                        {
+                            var checkValue = kz.GetRowCellValue(i, kz.Columns["Check"]);
+                            if (checkValue == null)
+                            {
+                                continue;
+                            }
+                            bool dms;
+                            // A Check value that does not parse leaves dms false, so the row
+                            // counts as unticked.
+                            bool.TryParse(checkValue.ToString(), out dms);
+                            if (dms)
+                            {
+                                var id = kz.GetRowCellValue(i, "Id");
+                                var mark = kz.GetRowCellValue(i, "大头笔");
+                                // The bill is still loaded for a blank mark so the count covers
+                                // every ticked row.
+                                if (mark == null || string.IsNullOrEmpty(mark.ToString()))
+                                {
+                                    emptyMarkCount++;
+                                }
+                                DrarelorPrintBillEntity print = drarelorPrintBillManager.Get(id.ToString());
+                                billList.Add(print);
+                            }
+                        }
+                        if (emptyMarkCount > 0)
+                        {
+                            this.my(string.Format("选择的订单有 {0} 条大头笔为空 请点击系统右上角更新大头笔", emptyMarkCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            // Nothing is printed here, and leaving the using block disposes the
+                            // database helper.
+                            return;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        ProcessException(ex);
+                    }
+                }
+                // An empty list here means no row was ticked.
+                if (billList.Any())
+                {//线上打印
+                    this.YYTa5rzejhq(billList);
+                }
+                else
+                {
+                    this.my("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            else
+            {
+                this.my("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+
+        private void barButtonEditPrint_ItemClick(object sender, ItemClickEventArgs e)
+        { }
+
+        private void button_Click(object sender, EventArgs e)
+        {
+            this.PtGSQJuuf();
+        }
+
+        private void control_Changed(object sender, EventArgs e)
+        { }
+
+        private void BarCode2D_KeyPress(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // While this box is unchecked, Enter leaves the scanned text in place.
+                if (!dEhSSE2mBS.Checked)
+                    return;
+                // Empty text skips the scan handler, but the box is still cleared.
+                if (!string.IsNullOrEmpty(x2gqCDBeoX.Text))
+                {
+                    this.lVi6NhJMGU();
+                }
+                x2gqCDBeoX.Text = x2gqCDBeoX.Text.Replace("\n", "").Replace("\t", "").Replace("\r", "");//去除换行
+                x2gqCDBeoX.Text = "";
+            }
+        }
+    }
+}

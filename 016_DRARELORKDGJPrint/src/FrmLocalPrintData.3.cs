@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DotNet.Business;
+using DotNet.Model;
+using DotNet.Utilities;
+using Newtonsoft.Json;
+using DRARELOR.KDGJPrint.CommonModule.AddBillForm;
+using DRARELOR.KDGJPrint.CommonModule.Print;
+using DRARELOR.KDGJPrint.Utilities;
+
+
+namespace DRARELOR.KDGJPrint
+{
+    /// <summary>
+    /// 界面名称：本地数据打印
+    /// 功能说明：用于打印通过【导出】界面创建的本地数据文件，功能复制【网点寄件】界面
+    /// </summary>
+    public partial class FrmLocalPrintData : AddBillForm.BaseForm
+    {
+        /// <summary>
+        /// 打印选中订单的网点编码
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnPrintBranchCode_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (DoBrRkWoHXqPAxCnh0a(C3U6x9Dgpo) > 0)
+            {
+                List<string> idList = new List<string>();
+                // The bound is evaluated again on every pass, not cached.
+                for (int i = 0; i < DoBrRkWoHXqPAxCnh0a(C3U6x9Dgpo); i++)
+                {
+                    object checkValue = LHx82AWNNyQwBWSBSqi(C3U6x9Dgpo, i, SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(C3U6x9Dgpo), "Check"));
+                    // A row with no value in "Check" counts as unchecked.
+                    if (checkValue == null)
+                    {
+                        continue;
+                    }
+                    bool isCheck;
+                    // Text that does not parse as a boolean leaves isCheck false, so that row is
+                    // skipped instead of failing.
+                    bool.TryParse(checkValue.ToString(), out isCheck);
+                    if (isCheck)
+                    {
+                        object id = jTaOKgWn5BU6KkGTc6S(C3U6x9Dgpo, i, "Id");
+                        idList.Add(id.ToString());
+                    }
+                }
+                if (idList.Any())
+                {
+                    Form frmBranchCode = new FrmBranchCode(idList);
+                    lGOVGBWukBnxi1JPnke(frmBranchCode, this);
+                    if (S4kKkXWi1uLB1ylkM78(frmBranchCode) == DialogResult.OK)
+                    {
+                        // PtGSQJuuf runs only when the dialog returns OK.
+                        PtGSQJuuf();
+                    }
+                    // rb is called whatever result the dialog returned.
+                    rb(frmBranchCode);
+                }
+                else
+                {
+                    // Rows exist but none is checked. The user gets the same message as when the
+                    // first test fails.
+                    NPbdbNWsCRcKryaLqYC("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            else
+            {
+                NPbdbNWsCRcKryaLqYC("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        /// <summary>
+        /// 新增本地数据
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnAddLocalData_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // The call with false is always paired with a call with true, both on the early return
+            // and at the end.
+            GwrdbiWP6RxHofOY6sX(CnabHdCpw, false);
+            string selectInfo = (string)qq(GetSelectOrderInfo(ebS6OMKtmc));
+            if (selectInfo == null || GdxQXWW70hQ6UnTJisQ(selectInfo))
+            {
+                GwrdbiWP6RxHofOY6sX(CnabHdCpw, true);
+                NPbdbNWsCRcKryaLqYC("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            Form f = new FrmAddDrarelorBillLocalData();
+            lGOVGBWukBnxi1JPnke(f, this);
+            if (S4kKkXWi1uLB1ylkM78(f) == DialogResult.OK)
+            {
+                // kQlPNJpTt gets this handler's own sender and args, and only after an OK result.
+                kQlPNJpTt(sender, e);
+            }
+            GwrdbiWP6RxHofOY6sX(CnabHdCpw, true);
+            rb(f);
+        }
+
+        /// <summary>
+        /// 当前单元格内容
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FocusedCellItem_Click(object sender, EventArgs e)
+        {
+            if (U09yiaWXbRSTbYCCyo7(C3U6x9Dgpo) == null)
+            {
+                return;
+            }
+            string cellValue = SLfGSxWw6njQ6F7gW0K(C3U6x9Dgpo, n4OofdWJVB8e9iUZjUr(rd(C3U6x9Dgpo))).ToString();
+            if (qrD6mAI2GVhAZ6pitgu(cellValue))
+            {
+                return;
+            }
+            // Any exception from re is discarded, so a failure here shows nothing to the user.
+            try
+            {
+                re(cellValue);
+            }
+            catch
+            {
+            }
+        }
+
+        private void SelectAllItem_Click(object sender, EventArgs e)
+        {
+            CheckAllRows(C3U6x9Dgpo);
+        }
+
+        /// <summary>
+        /// 全选
+        /// </summary>
+        private void CheckAllRows(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
+        {
+            // Every row index below aT8IGJWHliRXyt0h5pT gets true in "Check". With zero rows
+            // nothing changes.
+            for (int i = 0; i < aT8IGJWHliRXyt0h5pT(gridViewBill); i++)
+            {
+                qy(gridViewBill, i, SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"), true);
+            }
+        }
+
+        private void UncheckAllItem_Click(object sender, EventArgs e)
+        {
+            UncheckAllRows(C3U6x9Dgpo);
+        }
+
+        /// <summary>
+        /// 取消全选
+        /// </summary>
+        private void UncheckAllRows(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
+        {
+            for (int i = 0; i < aT8IGJWHliRXyt0h5pT(gridViewBill); i++)
+            {
+                qy(gridViewBill, i, SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"), false);
+            }
+        }
+
+        /// <summary>
+        /// 选中当前行
+        /// </summary>
+        private void CheckFocusedRow(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
+        {
+            qy(gridViewBill, rf(gridViewBill), SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"), true);
+        }
+
+        /// <summary>
+        /// 取消选中当前行
+        /// </summary>
+        private void UncheckFocusedRow(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
+        {
+            qy(gridViewBill, rf(gridViewBill), SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"), false);
+        }
+
+        private void gridViewBill_MouseDown(object sender, MouseEventArgs e)
+        {
+            // Only a left-button press for which LD8N2h4aOIG4Weti0HO(e) equals 1 reaches the
+            // toggles.
+            if (LD8N2h4aOIG4Weti0HO(e) == 1 && rg(e) == MouseButtons.Left)
+            {
+                Point point = G2YId94kXAa47Lnd5rQ(qyQwJ54pRwREOKKsNZJ(C3U6x9Dgpo), rh());
+                GridHitInfo hitInfo = (GridHitInfo)Z9XD014KnPDGkvl3Fgg(C3U6x9Dgpo, point);
+                // A hit on the "Check" column that passes pWrfRL4R4EVN7ZGJv6Q switches all rows at
+                // once. The test below handles a single row in the same column.
+                if (pWrfRL4R4EVN7ZGJv6Q(hitInfo) && UassTWIYcSdC4TAWj0D(S8PrAc4lHyWvOcAJbFi(Dd0HhQ482QXdUCPjZKu(hitInfo)), "Check"))
+                {
+                    // The header toggle is all-or-nothing: it clears the rows only when every row
+                    // is already checked, and otherwise checks them all. For example, 3 of 5
+                    // checked becomes 5 of 5, not 0 of 5.
+                    Boolean isSelectAll = GetCheckedCount(C3U6x9Dgpo) == aT8IGJWHliRXyt0h5pT(C3U6x9Dgpo);
+                    if (isSelectAll)
+                    {
+                        UncheckAllRows(C3U6x9Dgpo);
+                    }
+                    else
+                    {
+                        CheckAllRows(C3U6x9Dgpo);
+                    }
+                }
+                if (M2yXbY4bu7bULsZPTNu(hitInfo) && XT7YT64VggeW8BfiqgM(hitInfo) && UassTWIYcSdC4TAWj0D(S8PrAc4lHyWvOcAJbFi(Dd0HhQ482QXdUCPjZKu(hitInfo)), "Check"))
+                {
+                    // The focused row's current "Check" value sets the direction, so each click
+                    // flips that one row.
+                    bool isUnchecked = !xn9Seo4ZCfS6xeVvYLh(SLfGSxWw6njQ6F7gW0K(C3U6x9Dgpo, "Check"));
+                    if (isUnchecked)
+                    {
+                        CheckFocusedRow(C3U6x9Dgpo);
+                    }
+                    else
+                    {
+                        UncheckFocusedRow(C3U6x9Dgpo);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 当前选择的订单数量
+        /// </summary>
+        /// <returns></returns>
+        public int GetCheckedCount(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
+        {
+            int count = 0;
+            for (int i = 0; i < aT8IGJWHliRXyt0h5pT(gridViewBill); i++)
+            {
+                bool isCheck = (bool)LHx82AWNNyQwBWSBSqi(gridViewBill, i, SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"));
+                if (isCheck)
+                {
+                    count++;
+                }
+            }
+            return count;
+        }
+    }
+}

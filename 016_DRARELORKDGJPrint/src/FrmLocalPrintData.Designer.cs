@@ -1,0 +1,9 @@
+using DevExpress.XtraEditors;
+using DRARELOR.KDGJPrint.CommonModule.UserControl;
+
+namespace DRARELOR.KDGJPrint
+{
+    partial class FrmLocalPrintData
+    {
+    }
+}

@@ -1,0 +1,244 @@
+using DotNet.Utilities;
+using DevExpress.XtraEditors;
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraSplashScreen;
+using ThoughtWorks.QRCode.Codec;
+using DRARELOR.KDGJPrint.DAL;
+using DRARELOR.KDGJPrint.Utilities.Common;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+using DRARELOR.KDGJPrint.Utilities.ManageProvider;
+using DRARELOR.KDGJPrint.Utilities.Template;
+using DRARELOR.KDGJPrint.Utilities.CacheDataProvider;
+using DRARELOR.KDGJPrint.CommonModule.BaseSet;
+using DRARELOR.KDGJPrint.CommonModule.UserControl;
+using System.Web;
+using DRARELOR.KDGJPrint;
+using DRARELOR.KDGJPrint.ComeExeComm;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.BLL;
+using DRARELOR.KDGJPrint.Model.comm;
+using Xilium.CefGlue;
+using DRARELOR.KDGJPrint.Utilities.BillPrint;
+using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJModel;
+using DRARELOR.KDGJUtil;
+using DRARELOR.KDGJPrint.CommonModule;
+using static DRARELOR.KDGJModel.ModelEnum;
+using DRARELOR.KDGJPrint.Model.SocketModel;
+using DRARELOR.KDGJPrint.Utilities.TemplateParam;
+using DRARELOR.KDGJPrint.MiddleComm;
+using DRARELOR.KDGJPrint.Model.Enums;
+using System.Data.SqlClient;
+using DRARELOR.KDGJPrint.Utilities.Desensitization;
+namespace DRARELOR.KDGJPrint
+{
+    /// <summary>
+    /// 存在订单
+    /// </summary>
+    public partial class FrmLocalPrintData : AddBillForm.BaseForm
+    {
+		#region  execute Tempbill
+
+        /// <summary>
+        /// 绑定
+        /// </summary>
+        private void Bind()
+        {
+            DataTable dt;
+            int recordCount;
+            List<int> seleltedIndex;
+            string orderType;
+            string shopStore;
+            int i;
+            int shopIndex;
+
+            // Open the wait form only when none is showing, so a call made while one is already
+            // open reuses it; the caption and description below are set either way.
+            if (!UExqSCvY7d.IsSplashFormVisible)
+            {
+                UExqSCvY7d.ShowWaitForm();
+            }
+            UExqSCvY7d.SetWaitFormCaption("正在查询,请稍后...");
+            UExqSCvY7d.SetWaitFormDescription("(若数据多建议缩小时间范围)");
+
+            #region 绑定数据
+            // The count query uses the same filter text and parameters as the page query, so the
+            // pager totals match the rows that are listed.
+            dt = DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrCountLocalDrarelorBillPrinter, cmdStr, PubConstant.BillSourceNameZL), dbParameters);
+            recordCount = pagingPage(dt, Q3gVYhFIU.PageSize);
+            Q3gVYhFIU.ShowPageInfo(Q3gVYhFIU.PageIndex, recordCount, Q3gVYhFIU.PageSize);
+            // A search by order number always fetches the first page.
+            if (cmdStr.Contains("ORDER_NUMBER"))
+            {
+                Q3gVYhFIU.PageIndex = 1;
+            }
+            // The row offset is (PageIndex - 1) * PageSize; for example, page 3 with a page size
+            // of 50 skips 100 rows and returns rows 101 to 150.
+            dt = DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrPagelocalDrarelorBillPrinter, cmdStr, PubConstant.BillSourceNameZL, Q3gVYhFIU.PageSize, (Q3gVYhFIU.PageIndex - 1) * Q3gVYhFIU.PageSize), dbParameters);
+            // The tick column is added before binding and moved to ordinal 0, so the grid creates
+            // it as its first column and the settings below can find it.
+            dt.Columns.Add("Check", typeof(bool));
+            dt.Columns["Check"].SetOrdinal(0);
+            #endregion
+
+            #region 绑定订单类型以及店铺
+            for (i = 0; i < dt.Rows.Count; i++)
+            {
+                // Start every row unticked so the tick column never holds DBNull.
+                dt.Rows[i]["Check"] = false;
+                orderType = dt.Rows[i]["订单类型"].ToString();
+                shopStore = dt.Rows[i]["店铺"].ToString();
+                // Only the codes listed here are replaced by a label; an empty or unlisted value
+                // keeps its raw text.
+                if (!string.IsNullOrEmpty(orderType))
+                {
+                    if (orderType.Equals("|1"))
+                    {
+                        dt.Rows[i]["订单类型"] = "代收货款订单";
+                    }
+                    else if (orderType.Equals("|0"))
+                    {
+                        dt.Rows[i]["订单类型"] = "普通订单";
+                    }
+                    else if (orderType.Equals("2"))
+                    {
+                        dt.Rows[i]["订单类型"] = "普通订单";
+                    }
+                    else if (orderType.Equals("|3"))
+                    {
+                        dt.Rows[i]["订单类型"] = "到付订单";
+                    }
+                    else if (orderType.Equals("|4"))
+                    {
+                        dt.Rows[i]["订单类型"] = "优鲜送订单";
+                    }
+                }
+                // The shop cell holds a DataSource key and is replaced by the name of the first
+                // shop with that key; with no match, the key stays.
+                if (!string.IsNullOrEmpty(shopStore) && ShopInfos.Count > 0)
+                {
+                    for (shopIndex = 0; shopIndex < ShopInfos.Count; shopIndex++)
+                    {
+                        if (ShopInfos[shopIndex].DataSource == shopStore)
+                        {
+                            dt.Rows[i]["店铺"] = ShopInfos[shopIndex].ShopName.ToString();
+                            break;
+                        }
+                    }
+                }
+            }
+            #endregion
+
+            #region 设置列
+            C3U6x9Dgpo.Appearance.HeaderPanel.Font = new System.Drawing.Font("Tahoma", 9F);
+            C3U6x9Dgpo.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
+            // Bind before the column settings, because those columns come from the bound table.
+            // Every name used below must be a column of the page query result.
+            this.txtSendName.DataSource = dt;
+            C3U6x9Dgpo.OptionsView.ColumnAutoWidth = false;
+            C3U6x9Dgpo.Columns["Id"].Visible = false;
+            C3U6x9Dgpo.Columns["Id"].Fixed = FixedStyle.Left;
+            C3U6x9Dgpo.Columns["Check"].Width = 22;//固定宽度
+            C3U6x9Dgpo.Columns["Check"].OptionsColumn.AllowSize = false;
+            C3U6x9Dgpo.Columns["Check"].OptionsColumn.AllowSort = DefaultBoolean.False;
+            C3U6x9Dgpo.Columns["Check"].OptionsColumn.AllowMove = false;
+            C3U6x9Dgpo.Columns["Check"].Fixed = FixedStyle.Left;
+
+            C3U6x9Dgpo.Columns["订单号"].AppearanceCell.BackColor = Color.LightYellow;
+            C3U6x9Dgpo.Columns["订单号"].Fixed = FixedStyle.Left;
+            C3U6x9Dgpo.Columns["订单号"].Width = 120;
+            C3U6x9Dgpo.Columns["店铺"].Fixed = FixedStyle.Left;
+            C3U6x9Dgpo.Columns["店铺"].Width = 80;
+            C3U6x9Dgpo.Columns["订单类型"].Width = 220;
+            C3U6x9Dgpo.Columns["订单类型"].Fixed = FixedStyle.Left;
+            C3U6x9Dgpo.Columns["到付款"].Fixed = FixedStyle.Left;
+            C3U6x9Dgpo.Columns["到付款"].Width = 60;
+            C3U6x9Dgpo.Columns["代收货款"].Fixed = FixedStyle.Left;
+            C3U6x9Dgpo.Columns["代收货款"].Width = 60;
+            C3U6x9Dgpo.Columns["收件人姓名"].Fixed = FixedStyle.Left;
+            C3U6x9Dgpo.Columns["收件人姓名"].AppearanceHeader.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
+            C3U6x9Dgpo.Columns["收件人姓名"].AppearanceHeader.ForeColor = Color.Red;
+            C3U6x9Dgpo.Columns["收件人姓名"].Width = 80;
+
+            C3U6x9Dgpo.Columns["收件电话"].Width = 100;
+            C3U6x9Dgpo.Columns["收件省份"].Width = 80;
+            C3U6x9Dgpo.Columns["收件城市"].Width = 80;
+            C3U6x9Dgpo.Columns["收件区县"].Width = 80;
+            C3U6x9Dgpo.Columns["收件人详细地址"].Width = 300;
+            C3U6x9Dgpo.Columns["收件人单位"].Width = 80;
+            C3U6x9Dgpo.Columns["收件邮编"].Width = 80;
+
+            C3U6x9Dgpo.Columns["发件人姓名"].Width = 80;
+            C3U6x9Dgpo.Columns["发件电话"].Width = 100;
+            C3U6x9Dgpo.Columns["发件省份"].Width = 80;
+            C3U6x9Dgpo.Columns["发件城市"].Width = 80;
+            C3U6x9Dgpo.Columns["发件区县"].Width = 80;
+            C3U6x9Dgpo.Columns["发件详细地址"].Width = 300;
+            C3U6x9Dgpo.Columns["发件单位"].Width = 80;
+            C3U6x9Dgpo.Columns["发件邮编"].Width = 80;
+
+            C3U6x9Dgpo.Columns["品名"].Width = 80;
+            C3U6x9Dgpo.Columns["数量"].Width = 60;//固定宽度
+            C3U6x9Dgpo.Columns["数量"].AppearanceCell.BackColor = Color.LightYellow;
+            C3U6x9Dgpo.Columns["备注"].Width = 100;
+            C3U6x9Dgpo.Columns["创建时间"].Width = 160;
+            C3U6x9Dgpo.Columns["创建人"].Width = 100;
+            C3U6x9Dgpo.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            #endregion
+
+            #region 自动选中
+            // Tick each row whose order number matches a bill already queued for printing. Every
+            // queued bill is compared with every row on this page.
+            seleltedIndex = new List<int>();
+            if (xDNdwQapm.Any())
+            {
+                foreach (DrarelorPrintBillEntity printBill in xDNdwQapm)
+                {
+                    for (int rowHandle = 0; rowHandle < C3U6x9Dgpo.DataRowCount; rowHandle++)
+                    {
+                        if (C3U6x9Dgpo.GetRowCellValue(rowHandle, "订单号").ToString() == printBill.OrderNumber)
+                        {
+                            C3U6x9Dgpo.SetRowCellValue(rowHandle, C3U6x9Dgpo.Columns["Check"], true);
+                            seleltedIndex.Add(C3U6x9Dgpo.GetRowHandle(rowHandle));
+                        }
+                    }
+                }
+                // Focus moves to the last row when every row is ticked or none is. Otherwise it
+                // moves to the first ticked row.
+                if (seleltedIndex.Count == C3U6x9Dgpo.RowCount)
+                {
+                    C3U6x9Dgpo.FocusedRowHandle = C3U6x9Dgpo.RowCount - 1;
+                }
+                else if (seleltedIndex.Count > 0)
+                {
+                    C3U6x9Dgpo.FocusedRowHandle = seleltedIndex.First();
+                }
+                else
+                {
+                    C3U6x9Dgpo.FocusedRowHandle = C3U6x9Dgpo.RowCount - 1;
+                }
+            }
+            else
+            {
+                C3U6x9Dgpo.FocusedRowHandle = C3U6x9Dgpo.RowCount - 1;
+            }
+            #endregion
+
+            // Close the wait form only when it is showing, so a form already closed elsewhere is
+            // not closed twice.
+            if (UExqSCvY7d != null && UExqSCvY7d.IsSplashFormVisible)
+            {
+                UExqSCvY7d.CloseWaitForm();
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,18 @@
+namespace DRARELOR.KDGJPrint
+{
+    partial class FrmNewAlreadyOrderPrintData
+    {
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (uQ76UsXEeq != null))
+            {
+                uQ76UsXEeq.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

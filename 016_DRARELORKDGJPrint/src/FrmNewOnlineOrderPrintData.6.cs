@@ -1,0 +1,315 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DotNet.Business;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities.YCH;
+using DRARELOR.KDGJBSModel.CS;
+using DevExpress.XtraGrid.Columns;
+using DotNet.Model;
+using DRARELOR.KDGJModel;
+using DRARELOR.KDGJModel.Search;
+using Newtonsoft.Json;
+using DevExpress.XtraEditors.Controls;
+using DRARELOR.KDGJUtil;
+using DRARELOR.KDGJPrint.CommonModule.Print;
+using DevExpress.XtraSplashScreen;
+
+namespace DRARELOR.KDGJPrint
+{
+    /// <summary>
+    /// 打印发货新版本
+    /// </summary>
+    public partial class FrmNewOnlineOrderPrintData : DRARELOR.KDGJPrint.AddBillForm.BaseForm
+    {
+        /// <summary>
+        /// 电子面单打印
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtnPrintElecBill_Click(object sender, System.EventArgs e)
+        {
+            if (r6fMvUJFqPUuONQxrj.lODl1RDF65dSJbW8P9.HhN6wrolJ(484))
+            {
+                return;
+            }
+            // A missing or blank shop stops the action before any order is looked at.
+            if (eh4U7YLiAWm63rQZsc1(eit6vaYH9J) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(eit6vaYH9J).ToString()))
+            {
+                yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            // This counts the orders in the grid, not the checked ones, so an empty grid and an
+            // empty selection give different messages.
+            var OrderCount = djfUtIy5yRROnJQh5ID(dN96GTVJSf);
+            if (OrderCount > 0)
+            {
+
+                var models = GetCheckedRecord(dN96GTVJSf);
+                foreach (var model in models)
+                {
+                    // Each checked order is checked before the dialog opens, and the first one
+                    // that fails ends the whole print, so nothing is printed for any order.
+                    if (ym(rcS61byjFZ8L4ohpU6k(model), "1"))
+                    {
+                        yn(vLQ78jy75IfFCYLNqdo("订单号{0} 不允许打印,请先获取运单号和大头笔", dtjGVxoxDfswy4KRiAh(model)), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+                    // An order can pass the check above and still lack a waybill number, and
+                    // electronic labels need one.
+                    if (o8a0F6LYTpIXPD6RSDi(mCJE9Uo7HwJ5EEmiFu3(model)))
+                    {
+                        yn(vLQ78jy75IfFCYLNqdo("订单号{0} 运单号为空,请在打印发货中先获取运单号", dtjGVxoxDfswy4KRiAh(model)), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+                }
+                if (models.Any())
+                {
+                    var searchModel = new OrderPrintOrSendModel();
+                    fR24sHyraEjUOWb2fI6(searchModel, ufdrZaBkF());
+                    //获取所在的订单数据源
+                    var sordersource = GetSelectOrderSource(bHu6C6RPOO);
+                    var sordertype = GetSelectOrderInfo(eit6vaYH9J);
+                    FrmNewPrintDataDZMD frm = new FrmNewPrintDataDZMD(models, sordertype, sordersource, eh4U7YLiAWm63rQZsc1(StXqJAbmUY).ToString());
+                    zw(frm, this);
+                    // The list is reloaded, as the refresh button does, only when the dialog
+                    // returns OK; on cancel the grid is left as it was.
+                    if (E4yUKry1gAUZgEXEKe1(frm) == System.Windows.Forms.DialogResult.OK)
+                    {
+                        PtGSQJuuf("0");
+                    }
+                    I3eDyeyMtZA7W70Uo5O(frm);
+                }
+                else
+                {
+                    yn("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            else
+            {
+                yn("请添加订单信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        /// <summary>
+        /// 运单打印相当于之前的现在打印订单
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void BtnPrintWayBill_Click(object sender, System.EventArgs e)
+        {
+            if (!r6fMvUJFqPUuONQxrj.lODl1RDF65dSJbW8P9.HhN6wrolJ(480))
+            {
+                return;
+            }
+            #region 运单打印  ↑
+            // Stays false unless the user cancels the warning below, so printing goes ahead when
+            // no checked order has a number.
+            var isExisitWayBill = default(bool);
+            var OrderCount = djfUtIy5yRROnJQh5ID(dN96GTVJSf);
+            if (OrderCount > 0)
+            {
+                if (eh4U7YLiAWm63rQZsc1(eit6vaYH9J) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(eit6vaYH9J).ToString()))
+                {
+                    yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                var models = GetCheckedRecord(dN96GTVJSf);
+                int waybillCount = 0;
+                foreach (var model in models)
+                {
+                    // Every checked order is scanned so that a single prompt reports the total,
+                    // e.g. 3 of 10 checked orders with numbers gives one warning naming 3.
+                    bool ishaswaybill = !string.IsNullOrWhiteSpace(model.MainWayBill);
+                    if (ishaswaybill)
+                    {
+                        waybillCount += 1;
+                        continue;
+                    }
+               
+                }
+                if (waybillCount > 0)
+                {
+                    // Only Cancel stops the print; OK carries on and the waybill numbers already
+                    // held are printed over.
+                    isExisitWayBill = yn(vLQ78jy75IfFCYLNqdo("检测到{0}条数据已经有运单号,如果继续打印会浪费运单,谨慎操作,是否继续打印？", waybillCount),
+                        AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel;
+                }
+                if (isExisitWayBill)
+                {
+                    return;
+                }
+                if (models.Any())
+                {
+                    FrmNewPrintDataPTMD frm = new FrmNewPrintDataPTMD(models, GetSelectOrderInfo(eit6vaYH9J), GetSelectOrderSource(bHu6C6RPOO), eh4U7YLiAWm63rQZsc1(StXqJAbmUY).ToString());
+                    zw(frm, this);
+                    if (E4yUKry1gAUZgEXEKe1(frm) == System.Windows.Forms.DialogResult.OK)
+                    {
+                        PtGSQJuuf("0");
+                    }
+                    I3eDyeyMtZA7W70Uo5O(frm);
+                }
+                else
+                {
+                    yn("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            else
+            {
+                yn("请添加订单信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            #endregion
+        }
+
+        private void BtnRefresh_Click(object sender, System.EventArgs e)
+        {
+            PtGSQJuuf("0");
+        }
+
+        public override void tspBuyPrinterFromJD_Click(object sender, EventArgs e)
+        {
+            base.tspBuyPrinterFromJD_Click(sender, e);
+        }
+
+        public override void tspBuyPrinterFromTaoBao_Click(object sender, EventArgs e)
+        {
+            base.tspBuyPrinterFromTaoBao_Click(sender, e);
+        }
+
+        public override void tspCalculator_Click(object sender, EventArgs e)
+        {
+            base.tspCalculator_Click(sender, e);
+        }
+
+        public override void tspBuyPrinterFromBrateLix_Click(object sender, EventArgs e)
+        {
+            base.tspBuyPrinterFromBrateLix_Click(sender, e);
+        }
+
+        public override void TspCheckNetWorkClick(object sender, EventArgs e)
+        {
+            base.TspCheckNetWorkClick(sender, e);
+        }
+
+        public override void TspNotePadClick(object sender, EventArgs e)
+        {
+            base.TspNotePadClick(sender, e);
+        }
+
+        public override void TspOpenElecFolderClick(object sender, EventArgs e)
+        {
+            base.TspOpenElecFolderClick(sender, e);
+        }
+
+        /// <summary>
+        /// 删除选中订单
+        /// </summary>
+        private void BtnDeleteOrder_Click(object sender, System.EventArgs e)
+        {
+            #region 删除选中订单
+
+            if (!r6fMvUJFqPUuONQxrj.lODl1RDF65dSJbW8P9.HhN6wrolJ(488))
+            {
+                return;
+            }
+            // Every validation or cancel exit below repeats this call with true before returning.
+            KW3vLLy36rGBgLEk1Wf(oo1qlh9Cwg, false);
+            List<DrarelorNewOrderPrintBillEntity> list = null;
+            var OrderCount = djfUtIy5yRROnJQh5ID(dN96GTVJSf);
+            if (OrderCount > 0)
+            {
+                if (eh4U7YLiAWm63rQZsc1(eit6vaYH9J) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(eit6vaYH9J).ToString()))
+                {
+                    KW3vLLy36rGBgLEk1Wf(oo1qlh9Cwg, true);
+                    yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                bool isCancel = default(bool);
+                var models = GetCheckedRecord(dN96GTVJSf);
+                if (models == null || o6jfxUyhS9Pg5n53a78(models) == 0)
+                {
+                    KW3vLLy36rGBgLEk1Wf(oo1qlh9Cwg, true);
+                    yn("请至少选中一条订单", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+
+                list = new List<DrarelorNewOrderPrintBillEntity>();
+                foreach (var item in models)
+                {
+                    // The update gets a fresh entity for each checked order, carrying one copied
+                    // value and the flag "1", not the grid rows themselves.
+                    DrarelorNewOrderPrintBillEntity model = new DrarelorNewOrderPrintBillEntity();
+                    Tp0hNQyYqU9KoNIrUia(model, rPm6gGoFY6JWFFnaOkx(item));
+                    rwV2qMyXm2sS86QKrvb(model, "1");
+                    list.Add(model);
+                }
+                if (!list.Any())
+                {
+                    return;
+                }
+                // The count shown equals the number of checked orders, since one entity was built
+                // for each.
+                isCancel = yn(vLQ78jy75IfFCYLNqdo("确定删除选中的{0}条订单吗？", o6jfxUyhS9Pg5n53a78(list)), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel;
+                if (isCancel)
+                {
+                    KW3vLLy36rGBgLEk1Wf(oo1qlh9Cwg, true);
+                    return;
+                }
+                if (!yo(aP0qXYtxCV))
+                {
+                    JmWcOlL5EJgfkbphO5l(aP0qXYtxCV);
+                }
+            }
+            // The progress text is set before the update starts, so it is already visible while
+            // the call runs.
+            IfyL3LLhAsa0O0V5aG2(aP0qXYtxCV, "正在处理,请稍后...");
+            Kw50LULjiwwYFMNF0NE(aP0qXYtxCV, "(若数据多建议缩小时间范围)");
+            // Callback receives the processed entities and the orders that failed once the update
+            // finishes.
+            NewOnLineClientHelp.UpdateBillState(list, new Action<List<DrarelorNewOrderPrintBillEntity>, List<object>>(Callback), _shopSelect, _sordersource, "3", "3", "删除");
+            #endregion
+        }
+
+        public void Callback(List<DrarelorNewOrderPrintBillEntity> callback_list, List<object> callback_errorlist)
+        {
+            // The update may report back off the UI thread, so the messages are marshalled onto
+            // the form's thread with BeginInvoke before they are shown.
+            BeginInvoke(new EventHandler(delegate
+            {
+
+                // With no failures only the success count is shown, e.g. "成功处理的记录5条".
+                if (callback_errorlist.Count == 0)
+                {
+                    yn("成功处理的记录" + callback_list.Count + "条", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    // On any failure the success count comes first, if there was one, followed by
+                    // one line per failed order, e.g. 4 done and 1 failed gives the count and then
+                    // a single "订单号：… 未能成功处理;" line.
+                    var dataerr = new System.Text.StringBuilder("");
+                    if (callback_list.Any())
+                    {
+                        dataerr.Append("成功处理的记录" + callback_list.Count + "条");
+                    }
+                    foreach (var item in callback_errorlist)
+                    {
+                        dataerr.Append("订单号：" + item + "未能成功处理;\r\n");
+                    }
+                    yn(dataerr.ToString(), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    yn(dataerr.ToString());
+                }
+            }));
+        }
+
+        private void NoAction_Handler(object sender, System.EventArgs e)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using DRARELOR.KDGJPrint.AddBillForm;
+
+namespace DRARELOR.KDGJPrint
+{
+    /// <summary>  
+    /// 订单打印信息
+    /// </summary>  
+    public partial class FrmNewOnlineOrderPrintData : BaseForm
+    {
+        /// <summary>
+        /// 点击订单号输入框
+        /// </summary>
+        private void OrderNoMemo_MouseClick(object sender, MouseEventArgs e)
+        {
+            puM6ccUegC.SelectAll();
+        }
+    }
+}

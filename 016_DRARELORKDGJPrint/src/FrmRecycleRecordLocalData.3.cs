@@ -1,0 +1,211 @@
+using DotNet.Utilities;
+using System;
+using System.Data;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DRARELOR.KDGJModel.BLL;
+using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities;
+using DRARELOR.KDGJPrint.Utilities.HttpPackage;
+using DotNet.Model;
+using DotNet.Business;
+using DRARELOR.KDGJBSModel.CS;
+using UserConfigProperty = DRARELOR.KDGJPrint.Utilities.UserConfigProperty;
+using DRARELOR.KDGJUtil;
+using System.Management;
+using DRARELOR.KDGJPrint.QueryData;
+using System.Web;
+using BarcodeLib;
+using ICSharpCode.SharpZipLib.Zip;
+namespace DRARELOR.KDGJPrint
+{
+    /// <summary>
+    /// 订单列表
+    /// </summary>
+    public partial class FrmRecycleRecordLocalData : BaseForm
+    {
+
+        #region lookuptable
+        /// <summary>
+        /// Builds one row per order in _DrarelorOrderList. Rows are filled by these column names, so
+        /// renaming a column means changing both places.
+        /// </summary>
+        public DataTable getlookupTB(bool flag)
+        {
+            DataTable DrarelorRecycleRecordLocalDataDataTable = new DataTable();
+            // With flag set, a leading Check column is added. Every row then starts unchecked.
+            if (flag)
+            {
+                DrarelorRecycleRecordLocalDataDataTable.Columns.Add("Check", typeof(bool));
+            }
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("Id", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("买家昵称", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("店铺名称", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("订单号", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("订单类型", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("商品信息", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("平台订单状态", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("打印状态", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("运单号", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("大头笔", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("收件人姓名", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("收件电话", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("收件省份", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("收件城市", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("收件区县", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("收件镇街", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("收件人详细地址", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("物流公司", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("面单类型", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("代收金额", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("到付金额", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("买家备注", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("下单时间", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("付款时间", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("打印时间", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("发件人姓名", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("发件电话", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("发件省份", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("发件城市", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("发件区县", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("发件镇街", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("发件详细地址", typeof(string));
+            DrarelorRecycleRecordLocalDataDataTable.Columns.Add("订单来源", typeof(string));
+
+            // Every row gets the same shop text, "ShopEngCode_ShopCode" of the selected shop. It
+            // is empty when no shop is chosen.
+            string shopName = string.Empty;
+            DrarelorShopInfo chooseShop = GetSelectOrderInfo(cmbShop);
+            if (chooseShop != null)
+            {
+                shopName = chooseShop.ShopEngCode + "_" + chooseShop.ShopCode;
+            }
+            string EcommerceFlag = string.Empty;
+            foreach (DrarelorNewOrderPrintBillEntity order in _DrarelorOrderList)
+            {
+                // OrderType "0" or empty counts as offline. Otherwise the source is the selected
+                // shop's ShopEngCode, or "online" when no shop is chosen or that code is empty.
+                if (order.OrderType == "0" || String.IsNullOrEmpty(order.OrderType))
+                { 
+                   EcommerceFlag="线下";
+                }
+                else if (chooseShop == null || String.IsNullOrEmpty(chooseShop.ShopEngCode))
+                {
+                    EcommerceFlag = "线上";
+                }
+                else
+                {    
+                    EcommerceFlag = chooseShop.ShopEngCode.ToString();
+                }
+
+                DataRow DrarelorRecycleRecordLocalDataDataRow = DrarelorRecycleRecordLocalDataDataTable.NewRow();
+                if (flag)
+                {
+                    DrarelorRecycleRecordLocalDataDataRow["Check"] = false;
+                }
+                DrarelorRecycleRecordLocalDataDataRow["运单号"] = order.MailNo;
+                DrarelorRecycleRecordLocalDataDataRow["发件城市"] = order.SenderCity;
+                DrarelorRecycleRecordLocalDataDataRow["发件省份"] = order.SenderProvince;
+                DrarelorRecycleRecordLocalDataDataRow["下单时间"] = order.OutTradeTimeStr;
+                DrarelorRecycleRecordLocalDataDataRow["Id"] = order.Id == null ? "" : order.Id;
+                DrarelorRecycleRecordLocalDataDataRow["代收金额"] = order.InsureValueStr;
+                DrarelorRecycleRecordLocalDataDataRow["发件详细地址"] = order.SenderSimpleAddress;
+                DrarelorRecycleRecordLocalDataDataRow["收件人详细地址"] = order.ReceiverSimpleAddress;
+                DrarelorRecycleRecordLocalDataDataRow["发件区县"] = order.SenderArea;
+                DrarelorRecycleRecordLocalDataDataRow["收件电话"] = order.ReceiverPhone;               
+                DrarelorRecycleRecordLocalDataDataRow["收件省份"] = order.ReceiverProvince;
+                DrarelorRecycleRecordLocalDataDataRow["平台订单状态"] = order.TradeStatus;
+                DrarelorRecycleRecordLocalDataDataRow["发件镇街"] = order.SenderTown;
+                DrarelorRecycleRecordLocalDataDataRow["物流公司"] = order.CpCode;
+                DrarelorRecycleRecordLocalDataDataRow["收件人姓名"] = order.ReceiverName;
+                DrarelorRecycleRecordLocalDataDataRow["发件电话"] = order.SenderPhone;
+                DrarelorRecycleRecordLocalDataDataRow["收件城市"] = order.ReceiverCity;
+                DrarelorRecycleRecordLocalDataDataRow["到付金额"] = order.CodValueStr;
+                DrarelorRecycleRecordLocalDataDataRow["买家备注"] = order.BuyerMessage;
+                DrarelorRecycleRecordLocalDataDataRow["买家昵称"] = order.BuyerNick;
+                DrarelorRecycleRecordLocalDataDataRow["订单来源"] = EcommerceFlag;
+                DrarelorRecycleRecordLocalDataDataRow["面单类型"] = order.PrintType;
+                DrarelorRecycleRecordLocalDataDataRow["发件人姓名"] = order.SenderName;
+                DrarelorRecycleRecordLocalDataDataRow["店铺名称"] = shopName;
+                DrarelorRecycleRecordLocalDataDataRow["打印状态"] = order.PrintStatus;
+                DrarelorRecycleRecordLocalDataDataRow["大头笔"] = order.SortId;
+                // Only the text before the first comma is shown. With no comma, the whole value is
+                // kept.
+                DrarelorRecycleRecordLocalDataDataRow["商品信息"] = order.PackDescribe.Split(',')[0];
+                DrarelorRecycleRecordLocalDataDataRow["订单类型"] = order.OrderType;
+                DrarelorRecycleRecordLocalDataDataRow["订单号"] = order.OrderId;
+                DrarelorRecycleRecordLocalDataDataRow["打印时间"] = order.PrintTime;
+                DrarelorRecycleRecordLocalDataDataRow["付款时间"] = order.PayTime;
+                DrarelorRecycleRecordLocalDataDataRow["收件区县"] = order.ReceiverArea;
+                DrarelorRecycleRecordLocalDataDataRow["收件镇街"] = order.ReceiverTown;
+                DrarelorRecycleRecordLocalDataDataTable.Rows.Add(DrarelorRecycleRecordLocalDataDataRow);
+            }
+            return DrarelorRecycleRecordLocalDataDataTable;
+        }
+        #endregion
+
+        #region 刷新
+        /// <summary>
+        /// 刷新
+        /// </summary>
+        private void FrmRecycleRecordLocalData_Activated(object sender, EventArgs e)
+        {
+            // Activated fires each time the form regains focus. Each time, the shop list, date
+            // range and query are reset.
+            try
+            {
+                GetDrarelorOrderInfos(cmbShop);
+                // For example, if today is the 10th, the range runs from the 3rd 00:00 to the 10th
+                // 23:59. That covers eight calendar days.
+                dateEditStart.EditValue = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + " 00:00";
+                dateEditEnd.EditValue = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd") + " 23:59";
+                // RunSynchronously executes LoadData on the calling thread and finishes before
+                // ContinueWith is attached. The query therefore always starts after the load.
+                Task task = new Task(new Action(ChangeControlText1));
+                task.RunSynchronously();
+                // The continuation is queued on the default task scheduler, not on the form's
+                // message loop.
+                task.ContinueWith((t) => { SimpleButtonQuery_Click(null, null); });
+                alertControl1.Show(this, "提醒消息", "所有删除的数据都在这里，误删除也可以恢复，老板再也不用担心数据误删了");
+            }
+            catch (Exception ex)
+            {
+                ProcessException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Invoke runs UpdateText1 on the thread that owns the form. Called from that thread, it
+        /// runs inline.
+        /// </summary>
+        private void ChangeControlText1()
+        {
+             UpdateControlText1 updateControlText1 = new UpdateControlText1(UpdateText1);
+            this.Invoke(updateControlText1);
+        }
+
+        private void UpdateText1()
+        {
+            LoadData();
+         }
+
+        #endregion
+
+        #region 查询
+        /// <summary>
+        /// The button is disabled while querying so a second click cannot start an overlapping
+        /// query.
+        /// </summary>
+        private void SimpleButtonQuery_Click(object sender, EventArgs e)
+        {
+            simpleButtonQuery.SetButtonEnabled(false);
+            // Paging returns to page 1 so a new query never opens on a page beyond its result
+            // count.
+            pageCtrl1.SetPageValue(1);
+            QueryRecycleData();
+            simpleButtonQuery.SetButtonEnabled(true);
+        }
+        #endregion     
+    }
+}

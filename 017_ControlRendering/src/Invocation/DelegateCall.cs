@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Invocation {
+	/// <summary>
+	/// Pairs a delegate with its call arguments; both fields are set once, in the constructor.
+	/// </summary>
+	internal class DelegateCall {
+		public readonly object Target;
+		public readonly object Arguments;
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DelegateCall(Delegate b, params object[] args) {
+			Target = b;
+			Arguments = args;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using DRARELOR.Platform.API.Gateway.Net;
+
+namespace DRARELOR.Platform.API.Server.Basic.Response
+{
+    public class BasicBaseDepartmentResponse : NetGatewayResponse<BasicBaseDepartmentItem>
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+using DRARELOR.Platform.API.Gateway.Net;
+
+namespace DRARELOR.Platform.API.Server.Basic.Response
+{
+    public class BasicBaseItemsResponse : NetGatewayResponse<BasicBaseItemsItem>
+    {
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using DRARELOR.Platform.API.Gateway.Net;
+using DRARELOR.Platform.API.Server.CyvaVik.Response;
+
+namespace DRARELOR.Platform.API.Server.CyvaVik.Request
+{
+    /// <summary>
+    /// 全网同步区域划分
+    /// </summary>
+    public class ZtSyncBaseAreaRequest : AbsNetGatewayRequest<ZtSyncBaseAreaResponse>
+    {
+        /// <summary>
+        /// Same shape as the V2 request; only the endpoint name differs.
+        /// </summary>
+        protected override string ApiName()
+        {
+            return "cyvavik.synchronous.basearea";
+        }
+
+        /// <summary>
+        /// 开始时间
+        /// </summary>
+        public DateTime StartTime { get; set; }
+
+        /// <summary>
+        /// 结束时间
+        /// </summary>
+        public DateTime EndTime { get; set; }
+
+        /// <summary>
+        /// 第几页(从1开始)
+        /// </summary>
+        public int PageIndex { get; set; }
+
+        /// <summary>
+        /// 每页记录数
+        /// </summary>
+        public int PageSize { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+namespace DRARELOR.Platform.API.Server.CyvaVik.Request
+{
+    using System;
+    using DRARELOR.Platform.API.Gateway.Net;
+    using DRARELOR.Platform.API.Server.CyvaVik.Response;
+
+    /// <summary>
+    /// Live quote areas for one company over a time window, one page at a time.
+    /// </summary>
+    public class ZtSyncDrarelorQuoteAreaRequest : AbsNetGatewayRequest<ZtSyncDrarelorQuoteAreaResponse>
+    {
+        protected override string ApiName()
+        {
+            return "cyvavik.synchronous.ztoquotearea";
+        }
+
+        public DateTime StartTime
+        { get; set; }
+
+        public DateTime EndTime
+        { get; set; }
+
+        public int PageIndex
+        { get; set; }
+
+        public int PageSize
+        { get; set; }
+        public string CompanyID
+        { get; set; }
+    }
+}

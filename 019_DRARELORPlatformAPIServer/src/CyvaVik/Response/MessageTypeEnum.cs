@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace DRARELOR.Platform.API.Server.CyvaVik.Response
+{
+    /// <summary>
+    /// 消息类型
+    /// </summary>
+    public enum MessageTypeEnum
+    {
+        /// <summary>
+        /// 结算中心
+        /// </summary>
+        [Display(Name = "结算中心")]
+        BalanceRecord = 1
+    }
+}

@@ -1,0 +1,11 @@
+using DRARELOR.Platform.API.Gateway.Gw_AP.Form;
+
+namespace DRARELOR.Platform.API.Server.User.Response
+{
+    /// <summary>
+    /// Returns users in paged form, wrapped in PageBean.
+    /// </summary>
+    public class FindByCompanyResponse : FormGatewayResponse<PageBean<UserItem>>
+    {
+    }
+}

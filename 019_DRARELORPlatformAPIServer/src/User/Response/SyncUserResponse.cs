@@ -1,0 +1,11 @@
+using DRARELOR.Platform.API.Gateway.Gw_AP.Form;
+
+namespace DRARELOR.Platform.API.Server.User.Response
+{
+    /// <summary>
+    /// Same paged payload shape as FindByCompanyResponse.
+    /// </summary>
+    public class SyncUserResponse : FormGatewayResponse<PageBean<UserItem>>
+    {
+    }
+}

@@ -1,0 +1,57 @@
+using System.ComponentModel.DataAnnotations;
+using DRARELOR.Platform.API.Gateway;
+using DRARELOR.Platform.API.Gateway.Net;
+
+namespace DRARELOR.Platform.API.Server.UserCenter.Request
+{
+	/// <summary>
+	/// 根据手机号用户登录
+	/// </summary>
+	public class UserLogOnByMobileRequest : AbsNetGatewayRequest<NetGatewayResponse>
+	{
+		/// <summary>
+		/// Sign-in by mobile; it has the same shape as the email request but a different endpoint.
+		/// </summary>
+		protected override string ApiName()
+		{
+			return "usercenter.authentication.logonbymobile";
+		}
+
+		[Required(ErrorMessage = "{0}不能为空")]
+		public string Mobile { get; set; }
+
+		/// <summary>
+		/// 密码
+		/// </summary>
+		[Required(ErrorMessage = "{0}不能为空")]
+		public string Password { get; set; }
+
+		/// <summary>
+		/// 密码加密
+		/// </summary>
+		public bool Encrypted { get; set; }
+
+		/// <summary>
+		/// AppID is required, and its name differs in case from AppId used by other requests.
+		/// </summary>
+		[Required(ErrorMessage = "{0}不能为空")]
+		public string AppID { get; set; }
+
+		public bool GetIndentitys { get; set; }
+
+		public bool GetRoles { get; set; }
+
+		public bool GetModules { get; set; }
+
+		/// <summary>
+		/// 来源端，非空时候记录登录日志，取值为 client、web、app 之一。
+		/// </summary>
+		public string SourceType { get; set; } = "client";
+
+		public string IP { get; set; }
+
+		public string MacAddress { get; set; }
+
+		public string ComputerName { get; set; }
+	}
+}

@@ -1,0 +1,24 @@
+using System.Net.Sockets;
+using DRARELOR.Scan.Models;
+using DRARELOR.Scan.Common.Api;
+using DRARELOR.Scan.BLL;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using DRARELOR.Scan.Common;
+using DRARELOR.Scan.ClientData.Common.Enums;
+using DRARELOR.Scan.ClientData.Managers.Log;
+
+namespace DRARELOR.Scan.ClientData.Models
+{
+    /// <summary>
+    /// Result of checking a site code; checkResult and message are strings.
+    /// </summary>
+    public class CheckSiteByCodeModel
+    {
+        public string checkResult { get; set; }
+
+        public string message { get; set; }
+
+        public string siteCode { get; set; }
+    }
+}

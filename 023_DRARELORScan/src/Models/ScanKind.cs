@@ -1,0 +1,202 @@
+using System.ComponentModel;
+
+namespace DRARELOR.Scan.Models
+{
+    /// <summary>
+    /// 扫描类型
+    /// </summary>
+    public enum ScanKinds
+    {
+        /// <summary>
+        /// 未知
+        /// </summary>
+        [Description(@"未知")]
+        None = 0,
+        /// <summary>
+        /// 收件
+        /// </summary>
+        [Description(@"收件")]
+        Receipt = 1,
+
+        /// <summary>
+        /// 发件
+        /// </summary>
+        [Description(@"发件")]
+        SendBill = 2,
+
+        /// <summary>
+        /// 到件
+        /// </summary>
+        [Description(@"到件")]
+        ComeBill = 3,
+
+        /// <summary>
+        /// 派件
+        /// </summary>
+        [Description(@"派件")]
+        Dispatch = 4,
+
+        /// <summary>
+        /// 签收
+        /// </summary>
+        [Description(@"签收")]
+        Sign = 5,
+
+        /// <summary>
+        /// 发包
+        /// </summary>
+        [Description(@"发包")]
+        SendBag = 6,
+
+        /// <summary>
+        /// 到包
+        /// </summary>
+        [Description(@"到包")]
+        ComeBag = 7,
+
+        /// <summary>
+        /// 发车
+        /// </summary>
+        [Description(@"发车")]
+        SendCar = 8,
+
+        /// <summary>
+        /// 到车
+        /// </summary>
+        [Description(@"到车")]
+        ComeCar = 9,
+
+        /// <summary>
+        /// 发航空
+        /// </summary>
+        [Description(@"发航空")]
+        SendAir = 10,
+
+        /// <summary>
+        /// 到航空
+        /// </summary>
+        [Description(@"到航空")]
+        ComeAir = 11,
+
+        /// <summary>
+        /// 退件
+        /// </summary>
+        [Description(@"退件")]
+        Back = 12,
+
+        /// <summary>
+        /// 留仓件
+        /// </summary>
+        [Description(@"留仓件")]
+        Stay = 13,
+
+        /// <summary>
+        /// 其它
+        /// </summary>
+        [Description(@"其它")]
+        Other = 14,
+
+        /// <summary>
+        /// 问题件
+        /// </summary>
+        [Description(@"问题件")]
+        Problem = 15,
+
+        /// <summary>
+        /// 录单
+        /// </summary>
+        [Description(@"录单")]
+        Input = 16,
+
+        /// <summary>
+        /// 到发
+        /// </summary>
+        [Description(@"到发")]
+        ComeToSend = 17,
+
+        /// <summary>
+        /// 转单
+        /// </summary>
+        [Description(@"转单")]
+        TRANS = 18,
+
+        /// <summary>
+        /// 退件派
+        /// </summary>
+        [Description(@"退件派")]
+        BackDispatch = 19,
+
+        /// <summary>
+        /// 回流件
+        /// </summary>
+        [Description(@"回流件")]
+        ReturnBill = 20,
+
+        /// <summary>
+        /// 开始装车
+        /// </summary>
+        [Description(@"开始装车")]
+        StartTruck = 21,
+
+        /// <summary>
+        /// 完成装车计划
+        /// </summary>
+        [Description(@"完成装车计划")]
+        FinishedTruck = 22,
+
+        /// <summary>
+        /// 开始发车计划
+        /// </summary>
+        [Description(@"开始发车计划")]
+        SiteStartTruck = 23,
+
+        /// <summary>
+        /// 完成装车计划
+        /// </summary>
+        [Description(@"完成装车计划")]
+        SiteFinishedTruck = 24,
+        /// <summary>
+        /// 智能到派
+        /// </summary>
+        [Description(@"智能到派")]
+        IntelligentScan = 25,
+        /// <summary>
+        /// 中心转仓扫描
+        /// </summary>
+        [Description(@"中心转仓扫描")]
+        CenterTransferScan = 46
+    }
+
+    /// <summary>
+    /// ClientWorker返回结果
+    /// </summary>
+    public enum ScanResults
+    {
+        /// <summary>
+        /// Numbering starts at 1, so default(ScanResults), which is 0, matches no named member. An
+        /// uninitialised field or a missing value therefore compares unequal to every result,
+        /// including Success. Each member carries an explicit number, so reordering the lines does
+        /// not change any stored or compared integer. Adding a member needs a number not yet used.
+        /// </summary>
+        Success=1,
+        /// <summary>
+        /// ClientError and ServerError are separate values, so callers can branch on which side
+        /// reported the problem instead of using one generic failure.
+        /// </summary>
+        ClientError=2,
+        ServerError=3,
+        /// <summary>
+        /// Info sits above the error codes numerically. Any check like "value &gt; Success means
+        /// failure" would wrongly treat Info and Warn as failures, so compare against named members
+        /// rather than ranges.
+        /// </summary>
+        Info =4,
+        Warn=5,
+        /// <summary>
+        /// Error (6) is distinct from ClientError (2) and ServerError (3). Code testing for failure
+        /// must list every member it means.
+        /// </summary>
+        Error=6
+
+    }
+}
