@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Builds every project in Enterprise.sln and runs all tests under Mono.
+# Closing line: "Tests: N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly || { echo "Tests: 0 passed, 1 failed"; exit 1; }
+runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+dlls=()
+for p in $(dotnet sln Enterprise.sln list | tr '\\' '/' | grep '^tests/.*\.csproj$'); do
+  dlls+=("$(dirname "$p")/bin/Debug/$(basename "$p" .csproj).dll")
+done
+log=$(mktemp)
+run=(mono "$runner" "${dlls[@]}" -noshadow -parallel none)
+[ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
+"${run[@]}" 2>&1 | tee "$log"
+total=0; failed=0; skipped=0
+while read -r t f e s; do total=$((total+t)); failed=$((failed+f+e)); skipped=$((skipped+s)); done < <(
+  grep -E '^ +[^ ].*Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$log" | grep -v 'GRAND TOTAL' |
+  sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \3 \2 \4/')
+[ "$total" -eq 0 ] && failed=$((failed+1))
+echo "Tests: $((total-failed-skipped)) passed, $failed failed"
+[ "$failed" -eq 0 ]

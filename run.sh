@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Starts one program of the suite from bin/ (build first with ./build.sh). Usage: ./run.sh NAME [args]
+# Programs that talk to the back end get the stand-in server (stubs/Server) started beside them.
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+BIN="$PWD/bin"
+server() {  # starts the back-end stand-in on 127.0.0.1:8765 unless one answers already
+  curl -s -o /dev/null "http://127.0.0.1:8765/" || { (cd "$BIN" && mono StubServer.exe >"$BIN/StubServer.log" 2>&1 &); sleep 1; }
+}
+gui() {  # a window needs a display: use Xvfb where none is set
+  if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono "$@"; else exec mono "$@"; fi
+}
+name="${1:-}"; shift || true
+case "$name" in
+  termination) cd "$BIN" && exec mono DRARELOR.Termination.exe "$@" ;;
+  server)      cd "$BIN" && exec mono StubServer.exe "$@" ;;
+  *) echo "usage: ./run.sh termination|server [args]"; exit 2 ;;
+esac
