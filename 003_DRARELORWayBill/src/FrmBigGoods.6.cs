@@ -77,27 +77,27 @@ namespace DRARELOR.WayBill
                 ShowMessage("电脑未安装Word，无法导出", DotNet.Utilities.AppMessage.MSG0000);
                 return;
             }
-            new GridExporter().X1xKpRYBx(ExportFormat.Word, BigGoodsGrid, BigGoodsBandedView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Word, BigGoodsGrid, BigGoodsBandedView);
         }
         private void ExportExcel(object a, ItemClickEventArgs b)
         {
-            new GridExporter().X1xKpRYBx(ExportFormat.Excel, BigGoodsGrid, BigGoodsBandedView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, BigGoodsGrid, BigGoodsBandedView);
         }
         private void ExportCsv(object a, ItemClickEventArgs b)
         {
-            new GridExporter().X1xKpRYBx(ExportFormat.Csv, BigGoodsGrid, BigGoodsBandedView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Csv, BigGoodsGrid, BigGoodsBandedView);
         }
         private void ExportPdf(object a, ItemClickEventArgs b)
         {
-            new GridExporter().X1xKpRYBx(ExportFormat.Pdf, this.BigGoodsGrid, this.BigGoodsBandedView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Pdf, this.BigGoodsGrid, this.BigGoodsBandedView);
         }
         private void ExportHtml(object a, ItemClickEventArgs b)
         {
-            new GridExporter().X1xKpRYBx(ExportFormat.Html, this.BigGoodsGrid, this.BigGoodsBandedView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Html, this.BigGoodsGrid, this.BigGoodsBandedView);
         }
         private void ExportText(object a, ItemClickEventArgs b)
         {
-            new GridExporter().X1xKpRYBx(ExportFormat.Text, BigGoodsGrid, BigGoodsBandedView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Text, BigGoodsGrid, BigGoodsBandedView);
         }
         private void DrawRowNumber(object a, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs b)
         {

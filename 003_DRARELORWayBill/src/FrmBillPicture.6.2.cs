@@ -220,7 +220,7 @@ namespace DRARELOR.WayBill
         internal static object GetCompanyCode(object a) => ((BaseUserInfo)a).CompanyCode;
         internal static void SetRecordSiteCode(object a, object b) => ((DRARELOR_BILL_PICTUREEntity)a).RECORD_SITE_CODE = (string)b;
         internal static void SetPicturePath(object a, object b) => ((DRARELOR_BILL_PICTUREEntity)a).PICTURE_PATH = (string)b;
-        internal static bool IsBillCodeValid(object a, object b) => BillHelper.IsBillCode((string)a, (string)b);
+        internal static bool IsBillCodeValid(object a, object b) => CommonValidate.IsBillRule((string)a, (string)b);
         internal static object GetPicturePath(object a) => ((DRARELOR_BILL_PICTUREEntity)a).PICTURE_PATH;
         /// <summary>
         /// FileInfo.Length is in bytes and throws FileNotFoundException if the file does not exist.

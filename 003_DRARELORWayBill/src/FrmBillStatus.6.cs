@@ -295,7 +295,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void ExportGrid(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().Export(ExportFormat.ExportFormat.Excel, billGrid, bandedGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, billGrid, bandedGridView);
         }
         #endregion
     }

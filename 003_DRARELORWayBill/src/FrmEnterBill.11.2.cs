@@ -188,7 +188,7 @@ namespace DRARELOR.WayBill
             // Kinds are tested in a fixed order (store, cash-on-delivery, to-pay,
             // special/electronic, plain), and the first match returns, so a code matching several
             // kinds takes only the earliest one's field settings.
-            if(BillHelper.IsStoreBillCode(billCode, ref conf_id))
+            if(CommonValidate.IsStoreBillCode(billCode, ref conf_id))
             {
                 AmountEdit.Enabled = true;
                 AmountEdit.EditValue = conf_id;

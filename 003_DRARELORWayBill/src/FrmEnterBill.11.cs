@@ -201,7 +201,7 @@ namespace DRARELOR.WayBill
 
             // A store number enables AmountEdit. If DetailsGroup is enabled, it is disabled and
             // AgreeCheckEdit is checked. The next two branches repeat this pattern.
-            if (BillHelper.IsStoreBillCode(billCode, ref decBillDate))
+            if (CommonValidate.IsStoreBillCode(billCode, ref decBillDate))
             {
                 SetControlEnabled(AmountEdit, true);
                 SetControlTag(AmountEdit, decBillDate);

@@ -750,7 +750,7 @@ namespace DRARELOR.WayBill
                 // amount no larger than storePrice. With storePrice 2000, an amount of 2500 is
                 // rejected and 2000 is accepted.
                 decimal storePrice = 0;
-                if (BillHelper.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref storePrice) == true)
+                if (CommonValidate.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref storePrice) == true)
                 {
                     AgreeCheckEdit.Checked = true;
                     AmountEdit.Enabled = true;

@@ -710,7 +710,7 @@ namespace DRARELOR.WayBill
                 // amount in minValue. Weight must be present and not 0, and the insured amount
                 // must be above 0 and no more than minValue. For non-insured bills the insured
                 // amount is cleared.
-                if (BillHelper.IsStoreBillCode(this.BillCodeEdit.Text.Trim(), ref minValue))
+                if (CommonValidate.IsStoreBillCode(this.BillCodeEdit.Text.Trim(), ref minValue))
                 {
                     this.OrderTypeCheck.Checked = true;
                     this.AmountEdit.EnabledOrDisable(true);

@@ -68,7 +68,7 @@ namespace DRARELOR.WayBill
             // goes into the amount field's tag and the field is enabled. Otherwise the field is
             // disabled and its tag keeps whatever value it had before.
             decimal ewaybillcode = 0;
-            if (BillHelper.IsStoreBillCode(this.BillCodeEdit.Text.Trim(), ref ewaybillcode))
+            if (CommonValidate.IsStoreBillCode(this.BillCodeEdit.Text.Trim(), ref ewaybillcode))
             {
                 this.AmountEdit.Enabled = true;
                 this.AmountEdit.Tag = ewaybillcode;

@@ -55,7 +55,7 @@ namespace DRARELOR.WayBill
             decimal codMoney = 0m;
             // For a stored bill code, the amount field is enabled and its cap is the collection
             // amount returned through codMoney. That cap is later read by AmountKeyUp.
-            if (BillHelper.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref codMoney))
+            if (CommonValidate.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref codMoney))
             {
                 AmountEdit.Enabled = true;
                 AmountEdit.Tag = codMoney;
@@ -105,17 +105,17 @@ namespace DRARELOR.WayBill
 
         private void ExportModeFiveClick(object sender, EventArgs e)
         {
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Text, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Text, BillGrid, BillGridView);
         }
 
         private void ExportModeThreeClick(object sender, EventArgs e)
         {
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Pdf, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Pdf, BillGrid, BillGridView);
         }
 
         private void ExportModeFourClick(object sender, EventArgs e)
         {
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Html, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Html, BillGrid, BillGridView);
         }
 
         private void PrintClick(object sender, EventArgs e)
@@ -212,27 +212,27 @@ namespace DRARELOR.WayBill
 
         private void ExportModeOneItemClick(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Excel, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, BillGrid, BillGridView);
         }
 
         private void ExportModeTwoItemClick(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Xlsx, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Xlsx, BillGrid, BillGridView);
         }
 
         private void ExportModeThreeItemClick(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Pdf, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Pdf, BillGrid, BillGridView);
         }
 
         private void ExportModeFourItemClick(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Html, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Html, BillGrid, BillGridView);
         }
 
         private void ExportModeFiveItemClick(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Text, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Text, BillGrid, BillGridView);
         }
 
         private void ExportToWordItemClick(object sender, ItemClickEventArgs e)
@@ -244,7 +244,7 @@ namespace DRARELOR.WayBill
                 MessageBoxEx.Show("电脑未安装Word，无法导出", DotNet.Utilities.AppMessage.MSG0000);
                 return;
             }
-            new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Word, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Word, BillGrid, BillGridView);
         }
 
         /// <summary>

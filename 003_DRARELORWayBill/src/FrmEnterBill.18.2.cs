@@ -100,7 +100,7 @@ namespace DRARELOR.WayBill
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckReturnBillCode(object a)
         {
-            return BillHelper.IsReturnBillCode((string)a);
+            return CommonValidate.IsReturnBillCode((string)a);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -97,7 +97,7 @@ namespace DRARELOR.WayBill
             decimal sum = 0;
             // The amount editor is enabled only when the helper reports a stored amount through
             // the ref argument; otherwise it is cleared.
-            if (BillHelper.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref sum))
+            if (CommonValidate.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref sum))
             {
                 AmountEdit.Enabled = true;
                 AmountEdit.EditValue = sum;

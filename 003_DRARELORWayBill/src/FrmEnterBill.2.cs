@@ -95,7 +95,7 @@ namespace DRARELOR.WayBill {
             // amount editor is enabled and keeps that value in its Tag; otherwise the editor is
             // disabled and cleared.
             decimal amount = 0m;
-            if (BillHelper.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref amount))
+            if (CommonValidate.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref amount))
             {
                 AmountEdit.Enabled = true;
                 AmountEdit.Tag = amount;

@@ -89,7 +89,7 @@ namespace DRARELOR.WayBill
                     decimal storeBillCode = default(decimal);
                     // With no matching order, AmountEdit is enabled only for store bill codes and
                     // is always cleared.
-                    AmountEdit.Enabled = BillHelper.IsStoreBillCode(billCode, ref storeBillCode);
+                    AmountEdit.Enabled = CommonValidate.IsStoreBillCode(billCode, ref storeBillCode);
                     AmountEdit.Text = string.Empty;
                     TooltipHelper.ShowTip(this.BillCodeEdit, null, "未带出淘宝信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000);
                     CodCheck.Focus();
@@ -215,7 +215,7 @@ namespace DRARELOR.WayBill
                 // Validation runs after every field is filled, so it sees the complete order data.
                 ValidateBill(this, null);
                 decimal pncClientBillCode = default(decimal);
-                AmountEdit.Enabled = BillHelper.IsStoreBillCode(billCode, ref pncClientBillCode);
+                AmountEdit.Enabled = CommonValidate.IsStoreBillCode(billCode, ref pncClientBillCode);
                 AmountEdit.Text = string.Empty;
                 EnterBillCodeText = false;
                 CodCheck.Focus();

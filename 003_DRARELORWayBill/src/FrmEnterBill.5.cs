@@ -99,7 +99,7 @@ namespace DRARELOR.WayBill
                 // and the focus route below is chosen from the checkboxes.
                 if ((object)filter.tbBillEntity == null)
                 {
-                    SetControlEnabled(AmountEdit, BillHelper.IsStoreBillCode(billCode, ref storeAmount));
+                    SetControlEnabled(AmountEdit, CommonValidate.IsStoreBillCode(billCode, ref storeAmount));
                     SetControlText(AmountEdit, string.Empty);
                     DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(BillCodeEdit, null, "未带出淘宝信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     FocusControl(CodeCheck);
@@ -255,7 +255,7 @@ namespace DRARELOR.WayBill
                 OnServiceTypeChanged(this, null);
                 // As in the no-record path, the amount field's enabled state comes from
                 // IsStoreBillCode and its text is cleared.
-                SetControlEnabled(AmountEdit, BillHelper.IsStoreBillCode(billCode, ref storeAmount));
+                SetControlEnabled(AmountEdit, CommonValidate.IsStoreBillCode(billCode, ref storeAmount));
                 SetControlText(AmountEdit, string.Empty);
                 EnterBillCodeText = false;
                 FocusControl(CodeCheck);

@@ -191,7 +191,7 @@ namespace DRARELOR.WayBill
             decimal storeMoney = default(decimal);
             // IsStoreBillCode reports the store cap through storeMoney. That cap becomes
             // AmountEdit.Tag, and the amount box is reset on every check.
-            if (DRARELOR.WayBill.Utilities.BillHelper.IsStoreBillCode(billCode, ref storeMoney))
+            if (DRARELOR.WayBill.Utilities.CommonValidate.IsStoreBillCode(billCode, ref storeMoney))
             {
                 if (PaymentGroup.Enabled)
                 {

@@ -229,7 +229,7 @@ namespace DRARELOR.WayBill
             }
 
             decimal storeLimit = default(decimal);
-            if (BillHelper.IsStoreBillCode(billCode, ref storeLimit))
+            if (CommonValidate.IsStoreBillCode(billCode, ref storeLimit))
             {
                 if (this.DetailsGroup.Enabled)
                 {

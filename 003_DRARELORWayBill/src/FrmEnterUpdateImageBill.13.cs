@@ -609,7 +609,7 @@ namespace DRARELOR.WayBill
 
         internal static bool IsReturnBill(object billCode)
         {
-            return BillHelper.IsReturnBillCode((string)billCode);
+            return CommonValidate.IsReturnBillCode((string)billCode);
         }
 
         internal static object GetNewLineText()

@@ -424,7 +424,7 @@ namespace DRARELOR.WayBill
             decimal maxInsured = 0;
             // IsStoreBillCode also supplies the maximum insured value for this bill number through
             // the ref argument.
-            if (BillHelper.IsStoreBillCode(billCodeEdit.Text.Trim(), ref maxInsured))
+            if (CommonValidate.IsStoreBillCode(billCodeEdit.Text.Trim(), ref maxInsured))
             {
                 storePriceEdit.Enabled = true;
                 if (string.IsNullOrEmpty(FreightEdit.Text.Trim()))

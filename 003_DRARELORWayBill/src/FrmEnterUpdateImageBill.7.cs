@@ -410,7 +410,7 @@ namespace DRARELOR.WayBill
             decimal maxDeclaredValue = decimal.Zero;
             // IsStoreBillCode both decides whether this is an insured bill and returns that bill's
             // maximum insured value through the ref argument.
-            if (DRARELOR.WayBill.Utilities.BillHelper.IsStoreBillCode(this.billNoEdit.Text.Trim(), ref maxDeclaredValue))
+            if (DRARELOR.WayBill.Utilities.CommonValidate.IsStoreBillCode(this.billNoEdit.Text.Trim(), ref maxDeclaredValue))
             {
                 this.declaredValueEdit.Enabled = true;
                 if (string.IsNullOrEmpty(this.amountEdit.Text.Trim()))

@@ -159,32 +159,32 @@ namespace DRARELOR.WayBill
 				ShowMessageBoxSimple("电脑未安装Word，无法导出", AppMessage.MSG0000);
 				return;
 			}
-			new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Word, EJIVTpJu6n, FHjVFxeRHT);
+			new Export.GridExporter().Export(ExportFormat.ExportFormat.Word, EJIVTpJu6n, FHjVFxeRHT);
 		}
 
 		private void btnExportExcel_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Excel, EJIVTpJu6n, FHjVFxeRHT);
+			new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, EJIVTpJu6n, FHjVFxeRHT);
 		}
 
 		private void btnExportPdf_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Pdf, EJIVTpJu6n, FHjVFxeRHT);
+			new Export.GridExporter().Export(ExportFormat.ExportFormat.Pdf, EJIVTpJu6n, FHjVFxeRHT);
 		}
 
 		private void btnExportHtml_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Html, EJIVTpJu6n, FHjVFxeRHT);
+			new Export.GridExporter().Export(ExportFormat.ExportFormat.Html, EJIVTpJu6n, FHjVFxeRHT);
 		}
 
 		private void btnExportText_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Text, EJIVTpJu6n, FHjVFxeRHT);
+			new Export.GridExporter().Export(ExportFormat.ExportFormat.Text, EJIVTpJu6n, FHjVFxeRHT);
 		}
 
 		private void btnExportCsv_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			new Export.GridExporter().ExportGrid(ExportFormat.ExportFormat.Csv, EJIVTpJu6n, FHjVFxeRHT);
+			new Export.GridExporter().Export(ExportFormat.ExportFormat.Csv, EJIVTpJu6n, FHjVFxeRHT);
 		}
 
 		private void btnNetworkInfo_ItemClick(object sender, ItemClickEventArgs e)

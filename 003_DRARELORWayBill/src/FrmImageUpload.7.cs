@@ -114,7 +114,7 @@ namespace DRARELOR.WayBill
 		/// </summary>
 		internal static bool CheckBillCode(object billCode, object extra)
 		{
-			return BillHelper.IsBillCode((string)billCode, (string)extra);
+			return CommonValidate.IsBillRule((string)billCode, (string)extra);
 		}
 
 		internal static object GetPicturePath(object entity)

@@ -120,7 +120,7 @@ namespace DRARELOR.WayBill
 
         internal static bool IsValidBillCode(object billCode, object ruleName)
         {
-            return DRARELOR.WayBill.Utilities.BillHelper.IsBillCode((string)billCode, (string)ruleName);
+            return DRARELOR.WayBill.Utilities.CommonValidate.IsBillRule((string)billCode, (string)ruleName);
         }
 
         #endregion

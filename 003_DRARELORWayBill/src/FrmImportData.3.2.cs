@@ -756,7 +756,7 @@ namespace DRARELOR.WayBill
                 decimal maxStorePrice = 0;
                 // For insured bills, maxStorePrice is filled from the bill code. The insured
                 // amount is required, must be greater than zero and must not exceed that maximum.
-                if (BillHelper.IsStoreBillCode(excelCode, ref maxStorePrice))
+                if (CommonValidate.IsStoreBillCode(excelCode, ref maxStorePrice))
                 {
                     billEntity.ORDER_TYPE = 1;
                     // The ToString check runs first, and DBNull.ToString() returns an empty

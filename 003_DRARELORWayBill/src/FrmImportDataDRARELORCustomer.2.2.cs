@@ -578,7 +578,7 @@ namespace DRARELOR.WayBill
                         decimal storeId = decimal.Zero;
                         // Store bill codes force order type 1. The ID returned alongside is not
                         // used.
-                        if (BillHelper.IsStoreBillCode(tempBillCode, ref storeId))
+                        if (CommonValidate.IsStoreBillCode(tempBillCode, ref storeId))
                         {
                             model.ORDER_TYPE = 1;
                         }

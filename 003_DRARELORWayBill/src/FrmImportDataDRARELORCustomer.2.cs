@@ -409,7 +409,7 @@ namespace DRARELOR.WayBill
                         model.TOPAYMENT = Math.Round(tempECC, 2);
                     }
                     decimal pid = 0;
-                    if (BillHelper.IsStoreBillCode(tempBillCode, ref pid))
+                    if (CommonValidate.IsStoreBillCode(tempBillCode, ref pid))
                     {
                         model.ORDER_TYPE = 1;
                     }

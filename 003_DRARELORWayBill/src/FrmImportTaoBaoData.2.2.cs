@@ -210,7 +210,7 @@ namespace DRARELOR.WayBill
 
         private void ExportGridData(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            new Export.GridExporter().ExportData(ExportFormat.ExportFormat.Excel, billGrid, billGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, billGrid, billGridView);
         }
 
         private void BillCodeMemo_KeyUp(object sender, KeyEventArgs e)

@@ -128,7 +128,7 @@ namespace DRARELOR.WayBill
         {
             if (IsWordInstalled())
             {
-                new global::Export.GridExporter().Export(global::ExportFormat.ExportFormat.Word, BillGrid, BillGridView);
+                new Export.GridExporter().Export(ExportFormat.ExportFormat.Word, BillGrid, BillGridView);
             }
             else
             {
@@ -138,27 +138,27 @@ namespace DRARELOR.WayBill
 
         private void ExportTypeOne(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            new global::Export.GridExporter().Export(global::ExportFormat.ExportFormat.Excel, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, BillGrid, BillGridView);
         }
 
         private void ExportTypeTwo(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            new global::Export.GridExporter().Export(global::ExportFormat.ExportFormat.Pdf, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Pdf, BillGrid, BillGridView);
         }
 
         private void ExportTypeThree(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            new global::Export.GridExporter().Export(global::ExportFormat.ExportFormat.Html, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Html, BillGrid, BillGridView);
         }
 
         private void ExportTypeFour(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            new global::Export.GridExporter().Export(global::ExportFormat.ExportFormat.Rtf, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Rtf, BillGrid, BillGridView);
         }
 
         private void ExportTypeFive(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            new global::Export.GridExporter().Export(global::ExportFormat.ExportFormat.Text, BillGrid, BillGridView);
+            new Export.GridExporter().Export(ExportFormat.ExportFormat.Text, BillGrid, BillGridView);
         }
 
         private void ShowVersionInfo(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -104,7 +104,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static bool CheckBillCode(object billCode, object rule)
         {
-            return BillHelper.IsBillCode((string)billCode, (string)rule);
+            return CommonValidate.IsBillRule((string)billCode, (string)rule);
         }
 
         /// <summary>

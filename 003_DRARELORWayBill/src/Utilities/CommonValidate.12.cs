@@ -13,7 +13,7 @@ using Newtonsoft.Json;
 using DRARELOR.Platform.API.Server.Basic.Request;
 using DRARELOR.WayBill.Business;
 using DRARELOR.WayBill.Model;
-using DRARELOR.WayBill.Model.DrarelorInterfaceReturnValue;
+using static DRARELOR.WayBill.Model.DrarelorInterfaceReturnValue;
 using System;
 using System.Data;
 using System.Text.RegularExpressions;

@@ -1,4 +1,5 @@
 using CxFlatUI;
+using DRARELOR.Scan.Client.Properties;
 using NAudio.Wave;
 using NewLife;
 using NewLife.Log;
@@ -10,7 +11,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DRARELOR.Scan.Client.Common;
-using DRARELOR.Scan.Client.Properties;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.ClientData;
 using DRARELOR.Scan.ClientData.Common;
@@ -22,9 +22,10 @@ using DRARELOR.Scan.ClientData.Models.VO;
 using DRARELOR.Scan.ClientData.ScanForm.Widget;
 using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
-using DRARELOR.Scan.ClientData.Threading;
 using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Services;
+
+using MenuEnum = DRARELOR.Scan.ClientData.Common.Core.Enums.MenuEnum;
 
 namespace DRARELOR.Scan.Client
 {

@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 
-using DRARELOR.Scan.BarCode.Frm;
 using DRARELOR.Scan.Client.Common;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.ClientData;
@@ -24,8 +23,6 @@ using DRARELOR.Scan.ClientData.Devices.Models;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.SplitFlow;
 using DRARELOR.Scan.ClientData.Plugins;
-using DRARELOR.Scan.Common;
-using DRARELOR.Scan.Host;
 using DRARELOR.Scan.Models;
 using XLib = NewLife.Log.XTrace;
 

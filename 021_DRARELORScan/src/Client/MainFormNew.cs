@@ -1,4 +1,5 @@
 using NewLife;
+using DRARELOR.Scan.ClientData.Services.Subscribe;
 using NewLife.IO;
 using NewLife.Log;
 using NewLife.Model;
@@ -32,7 +33,6 @@ using DRARELOR.Scan.ClientData.Plugins;
 using DRARELOR.Scan.ClientData.ScanForm.Widget;
 using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
-using DRARELOR.Scan.ClientData.Services.Subscribe;
 using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Services;
 #endregion

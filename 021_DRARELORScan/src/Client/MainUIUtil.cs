@@ -8,12 +8,13 @@ using DRARELOR.Scan.ClientData.Models;
 using NewLife;
 using NewLife.Log;
 using DRARELOR.Scan.ClientData;
-using DRARELOR.Scan.Client.Services.Impl;
 using DRARELOR.Scan.ClientData.Common.Core.Enums;
 using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
 using DRARELOR.Scan.Services;
 using DRARELOR.Scan.Client.ScanForm;
+
+using MenuEnum = DRARELOR.Scan.ClientData.Common.Core.Enums.MenuEnum;
 
 namespace DRARELOR.Scan.Client
 {

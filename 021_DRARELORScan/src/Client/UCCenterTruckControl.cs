@@ -12,7 +12,6 @@ using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.Utilities;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.Helpers;
 using DRARELOR.Scan.ClientData.Models.CommonCheck;
 using DRARELOR.Scan.ClientData.Models.Truck;
 using DRARELOR.Scan.ClientData.Services;

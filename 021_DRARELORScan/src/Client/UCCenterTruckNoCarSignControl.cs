@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using CxFlatUI;
 using NewLife.Model;
 using DRARELOR.Scan.Client.Services;
-using DRARELOR.Scan.Client.UIs;
-using DRARELOR.Scan.Client.Utils;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Models.Truck;

@@ -1,4 +1,5 @@
 using CxFlatUI.Controls;
+using DRARELOR.Scan.ClientData.Services.Subscribe;
 using Newtonsoft.Json;
 using NewLife.Log;
 using NewLife.Xml;
@@ -11,7 +12,6 @@ using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.Api;
 using DRARELOR.Scan.ClientData.Models.VO;
 using DRARELOR.Scan.ClientData.ScanForm.Widget;
-using DRARELOR.Scan.ClientData.Services.Subscribe;
 using System;
 using System.Drawing;
 using System.IO;

@@ -5,7 +5,6 @@ namespace DRARELOR.Scan.Client
     using System.Drawing;
     using System.Windows.Forms;
     using DRARELOR.Scan.ClientData.Common.Enums;
-    using DRARELOR.Scan.ClientData.Properties;
 
     public class UcButtonItemPro : UserControl
     {

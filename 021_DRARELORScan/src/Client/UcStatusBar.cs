@@ -1,6 +1,6 @@
 using System;
-using System.Windows.Forms;
 using DRARELOR.Scan.ClientData.Properties;
+using System.Windows.Forms;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.ClientData.Common;
 using System.Drawing;

@@ -9,7 +9,6 @@ using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.Managers;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.Truck;
 using DRARELOR.Scan.ClientData.Services;

@@ -3,6 +3,8 @@ using DRARELOR.Scan.ClientData.Common.Core.Enums;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Models;
 
+using MenuEnum = DRARELOR.Scan.ClientData.Common.Core.Enums.MenuEnum;
+
 namespace DRARELOR.Scan.Models
 {
     /// <summary>

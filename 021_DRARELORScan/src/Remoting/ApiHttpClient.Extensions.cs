@@ -1,3 +1,4 @@
+using NewLife.Remoting;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;

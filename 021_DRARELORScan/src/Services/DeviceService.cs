@@ -30,7 +30,6 @@ using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Remoting;
 using DRARELOR.Scan.Utilities;
-using DRARELOR.ScanClient.Core.Models;
 
 namespace DRARELOR.Scan.Services
 {

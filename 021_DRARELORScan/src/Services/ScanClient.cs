@@ -1,3 +1,4 @@
+using NewLife.Remoting;
 using System.Threading.Tasks;
 using NewLife.Log;
 using DRARELOR.Scan.Models;

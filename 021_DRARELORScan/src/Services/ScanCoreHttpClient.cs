@@ -1,4 +1,5 @@
 using NewLife.Log;
+using NewLife.Remoting;
 using System;
 using System.Threading.Tasks;
 using DRARELOR.Scan.Models;

@@ -1,3 +1,4 @@
+using NewLife.Remoting;
 using System;
 using System.Threading.Tasks;
 using DRARELOR.Scan.Remoting;

@@ -41,13 +41,13 @@ namespace DRARELOR.Scan.Update
             var isMain = AppDomain.CurrentDomain.FriendlyName.ToLower().EndsWith(mainExe);
             if (isMain)
             {
-                BaseDirectory = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\');
+                BaseDirectory = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
             }
             else
             {
                 // A drive root has no parent, so the base becomes empty and the derived folders
                 // become the relative paths "Update" and "NewUpdate".
-                BaseDirectory = Directory.GetParent(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\'))
+                BaseDirectory = Directory.GetParent(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/'))
                     ?.FullName.TrimEnd('\\') ?? string.Empty;
             }
 

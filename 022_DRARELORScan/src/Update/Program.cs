@@ -108,7 +108,11 @@ namespace DRARELOR.Scan.Update
                         if (!string.IsNullOrEmpty(um.Channel))
                             channel = um.Channel.Trim();
 
-                        var url = DRARELOR.Scan.ClientData.Common.ChannelTools.GetUrl(channel);
+                        // An UpdateUrl app setting takes precedence over the channel's address, as in the
+                        // scan client's UpdateService.
+                        var url = System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"];
+                        if (string.IsNullOrEmpty(url))
+                            url = DRARELOR.Scan.ClientData.Common.ChannelTools.GetUrl(channel);
                         var appKey = DRARELOR.Scan.ClientData.Common.ChannelTools.GetMdmsAppKey(channel);//客户端验证使用
 
 

@@ -1,7 +1,7 @@
+using System;
 using NewLife.Log;
 using Newtonsoft.Json;
 using System.IO;
-using DRARELOR.Scan.Update.DAL;
 using DRARELOR.Scan.Update.Models;
 
 namespace DRARELOR.Scan.Update

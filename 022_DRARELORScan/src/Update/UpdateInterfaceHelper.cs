@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using DRARELOR.Scan.Update.DAL;
 using DRARELOR.Scan.Update.Models;
 
 namespace DRARELOR.Scan.Update

@@ -3,6 +3,7 @@ namespace DRARELOR.Scan.Models
     using System;
     using DRARELOR.Scan.ClientData.Common.Core.Enums;
     using DRARELOR.Scan.ClientData.Models;
+    using MenuEnum = DRARELOR.Scan.ClientData.Common.Core.Enums.MenuEnum;
 
     /// <summary>
     /// One scanned waybill record. Properties with CsvColumnLabel give the export column titles,

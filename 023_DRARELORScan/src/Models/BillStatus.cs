@@ -27,7 +27,32 @@ namespace DRARELOR.Scan.Models
         /// 业务异常
         /// </summary>
         [Description(@"业务异常")]
-        Fatal = 3
+        Fatal = 3,
 
+        // 扫描界面（021）用到的取值
+        All_Success = 100,
+        Cancel = 101,
+        Enter = 102,
+        Error = 103,
+        Failed = 104,
+        Failure = 105,
+        Finish = 106,
+        Fix = 107,
+        None = 108,
+        OK = 109,
+        Partial_Success = 110,
+        Repeat = 111,
+        Running = 112,
+        ShortPaging = 113,
+        SignIn = 114,
+        Succeed = 115,
+        Unknown = 116,
+        UploadSuccess = 117,
+        Uploaded = 118,
+        WaitUpload = 119,
+        Waiting = 120,
+        丢失 = 121,
+        扫描中 = 122,
+        错发 = 123,
     }
 }

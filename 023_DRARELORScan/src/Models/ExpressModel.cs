@@ -1,5 +1,4 @@
 using System;
-using DRARELOR.Scan.Properties;
 
 namespace DRARELOR.Scan.Models
 {

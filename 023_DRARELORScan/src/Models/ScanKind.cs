@@ -164,7 +164,51 @@ namespace DRARELOR.Scan.Models
         /// 中心转仓扫描
         /// </summary>
         [Description(@"中心转仓扫描")]
-        CenterTransferScan = 46
+        CenterTransferScan = 46,
+
+        // 扫描界面（021）用到的取值
+        CengHuan = 100,
+        CenterScanNew = 101,
+        ChaiFen = 102,
+        Check = 103,
+        Chuangeshuzhujiao = 104,
+        Classification = 105,
+        Fgc_scan = 106,
+        FrmStartTruck = 107,
+        IN = 108,
+        List_scan = 109,
+        LoadTruck = 110,
+        LoadTruckTaskFinished = 111,
+        Normal = 112,
+        OUT = 113,
+        Out = 114,
+        Parcel = 115,
+        PleaseCart = 116,
+        Rec_repeate_add = 117,
+        Rec_scan = 118,
+        Receive = 119,
+        Returnee = 120,
+        Roster = 121,
+        Send = 122,
+        SendToSite = 123,
+        Sending_To_Branch_Scan = 124,
+        Signin = 125,
+        SigningInOut = 126,
+        SiteReceipt = 127,
+        StartTruckLoadBill = 128,
+        StartTrunk = 129,
+        THREECHECK = 130,
+        TRANSHIP = 131,
+        分拨发件 = 132,
+        到件 = 133,
+        发件 = 134,
+        发件扫描 = 135,
+        揽件 = 136,
+        派件 = 137,
+        确认卸车任务 = 138,
+        集发发件 = 139,
+        集发收件 = 140,
+        集发收件分配 = 141,
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using CxFlatUI;
+using DRARELOR.Scan.Client.Properties;
 using NAudio.Wave;
 using Newtonsoft.Json;
 using NewLife;
@@ -13,8 +14,6 @@ using System.Timers;
 using System.Windows.Forms;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Common;
-using DRARELOR.Scan.Client.DaoDbHelper;
-using DRARELOR.Scan.Client.Properties;
 using DRARELOR.Scan.Client.ScanForm;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.Utilities;

@@ -16,7 +16,6 @@ using NewLife;
 using NewLife.Caching;
 using NewLife.IO;
 using DRARELOR.Scan.Client.Common;
-using DRARELOR.Scan.Client.Plugins;
 using DRARELOR.Scan.Client.ScanForm;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.Utilities;
@@ -29,7 +28,8 @@ using DRARELOR.Scan.ClientData.Services.BillDBService;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
 using DRARELOR.Scan.ClientData.Utilities;
 using DRARELOR.Scan.Models;
-using DRARELOR.Scan.Printer;
+
+using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
 
 namespace DRARELOR.Scan.Client.ScanForm
 {

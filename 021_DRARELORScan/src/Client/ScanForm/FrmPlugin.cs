@@ -1,4 +1,5 @@
 using CxFlatUI.Controls;
+using DRARELOR.Scan.ClientData.Properties;
 using NewLife;
 using NewLife.Log;
 using NewLife.Reflection;
@@ -15,18 +16,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DRARELOR.Scan.Client.Extension;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.Common.Utils;
-using DRARELOR.Scan.ClientData.Config;
-using DRARELOR.Scan.ClientData.Framework;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.VO;
-using DRARELOR.Scan.ClientData.Properties;
 using DRARELOR.Scan.ClientData.ScanForm.Widget;
-using DRARELOR.Scan.Client.ExtConfig;
 using DRARELOR.Scan.Interface;
 using DRARELOR.Scan.Models;
 
@@ -39,19 +34,15 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DRARELOR.Scan.Client.LocalStore;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.ScanForm.Widget;
 using NewLife.Log;
-using DRARELOR.Scan.Client.Extension;
 using DRARELOR.Scan.ClientData.Models.VO;
 using System.Diagnostics;
 using CxFlatUI;
 using System.IO;
-using DRARELOR.Scan.Client.ExtConfig;
-using DRARELOR.Scan.ClientData.Config;
 
 namespace DRARELOR.Scan.Client.ScanForm
 {

@@ -25,7 +25,6 @@ using DRARELOR.Scan.ClientData.Models.VO;
 using DRARELOR.Scan.ClientData.Models.CommonCheck;
 using DRARELOR.Scan.ClientData.Common;
 using System;
-using DRARELOR.Scan.ClientData.KielPc;
 using DRARELOR.Scan.Models;
 using DRARELOR.Scan.ClientData.Models.Venus;
 using System.Threading;
@@ -36,7 +35,6 @@ using DRARELOR.Scan.ClientData.Services.BillDBService;
 using System.Media;
 using DRARELOR.Scan.ClientData.Plugins;
 using DRARELOR.Scan.ClientData.Models.SplitFlow;
-using DRARELOR.Scan.ClientData.ScanForm.其他窗体;
 
 namespace DRARELOR.Scan.Client.ScanForm
 {

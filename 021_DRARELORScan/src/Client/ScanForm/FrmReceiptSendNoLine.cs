@@ -12,32 +12,20 @@ using NewLife.Serialization;
 using Newtonsoft.Json;
 using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Client.Common;
-using DRARELOR.Scan.Client.Services.DBService;
 using DRARELOR.Scan.Client.Utilities;
-using DRARELOR.Scan.Client.Windows;
 using DRARELOR.Scan.Client.ScanForm;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Services.BillDBService;
-using static DRARELOR.Scan.ClientData.DeviceConfig;
-using static DRARELOR.Scan.ClientData.AppServices.GlobalCache;
-using DRARELOR.Scan.Client.Services.HttpClient;
-using DRARELOR.Scan.Client.Core;
-using DRARELOR.Scan.ClientData.Fellows;
 using DRARELOR.Scan.ClientData;
 using DRARELOR.Scan.ClientData.Utilities;
 using DRARELOR.Scan.ClientData.Models.Truck;
 using DRARELOR.Scan.ClientData.Models.Req;
-using DRARELOR.Scan.ClientData.Models.Resp;
 using CxFlatUI;
 using CxFlatUI.Controls;
-using DRARELOR.Scan.ClientData.Extensions;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体;
 using DRARELOR.Scan.ClientData.AppServices;
-using DRARELOR.Scan.ClientData.DBModels;
-using DRARELOR.Scan.Common.Encrypts;
-using DRARELOR.Scan.Common.Utilities;
 
 namespace DRARELOR.Scan.Client.ScanForm
 {

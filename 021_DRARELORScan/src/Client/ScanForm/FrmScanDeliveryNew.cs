@@ -1,5 +1,4 @@
 using CxFlatUI;
-using MyControlLibraryAll;
 using NewLife;
 using NewLife.Log;
 using NewLife.Reflection;
@@ -13,8 +12,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Common;
-using DRARELOR.Scan.Client.Devices;
-using DRARELOR.Scan.Client.Plugins;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.Utilities;
 using DRARELOR.Scan.ClientData;

@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Common;
-using DRARELOR.Scan.Client.MyUCControl;
 using DRARELOR.Scan.Client.ScanForm;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.Utilities;
@@ -25,15 +24,11 @@ using DRARELOR.Scan.ClientData.Models.Api;
 using DRARELOR.Scan.ClientData.Models.SplitFlow;
 using DRARELOR.Scan.ClientData.Models.Venus;
 using DRARELOR.Scan.ClientData.Models.VO;
-using DRARELOR.Scan.ClientData.MyUCControl;
-using DRARELOR.Scan.ClientData.MyUCControl.Centent;
 using DRARELOR.Scan.ClientData.Plugins;
 using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
 using DRARELOR.Scan.ClientData.Utilities;
-using DRARELOR.Scan.Helper;
 using DRARELOR.Scan.Models;
-using DRARELOR.Scan.Models.RecModels;
 
 namespace DRARELOR.Scan.Client.ScanForm
 {

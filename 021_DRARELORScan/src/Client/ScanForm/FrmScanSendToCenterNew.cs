@@ -1,4 +1,5 @@
 using CxFlatUI;
+using static DRARELOR.Scan.ClientData.Common.Extensions;
 using NewLife;
 using NewLife.Data;
 using NewLife.Log;
@@ -9,41 +10,29 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Utility;
 using System.Windows.Forms;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Common;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.Utilities;
-using DRARELOR.Scan.Client.Utilities.Printer;
-using DRARELOR.Scan.Client.Utilities.Scale;
 using DRARELOR.Scan.ClientData;
 using DRARELOR.Scan.ClientData.Common;
-using DRARELOR.Scan.ClientData.Common.Scan_Gun.global;
 using DRARELOR.Scan.ClientData.Models;
-using DRARELOR.Scan.ClientData.Models.ResultV2;
 using DRARELOR.Scan.ClientData.Models.Truck;
 using DRARELOR.Scan.ClientData.Models.VO;
 using DRARELOR.Scan.ClientData.Models.Req;
-using DRARELOR.Scan.ClientData.Scan_Gun.Log;
-using DRARELOR.Scan.ClientData.窗体.MessageBox;
 using DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体;
 using DRARELOR.Scan.Models;
-using static System.Utility.BasicData;
 using static DRARELOR.Scan.Client.Utilities.BaseDataUtil;
-using static DRARELOR.Scan.ClientData.Common.Extensions;
 using DRARELOR.Scan.ClientData.AppServices;
 using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.ClientData.Services.BillDBService;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
 using DRARELOR.Scan.ClientData.Utilities;
-using DRARELOR.Scan.ClientData.Common.Scan_Gun.Other;
 using DRARELOR.Scan.ClientData.Plugins;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Models.Api;
-using DRARELOR.Scan.ClientData.Http;
 using DRARELOR.Scan.ClientData.Models.SplitFlow;
-using static DRARELOR.Scan.ClientData.窗体.ScanForm.FrmWeigh;
 
 namespace DRARELOR.Scan.Client.ScanForm
 {

@@ -2,7 +2,6 @@ using CxFlatUI;
 using CxFlatUI.Controls;
 using DRARELOR.Scan.Client.ScanForm;
 using DRARELOR.Scan.ClientData;
-using DRARELOR.Scan.ClientData.CodeSolution;
 using CxFlatButton = CxFlatUI.Controls.CxFlatButton;
 
 namespace DRARELOR.Scan.Client.ScanForm

@@ -7,7 +7,6 @@ using NewLife;
 using NewLife.Log;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Common;
-using DRARELOR.Scan.Client.Device;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.ClientData;
 using DRARELOR.Scan.ClientData.Common;

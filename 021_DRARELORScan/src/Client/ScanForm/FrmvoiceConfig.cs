@@ -1,4 +1,5 @@
 using NewLife;
+using DRARELOR.Scan.Client.Properties;
 using NewLife.Configuration;
 using NewLife.Log;
 using QRCoder;
@@ -10,26 +11,16 @@ using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using DRARELOR.Scan.Client.Common;
-using DRARELOR.Scan.Client.Models;
-using DRARELOR.Scan.Client.Properties;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.ClientData;
 using DRARELOR.Scan.ClientData.Common;
-using DRARELOR.Scan.ClientData.Database;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Plugins;
-using DRARELOR.Scan.ClientData.Plugins.Common;
-using DRARELOR.Scan.ClientData.Plugins.RepairLatke;
 using DRARELOR.Scan.ClientData.Services;
-using DRARELOR.Scan.ClientData.Services.Device;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
-using DRARELOR.Scan.ClientData.Services.WeightRecords;
 using DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体;
-using DRARELOR.Scan.Hardware.PDA.CommonDevice;
 using DRARELOR.Scan.Models;
-using DRARELOR.ScanClient.Core.Common.Extensions;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.窗体.Help.FlashCodeService;
 
 namespace DRARELOR.Scan.Client.ScanForm
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DRARELOR.Scan.Models;
-using DRARELOR.Scan.Common;
 using System.Drawing;
 
 namespace DRARELOR.Scan.Client.ScanForm

@@ -5,12 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using DRARELOR.Scan.Models;
 using DRARELOR.Scan.ClientData.Common;
-using DRARELOR.Scan.IServices;
-using DRARELOR.Scan.DataTransfer.RPC;
 using DRARELOR.Scan.Models.DTO;
 using DRARELOR.Scan.ClientData.Models;
 using System.Windows.Forms;
-using DRARELOR.Scan.ClientData.IServices;
 using NewLife;
 using DRARELOR.Scan.ClientData.AppServices;
 

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DRARELOR.Scan.Client.Common.Setting;
 using DRARELOR.Scan.Models;
 using System.Windows.Forms;
 using NewLife.Log;
 using NewLife.Threading;
 using System.Threading;
 using DRARELOR.Scan.ClientData.Common.csvHelper;
-using DRARELOR.Scan.Client.Setting2;
+using static DRARELOR.Scan.Client.Setting2;
 
 namespace DRARELOR.Scan.Client.Services
 {

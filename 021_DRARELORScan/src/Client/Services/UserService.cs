@@ -10,8 +10,6 @@ using NewLife.Log;
 using DRARELOR.Scan.Core.Models;
 using DRARELOR.Scan.Interface;
 using DRARELOR.Scan.Models;
-using DRARELOR.Scan.Models.Local;
-using DRARELOR.Scan.Models.Server;
 using DRARELOR.Scan.Services;
 
 namespace DRARELOR.Scan.Client.Services

@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using CxFlatUI;
 using Newtonsoft.Json;
-using DRARELOR.Scan.Client.Core;
 using DRARELOR.Scan.Models;
 
 namespace DRARELOR.Scan.ClientData.Common

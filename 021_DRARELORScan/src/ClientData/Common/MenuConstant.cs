@@ -97,6 +97,63 @@ namespace DRARELOR.Scan.ClientData.Common
         /// The list is filled once, at type initialisation, with 18 decoded entries. It is public,
         /// static and mutable, so any caller that changes it changes it for all readers.
         /// </summary>
+        #region 系统菜单接口返回的菜单标识
+        public const string AUTOMATIC_EXTREACTION = "AUTOMATIC_EXTREACTION";
+
+        public const string CENTER_BACKFLOW = "CENTER_BACKFLOW";
+
+        public const string CENTER_COME = "CENTER_COME";
+
+        public const string CENTER_SEND = "CENTER_SEND";
+
+        public const string CENTER_SEND_BILL_RELEASE = "CENTER_SEND_BILL_RELEASE";
+
+        public const string CENTER_SEND_SITE = "CENTER_SEND_SITE";
+
+        public const string CENTER_UNLOAD_SEND = "CENTER_UNLOAD_SEND";
+
+        public const string COME_DISPATCH = "COME_DISPATCH";
+
+        public const string COME_SEND = "COME_SEND";
+
+        public const string CRAZY_CENTER_COME = "CRAZY_CENTER_COME";
+
+        public const string CRAZY_SITE_COME = "CRAZY_SITE_COME";
+
+        public const string PIGEONHOLE = "PIGEONHOLE";
+
+        public const string RECEIPT_SEND = "RECEIPT_SEND";
+
+        public const string SCAN_BACK = "SCAN_BACK";
+
+        public const string SCAN_SITE_FREEZE_COME_SEND = "SCAN_SITE_FREEZE_COME_SEND";
+
+        public const string SCAN_SITE_FREEZE_RECIP = "SCAN_SITE_FREEZE_RECIP";
+
+        public const string SCAN_SORTING = "SCAN_SORTING";
+
+        public const string SITE_COME = "SITE_COME";
+
+        public const string SITE_DELIVERY = "SITE_DELIVERY";
+
+        public const string SITE_SCAN = "SITE_SCAN";
+
+        public const string SITE_SEND = "SITE_SEND";
+
+        public const string SITE_STOCKOUT = "SITE_STOCKOUT";
+
+        public const string SITE_WAITING_FOR_BRUSH_THE_TICKET = "SITE_WAITING_FOR_BRUSH_THE_TICKET";
+
+        public const string TABLET_SITE_STORE = "TABLET_SITE_STORE";
+
+        public const string TABLET_SITE_UNLOADING = "TABLET_SITE_UNLOADING";
+
+        public const string TBL_RECEIPT_SITE = "TBL_RECEIPT_SITE";
+
+        public const string WAITING_FOR_BRUSH_THE_TICKET_SITE = "WAITING_FOR_BRUSH_THE_TICKET_SITE";
+
+        #endregion
+
         public static List<string> MENU_LIST = new List<string>() {
             SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(~-2120173108 ^ 2120108407),
             SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-514126230 ^ -514195198),

@@ -14,11 +14,13 @@ using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Devices.Models;
 using DRARELOR.Scan.Models;
 
+using Setting = DRARELOR.Scan.Client.Setting;
+
 namespace DRARELOR.Scan.ClientData.Devices
 {
     public class DeviceExtendSession : NetSession<DeviceServer>
     {
-        private static DRARELOR.Scan.ClientData.Common.CommonLogHelper logger = DRARELOR.Scan.ClientData.Common.CommonLogHelper.GetLogger(typeof(DeviceServer));
+        private static CommonLogHelper logger = CommonLogHelper.GetLogger(typeof(DeviceServer));
         private static readonly DateTime _1970 = new DateTime(1970, 1, 1);
         public static InfoModel Info { get; set; }
         public static InfoModel ActiveInfo { get; set; }

@@ -17,6 +17,8 @@ using DRARELOR.Scan.ClientData.Devices.Models;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.Models;
 
+using Setting = DRARELOR.Scan.Client.Setting;
+
 namespace DRARELOR.Scan.ClientData.Devices
 {
     /// <summary>

@@ -8,8 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Devices.Models;
-using DRARELOR.Scan.ClientData.Extensions;
-using DRARELOR.Scan.HttpService;
 using DRARELOR.Scan.Models;
 
 namespace DRARELOR.Scan.ClientData.Devices

@@ -11,6 +11,8 @@ using DRARELOR.Scan.Client;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Models;
 
+using Setting = DRARELOR.Scan.Client.Setting;
+
 namespace DRARELOR.Scan.ClientData.Devices
 {
     public class NewWeigher : IDisposable

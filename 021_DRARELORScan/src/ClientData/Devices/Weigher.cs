@@ -12,6 +12,8 @@ using DRARELOR.Scan.Client;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Models;
 
+using Setting = DRARELOR.Scan.Client.Setting;
+
 namespace DRARELOR.Scan.ClientData.Devices
 {
     /// <summary>称重机。串口接收的方式</summary>

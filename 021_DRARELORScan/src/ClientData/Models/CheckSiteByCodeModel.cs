@@ -1,12 +1,8 @@
 using System.Net.Sockets;
 using DRARELOR.Scan.Models;
-using DRARELOR.Scan.Common.Api;
-using DRARELOR.Scan.BLL;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using DRARELOR.Scan.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.Managers.Log;
 
 namespace DRARELOR.Scan.ClientData.Models
 {

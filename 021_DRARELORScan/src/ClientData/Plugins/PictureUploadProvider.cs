@@ -19,8 +19,6 @@ using DRARELOR.Scan.ClientData.Common.csvHelper;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.PictureUpload;
-using DRARELOR.Scan.ClientData.Models.ZTPicSplit;
-using DRARELOR.Scan.ClientData.Services.HIK;
 using DRARELOR.Scan.ClientData.Services.ImgEnc;
 using DRARELOR.Scan.ClientData.Utilities;
 

@@ -22,6 +22,8 @@ using System.Net.NetworkInformation;
 using static System.Net.WebRequestMethods;
 using DRARELOR.Scan.Models;
 
+using Setting = DRARELOR.Scan.Client.Setting;
+
 namespace DRARELOR.Scan.ClientData.Plugins
 {
     public class SplitFlowSenderProvider

@@ -10,10 +10,7 @@ using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.Utilities;
 using DRARELOR.Scan.ClientData.AppServices;
 using DRARELOR.Scan.ClientData.Common;
-using DRARELOR.Scan.ClientData.Interface;
 using DRARELOR.Scan.ClientData.Models;
-using DRARELOR.Scan.ClientData.ViewModels;
-using DRARELOR.Scan.ClientData.CxBaseUI.EntityUI;
 using DRARELOR.Scan.Models;
 
 namespace DRARELOR.Scan.ClientData.Services

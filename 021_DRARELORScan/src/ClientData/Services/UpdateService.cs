@@ -14,6 +14,8 @@ using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.Update;
 using DRARELOR.Scan.Utilities;
 
+using Setting = DRARELOR.Scan.Client.Setting;
+
 namespace DRARELOR.Scan.ClientData.Services
 {
     /// <summary>

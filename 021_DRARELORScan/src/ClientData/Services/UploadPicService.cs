@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
+using NewLife;
 using NewLife.Log;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.ClientData.Models;

@@ -1,7 +1,3 @@
-using DRARELOR.ScanClient.Core.Common;
-using DRARELOR.ScanClient.Core.Config;
-using DRARELOR.ScanClient.Core.Vo;
-using DRARELOR.ScanClient.Core.Helper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,10 +5,7 @@ using System.Data;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using DRARELOR.Scan.ClientData.Dic;
 using DRARELOR.Scan.ClientData.Utilities;
-using DRARELOR.Scan.ClientData.IOCamera;
-using DRARELOR.Scan.ClientData.UC;
 using CxFlatUI;
 using NewLife;
 using System.Reflection;

@@ -5,9 +5,9 @@ using DRARELOR.Scan.Update.Models;
 
 namespace DRARELOR.Scan.Update.Commons
 {
-    public class UpgradeTools
+    public static class UpgradeTools
     {
-        public static UpgradeModel GetUpgradeModel(string path)
+        public static UpgradeModel GetUpgradeModel(this string path)
         {
             var doc = XDocument.Load(path);
             #region 获取指定节点

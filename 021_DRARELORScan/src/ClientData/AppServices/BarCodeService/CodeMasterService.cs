@@ -4,7 +4,7 @@ using System;
 using System.IO;
 using System.Xml;
 using DRARELOR.Scan.ClientData.Utilities;
-using DRARELOR.Scan.ClientData.Utilities.BarCodeVo;
+using static DRARELOR.Scan.ClientData.Utilities.BarCodeVo;
 
 namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
 {

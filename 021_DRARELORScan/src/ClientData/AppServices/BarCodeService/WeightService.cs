@@ -3,7 +3,7 @@ using System.Linq;
 using System.Xml;
 using NewLife;
 using NewLife.Log;
-using DRARELOR.Scan.ClientData.Utilities.BarCodeVo;
+using static DRARELOR.Scan.ClientData.Utilities.BarCodeVo;
 
 namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
 {

@@ -13,7 +13,6 @@ using DRARELOR.Scan.ClientData.Common;
 using NewLife;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Models.BillDBInfo;
-using DRARELOR.Scan.ClientData.Common.QueryFixed;
 
 namespace DRARELOR.Scan.ClientData.Dao.Query
 {

@@ -1,7 +1,7 @@
 using System;
+using DRARELOR.Scan.ClientData.Properties;
 using System.Drawing;
 using System.Windows.Forms;
-using DRARELOR.Scan.ClientData.Properties;
 
 namespace DRARELOR.Scan.ClientData.ScanForm.Base
 {

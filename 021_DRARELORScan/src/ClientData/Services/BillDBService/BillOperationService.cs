@@ -3,7 +3,6 @@ using NewLife.Log;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Services.Dao.Dal;
 using DRARELOR.Scan.Models;
-using DRARELOR.Scan.RecordCoder;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using System;
+using DRARELOR.Scan.ClientData.Properties;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -21,13 +22,11 @@ using DRARELOR.Scan.ClientData.AppServices;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Core.Enums;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.Common.UI;
 using DRARELOR.Scan.ClientData.Dao;
 using DRARELOR.Scan.ClientData.Devices;
 using DRARELOR.Scan.ClientData.Devices.Models;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.Venus;
-using DRARELOR.Scan.ClientData.Properties;
 using DRARELOR.Scan.ClientData.ScanForm.Widget;
 using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.ClientData.Services.Dao.Dal;
@@ -37,6 +36,8 @@ using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Services;
 
 using Setting = DRARELOR.Scan.Client.Setting;
+
+using MenuEnum = DRARELOR.Scan.ClientData.Common.Core.Enums.MenuEnum;
 
 namespace DRARELOR.Scan.ClientData.Services.FrmServices
 {

@@ -6,7 +6,6 @@ using NewLife.Log;
 using NewLife.Serialization;
 using Stardust.Monitors;
 using DRARELOR.Scan.ClientData.AppServices;
-using DRARELOR.Scan.ClientData.Services.Settings;
 
 namespace DRARELOR.Scan.ClientData.Services.Log
 {

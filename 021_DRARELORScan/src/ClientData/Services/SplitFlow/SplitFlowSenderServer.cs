@@ -14,7 +14,6 @@ using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Dao.Query;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.BillDBInfo;
-using DRARELOR.Scan.ClientData.Models.Request;
 using DRARELOR.Scan.ClientData.Services.Dao.Dal;
 
 namespace DRARELOR.Scan.ClientData.Services.SplitFlow

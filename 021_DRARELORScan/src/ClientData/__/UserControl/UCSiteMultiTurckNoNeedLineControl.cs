@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.Controller;
 using DRARELOR.Scan.ClientData.Models.Truck;
 using DRARELOR.Scan.ClientData.Services;
 

@@ -10,7 +10,6 @@ using NewLife;
 using NewLife.Log;
 using NewLife.Model;
 using DRARELOR.Scan.Client.Services;
-using DRARELOR.Scan.ClientData.Services.双流程;
 using DRARELOR.Scan.Models;
 using DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体;
 
@@ -19,7 +18,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
     /// <summary>
     /// 网点卸车 单项
     /// </summary>
-    public partial class UCSiteTruckItem : UserControl
+    public partial class UCSiteTruckItem : System.Windows.Forms.UserControl
     {
         private string deliveryCode;
         private string deliverDirection;

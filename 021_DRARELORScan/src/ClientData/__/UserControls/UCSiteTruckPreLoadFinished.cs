@@ -10,20 +10,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.Models.Station;
 using DRARELOR.Scan.ClientData.Models.Truck;
 using DRARELOR.Scan.ClientData.Services;
-using DRARELOR.Scan.ClientData.Services.Station;
 using DRARELOR.Scan.ClientData.Services.Truck;
-using DRARELOR.Scan.ClientData.窗体.Forms;
-using DRARELOR.Scan.ClientData.窗体.UserControls.子功能项;
 using DRARELOR.Scan.Client.Services;
-using DRARELOR.Scan.Common.Controls;
 using DRARELOR.Scan.Models;
 
 namespace DRARELOR.Scan.ClientData.窗体.UserControls;
 
-public class UCSiteTruckPreLoadFinished : UserControl
+public class UCSiteTruckPreLoadFinished : System.Windows.Forms.UserControl
 {
 	private string deliveryCode;
 

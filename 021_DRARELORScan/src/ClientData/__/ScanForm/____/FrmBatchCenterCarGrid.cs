@@ -9,7 +9,6 @@ using NewLife.Log;
 using NewLife.Model;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
-using DRARELOR.Scan.ClientData.Common.FormFeatures;
 using DRARELOR.Scan.ClientData.Models.Truck;
 using DRARELOR.Scan.ClientData.Services.Truck;
 using DRARELOR.Scan.ClientData.窗体.UserControl;

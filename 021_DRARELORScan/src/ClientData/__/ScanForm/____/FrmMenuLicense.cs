@@ -1,9 +1,9 @@
 using System;
+using DRARELOR.Scan.ClientData.Properties;
 using System.Windows.Forms;
 using System.Diagnostics;
-using DRARELOR.Scan.ClientData.Properties;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
-using static DRARELOR.Scan.ClientData.Common.Core.Enums;
+using DRARELOR.Scan.ClientData.Common.Core.Enums;
 using System.Timers;
 using DRARELOR.Scan.ClientData.Common;
 using CxFlatUI;

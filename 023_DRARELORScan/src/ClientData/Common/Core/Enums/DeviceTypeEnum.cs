@@ -12,6 +12,10 @@ namespace DRARELOR.Scan.ClientData.Common.Core.Enums
         /// </summary>
         Default = 0,
         Crazy = 1,
-        Fast = 2
+        Fast = 2,
+
+        // 扫描界面（021）用到的取值
+        ScanAndWeighter = 100,
+        Scaner = 101,
     }
 }

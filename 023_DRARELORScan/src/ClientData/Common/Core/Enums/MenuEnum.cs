@@ -227,7 +227,165 @@ namespace DRARELOR.Scan.ClientData.Common.Core.Enums
         /// </summary>
         [Menu("FrmFreezeComeSend", "冷链到发", "冷链到发")]
         [Description("冷链到发")]
-        ScanSiteFreeze_ComeSend = 230
+        ScanSiteFreeze_ComeSend = 230,
+
+        #endregion
+
+        #region 菜单接口（系统菜单）对应的菜单
+
+        [Menu("FrmScanReceiptNew", "网点称重收件", "网点称重收件")]
+        [Description("网点称重收件")]
+        SiteReceipt = 300,
+        [Menu("FrmScanSiteReceip", "网点批量收件", "网点批量收件")]
+        [Description("网点批量收件")]
+        SiteTicketExtractNew = 310,
+        [Menu("FrmScanSendNew", "网点称重发件", "网点称重发件")]
+        [Description("网点称重发件")]
+        SiteStockOut = 320,
+        [Menu("FrmScanSiteSend", "网点批量发件", "网点批量发件")]
+        [Description("网点批量发件")]
+        SiteSSend = 330,
+        [Menu("FrmScanComeNew", "网点称重到件", "网点称重到件")]
+        [Description("网点称重到件")]
+        SiteCome = 340,
+        [Menu("FrmCrazyScanComeNew", "网点批量到件", "网点批量到件")]
+        [Description("网点批量到件")]
+        CrazySiteCome = 350,
+        [Menu("FrmScanDeliveryNew", "网点派件扫描", "网点派件扫描")]
+        [Description("网点派件扫描")]
+        SiteDelivery = 360,
+        [Menu("FrmScanCenterSend", "中心出港装车", "中心出港装车")]
+        [Description("中心出港装车")]
+        SceneSend = 370,
+        [Menu("FrmCrazyScanCenterSendSite", "中心发件扫描", "中心发件扫描")]
+        [Description("中心发件扫描")]
+        SceneSendSite = 380,
+        [Menu("FrmScanCenterSendNoCarSign", "无车签出港装车", "无车签出港装车")]
+        [Description("无车签出港装车")]
+        CrazyCenterNoCarSignCome = 390,
+        [Menu("FrmScanCenterCome", "中心称重到件", "中心称重到件")]
+        [Description("中心称重到件")]
+        SceneCome = 400,
+        [Menu("FrmCrazyScanCenterCome", "中心进港卸车", "中心进港卸车")]
+        [Description("中心进港卸车")]
+        CrazyCenterCome = 410,
+        [Menu("FrmScanReturn", "中心回流件", "中心回流件")]
+        [Description("中心回流件")]
+        SceneBackFlow = 420,
+        [Menu("FrmScanPlatformTransfer", "中心转仓扫描", "中心转仓扫描")]
+        [Description("中心转仓扫描")]
+        PlatformTransfer = 430,
+        [Menu("FrmReceiptSend", "收发扫描", "收发扫描")]
+        [Description("收发扫描")]
+        MessageReceipt = 440,
+        [Menu("FrmComeSend", "到发扫描", "到发扫描")]
+        [Description("到发扫描")]
+        MessageCome = 450,
+        [Menu("FrmComeDispatch", "到派扫描", "到派扫描")]
+        [Description("到派扫描")]
+        MessageCopingDispatch = 460,
+        [Menu("FrmScanBack", "退件扫描", "退件扫描")]
+        [Description("退件扫描")]
+        ScanBack = 470,
+        [Menu("FrmScanSortingNew", "接驳站扫描", "接驳站扫描")]
+        [Description("接驳站扫描")]
+        ScanSortingNew = 480,
+        [Menu("FrmAutoComeDispath", "智能到派", "智能到派")]
+        [Description("智能到派")]
+        AutoSortingNew = 490,
+        [Menu("FrmScanSiteFreezeReceip", "冷链收件", "冷链收件")]
+        [Description("冷链收件")]
+        SiteFrzConvertRecivePiecesNew = 500,
+        [Menu("FrmFreezeComeSend", "冷链到发", "冷链到发")]
+        [Description("冷链到发")]
+        SiteFrzConvertComeStockOutNew = 510,
+        [Menu("WaitingForBrushTheTicketSite", "待刷票", "待刷票")]
+        [Description("待刷票")]
+        WaitingForBrushTheTicketSite = 520,
+        [Menu("SiteScan", "网点扫描", "网点扫描")]
+        [Description("网点扫描")]
+        SiteScan = 530,
+        [Menu("SitePigeonhole", "网点归档", "网点归档")]
+        [Description("网点归档")]
+        SitePigeonhole = 540,
+        [Menu("TabletSiteStore", "平板入库", "平板入库")]
+        [Description("平板入库")]
+        TabletSiteStore = 550,
+        [Menu("TabletSiteUnloading", "平板卸车", "平板卸车")]
+        [Description("平板卸车")]
+        TabletSiteUnloading = 560,
+        [Menu("CustomerSearch", "客服电话", "客服电话")]
+        [Description("客服电话")]
+        CustomerSearch = 570,
+        [Menu("SoftwareDownload", "软件下载", "软件下载")]
+        [Description("软件下载")]
+        SoftwareDownload = 580,
+        [Menu("ArrivalParcelVerificationTool", "外场验货", "外场验货")]
+        [Description("外场验货")]
+        ArrivalParcelVerificationTool = 590,
+        [Menu("FrmPlugin", "应用中心", "应用中心")]
+        [Description("应用中心")]
+        SiteSettings = 600,
+        [Menu("FrmVoiceConfig", "设置", "设置")]
+        [Description("设置")]
+        SiteSetting = 610,
+        [Menu("FrmPlugin", "应用中心", "应用中心")]
+        [Description("应用中心")]
+        app_in_install = 620,
+        [Menu("Arrive", "到件", "到件")]
+        [Description("到件")]
+        Arrive = 630,
+        [Menu("DistributeBind", "派件绑定", "派件绑定")]
+        [Description("派件绑定")]
+        DistributeBind = 640,
+        [Menu("GatherScan", "集包扫描", "集包扫描")]
+        [Description("集包扫描")]
+        GatherScan = 650,
+        [Menu("BindAndHandDispatch", "绑定交派", "绑定交派")]
+        [Description("绑定交派")]
+        BindAndHandDispatch = 660,
+        [Menu("FreightScan", "货运扫描", "货运扫描")]
+        [Description("货运扫描")]
+        FreightScan = 670,
+        [Menu("WeightScan", "称重扫描", "称重扫描")]
+        [Description("称重扫描")]
+        WeightScan = 680,
+        [Menu("DeliveryImport", "派件导入", "派件导入")]
+        [Description("派件导入")]
+        DeliveryImport = 690,
+        [Menu("OrderSigningRehearsal", "签收预演", "签收预演")]
+        [Description("签收预演")]
+        OrderSigningRehearsal = 700,
+        [Menu("DistributeScan", "派件扫描", "派件扫描")]
+        [Description("派件扫描")]
+        DistributeScan = 710,
+        [Menu("MissPartScan", "缺件扫描", "缺件扫描")]
+        [Description("缺件扫描")]
+        MissPartScan = 720,
+        [Menu("ForeignArrive", "外场到件", "外场到件")]
+        [Description("外场到件")]
+        ForeignArrive = 730,
+        [Menu("Distribution", "派送", "派送")]
+        [Description("派送")]
+        Distribution = 740,
+        [Menu("StationInAndOutScan", "驿站出入库", "驿站出入库")]
+        [Description("驿站出入库")]
+        StationInAndOutScan = 750,
+        [Menu("arrivePacketScan", "到包扫描", "到包扫描")]
+        [Description("到包扫描")]
+        arrivePacketScan = 760,
+        [Menu("SmallLoanScan", "小件扫描", "小件扫描")]
+        [Description("小件扫描")]
+        SmallLoanScan = 770,
+        [Menu("DistributionEntrustScan", "委托派送扫描", "委托派送扫描")]
+        [Description("委托派送扫描")]
+        DistributionEntrustScan = 780,
+        [Menu("PickupRegisterScan", "揽收登记扫描", "揽收登记扫描")]
+        [Description("揽收登记扫描")]
+        PickupRegisterScan = 790,
+        [Menu("OrderSigningForeignTransit", "签收外转", "签收外转")]
+        [Description("签收外转")]
+        OrderSigningForeignTransit = 800
 
 
 

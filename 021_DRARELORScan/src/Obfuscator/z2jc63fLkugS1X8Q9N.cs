@@ -1,0 +1,9 @@
+// Stand-in for the obfuscator's string decoder, whose class is in no file.
+// The strings it hides stay hidden: it decodes nothing and returns no plain text (always string.Empty).
+namespace SG9KiyIbtdgGDf12qr
+{
+    internal static class z2jc63fLkugS1X8Q9N
+    {
+        internal static string tE1kD1vbB(int id) => string.Empty;
+    }
+}

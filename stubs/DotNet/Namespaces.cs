@@ -1,0 +1,25 @@
+// Stand-in for the DotNet.* framework, written from this code's calls: namespaces that the code names only in `using` lines.
+namespace DotNet.IService { internal static class NamespaceMarker { } }
+namespace DotNet.IServices { internal static class NamespaceMarker { } }
+namespace DotNet.Common { internal static class NamespaceMarker { } }
+namespace DotNet.Utilities.TreeTable { internal static class NamespaceMarker { } }
+namespace DotNet.Model.UserDefined { internal static class NamespaceMarker { } }
+namespace DotNet.WinFormCommon { internal static class NamespaceMarker { } }
+namespace DotNet.WinForm.UserController { internal static class NamespaceMarker { } }
+namespace DotNet.Utilities.drarelor { internal static class NamespaceMarker { } }
+namespace DotNet.Utilities.Log { internal static class NamespaceMarker { } }
+namespace DotNet.Utilities.IOFile { internal static class NamespaceMarker { } }
+namespace DotNet.Model.ViewModel { internal static class NamespaceMarker { } }
+namespace DotNet.Model.Utilities { internal static class NamespaceMarker { } }
+namespace DotNet.Model.SER { internal static class NamespaceMarker { } }
+namespace DotNet.Model.Log { internal static class NamespaceMarker { } }
+namespace DotNet.Jason.Utilities { internal static class NamespaceMarker { } }
+namespace DotNet.Factory { internal static class NamespaceMarker { } }
+namespace DotNet.Extensions { internal static class NamespaceMarker { } }
+namespace DotNet.ExtensionUtilities { internal static class NamespaceMarker { } }
+namespace DotNet.CommonModule.Interface { internal static class NamespaceMarker { } }
+namespace DotNet.Business.Log { internal static class NamespaceMarker { } }
+namespace DotNet.Utilities { internal static class NamespaceMarker { } }
+namespace DotNet.Model { internal static class NamespaceMarker { } }
+namespace DotNet.Business { internal static class NamespaceMarker { } }
+namespace DotNet.WinForm { internal static class NamespaceMarker { } }
