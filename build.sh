@@ -7,7 +7,7 @@ export MONO_IOMAP=all
 dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly || { echo "Tests: 0 passed, 1 failed"; exit 1; }
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 dlls=()
-for p in $(dotnet sln Enterprise.sln list | tr '\\' '/' | grep '^tests/.*\.csproj$'); do
+for p in $(dotnet sln Enterprise.sln list | tr '\\' '/' | grep -E '^tests/[^/]+/[^/]+\.Tests\.csproj$'); do
   dlls+=("$(dirname "$p")/bin/Debug/$(basename "$p" .csproj).dll")
 done
 log=$(mktemp)

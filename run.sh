@@ -15,5 +15,8 @@ name="${1:-}"; shift || true
 case "$name" in
   termination) cd "$BIN" && exec mono DRARELOR.Termination.exe "$@" ;;
   server)      cd "$BIN" && exec mono StubServer.exe "$@" ;;
-  *) echo "usage: ./run.sh termination|server [args]"; exit 2 ;;
+  cyvavik-update) server; cd "$BIN" && gui DRARELOR.CyvaVik.Update.exe "$@" ;;
+  scan-update) server; inst="${SCAN_INSTALL:-/tmp/scan-install}"; mkdir -p "$inst/Update"
+               cp "$BIN"/DRARELOR.Scan.Update.exe* "$BIN"/*.dll "$inst/Update/"; cd "$inst" && gui Update/DRARELOR.Scan.Update.exe "$@" ;;
+  *) echo "usage: ./run.sh termination|server|cyvavik-update|scan-update [args]"; exit 2 ;;
 esac

@@ -18,7 +18,7 @@ namespace DRARELOR.WayBill {
     /// <summary> 单号拍照 </summary>
     public partial class FrmBillPicture : DotNet.WinForm.BaseForm {
         /// <summary> 自定义一个异步线程 </summary>
-        private class IBillItemSource
+        private partial class IBillItemSource
         {
             /// <summary>
             /// Each property passes straight through to its backing field with no checks.
@@ -29,15 +29,11 @@ namespace DRARELOR.WayBill {
                 set { this.isRunning = value; }
             }
 
-            private bool isRunning;
-
             public bool StopRequested
             {
                 get { return this.stopRequested; }
                 set { this.stopRequested = value; }
             }
-
-            private bool stopRequested;
 
             /// <summary>
             /// No range check is made, so zero or negative values are stored unchanged.
@@ -48,7 +44,6 @@ namespace DRARELOR.WayBill {
                 set { this.batchSize = value; }
             }
 
-            private int batchSize;
         }
 
         private sealed class UploadItemContext {

@@ -55,12 +55,5 @@ namespace DRARELOR.WayBill
         private void FormLoad(object sender, global::System.EventArgs e) { }
 
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                if (this.GUoBMiTnel != null)
-                    this.GUoBMiTnel.Dispose();
-            base.Dispose(disposing);
-        }
     }
 }

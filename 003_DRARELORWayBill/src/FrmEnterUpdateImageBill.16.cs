@@ -288,44 +288,10 @@ namespace DRARELOR.WayBill
                 IDVerification.Clear(CarrierLookUp);
             }
         }
-
         #endregion
-
         #endregion
         #region 客户小块支持
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public DialogResult ShowCustomerSelect()
-        {
-            FrmCustomer frmCus = new FrmCustomer();
-            // Any result other than OK leaves every field as it was and reports Cancel.
-            if (frmCus.ShowDialog() != DialogResult.OK)
-            {
-                return DialogResult.Cancel;
-            }
 
-            CustomerButtonEdit.Text = frmCus.SelectedCustomer.CustomerName;
-            VolumeEdit.Text = frmCus.SelectedCustomer.CustomerCode;
-            // The mobile number takes priority; the landline is used only when there is no mobile.
-            // If both are empty, the phone field keeps its earlier value.
-            if (!string.IsNullOrEmpty(frmCus.SelectedCustomer.CustomerMobile))
-            {
-                ContactPhoneEdit.Text = frmCus.SelectedCustomer.CustomerMobile;
-            }
-            else if (!string.IsNullOrEmpty(frmCus.SelectedCustomer.CustomerTelephone))
-            {
-                ContactPhoneEdit.Text = frmCus.SelectedCustomer.CustomerTelephone;
-            }
-            // The area text is built in the same Province-City-Area form as the format hint, so it
-            // matches full-name entries in the lookup.
-            CarrierLookUp.Text = frmCus.SelectedCustomer.CusProvince + "-" + frmCus.SelectedCustomer.CusCity + "-" + frmCus.SelectedCustomer.CusArea;
-            WeightEdit.Text = frmCus.SelectedCustomer.CusDetailAdress;
-            InsuranceEdit.Visible = false;
-            BillCodeEdit.Focus();
-            // Calls the idle handler directly so state that depends on the fields refreshes at
-            // once rather than on the next idle.
-            OnIdleEvent(this, null);
-            return DialogResult.OK;
-        }
         #endregion
     }
 }

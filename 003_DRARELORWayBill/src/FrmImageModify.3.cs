@@ -52,17 +52,6 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>
-        /// 
-        /// </summary>
-        public FrmImageModify()
-        {
-            InitializeComponent();
-            // Attaches the load handler after InitializeComponent, so the designer controls exist
-            // when the handler runs.
-            this.Load += new EventHandler(FrmBillIdentification_Load);
-        }
-
-        /// <summary>
         /// 运单号
         /// </summary>
         public string BillCode { get; set; }

@@ -36,7 +36,6 @@ namespace DRARELOR.WayBill
         public int BillCodeIndex;
         public DateTime StartDt;
         private System.ComponentModel.IContainer components;
-        private SplitContainerControl splitContainer;
         private LabelControl titleLabel;
         private System.Windows.Forms.Panel topPanel;
         private GridControl dataGrid;

@@ -772,8 +772,6 @@ namespace DRARELOR.WayBill
             this.ResumeLayout(false);
 
         }
-
-        private DevExpress.XtraBars.BarDockControl dockTop;
         private DevExpress.XtraEditors.LabelControl lblUploadStatus;
     }
 }

@@ -83,7 +83,7 @@ namespace DRARELOR.Scan
         }
         #endregion
 
-        public DRARELORCommissioned.DRARELORCommissioned drarelorCom = DrarelorCommissionedUtil.CreateCommissioned();
+        public DRARELORCommissioned drarelorCom = DrarelorCommissionedUtil.CreateCommissioned();
 
 
         public FrmCheck()

@@ -14,7 +14,6 @@ using DRARELOR.KDGJUtil;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using DRARELOR.KDGJPrint.Utilities;
 using DevExpress.XtraSplashScreen;
-using DRARELOR.KDGJPrint.CommonModule.UserControl;
 using DRARELOR.KDGJPrint.CommonModule.Print;
 
 namespace DRARELOR.KDGJPrint
@@ -45,8 +44,8 @@ namespace DRARELOR.KDGJPrint
             serverTokenurl = BaseSystemInfo.WebApiUrl + "api/KDGJ/ZTOKDGJ_Token";
 
             //记录本机IP和MAC地址
-            BaseSystemInfo.UserInfo.IPAddress = DRARELOR.KDGJUtil.SystemInfo.GetIPAddress();
-            BaseSystemInfo.UserInfo.MACAddress = DRARELOR.KDGJUtil.SystemInfo.GetMacAddress();
+            BaseSystemInfo.UserInfo.IPAddress = HardwareInfoHelper.GetIPAddress();
+            BaseSystemInfo.UserInfo.MACAddress = HardwareInfoHelper.GetMacAddress();
 
             try
             {
@@ -80,7 +79,7 @@ namespace DRARELOR.KDGJPrint
                 BaseSystemInfo.loginConfiguration = httpUtil.HttpGetStringSync(GetServerVersionUrl).Replace("\"", "");
 
                 //获取客户端的系统版本
-                serverVersion = GetClientVersion(null);
+                serverVersion = GetAssemblyVersion(null);
 
                 if (Version.Parse(serverVersion).CompareTo(Version.Parse(newServerVersion)) < 0)
                 {
@@ -117,18 +116,18 @@ namespace DRARELOR.KDGJPrint
                 //客户端发送过来的明文和密文都发过来给服务器进行验证
                 StandardResultData<UserInfoEntity> standardData = httpUtil.HttpPostStringSync<StandardResultData<UserInfoEntity>>(serverTokenurl, para.ToList());
                 controlname = "御城河";
-                if (standardData.message != null && standardData.message.Contains("2_异常S010"))
+                if (standardData.msg != null && standardData.msg.Contains("2_异常S010"))
                 {
                     if (DBVnXoCqA != null && this.DBVnXoCqA.IsSplashFormVisible)
                     {
                         this.DBVnXoCqA.CloseWaitForm();
                     }
-                    ErrorMsg = standardData.message;
+                    ErrorMsg = standardData.msg;
                     return ErrorMsg;
                 }
-                if (standardData.message != null && standardData.message.Contains("密码"))
+                if (standardData.msg != null && standardData.msg.Contains("密码"))
                 {
-                    ErrorMsg = standardData.message;
+                    ErrorMsg = standardData.msg;
                     return ErrorMsg;
                 }
 
@@ -177,7 +176,7 @@ namespace DRARELOR.KDGJPrint
                             String[] configurations = configuration.Split('!');
 
                             //比较是否首次开通新版流程
-                            DateTime IntoTime = DateTimeHelper.ToDate(standardData.data.newOpenDate);
+                            DateTime IntoTime = DateTimeHelper.ToDate(standardData.data.CREATEDATE);
                             DateTime Configuration = DateTimeHelper.ToDate(configurations[0]);
 
 
@@ -247,20 +246,21 @@ namespace DRARELOR.KDGJPrint
                 BaseSystemInfo.UserIp = serverClientIp;
 
 
-                BaseSystemInfo.topAppKey = standardData.data.top_appkey;
+                BaseSystemInfo.topAppKey = standardData.data.ychtopAppKey;
                 FileHelper.OperateFile(BaseSystemInfo.topAppKey, "login");//记录登录信息
+                DRARELOR.KDGJPrint.Utilities.YCH.YchClientHelp.Report(BaseSystemInfo.topAppKey, "login");//取御城河ATI
                 if (BaseSystemInfo.Ati.IsNullOrEmpty())
                 {
                     ErrorMsg = "异常S9014:获取不到御城河ATI,请安装支付宝电脑后重新操作";
                     return ErrorMsg;
                 }
 
-                if (standardData.message.IsNullOrEmpty())
+                if (standardData.msg.IsNullOrEmpty())
                 {
-                    standardData.message = "ok";
+                    standardData.msg = "ok";
                 }
 
-                String messageyc = DRARELOR.KDGJPrint.Utilities.YCH.YchClientHelp.YCHLogin(standardData.OK() ? "success" : "fail", standardData.message, entity, serverClientIp);
+                String messageyc = DRARELOR.KDGJPrint.Utilities.YCH.YchClientHelp.YCHLogin(standardData.status ? "success" : "fail", standardData.msg, entity, serverClientIp);
                 if (messageyc != "success")
                 {
                     ErrorMsg = "异常S9015 御城河登录失败,请退出重新操作 " + messageyc;
@@ -268,21 +268,21 @@ namespace DRARELOR.KDGJPrint
                 }
 
                 //进行风险评估
-                double num = 0.0;
-                messageyc = DRARELOR.KDGJPrint.Utilities.YCH.YchClientHelp.YCHComputeRisk(standardData.data, serverClientIp, out num);
+                double riskNum = 0.0;
+                messageyc = DRARELOR.KDGJPrint.Utilities.YCH.YchClientHelp.YCHComputeRisk(standardData.data, serverClientIp, out riskNum);
                 if (messageyc != "success")
                 {
                     ErrorMsg = "异常S9016:御城河校验安全风险失败,请退出重新操作 " + messageyc;
                     return ErrorMsg;
                 }
 
-                if (!PhoneCheckUtil.IsPhoneNumber(standardData.data.mail))
+                if (!DRARELOR.KDGJPrint.Utilities.YCH.YchClientHelp.checkCellphone(standardData.data.MOBILE))
                 {
                     ErrorMsg = "异常S9017:很抱歉,您没有维护正确的手机号,请联系管理员维护正确手机号后登录";
                     return ErrorMsg;
                 }
 
-                if (num > 0.5)
+                if (riskNum > 0.5)
                 {
                     if (this.DBVnXoCqA != null && this.DBVnXoCqA.IsSplashFormVisible)
                     {
@@ -291,7 +291,7 @@ namespace DRARELOR.KDGJPrint
 
                     //---------------------------进行短信验证码验证----------------------------
 
-                    DRARELOR.KDGJPrint.CommonModule.Print.FrmUserVerify frmUserVerify = new DRARELOR.KDGJPrint.CommonModule.Print.FrmUserVerify(standardData.data.mail, standardData.data, serverClientIp);
+                    DRARELOR.KDGJPrint.CommonModule.Print.FrmUserVerify frmUserVerify = new DRARELOR.KDGJPrint.CommonModule.Print.FrmUserVerify(standardData.data.MOBILE, standardData.data, serverClientIp);
                     if (frmUserVerify.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         frmUserVerify.Close();
@@ -312,15 +312,15 @@ namespace DRARELOR.KDGJPrint
 
                 //进行系统登录
                 FrmMain frmMain = new FrmMain();
-                if (standardData.data == null || !standardData.OK())
+                if (standardData.data == null || !standardData.status)
                 {
-                    ErrorMsg = standardData.message ?? "";
+                    ErrorMsg = standardData.msg ?? "";
                     return ErrorMsg;
                 }
-                string tokens = standardData.data.access_token.DESEncrypt();
+                string tokens = standardData.data.Toekn.DESEncrypt();
                 BaseSystemInfo.Token = tokens;
                 user = standardData.data; //设置当前用户信息
-                SetCurrentUser(user); //设置当前登录用户信息
+                SetLoginInfoSession(user); //设置当前登录用户信息
                 frmMain.WindowState = FormWindowState.Maximized;
 
                 this.Hide();//隐藏登录窗口

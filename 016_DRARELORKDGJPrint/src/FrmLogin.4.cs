@@ -27,14 +27,14 @@ namespace DRARELOR.KDGJPrint
         private void SetLoginInfoSession(UserInfoEntity user)
         {
             //保存服务端token
-            BaseSystemInfo.Token = user.Token;
+            BaseSystemInfo.Token = user.Toekn;
             // Only the encrypted form of the password is kept in BaseSystemInfo.CurrentPassword;
             // the plain text is never stored there.
             BaseSystemInfo.OnInternet = true;
             //保存最后一次登录的密码
-            BaseSystemInfo.CurrentPassword = EncryptionHelper.Encrypt(user.Password);
+            BaseSystemInfo.CurrentPassword = EncryptionHelper.Encrypt(user.PASSWORD);
             //保存最后一次登录的用户名
-            BaseSystemInfo.CurrentNickName = user.UserName;
+            BaseSystemInfo.CurrentNickName = user.USERNAME;
             // Stored before FormLoginInfo runs, so the session reflects the checkbox even when the
             // remembered-credentials save below is skipped.
             BaseSystemInfo.RememberPassword = Sf877NPfa.Checked;
@@ -56,14 +56,14 @@ namespace DRARELOR.KDGJPrint
             // A prefix exists only when splitting on '_' gives more than one piece. For "ab_123"
             // the Userid becomes "123"; for "ab_1_2" only the text before the first '_' is
             // dropped, giving "1_2".
-            bool hasPrefix = !string.IsNullOrEmpty(userInfo.Code) && userInfo.Code.Split(new char[] { '_' }).Count() > 1;
+            bool hasPrefix = !string.IsNullOrEmpty(userInfo.USERNAME) && userInfo.USERNAME.Split(new char[] { '_' }).Count() > 1;
             if (hasPrefix)
             {
-                elecUserInfo.Userid = userInfo.Code.Substring(userInfo.Code.IndexOf('_') + 1);
+                elecUserInfo.Userid = userInfo.USERNAME.Substring(userInfo.USERNAME.IndexOf('_') + 1);
             }
             else
             {
-                elecUserInfo.Userid = userInfo.Code;
+                elecUserInfo.Userid = userInfo.USERNAME;
             }
             elecUserInfo.Password = password;
             elecUserInfo.IsDefault = "false";
@@ -71,20 +71,20 @@ namespace DRARELOR.KDGJPrint
             string elecUserInfoJson = JsonConvert.SerializeObject(elecUserInfo);
             // The JSON is encrypted with BaseSystemInfo.SecurityKey, so any reader of
             // LoginContext.ElecUserInfo must decrypt it with the same key.
-            LoginContext.ElecUserInfo = SecretUtil.Encrypt(elecUserInfoJson, BaseSystemInfo.SecurityKey);
+            ManagerHelper.SetDrarelorCustomerInfo(SecretUtil.Encrypt(elecUserInfoJson, BaseSystemInfo.SecurityKey));
 
             DrarelorElecUserInfoExtendEntity extendEntity = new DrarelorElecUserInfoExtendEntity();
             // Unlike the entity above, the extended entity uses the user Id rather than the
             // Code-derived value.
-            extendEntity.Userid = userInfo.Id;
+            extendEntity.Userid = userInfo.USERID;
             extendEntity.Password = password;
             extendEntity.IsDefault = "false";
             extendEntity.Result = "0";
-            extendEntity.RealName = userInfo.RealName;
-            extendEntity.CompanyName = userInfo.CompanyName;
+            extendEntity.RealName = userInfo.REALNAME;
+            extendEntity.CompanyName = string.Empty; // the log-on entity carries no company name
             string extendJson = JsonConvert.SerializeObject(extendEntity);
-            LoginContext.ElecUserInfoExtend = SecretUtil.Encrypt(extendJson, BaseSystemInfo.SecurityKey);
-            LoginContext.UserId = userInfo.Id;
+            ManagerHelper.SetDrarelorCustomerExtendInfo(SecretUtil.Encrypt(extendJson, BaseSystemInfo.SecurityKey));
+            BaseSystemInfo.CurrentUserId = userInfo.USERID;
         }
 
         private void SetLoginInfoForCheck(UserInfoEntity user)
@@ -98,7 +98,7 @@ namespace DRARELOR.KDGJPrint
             
             IDbHelper ih = DbHelperFactory.GetHelper(CurrentDbType.SQLite, constr);
             BaseParameterManager manager = new BaseParameterManager(ih, BaseUserInfo.CreateBaseUserInfo(), BaseParameterEntity.TableName);
-            manager.UpdateConfig("UserName","DBUser", "DBUserCode", SetLoginInfoNoDataBase(user.UserName),true);
+            manager.UpdateConfig("UserName","DBUser", "DBUserCode", SetLoginInfoNoDataBase(user.USERNAME),true);
             // The password saved here comes from the password box as typed, not from
             // user.Password, which SetLoginInfoSession encrypts separately.
             manager.UpdateConfig("Password","DBUser", "DBUserCode", SetLoginInfoNoDataBase(T5hyWNudg.Text), true);
@@ -120,7 +120,7 @@ namespace DRARELOR.KDGJPrint
             IDbDataParameter[] dbParameters = new IDbDataParameter[]
             {
                 ih.MakeParameter("createBy", BaseSystemInfo.CurrentUserName),
-                ih.MakeParameter("createUserName", user.UserName)
+                ih.MakeParameter("createUserName", user.USERNAME)
             };
             var code = ih.ExecuteNonQuery(sql, dbParameters);
             ih.Close();
@@ -132,7 +132,7 @@ namespace DRARELOR.KDGJPrint
             // without showing; if it fails the form stays open but FormOnLoad is not called.
             if (!BaseSystemInfo.UserIsLogOn && BaseSystemInfo.AutoLogOn)
             {
-                mTxiDhrmx();
+                LoginSystem();
                 if (BaseSystemInfo.UserIsLogOn)
                 {
                     this.Close();
@@ -158,7 +158,7 @@ namespace DRARELOR.KDGJPrint
         {
             if (e.KeyValue == (int)Keys.Return)
             {
-                PtGSQJuuf(sender, e);
+                btnLogin_Click(sender, e);
             }
         }
 
@@ -166,7 +166,7 @@ namespace DRARELOR.KDGJPrint
         {
             if (e.KeyValue == (int)Keys.Return)
             {
-                PtGSQJuuf(sender, e);
+                btnLogin_Click(sender, e);
             }
         }
 
@@ -174,7 +174,7 @@ namespace DRARELOR.KDGJPrint
         {
             if (e.KeyValue == (int)Keys.Return)
             {
-                PtGSQJuuf(sender, e);
+                btnLogin_Click(sender, e);
             }
         }
 
@@ -182,7 +182,7 @@ namespace DRARELOR.KDGJPrint
         {
             if (e.KeyValue == (int)Keys.Return)
             {
-                PtGSQJuuf(sender, e);
+                btnLogin_Click(sender, e);
             }
         }
 

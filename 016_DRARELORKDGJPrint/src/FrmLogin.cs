@@ -140,7 +140,7 @@ namespace DRARELOR.KDGJPrint
         private void btnLogin_Click(object sender, EventArgs e)
         {
             btnLogin.Enabled = false;
-            mTxiDhrmx();
+            LoginSystem();
             btnLogin.Enabled = true;
         }
 

@@ -5,12 +5,8 @@ using DevExpress.XtraBars;
 using DotNet.ScreenShot;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.MassageReceiving;
 using DRARELOR.KDGJPrint.Utilities;
 using DotNet.Model;
-using DRARELOR.KDGJPrint.JavaScriptSerializer;
-using DRARELOR.KDGJPrint.OrderForm;
-using ThoughtWorks.QRCode.Codec;
 using System.Drawing.Imaging;
 using DRARELOR.KDGJPrint.Model;
 
@@ -124,13 +120,6 @@ namespace DRARELOR.KDGJPrint
             this.Close();
         }
 
-        private void FrmMain_Shown(object sender, EventArgs e)
-        {
-            // Runs in Shown rather than Load, so the window is already on screen when startup work
-            // begins. Shown fires only on the first display.
-            StartupHelper.Initialize();
-        }
-
         /// <summary>
         /// 关于我们
         /// </summary>
@@ -158,7 +147,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         void PowerButton_Click(object sender, EventArgs e)
         {
-            PanelControlSwitch(MyLock, true);
+            PanelControlSwitch(myLock, true);
         }
 
         /// <summary>
@@ -224,16 +213,6 @@ namespace DRARELOR.KDGJPrint
             // CheckCode is joined into the query string as it is, with no escaping, so it must
             // already be URL-safe. The same applies to the other Navigate calls.
             ChildFormManagementHelper.Navigate(this, BaseSystemInfo.UserCenterUrl + @"/BillSearch/Index?checkCode=" + GlobalStaticObj.CheckCode, "运单报表", @"BrowserForm", "DRARELOR.KDGJPrint");
-        }
-
-        /// <summary>
-        /// 其他设置
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        void barButtonItem17_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            MessageBox.Show("功能正在完善,敬请期待!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>

@@ -5,22 +5,18 @@ using DevExpress.XtraBars.Ribbon;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJPrint.BLL;
 using DRARELOR.KDGJModel;
 
 using DotNet.Business;
 using DotNet.Model;
 using System.Threading.Tasks;
-using DRARELOR.KDGJPrint.PrintWin;
 using DRARELOR.KDGJUtil;
 using System.Web.UI.WebControls;
 using DevExpress.XtraCharts;
 
-using CefGlueUT;
 using Xilium.CefGlue;
 using DevExpress.XtraEditors;
 
-using KDGJPrint.DAL;
  
 namespace DRARELOR.KDGJPrint
 {

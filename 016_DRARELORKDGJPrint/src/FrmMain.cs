@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
-using AxgrdesLib;
-using BarcodeLib;
-using ThoughtWorks.QRCode.Codec;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
@@ -21,7 +18,6 @@ using DotNet.ScreenShot.HotKey;
 using DotNet.Utilities;
 using Newtonsoft.Json;
 using DRARELOR.KDGJModel;
-using DRARELOR.KDGJPrint.PrintBill;
 using DRARELOR.KDGJPrint.Synchronous;
 using DRARELOR.KDGJPrint.UserControl;
 using DRARELOR.KDGJPrint.Utilities;
@@ -511,6 +507,8 @@ namespace DRARELOR.KDGJPrint
             // Registration waits for Shown because the window handle must exist; hotkey id 102
             // (Alt+Q) must match the id used when unregistering.
             HotKeyManager.RegisterHotKey(this.Handle, 102, HotKey.KeyModifiers.Alt, Keys.Q);
+            // The window is already on screen when startup work begins.
+            StartupHelper.Initialize();
         }
         #endregion
 

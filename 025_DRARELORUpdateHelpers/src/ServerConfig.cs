@@ -56,11 +56,32 @@ namespace DRARELOR.Update.Helpers
             get { return degradeVersion; }
         }
 
+        /// <summary>
+        /// 实体对象集合（与 UpdateFiles 为同一份）
+        /// </summary>
+        public static Dictionary<string, List<FileEntity>> Entities { get; set; }
+
+        /// <summary>
+        /// 包括的内容集合
+        /// </summary>
+        public static List<string> Contents { get; set; }
+
+        /// <summary>
+        /// 是否强制更新
+        /// </summary>
+        public static bool Force { get; set; }
+
+        /// <summary>
+        /// 是否支持知行配置文件的降级
+        /// </summary>
+        public static bool Degrade { get; set; }
+
 		/// <summary> 获取服务器配置文件
 		/// </summary>
 		public static void GetServerConfig()
 		{
 			UpdateContents = new List<string>();
+            Contents = new List<string>();
             XElement root = XDocument.Load(LocalConfig.ServerDownloadUrl + "/ServerConfig.xml").Element("ServerConfig");
 
 			if (root == null)
@@ -75,6 +96,7 @@ namespace DRARELOR.Update.Helpers
 				foreach (XElement element in content.Elements())
 				{
 					UpdateContents.Add(element.Value);
+                    Contents.Add(element.Value);
 				}
 
 				// 最后一行空行
@@ -91,13 +113,17 @@ namespace DRARELOR.Update.Helpers
 				return;
 			}
 			Version = configFile.Attribute("version").Value;
-            DegradeVersion = configFile.Attribute("degradeversion").Value;
+            // The older manifests name a degrade version, the newer ones carry force/degrade flags.
+            DegradeVersion = configFile.Attribute("degradeversion")?.Value;
+            Force = Convert.ToBoolean(configFile.Attribute("force")?.Value);
+            Degrade = Convert.ToBoolean(configFile.Attribute("degrade")?.Value);
             GetUpdateConfig();
 		}
 
 		private static void GetUpdateConfig()
 		{
 			UpdateFiles = new Dictionary<string, List<FileEntity>>();
+            Entities = UpdateFiles;
 			if (string.IsNullOrEmpty(Version))
 			{
 				return;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using DRARELOR.AutoUpdate.Client.Helpers;
+using DRARELOR.Update.Helpers;
 
 namespace DRARELOR.AutoUpdate.Client
 {

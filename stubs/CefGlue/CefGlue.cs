@@ -53,6 +53,3 @@ namespace Xilium.CefGlue.WindowsForms
     }
 }
 
-namespace CefGlueUT
-{
-}

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace CxFlatUI
 {
-    public enum ButtonType { Default, Primary, Success, Info, Waring, Danger, Stroke, Customized, Customize, Custom, High, Ellipse, Assist, Square, Normal, Main, Light, Clean, Blue }
+    public enum ButtonType { Default, Primary, Success, Info, Warning, Waring, Danger, Stroke, Customized, Customize, Custom, High, Ellipse, Assist, Square, Normal, Main, Light, Clean, Blue }
 
     public enum Orientation { Horizontal, Vertical }
 

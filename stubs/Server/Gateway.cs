@@ -6,6 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -26,6 +28,9 @@ namespace StubServer
 
     public class Gateway : IRoute
     {
+        /// <summary>The apps the suite's callers sign with (004 GatewayAccount, 007 CommonValidate): AppID and AppSecret.</summary>
+        private static readonly string[][] apps = { new[] { "YOUR_APP_ID", "YOUR_APP_KEY" }, new[] { "YOUR_APP_ID", "YOUR_APP_SECRET" } };
+
         private readonly Dictionary<string, Func<JToken, JToken>> methods = new Dictionary<string, Func<JToken, JToken>>(StringComparer.OrdinalIgnoreCase);
 
         public Gateway()
@@ -38,6 +43,8 @@ namespace StubServer
 
         public bool Handle(HttpListenerContext ctx, string body)
         {
+            // the client posts to the "ZhongTai" address of its EnvConfig file: http://127.0.0.1:8765/gateway
+            if (ctx.Request.Url.AbsolutePath.TrimEnd('/') != "/gateway") return false;
             JObject env;
             try { env = JObject.Parse(body); } catch { return false; }
             var method = (string)env["Method"];
@@ -45,7 +52,7 @@ namespace StubServer
             JObject answer;
             try
             {
-                // TODO(019 owner): verify AppSign the way the client computes it.
+                if (!SignOk(env)) throw new GatewayException("401", "AppSign does not match");
                 if (!methods.TryGetValue(method, out var handler)) throw new GatewayException("404", "unknown method " + method);
                 answer = new JObject { ["Status"] = true, ["StatusCode"] = "200", ["StatusMessage"] = "OK", ["Data"] = handler(env["Data"]) };
             }
@@ -55,6 +62,15 @@ namespace StubServer
             }
             Host.Reply(ctx, answer.ToString(Formatting.None));
             return true;
+        }
+
+        /// <summary>AppSign = md5("AppID@AppSecret@AppNotic@AppTimestamp@DRARELOR.ApiGateway"), lowercase hex, as NetGatewayAuthContract signs.</summary>
+        private static bool SignOk(JObject env)
+        {
+            string id = (string)env["AppID"], sign = (string)env["AppSign"];
+            using (var md5 = MD5.Create())
+                return apps.Where(a => a[0] == id).Any(a => sign == BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(
+                    string.Format("{0}@{1}@{2}@{3}@DRARELOR.ApiGateway", id, a[1], (string)env["AppNotic"], (string)env["AppTimestamp"])))).Replace("-", "").ToLower());
         }
     }
 }

@@ -2,7 +2,7 @@ namespace DRARELOR.WayBill.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    internal partial class Resources {
 
         /// <summary>
         /// Holds the shared manager once ResourceManager has built it; null before first access.

@@ -134,25 +134,17 @@ namespace DRARELOR.WayBill.Utilities
         }
 
         /// <summary>
-        /// The server's time as text ("" when the server can't be asked), read from the Date header
-        /// of the PDA interface's answer.
+        /// The server's time as text, from the user center (LogOnService.ashx, function GetServerDateTime);
+        /// "" when the server can't be asked.
         /// </summary>
         public static string GetServerDataTime()
         {
             try
             {
-                var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(DrarelorInterfaceUrlUtil.PdaUrl);
-                request.Method = "HEAD";
-                request.Timeout = 5000;
-                using (var response = (System.Net.HttpWebResponse)request.GetResponse())
+                using (var client = new System.Net.WebClient())
                 {
-                    string date = response.Headers["Date"];
-                    return string.IsNullOrEmpty(date) ? string.Empty : DateTime.Parse(date).ToString(BaseSystemInfo.DateTimeFormat);
+                    return client.DownloadString(BaseSystemInfo.WebHost + "UserCenterV42/LogOnService.ashx?function=GetServerDateTime");
                 }
-            }
-            catch (System.Net.WebException ex) when (ex.Response != null && !string.IsNullOrEmpty(ex.Response.Headers["Date"]))
-            {
-                return DateTime.Parse(ex.Response.Headers["Date"]).ToString(BaseSystemInfo.DateTimeFormat);
             }
             catch (Exception)
             {

@@ -43,6 +43,30 @@ namespace DRARELOR.KDGJPrint.Business
         {
             this.CurrentTableName = tableName;
         }
+
+        public DrarelorPrintBillCompleteManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public DrarelorPrintBillCompleteManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorPrintBillCompleteManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorPrintBillCompleteManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
+        }
         #endregion
     
         #region 公共方法

@@ -39,6 +39,30 @@ namespace DRARELOR.KDGJPrint.Manager
         {
             this.CurrentTableName = tableName;
         }
+
+        public BaseExpressManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public BaseExpressManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public BaseExpressManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public BaseExpressManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
+        }
         #endregion
 
         #region public string Add(DRARELOR.KDGJPrint.Model.BaseExpressEntity entity, bool identity = false, bool returnId = false)

@@ -40,6 +40,30 @@ namespace DRARELOR.KDGJPrint.Manager
             // This constructor sets only the table name.
             this.CurrentTableName = tableName;
         }
+
+        public BaseTemplateManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public BaseTemplateManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public BaseTemplateManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public BaseTemplateManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
+        }
         #endregion
         #region public string Add(BaseTemplateEntity entity, bool identity = false, bool returnId = false) 添加
         /// <summary>

@@ -30,6 +30,30 @@ namespace DRARELOR.KDGJPrint.Manager
         {
             CurrentTableName = tableName;
         }
+
+        public DrarelorHarborManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public DrarelorHarborManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorHarborManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorHarborManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
+        }
         #endregion
 
         #region public DrarelorHarborEntity GetObject(string id)

@@ -49,6 +49,30 @@ namespace DRARELOR.KDGJPrint.Manager
             // elsewhere before inserts, updates or deletes by key.
             CurrentTableName = tableName;
         }
+
+        public DrarelorOrderPrintBillManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public DrarelorOrderPrintBillManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorOrderPrintBillManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorOrderPrintBillManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
+        }
         #endregion
         
         /// <summary>

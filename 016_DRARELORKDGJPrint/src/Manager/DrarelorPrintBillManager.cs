@@ -11,7 +11,6 @@ using DRARELOR.KDGJPrint.Model;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.Business;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJPrint.Utilities.CurrentInfo;
 namespace DRARELOR.KDGJPrint.Manager
 {
     /// <summary>
@@ -187,6 +186,30 @@ namespace DRARELOR.KDGJPrint.Manager
             : base()
         {
             CurrentTableName = tableName;
+        }
+
+        public DrarelorPrintBillManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public DrarelorPrintBillManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorPrintBillManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorPrintBillManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
         }
         #endregion
 

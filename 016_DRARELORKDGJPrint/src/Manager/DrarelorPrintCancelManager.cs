@@ -39,7 +39,31 @@ namespace DRARELOR.KDGJPrint.Manager
 		public DrarelorPrintCancelManager(string tableName) : base()
 		{
 			CurrentTableName = tableName;
-		}	
+		}
+
+        public DrarelorPrintCancelManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public DrarelorPrintCancelManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorPrintCancelManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorPrintCancelManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
+        }	
 		
 		#region 增加记录 public string Add(DrarelorPrintCancelEntity entity, bool identity = true, bool returnId = true)
 		/// <summary>

@@ -44,6 +44,30 @@ namespace DRARELOR.KDGJPrint.Manager
             this.CurrentTableName = tableName;
         }
 
+        public DrarelorPrintHistoryManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public DrarelorPrintHistoryManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorPrintHistoryManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorPrintHistoryManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
+        }
+
 
         /// <summary>
         /// 增加

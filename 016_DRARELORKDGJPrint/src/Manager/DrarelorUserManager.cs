@@ -45,6 +45,30 @@ namespace DRARELOR.KDGJPrint.Manager
         {
             CurrentTableName = tableName;
         }
+
+        public DrarelorUserManager(IDbHelper dbHelper)
+            : this()
+        {
+            this.DbHelper = dbHelper;
+        }
+
+        public DrarelorUserManager(BaseUserInfo userInfo)
+            : this()
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorUserManager(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this(dbHelper)
+        {
+            this.UserInfo = userInfo;
+        }
+
+        public DrarelorUserManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            this.CurrentTableName = tableName;
+        }
         #endregion
 
         #region public string Add(DrarelorUserEntity entity, bool identity = false, bool returnId = false) 添加

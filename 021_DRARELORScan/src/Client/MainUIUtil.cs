@@ -94,7 +94,7 @@ namespace DRARELOR.Scan.Client
                 TabPage tp = new TabPage();
                 // The type name is built from FrmName. throwOnError is true, so an unknown name
                 // throws and is only logged by the catch below.
-                Type dType = Load("DRARELOR.Scan.Client.WinUI.Impl").GetType("DRARELOR.Scan.Client." + frmName, true, false);
+                Type dType = Load("DRARELOR.Scan.Client").GetType("DRARELOR.Scan.Client.ScanForm." + frmName, true, false);
                 // The form needs a constructor that takes only the scan service. If the type is
                 // not a BaseForm, the result is null and the next line throws into the catch.
                 var form = Activator.CreateInstance(dType, scan) as BaseForm;
@@ -173,7 +173,7 @@ namespace DRARELOR.Scan.Client
                 return;
             }
 
-            Type dType = Load("DRARELOR.Scan.Client.WinUI.Impl").GetType("DRARELOR.Scan.Client." + formName, true, false);
+            Type dType = Load("DRARELOR.Scan.Client").GetType("DRARELOR.Scan.Client.ScanForm." + formName, true, false);
             var form = Activator.CreateInstance(dType, scan) as BaseForm;
             form.Factory = factory;
             form.Basic = dbservice;

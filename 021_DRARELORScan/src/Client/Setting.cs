@@ -99,6 +99,10 @@ namespace DRARELOR.Scan.Client
         /// <summary>RefershToken</summary>
         [Description("RefershToken")]
         public String RefershToken { get; set; }
+
+        /// <summary>链路追踪数据的 MQTT 上报主题</summary>
+        [Description("链路追踪数据的MQTT上报主题")]
+        public String ReportTopic { get; set; }
         /// <summary>菜单显示开关</summary>
         [Description("菜单显示开关")]
         public Int32 SystemMenuSwitch { get; set; }

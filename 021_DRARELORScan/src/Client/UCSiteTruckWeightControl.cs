@@ -34,6 +34,9 @@ namespace DRARELOR.Scan.Client
             this.timer.Elapsed += Timer_Elapsed;
         }
 
+        /// <summary>没有车辆任务时重新开始：沿用已设置的校验服务，不带车辆参数</summary>
+        public void SetServiceAndStartTicks() => SetServiceAndStartTicks(this.checkService, null);
+
         public void SetServiceAndStartTicks(ICommonCheckService _checkService, QueryCarWeightParam _queryCarWeight)
         {
             this.checkService = _checkService;

@@ -1,4 +1,5 @@
 using CxFlatUI.Controls;
+using DRARELOR.Scan.ClientData.AppServices;
 using DRARELOR.Scan.ClientData.Services.Subscribe;
 using Newtonsoft.Json;
 using NewLife.Log;
@@ -13,6 +14,7 @@ using DRARELOR.Scan.ClientData.Models.Api;
 using DRARELOR.Scan.ClientData.Models.VO;
 using DRARELOR.Scan.ClientData.ScanForm.Widget;
 using System;
+using NewLife;
 using System.Drawing;
 using System.IO;
 using System.Runtime.ExceptionServices;

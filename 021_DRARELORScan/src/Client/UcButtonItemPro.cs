@@ -1,6 +1,7 @@
 namespace DRARELOR.Scan.Client
 {
     using System;
+using DRARELOR.Scan.Client.Properties;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;

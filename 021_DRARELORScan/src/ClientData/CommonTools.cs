@@ -15,6 +15,9 @@ namespace DRARELOR.Scan.ClientData
 {
 	public class CommonTools
 	{
+		/// <summary>量方（体积测量）程序的进程名</summary>
+		public const string SDKName_Fmeasure = "Fmeasure";
+
 		public static string GetImportFeture(ScanKinds scanKind)
 		{
 			switch (scanKind)

@@ -1,5 +1,7 @@
 using NewLife.Remoting;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 
@@ -52,6 +54,25 @@ namespace DRARELOR.Scan.Remoting
             Task<TResult> task = Task.Run(() => api.InvokeAsync<TResult>(HttpMethod.Get, action, args));
             return task.Result;
         }
+        #endregion
+
+        #region 请求头与服务地址
+
+        /// <summary>异步POST，带请求头。</summary>
+        public static Task<TResult> PostAsync<TResult>(this ApiHttpClient api, String action, Object args, IDictionary<String, String> headers)
+        {
+            return api.InvokeAsync<TResult>(HttpMethod.Post, action, args, request =>
+            {
+                if (headers == null) return;
+                foreach (var item in headers) request.Headers.TryAddWithoutValidation(item.Key, item.Value);
+            });
+        }
+
+        /// <summary>当前使用的服务（还没有请求过时取第一个）。</summary>
+        public static ServiceEndpoint GetService(this ApiHttpClient api) => api.Current ?? api.Services.FirstOrDefault();
+
+        /// <summary>取出聚合异常里的接口异常，没有时为 null。</summary>
+        public static ApiException GetApiException(this AggregateException ex) => ex?.Flatten().InnerExceptions.OfType<ApiException>().FirstOrDefault();
         #endregion
     }
 }

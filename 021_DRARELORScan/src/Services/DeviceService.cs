@@ -31,6 +31,8 @@ using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Remoting;
 using DRARELOR.Scan.Utilities;
 
+using AppServices = DRARELOR.Scan.ClientData.AppServices;
+
 namespace DRARELOR.Scan.Services
 {
     /// <summary>设备服务</summary>
@@ -224,9 +226,9 @@ namespace DRARELOR.Scan.Services
             }
 
             di.AvailableMemory = mi.AvailableMemory;
-            di.CpuRate = mi.CpuRate;
+            di.CpuRate = (float)mi.CpuRate;
             di.Processor = mi.Processor ?? "";
-            di.CpuID = mi.CpuID ?? "";
+            di.CpuID = mi.Serial ?? "";
             di.UUID = mi.UUID ?? "";
             di.MachineGuid = mi.Guid ?? "";
             di.DiskID = mi.DiskID ?? "";
@@ -362,7 +364,7 @@ namespace DRARELOR.Scan.Services
         /// <param name="kind"></param>
         /// <param name="msCost"></param>
         /// <param name="remark"></param>
-        public void TraceCost(string kind, int msCost, string remark)
+        public void TraceCost(string kind, int msCost, string remark = "")
         {
         }
 

@@ -232,5 +232,15 @@ namespace System
         /// 不太对的时候有数据
         /// </summary>
         public BillModel BillModel;
+
+        /// <summary>
+        /// 不通过时的提示
+        /// </summary>
+        public string Message;
+
+        /// <summary>
+        /// 上次扫描时间
+        /// </summary>
+        public DateTime Time;
         }
     }

@@ -30,6 +30,16 @@ namespace System
             private set;
             }
 
+        /// <summary>
+        /// 程序文件版本（设备配置里没有版本时用它）
+        /// </summary>
+        public static string get_QRCodeFromLabel_Version => System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version?.ToString() ?? "";
+
+        /// <summary>
+        /// 纯 CSV 方式上传：为 true 时上传成功的记录不从运行时队列移除，等点击成功按钮时再移除
+        /// </summary>
+        public static bool RuntimeCsvRowFlag = false;
+
 
         /// <summary>
         /// 设备登录信息

@@ -10,5 +10,8 @@ namespace System
 
         /// <summary>JSON 字符串转对象</summary>
         public static T DeserializeObject<T>(this string json) => string.IsNullOrWhiteSpace(json) ? default : JsonConvert.DeserializeObject<T>(json);
+
+        /// <summary>JSON 数组转列表</summary>
+        public static System.Collections.Generic.List<T> DeserializeList<T>(this string json) => DeserializeObject<System.Collections.Generic.List<T>>(json);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using NewLife;
 using NewLife.Log;
 using System.Net.Http;
 using Newtonsoft.Json;

@@ -14,6 +14,14 @@ namespace DRARELOR.Scan.Models
     /// </summary>
     public class BillModel
     {
+        /// <summary>来源：手动输入（手工称重的记录不做重量溢出校验）</summary>
+        public const string SourceManual = "手动输入";
+
+        /// <summary>
+        /// 校验消息
+        /// </summary>
+        public string Message { get; set; }
+
         /// <summary>
         /// 数据ID
         /// </summary>

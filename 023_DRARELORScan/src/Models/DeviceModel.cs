@@ -5,6 +5,9 @@ namespace DRARELOR.Scan.Models
     /// <summary>设备信息</summary>
     public class DeviceInfo
     {
+        /// <summary>本机在计时表（DeviceService.TimeDic）里的键</summary>
+        public const string MyKey = "MyKey";
+
         #region 属性
 
         /// <summary>版本号</summary>

@@ -209,6 +209,9 @@ namespace DRARELOR.Scan.Models
         集发发件 = 139,
         集发收件 = 140,
         集发收件分配 = 141,
+
+        /// <summary>最后一个有效的扫描类型（上传前的基本校验以它为上限）</summary>
+        RemoteCharge = 999,
     }
 
     /// <summary>
@@ -241,6 +244,5 @@ namespace DRARELOR.Scan.Models
         /// must list every member it means.
         /// </summary>
         Error=6
-
     }
 }

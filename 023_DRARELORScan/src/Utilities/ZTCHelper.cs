@@ -1,5 +1,6 @@
 using System;
 
+using NewLife;
 namespace DRARELOR.Scan.Utilities
 {
     /// <summary>

@@ -38,6 +38,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.Utilities
         public static string dianXinSuCDN = "https://api-dx.example/";
         public static string yiDongCDN = "https://api-yd.example/";
 
+        public FrmNetworkConfiguration(FrmLogin parentForm, UserInfoEntity user)
+        {
+            InitializeComponent();
+            this.m_MyParentForm = parentForm;
+            this.user = user;
+            FormOnLoad();
+        }
+
         public void FormOnLoad()
         {
             RememberNetworkConfig(user);

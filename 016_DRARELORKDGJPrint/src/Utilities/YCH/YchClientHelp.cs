@@ -19,6 +19,11 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
     /// </summary>
     public class YchClientHelp
     {
+        /// <summary>
+        /// 御城河服务地址(设置 YchOseUrl，默认 https://account.ose.aliyun.com/)
+        /// </summary>
+        private static readonly string OseUrl = System.Configuration.ConfigurationManager.AppSettings["YchOseUrl"] ?? "https://account.ose.aliyun.com/";
+
          [System.Runtime.InteropServices.DllImport("HchSafe.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
         extern static int SyncReportActionV2(byte[] sessionStr, byte[] appidStr, byte[] paramStr);
         [System.Runtime.InteropServices.DllImport("HchSafe.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
@@ -73,7 +78,7 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                 string secret = result.ychSecret.Decrypt();
                 string topAppKey = result.ychtopAppKey.Decrypt();
                 string appName = result.ychappName.Decrypt();
-                string OSE_URL = "https://account.ose.aliyun.com/login";
+                string OSE_URL = OseUrl + "login";
                 // The epoch is converted to local time and then subtracted from local now, which
                 // gives seconds since the Unix epoch.
                 DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
@@ -133,7 +138,7 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                 DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
                 long time = (long)(DateTime.Now - dtStart).TotalSeconds * 1000;
 
-                string _OSE_URL = "https://account.ose.aliyun.com/computeRisk";
+                string _OSE_URL = OseUrl + "computeRisk";
 
                 SortedDictionary<string, string> sortMap = new SortedDictionary<string, string>();
 
@@ -189,7 +194,7 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                 DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
                 long time = (long)(DateTime.Now - dtStart).TotalSeconds * 1000;
 
-                string _OSE_URL = "https://account.ose.aliyun.com/getVerifyToken";
+                string _OSE_URL = OseUrl + "getVerifyToken";
 
                 SortedDictionary<string, string> sortMap = new SortedDictionary<string, string>();
                 sortMap.Add("sessionId", session.Trim());
@@ -241,7 +246,7 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                 DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
                 long time = (long)(DateTime.Now - dtStart).TotalSeconds * 1000;
 
-                string _OSE_URL = "https://account.ose.aliyun.com/sendVerifyCode";
+                string _OSE_URL = OseUrl + "sendVerifyCode";
 
                 SortedDictionary<string, string> sortMap = new SortedDictionary<string, string>();
                 sortMap.Add("token", token);
@@ -285,7 +290,7 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                 DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
                 long time = (long)(DateTime.Now - dtStart).TotalSeconds * 1000;
 
-                string _OSE_URL = "https://account.ose.aliyun.com/checkVerifyCode";
+                string _OSE_URL = OseUrl + "checkVerifyCode";
 
                 SortedDictionary<string, string> sortMap = new SortedDictionary<string, string>();
                 sortMap.Add("token", token);
@@ -338,7 +343,7 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                 DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
                 long time = (long)(DateTime.Now - dtStart).TotalSeconds * 1000;
 
-                string _OSE_URL = "https://account.ose.aliyun.com/isVerifyPassed";
+                string _OSE_URL = OseUrl + "isVerifyPassed";
 
                 SortedDictionary<string, string> sortMap = new SortedDictionary<string, string>();
                 sortMap.Add("token", token);

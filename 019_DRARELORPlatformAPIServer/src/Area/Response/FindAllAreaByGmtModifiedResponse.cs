@@ -1,4 +1,5 @@
 using DRARELOR.Platform.API.Gateway.Gw_AP.Form;
+using DRARELOR.Platform.API.Server.Outlet.Response;
 using DRARELOR.Platform.API.Serializer.Gw_Ap.Form;
 using DRARELOR.Platform.API.Server.User.Response;
 

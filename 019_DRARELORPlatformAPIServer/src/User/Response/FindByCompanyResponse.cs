@@ -1,4 +1,5 @@
 using DRARELOR.Platform.API.Gateway.Gw_AP.Form;
+using DRARELOR.Platform.API.Server.Outlet.Response;
 
 namespace DRARELOR.Platform.API.Server.User.Response
 {

@@ -28,6 +28,8 @@ using DRARELOR.Scan.ClientData.Services.FrmServices;
 using DRARELOR.Scan.ClientData.Utilities;
 using DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体;
 using DRARELOR.Scan.Models;
+using AppServices = DRARELOR.Scan.ClientData.AppServices;
+
 namespace DRARELOR.Scan.Client.ScanForm
 {
     /// <summary>
@@ -373,13 +375,13 @@ namespace DRARELOR.Scan.Client.ScanForm
             var clazzeitem = cbClass.SelectedItem as DRARELORBasicVO;
             if (clazzeitem == null)
             {
-                throw CreateError(model.Source, txtCode, code, 503, "", "请选择班次", show: true);
+                throw CreateError(model.Source, txtCode, code, 503, "", "请选择班次", showMsgBox: true);
             }
 
             var goodsitem = cbGoods.SelectedItem as DRARELORBasicVO;
             if (goodsitem == null)
             {
-                throw CreateError(model.Source, txtCode, code, 503, "", "请选择货物", show: true);
+                throw CreateError(model.Source, txtCode, code, 503, "", "请选择货物", showMsgBox: true);
             }
 
             // The ring buffer holds the last historyCount keys built from Feature and code. A hit
@@ -397,11 +399,11 @@ namespace DRARELOR.Scan.Client.ScanForm
             var rules = Client.Utilities.BaseDataUtil.CheckBillRules2(code, GlobalCfg.Regex);
             if (!rules.Item1)
             {
-                throw CreateError(model.Source, txtCode, code, 500, "", "单号：" + code + "不符合正则", show: true);
+                throw CreateError(model.Source, txtCode, code, 500, "", "单号：" + code + "不符合正则", showMsgBox: true);
             }
             if (rules.Item1 && !rules.Item2)
             {
-                throw CreateError(model.Source, txtCode, code, 500, "", "单号：" + code + "不符合单号规则", show: true);
+                throw CreateError(model.Source, txtCode, code, 500, "", "单号：" + code + "不符合单号规则", showMsgBox: true);
             }
 
             var uppreMsg = txtNextSite.Text?.Trim();
@@ -437,7 +439,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             // This check runs after the batch override, so a batch match can supply the site name.
             if (targetTag == null || targetTag.Item1.IsNullOrEmpty() || uppreMsg.IsNullOrEmpty() || targetTag.Item2.IsNullOrEmpty())
             {
-                throw CreateError(model.Source, txtNextSite, code, 503, "", "请选择下一站点", show: true);
+                throw CreateError(model.Source, txtNextSite, code, 503, "", "请选择下一站点", showMsgBox: true);
             }
 
             isOperateSiteIsCenter = GlobalCfg.UserSession.CenterId == 1 && targetTag.Item3;
@@ -457,7 +459,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             {
                 if ((UpValue?.Item1).IsNull())
                 {
-                    throw CreateError(model.Source, txtCode, code, 500, "", "寄件上一站点验证不通过：" + code, show: true, vibrate: false);
+                    throw CreateError(model.Source, txtCode, code, 500, "", "寄件上一站点验证不通过：" + code, showMsgBox: true, playErrSound: false);
                 }
             }
             //寄件上一站点绑定 结束

@@ -378,7 +378,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             {
                 // The duplicate check does not remove the scan log entry, because the earlier scan
                 // of this code is still valid.
-                throw CreateError(model.Source, txtCode, code, 500, "", "重复扫描", removeMaxcangduanh_ScanLog: false);
+                throw CreateError(model.Source, txtCode, code, 500, "", "重复扫描");
             }
 
             // Item1 means the code passes the main rule and Item2 the stricter rule. Both must
@@ -444,7 +444,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 // is on; otherwise the arrival record goes out with a null LinkCode.
                 if (tuple3?.Item1.IsNull() ?? true)
                 {
-                    throw CreateError(model.Source, txtCode, code, 500, "", "单号 " + code + " 请选择有效上一站点", addMaxcangduanh_RedisScanLog: false);
+                    throw CreateError(model.Source, txtCode, code, 500, "", "单号 " + code + " 请选择有效上一站点");
                 }
             }
 

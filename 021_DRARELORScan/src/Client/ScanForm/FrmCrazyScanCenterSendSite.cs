@@ -20,6 +20,8 @@ using DRARELOR.Scan.ClientData.Models.VO;
 using DRARELOR.Scan.ClientData.Services.BillDBService;
 using DRARELOR.Scan.Models;
 
+using Settings = DRARELOR.Scan.Client.Properties.Settings;
+
 namespace DRARELOR.Scan.Client.ScanForm
 {
     /// <summary>

@@ -26,6 +26,10 @@ using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.ClientData.Utilities;
 using DRARELOR.Scan.Models;
 
+using BillDBService = DRARELOR.Scan.ClientData.Services.BillDBService;
+
+using FrmServices = DRARELOR.Scan.ClientData.Services.FrmServices;
+
 namespace DRARELOR.Scan.Client.ScanForm
 {
     
@@ -395,13 +399,13 @@ namespace DRARELOR.Scan.Client.ScanForm
             var classes = cbClass.SelectedItem as DRARELORBasicVO;
             if (classes == null)
             {
-                throw CreateError(model.Source, txtCode, code, 503, err: "请选择班次");
+                throw CreateError(model.Source, txtCode, code, 503, "", "请选择班次");
             }
             // 获取货物
             var goods = cbGoods.SelectedItem as DRARELORBasicVO;
             if (goods == null)
             {
-                throw CreateError(model.Source, txtCode, code, 503, err: "请选择货物");
+                throw CreateError(model.Source, txtCode, code, 503, "", "请选择货物");
             }
 
             // 选中对应操作类型校验文本框数据是否填写正确
@@ -436,18 +440,18 @@ namespace DRARELOR.Scan.Client.ScanForm
             // false means the range matches but the length is wrong.
             if (!check.Item1)
             {
-                throw CreateError(model.Source, txtCode, code, 500, err: "该单号[" + code + "]不在本单号段，请退回");
+                throw CreateError(model.Source, txtCode, code, 500, "", "该单号[" + code + "]不在本单号段，请退回");
             }
             else if (check.Item1 && !check.Item2)
             {
-                throw CreateError(model.Source, txtCode, code, 500, err: "该单号[" + code + "]长度不符合规范，请退回");
+                throw CreateError(model.Source, txtCode, code, 500, "", "该单号[" + code + "]长度不符合规范，请退回");
             }
 
             // Bag numbers belong on the small-parcel dispatch screen and are refused here without
             // a beep.
             if (BaseDataUtil.IsBagBillCode(code, arg))
             {
-                throw CreateError(model.Source, txtCode, code, 500, err: "包裹[" + code + "]是袋号请走小件发货", beep: false);
+                throw CreateError(model.Source, txtCode, code, 500, "", "包裹[" + code + "]是袋号请走小件发货", playErrSound: false);
             }
 
             #region 验证温层信息
@@ -458,13 +462,13 @@ namespace DRARELOR.Scan.Client.ScanForm
             var warmLayerCode = CommonCheckService.GetWarmLayerCode(code);
             if (warmLayerCode.IsNull())
             {
-                throw CreateError(model.Source, txtCode, code, 500, err: "包裹[" + code + "]温层信息不在用户范围，请退回", beep: !CommonTools.IsAutoScan(model.Source));
+                throw CreateError(model.Source, txtCode, code, 500, "", "包裹[" + code + "]温层信息不在用户范围，请退回", playErrSound: !CommonTools.IsAutoScan(model.Source));
             }
 
             var warmLayer = GlobalCfg.WarmLayerTypes.FirstOrDefault(i => i.Code == warmLayerCode);
             if (warmLayer.IsNull())
             {
-                throw CreateError(model.Source, txtCode, code, 500, err: "包裹[" + code + "]温层信息不在用户范围，请退回", beep: !CommonTools.IsAutoScan(model.Source));
+                throw CreateError(model.Source, txtCode, code, 500, "", "包裹[" + code + "]温层信息不在用户范围，请退回", playErrSound: !CommonTools.IsAutoScan(model.Source));
             }
             #endregion //验证温层信息
 

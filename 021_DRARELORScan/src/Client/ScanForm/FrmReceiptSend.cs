@@ -404,7 +404,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 return null;
             }
 
-            code = code.ReplaceUnsafeCharacter();
+            code = InputTBXHelper.ReplaceUnsafeCharacter(code);
 
             lblCode.Text = $"单号 {code}";
             NewLife.Log.XTrace.WriteLine($"快件 [{code}] 称重 [{model.Weight}] id [{model.Id}] 来源 [{model.Source}]");

@@ -349,16 +349,16 @@ namespace DRARELOR.Scan.Client.ScanForm
             // CircleArr only after the Send record is queued.
             string cirCleItem = CommonTools.GetCircleItem(Feature, code);
             if (this.CircleArr.Contains(cirCleItem))
-                throw this.CreateError(model.Source, this.txtCode, code, status: 500, statusMessage: @I18N.GetString("ScanReceipt.T500"), msg: @I18N.GetString("ScanReceipt.M500"), clear: false);
+                throw this.CreateError(model.Source, this.txtCode, code, 500, @I18N.GetString("ScanReceipt.T500"), @I18N.GetString("ScanReceipt.M500"));
 
             var rule = GlobalCfg.Regex;
             var checkResult = BaseDataUtil.CheckBillRules2(code, rule);
             if (!checkResult.Item1)
-            { throw this.CreateError(model.Source, this.txtCode, code, status: 500, msg: $"单号【{code}】无效", clear: true); }
+            { throw this.CreateError(model.Source, this.txtCode, code, 500, "", $"单号【{code}】无效"); }
             // Item1 means the code passes the format rules. Item2 means it belongs to the company.
             // Both must be true.
             if (checkResult.Item1 && !checkResult.Item2)
-            { throw this.CreateError(model.Source, this.txtCode, code, status: 500, msg: $"单号【{code}】不是公司单号", clear: true); }
+            { throw this.CreateError(model.Source, this.txtCode, code, 500, "", $"单号【{code}】不是公司单号"); }
 
             string sendMan = null;
             Tuple<string, string, bool> nextSiteTag = null;
@@ -396,7 +396,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             // A loading task number is required because the Send record carries the truck's seal
             // as its Owner.
             if (currentTruck.IsNull() || currentTruck.loadOperateNo.IsNull())
-                throw this.CreateError(model.Source, this.txtCode, code, status: 500, msg: $"单号【{code}】操作失败", clear: true);
+                throw this.CreateError(model.Source, this.txtCode, code, 500, "", $"单号【{code}】操作失败");
 
             string carSign = currentTruck.IsNotNull() ? currentTruck.carSign : "";
 

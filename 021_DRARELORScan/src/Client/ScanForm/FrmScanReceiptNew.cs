@@ -30,6 +30,10 @@ using DRARELOR.Scan.ClientData.Services.FrmServices;
 using DRARELOR.Scan.ClientData.Utilities;
 using DRARELOR.Scan.Models;
 
+using AppServices = DRARELOR.Scan.ClientData.AppServices;
+
+using BillDBService = DRARELOR.Scan.ClientData.Services.BillDBService;
+
 namespace DRARELOR.Scan.Client.ScanForm
 {
     public partial class FrmScanReceiptNew : BaseScanForm, IScanStatHandler, IDeviceMonitor

@@ -29,6 +29,8 @@ using DRARELOR.Scan.ClientData.Models.SplitFlow;
 using Newtonsoft.Json;
 using CxFlatUI;
 
+using BillDBService = DRARELOR.Scan.ClientData.Services.BillDBService;
+
 namespace DRARELOR.Scan.Client.ScanForm
 {
   public partial class FrmScanSendNew : BaseScanForm, IScanStatHandler, IDeviceMonitor

@@ -302,10 +302,10 @@ namespace DRARELOR.Scan.Client.ScanForm
             LastSource = model.Source;
 
             var Class = cbClass.SelectedItem as DRARELORBasicVO;
-            if (Class == null) throw CreateError(model.Source, txtCode, code, 503, "", "未选择[班次]，请选择并重试！", ignoreCtrl: true, showMsgBox: true);
+            if (Class == null) throw CreateError(model.Source, txtCode, code, 503, "", "未选择[班次]，请选择并重试！", showMsgBox: true);
 
             var Goods = cbGoods.SelectedItem as DRARELORBasicVO;
-            if (Goods == null) throw CreateError(model.Source, txtCode, code, 503, "", "未选择[货物]，请选择并重试！", ignoreCtrl: true, showMsgBox: true);
+            if (Goods == null) throw CreateError(model.Source, txtCode, code, 503, "", "未选择[货物]，请选择并重试！", showMsgBox: true);
 
             // The duplicate check runs before the other checks, and when it finds a record, that
             // record is updated further down instead of a new one being added.
@@ -316,7 +316,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             if (!result.Success
                 && !CommonScanSource.Delivery.EqualIgnoreCase(new string[] { model.Source }))
             {
-                throw CreateError(model.Source, txtCode, code, 500, "重复扫描的单号", CommonAppMsg.BillAlreadyExistsFormat, ignoreCtrl: false, showMsgBox: true);
+                throw CreateError(model.Source, txtCode, code, 500, "重复扫描的单号", CommonAppMsg.BillAlreadyExistsFormat, showMsgBox: true);
             }
 
             var rule = BaseDataUtil.CheckBillRules2(code, GlobalCfg.Regex);
@@ -324,11 +324,11 @@ namespace DRARELOR.Scan.Client.ScanForm
             // is blacklisted.
             if (!rule.Item1)
             {
-                throw CreateError(model.Source, txtCode, code, 500, "", "单号-" + code + "不符合规则。是否确认保存并上传？", ignoreCtrl: true, showMsgBox: false);
+                throw CreateError(model.Source, txtCode, code, 500, "", "单号-" + code + "不符合规则。是否确认保存并上传？", showMsgBox: false);
             }
             else if (rule.Item1 && !rule.Item2)
             {
-                throw CreateError(model.Source, txtCode, code, 500, "", "单号-" + code + "已经在黑名单中。是否确认保存并上传？", ignoreCtrl: true, showMsgBox: true);
+                throw CreateError(model.Source, txtCode, code, 500, "", "单号-" + code + "已经在黑名单中。是否确认保存并上传？", showMsgBox: true);
             }
 
             string nextSiteName = null;
@@ -361,12 +361,12 @@ namespace DRARELOR.Scan.Client.ScanForm
             // fails here.
             if (site == null || site.Item1.IsNullOrEmpty() || nextSiteName.IsNullOrEmpty() || site.Item2.IsNullOrEmpty())
             {
-                throw CreateError(model.Source, txtNextSite, code, 503, "", "下一站名称与代码内容不符合标准，请重新选择！", ignoreCtrl: true, showMsgBox: true);
+                throw CreateError(model.Source, txtNextSite, code, 503, "", "下一站名称与代码内容不符合标准，请重新选择！", showMsgBox: true);
             }
             // A bill is never saved without a truck load task that has a loadOperateNo.
             if (truckLoadTask.IsNull() || truckLoadTask.loadOperateNo.IsNull())
             {
-                throw CreateError(model.Source, txtCode, code, 500, "", "单号-" + code + "没有车签，请输入车签或者关联车次！", ignoreCtrl: true, showMsgBox: true);
+                throw CreateError(model.Source, txtCode, code, 500, "", "单号-" + code + "没有车签，请输入车签或者关联车次！", showMsgBox: true);
             }
             model.Code = code;
             model.Kind = ScanKinds.Send;
@@ -515,7 +515,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 tbx.Tag = new Tuple<string, string>(data.Code, data.Name);
                 // The stop is kept only if the truck control accepts it, and otherwise text and
                 // tag are both cleared.
-                if (cUcSiteTruckControl.SetSiteToTruck(data.Code, data.Name, "", isBlance: true))
+                if (cUcSiteTruckControl.SetSiteToTruck(data.Code, data.Name, ""))
                 {
                     txt?.Focus();
                 }
@@ -795,7 +795,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         {
             // Nothing is sent unless the sorting line box is checked, and the box can only stay
             // checked after logging into the sorting line.
-            if (cxSplitCheckBox.Checked == false || IsNull(billmodel) || IsNull(billmodel.Code)) return;
+            if (cxSplitCheckBox.Checked == false || Extensions.IsNull(billmodel) || Extensions.IsNull(billmodel.Code)) return;
             SplitFlowSenderProvider.SendMessage(new SplitFlowModelDetail()
             {
                 Bill = billmodel.Code,
@@ -968,11 +968,11 @@ namespace DRARELOR.Scan.Client.ScanForm
                     fo.NextSiteName = siteSign.Item2;
                 }
             }
-            fo.Goods = IsNull(cbGoods.SelectedItem) ? null : (DRARELORBasicVO)cbGoods.SelectedItem;
-            fo.Classes = IsNull(cbClass.SelectedItem) ? null : (DRARELORBasicVO)cbClass.SelectedItem;
+            fo.Goods = Extensions.IsNull(cbGoods.SelectedItem) ? null : (DRARELORBasicVO)cbGoods.SelectedItem;
+            fo.Classes = Extensions.IsNull(cbClass.SelectedItem) ? null : (DRARELORBasicVO)cbClass.SelectedItem;
             // The interval items are all numeric, so the parse only sees digits or the "0"
             // default.
-            fo.UploadTimeTick = int.Parse(IsNull(comBoxUploadSecond.SelectedItem) ? "0" : comBoxUploadSecond.SelectedItem.ToString());
+            fo.UploadTimeTick = int.Parse(Extensions.IsNull(comBoxUploadSecond.SelectedItem) ? "0" : comBoxUploadSecond.SelectedItem.ToString());
             fo.LineNumber = cUcSiteTruckControl.CurrentTruckLine()?.lineNumber;
             return fo;
         }
@@ -985,7 +985,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             {
                 txtNextSite.Text = fo.NextSiteName;
                 txtNextSite.Tag = new Tuple<string, string>(fo.NextSiteCode, fo.NextSiteName);
-                cUcSiteTruckControl.SetSiteToTruck(fo.NextSiteCode, fo.NextSiteName, fo.LineNumber, isBlance:true);
+                cUcSiteTruckControl.SetSiteToTruck(fo.NextSiteCode, fo.NextSiteName, fo.LineNumber);
             }
             // A saved interval not in the list gives index -1, which leaves nothing selected.
             comBoxUploadSecond.SelectedIndex = comBoxUploadSecond.Items.IndexOf(fo.UploadTimeTick.ToString());
@@ -1096,7 +1096,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             // Empty arguments read the current truck.
             var currentTruck = cUcSiteTruckControl.SetGetCurrentTruck("", "");
             var txtNextSite_Tag = txtNextSite.Tag as Tuple<string, string>;
-            if (IsNull(currentTruck) || IsNull(txtNextSite_Tag))
+            if (Extensions.IsNull(currentTruck) || Extensions.IsNull(txtNextSite_Tag))
             {
                 ucSiteWeightControl.SetServiceAndStartTicks(null, null);
                 XTrace.WriteLine("获取运行中的车辆信息失败" + Newtonsoft.Json.JsonConvert.SerializeObject(currentTruck));

@@ -34,6 +34,10 @@ using DRARELOR.Scan.ClientData.Plugins;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Models.SplitFlow;
 
+using AppServices = DRARELOR.Scan.ClientData.AppServices;
+
+using BillDBService = DRARELOR.Scan.ClientData.Services.BillDBService;
+
 namespace DRARELOR.Scan.Client.ScanForm
 {
     /// <summary>
@@ -465,7 +469,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             // For automatic scans with ErrorStopsSroll set, a failed check stops the scan. The
             // bill is still saved with its view, but the normal add and queue steps below are not
             // run.
-            if (!GetResultValidation(result) && model.Source.IsAutoScan() && Setting2.ErrorStopsSroll == 1)
+            if (!GetResultValidation(result) && CommonTools.IsAutoScan(model.Source) && Setting2.ErrorStopsSroll == 1)
             {
                 throw CreateErrorForAutoScanSaveDataWithView(txtCode, model, billView, result, 503);
             }

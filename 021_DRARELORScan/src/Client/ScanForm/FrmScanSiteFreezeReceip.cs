@@ -25,6 +25,8 @@ using DRARELOR.Scan.ClientData.Models;
 using CxFlatUI;
 using CxFlatUI.Controls;
 
+using AppServices = DRARELOR.Scan.ClientData.AppServices;
+
 namespace DRARELOR.Scan.Client.ScanForm
 {
     /// <summary>
@@ -74,7 +76,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         private void FrmScanSiteReceip_Load(object sender, EventArgs e)
         {
             XTrace.WriteLine(Feature + "界面打开");
-            OpenTime = CommonInfo.GlobalCfg.GetSystemCurrentDate();
+            OpenTime = GlobalCfg.GetSystemCurrentDate();
             comBoxUploadSecond.Font = new Font("", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
             // Setting the index raises SelectedIndexChanged, which applies the first upload
             // interval at start.
@@ -352,7 +354,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 model.LWH = this.GetLWH(txt_long.Text, txt_width.Text, txt_height.Text);
             }
 
-            model.Time = CommonInfo.GlobalCfg.GetSystemCurrentDate();
+            model.Time = GlobalCfg.GetSystemCurrentDate();
             model.Goods = selectGoodsItem.Code.Trim();
             model.Class = selectClassItem.Code.Trim();
             // Class and ClassType both carry the shift code.

@@ -4,6 +4,7 @@ using NewLife.Configuration;
 using NewLife.Log;
 using QRCoder;
 using System;
+using System.IO;
 using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Net.Http;

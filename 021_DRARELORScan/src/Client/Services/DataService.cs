@@ -7,7 +7,7 @@ using NewLife.Log;
 using NewLife.Threading;
 using System.Threading;
 using DRARELOR.Scan.ClientData.Common.csvHelper;
-using static DRARELOR.Scan.Client.Setting2;
+using Setting2 = DRARELOR.Scan.Client.Setting2;
 
 namespace DRARELOR.Scan.Client.Services
 {

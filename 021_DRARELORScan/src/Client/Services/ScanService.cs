@@ -482,7 +482,7 @@ namespace DRARELOR.Scan.Client.Services
             // below, so every check normalises the code again.
             model.Code = model.Code?.Trim();
             // 基本验证
-            if (string.IsNullOrEmpty(model.Code) || model.Time.Year < 2000 || model.Kind <= 0 || model.Kind > BillKinds.RemoteCharge)
+            if (string.IsNullOrEmpty(model.Code) || model.Time.Year < 2000 || model.Kind <= 0 || model.Kind > ScanKinds.RemoteCharge)
             {
                 msg = $"基本验证，不满足要求数据：" + JsonHelper.ToJson(model, false);
                 ok = false;

@@ -187,7 +187,7 @@ namespace DRARELOR.Scan.Client.Services
             var ver = "";
             if (asm != null)
             {
-                pname = "{0} v{1}".F(asm.Name, asm.Version);
+                pname = String.Format("{0} v{1}", asm.Name, asm.Version);
                 ver = asm.FileVersion;
             }
 

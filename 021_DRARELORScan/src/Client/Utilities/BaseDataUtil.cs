@@ -14,7 +14,7 @@ namespace DRARELOR.Scan.Client.Utilities
         /// accepted. A pattern whose IsNotNull is false is skipped, and a null code makes
         /// Regex.IsMatch throw ArgumentNullException.
         /// </summary>
-        public static bool CheckBillRules(string txtBillCode, DRARELORRegexVO regex,bool uploadPattenerCompany)
+        public static bool CheckBillRules(string txtBillCode, DRARELORRegexVO regex,bool uploadPattenerCompany = false)
         {
             if (regex == null)
             {

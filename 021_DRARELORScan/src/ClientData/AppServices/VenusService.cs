@@ -11,7 +11,7 @@ using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.PictureUpload;
 using DRARELOR.Scan.ClientData.Models.Venus;
-using static DRARELOR.Scan.Client.Setting2;
+using Setting2 = DRARELOR.Scan.Client.Setting2;
 using DRARELOR.Scan.Utilities;
 
 namespace DRARELOR.Scan.ClientData.AppServices

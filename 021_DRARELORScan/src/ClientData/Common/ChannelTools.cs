@@ -32,6 +32,15 @@ namespace DRARELOR.Scan.ClientData.Common
             channel = (XmlConfig<Setting>.Current.Channel?.Trim() ?? "").ToLower();
         }
 
+        /// <summary>
+        /// 渠道的本机服务地址：程序配置 appSettings 里 "Server.渠道名" 的值。设置了时，该渠道的各个服务都用这个地址。
+        /// </summary>
+        private static string Server(string channel)
+        {
+            var url = ConfigurationManager.AppSettings["Server." + (channel ?? "").Trim().ToLower()];
+            return string.IsNullOrWhiteSpace(url) ? null : url.Trim().TrimEnd('/') + "/";
+        }
+
         #region MyRegion
         /// <summary>
         /// An unknown, empty or null channel gets the production address. "uat001" is recognised
@@ -39,6 +48,7 @@ namespace DRARELOR.Scan.ClientData.Common
         /// </summary>
         public static string GetUrl(string channel)
         {
+            if (Server(channel) != null) return Server(channel);
             channel = (channel ?? "").ToLower();
 
             string url = "https://mdms.parcelhub.example"; // 生产
@@ -86,6 +96,7 @@ namespace DRARELOR.Scan.ClientData.Common
         /// <returns></returns>
         public static string GetMdmsHost(string channel)
         {
+            if (Server(channel) != null) return Server(channel);
             channel = (channel ?? "").ToLower();
 
             var url = "https://mdms-proxy.parcelhub.example/";
@@ -104,6 +115,7 @@ namespace DRARELOR.Scan.ClientData.Common
 
         public static string GetRemoteMdmsHost(string channel)
         {
+            if (Server(channel) != null) return Server(channel);
             channel = (channel ?? "").ToLower();
 
             string url = "https://mdmsapi.parcelhub.example/v1/";
@@ -122,6 +134,7 @@ namespace DRARELOR.Scan.ClientData.Common
 
         public static string GetVenusWebUrl(string channel)
         {
+            if (Server(channel) != null) return Server(channel);
             channel = (channel ?? "").ToLower();
 
             string url = "http://venusweb.parcelhub.example/index.html#/";
@@ -142,6 +155,7 @@ namespace DRARELOR.Scan.ClientData.Common
         //** 获取venus地址
         public static string GetVenusUrl()
         {
+            if (Server(channel) != null) return Server(channel);
             // Switches on the channel read from configuration, already trimmed and lowered, rather
             // than on an argument.
             string url = "https://venus.parcelhub.example";
@@ -161,6 +175,7 @@ namespace DRARELOR.Scan.ClientData.Common
         //** 获取CDN地址
         public static string GetCDNUrl(string channel)
         {
+            if (Server(channel) != null) return Server(channel);
             channel = (channel ?? "").ToLower();
 
             string url = "https://imco.parcelhub.example/";
@@ -180,6 +195,7 @@ namespace DRARELOR.Scan.ClientData.Common
         //** 获取SSOServerUrl地址
         public static string GetSSOServerUrl(string channel)
         {
+            if (Server(channel) != null) return Server(channel);
             channel = (channel ?? "").ToLower();
 
             string url = "http://sso.parcelhub.example/";
@@ -199,6 +215,7 @@ namespace DRARELOR.Scan.ClientData.Common
         //** 获取CoreServicerUrl地址
         public static string GetCoreServicerUrl(string channel)
         {
+            if (Server(channel) != null) return Server(channel);
             channel = (channel ?? "").ToLower();
 
             string url = "https://api.parcelhub.example/";

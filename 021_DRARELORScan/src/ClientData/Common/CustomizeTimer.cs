@@ -1,3 +1,4 @@
+using System;
 namespace DRARELOR.Scan.ClientData.Common
 {
     public sealed class CustomizeTimer

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -14,6 +15,12 @@ namespace DRARELOR.Scan.ClientData.Common
         /// <summary>不是 null、DBNull 或空字符串</summary>
         public static bool IsNotNull(this object obj) => !IsNull(obj);
 
+        /// <summary>不是 null 也不是空字符串</summary>
+        public static bool IsNotNullAndEmpty(this string value) => !string.IsNullOrEmpty(value);
+
+        /// <summary>不是 null 也不是空字符串</summary>
+        public static bool IsNotNullOrEmpty(this string value) => !string.IsNullOrEmpty(value);
+
         /// <summary>枚举值上的特性</summary>
         public static T GetAttr<T>(this Enum value) where T : Attribute
         {
@@ -23,5 +30,13 @@ namespace DRARELOR.Scan.ClientData.Common
 
         /// <summary>枚举值的 Description，没有时为名称</summary>
         public static string GetDescription(Enum value) => value.GetAttr<DescriptionAttribute>()?.Description ?? value.ToString();
+
+        /// <summary>枚举类型的每个值及其 Description</summary>
+        public static List<NameValue> GetDescription(Type enumType)
+        {
+            return Enum.GetValues(enumType).Cast<Enum>()
+                .Select(e => new NameValue { Name = e.ToString(), Value = Convert.ToInt32(e), Description = GetDescription(e) })
+                .ToList();
+        }
     }
 }

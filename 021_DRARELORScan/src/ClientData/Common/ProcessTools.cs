@@ -12,6 +12,9 @@ namespace DRARELOR.Scan.ClientData.Common
         /// The extension is stripped because GetProcessesByName expects a bare name, so "app.exe"
         /// and "app" match the same processes.
         /// </summary>
+        /// <summary>电子秤读数程序的进程名</summary>
+        public const string SCH = "SCH";
+
         public static bool Exist(string appName)
         {
             try

@@ -1,4 +1,5 @@
 using System;
+using NewLife;
 using System.Collections.Generic;
 using System.Timers;
 using NewLife.Log;

@@ -1,9 +1,11 @@
+using NewLife.Data;
 using NewLife.Log;
 using NewLife.Model;
 using NewLife.Net;
 using NewLife.Remoting;
 using NewLife.Serialization;
 using System;
+using NewLife;
 using System.Text;
 using System.Windows.Forms;
 using DRARELOR.Scan.ClientData.Common.Enums;
@@ -169,7 +171,7 @@ namespace DRARELOR.Scan.ClientData.Devices
         /// <param name="message"></param>
         protected virtual DeviceMessage OnAuthorize(DeviceMessage message)
         {
-            var inf = message.Data.Convert<InfoModel>();
+            var inf = JsonHelper.Convert<InfoModel>(message.Data);
             if (inf == null) return null;
 
             var handler = Host.Manager.DeviceHandler;
@@ -220,7 +222,7 @@ namespace DRARELOR.Scan.ClientData.Devices
         {
             var bill = Host.Manager.ScanHandler;
             if (bill == null) throw new ApiException(502, "未设置委托，服务未运行！");
-            BillModel2 bill1 = message.Data.Convert<BillModel2>();
+            BillModel2 bill1 = JsonHelper.Convert<BillModel2>(message.Data);
             if (bill1 == null) throw new Exception("无效单号！");
 
             var model = new BillModel
@@ -253,7 +255,7 @@ namespace DRARELOR.Scan.ClientData.Devices
         {
             var handler = Host.Manager.DeviceHandler;
             if (handler == null) throw new ApiException(502, "未设置委托，服务未运行！");
-            var model = message.Data.Convert<ConfigModel>();
+            var model = JsonHelper.Convert<ConfigModel>(message.Data);
             if (model == null) throw new Exception("无效的配置项！");
 
             var name = (model.Name ?? "").Trim();
@@ -277,7 +279,7 @@ namespace DRARELOR.Scan.ClientData.Devices
         {
             var handler = Host.Manager.DeviceHandler;
             if (handler == null) throw new ApiException(502, "未设置委托，服务未运行！");
-            var model = message.Data.Convert<ConfigModel>();
+            var model = JsonHelper.Convert<ConfigModel>(message.Data);
             if (model == null) throw new Exception("无效的配置项！");
             var name = (model.Name ?? "").Trim();
             if (string.IsNullOrEmpty(name)) throw new Exception("配置项名称不能为空！");
@@ -301,7 +303,7 @@ namespace DRARELOR.Scan.ClientData.Devices
             var bill = Host.Manager.ScanHandler;
             if (bill == null) throw new ApiException(502, "未设置委托，服务未运行！");
 
-            var weight = message.Data.Convert<WeightModel>();
+            var weight = JsonHelper.Convert<WeightModel>(message.Data);
             if (weight == null) throw new Exception("无效的重量模型！");
 
             bill.OnReceiveWeight(weight);

@@ -1,4 +1,5 @@
 using System;
+using NewLife;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;

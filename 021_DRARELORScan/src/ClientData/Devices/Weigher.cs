@@ -211,9 +211,9 @@ namespace DRARELOR.Scan.ClientData.Devices
                                 var tmp = tmpUsbSubKey.OpenSubKey(tmpUsbSubKeyName).GetValue("FriendlyName")?.ToString() ?? "";
                                 // A USB FriendlyName such as "USB Serial Device (COM3)" gives the
                                 // name "USB Serial Device".
-                                if (tmp.Contains("({0})".F(key)))
+                                if (tmp.Contains(String.Format("({0})", key)))
                                 {
-                                    name = tmp.TrimEnd("({0})".F(key)).Trim();
+                                    name = tmp.TrimEnd(String.Format("({0})", key)).Trim();
                                     break;
                                 }
                             }
@@ -304,7 +304,7 @@ namespace DRARELOR.Scan.ClientData.Devices
             sp.Parity = set.Parity;
             sp.StopBits = set.StopBits;
 
-            XTrace.WriteLine("打开串口:Encoding={0},PortName={1},波特={2}".F(sp.Encoding, sp.PortName, sp.BaudRate) + "DataBits={0},Parity={1},StopBits={2}".F(sp.DataBits, sp.Parity, sp.StopBits));
+            XTrace.WriteLine(String.Format("打开串口:Encoding={0},PortName={1},波特={2}", sp.Encoding, sp.PortName, sp.BaudRate) + String.Format("DataBits={0},Parity={1},StopBits={2}", sp.DataBits, sp.Parity, sp.StopBits));
 
             // Handlers are attached before Open so no early data is missed.
             sp.DataReceived += Sp_DataReceived;
@@ -318,7 +318,7 @@ namespace DRARELOR.Scan.ClientData.Devices
         }
         private void Sp_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
         {
-            XTrace.Log.Error("打开[{0}]电子秤发生异常，EventType={1}".F(Setting.PortName, e.EventType));
+            XTrace.Log.Error(String.Format("打开[{0}]电子秤发生异常，EventType={1}", Setting.PortName, e.EventType));
         }
         #endregion
     }

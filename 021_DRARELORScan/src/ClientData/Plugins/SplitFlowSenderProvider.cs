@@ -474,7 +474,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
                 splitFlowConfigModel.data = str;
 
                 splitFlowConfigModel.action = SplitActionTypeEnum.getconfig.ToString();
-                splitFlowConfigModel.sequence = System.Utility.ToInt(sequence, 0);
+                splitFlowConfigModel.sequence = NewLife.Utility.ToInt(sequence, 0);
 
             }
             var str2 = JsonConvert.SerializeObject(splitFlowConfigModel);
@@ -523,7 +523,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
 
                 splitFlowConfigModel.data = data?.ToString();
                 splitFlowConfigModel.action = SplitActionTypeEnum.setconfig.ToString();
-                splitFlowConfigModel.sequence = System.Utility.ToInt(sequence, 0);
+                splitFlowConfigModel.sequence = NewLife.Utility.ToInt(sequence, 0);
 
             }
             var str2 = JsonConvert.SerializeObject(splitFlowConfigModel);
@@ -596,7 +596,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
                 OnFeedbackAction?.Invoke(status?.ToString() ?? "",message?.ToString() ?? "", modelDetail);
                 if (Extensions.IsNotNull(modelDetail))
                 {
-                    if (Extensions.IsNotNull(status) && System.Utility.ToInt(status, 0) != 0)
+                    if (Extensions.IsNotNull(status) && NewLife.Utility.ToInt(status, 0) != 0)
                     {
                         FailuredEvent?.Invoke(modelDetail, message?.ToString());
                     }

@@ -17,6 +17,7 @@ using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Services;
 using NewLife;
 using NewLife.Log;
+using DRARELOR.Scan.Remoting;
 
 namespace DRARELOR.Scan.ClientData.Services
 {

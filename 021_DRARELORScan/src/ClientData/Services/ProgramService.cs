@@ -1,4 +1,7 @@
 using System;
+using DRARELOR.Scan.ClientData.Services.Subscribe;
+using NewLife;
+using System.IO;
 using System.Configuration;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -19,6 +22,8 @@ using NewLife.Model;
 using NewLife.Remoting;
 using NewLife.Threading;
 using NewLife.Xml;
+
+using Setting = DRARELOR.Scan.Client.Setting;
 
 namespace DRARELOR.Scan.ClientData.Services
 {

@@ -167,7 +167,7 @@ namespace DRARELOR.Scan.Update.Helpers
             var tempFolderPaths = Directory.GetDirectories(tempFolderPath);
             foreach (var item in tempFolderPaths)
             {
-                var tempFolderNames = item.Split('\\');
+                var tempFolderNames = item.Split('\\', '/');
                 var tempFolderName = tempFolderNames[tempFolderNames.Length - 1];
                 // Rebuilds the subfolder path from its last segment, which matches item itself.
                 CopyFiles(tempFolderPath + "\\" + tempFolderName);
@@ -188,10 +188,11 @@ namespace DRARELOR.Scan.Update.Helpers
             // .cache 缓存文件暂时忽略，然后下一个覆盖
             if (!fileName.EndsWith(".cache"))
             {
-                // The target is found by cutting "\Update\TemporaryFolder" out of the path, so the
+                // The target is found by cutting "\Update\TemporaryFolder" (or "/Update/TemporaryFolder" under
+                // Mono) out of the path, so the
                 // temporary folder must sit at exactly that location under the install root for
                 // files to land in the right place.
-                var copyToFilePath = Path.GetDirectoryName(item).Replace("\\Update\\TemporaryFolder", "");
+                var copyToFilePath = Path.GetDirectoryName(item).Replace("\\Update\\TemporaryFolder", "").Replace("/Update/TemporaryFolder", "");
                 if (!Directory.Exists(copyToFilePath))
                     Directory.CreateDirectory(copyToFilePath);
                 // File.Move cannot overwrite, so the old file is deleted first; a locked old file

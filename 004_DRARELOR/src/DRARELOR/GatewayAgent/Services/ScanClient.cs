@@ -5,6 +5,7 @@ using NewLife.Reflection;
 using System.Net.Http;
 using System;
 using NewLife.Log;
+using NewLife.Remoting;
 using DRARELOR.Scan.Utilities;
 using NewLife;
 using DRARELOR.Scan.Remoting;

@@ -1,6 +1,9 @@
+using DRARELOR.Platform.API.Configuration;
 using DRARELOR.Platform.API.Gateway;
 using DRARELOR.Platform.API.Utils;
 using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 
 namespace DRARELOR.Platform.API
@@ -11,6 +14,8 @@ namespace DRARELOR.Platform.API
     /// </summary>
     public class DrarelorApiClient:IApiClient
     {
+        static internal EumApiGatewayType ApiGatewayType;
+
         /// <summary>
         /// 应用编号
         /// </summary>
@@ -76,6 +81,17 @@ namespace DRARELOR.Platform.API
                 result_err.ResponseBody = ex.Message;
                 return result_err;
             }
+        }
+
+        public static string GetIP()
+        {
+            string IP = "127.0.0.1";
+            foreach (IPAddress ip in Dns.GetHostEntry(Dns.GetHostName()).AddressList)
+                if (ip.AddressFamily == AddressFamily.InterNetwork)
+                {
+                    IP = ip.ToString();
+                }
+            return IP;
         }
     }
 }

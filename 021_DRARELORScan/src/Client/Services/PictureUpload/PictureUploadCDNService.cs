@@ -14,6 +14,8 @@ using DRARELOR.Scan.ClientData.Models;
 using DRARELOR.Scan.ClientData.Models.PictureUpload;
 using DRARELOR.Scan.ClientData.Services.PictureUpload;
 
+using Setting = DRARELOR.Scan.Client.Setting;
+
 namespace DRARELOR.Scan.Client.Services.PictureUpload {
     /// <summary>
     /// 图片上传CDN服务

@@ -1,5 +1,6 @@
 namespace DRARELOR.Scan.Client.Services.PictureUpload
 {
+    using Setting = DRARELOR.Scan.Client.Setting;
     using NewLife;
     using NewLife.Log;
     using NewLife.Serialization;

@@ -9,6 +9,30 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
 {
     public class BarCodeXml
     {
+        /// <summary>扫描设备配置文件（相机、滚筒、系统、称重…）</summary>
+        public const string XMLPath = "DRARELOR.Scan.BarCodeConfig.xml";
+
+        /// <summary>相机配置文件</summary>
+        public const string Camera = XMLPath;
+
+        /// <summary>称重配置文件</summary>
+        public const string Weight = XMLPath;
+
+        /// <summary>相机配置节点</summary>
+        public const string CameraNode = "/BarCodeConfig/Camera";
+
+        /// <summary>称重配置节点</summary>
+        public const string WeightNode = "/BarCodeConfig/Weight";
+
+        /// <summary>串口配置小节</summary>
+        public const string ComCfgList = "ComCfgList";
+
+        /// <summary>事件小节</summary>
+        public const string Event = "Event";
+
+        /// <summary>重量解析小节</summary>
+        public const string WeightParse = "WeightParse";
+
         /// <summary>
         /// Throws when the node is null or has no value attribute, unlike GetXml, which skips such
         /// nodes.

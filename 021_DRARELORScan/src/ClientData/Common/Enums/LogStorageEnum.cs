@@ -21,6 +21,11 @@ namespace DRARELOR.Scan.ClientData.Common.Enums
         /// 服务器
         /// </summary>
         [Description("Server")]
-        Server = 2
+        Server = 2,
+        /// <summary>
+        /// 未知（服务端没有配置）
+        /// </summary>
+        [Description("Unknown")]
+        Unknown = 3
     }
 }

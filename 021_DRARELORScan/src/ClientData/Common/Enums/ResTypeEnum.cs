@@ -9,6 +9,8 @@ namespace DRARELOR.Scan.ClientData.Common.Enums
         R404 = 1,
         Arrearage = 2,
         Unknown = 3,
-        DEVICEACCOUNT = 4
+        DEVICEACCOUNT = 4,
+        R00 = 5,
+        其他异常 = 6
     }
 }

@@ -22,14 +22,28 @@ namespace DRARELOR.Scan.ClientData.Common.SqlHelper
             return _files.GetOrAdd(name, _ => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", fileName));
         }
 
-        /// <summary>打开一个连接（文件不存在时创建）</summary>
+        private static readonly ConcurrentDictionary<string, bool> _schemaDone = new ConcurrentDictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>打开一个连接（文件不存在时创建）。每个文件第一次打开时执行程序目录下的 Data\AnyClient.sql 建表</summary>
         public static SQLiteConnection GetSimpleConnection(string name, string fileName, string password)
         {
             var file = GetFilePath(name, fileName);
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             var con = new SQLiteConnection("Data Source=" + file);
             con.Open();
+            if (_schemaDone.TryAdd(file, true)) ApplySchema(con);
             return con;
+        }
+
+        private static void ApplySchema(SQLiteConnection con)
+        {
+            var script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "AnyClient.sql");
+            if (!File.Exists(script)) return;
+            using (var cmd = con.CreateCommand())
+            {
+                cmd.CommandText = File.ReadAllText(script);
+                cmd.ExecuteNonQuery();
+            }
         }
 
         /// <summary>新建空库文件（旧文件先删除）</summary>
@@ -37,6 +51,7 @@ namespace DRARELOR.Scan.ClientData.Common.SqlHelper
         {
             var file = GetFilePath(name, fileName);
             if (File.Exists(file)) File.Delete(file);
+            _schemaDone.TryRemove(file, out _);
             using (GetSimpleConnection(name, fileName, password)) { }
         }
 

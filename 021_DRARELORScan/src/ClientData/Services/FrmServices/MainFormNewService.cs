@@ -1,4 +1,5 @@
 using System;
+using DRARELOR.Scan.ClientData.Services.Subscribe;
 using DRARELOR.Scan.ClientData.Properties;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using NewLife;
+using DRARELOR.Scan.Remoting;
 using NewLife.Configuration;
 using NewLife.Log;
 using Newtonsoft.Json.Linq;

@@ -7,6 +7,8 @@ using NewLife.Serialization;
 using Stardust.Monitors;
 using DRARELOR.Scan.ClientData.AppServices;
 
+using Setting = DRARELOR.Scan.Client.Setting;
+
 namespace DRARELOR.Scan.ClientData.Services.Log
 {
     /// <summary>链路追踪器扩展。增加MQTT上传分支</summary>

@@ -1,3 +1,4 @@
+using NewLife.Data;
 using NewLife.Net;
 using DRARELOR.Scan.ClientData.Common;
 

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using NewLife;
 using NewLife.Log;
+using DRARELOR.Scan.Remoting;
 using NewLife.Remoting;
 using System;
 using System.Collections.Generic;

@@ -305,7 +305,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
             if (CurrentTruck.loadOperateNo.IsNotNull() && CurrentTruck.loadStatus != LoadTruckStatus.Default)
             {
                 XTrace.WriteLine("【对话框】是否创建新任务请求参数" + JsonNetHelper.SerializeObject(CurrentTruck));
-                if (DialogResult.Cancel == Show("是否创建新任务，会丢失之前未完成的", "创建新任务", true))
+                if (DialogResult.Cancel == MBOX.Show("是否创建新任务，会丢失之前未完成的", "创建新任务", true))
                 {
                     return controlTrigger;
                 }
@@ -414,7 +414,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
             // false, so the second-scan fields are kept; declining resets the whole form.
             if (createTask.IsNull())
             {
-                if (DialogResult.OK == Show("网点卸车创建任务失败，是否重试，否则需重新录入", "警告", true))
+                if (DialogResult.OK == MBOX.Show("网点卸车创建任务失败，是否重试，否则需重新录入", "警告", true))
                 {
                     CreateTruckTask(controlTrigger, false);
                 }
@@ -462,7 +462,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
             if (CurrentTruck.loadOperateNo.IsNotNull() && CurrentTruck.loadStatus != LoadTruckStatus.Default)
             {
                 XTrace.WriteLine("【对话框】是否创建新任务请求参数" + JsonNetHelper.SerializeObject(CurrentTruck));
-                if (DialogResult.Cancel == Show("是否创建新任务，会丢失之前未完成的", "创建新任务", true))
+                if (DialogResult.Cancel == MBOX.Show("是否创建新任务，会丢失之前未完成的", "创建新任务", true))
                 {
                     return;
                 }
@@ -507,7 +507,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
 
             if (createTask.IsNull())
             {
-                if (DialogResult.OK == Show("网点卸车创建任务失败，是否重试，否则需重新录入", "警告", true))
+                if (DialogResult.OK == MBOX.Show("网点卸车创建任务失败，是否重试，否则需重新录入", "警告", true))
                 {
                     // A retry goes through CreateTruckTask, which asks for cart codes, not through
                     // this preload path.
@@ -579,7 +579,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
                 if (CurrentTruck.firstTruckType == siteTruckScanBillVO.truckNumberType)
                 {
                     string carTail = siteTruckScanBillVO.truckNumberType == 1 ? "尾" : "头";
-                    Show($"不支持扫描连续{carTail}车条码", "警告", false);
+                    MBOX.Show($"不支持扫描连续{carTail}车条码", "警告", false);
 
                     cxTruckCompletion.Text = string.Empty;
                     cxTruckCompletion.Focus();
@@ -601,7 +601,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
 
             if (siteTruckScanBillVO.truckNumberType == 3)
             {
-                Show($"不支持前后车都为联合车", "警告", false);
+                MBOX.Show($"不支持前后车都为联合车", "警告", false);
 
                 if (CurrentTruck.firstTruckType == 1)
                 {
@@ -682,20 +682,20 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
             // included, stops here.
             if (CurrentTruck.loadStatus == LoadTruckStatus.CanStartTruck || CurrentTruck.loadStatus != LoadTruckStatus.StartEd)
             {
-                Show("当前卸车状态无法确认完成任务", "警告", false);
+                MBOX.Show("当前卸车状态无法确认完成任务", "警告", false);
                 return;
             }
 
             if (CurrentTruck.loadStatus == LoadTruckStatus.Ended)
             {
                 XTrace.WriteLine("卸车任务已完成" + JsonNetHelper.SerializeObject(CurrentTruck));
-                Show("卸车任务已完成", "警告", false);
+                MBOX.Show("卸车任务已完成", "警告", false);
                 return;
             }
 
             if (CurrentTruck.loadOperateNo.IsNull() && CurrentTruck.carSign.IsNull())
             {
-                Show("卸车任务异常", "警告", false);
+                MBOX.Show("卸车任务异常", "警告", false);
                 return;
             }
 
@@ -736,7 +736,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
             {
                 if (TruckService.ConfrimCompletedTruckTask(billModel))
                 {
-                    Show("完成卸车任务", "日志", false);
+                    MBOX.Show("完成卸车任务", "日志", false);
 
                     XTrace.WriteLine($"当前调用卸车完成的任务号是{CurrentTruck.loadOperateNo}");
                     CompletedAction?.Invoke(CurrentTruck.loadOperateNo);
@@ -744,7 +744,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
                 }
                 else
                 {
-                    Show("未完成卸车任务", "警告", false);
+                    MBOX.Show("未完成卸车任务", "警告", false);
                 }
             }
             catch (NewLife.Remoting.ApiException ex)

@@ -107,6 +107,33 @@ namespace DRARELOR.Scan.ClientData.Common.csvHelper
             return result;
         }
 
+        /// <summary>
+        ///     读取 SaveDataToCSVFile 写出的 CSV 文件（首行为列名，列按 CsvColumnLabel 的顺序），文件不存在时为 null
+        /// </summary>
+        public static List<T> GetDataFromCSV<T>(string filePath) where T : class, new()
+        {
+            if (!File.Exists(filePath)) return null;
+            var properties = CustGetProperty(typeof(T));
+            var list = new List<T>();
+            var lines = File.ReadAllLines(filePath, Encoding.Default);
+            for (var i = 1; i < lines.Length; i++)
+            {
+                if (string.IsNullOrWhiteSpace(lines[i])) continue;
+                var cells = lines[i].Split(',');
+                var model = new T();
+                for (var j = 0; j < properties.Count && j < cells.Length; j++)
+                {
+                    var text = cells[j].Trim('\t', ' ');
+                    if (text.Length == 0) continue;
+                    var type = GetNullAbleProperty(properties[j].PropertyType);
+                    var value = type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type);
+                    properties[j].SetValue(model, value);
+                }
+                list.Add(model);
+            }
+            return list;
+        }
+
         //定义一个静态字典
         private static readonly ConcurrentDictionary<Type, List<PropertyInfo>> classProperty = new ConcurrentDictionary<Type, List<PropertyInfo>>();
 

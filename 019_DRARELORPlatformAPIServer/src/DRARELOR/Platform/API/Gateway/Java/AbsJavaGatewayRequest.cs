@@ -15,9 +15,9 @@ namespace DRARELOR.Platform.API.Gateway.Java
             AuthContract = new JavaGatewayAuthContract(client.AppID, client.AppSecret, BuilderDataJson);
         }
 
-        protected override IDictionary<string, object> BuildeHeaderParameters()
+        internal override Dictionary<string, string> BuildeHeaderParameters()
         {
-            return new Dictionary<string, object>();
+            return new Dictionary<string, string>();
         }
 
         protected override IDictionary<string, object> BuilderBodyParameters()

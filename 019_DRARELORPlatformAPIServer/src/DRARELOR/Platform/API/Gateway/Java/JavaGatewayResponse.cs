@@ -23,7 +23,7 @@ namespace DRARELOR.Platform.API.Gateway.Java
 
         /// <summary>接口返回数据</summary>
         [JsonProperty("result")]
-        public override object Data { get; set; }
+        protected internal override object Data { get; set; }
     }
 
     /// <summary>接口返回</summary>
@@ -42,7 +42,7 @@ namespace DRARELOR.Platform.API.Gateway.Java
 
         /// <summary>接口返回数据</summary>
         [JsonProperty("result")]
-        public override object Data { get; set; }
+        protected internal override object Data { get; set; }
     }
 
     #endregion

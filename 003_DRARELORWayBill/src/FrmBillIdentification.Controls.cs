@@ -1,0 +1,11 @@
+
+namespace DRARELOR.WayBill
+{
+    public partial class FrmBillIdentification
+    {
+        // The controls InitializeComponent (FrmBillIdentification.Designer.cs) creates and names.
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedSiteColumn;
+        private System.Windows.Forms.LinkLabel resizerLink;
+        private System.Drawing.Size ClientSize;
+    }
+}

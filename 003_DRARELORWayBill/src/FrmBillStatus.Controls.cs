@@ -1,0 +1,18 @@
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DotNet.WinForm;
+using System.Drawing;
+using System.Windows.Forms;
+using System;
+
+namespace DRARELOR.WayBill
+{
+    public partial class FrmBillStatus
+    {
+        // The controls InitializeComponent (FrmBillStatus.3.cs) creates and names.
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn waybillCodeColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn signStatusColumn;
+        private System.Drawing.SizeF AutoScaleDimensions;
+        private System.Drawing.Size ClientSize;
+    }
+}

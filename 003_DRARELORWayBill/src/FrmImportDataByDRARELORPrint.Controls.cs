@@ -1,0 +1,29 @@
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid;
+using DevExpress.XtraSplashScreen;
+using DotNet.Business;
+using DotNet.Model;
+using DotNet.Utilities;
+using DotNet.WinForm;
+using ICSharpCode.SharpZipLib.Zip;
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System;
+
+namespace DRARELOR.WayBill
+{
+    public partial class FrmImportDataByDRARELORPrint
+    {
+        // The controls InitializeComponent (FrmImportDataByDRARELORPrint-gMUrGI9Z.cs) creates and names.
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn waybillCodeColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn departureAddressColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand recipientBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn feeWeightColumn;
+        private System.Drawing.SizeF AutoScaleDimensions;
+        private System.Drawing.Size ClientSize;
+    }
+}

@@ -1,0 +1,52 @@
+using System.Data;
+using System.Linq;
+using DevExpress.XtraEditors;
+
+namespace DRARELOR.WayBill.WinFormUtil
+{
+    /// <summary>
+    /// Area pickers: binds a table to a GridLookUpEdit and narrows its popup rows as the clerk types.
+    /// </summary>
+    public static class GridLookUpEditHelper
+    {
+        /// <summary>Binds dataSource to the lookup with the given display and value columns.</summary>
+        public static void GridLookUpEditInit(GridLookUpEdit edit, object dataSource, string displayMember, string valueMember)
+        {
+            edit.Properties.DataSource = dataSource;
+            edit.Properties.DisplayMember = displayMember;
+            edit.Properties.ValueMember = valueMember;
+        }
+
+        /// <summary>Shows only the rows whose first or second column holds the lookup's text (all rows when it is empty).</summary>
+        public static void FilterLookup(object sender, string fieldName, string spellingFieldName)
+        {
+            var edit = (GridLookUpEdit)sender;
+            string text = (edit.Text ?? string.Empty).Replace("'", "''");
+            edit.Properties.View.ActiveFilterString = string.IsNullOrEmpty(text) ? string.Empty
+                : string.Format("[{0}] LIKE '%{2}%' OR [{1}] LIKE '%{2}%'", fieldName, spellingFieldName, text);
+        }
+
+        /// <summary>The rows of the area table with the given ID.</summary>
+        public static DataTable FilterAreaId(DataTable table, string areaId)
+        {
+            return CopyRows(table, table.AsEnumerable().Where(r => table.Columns.Contains("ID") && r["ID"].ToString() == areaId));
+        }
+
+        /// <summary>The rows of the area table whose full name (province-city-county) is the given area.</summary>
+        public static DataTable FilterGoodsPaymentArea(DataTable table, string area)
+        {
+            string column = table.Columns.Contains("FULLNAME") ? "FULLNAME" : table.Columns[0].ColumnName;
+            return CopyRows(table, table.AsEnumerable().Where(r => r[column].ToString() == area));
+        }
+
+        private static DataTable CopyRows(DataTable table, System.Collections.Generic.IEnumerable<DataRow> rows)
+        {
+            DataTable result = table.Clone();
+            foreach (DataRow row in rows)
+            {
+                result.ImportRow(row);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DotNet.Utilities;
+using DRARELOR.KDGJBSModel.CS;
+using DRARELOR.KDGJPrint.Utilities;
+
+namespace DRARELOR.KDGJPrint.AddBillForm
+{
+    /// <summary>
+    /// 快递管家窗体基类：异常处理、弹出窗体、网页打开、店铺选择。
+    /// </summary>
+    public class BaseForm : XtraForm
+    {
+        /// <summary>
+        /// 当前用户的店铺(下拉框的项为 平台名称_店铺名称)
+        /// </summary>
+        public List<DrarelorShopInfo> ShopInfos { get; set; }
+
+        /// <summary>
+        /// 处理异常：写日志并提示
+        /// </summary>
+        public void ProcessException(Exception ex)
+        {
+            if (ex == null)
+            {
+                return;
+            }
+            if (ex is AggregateException && ex.InnerException != null)
+            {
+                ex = ex.InnerException;
+            }
+            LogUtil.WriteException(ex);
+            XtraMessageBox.Show(ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>
+        /// 任务结束后处理其中的异常
+        /// </summary>
+        public void TaskExceptionDispose(Task task)
+        {
+            if (task.Exception != null)
+            {
+                LogUtil.WriteException(task.Exception.InnerException ?? task.Exception);
+            }
+        }
+
+        /// <summary>
+        /// 以对话框打开窗体
+        /// </summary>
+        public DialogResult ShowPlusForm(Form form)
+        {
+            return ShowForm(form, this);
+        }
+
+        public DialogResult showPlusForm(Form form)
+        {
+            return ShowPlusForm(form);
+        }
+
+        public DialogResult ShowForm(Form form)
+        {
+            return ShowForm(form, this);
+        }
+
+        public DialogResult ShowForm(Form form, Form owner)
+        {
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.ShowInTaskbar = false;
+            return form.ShowDialog(owner);
+        }
+
+        /// <summary>
+        /// 打开非模式窗体
+        /// </summary>
+        public void FrmLoad(Form form)
+        {
+            form.Owner = this;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.Show();
+        }
+
+        /// <summary>
+        /// 用系统浏览器打开网址
+        /// </summary>
+        public void ShowUrl(string url)
+        {
+            Process.Start(url);
+        }
+
+        /// <summary>
+        /// 在主窗体的浏览器页里打开网址
+        /// </summary>
+        public void WebBrowsers(string url)
+        {
+            Form main = this.IsMdiContainer ? this : (this.MdiParent ?? this);
+            ChildFormManagementHelper.Navigate(main, url, url, "BrowserForm", "DRARELOR.KDGJPrint", false);
+        }
+
+        /// <summary>
+        /// 获取下拉框选中的店铺
+        /// </summary>
+        public DrarelorShopInfo GetSelectOrderInfo(ComboBoxEdit cbmShop)
+        {
+            if (cbmShop.SelectedItem == null)
+            {
+                throw new Exception("获取不到对应的店铺信息,请退出重新操作");
+            }
+            if (ShopInfos == null)
+            {
+                return null;
+            }
+            return ShopInfos.FirstOrDefault(a => (a.PaltformName + "_" + a.ShopName).Equals(cbmShop.SelectedItem.ToString()));
+        }
+
+        /// <summary>
+        /// 获取下拉框选中的订单来源
+        /// </summary>
+        public string GetSelectOrderSource(ComboBoxEdit cbmOrderSource)
+        {
+            return cbmOrderSource.SelectedItem == null ? string.Empty : cbmOrderSource.SelectedItem.ToString();
+        }
+    }
+}

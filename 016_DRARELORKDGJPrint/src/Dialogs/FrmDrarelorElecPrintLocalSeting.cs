@@ -1,0 +1,99 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+
+namespace DRARELOR.KDGJPrint
+{
+    /// <summary>
+    /// 电子面单打印设置：默认打印机与默认模板(DZMD)
+    /// </summary>
+    public class FrmDrarelorElecPrintLocalSeting : BaseForm
+    {
+        private Form mainWnd;
+        private LabelControl lblPrinter;
+        private ComboBoxEdit cmbPrinter;
+        private LabelControl lblTemplate;
+        private ComboBoxEdit cmbTemplate;
+        private SimpleButton btnSave;
+
+        public FrmDrarelorElecPrintLocalSeting()
+        {
+            InitializeComponent();
+        }
+
+        public void setMainWnd(Form main)
+        {
+            mainWnd = main;
+        }
+
+        private void FrmDrarelorElecPrintLocalSeting_Load(object sender, EventArgs e)
+        {
+            foreach (string printer in PrinterSettings.InstalledPrinters)
+            {
+                cmbPrinter.Properties.Items.Add(printer);
+            }
+            string folder = Path.Combine(Application.StartupPath, "Template");
+            if (Directory.Exists(folder))
+            {
+                foreach (string file in Directory.GetFiles(folder, "*.grf"))
+                {
+                    cmbTemplate.Properties.Items.Add(Path.GetFileName(file));
+                }
+            }
+            cmbPrinter.Text = ManagerHelper.GetMDDefaultPrinter("DZMD");
+            cmbTemplate.Text = Path.GetFileName(ManagerHelper.GetMDDefaultTemplatePath("DZMD") ?? string.Empty);
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            ManagerHelper.SaveMDPrinterName(cmbPrinter.Text, "DZMD");
+            ManagerHelper.SaveMDDefaultPrintTemplate("\\Template\\" + cmbTemplate.Text, "DZMD");
+            XtraMessageBox.Show("保存成功", AppMessage.MSG0000);
+            this.Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.lblPrinter = new LabelControl();
+            this.cmbPrinter = new ComboBoxEdit();
+            this.lblTemplate = new LabelControl();
+            this.cmbTemplate = new ComboBoxEdit();
+            this.btnSave = new SimpleButton();
+            this.SuspendLayout();
+            this.lblPrinter.Location = new Point(20, 24);
+            this.lblPrinter.Name = "lblPrinter";
+            this.lblPrinter.Text = "打印机";
+            this.cmbPrinter.Location = new Point(90, 20);
+            this.cmbPrinter.Name = "cmbPrinter";
+            this.cmbPrinter.Size = new Size(240, 24);
+            this.lblTemplate.Location = new Point(20, 60);
+            this.lblTemplate.Name = "lblTemplate";
+            this.lblTemplate.Text = "模板";
+            this.cmbTemplate.Location = new Point(90, 56);
+            this.cmbTemplate.Name = "cmbTemplate";
+            this.cmbTemplate.Size = new Size(240, 24);
+            this.btnSave.Location = new Point(250, 96);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(80, 26);
+            this.btnSave.Text = "保存";
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.ClientSize = new Size(350, 136);
+            this.Controls.Add(this.lblPrinter);
+            this.Controls.Add(this.cmbPrinter);
+            this.Controls.Add(this.lblTemplate);
+            this.Controls.Add(this.cmbTemplate);
+            this.Controls.Add(this.btnSave);
+            this.Name = "FrmDrarelorElecPrintLocalSeting";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "打印设置";
+            this.Load += new EventHandler(this.FrmDrarelorElecPrintLocalSeting_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+
+namespace KDGJPrint.Tests
+{
+    /// <summary>
+    /// Runs the program as shipped: the stand-in server on a port of the tests' own, the program's settings
+    /// pointed at it, its databases made from the shipped schema, then DRARELOR.KDGJPrint.exe under the X display.
+    /// </summary>
+    public sealed class KdgjStart : IDisposable
+    {
+        public const int Port = 18716;
+        public static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+        private static StubServer.Host host;
+        private Process program;
+
+        public static void StartServer()
+        {
+            if (host == null)
+            {
+                host = new StubServer.Host(Port, Path.Combine(Path.GetTempPath(), "kdgj-tests-" + Guid.NewGuid().ToString("N")));
+                host.Start();
+            }
+        }
+
+        /// <summary>Creates DataBase/X.db from DataBase/X.sql in the tests' folder (fresh each time).</summary>
+        public static string MakeDatabase(string name)
+        {
+            string db = Path.Combine(Bin, "DataBase", name + ".db");
+            File.Delete(db);
+            using (var connection = new SQLiteConnection("Data Source=" + db))
+            {
+                connection.Open();
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = File.ReadAllText(Path.Combine(Bin, "DataBase", name + ".sql"));
+                    command.ExecuteNonQuery();
+                }
+            }
+            return db;
+        }
+
+        public void StartProgram()
+        {
+            StartServer();
+            string url = "http://127.0.0.1:" + Port + "/";
+            File.WriteAllText(Path.Combine(Bin, "UserConfig.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Configuration><appSettings>" +
+                "<add key=\"WebApiUrl\" value=\"" + url + "\" /><add key=\"AuthorizeApiUrl\" value=\"" + url + "\" />" +
+                "<add key=\"UserCenterUrl\" value=\"" + url + "\" /></appSettings></Configuration>");
+            string config = Path.Combine(Bin, "DRARELOR.KDGJPrint.exe.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1:8765", "127.0.0.1:" + Port));
+            MakeDatabase("DRARELOR.KDGJBill");
+            MakeDatabase("DRARELOR.KDGJUserCenter");
+            MakeDatabase("DRARELOR.Backup");
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "DRARELOR.KDGJPrint.exe") + "\"")
+            { UseShellExecute = false, WorkingDirectory = Bin };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            program = Process.Start(start);
+        }
+
+        /// <summary>Waits for a window whose title holds the text; returns its id or null.</summary>
+        public static string WaitForWindow(string title, int seconds)
+        {
+            for (int i = 0; i < seconds * 2; i++)
+            {
+                string id = Run("xdotool", "search --name \"" + title + "\"").Trim();
+                if (id.Length > 0)
+                {
+                    return id.Split('\n')[0];
+                }
+                Thread.Sleep(500);
+            }
+            return null;
+        }
+
+        public static string Run(string file, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
+        }
+
+        public void Dispose()
+        {
+            if (program != null && !program.HasExited)
+            {
+                program.Kill();
+            }
+        }
+    }
+}

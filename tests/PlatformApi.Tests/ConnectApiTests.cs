@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading.Tasks;
+using DRARELOR.Platform.API;
+using DRARELOR.Platform.API.Gateway.Net;
+using DRARELOR.Platform.API.Server.Cainiao.Request;
+using DRARELOR.Platform.API.Server.CyvaVik.Request;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace PlatformApi.Tests
+{
+    public class ConnectApiTests
+    {
+        private static readonly int Port;
+
+        // The client finds the gateway through the "EnvConfig" file of the working directory: point it at a port of this test.
+        static ConnectApiTests()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start(); Port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            string dir = Path.Combine(Path.GetTempPath(), "PlatformApiTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "EnvConfig"), "{\"EnvSwap\":0,\"EnvConfigUrls\":[{\"ConfigName\":\"ZhongTai\",\"ReleaseUrl\":\"http://127.0.0.1:" + Port + "/gateway\"}]}");
+            Environment.CurrentDirectory = dir;
+        }
+
+        private static NetGatewayResponse GetCount(string secret) =>
+            new DrarelorApiClient("YOUR_APP_ID", secret).ConnectApi<NetGatewayResponse>(new ZtSyncGetCountRequest { TableName = "ztowantedbill", CompanyID = "3652" });
+
+        [Fact]
+        public void PostsASignedEnvelopeToTheGatewayAndParsesTheReply()
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+            listener.Start();
+            string path = null, body = null;
+            var serve = Task.Run(() =>
+            {
+                var ctx = listener.GetContext();
+                path = ctx.Request.Url.AbsolutePath;
+                using (var r = new StreamReader(ctx.Request.InputStream)) body = r.ReadToEnd();
+                var reply = Encoding.UTF8.GetBytes("{\"Status\":true,\"StatusCode\":\"200\",\"StatusMessage\":\"OK\",\"Data\":{\"ResultValue\":\"1201\"}}");
+                ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+                ctx.Response.Close();
+            });
+            try
+            {
+                var result = GetCount("YOUR_APP_SECRET");
+                serve.Wait();
+
+                Assert.Equal("/gateway", path);
+                var env = JObject.Parse(body);
+                Assert.Equal("cyvavik.synchronous.getcount", (string)env["Method"]);
+                Assert.Equal("ztowantedbill", (string)env["Data"]["TableName"]);
+                string plain = "YOUR_APP_ID@YOUR_APP_SECRET@" + env["AppNotic"] + "@" + env["AppTimestamp"] + "@DRARELOR.ApiGateway";
+                string sign = string.Concat(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(plain)).Select(b => b.ToString("x2")));
+                Assert.Equal(sign, (string)env["AppSign"]);
+
+                Assert.True(result.Status);
+                Assert.Equal("1201", result.ResultValue);
+            }
+            finally { listener.Close(); }
+        }
+
+        [Fact]
+        public void TheStandInGatewayTakesTheClientsSignatureAndRefusesAWrongSecret()
+        {
+            using (var host = new StubServer.Host(Port, Path.Combine(Environment.CurrentDirectory, "ServerData")))
+            {
+                host.Start();
+                var bad = GetCount("WRONG_SECRET");
+                Assert.False(bad.Status);
+                Assert.Equal("401", bad.StatusCode);
+                Assert.NotEqual("401", GetCount("YOUR_APP_SECRET").StatusCode);
+            }
+        }
+
+        [Fact]
+        public void FailuresComeBackAsStatusFalse()
+        {
+            // a missing parameter: refused before anything is posted
+            var invalid = new DrarelorApiClient("YOUR_APP_ID", "YOUR_APP_SECRET").ConnectApi(new CainiaoIsTBRequest());
+            Assert.False(invalid.Status);
+            Assert.Equal("400", invalid.StatusCode);
+            Assert.Null(invalid.RequestBody);
+            // nothing listens on the gateway address
+            var unreachable = GetCount("YOUR_APP_SECRET");
+            Assert.False(unreachable.Status);
+            Assert.Equal("500", unreachable.StatusCode);
+        }
+    }
+}
