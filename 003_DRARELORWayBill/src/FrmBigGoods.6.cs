@@ -77,27 +77,27 @@ namespace DRARELOR.WayBill
                 ShowMessage("电脑未安装Word，无法导出", DotNet.Utilities.AppMessage.MSG0000);
                 return;
             }
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Word, BigGoodsGrid, BigGoodsBandedView);
+            new GridExporter().Export(ExportFormat.Word, BigGoodsGrid, BigGoodsBandedView);
         }
         private void ExportExcel(object a, ItemClickEventArgs b)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, BigGoodsGrid, BigGoodsBandedView);
+            new GridExporter().Export(ExportFormat.Excel, BigGoodsGrid, BigGoodsBandedView);
         }
         private void ExportCsv(object a, ItemClickEventArgs b)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Csv, BigGoodsGrid, BigGoodsBandedView);
+            new GridExporter().Export(ExportFormat.Csv, BigGoodsGrid, BigGoodsBandedView);
         }
         private void ExportPdf(object a, ItemClickEventArgs b)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Pdf, this.BigGoodsGrid, this.BigGoodsBandedView);
+            new GridExporter().Export(ExportFormat.Pdf, this.BigGoodsGrid, this.BigGoodsBandedView);
         }
         private void ExportHtml(object a, ItemClickEventArgs b)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Html, this.BigGoodsGrid, this.BigGoodsBandedView);
+            new GridExporter().Export(ExportFormat.Html, this.BigGoodsGrid, this.BigGoodsBandedView);
         }
         private void ExportText(object a, ItemClickEventArgs b)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Text, BigGoodsGrid, BigGoodsBandedView);
+            new GridExporter().Export(ExportFormat.Text, BigGoodsGrid, BigGoodsBandedView);
         }
         private void DrawRowNumber(object a, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs b)
         {

@@ -9,7 +9,5 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraEditors.SimpleButton SaveButton;
         private DevExpress.XtraEditors.TextEdit LoadAddressEdit;
         private DevExpress.XtraEditors.LabelControl availableBalanceLabel;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

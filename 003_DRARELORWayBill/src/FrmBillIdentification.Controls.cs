@@ -6,6 +6,5 @@ namespace DRARELOR.WayBill
         // The controls InitializeComponent (FrmBillIdentification.Designer.cs) creates and names.
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedSiteColumn;
         private System.Windows.Forms.LinkLabel resizerLink;
-        private System.Drawing.Size ClientSize;
     }
 }

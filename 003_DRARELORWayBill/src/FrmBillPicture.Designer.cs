@@ -137,32 +137,32 @@ namespace DRARELOR.WayBill
                 ShowMessage("电脑未安装Word，无法导出", AppMessage.MSG0000);
                 return;
             }
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Word, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Word, pictureGrid, pictureGridView);
         }
 
         private void ExportInFormat1(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Excel, pictureGrid, pictureGridView);
         }
 
         private void ExportInFormat2(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Pdf, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Pdf, pictureGrid, pictureGridView);
         }
 
         private void ExportInFormat3(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Html, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Html, pictureGrid, pictureGridView);
         }
 
         private void ExportInFormat4(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Rtf, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Rtf, pictureGrid, pictureGridView);
         }
 
         private void ExportInFormat5(object sender, ItemClickEventArgs e)
         {
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Text, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Text, pictureGrid, pictureGridView);
         }
 
         private void ShowInfoMessage(object sender, ItemClickEventArgs e)

@@ -12,7 +12,5 @@ namespace DRARELOR.WayBill
         // The controls InitializeComponent (FrmBillStatus.3.cs) creates and names.
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn waybillCodeColumn;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn signStatusColumn;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

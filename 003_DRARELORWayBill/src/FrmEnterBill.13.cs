@@ -102,17 +102,17 @@ namespace DRARELOR.WayBill
         {
             // Exports the grid as plain text. The bar-item handlers further down repeat these same
             // exporter calls.
-            new GridExporter().ImpElse(ExportFormat.Text, BillGrid, BillGridView);
+            new GridExporter().Export(ExportFormat.Text, BillGrid, BillGridView);
         }
 
         private void OnShowBillReportClick(object sender, EventArgs e)
         {
-            new GridExporter().ImpElse(ExportFormat.Html, BillGrid, BillGridView);
+            new GridExporter().Export(ExportFormat.Html, BillGrid, BillGridView);
         }
 
         private void OnExportBillDataClick(object sender, EventArgs e)
         {
-            new GridExporter().ImpElse(ExportFormat.Image, BillGrid, BillGridView);
+            new GridExporter().Export(ExportFormat.Image, BillGrid, BillGridView);
         }
 
         private void OnPrintBarItemClick(object sender, EventArgs e)
@@ -224,27 +224,27 @@ namespace DRARELOR.WayBill
         private void OnImportBillItemClick(object sender, ItemClickEventArgs e)
         {
             // Despite the name, this writes the grid out as Excel.
-            new GridExporter().ImpElse(ExportFormat.Excel, BillGrid, BillGridView);
+            new GridExporter().Export(ExportFormat.Excel, BillGrid, BillGridView);
         }
 
         private void OnPrintBillListItemClick(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ImpElse(ExportFormat.Pdf, BillGrid, BillGridView);
+            new GridExporter().Export(ExportFormat.Pdf, BillGrid, BillGridView);
         }
 
         private void OnShowBillReportItemClick(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ImpElse(ExportFormat.Html, BillGrid, BillGridView);
+            new GridExporter().Export(ExportFormat.Html, BillGrid, BillGridView);
         }
 
         private void OnExportBillDataItemClick(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ImpElse(ExportFormat.Image, BillGrid, BillGridView);
+            new GridExporter().Export(ExportFormat.Image, BillGrid, BillGridView);
         }
 
         private void OnSendBillMessageItemClick(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ImpElse(ExportFormat.Text, BillGrid, BillGridView);
+            new GridExporter().Export(ExportFormat.Text, BillGrid, BillGridView);
         }
 
         private void OnExportWordClick(object sender, ItemClickEventArgs e)
@@ -253,7 +253,7 @@ namespace DRARELOR.WayBill
             // told Word is missing.
             if (CheckWordInstalled())
             {
-                new GridExporter().ImpElse(ExportFormat.Word, BillGrid, BillGridView);
+                new GridExporter().Export(ExportFormat.Word, BillGrid, BillGridView);
             }
             else
             {

@@ -46,7 +46,7 @@ namespace DRARELOR.WayBill
                 == global::System.Windows.Forms.DialogResult.OK
             )
             {
-                this.OnLoadBillsClick(null, null);
+                this.OnRefreshItemClick(null, null);
             }
             frmImportDataDRARELORCustomer.Dispose();
         }

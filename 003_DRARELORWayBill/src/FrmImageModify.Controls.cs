@@ -6,6 +6,5 @@ namespace DRARELOR.WayBill
     {
         // The controls InitializeComponent (FrmImageModify.Designer.cs) creates and names.
         private System.Windows.Forms.GroupBox pictureInfoGroup;
-        private System.Drawing.Size ClientSize;
     }
 }

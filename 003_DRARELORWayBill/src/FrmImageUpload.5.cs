@@ -217,7 +217,7 @@ namespace DRARELOR.WayBill
                 ShowMessageBox("电脑未安装Word，无法导出", AppMessage.MSG0000);
                 return;
             }
-            new GridExporter().ExportExcel(ExportFormat.Excel, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Excel, pictureGrid, pictureGridView);
         }
 
         /// <summary>
@@ -226,27 +226,27 @@ namespace DRARELOR.WayBill
         /// </summary>
         private void ExportListFormat1(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ExportExcel(ExportFormat.Txt, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Text, pictureGrid, pictureGridView);
         }
 
         private void ExportListFormat2(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ExportExcel(ExportFormat.Html, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Html, pictureGrid, pictureGridView);
         }
 
         private void ExportListFormat3(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ExportExcel(ExportFormat.Rtf, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Rtf, pictureGrid, pictureGridView);
         }
 
         private void ExportListFormat4(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ExportExcel(ExportFormat.Word, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Word, pictureGrid, pictureGridView);
         }
 
         private void ExportListFormat5(object sender, ItemClickEventArgs e)
         {
-            new GridExporter().ExportExcel(ExportFormat.Pdf, pictureGrid, pictureGridView);
+            new GridExporter().Export(ExportFormat.Pdf, pictureGrid, pictureGridView);
         }
         #endregion
 

@@ -23,7 +23,5 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn departureAddressColumn;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand recipientBand;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn feeWeightColumn;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

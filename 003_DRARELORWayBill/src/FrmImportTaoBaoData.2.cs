@@ -233,7 +233,7 @@ namespace DRARELOR.WayBill
         {
             // Writes the rows of billGridView, as bound to billGrid, to an Excel file through
             // GridExporter.
-            new Export.GridExporter().Export(ExportFormat.ExportFormat.Excel, billGrid, billGridView);
+            new GridExporter().Export(ExportFormat.Excel, billGrid, billGridView);
         }
 
         private void MemoKeyDown(object sender, KeyEventArgs e)

@@ -23,7 +23,5 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraEditors.MemoEdit billsMemo;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand basicBand;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn toPaymentColumn;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

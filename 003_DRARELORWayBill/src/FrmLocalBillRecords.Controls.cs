@@ -69,7 +69,5 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraBars.BarDockControl dockBottom;
         private DevExpress.XtraBars.BarDockControl dockLeft;
         private DevExpress.XtraBars.BarDockControl dockRight;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

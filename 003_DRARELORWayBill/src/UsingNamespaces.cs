@@ -109,7 +109,6 @@ namespace OrderSDK.model { }
 namespace OrderSDK.DataModel { }
 namespace OrderSDK.DataViews.Waybill { }
 namespace OrderSDK.Object.Search { }
-namespace WS.WebService.Entity { }
 namespace DRARELOR.WayBill.Printing { }
 namespace DRARELOR.Scan.Business { }
 namespace DRARELOR.WayBill.Model.V2 { }

@@ -11,7 +11,7 @@ namespace DRARELOR.JaltaRa
     /// <summary>
     ///更新数据库结构
     /// </summary>
-    public class Synchronous
+    public partial class Synchronous
     {
         /// <summary>
         /// 2015年3月8日

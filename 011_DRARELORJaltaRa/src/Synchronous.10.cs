@@ -10,7 +10,7 @@ namespace DRARELOR.JaltaRa
     /// <summary>
     /// 此处用于同步本地代码成功后对数据库升级操作 
     /// </summary>
-    public class Synchronous
+    public partial class Synchronous
     {
         /// <summary>
         /// 添加错误信息字段ON_ERROR_INFO升级脚本

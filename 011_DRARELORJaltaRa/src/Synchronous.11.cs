@@ -39,7 +39,7 @@ namespace DRARELOR.JaltaRa
             while (true)
             {
                 testCount++;
-                SqLiteHelper sqliteHelper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorUserCenterSqliteConnection);
+                SqLiteHelper sqliteHelper = new SqLiteHelper(DRARELOR.Scan.Utilities.DrarelorDataBaseUtil.DrarelorUserCenterSqliteConnection);
                 // The resume point is read from DRARELOR_WARN_BILL on every pass, not from
                 // tableName, so pages only advance if the rows written land in that table.
                 DataTable dt = sqliteHelper.Fill("select max(offset) as offset from DRARELOR_WARN_BILL");

@@ -11,7 +11,7 @@ using System.IO;
 
 namespace DRARELOR.JaltaRa
 {
-    public class Synchronous
+    public partial class Synchronous
     {
         /// <summary>
         /// The comparison ignores case. Both local names map to the single server table

@@ -8,7 +8,7 @@ namespace DRARELOR.JaltaRa
     /// <summary>
     /// 增量同步
     /// </summary>
-    public class Synchronous
+    public partial class Synchronous
     {
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace DRARELOR.JaltaRa
     /// only when every step succeeds. Any exception is logged and gives false, and the statements
     /// already run stay applied.
     /// </summary>
-    public class Synchronous
+    public partial class Synchronous
     {
         /// <summary>
         /// 同步数据库结构

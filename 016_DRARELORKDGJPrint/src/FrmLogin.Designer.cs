@@ -50,7 +50,7 @@ namespace DRARELOR.KDGJPrint
             this.lblRegister = new LabelControl();
             this.lblOldVersion = new LabelControl();
             this.lblBsLogin = new LabelControl();
-            this.splashScreenManager = new SplashScreenManager(this, typeof(WaitForm), true, true);
+            this.splashScreenManager = new SplashScreenManager(this, typeof(DevExpress.XtraWaitForm.WaitForm), true, true);
             this.panelPassword.SuspendLayout();
             this.panelAccount.SuspendLayout();
             this.SuspendLayout();

@@ -41,6 +41,25 @@ namespace DRARELOR.WayBill.Business
 		    // BaseManager gives them.
 		    CurrentTableName = tableName;
 		}
+
+        /// <summary>
+        /// 初始化（指定数据库、用户）
+        /// </summary>
+        public BASEAREAManagerExtend(IDbHelper dbHelper, BaseUserInfo userInfo)
+            : this()
+        {
+            DbHelper = dbHelper;
+            UserInfo = userInfo;
+        }
+
+        /// <summary>
+        /// 初始化（指定数据库、用户、表名）
+        /// </summary>
+        public BASEAREAManagerExtend(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName)
+            : this(dbHelper, userInfo)
+        {
+            CurrentTableName = tableName;
+        }
 		
 		/// <summary>
 		/// 增加记录

@@ -53,6 +53,12 @@ namespace DRARELOR.WayBill.Business
         }
 
         /// <summary>按运单号更新运单消息（db 为当前事务所用的连接）。</summary>
+        public int Update(DRARELOR_BILL_MESSAGEEntity entity, IDbHelper db)
+        {
+            return UpdateByCode(entity, db);
+        }
+
+        /// <summary>按运单号更新运单消息（db 为当前事务所用的连接）。</summary>
         public int UpdateBillMessage(DRARELOR_BILL_MESSAGEEntity entity, IDbHelper db)
         {
             return UpdateByCode(entity, db);

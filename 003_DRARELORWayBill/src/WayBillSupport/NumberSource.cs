@@ -20,6 +20,16 @@ namespace BillNotifier
             return GetNotifyBills(bills);
         }
 
+        internal static List<DRARELOR_BILLEntityExtend> GetBillNew(List<DRARELOR_BILLEntityExtend> bills)
+        {
+            return GetNotifyBills(bills);
+        }
+
+        internal static bool Upload(List<SmsPushEntity> list)
+        {
+            return PushSms(list);
+        }
+
         internal static bool PushSms(List<SmsPushEntity> list)
         {
             return WayBillMessaging.SendSmsPush(list);

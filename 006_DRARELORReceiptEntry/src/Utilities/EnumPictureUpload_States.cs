@@ -34,6 +34,17 @@ namespace DRARELOR.ReceiptEntry.Utilities
 
         public const byte BillCodeReturn = 11;
 
+        /// <summary>
+        /// 上传失败的原因（按上面的状态码显示）
+        /// </summary>
+        public enum PictureUpload_States : byte
+        {
+            Error = NeedHelp,
+            PostFail = PictureFailed,
+            PictureNotExists = NoPicture,
+            PictureToLarge = PictureSizeError
+        }
+
 
         /// <summary>
         /// Null or a code above 11 shows as "未知".

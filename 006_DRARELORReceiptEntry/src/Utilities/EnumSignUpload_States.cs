@@ -27,6 +27,18 @@ namespace DRARELOR.ReceiptEntry.Utilities
         public const byte NeedHelp = 9;
 
         /// <summary>
+        /// 签收验证及上传的结果（按上面的状态码显示）
+        /// </summary>
+        public enum SignUpload_States : byte
+        {
+            ValUnknown = CheckFailed,
+            ValSucess = SignExist,
+            ValFail = SignExist,
+            Fail = NoPicture,
+            Error = NeedHelp
+        }
+
+        /// <summary>
         /// Null or a code above 9 shows as "未知".
         /// </summary>
         public static string SignUpload_StatesShow(byte? type)

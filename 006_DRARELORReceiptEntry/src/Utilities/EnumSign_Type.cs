@@ -46,4 +46,12 @@ namespace DRARELOR.ReceiptEntry.Utilities
             return type;
         }
     }
+
+    /// <summary>
+    /// 签收件类型 1：快递员签收
+    /// </summary>
+    public enum SIGN_TYPE : byte
+    {
+        SIGN_MAN = EnumSign_Type.Manual
+    }
 }

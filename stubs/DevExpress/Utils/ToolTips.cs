@@ -13,12 +13,16 @@ namespace DevExpress.Utils
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     public enum ToolTipIconSize { Small, Large }
 
-    public class BaseToolTipItem
+    public class BaseToolTipObject
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class BaseToolTipItem : BaseToolTipObject
     {
         public virtual string Text { get; set; } = "";
         public int LeftIndent { get; set; }
         public Image Image { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }
     }
 

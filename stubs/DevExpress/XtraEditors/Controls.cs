@@ -12,9 +12,6 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum ScrollVisibility { Never, Always, Auto }
 }
 
 namespace DevExpress.XtraEditors.Controls

@@ -429,10 +429,12 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowValueToolTip { get; set; }
     }
 
+    public enum ScrollThumbStyle { Rectangle, ArrowDownRight }
+
     public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar
     {
         public int Middle { get; set; }
-        public bool ScrollThumbStyle { get; set; }
+        public ScrollThumbStyle ScrollThumbStyle { get; set; }
     }
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase

@@ -138,12 +138,19 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
     public class BandedGridOptionsView : GridOptionsView { }
 
+    public class BandedGridViewAppearances : GridViewAppearances
+    {
+        public AppearanceObject BandPanelBackground { get; } = new AppearanceObject();
+    }
+
     public class BandedGridView : GridView
     {
         public BandedGridView() { Bands = new GridBandCollection(this, null); }
         public BandedGridView(GridControl grid) : this() { GridControl = grid; }
 
         public GridBandCollection Bands { get; }
+        public new BandedGridViewAppearances Appearance { get { return (BandedGridViewAppearances)base.Appearance; } }
+        protected override GridViewAppearances CreateAppearances() { return new BandedGridViewAppearances(); }
         public new BandedGridColumnCollection Columns { get { return (BandedGridColumnCollection)base.Columns; } }
         public int BandPanelRowHeight { get; set; } = -1;
         public int MinBandPanelRowCount { get; set; }

@@ -53,9 +53,15 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { }
     }
 
-    public class GridColumnSummaryItemCollection : List<GridColumnSummaryItem>
+    public class GridSummaryItemCollection : List<GridSummaryItem>
     {
-        public void AddRange(GridSummaryItem[] items) { foreach (var i in items) Add(i as GridColumnSummaryItem ?? new GridColumnSummaryItem(i.SummaryType, i.FieldName, i.DisplayFormat)); }
+        public void AddRange(GridSummaryItem[] items) { base.AddRange(items); }
+    }
+
+    public class GridColumnSummaryItemCollection : GridSummaryItemCollection
+    {
+        public new GridColumnSummaryItem this[int index] { get { return (GridColumnSummaryItem)base[index]; } }
+        public new void AddRange(GridSummaryItem[] items) { foreach (var i in items) Add(i as GridColumnSummaryItem ?? new GridColumnSummaryItem(i.SummaryType, i.FieldName, i.DisplayFormat)); }
         public GridColumnSummaryItem Add(SummaryItemType type, string fieldName, string displayFormat) { var i = new GridColumnSummaryItem(type, fieldName, displayFormat); Add(i); return i; }
         public GridColumnSummaryItem Add(SummaryItemType type) { var i = new GridColumnSummaryItem(type); Add(i); return i; }
     }
@@ -88,7 +94,6 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Repository
 {
-    public class ViewRepositoryCollection : DevExpress.XtraGrid.ViewRepositoryCollection { }
 }
 
 namespace DevExpress.XtraGrid.Columns

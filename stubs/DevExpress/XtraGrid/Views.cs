@@ -931,7 +931,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public new GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridOptionsHint OptionsHint { get; } = new GridOptionsHint();
-        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        private GridViewAppearances appearance;
+        public GridViewAppearances Appearance { get { return appearance ?? (appearance = CreateAppearances()); } }
+        protected virtual GridViewAppearances CreateAppearances() { return new GridViewAppearances(); }
         public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public DrawFocusRectStyle FocusRectStyle { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using DotNet.Utilities;
 using DRARELOR.Platform.API.Gateway;
 using DRARELOR.Platform.API.Gateway.Net;
 using DRARELOR.Platform.API.Server.CyvaVik.Request;

@@ -1,4 +1,5 @@
 using System;
+using DotNet.Utilities;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -17,6 +17,7 @@ using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Remoting;
 using DRARELOR.Scan.Utilities;
 using NewLife.Serialization;
+using NewLife.Remoting;
 
 namespace DRARELOR.GatewayAgent.Services
 {
