@@ -537,6 +537,8 @@ namespace DRARELOR.WayBill
 
     
         // ---- state the entry window keeps between events ----
+        /// <summary>Result of the last threaded upload (UploadBill hands it over when its workers finish).</summary>
+        public static UploadBillEventArgs Args;
         /// <summary>Remembered SMS check states, one dictionary per saved default (control name to checked).</summary>
         private static List<Dictionary<string, bool>> CheckDefaults = new List<Dictionary<string, bool>>();
         /// <summary>True while a bill code is being copied into the code box by the code itself.</summary>

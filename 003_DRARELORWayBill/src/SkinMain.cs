@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using WayBillSkinUi;
+using JustLib.Controls;
 using DRARELOR.WayBill.Model;
 using DRARELOR.WayBill.Utilities;
 

@@ -71,7 +71,22 @@ namespace DRARELOR.JaltaRa
         /// <summary>
         /// Foundation为外壳句柄,通过这个来找到IntPtr变量
         /// </summary>
-        IntPtr handle = FindWindowEx(IntPtr.Zero, IntPtr.Zero, "Shell_TrayWnd", null);
+        IntPtr handle = FindShellTrayWindow();
+
+        /// <summary>
+        /// 外壳句柄；没有 User32 的系统（Mono/Linux）上为 IntPtr.Zero
+        /// </summary>
+        private static IntPtr FindShellTrayWindow()
+        {
+            try
+            {
+                return FindWindowEx(IntPtr.Zero, IntPtr.Zero, "Shell_TrayWnd", null);
+            }
+            catch (Exception exception) when (exception is DllNotFoundException || exception is EntryPointNotFoundException)
+            {
+                return IntPtr.Zero;
+            }
+        }
         /// <summary>
         /// SetParent
         /// </summary>

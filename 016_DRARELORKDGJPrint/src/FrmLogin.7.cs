@@ -11,6 +11,14 @@ namespace DRARELOR.KDGJPrint
     public partial class FrmLogin : XtraForm
     {
         /// <summary>
+        /// 当前用户
+        /// </summary>
+        private BaseUserInfo UserInfo
+        {
+            get { return BaseSystemInfo.UserInfo; }
+        }
+
+        /// <summary>
         /// 登录前检查：用户中心数据库配置
         /// </summary>
         private bool CheckServer()

@@ -17,6 +17,8 @@ namespace DRARELOR.KDGJPrint
             // 读取用户配置(WebApiUrl、AuthorizeApiUrl、UserCenterUrl …)
             BaseSystemInfo.ConfigurationFrom = ConfigurationCategory.UserConfig;
             UserConfigHelper.GetConfig();
+            // 客户端版本取自主程序集(FrmLogin.GetAssemblyVersion)
+            BaseSystemInfo.MainAssembly = Application.ExecutablePath;
             Application.Run(new FrmLogin());
         }
     }

@@ -52,7 +52,7 @@ namespace StubServer
                     Host.Reply(ctx, JsonConvert.SerializeObject(ctx.Request.RemoteEndPoint.Address.ToString()));
                     return true;
                 case "GetNewServerVersion":
-                    Host.Reply(ctx, JsonConvert.SerializeObject(Setting("NewServerVersion", "1.0.0.0")));
+                    Host.Reply(ctx, JsonConvert.SerializeObject(Setting("NewServerVersion", "0.0.0.0")));
                     return true;
                 case "GetServerVersion":
                     // the log-on configuration: "~" keeps the client on its current log-on flow
@@ -149,6 +149,7 @@ namespace StubServer
                 ["USERNAME"] = account,
                 ["REALNAME"] = account,
                 ["MOBILE"] = account,
+                ["PASSWORD"] = form["password"],
                 ["CREATEDATE"] = Setting("CreateDate." + account, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")),
                 ["Toekn"] = token,
                 ["ychAppkey"] = KdgjCipher.Encrypt("kdgj"),

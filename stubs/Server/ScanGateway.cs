@@ -30,7 +30,7 @@ namespace StubServer
             // scan detection log
             gw.On("cyvavik.clientlog.insertscandetectionlog", d => { ScanStore.Add("detectionlog", (JObject)d); return Value("True"); });
             gw.On("cyvavik.clientlog.scandetectionlogishaving", d =>
-                new JObject { ["ResultData"] = ScanStore.Find("detectionlog", r => (string)r["UserCode"] == (string)d["UserCode"]) != null });
+                new JValue(ScanStore.Find("detectionlog", r => (string)r["UserCode"] == (string)d["UserCode"]) != null));
 
             // disable handling
             gw.On("cyvavik.clientlog.scandisablehandle", d => ScanStore.Find("disablehandle", r => (string)r["UserCode"] == (string)d["UserCode"]));

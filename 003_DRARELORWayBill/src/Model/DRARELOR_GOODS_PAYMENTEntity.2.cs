@@ -53,6 +53,11 @@ namespace DRARELOR.WayBill.Model
             // string properties are still null.
             ecz(this);
         }
+
+        /// <summary>Hook run after the defaults are set: nothing to do for this entity.</summary>
+        private static void ecz(DRARELOR_GOODS_PAYMENTEntity entity)
+        {
+        }
         #region Attributes
 
         

@@ -119,6 +119,11 @@ namespace  DRARELOR.WayBill.Model
 			OnPropertyValueChange();
 		}
 
+
+        /// <summary>Hook run after the defaults are set: nothing to do for this entity.</summary>
+        private void OnPropertyValueChange()
+        {
+        }
 		private string id;
 		/// <summary>
 		/// ID

@@ -61,6 +61,11 @@ namespace DRARELOR.WayBill.Model
             InitializeEntity(this);
         }
 
+
+        /// <summary>Hook run after the defaults are set: nothing to do for this entity.</summary>
+        private static void InitializeEntity(DrarelorOrderThirdBillEntity entity)
+        {
+        }
         /// <summary>
         /// 网点订阅第三方录单记录表
         /// </summary>

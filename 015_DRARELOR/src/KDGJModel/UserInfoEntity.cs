@@ -549,15 +549,10 @@ namespace DRARELOR.KDGJModel
 			return num;
 		}
 
-		/// <summary>
-		/// The constructor runs InitializeInstance before pGWSRvN5GebF1MAPUEe(this); keep that
-		/// order when adding initialization here.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public UserInfoEntity()
 		{
 			InitializeInstance();
-			pGWSRvN5GebF1MAPUEe(this);
 		}
 
 		/// <summary>
@@ -591,13 +586,11 @@ namespace DRARELOR.KDGJModel
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeInstance()
 		{
-			qYqeHe6WDcRgjvP2Jl.c.DYUVtE0zyJZIY();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeType()
 		{
-			lq3sK0kanc51cZJGcG.r8uk6gxKUD1Et3YmLm.kLjw4iIsCLsZtxc4lksN0j();
 		}
 	}
 }

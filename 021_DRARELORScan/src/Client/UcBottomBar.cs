@@ -304,7 +304,7 @@ namespace DRARELOR.Scan.Client
             var machineInfo = NewLife.MachineInfo.GetCurrent();
             var faceDir = AppDomain.CurrentDomain.BaseDirectory;
             // Keeps the drive part of the base directory, so "D:\app\" gives "D:".
-            var rootDir = faceDir.Substring(0, faceDir.IndexOf(@"\"));
+            var rootDir = System.IO.Path.GetPathRoot(faceDir).TrimEnd('\\', '/');
             var totalSpace = HardDiskHelper.GetHardDiskSpace(rootDir);
             var freeSpace = HardDiskHelper.GetHardDiskFreeSpace(rootDir);
             this.lbSn.Text = setting.DrarelorDeviceSn.IsNotNull() ? setting.DrarelorDeviceSn : "未配置";

@@ -132,8 +132,8 @@ namespace System
         /// 获取系统开机以来运行了多少时间
         /// </summary>
         /// <returns>结果</returns>
-        [DllImport("kernel32.dll")]
-        private static extern ulong GetTickCount64();
+        // Stand-in for kernel32 GetTickCount64 (Windows only): the monotonic Stopwatch clock in milliseconds.
+        private static ulong GetTickCount64() => (ulong)(System.Diagnostics.Stopwatch.GetTimestamp() / (System.Diagnostics.Stopwatch.Frequency / 1000));
 
 
 

@@ -51,7 +51,9 @@ namespace DevExpress.Utils
 
         public event EventHandler Changed;
 
-        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public AppearanceObject() : this(new AppearanceOptions()) { }
+        protected AppearanceObject(AppearanceOptions options) { Options = options; }
+        public AppearanceOptions Options { get; }
         public TextOptions TextOptions { get; } = new TextOptions();
 
         public Font Font { get { return font ?? DefaultFont; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
@@ -104,10 +106,12 @@ namespace DevExpress.Utils
 
     public class AppearanceObjectEx : AppearanceObject
     {
-        public AppearanceOptionsEx OptionsEx { get; } = new AppearanceOptionsEx();
+        public AppearanceObjectEx() : base(new AppearanceOptionsEx()) { }
+        public new AppearanceOptionsEx Options { get { return (AppearanceOptionsEx)base.Options; } }
+        public AppearanceOptionsEx OptionsEx { get { return Options; } }
     }
 
-    public class AppearanceOptionsEx
+    public class AppearanceOptionsEx : AppearanceOptions
     {
         public bool HighPriority { get; set; }
     }
@@ -197,6 +201,7 @@ namespace DevExpress.Utils.Drawing
     {
         public string Caption { get; set; }
         public Rectangle CaptionRect { get; set; }
+        public System.Collections.Generic.List<object> InnerElements { get; } = new System.Collections.Generic.List<object>();
     }
 
     public class IndicatorObjectInfoArgs : StyleObjectInfoArgs

@@ -81,14 +81,16 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
     }
 
-    public class ToolTipControllerEventArgsBase : EventArgs { }
+    public class ToolTipControllerEventArgsBase : EventArgs
+    {
+        public Control SelectedControl { get; protected set; }
+        public object SelectedObject { get; set; }
+    }
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : ToolTipControllerEventArgsBase
     {
         public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object obj, ToolTipControlInfo info, Point point)
         { SelectedControl = control; SelectedObject = obj; Info = info; ControlMousePosition = point; }
-        public Control SelectedControl { get; }
-        public object SelectedObject { get; set; }
         public ToolTipControlInfo Info { get; set; }
         public Point ControlMousePosition { get; }
     }

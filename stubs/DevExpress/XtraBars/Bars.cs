@@ -204,6 +204,7 @@ namespace DevExpress.XtraBars
         public bool RememberLastCommand { get; set; }
         public bool DropDownEnabled { get; set; } = true;
         public bool AllowDrawArrow { get; set; }
+        public bool CloseRadialMenuOnItemClick { get; set; } = true;
         public int MinSize { get; set; }
     }
 
@@ -376,6 +377,7 @@ namespace DevExpress.XtraBars
     public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
 
     public class BarDockingMenuItem : BarLinkContainerItem { }
+    public class BarButtonGroup : BarLinkContainerItem { public int ButtonGroupsLayout { get; set; } }
     public class BarMdiChildrenListItem : BarLinkContainerItem { }
     public class BarToolbarsListItem : BarLinkContainerItem { }
     public class SkinBarSubItem : BarSubItem { }
@@ -601,14 +603,6 @@ namespace DevExpress.XtraBars
         public bool IsVertical { get; set; }
     }
 
-    public class BarDockControls : List<BarDockControl>
-    {
-        private readonly BarManager manager;
-        internal BarDockControls(BarManager manager) { this.manager = manager; }
-        public new void Add(BarDockControl c) { c.Manager = manager; base.Add(c); }
-        public void AddRange(BarDockControl[] cs) { foreach (var c in cs) Add(c); }
-    }
-
     public class BarController : Component
     {
         public BarController() { }
@@ -616,13 +610,13 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Holds the bars and items of a form; builds their ToolStrips once initialised.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         private Control form;
         private bool initializing, built;
         private int maxItemId;
 
-        public BarManager() { Bars = new Bars(this); Items = new BarItems(this); DockControls = new BarDockControls(this); }
+        public BarManager() { Bars = new Bars(this); Items = new BarItems(this); DockControls = new Helpers.Docking.BarDockControls(this); }
         public BarManager(IContainer container) : this() { container?.Add(this); }
 
         public event ItemClickEventHandler ItemClick;
@@ -631,7 +625,7 @@ namespace DevExpress.XtraBars
 
         public Bars Bars { get; }
         public BarItems Items { get; }
-        public BarDockControls DockControls { get; }
+        public Helpers.Docking.BarDockControls DockControls { get; }
         public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public object Images { get; set; }
@@ -800,6 +794,14 @@ namespace DevExpress.XtraBars.Helpers
 
 namespace DevExpress.XtraBars.Helpers.Docking
 {
+    public class BarDockControls : List<DevExpress.XtraBars.BarDockControl>
+    {
+        private readonly DevExpress.XtraBars.BarManager manager;
+        internal BarDockControls(DevExpress.XtraBars.BarManager manager) { this.manager = manager; }
+        public new void Add(DevExpress.XtraBars.BarDockControl c) { c.Manager = manager; base.Add(c); }
+        public void AddRange(DevExpress.XtraBars.BarDockControl[] cs) { foreach (var c in cs) Add(c); }
+    }
+
 }
 
 namespace DevExpress.XtraBars.Controls

@@ -147,7 +147,7 @@ namespace DevExpress.XtraBars.Docking
         public Helpers.StringUniqueCollection TopZIndexControls { get; } = new Helpers.StringUniqueCollection();
         public object Images { get; set; }
         public BarAndDockingController Controller { get; set; }
-        public BarManager MenuManager { get; set; }
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public DockPanel ActivePanel { get; set; }
 
         public ContainerControl Form

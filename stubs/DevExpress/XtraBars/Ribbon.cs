@@ -321,6 +321,17 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     public class BackstageViewControl : Control { }
+
+    public class RadialMenu : PopupMenu
+    {
+        public RadialMenu() { }
+        public RadialMenu(BarManager manager) : base(manager) { }
+        public bool AutoExpand { get; set; }
+        public Color MenuColor { get; set; }
+        public int InnerRadius { get; set; }
+        public bool CollapseOnOuterMouseClick { get; set; } = true;
+        public void ShowPopup(Point p, bool expanded) { ShowPopup(p); }
+    }
 }
 
 namespace DevExpress.XtraBars.Ribbon.ViewInfo

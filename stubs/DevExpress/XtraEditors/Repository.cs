@@ -267,7 +267,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public RepositoryItemTimeEdit CalendarTimeProperties { get { return VistaTimeProperties; } }
         public DefaultBoolean VistaDisplayMode { get; set; }
-        public bool VistaEditTime { get; set; }
+        public DefaultBoolean VistaEditTime { get; set; }
         public DefaultBoolean CalendarTimeEditing { get; set; }
         public bool ShowClear { get; set; } = true;
         public bool ShowToday { get; set; } = true;
@@ -388,11 +388,13 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowZoomSubMenu { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public DefaultBoolean ShowCameraMenuItem { get; set; }
+        public bool ShowScrollBars { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
         public override BaseEdit CreateEditor() { return new PictureEdit(); }
     }
 
     public enum PictureStoreMode { Default, Image, ByteArray }
+    public enum ScrollBarVisibility { Auto, Never, Always }
 
     public class RepositoryItemImageEdit : RepositoryItemPictureEdit { }
 
@@ -402,6 +404,22 @@ namespace DevExpress.XtraEditors.Repository
         public bool SingleClick { get; set; }
         public Color LinkColor { get; set; }
         protected internal void RaiseOpenLink(object sender) { OpenLink?.Invoke(sender, EventArgs.Empty); }
+    }
+
+    public class RepositoryItemColorEdit : RepositoryItemPopupBase
+    {
+        public bool ShowSystemColors { get; set; } = true;
+        public bool ShowWebColors { get; set; } = true;
+        public bool ShowCustomColors { get; set; } = true;
+        public bool StoreColorAsInteger { get; set; }
+    }
+
+    public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
+    {
+        public bool ShowMoreColorsButton { get; set; } = true;
+        public bool ShowWebSafeColors { get; set; }
+        public bool AutomaticColor2 { get; set; }
+        public Color AutomaticColor { get; set; }
     }
 
     public class RepositoryItemProgressBar : RepositoryItem

@@ -151,6 +151,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBandCollection Bands { get; }
         public new BandedGridViewAppearances Appearance { get { return (BandedGridViewAppearances)base.Appearance; } }
         protected override GridViewAppearances CreateAppearances() { return new BandedGridViewAppearances(); }
+        public new BandedGridOptionsView OptionsView { get { return (BandedGridOptionsView)base.OptionsView; } }
+        protected override GridOptionsView CreateOptionsView() { return new BandedGridOptionsView(); }
         public new BandedGridColumnCollection Columns { get { return (BandedGridColumnCollection)base.Columns; } }
         public int BandPanelRowHeight { get; set; } = -1;
         public int MinBandPanelRowCount { get; set; }

@@ -86,14 +86,14 @@ namespace DevExpress.XtraGrid
 
     public class GridLevelTree : GridLevelNode { }
 
-    public class ViewRepositoryCollection : List<BaseView>
-    {
-        public void AddRange(BaseView[] views) { base.AddRange(views); }
-    }
 }
 
 namespace DevExpress.XtraGrid.Repository
 {
+    public class ViewRepositoryCollection : System.Collections.Generic.List<DevExpress.XtraGrid.Views.Base.BaseView>
+    {
+        public void AddRange(DevExpress.XtraGrid.Views.Base.BaseView[] views) { base.AddRange(views); }
+    }
 }
 
 namespace DevExpress.XtraGrid.Columns
@@ -103,10 +103,11 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         internal Action Changed;
-        private bool allowEdit = true, readOnly, allowSort = true, showCaption = true;
+        private bool allowEdit = true, readOnly, showCaption = true;
+        private DefaultBoolean allowSort = DefaultBoolean.Default;
         public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; Changed?.Invoke(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed?.Invoke(); } }
-        public bool AllowSort { get { return allowSort; } set { allowSort = value; Changed?.Invoke(); } }
+        public DefaultBoolean AllowSort { get { return allowSort; } set { allowSort = value; Changed?.Invoke(); } }
         public bool ShowCaption { get { return showCaption; } set { showCaption = value; Changed?.Invoke(); } }
         public bool AllowFocus { get; set; } = true;
         public bool AllowMove { get; set; } = true;

@@ -79,7 +79,7 @@ namespace DevExpress.XtraGrid
 
         public BaseView DefaultView { get { return mainView; } }
         public BaseView FocusedView { get { return mainView; } set { } }
-        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public Repository.ViewRepositoryCollection ViewCollection { get; } = new Repository.ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public PersistentRepository ExternalRepository { get; set; }
         public GridLevelTree LevelTree { get; } = new GridLevelTree();

@@ -49,6 +49,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsDefaultState { get { return true; } }
         public ViewPrintOptionsBase OptionsPrint { get; } = new ViewPrintOptionsBase();
         public virtual object DataSource { get { return gridControl?.DataSource; } }
+        public virtual int RowCount { get { return Grid?.Rows.Count ?? 0; } }
 
         public GridControl GridControl
         {
@@ -83,6 +84,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void ExportToText(string filePath) { gridControl?.ExportToText(filePath); }
         public virtual void ExportToHtml(string filePath) { gridControl?.ExportToHtml(filePath); }
         public virtual void ExportToPdf(string filePath) { gridControl?.ExportToPdf(filePath); }
+        public virtual void ExportToDocx(string filePath) { gridControl?.ExportToText(filePath); }
+        public virtual void ExportToRtf(string filePath) { gridControl?.ExportToText(filePath); }
+        public virtual void ExportToMht(string filePath) { gridControl?.ExportToHtml(filePath); }
         public void ShowPrintPreview() { }
         public void Print() { }
         public void SaveLayoutToXml(string path) { }
@@ -293,7 +297,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.ToolTipText = c.ToolTip;
                 dc.MinimumWidth = Math.Max(2, c.MinWidth);
                 dc.Width = Math.Max(dc.MinimumWidth, c.Width > 0 ? c.Width : 75);
-                dc.SortMode = c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
                 ApplyAppearance(dc.DefaultCellStyle, c.AppearanceCell);
                 ApplyAppearance(dc.HeaderCell.Style, c.AppearanceHeader);
@@ -421,7 +425,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---------- rows ----------
 
-        public int RowCount { get { return Grid?.Rows.Count ?? 0; } }
         public int DataRowCount { get { return RowCount; } }
         public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public bool IsValidRowHandle(int rowHandle) { return Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count; }
@@ -922,7 +925,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event EventHandler CustomSummaryCalculate;
 
-        public new GridOptionsView OptionsView { get; } = new GridOptionsView();
+        private GridOptionsView optionsView;
+        public new GridOptionsView OptionsView { get { return optionsView ?? (optionsView = CreateOptionsView()); } }
+        protected virtual GridOptionsView CreateOptionsView() { return new GridOptionsView(); }
         public new GridOptionsSelection OptionsSelection { get { return (GridOptionsSelection)base.OptionsSelection; } }
         public new GridOptionsBehavior OptionsBehavior { get { return (GridOptionsBehavior)base.OptionsBehavior; } }
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();

@@ -1,5 +1,4 @@
 using System;
-using DotNet.Utilities;
 using DRARELOR.Platform.API.Gateway;
 using DRARELOR.Platform.API.Gateway.Net;
 using DRARELOR.Platform.API.Server.CyvaVik.Request;

@@ -1,5 +1,4 @@
 using System;
-using DotNet.Utilities;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Imaging;
 using System.Drawing;
-using DotNet.Utilities;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Security.Cryptography;

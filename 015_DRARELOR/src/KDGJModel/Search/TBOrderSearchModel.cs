@@ -291,13 +291,8 @@ namespace DRARELOR.KDGJModel.Search
             }
         }
 
-        /// <summary>
-        /// Every new instance is passed to gl during construction. This happens after the field
-        /// defaults are set and before any caller assigns properties.
-        /// </summary>
         public TBOrderSearchModel()
         {
-            gl(this);
         }
 	}
 }

@@ -1,4 +1,3 @@
-using DotNet.Utilities;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

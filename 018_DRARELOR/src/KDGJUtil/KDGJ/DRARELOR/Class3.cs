@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
-using DRARELOR.KDGJUtil.Repositories;
-using DRARELOR.KDGJUtil.Entities;
 
 namespace DRARELOR.KDGJUtil.KDGJ.DRARELOR
 {

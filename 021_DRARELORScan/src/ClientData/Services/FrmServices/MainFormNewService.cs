@@ -305,7 +305,7 @@ namespace DRARELOR.Scan.ClientData.Services.FrmServices
                 }
             }
             var basePath = AppDomain.CurrentDomain.BaseDirectory;
-            var driveLetter = basePath.Substring(0, basePath.IndexOf(@"\"));
+            var driveLetter = Path.GetPathRoot(basePath).TrimEnd('\\', '/');
             var current = HardDiskHelper.GetDiskUsesage(driveLetter);
             if (current > percent)
             {

@@ -1,0 +1,9 @@
+namespace App.Controls;
+
+internal partial class TabAcceptingTextBox
+{
+    /// <summary>Construction hook: the text box needs no further set-up.</summary>
+    private static void fMk8oE5CPZ7QJSFBkB0f(TabAcceptingTextBox textBox)
+    {
+    }
+}

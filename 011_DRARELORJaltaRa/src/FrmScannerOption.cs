@@ -1,0 +1,20 @@
+using DotNet.WinForm;
+
+namespace DRARELOR.JaltaRa
+{
+    /// <summary>
+    /// 滚筒参数设置（FrmRibbonMain 打开的对话框；代码中没有更多内容可依据：只有标题的空白窗体）
+    /// </summary>
+    public class FrmScannerOption : BaseForm
+    {
+        public FrmScannerOption()
+        {
+            this.ClientSize = new System.Drawing.Size(400, 200);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmScannerOption";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "滚筒参数设置";
+        }
+    }
+}
