@@ -422,7 +422,7 @@ namespace DRARELOR.WayBill
                         errorList.AddRange(signedErrors);
                         if (errorList.Count > 0)
                         {
-                            ShowWithOwner(new FrmImportError() { ErrorList = errorList.OrderBy(c => c.Code).ToList() }, this);
+                            ShowWithOwner(new FrmImportError() { ErrorList = errorList.OrderBy(c => c.BillCode).ToList() }, this);
                         }
                     }
 
@@ -445,7 +445,7 @@ namespace DRARELOR.WayBill
                                 SetErrorInfoText(subItem, item["UPLOADSTATE"].ToString());
                                 subList1.Add(subItem);
                             }
-                            ShowWithOwner(new FrmImportError() { ErrorList = subList1.OrderBy(c => c.Code).ToList() }, this);
+                            ShowWithOwner(new FrmImportError() { ErrorList = subList1.OrderBy(c => c.BillCode).ToList() }, this);
                         }
                     }
 
@@ -573,7 +573,7 @@ namespace DRARELOR.WayBill
                                 SetErrorInfoText(envelopError, item["UPLOADSTATE"].ToString());
                                 subListf.Add(envelopError);
                             }
-                            ShowWithOwner(new FrmImportError() { ErrorList = subListf.OrderBy(c => c.Code).ToList() }, this);
+                            ShowWithOwner(new FrmImportError() { ErrorList = subListf.OrderBy(c => c.BillCode).ToList() }, this);
                         }
                     }
 
@@ -589,7 +589,7 @@ namespace DRARELOR.WayBill
                     errorList.AddRange(signedErrors);
                     if (errorList.Count > 0)
                     {
-                        ShowWithOwner(new FrmImportError() { ErrorList = errorList.OrderBy(c => c.Code).ToList() }, this);
+                        ShowWithOwner(new FrmImportError() { ErrorList = errorList.OrderBy(c => c.BillCode).ToList() }, this);
                     }
                 }
 

@@ -53,7 +53,7 @@ namespace DRARELOR.WayBill
             {
                 // Arrears beat a first-pattern match: the manual option is cleared and locked, and
                 // the stored defaults are never applied.
-                if (this.IsLabelArrears(this.statusLabel))
+                if (IsLabelArrears(this.statusLabel))
                 {
                     this.ManualCheck.Enabled = false;
                     this.ManualCheck.Checked = false;
@@ -83,7 +83,7 @@ namespace DRARELOR.WayBill
                 this.ConsignerText.Focus();
                 this.ConsignerText.SelectAll();
                 Thread.Sleep(500);
-                this.ShowMessage("请输入正确的寄件电话，支持座机和手机", AppMessage.MSG0000);
+                ShowMessage("请输入正确的寄件电话，支持座机和手机", AppMessage.MSG0000);
             }
         }
 
@@ -99,7 +99,7 @@ namespace DRARELOR.WayBill
             }
             if (string.Equals(e.Button.Tag.ToString(), "Select", StringComparison.OrdinalIgnoreCase))
             {
-                this.ShowUserSelect(null, (string)this.GetUserCompanyCode(this.GetSystemUserInfo()), null);
+                this.ShowUserSelect(null, (string)GetUserCompanyCode(GetSystemUserInfo()), null);
                 return;
             }
             if (string.Equals(e.Button.Tag.ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
@@ -125,7 +125,7 @@ namespace DRARELOR.WayBill
             // user's company code.
             if (e.KeyCode == Keys.Down && e.Modifiers == Keys.Alt)
             {
-                this.ShowUserSelect(null, (string)this.GetUserCompanyCode(this.GetSystemUserInfo()), null);
+                this.ShowUserSelect(null, (string)GetUserCompanyCode(GetSystemUserInfo()), null);
             }
         }
 
@@ -134,7 +134,7 @@ namespace DRARELOR.WayBill
             // F5 reloads the service-type list, as the Refresh button does.
             if (e.KeyCode == Keys.F5)
             {
-                this.BindComboData(this.ServiceTypeCombo);
+                BindComboData(this.ServiceTypeCombo);
             }
         }
 
@@ -168,7 +168,7 @@ namespace DRARELOR.WayBill
             {
                 // In arrears both receive and dispatch options are cleared and locked, even for a
                 // valid number.
-                if (this.IsLabelArrears(this.statusLabel))
+                if (IsLabelArrears(this.statusLabel))
                 {
                     this.ReceiveCheck.Enabled = false;
                     this.DispatchCheck.Enabled = false;
@@ -201,7 +201,7 @@ namespace DRARELOR.WayBill
                 this.ConsigneePhoneText.Focus();
                 this.ConsigneePhoneText.SelectAll();
                 Thread.Sleep(500);
-                this.ShowMessage("请输入正确的收件电话，支持座机和手机", AppMessage.MSG0000);
+                ShowMessage("请输入正确的收件电话，支持座机和手机", AppMessage.MSG0000);
             }
         }
 
@@ -217,7 +217,7 @@ namespace DRARELOR.WayBill
             }
             if (string.Equals(e.Button.Tag.ToString(), "Refresh", StringComparison.OrdinalIgnoreCase))
             {
-                this.BindComboData(this.ServiceTypeCombo);
+                BindComboData(this.ServiceTypeCombo);
             }
             if (string.Equals(e.Button.Tag.ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {

@@ -103,7 +103,7 @@ namespace DRARELOR.WayBill
             SetOrganizeId(_frm, organizeId);
             SetRoleId(_frm, roleId);
             // The user's company code is passed as the permission code for the picker.
-            SetPermissionCode(_frm, GetUserCompanyCode(this.GetSystemUserInfo()));
+            SetPermissionCode(_frm, GetUserCompanyCode(GetSystemUserInfo()));
             if (ShowFormDialog(_frm) != DialogResult.OK)
             {
                 return DialogResult.Cancel;

@@ -18,7 +18,10 @@ using DRARELOR.WayBill.Utilities;
 using DRARELOR.WayBill.Utility;
 using DRARELOR.WayBill.WinFormUtil;
 using DevExpress.XtraBars.Alerter;
+using DevExpress.Utils;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Items;
 using DevExpress.XtraGrid.Views.Grid;
@@ -277,7 +280,7 @@ namespace DRARELOR.WayBill
         /// Company name and id are read separately; SetSendSiteId takes a decimal, so the id
         /// returned here as object must be converted before it is stored.
         /// </summary>
-        internal static object GetUserCompanyName(object userInfo)
+        internal static string GetUserCompanyName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyName;
         }
@@ -295,7 +298,7 @@ namespace DRARELOR.WayBill
             return ((BarItem)barItem).Enabled;
         }
 
-        internal static bool IsBillCodeValid(object a, object b) => CommonValidate.IsBillRule((string)a, (string)b);
+        internal static bool IsBillCodeValid(object a, object b = null) => b == null ? CommonValidate.IsBillCode((string)a) : CommonValidate.IsBillRule((string)a, (string)b);
 
         internal static bool IsEmptyString(object a) => string.IsNullOrEmpty((string)a);
 
@@ -480,9 +483,9 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)entity).TAKE_MAN = (string)value;
         }
 
-        internal static void SetToolTipText(ToolTipItem item, string text)
+        internal static void SetToolTipText(object edit, string text)
         {
-            item.Text = text;
+            ((BaseEdit)edit).ToolTip = text;
         }
 
         /// <summary>
@@ -503,7 +506,7 @@ namespace DRARELOR.WayBill
         /// defaultButton picks which button Enter activates, and the returned DialogResult tells
         /// which button was pressed.
         /// </summary>
-        internal static DialogResult ShowConfirmMessage(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        internal static DialogResult ShowConfirmMessage(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon = MessageBoxIcon.Question, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
         {
             return XtraMessageBox.Show((string)text, (string)caption, buttons, icon, defaultButton);
         }
@@ -513,7 +516,7 @@ namespace DRARELOR.WayBill
             return ((Form)form).ShowDialog();
         }
 
-        internal static DialogResult ShowMessage(object text, object caption)
+        internal static DialogResult ShowMessage(object text, object caption = null)
         {
             return XtraMessageBox.Show((string)text, (string)caption);
         }
@@ -568,6 +571,11 @@ namespace DRARELOR.WayBill
         internal static DialogResult ShowMessageBox(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
         {
             return XtraMessageBox.Show((string)text, (string)caption, buttons, icon, defaultButton);
+        }
+
+        internal static object FormatString(object format, object arg0, object arg1)
+        {
+            return string.Format((string)format, arg0, arg1);
         }
 
         internal static object GetSystemUserInfo()

@@ -6,7 +6,6 @@ namespace Com.UploadFile.Service { }
 namespace ComPresentBroker { }
 namespace ComputerInfo { }
 namespace DRARELOR { }
-namespace DRARELOR.BillPrint { }
 namespace DRARELOR.BillPrint.Business { }
 namespace DRARELOR.BillPrint.Model { }
 namespace DRARELOR.BillPrint.Rendadex { }
@@ -83,7 +82,6 @@ namespace DRARELOR.WayBill.View { }
 namespace DRARELOR.WayBill.WayBillEntity { }
 namespace DRARELOR.WayBill.WinformControl { }
 namespace Export { }
-namespace IWshRuntimeLibrary { }
 namespace Model { }
 namespace OrderWebService { }
 namespace PictureUpload { }

@@ -14,26 +14,13 @@ using DotNet.Model;
 using DotNet.Utilities;
 using DotNet.WinForm;
 using DRARELOR.Scan.Business;
-using DRARELOR.Scan.DataClear;
-using DRARELOR.Scan.GatewayInterface;
 using DRARELOR.Scan.Manager;
 using DRARELOR.Scan.Model;
 using DRARELOR.Scan.Utilities;
-using DRARELOR.Scan.XtraReport;
 using DRARELOR.Scan.AttachUpload.Task;
-using DRARELOR.Scan.AttachUpload.Manager;
-using DRARELOR.Scan.AttachUpload.Model;
-using DT900;
 using DRARELOR.Scan.AttachUpload;
-using DRARELOR.Scan.Camera;
-using DRARELOR.Scan.NPOIManager;
 using System.Linq;
-using DRARELOR.Scan.Config;
-using DRARELOR.Send08;
 using System.Threading;
-using DRARELOR.YESURESTUL.WebApi;
-using DRARELOR.Scan.Loading;
-using DRARELOR.Recharge;
 
 namespace DRARELOR.Scan
 {

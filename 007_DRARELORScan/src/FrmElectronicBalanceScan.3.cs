@@ -6,26 +6,19 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DotNet.WinForm;
-using DRARELOR.Scan.Utilities.SerialPortUtils;
+using static DRARELOR.Scan.Utilities.SerialPortUtils;
 using DRARELOR.Scan.Utilities;
 using DRARELOR.Scan.Business;
 using DRARELOR.Scan.HKSDK;
 using DotNet.Utilities;
-using DRARELOR.Scan.Utilities.Control;
-using DRARELOR.Scan.HKSDK.BarCode;
 using DRARELOR.Scan.BarCode;
 using DRARELOR.Scan.Model;
 using DRARELORCommissioned;
 using System.Speech.Synthesis;
 using DotNet.Business;
-using DRARELOR.WithinTransit;
-using DRARELOR.Scan.KeyValue;
 using DevExpress.XtraBars;
-using DRARELOR.PDA.Scan.Model;
 using Newtonsoft.Json;
 using DRARELOR.Scan.AttachUpload.Task;
-using DRARELOR.Scan.AnalysisHelper;
-using DRARELOR.Scan.UploadFileHelper;
 using DotNet.Model;
 
 namespace DRARELOR.Scan

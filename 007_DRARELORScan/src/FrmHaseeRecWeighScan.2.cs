@@ -20,8 +20,6 @@ using DRARELOR.Scan.Business;
 using DRARELOR.Scan.Manager;
 using DRARELOR.Scan.Model;
 using DRARELOR.Scan.Utilities;
-using DRARELOR.Scan.AttachUpload.Model;
-using DRARELOR.Scan.BasicData;
 
 namespace DRARELOR.Scan
 {

@@ -21,12 +21,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors.Controls;
 using DRARELOR.Scan.Utilities;
-using DRARELOR.Scan.Utilities.CommonTools;
-using DRARELOR.Scan.Parameters;
 using DRARELOR.Scan.HKSDK;
 using System.Media;
-using DRARELOR.Scan.AttachUpload.DBServer;
-using DRARELOR.Scan.AttachUpload.Model;
 using DRARELOR.Scan.AttachUpload.Task;
 using DRARELOR.Scan.BarCode;
 

@@ -7,11 +7,8 @@ using DevExpress.XtraEditors;
 using DotNet.Utilities;
 using DotNet.Model;
 using DotNet.WinForm;
-using DRARELOR.ServiceSite.WinForm.BLL;
 using DevExpress.XtraGrid.Views.Grid;
-using DRARELOR.ServiceSite.WinForm;
 using DotNet.Business;
-using DRARELOR.ServiceSite.Models;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Mask;
 using System.Threading;
@@ -21,13 +18,8 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
-using DRARELOR.DT900_Transmit;
-using static DRARELOR.ServiceSite.WinForm.SounndBLL;
-using DRARELOR.ServiceSite.WinForm.com.zt.piaoju;
-using DRARELOR.ServiceSite.WinForm.GateWayService;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Drarelor.Scanner;
 using OrderSDK;
 
 namespace DRARELOR.Scan

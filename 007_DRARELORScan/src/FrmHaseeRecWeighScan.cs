@@ -2,7 +2,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DotNet.Utilities;
 using DotNet.WinForm;
 using System.Windows.Forms;
-using DRARELOR.Platform.API.Model;
 using DRARELOR.Scan.Business;
 
 namespace DRARELOR.Scan

@@ -30,10 +30,7 @@ namespace DRARELOR.Scan
     public partial class FrmSiteFeeScan : DotNet.WinForm.BaseForm
     {
         #region 全局变量
-        /// <summary>
-        /// 语音音量
-        /// </summary>
-        private static int value;
+        // 语音音量 value：见 FrmSiteFeeScan.4.cs
         #endregion
 
         /// <summary>

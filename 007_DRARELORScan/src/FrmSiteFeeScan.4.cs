@@ -4,21 +4,9 @@ using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
 using DotNet.WinForm;
-using MvCameraControl;
-using OrderSDK.BLL;
-using OrderSDK.Model;
 using System.Windows.Forms;
-using DRARELOR.ElectronicScales;
 using DRARELOR.GatewayAgent;
-using DRARELOR.GatewayAgent.Enums;
-using DRARELOR.Platform.API.Models.Packages;
-using DRARELOR.Platform.API.Requests.Packages;
-using DRARELOR.Platform.API.Responses.Packages;
-using DRARELOR.Platform.Service.Models;
-using DRARELOR.Scan.Common;
-using DRARELOR.Scan.DevicesUserControl;
 using DRARELOR.Scan.Model;
-using DRARELOR.Scan.Wms;
 using DRARELORCommissioned.Service;
 
 namespace DRARELOR.Scan

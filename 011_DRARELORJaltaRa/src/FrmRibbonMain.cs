@@ -206,7 +206,7 @@ namespace DRARELOR.JaltaRa
                 // Giving the read-only SN box the form's background colour makes it read as a
                 // label in the status bar.
                 this.repositoryItemTextEdit2.Appearance.BackColor = this.BackColor;
-                DrarelorCommissioned comm = DrarelorCommissionedUtil.CreateCommissioned();
+                DRARELORCommissioned comm = DrarelorCommissionedUtil.CreateCommissioned();
                 // DeviceAuthorization removes itself from this event after it fills in the first
                 // serial number.
                 comm.AddMonitorDeviceAuthorization += new AddMonitorDeviceAuthorizationHandler(DeviceAuthorization);

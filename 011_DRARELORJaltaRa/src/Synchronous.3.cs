@@ -30,7 +30,7 @@ namespace DRARELOR.JaltaRa
                 {
                     // A failure while pulling is rethrown, so no count comes back from this method
                     // in that case.
-                    result = SynchronousFactory.CreateAgent(tableName).PullData(startTime, endTime, pageIndex, (int)pageSize, new string[] { DotNet.Utilities.BaseSystemInfo.UserInfo.CompanyId, DotNet.Utilities.BaseSystemInfo.UserInfo.Id }).ResultData;
+                    result = ((dynamic)SynchronousFactory.CreateAgent(tableName).PullData(startTime, endTime, pageIndex, (int)pageSize, new string[] { DotNet.Utilities.BaseSystemInfo.UserInfo.CompanyId, DotNet.Utilities.BaseSystemInfo.UserInfo.Id })).ResultData;
                 }
                 catch (Exception ex)
                 {

@@ -285,3 +285,34 @@ CREATE TABLE IF NOT EXISTS BaseTemplate (
     MODIFIEDON DATETIME,
     MODIFIEDUSERNAME NVARCHAR(200)
 );
+CREATE TABLE IF NOT EXISTS BaseArea (
+    Id NVARCHAR(50) PRIMARY KEY,
+    ParentId NVARCHAR(200),
+    Code NVARCHAR(200),
+    FullName NVARCHAR(200),
+    ShortName NVARCHAR(200),
+    Layer NVARCHAR(200),
+    Province NVARCHAR(200),
+    City NVARCHAR(200),
+    District NVARCHAR(200),
+    SimpleSpelling NVARCHAR(200),
+    QuickQuery NVARCHAR(200),
+    Postalcode NVARCHAR(200),
+    AllowGoodsPay NVARCHAR(200),
+    AllowToPay NVARCHAR(200),
+    Enabled NVARCHAR(200),
+    DeletionStateCode NVARCHAR(200),
+    SortCode NVARCHAR(200)
+);
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('33', NULL, '330000', '浙江省', '1', 'ZJ', '1', '0', '330000');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('3301', '33', '330100', '杭州市', '2', 'HZ', '1', '0', '330100');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('330106', '3301', '330106', '西湖区', '3', 'XH', '1', '0', '330106');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('31', NULL, '310000', '上海市', '1', 'SH', '1', '0', '310000');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('3101', '31', '310100', '上海市', '2', 'SH', '1', '0', '310100');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('310115', '3101', '310115', '浦东新区', '3', 'PD', '1', '0', '310115');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('11', NULL, '110000', '北京市', '1', 'BJ', '1', '0', '110000');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('1101', '11', '110100', '北京市', '2', 'BJ', '1', '0', '110100');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('110105', '1101', '110105', '朝阳区', '3', 'CY', '1', '0', '110105');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('44', NULL, '440000', '广东省', '1', 'GD', '1', '0', '440000');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('4403', '44', '440300', '深圳市', '2', 'SZ', '1', '0', '440300');
+INSERT OR IGNORE INTO BaseArea (Id, ParentId, Code, FullName, Layer, SimpleSpelling, Enabled, DeletionStateCode, SortCode) VALUES ('440305', '4403', '440305', '南山区', '3', 'NS', '1', '0', '440305');

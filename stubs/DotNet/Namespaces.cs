@@ -1,7 +1,6 @@
 // Stand-in for the DotNet.* framework, written from this code's calls: namespaces that the code names only in `using` lines.
 namespace DotNet.IService { internal static class NamespaceMarker { } }
 namespace DotNet.IServices { internal static class NamespaceMarker { } }
-namespace DotNet.Common { internal static class NamespaceMarker { } }
 namespace DotNet.Utilities.TreeTable { internal static class NamespaceMarker { } }
 namespace DotNet.Model.UserDefined { internal static class NamespaceMarker { } }
 namespace DotNet.WinFormCommon { internal static class NamespaceMarker { } }

@@ -15,15 +15,15 @@ namespace OrderSDK
         public static int Timeout = 30000;
 
         /// <summary>
-        /// Posts <paramref name="content"/> (JSON) to <paramref name="url"/> and returns the answer text.
+        /// Posts <paramref name="json"/> (JSON text) to <paramref name="url"/> and returns the answer text.
         /// When <paramref name="sign"/> is true a data_digest header (Base64 of MD5 over content + secret) goes with it.
         /// </summary>
-        public static string Send(string content, string url, Encoding encoding, bool sign, string secret, string msgType, string company = null,
+        public static string Send(object json, object url, Encoding encoding, bool sign, object secret, string msgType, string company = null,
             List<KeyValuePair<string, string>> headers = null, string applicationKey = null)
         {
             encoding = encoding ?? Encoding.UTF8;
-            content = content ?? string.Empty;
-            var request = (HttpWebRequest)WebRequest.Create(url);
+            string content = Convert.ToString(json) ?? string.Empty;
+            var request = (HttpWebRequest)WebRequest.Create(Convert.ToString(url));
             request.Method = "POST";
             request.Timeout = Timeout;
             request.ContentType = "application/json; charset=" + encoding.WebName;
@@ -31,7 +31,7 @@ namespace OrderSDK
             request.Headers["company_id"] = company ?? string.Empty;
             if (sign)
             {
-                request.Headers["data_digest"] = Digest(content, secret, encoding);
+                request.Headers["data_digest"] = Digest(content, Convert.ToString(secret), encoding);
             }
             if (!string.IsNullOrEmpty(applicationKey))
             {

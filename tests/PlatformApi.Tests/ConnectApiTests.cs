@@ -77,7 +77,8 @@ namespace PlatformApi.Tests
                 var bad = GetCount("WRONG_SECRET");
                 Assert.False(bad.Status);
                 Assert.Equal("401", bad.StatusCode);
-                Assert.NotEqual("401", GetCount("YOUR_APP_SECRET").StatusCode);
+                var good = GetCount("YOUR_APP_SECRET");  // answered by the method, or refused as unknown where no area serves it
+                Assert.True(good.StatusCode == "200" || good.StatusCode == "404", good.StatusCode + " " + good.StatusMessage);
             }
         }
 

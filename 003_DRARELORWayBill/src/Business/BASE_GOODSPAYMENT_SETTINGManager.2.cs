@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DotNet.Business;
+using DotNet.Model;
 using DotNet.Utilities;
 using DRARELOR.WayBill.Model;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DotNet.Business;
+using DotNet.Model;
 using DotNet.Utilities;
 using DRARELOR.WayBill.Model;
 

@@ -39,6 +39,15 @@ namespace DRARELOR.WayBill.Business
 			CurrentTableName = tableName;
 		}
 
+        /// <summary>
+        /// 构造函数（指定数据库）
+        /// </summary>
+		public DRARELOR_BILL_SUBManager(IDbHelper dbHelper)
+			: this()
+		{
+			DbHelper = dbHelper;
+		}
+
         #region 增、改、删除、查......
 		
         /// <summary>

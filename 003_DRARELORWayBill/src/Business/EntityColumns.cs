@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using DotNet.Business;
 using DotNet.Utilities;
 
 namespace DRARELOR.WayBill.Business

@@ -122,7 +122,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             // The service result is a DataTable; a null table or one with no rows makes the method
             // return null.
-            DataTable sqlTable = WebServerHelper.GetTaoBaoMailWebApi(billCode);
+            DataTable sqlTable = TaoBaoHelper.GetTaoBao(new[] { billCode });
 
             if (sqlTable != null && sqlTable.Rows.Count > 0)
             {

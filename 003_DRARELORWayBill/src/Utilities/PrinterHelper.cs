@@ -256,7 +256,6 @@ namespace DRARELOR.WayBill.Utilities
                     pd.PrinterSettings.Duplex = Duplex.Default;
                     pd.PrinterSettings.FromPage = pd.PrinterSettings.MinimumPage;
                     pd.PrinterSettings.ToPage = pd.PrinterSettings.MaximumPage;
-                    pd.PrinterSettings.MaximumCopies = 1;
                     pd.PrinterSettings.Copies = (short)1;
                     pd.PrinterSettings.DefaultPageSettings.Margins = new Margins(1, 1, 1, 1);
                     return true;

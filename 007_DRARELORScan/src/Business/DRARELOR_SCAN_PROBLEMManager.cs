@@ -6,7 +6,6 @@ using System.IO;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
-using DRARELOR.Scan.Entity;
 
 namespace DRARELOR.Scan.Business
 {

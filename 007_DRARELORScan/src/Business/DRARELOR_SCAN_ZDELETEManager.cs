@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
-using DRARELOR.Scan.Entity;
 namespace DRARELOR.Scan.Business
 {
     /// <summary>

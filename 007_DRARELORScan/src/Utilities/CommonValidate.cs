@@ -19,8 +19,8 @@ using DRARELOR.Platform.API.Server.CyvaVik.Request;
 using DRARELOR.Platform.API.Server.CyvaVik.Response;
 using DRARELOR.Scan.Manager;
 using DRARELOR.Scan.Model;
-using DRARELOR.Scan.Model.InterceptResult;
-using DRARELOR.Scan.Model.DrarelorInterfaceReturnValue;
+using static DRARELOR.Scan.Model.InterceptResult;
+using static DRARELOR.Scan.Model.DrarelorInterfaceReturnValue;
 
 namespace DRARELOR.Scan.Utilities
 {

@@ -227,6 +227,14 @@ namespace DotNet.Business
             return dataTable;
         }
 
+        /// <summary>Rows matching a WHERE text with its parameters, in the given order.</summary>
+        public virtual DataTable GetDataTableByWhere(string condition, IDbDataParameter[] dbParameters, string order)
+        {
+            var dataTable = new DataTable(CurrentTableName);
+            DbHelper.Fill(dataTable, SelectCommand(condition, 0, order), dbParameters);
+            return dataTable;
+        }
+
         private static bool IsSelect(string text)
         {
             return text != null && text.TrimStart().StartsWith("SELECT ", StringComparison.OrdinalIgnoreCase);

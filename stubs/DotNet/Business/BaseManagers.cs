@@ -127,6 +127,7 @@ namespace DotNet.Business
     {
         public BaseSequenceManager() : base() { CurrentTableName = BaseSequenceEntity.TableName; }
         public BaseSequenceManager(IDbHelper dbHelper) : base(dbHelper) { CurrentTableName = BaseSequenceEntity.TableName; }
+        public BaseSequenceManager(IDbHelper dbHelper, bool identity) : base(dbHelper) { CurrentTableName = BaseSequenceEntity.TableName; Identity = identity; }
         public BaseSequenceManager(IDbHelper dbHelper, BaseUserInfo userInfo) : base(dbHelper, userInfo) { CurrentTableName = BaseSequenceEntity.TableName; }
 
         public string Increment(string fullName)
@@ -203,6 +204,30 @@ namespace DotNet.Business
         {
             var key = new KeyValuePair<string, object>(BaseAreaEntity.FieldParentId, string.IsNullOrEmpty(parentId) ? null : parentId);
             return GetList<BaseAreaEntity>(key, 0, BaseAreaEntity.FieldSortCode);
+        }
+
+        private static readonly Dictionary<string, List<BaseAreaEntity>> cache = new Dictionary<string, List<BaseAreaEntity>>();
+
+        /// <summary>The areas under a parent from the user-centre database, kept after the first read.</summary>
+        public static List<BaseAreaEntity> GetListByParentByCache(string parentId, bool refresh)
+        {
+            string key = parentId ?? string.Empty;
+            lock (cache)
+            {
+                List<BaseAreaEntity> list;
+                if (refresh || !cache.TryGetValue(key, out list))
+                {
+                    var manager = new BaseAreaManager(DbHelperFactory.GetHelper(BaseSystemInfo.UserCenterDbType, BaseSystemInfo.UserCenterDbConnection));
+                    list = manager.GetListByParent(parentId);
+                    cache[key] = list;
+                }
+                return list;
+            }
+        }
+
+        public static List<BaseAreaEntity> GetProvinceByCache()
+        {
+            return GetListByParentByCache(null, false);
         }
 
         public List<BaseAreaEntity> GetProvince()

@@ -26,6 +26,8 @@ namespace DotNet.Business
         public string PrimaryKey { get; set; }
         public string CommandText { get; private set; }
 
+        public SQLBuilder() : this(DbHelperFactory.GetHelper(), false, false) { }
+
         public SQLBuilder(IDbHelper dbHelper) : this(dbHelper, false, false) { }
 
         public SQLBuilder(IDbHelper dbHelper, bool identity) : this(dbHelper, identity, false) { }

@@ -36,6 +36,7 @@ namespace DotNet.Utilities
         public DbConnection DbConnection { get { return transactionConnection; } }
         public DbTransaction DbTransaction { get { return transaction; } }
         public bool InTransaction { get { return transaction != null; } }
+        public bool MustCloseConnection { get; set; } = true;
 
         /// <summary>Turns the code's connection strings (a bare file name, backslash paths, Password=) into one this provider opens.</summary>
         public static string NormalizeConnectionString(string connectionString)
@@ -407,6 +408,46 @@ namespace DotNet.Utilities
             return Fill(commandText, dbParameters, commandType);
         }
 
+        public object GetSingle(string commandText)
+        {
+            return ExecuteScalar(commandText);
+        }
+
+        public object GetSingle(string commandText, IDbDataParameter[] dbParameters)
+        {
+            return ExecuteScalar(commandText, dbParameters);
+        }
+
+        public int ExecuteSql(string commandText)
+        {
+            return ExecuteNonQuery(commandText);
+        }
+
+        public int ExecuteSql(string commandText, IDbDataParameter[] dbParameters)
+        {
+            return ExecuteNonQuery(commandText, dbParameters);
+        }
+
+        public DataSet Query(string commandText)
+        {
+            return Fill(new DataSet(), commandText, "ds");
+        }
+
+        public DataSet Query(string commandText, IDbDataParameter[] dbParameters)
+        {
+            return Fill(new DataSet(), commandText, "ds", dbParameters);
+        }
+
+        public IDbTransaction CreateTransaction()
+        {
+            return BeginTransaction();
+        }
+
+        public void RollBackTransaction()
+        {
+            RollbackTransaction();
+        }
+
         public IDbTransaction BeginTransaction()
         {
             Open();
@@ -462,6 +503,16 @@ namespace DotNet.Utilities
         public static IDbHelper GetHelper(CurrentDbType dbType, string connectionString)
         {
             return new SqLiteHelper(connectionString);
+        }
+
+        public static IDbHelper GetDbHelper(CurrentDbType dbType, string connectionString)
+        {
+            return GetHelper(dbType, connectionString);
+        }
+
+        public static IDbHelper CreateDbHelper(CurrentDbType dbType, string connectionString)
+        {
+            return GetHelper(dbType, connectionString);
         }
 
         public static IDbHelper GetHelper(string connectionString)

@@ -27,6 +27,29 @@ namespace DotNet.Utilities
         public string MACAddress { get; set; } = string.Empty;
         public string SystemCode { get; set; } = string.Empty;
         public bool IsAdministrator { get; set; }
+        /// <summary>Set by the log-on (DotNet.Business.ServiceUtil.Sign).</summary>
+        public string Signature { get; set; } = string.Empty;
+
+        public string UserId { get { return Id; } set { Id = value; } }
+        public string SiteCode { get { return CompanyCode; } set { CompanyCode = value; } }
+        /// <summary>Failed log-on attempts in this session.</summary>
+        public int FaultCount { get; set; }
+
+        /// <summary>Fills the user's tokens in a web address: {OpenId}, {Id}, {UserId}, {Code}, {UserName}, {RealName},
+        /// {CompanyId}, {CompanyCode}, {AuthorizationCode}.</summary>
+        public string GetUserParameter(string url, string authorizationCode)
+        {
+            if (string.IsNullOrEmpty(url)) return url;
+            return url.Replace("{OpenId}", Uri.EscapeDataString(OpenId ?? string.Empty))
+                .Replace("{Id}", Uri.EscapeDataString(Id ?? string.Empty))
+                .Replace("{UserId}", Uri.EscapeDataString(Id ?? string.Empty))
+                .Replace("{Code}", Uri.EscapeDataString(Code ?? string.Empty))
+                .Replace("{UserName}", Uri.EscapeDataString(UserName ?? string.Empty))
+                .Replace("{RealName}", Uri.EscapeDataString(RealName ?? string.Empty))
+                .Replace("{CompanyId}", Uri.EscapeDataString(CompanyId ?? string.Empty))
+                .Replace("{CompanyCode}", Uri.EscapeDataString(CompanyCode ?? string.Empty))
+                .Replace("{AuthorizationCode}", Uri.EscapeDataString(authorizationCode ?? string.Empty));
+        }
 
         /// <summary>The user for this machine before sign-in: the machine's IP and MAC filled, no user yet.</summary>
         public static BaseUserInfo CreateBaseUserInfo()

@@ -13,6 +13,8 @@ namespace DotNet.Utilities
         DbConnection DbConnection { get; }
         DbTransaction DbTransaction { get; }
         bool InTransaction { get; }
+        /// <summary>Close the connection after each command (always so here outside a transaction).</summary>
+        bool MustCloseConnection { get; set; }
 
         IDbConnection Open();
         IDbConnection Open(string connectionString);

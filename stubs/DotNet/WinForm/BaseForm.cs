@@ -67,6 +67,15 @@ namespace DotNet.WinForm
             return true;
         }
 
+        /// <summary>Shows a form as a dialog and disposes it afterwards.</summary>
+        public static DialogResult ShowDialogForm(Form form)
+        {
+            using (form)
+            {
+                return form.ShowDialog();
+            }
+        }
+
         /// <summary>Logs the exception and shows its message.</summary>
         public virtual void ProcessException(Exception exception)
         {

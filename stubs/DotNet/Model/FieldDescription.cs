@@ -4,17 +4,18 @@ using System;
 namespace DotNet.Model
 {
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class, AllowMultiple = false)]
-    public class FieldDescriptionAttribute : Attribute
+    public class FieldDescription : Attribute
     {
-        public FieldDescriptionAttribute(string description) : this(description, true) { }
+        public FieldDescription(string description) : this(description, true) { }
 
-        public FieldDescriptionAttribute(string description, bool needLog)
+        public FieldDescription(string description, bool needLog)
         {
-            this.Description = description;
+            this.Text = description;
             this.NeedLog = needLog;
         }
 
-        public string Description { get; private set; }
+        public string Text { get; private set; }
+        public string Description { get { return Text; } }
         public bool NeedLog { get; private set; }
     }
 }

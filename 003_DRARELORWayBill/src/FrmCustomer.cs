@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DotNet.Model;
+using DotNet.Utilities;
+using DRARELOR.WayBill.Model;
+using DRARELOR.WayBill.Utilities;
+
+namespace DRARELOR.WayBill
+{
+    /// <summary>
+    /// 选择客户: the local customers (BASECUSTOMER) filtered by code, name or phone; OK returns the focused one.
+    /// </summary>
+    public class FrmCustomer : DotNet.WinForm.BaseForm
+    {
+        private TextEdit FilterEdit;
+        private SimpleButton OkButton;
+        private GridControl CustomerGrid;
+        private GridView CustomerGridView;
+
+        /// <summary>The picked customer (null until OK).</summary>
+        public BASECUSTOMEREntity CustomerEntity { get; private set; }
+
+        public string CustCode { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_CODE; } }
+        public string CustName { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_LINKMAN; } }
+        public string Mobil { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_MOBILE; } }
+        public string TelePhone { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_PHONE; } }
+        public string ProvinceName { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_PROVINCE; } }
+        public string CityName { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_CITY; } }
+        public string AreaName { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_DISTRICT; } }
+        public string CustAddress { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_ADDRESS; } }
+
+        public FrmCustomer()
+        {
+            this.FilterEdit = new TextEdit { Dock = DockStyle.Top };
+            this.OkButton = new SimpleButton { Text = "确定", Dock = DockStyle.Bottom };
+            this.CustomerGrid = new GridControl { Dock = DockStyle.Fill };
+            this.CustomerGridView = new GridView(this.CustomerGrid);
+            this.CustomerGrid.MainView = this.CustomerGridView;
+            this.FilterEdit.TextChanged += delegate { LoadCustomers(); };
+            this.OkButton.Click += new EventHandler(this.OnOkClick);
+            this.CustomerGridView.DoubleClick += new EventHandler(this.OnOkClick);
+            this.ClientSize = new System.Drawing.Size(720, 420);
+            this.Text = "选择客户";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Controls.Add(this.CustomerGrid);
+            this.Controls.Add(this.OkButton);
+            this.Controls.Add(this.FilterEdit);
+            this.Load += delegate { LoadCustomers(); };
+        }
+
+        private void LoadCustomers()
+        {
+            string text = "%" + (FilterEdit.Text ?? string.Empty).Trim() + "%";
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                CustomerGrid.DataSource = helper.Fill("SELECT * FROM BASECUSTOMER WHERE CUSTOMER_CODE LIKE @t OR CUSTOMER_NAME LIKE @t OR CUSTOMER_LINKMAN LIKE @t OR CUSTOMER_MOBILE LIKE @t OR CUSTOMER_PHONE LIKE @t",
+                    new IDbDataParameter[] { helper.MakeParameter("t", text) });
+            }
+        }
+
+        private void OnOkClick(object sender, EventArgs e)
+        {
+            DataRow row = CustomerGridView.GetFocusedDataRow();
+            if (row == null)
+            {
+                return;
+            }
+            CustomerEntity = BaseEntity.Create<BASECUSTOMEREntity>(row);
+            DialogResult = DialogResult.OK;
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using NewLife.Xml;
+using DRARELOR.Scan.Client;
+using DRARELOR.Scan.Client.Services;
+using DRARELOR.Scan.ClientData.Common.SqlHelper;
+using DRARELOR.Scan.ClientData.Dao;
+using DRARELOR.Scan.ClientData.Services;
+using DRARELOR.Scan.ClientData.Services.FrmServices;
+using DRARELOR.Scan.Models;
+using DRARELOR.Scan.Services;
+using DRARELOR.Scan.Utilities;
+using Xunit;
+
+namespace ScanClient.Tests
+{
+    /// <summary>The back-end stand-in on the port the test config names, and the client's services joined as ProgramService joins them.</summary>
+    public class ScanClientFixture : IDisposable
+    {
+        public const int Port = 18765;
+        public string DataDir { get; } = Path.Combine(Path.GetTempPath(), "scanclient-" + Guid.NewGuid().ToString("N"));
+        public StubServer.Host Host { get; }
+        public ServiceFactory Factory { get; }
+        public DeviceService Device { get; }
+
+        public ScanClientFixture()
+        {
+            Host = new StubServer.Host(Port, DataDir);
+            Host.Start();
+            // As Config/Client.config holds them after the first start (the entry assembly here is the test runner,
+            // whose name the service-list refresh cannot send).
+            var set = XmlConfig<Setting>.Current;
+            set.Channel = "local";
+            var address = "http://127.0.0.1:" + Port + "/";
+            set.Services = new[]
+            {
+                new ServiceItem { Name = "本机服务", Kind = "rel", Address = address },
+                new ServiceItem { Name = "扫描网关", Kind = "gateway", Address = address },
+            };
+            Factory = new ServiceFactory();
+            Factory.InitAsync().Wait();
+            Device = new DeviceService { GetClient = Factory.GetClient, GetCoreClient = Factory.GetCoreClient, SetStatus = Factory.SetStatus };
+            SQLiteDataContext.Context.CreateLockContext();
+        }
+
+        public string ServerFile(string name)
+        {
+            var file = Path.Combine(DataDir, "ScanClient", name);
+            return File.Exists(file) ? File.ReadAllText(file) : "";
+        }
+
+        public void Dispose()
+        {
+            Host.Dispose();
+            try { Directory.Delete(DataDir, true); } catch (IOException) { }
+        }
+    }
+
+
+    /// <summary>Records what the scan service hands to the open scan screen.</summary>
+    internal class Recorder : IScanResultHandler
+    {
+        public readonly ManualResetEventSlim Uploaded = new ManualResetEventSlim();
+        public BillResult[] Results = new BillResult[0];
+
+        public void ProcessResult(BillStatus status, BillModel[] bills, BillResult[] results)
+        {
+            if (status != BillStatus.Success || results.Length == 0) return;
+            Results = results;
+            Uploaded.Set();
+        }
+
+        public void AddFatalCount() { }
+    }
+
+    public class ScanClientTests
+    {
+        // One back end and one set of services for the whole class, as the program has one of each.
+        private static readonly Lazy<ScanClientFixture> Shared = new Lazy<ScanClientFixture>(() => new ScanClientFixture());
+
+        private readonly ScanClientFixture f = Shared.Value;
+
+        // A 12-digit electronic bill code (rule "Element") with its check digit.
+        private static string ValidCode(string body) => BillCodeRegexUtil.getValidateBillCode(body + "0");
+
+        [Fact]
+        public void LogOn_UserAndDeviceSignInAgainstTheBackEnd()
+        {
+            var user = new UserService(f.Factory).Login4Async("10001", "123456", "password").Result;
+            Assert.Equal("021001", user.SiteCode);
+            Assert.Equal("10001", GlobalCfg.UserSession.UserCode);
+
+            f.Device.Login();
+            Assert.True(f.Device.Logined);
+            Assert.False(string.IsNullOrEmpty(f.Device.DeviceKey));
+
+            Assert.ThrowsAny<Exception>(() => new UserService(f.Factory).Login4Async("10001", "wrong", "password").Result);
+        }
+
+        [Fact]
+        public void Scan_IsStoredLocallyUploadedAndMarkedSucceeded()
+        {
+            var scan = new ScanDBService(f.Factory);
+            var recorder = new Recorder();
+            scan.ResultHandler = recorder;
+            var code = ValidCode("70012345678");
+            var bill = new BillModel { Id = scan.CreateId(), Code = code, Kind = ScanKinds.Receipt, Time = DateTime.Now, Source = "Keyboard", ScanSiteCode = "021001" };
+
+            Assert.True(scan.AddToQueue(bill));
+            Assert.True(ScanDBService.BillInCache(code, ScanKinds.Receipt));
+            scan.StartTimer();
+
+            Assert.True(recorder.Uploaded.Wait(20_000), "the scan was not uploaded");
+            Assert.Equal(code, recorder.Results.Single().Code);
+            Assert.Contains(code, f.ServerFile("scans.jsonl"));
+            Assert.False(ScanDBService.BillInCache(code, ScanKinds.Receipt));
+            using (var con = SQLiteHelper.GetSimpleConnection("default", "AnyClient.db3", "2008"))
+            using (var cmd = new SQLiteCommand("select Status from BillInfo where Id = @id", con))
+            {
+                cmd.Parameters.AddWithValue("@id", bill.Id);
+                Assert.Equal((long)BillStatus.Success, Convert.ToInt64(cmd.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void Scan_BillCodesFailingTheRulesAreNotUploaded()
+        {
+            var scan = new ScanDBService(f.Factory);
+            var wrongCheckDigit = ValidCode("70022222222");
+            wrongCheckDigit = wrongCheckDigit.Substring(0, 11) + (char)('0' + (wrongCheckDigit[11] - '0' + 1) % 10);
+            var good = ValidCode("70033333333");
+
+            scan.AddToQueue(
+                new BillModel { Id = scan.CreateId(), Code = "ABC-1", Kind = ScanKinds.Receipt, Time = DateTime.Now },
+                new BillModel { Id = scan.CreateId(), Code = wrongCheckDigit, Kind = ScanKinds.Receipt, Time = DateTime.Now },
+                new BillModel { Id = scan.CreateId(), Code = good, Kind = ScanKinds.Receipt, Time = DateTime.Now });
+            var recorder = new Recorder();
+            scan.ResultHandler = recorder;
+            scan.StartTimer();
+
+            Assert.True(recorder.Uploaded.Wait(20_000), "the valid scan was not uploaded");
+            Assert.Equal(new[] { good }, recorder.Results.Select(r => r.Code).ToArray());
+            var uploaded = f.ServerFile("scans.jsonl");
+            Assert.DoesNotContain("ABC-1", uploaded);
+            Assert.DoesNotContain(wrongCheckDigit, uploaded);
+        }
+
+        [Fact]
+        public void Menu_ArrearsCheckStaysInForce()
+        {
+            f.Device.Login();
+            Assert.True(new MainFormNewService(null).CheckArrears(f.Device, "网点批量收件"));
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using DotNet.Utilities;
+using DRARELOR.GatewayAgent;
+using DRARELOR.JaltaRa;
+using Xunit;
+
+namespace Shell.Tests
+{
+    /// <summary>The shell's jobs through its own classes, against the stand-in: data pulls and permission checks.</summary>
+    public class ShellMainTests
+    {
+        static ShellMainTests()
+        {
+            ShellFixture.Start();
+            // the gateway and permission addresses come from EnvConfig in the working folder (019 EnvConfigHelper)
+            string dir = Path.Combine(ShellFixture.Dir, "cwd");
+            Directory.CreateDirectory(dir);
+            string url = "http://127.0.0.1:" + ShellFixture.Port;
+            File.WriteAllText(Path.Combine(dir, "EnvConfig"), "{\"EnvSwap\":0,\"EnvConfigUrls\":[" +
+                "{\"ConfigName\":\"ZhongTai\",\"ReleaseUrl\":\"" + url + "/gateway\"}," +
+                "{\"ConfigName\":\"CheckPermissions\",\"ReleaseUrl\":\"" + url + "/CheckPermissions\"}]}");
+            Environment.CurrentDirectory = dir;
+        }
+
+        [Fact]
+        public void SyncPullsTheStandInsRowsIntoUserCenter()
+        {
+            string userCenterDb = ShellFixture.CreateDb("DRARELOR.UserCenter");
+            string sync = Path.Combine(ShellFixture.Dir, "ServerData", "sync");
+            Directory.CreateDirectory(sync);
+            File.WriteAllText(Path.Combine(sync, "itemsfasttype.json"),
+                "[{\"ID\":1,\"ITEMCODE\":\"01\",\"ITEMNAME\":\"普通件\",\"ENABLED\":1,\"MODIFIEDON\":\"2019-05-01 10:00:00\"}," +
+                " {\"ID\":2,\"ITEMCODE\":\"02\",\"ITEMNAME\":\"到付件\",\"ENABLED\":1,\"MODIFIEDON\":\"2019-05-02 10:00:00\"}]");
+
+            int rows = Synchronous.SynchronousTable("ItemsFastType", new[] { "ID" }, new DateTime(2014, 1, 1), DateTime.Now, CurrentDbType.SQLite, userCenterDb);
+
+            Assert.Equal(2, rows);
+            Assert.Equal("到付件", ShellFixture.Scalar(userCenterDb, "SELECT ITEMNAME FROM ItemsFastType WHERE ID = 2"));
+        }
+
+        [Fact]
+        public void PermissionCheckFollowsTheUsersGrants()
+        {
+            File.WriteAllText(Path.Combine(ShellFixture.Dir, "ServerData", "permissions.json"), "{\"1001\":[\"import_sn\"]}");
+            Assert.True(UserPermissionAgent.CheckPermissions("1001", "import_sn"));
+            Assert.False(UserPermissionAgent.CheckPermissions("1001", "control_data"));
+        }
+    }
+}
