@@ -16,8 +16,8 @@ run=(mono "$runner" "${dlls[@]}" -noshadow -parallel none)
 "${run[@]}" 2>&1 | tee "$log"
 total=0; failed=0; skipped=0
 while read -r t f e s; do total=$((total+t)); failed=$((failed+f+e)); skipped=$((skipped+s)); done < <(
-  grep -E '^ +[^ ].*Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$log" | grep -v 'GRAND TOTAL' |
-  sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \3 \2 \4/')
+  grep -E '^ +[^ ].*Total: +[0-9]+, Errors: +[0-9]+, Failed: +[0-9]+, Skipped: +[0-9]+' "$log" | grep -v 'GRAND TOTAL' |
+  sed -E 's/.*Total: +([0-9]+), Errors: +([0-9]+), Failed: +([0-9]+), Skipped: +([0-9]+).*/\1 \3 \2 \4/')
 [ "$total" -eq 0 ] && failed=$((failed+1))
 echo "Tests: $((total-failed-skipped)) passed, $failed failed"
 [ "$failed" -eq 0 ]

@@ -16,8 +16,9 @@ case "$name" in
   termination) cd "$BIN" && exec mono DRARELOR.Termination.exe "$@" ;;
   server)      cd "$BIN" && exec mono StubServer.exe "$@" ;;
   osk)         cd "$BIN" && exec mono OpenOSKApp.exe "$@" ;;
+  scan-client) server; cd "$BIN"; unset MONO_IOMAP; gui DRARELOR.Scan.Client.exe "$@" ;;  # its settings save (File.Replace) fails under MONO_IOMAP
   cyvavik-update) server; cd "$BIN" && gui DRARELOR.CyvaVik.Update.exe "$@" ;;
   scan-update) server; inst="${SCAN_INSTALL:-/tmp/scan-install}"; mkdir -p "$inst/Update"
                cp "$BIN"/DRARELOR.Scan.Update.exe* "$BIN"/*.dll "$inst/Update/"; cd "$inst" && gui Update/DRARELOR.Scan.Update.exe "$@" ;;
-  *) echo "usage: ./run.sh termination|server|osk|cyvavik-update|scan-update [args]"; exit 2 ;;
+  *) echo "usage: ./run.sh termination|server|osk|scan-client|cyvavik-update|scan-update [args]"; exit 2 ;;
 esac

@@ -168,7 +168,7 @@ namespace DRARELOR.TelmeRen
         /// Blocks until the user closes the box and returns the button they chose. The
         /// default-button argument decides which button Enter presses.
         /// </summary>
-        internal static DialogResult ShowMessageBox(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        internal static DialogResult ShowMessageBox(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1)
         {
             return MessageBox.Show((string)text, (string)caption, buttons, icon, defaultButton);
         }

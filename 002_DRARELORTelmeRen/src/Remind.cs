@@ -221,6 +221,22 @@ namespace DRARELOR.TelmeRen
         }
 
         /// <summary>
+        /// 问题件提醒
+        /// </summary>
+        public string GetManRemind()
+        {
+            return GetProblemMessage();
+        }
+
+        /// <summary>
+        /// 违规快件申报提醒
+        /// </summary>
+        public string GetDeclareRemind()
+        {
+            return GetIrregularExpress();
+        }
+
+        /// <summary>
         /// 查询订单条件实体
         /// </summary>
         public class RequestEntity

@@ -186,7 +186,7 @@ namespace DRARELOR.TelmeRen
             LogUtil.WriteException((Exception)o);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBillSqliteConnection()
+        internal static string GetBillSqliteConnection()
         {
             // Returns the static DrarelorBillSqliteConnection value as object, so callers must cast
             // it back.

@@ -159,7 +159,7 @@ namespace DRARELOR.WayBill
         /// editing on or off for that column alone.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnOptions(object a)
+        internal static dynamic GetColumnOptions(object a)
         {
             return ((GridColumn)a).OptionsColumn;
         }
@@ -174,7 +174,7 @@ namespace DRARELOR.WayBill
         /// inserting at 0 makes it the band's first column.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBandColumns(object a)
+        internal static dynamic GetBandColumns(object a)
         {
             return ((GridBand)a).Columns;
         }
@@ -187,12 +187,12 @@ namespace DRARELOR.WayBill
         /// Pairs with GetColumnByName2, which looks up a column in this collection by a string key.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetViewColumns(object a)
+        internal static dynamic GetViewColumns(object a)
         {
             return ((BandedGridView)a).Columns;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnByName2(object a, object b)
+        internal static dynamic GetColumnByName2(object a, object b)
         {
             return ((BandedGridColumnCollection)a)[(string)b];
         }
@@ -201,7 +201,7 @@ namespace DRARELOR.WayBill
         /// address of this kind.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetUploadFileUrl()
+        internal static dynamic GetUploadFileUrl()
         {
             return DRARELOR.WayBill.Utilities.DrarelorInterfaceUrlUtil.GetUploadFile;
         }
@@ -211,7 +211,7 @@ namespace DRARELOR.WayBill
         /// and so a different digest.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEncodingByName(object a)
+        internal static dynamic GetEncodingByName(object a)
         {
             return Encoding.GetEncoding((string)a);
         }
@@ -277,7 +277,7 @@ namespace DRARELOR.WayBill
         /// Reply bytes are decoded with UTF-8 whatever encoding was chosen for the hashed text.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetUtf8Encoding()
+        internal static dynamic GetUtf8Encoding()
         {
             return Encoding.UTF8;
         }
@@ -311,7 +311,7 @@ namespace DRARELOR.WayBill
             return Microsoft.CSharp.RuntimeBinder.CSharpArgumentInfo.Create(a, (string)b);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBillCode(object a)
+        internal static dynamic GetBillCode(object a)
         {
             return ((DRARELOR_BILL_PicturedataEntity)a).BILL_CODE;
         }
@@ -341,7 +341,7 @@ namespace DRARELOR.WayBill
         /// Returns whatever the worker's xqLjOhtMN method returns, boxed as object.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWorkerOutput(object a)
+        internal static dynamic GetWorkerOutput(object a)
         {
             return ((FrmBillIdentification.PictureUploadWorker)a).xqLjOhtMN();
         }
@@ -458,7 +458,7 @@ namespace DRARELOR.WayBill
             return ((PictureStatus)a).AllCount;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPictureStatusType(object a)
+        internal static dynamic GetPictureStatusType(object a)
         {
             return ((PictureStatus)a).Type;
         }
@@ -491,27 +491,27 @@ namespace DRARELOR.WayBill
         /// object; if it is null, they throw NullReferenceException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCurrentUserInfo()
+        internal static dynamic GetCurrentUserInfo()
         {
             return BaseSystemInfo.UserInfo;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCompanyName(object a)
+        internal static dynamic GetCompanyName(object a)
         {
             return ((BaseUserInfo)a).CompanyName;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetUserName(object a)
+        internal static dynamic GetUserName(object a)
         {
             return ((BaseUserInfo)a).UserName;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCompanyId(object a)
+        internal static dynamic GetCompanyId(object a)
         {
             return ((BaseUserInfo)a).CompanyId;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetUserId(object a)
+        internal static dynamic GetUserId(object a)
         {
             return ((BaseUserInfo)a).Id;
         }
@@ -538,7 +538,7 @@ namespace DRARELOR.WayBill
         /// throw InvalidOperationException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetHashtableValues(object a)
+        internal static dynamic GetHashtableValues(object a)
         {
             return ((Hashtable)a).Values;
         }
@@ -552,7 +552,7 @@ namespace DRARELOR.WayBill
             return ((IEnumerable)a).GetEnumerator();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEnumeratorCurrent(object a)
+        internal static dynamic GetEnumeratorCurrent(object a)
         {
             return ((IEnumerator)a).Current;
         }
@@ -560,7 +560,7 @@ namespace DRARELOR.WayBill
         /// Returns whatever the worker's BI4KqKVct method returns, boxed as object.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetWorkerProgress(object a)
+        internal static dynamic GetWorkerProgress(object a)
         {
             return ((FrmBillIdentification.PictureUploadWorker)a).BI4KqKVct();
         }
@@ -598,7 +598,7 @@ namespace DRARELOR.WayBill
         /// that method again.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCurrentSession()
+        internal static dynamic GetCurrentSession()
         {
             return SessionServices.DatabaseUpgrader.RunUpgrade();
         }
@@ -628,7 +628,7 @@ namespace DRARELOR.WayBill
         /// edge; true stretches them to fill the view width.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetOptionsView(object a)
+        internal static dynamic GetOptionsView(object a)
         {
             return ((BandedGridView)a).OptionsView;
         }
@@ -638,7 +638,7 @@ namespace DRARELOR.WayBill
             ((GridOptionsView)a).ColumnAutoWidth = b;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetOptionsCustomization(object a)
+        internal static dynamic GetOptionsCustomization(object a)
         {
             return ((BandedGridView)a).OptionsCustomization;
         }
@@ -662,7 +662,7 @@ namespace DRARELOR.WayBill
         /// the group panel independently.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetOptionsMenu(object a)
+        internal static dynamic GetOptionsMenu(object a)
         {
             return ((GridView)a).OptionsMenu;
         }
@@ -686,7 +686,7 @@ namespace DRARELOR.WayBill
         /// control.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetOptionsNavigation(object a)
+        internal static dynamic GetOptionsNavigation(object a)
         {
             return ((GridView)a).OptionsNavigation;
         }
@@ -700,7 +700,7 @@ namespace DRARELOR.WayBill
         /// open but rejects changes; AllowEdit applies the same choice to one column.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetOptionsBehavior(object a)
+        internal static dynamic GetOptionsBehavior(object a)
         {
             return ((GridView)a).OptionsBehavior;
         }
@@ -718,7 +718,7 @@ namespace DRARELOR.WayBill
         /// Returns DrarelorContactUtil.BillPictureProjectManagerUserId as object.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBillPictureProjectManagerUserId()
+        internal static dynamic GetBillPictureProjectManagerUserId()
         {
             return DRARELOR.WayBill.Utilities.DrarelorContactUtil.BillPictureProjectManagerUserId;
         }
@@ -734,7 +734,7 @@ namespace DRARELOR.WayBill
         /// Application.StartupPath is the folder that holds the running executable.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetStartupPath()
+        internal static dynamic GetStartupPath()
         {
             return Application.StartupPath;
         }
@@ -763,7 +763,7 @@ namespace DRARELOR.WayBill
         /// DirectoryExists can check first.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDirectories(object a)
+        internal static dynamic GetDirectories(object a)
         {
             return Directory.GetDirectories((string)a);
         }

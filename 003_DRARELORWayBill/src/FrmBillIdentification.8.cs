@@ -59,7 +59,7 @@ namespace DRARELOR.WayBill
             Directory.Delete((string)path, recursive);
         }
 
-        internal static object GetCompanyCode(object userInfo)
+        internal static dynamic GetCompanyCode(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyCode;
         }
@@ -92,7 +92,7 @@ namespace DRARELOR.WayBill
         /// The four arguments go in their given order to BaseInterfaceLogic.GetSelecteIds, with the
         /// selected flag passed unchanged, and its result is returned as is.
         /// </summary>
-        internal static object GetSelectedIdsFromGrid(object gridView, object fieldName, object checkFieldName, bool selected)
+        internal static dynamic GetSelectedIdsFromGrid(object gridView, object fieldName, object checkFieldName, bool selected)
         {
             return BaseInterfaceLogic.GetSelecteIds((GridView)gridView, (string)fieldName, (string)checkFieldName, selected);
         }
@@ -129,7 +129,7 @@ namespace DRARELOR.WayBill
             return ((Requeststatus)status).state;
         }
 
-        internal static object GetBillPictureConnection()
+        internal static dynamic GetBillPictureConnection()
         {
             return DrarelorDataBaseUtil.DRARELORBillPictureDataSqliteConnection;
         }
@@ -209,7 +209,7 @@ namespace DRARELOR.WayBill
         /// Returns null when the row handle does not point to a row, so callers must check before
         /// casting the value.
         /// </summary>
-        internal static object GetGridRowCellValue(object view, int rowHandle, object fieldName)
+        internal static dynamic GetGridRowCellValue(object view, int rowHandle, object fieldName)
         {
             return ((ColumnView)view).GetRowCellValue(rowHandle, (string)fieldName);
         }
@@ -224,17 +224,17 @@ namespace DRARELOR.WayBill
             return Convert.ToBoolean((string)text);
         }
 
-        internal static object GetAllBillPictureTable(object manager)
+        internal static dynamic GetAllBillPictureTable(object manager)
         {
             return ((DRARELOR_BILL_PICTUREManager)manager).GetAllBillPictureDataTable();
         }
 
-        internal static object GetLocalBillPicturesByCodes(object manager, object billCodes)
+        internal static dynamic GetLocalBillPicturesByCodes(object manager, object billCodes)
         {
             return ((DRARELOR_BILL_PICTUREManager)manager).GetLocalBillPiectureDataByBillCodes((string[])billCodes);
         }
 
-        internal static object GetTableRows(object table)
+        internal static dynamic GetTableRows(object table)
         {
             return ((DataTable)table).Rows;
         }
@@ -264,7 +264,7 @@ namespace DRARELOR.WayBill
             ((PictureStatus)status).AllCount = value;
         }
 
-        internal static object GetExceptionMessage(object exception)
+        internal static dynamic GetExceptionMessage(object exception)
         {
             return ((Exception)exception).Message;
         }
@@ -316,7 +316,7 @@ namespace DRARELOR.WayBill
             return ((KeyEventArgs)eventArgs).Modifiers;
         }
 
-        internal static object GetTableColumns(object table)
+        internal static dynamic GetTableColumns(object table)
         {
             return ((DataTable)table).Columns;
         }
@@ -345,7 +345,7 @@ namespace DRARELOR.WayBill
             ((GridViewCheckHeadUtil)checkHeadUtil).BindDT((DataTable)table);
         }
 
-        internal static object GetRowIndicatorInfo(object eventArgs)
+        internal static dynamic GetRowIndicatorInfo(object eventArgs)
         {
             return ((RowIndicatorCustomDrawEventArgs)eventArgs).Info;
         }
@@ -364,7 +364,7 @@ namespace DRARELOR.WayBill
             return ((RowObjectCustomDrawEventArgs)eventArgs).RowHandle;
         }
 
-        internal static object GetInvariantCulture()
+        internal static dynamic GetInvariantCulture()
         {
             return CultureInfo.InvariantCulture;
         }
@@ -374,7 +374,7 @@ namespace DRARELOR.WayBill
             ((IndicatorObjectInfoArgs)info).DisplayText = (string)text;
         }
 
-        internal static object GetBarItemLinks(object barItem)
+        internal static dynamic GetBarItemLinks(object barItem)
         {
             return ((BarItem)barItem).Links;
         }
@@ -382,7 +382,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// The index runs from 0 to the link count minus one. Any other index throws.
         /// </summary>
-        internal static object GetBarItemLinkAt(object links, int index)
+        internal static dynamic GetBarItemLinkAt(object links, int index)
         {
             return ((BarItemLinkReadOnlyCollection)links)[index];
         }
@@ -411,7 +411,7 @@ namespace DRARELOR.WayBill
             return XtraMessageBox.Show((string)text, (string)caption);
         }
 
-        internal static object GetNetworkIpInfo()
+        internal static dynamic GetNetworkIpInfo()
         {
             return NetWorkHelper.GetIpInfo();
         }
@@ -426,7 +426,7 @@ namespace DRARELOR.WayBill
             return ((IDbHelper)dbHelper).ExecuteNonQuery((string)commandText);
         }
 
-        internal static object GetBillSqliteConnection()
+        internal static dynamic GetBillSqliteConnection()
         {
             return DrarelorDataBaseUtil.DrarelorBillSqliteConnection;
         }
@@ -445,7 +445,7 @@ namespace DRARELOR.WayBill
             ((Control)control).Enabled = enabled;
         }
 
-        internal static object GetUserCode(object userInfo)
+        internal static dynamic GetUserCode(object userInfo)
         {
             return ((BaseUserInfo)userInfo).Code;
         }
@@ -459,7 +459,7 @@ namespace DRARELOR.WayBill
             return DateTime.Parse((string)text);
         }
 
-        internal static object GetControlText(object control)
+        internal static dynamic GetControlText(object control)
         {
             return ((Control)control).Text;
         }
@@ -508,12 +508,12 @@ namespace DRARELOR.WayBill
         /// An empty cell gives DBNull.Value, not null, and an unknown column name throws an
         /// ArgumentException.
         /// </summary>
-        internal static object GetDataRowValue(object row, object columnName)
+        internal static dynamic GetDataRowValue(object row, object columnName)
         {
             return ((DataRow)row)[(string)columnName];
         }
 
-        internal static object GetDataRowAt(object rows, int index)
+        internal static dynamic GetDataRowAt(object rows, int index)
         {
             return ((DataRowCollection)rows)[index];
         }
@@ -561,12 +561,12 @@ namespace DRARELOR.WayBill
             ((DotNet.Business.SQLBuilder)sqlBuilder).BeginInsert((string)tableName);
         }
 
-        internal static object GetDataColumnAt(object columns, int index)
+        internal static dynamic GetDataColumnAt(object columns, int index)
         {
             return ((DataColumnCollection)columns)[index];
         }
 
-        internal static object GetColumnName(object column)
+        internal static dynamic GetColumnName(object column)
         {
             return ((DataColumn)column).ColumnName;
         }
@@ -596,12 +596,12 @@ namespace DRARELOR.WayBill
             ((IDbHelper)dbHelper).Close();
         }
 
-        internal static object GetRequestMessage(object status)
+        internal static dynamic GetRequestMessage(object status)
         {
             return ((Requeststatus)status).Message;
         }
 
-        internal static object GetRequestData(object status)
+        internal static dynamic GetRequestData(object status)
         {
             return ((Requeststatus)status).data;
         }
@@ -615,7 +615,7 @@ namespace DRARELOR.WayBill
         /// The string indexer returns null for an unknown name, so SetColumnOrdinal then fails with
         /// a NullReferenceException rather than a clear message.
         /// </summary>
-        internal static object GetDataColumnByName(object columns, object columnName)
+        internal static dynamic GetDataColumnByName(object columns, object columnName)
         {
             return ((DataColumnCollection)columns)[(string)columnName];
         }
@@ -682,7 +682,7 @@ namespace DRARELOR.WayBill
             ((BaseControlViewInfo)viewInfo).Bounds = bounds;
         }
 
-        internal static object GetPaintAppearance(object viewInfo)
+        internal static dynamic GetPaintAppearance(object viewInfo)
         {
             return ((BaseControlViewInfo)viewInfo).PaintAppearance;
         }
@@ -711,7 +711,7 @@ namespace DRARELOR.WayBill
             ((BaseControlPainter)painter).Draw((ControlGraphicsInfoArgs)graphicsInfo);
         }
 
-        internal static object GetGraphicsCache(object graphicsInfo)
+        internal static dynamic GetGraphicsCache(object graphicsInfo)
         {
             return ((GraphicsInfoArgs)graphicsInfo).Cache;
         }
@@ -724,7 +724,7 @@ namespace DRARELOR.WayBill
             ((GraphicsCache)cache).Dispose();
         }
 
-        internal static object GetHeaderColumn(object eventArgs)
+        internal static dynamic GetHeaderColumn(object eventArgs)
         {
             return ((ColumnHeaderCustomDrawEventArgs)eventArgs).Column;
         }

@@ -49,7 +49,7 @@ namespace DRARELOR.WayBill
         /// Returns the PICTURE_PATH of an DRARELOR_BILL_PICTUREEntity unchanged; passing any other
         /// entity type throws InvalidCastException rather than returning null.
         /// </summary>
-        internal static object GetPicturePath(object entity)
+        internal static dynamic GetPicturePath(object entity)
         {
             return ((DRARELOR_BILL_PICTUREEntity)entity).PICTURE_PATH;
         }
@@ -130,7 +130,7 @@ namespace DRARELOR.WayBill
             return ((BaseParameterManager)manager).SetParameter((string)categoryId, (string)parameterId, (string)parameterCode, (string)parameterContent, (string)value);
         }
 
-        internal static object GetControlText(object control)
+        internal static dynamic GetControlText(object control)
         {
             return ((Control)control).Text;
         }
@@ -154,7 +154,7 @@ namespace DRARELOR.WayBill
         /// BaseInterfaceLogic.GetSelecteIds and hands back its result as object; the view must be a
         /// GridView, not merely a BaseView.
         /// </summary>
-        internal static object GetSelectedIds(object gridView, object fieldName, object selectField, bool paramDelimiter)
+        internal static dynamic GetSelectedIds(object gridView, object fieldName, object selectField, bool paramDelimiter)
         {
             return BaseInterfaceLogic.GetSelecteIds((GridView)gridView, (string)fieldName, (string)selectField, paramDelimiter);
         }
@@ -198,7 +198,7 @@ namespace DRARELOR.WayBill
         /// InternalDataCollectionBase, which is why GetCollectionCount and
         /// GetDataCollectionEnumerator accept either one.
         /// </summary>
-        internal static object GetDataTableRows(object table)
+        internal static dynamic GetDataTableRows(object table)
         {
             return ((DataTable)table).Rows;
         }
@@ -208,7 +208,7 @@ namespace DRARELOR.WayBill
             return ((InternalDataCollectionBase)collection).Count;
         }
 
-        internal static object GetUserOpenId(object userInfo)
+        internal static dynamic GetUserOpenId(object userInfo)
         {
             return ((BaseUserInfo)userInfo).OpenId;
         }
@@ -236,12 +236,12 @@ namespace DRARELOR.WayBill
         /// CacheManager.Instance is one shared object, so forms fetched through GetCachedForm come
         /// from the same cache on every call.
         /// </summary>
-        internal static object GetCacheManager()
+        internal static dynamic GetCacheManager()
         {
             return CacheManager.Instance;
         }
 
-        internal static object GetCachedForm(object cacheManager, object assemblyName, object formName)
+        internal static dynamic GetCachedForm(object cacheManager, object assemblyName, object formName)
         {
             return ((CacheManager)cacheManager).GetForm((string)assemblyName, (string)formName);
         }
@@ -255,7 +255,7 @@ namespace DRARELOR.WayBill
             return ((Form)form).ShowDialog((IWin32Window)owner);
         }
 
-        internal static object GetDataCollectionEnumerator(object collection)
+        internal static dynamic GetDataCollectionEnumerator(object collection)
         {
             return ((InternalDataCollectionBase)collection).GetEnumerator();
         }
@@ -284,7 +284,7 @@ namespace DRARELOR.WayBill
             return int.Parse((string)text);
         }
 
-        internal static object GetExceptionMessage(object exception)
+        internal static dynamic GetExceptionMessage(object exception)
         {
             return ((Exception)exception).Message;
         }
@@ -349,7 +349,7 @@ namespace DRARELOR.WayBill
             ((ComboBoxEdit)comboBox).SelectedIndex = index;
         }
 
-        internal static object GetUserCenterConnection()
+        internal static dynamic GetUserCenterConnection()
         {
             return BaseSystemInfo.UserCenterDbConnection;
         }
@@ -363,7 +363,7 @@ namespace DRARELOR.WayBill
             return ((string)text).Contains((string)value);
         }
 
-        internal static object GetComboProperties(object comboBox)
+        internal static dynamic GetComboProperties(object comboBox)
         {
             return ((ComboBoxEdit)comboBox).Properties;
         }
@@ -373,7 +373,7 @@ namespace DRARELOR.WayBill
         /// AddComboItem per entry; each add returns the new item's index, starting from 0 after a
         /// clear.
         /// </summary>
-        internal static object GetComboItems(object properties)
+        internal static dynamic GetComboItems(object properties)
         {
             return ((RepositoryItemComboBox)properties).Items;
         }
@@ -388,7 +388,7 @@ namespace DRARELOR.WayBill
             return ((ComboBoxItemCollection)items).Add(item);
         }
 
-        internal static object GetParameterValue(object manager, object categoryId, object parameterId, object parameterCode)
+        internal static dynamic GetParameterValue(object manager, object categoryId, object parameterId, object parameterCode)
         {
             return ((BaseParameterManager)manager).GetParameter((string)categoryId, (string)parameterId, (string)parameterCode);
         }
@@ -397,7 +397,7 @@ namespace DRARELOR.WayBill
         /// Columns are added by passing this collection with a name and a Type from ResolveType; a
         /// name already present in the table throws DuplicateNameException.
         /// </summary>
-        internal static object GetDataTableColumns(object table)
+        internal static dynamic GetDataTableColumns(object table)
         {
             return ((DataTable)table).Columns;
         }
@@ -448,7 +448,7 @@ namespace DRARELOR.WayBill
         /// a row indicator, GetRowHandle says which row it belongs to, and text written back
         /// through SetIndicatorDisplayText is what the grid draws there.
         /// </summary>
-        internal static object GetRowIndicatorInfo(object eventArgs)
+        internal static dynamic GetRowIndicatorInfo(object eventArgs)
         {
             return ((RowIndicatorCustomDrawEventArgs)eventArgs).Info;
         }
@@ -467,7 +467,7 @@ namespace DRARELOR.WayBill
         /// Formatting a row number with InvariantCulture keeps its text the same whatever culture
         /// the workstation uses.
         /// </summary>
-        internal static object GetInvariantCulture()
+        internal static dynamic GetInvariantCulture()
         {
             return CultureInfo.InvariantCulture;
         }
@@ -477,7 +477,7 @@ namespace DRARELOR.WayBill
             ((IndicatorObjectInfoArgs)info).DisplayText = (string)text;
         }
 
-        internal static object GetBarItemLinks(object barItem)
+        internal static dynamic GetBarItemLinks(object barItem)
         {
             return ((BarItem)barItem).Links;
         }
@@ -485,7 +485,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Indexing a link collection at or past its count throws ArgumentOutOfRangeException.
         /// </summary>
-        internal static object GetBarItemLinkAt(object links, int index)
+        internal static dynamic GetBarItemLinkAt(object links, int index)
         {
             return ((BarItemLinkReadOnlyCollection)links)[index];
         }
@@ -504,7 +504,7 @@ namespace DRARELOR.WayBill
             return Process.Start((string)fileName);
         }
 
-        internal static object GetSelectedFolderPath(object folderDialog)
+        internal static dynamic GetSelectedFolderPath(object folderDialog)
         {
             return ((FolderBrowserDialog)folderDialog).SelectedPath;
         }
@@ -538,7 +538,7 @@ namespace DRARELOR.WayBill
             return XtraMessageBox.Show((string)text, (string)caption);
         }
 
-        internal static object GetNetworkIpInfo()
+        internal static dynamic GetNetworkIpInfo()
         {
             return NetWorkHelper.GetIpInfo();
         }
@@ -577,7 +577,7 @@ namespace DRARELOR.WayBill
             ((Control)control).SuspendLayout();
         }
 
-        internal static object GetTextEditProperties(object textEdit)
+        internal static dynamic GetTextEditProperties(object textEdit)
         {
             return ((TextEdit)textEdit).Properties;
         }
@@ -587,7 +587,7 @@ namespace DRARELOR.WayBill
             ((XtraForm)form).SuspendLayout();
         }
 
-        internal static object GetBarManagerBars(object barManager)
+        internal static dynamic GetBarManagerBars(object barManager)
         {
             return ((BarManager)barManager).Bars;
         }
@@ -601,7 +601,7 @@ namespace DRARELOR.WayBill
             ((Bars)bars).AddRange((Bar[])items);
         }
 
-        internal static object GetBarManagerDockControls(object barManager)
+        internal static dynamic GetBarManagerDockControls(object barManager)
         {
             return ((BarManager)barManager).DockControls;
         }
@@ -621,7 +621,7 @@ namespace DRARELOR.WayBill
             ((BarManager)barManager).Form = (Control)form;
         }
 
-        internal static object GetBarManagerItems(object barManager)
+        internal static dynamic GetBarManagerItems(object barManager)
         {
             return ((BarManager)barManager).Items;
         }
@@ -674,7 +674,7 @@ namespace DRARELOR.WayBill
             ((Bar)bar).FloatLocation = location;
         }
 
-        internal static object GetBarLinksPersistInfo2(object bar)
+        internal static dynamic GetBarLinksPersistInfo2(object bar)
         {
             return ((Bar)bar).LinksPersistInfo;
         }
@@ -688,7 +688,7 @@ namespace DRARELOR.WayBill
             ((LinksInfo)linksInfo).AddRange((LinkPersistInfo[])items);
         }
 
-        internal static object GetBarOptions(object bar)
+        internal static dynamic GetBarOptions(object bar)
         {
             return ((Bar)bar).OptionsBar;
         }
@@ -725,7 +725,7 @@ namespace DRARELOR.WayBill
         /// GetObject returns null for a missing resource name, which SetBarItemGlyph accepts as no
         /// image; a resource that is not an Image throws InvalidCastException there.
         /// </summary>
-        internal static object GetResourceObject(object resourceManager, object name)
+        internal static dynamic GetResourceObject(object resourceManager, object name)
         {
             return ((ResourceManager)resourceManager).GetObject((string)name);
         }

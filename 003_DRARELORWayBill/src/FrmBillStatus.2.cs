@@ -105,7 +105,7 @@ namespace DRARELOR.WayBill
                             status.IsTaoBao = taobaoEntity != null ? "是" : "否";
                             signUser = null;
                             //是否已经签收...
-                            status.IsSign = SignBill.IsSignBill(strContext, out signUser) ? "是" : "否";
+                            status.IsSign = SignBill.IsSignBill(strContext, ref signUser) ? "是" : "否";
                             status.IsProblem = CheckIsEnterProblem(strContext) ? "是" : "否";
                             status.ProblemReason = "";
                             status.ProblemAddTime = DateTime.Now.ToString();
@@ -275,7 +275,7 @@ namespace DRARELOR.WayBill
 
                 //检查数据库是否有此运单的记录...
                 string signUser = null;
-                if (SignBill.IsSignBill(billCode, out signUser))
+                if (SignBill.IsSignBill(billCode, ref signUser))
                 {
                     errorList.Add(new ApplicationErrorInfo
                     {

@@ -92,7 +92,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControlText(object control)
+        internal static string GetControlText(object control)
         {
             return ((Control)control).Text;
         }
@@ -102,7 +102,7 @@ namespace DRARELOR.WayBill
         /// comes back as object, so callers cast it to the type SplitMobile returns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object SplitMobileNumber(object text, bool firstOption, bool secondOption)
+        internal static string[] SplitMobileNumber(object text, bool firstOption, bool secondOption)
         {
             return StringUtil.SplitMobile((string)text, firstOption, secondOption);
         }
@@ -814,7 +814,7 @@ namespace DRARELOR.WayBill
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((DevExpress.XtraEditors.XtraForm)form).Dispose(disposing);
+            ((System.ComponentModel.Component)form).Dispose();
         }
 
         /// <summary>

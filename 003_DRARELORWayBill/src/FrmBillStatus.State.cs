@@ -7,6 +7,9 @@ namespace DRARELOR.WayBill
 {
     public partial class FrmBillStatus
     {
+        /// <summary>Refreshes the progress shown for the bills queried so far.</summary>
+        private delegate void RefreshHandler(object state);
+
         /// <summary>The status rows shown in the grid, one per queried bill.</summary>
         private readonly List<DrarelorBillStatus> HEHJDAcov = new List<DrarelorBillStatus>();
 

@@ -45,6 +45,7 @@ using System.Text;
 using System.Transactions;
 using System.Windows.Forms;
 using System;
+using System.Runtime.CompilerServices;
 
 namespace DRARELOR.WayBill
 {

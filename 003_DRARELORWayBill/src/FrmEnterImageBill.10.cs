@@ -108,7 +108,7 @@ namespace DRARELOR.WayBill
             ImeHelper.SetIme((Form)form);
         }
 
-        internal static object GetCurrentUser()
+        internal static dynamic GetCurrentUser()
         {
             // Returns the shared BaseSystemInfo user object itself, the same one BuildBillSub
             // reads for site id and name.
@@ -130,7 +130,7 @@ namespace DRARELOR.WayBill
             ((Form)form).Close();
         }
 
-        internal static object GetDateEditProperties(object dateEdit)
+        internal static dynamic GetDateEditProperties(object dateEdit)
         {
             // The returned Properties object is what SetMaxDate and SetMinDate cast to
             // RepositoryItemDateEdit.
@@ -181,12 +181,12 @@ namespace DRARELOR.WayBill
             return ThreadPool.QueueUserWorkItem((WaitCallback)callback);
         }
 
-        internal static object GetMobileRuleValue()
+        internal static dynamic GetMobileRuleValue()
         {
             return BillHelper.GetMobileRule();
         }
 
-        internal static object GetPhoneRuleValue()
+        internal static dynamic GetPhoneRuleValue()
         {
             return BillHelper.GetPhoneRule();
         }
@@ -202,12 +202,12 @@ namespace DRARELOR.WayBill
             ((Control)control).Tag = tag;
         }
 
-        internal static object GetControlTag(object control)
+        internal static dynamic GetControlTag(object control)
         {
             return ((Control)control).Tag;
         }
 
-        internal static object GetProjectManagerUserId()
+        internal static dynamic GetProjectManagerUserId()
         {
             return DrarelorContactUtil.BillProjectManagerUserId;
         }
@@ -217,7 +217,7 @@ namespace DRARELOR.WayBill
             ((BaseForm)form).ProcessException((Exception)exception, (string)message);
         }
 
-        internal static object GetPictureEditProperties(object pictureEdit)
+        internal static dynamic GetPictureEditProperties(object pictureEdit)
         {
             // Returns the editor settings that SetZoomPercent expects as
             // RepositoryItemPictureEdit.
@@ -235,14 +235,14 @@ namespace DRARELOR.WayBill
             ((RepositoryItemPictureEdit)properties).ZoomPercent = percent;
         }
 
-        internal static object GetPressedButton(object e)
+        internal static dynamic GetPressedButton(object e)
         {
             // Returns the EditorButton that was pressed, which GetButtonTag reads to tell buttons
             // apart.
             return ((ButtonPressedEventArgs)e).Button;
         }
 
-        internal static object GetButtonTag(object button)
+        internal static dynamic GetButtonTag(object button)
         {
             return ((EditorButton)button).Tag;
         }
@@ -254,7 +254,7 @@ namespace DRARELOR.WayBill
             return ((string)first).Equals((string)second, comparison);
         }
 
-        internal static object GetTableRows(object table)
+        internal static dynamic GetTableRows(object table)
         {
             // A DataRowCollection derives from InternalDataCollectionBase, so it can be counted by
             // GetCollectionCount, cleared by ClearRows, or indexed by GetRowAt.
@@ -286,7 +286,7 @@ namespace DRARELOR.WayBill
             ((Control)control).Enter += (EventHandler)handler;
         }
 
-        internal static object GetControlText(object control)
+        internal static dynamic GetControlText(object control)
         {
             return ((Control)control).Text;
         }
@@ -315,26 +315,26 @@ namespace DRARELOR.WayBill
             return site != null && site.DesignMode;
         }
 
-        internal static object GetGridLookUpProperties(object lookUpEdit)
+        internal static dynamic GetGridLookUpProperties(object lookUpEdit)
         {
             return ((GridLookUpEdit)lookUpEdit).Properties;
         }
 
-        internal static object GetDisplayMember(object properties)
+        internal static dynamic GetDisplayMember(object properties)
         {
             // Gives the field name that the lookup shows, which fits as the field argument of
             // FilterLookupEdit.
             return ((RepositoryItemLookUpEditBase)properties).DisplayMember;
         }
 
-        internal static object GetNewValueDisplay(object e)
+        internal static dynamic GetNewValueDisplay(object e)
         {
             // The text the user typed that is not in the lookup list yet. SetHandled marks the
             // same event args as dealt with.
             return ((ProcessNewValueEventArgs)e).DisplayValue;
         }
 
-        internal static object GetLookUpDataSource(object properties)
+        internal static dynamic GetLookUpDataSource(object properties)
         {
             return ((RepositoryItemLookUpEditBase)properties).DataSource;
         }
@@ -385,42 +385,42 @@ namespace DRARELOR.WayBill
             return ((Form)form).ShowDialog();
         }
 
-        internal static object GetCustomerEntity(object form)
+        internal static dynamic GetCustomerEntity(object form)
         {
             return ((FrmCustomer)form).CustomerEntity;
         }
 
-        internal static object GetCustomerName(object customer)
+        internal static dynamic GetCustomerName(object customer)
         {
             return ((BASECUSTOMEREntity)customer).CUSTOMER_NAME;
         }
 
-        internal static object GetCustomerLinkman(object customer)
+        internal static dynamic GetCustomerLinkman(object customer)
         {
             return ((BASECUSTOMEREntity)customer).CUSTOMER_LINKMAN;
         }
 
-        internal static object GetCustomerMobile(object customer)
+        internal static dynamic GetCustomerMobile(object customer)
         {
             return ((BASECUSTOMEREntity)customer).CUSTOMER_MOBILE;
         }
 
-        internal static object GetCustomerPhone(object customer)
+        internal static dynamic GetCustomerPhone(object customer)
         {
             return ((BASECUSTOMEREntity)customer).CUSTOMER_PHONE;
         }
 
-        internal static object GetCustomerProvince(object customer)
+        internal static dynamic GetCustomerProvince(object customer)
         {
             return ((BASECUSTOMEREntity)customer).CUSTOMER_PROVINCE;
         }
 
-        internal static object GetCustomerCity(object customer)
+        internal static dynamic GetCustomerCity(object customer)
         {
             return ((BASECUSTOMEREntity)customer).CUSTOMER_CITY;
         }
 
-        internal static object GetCustomerDistrict(object customer)
+        internal static dynamic GetCustomerDistrict(object customer)
         {
             return ((BASECUSTOMEREntity)customer).CUSTOMER_DISTRICT;
         }
@@ -431,7 +431,7 @@ namespace DRARELOR.WayBill
             return string.Concat((string[])values);
         }
 
-        internal static object GetCustomerAddress(object customer)
+        internal static dynamic GetCustomerAddress(object customer)
         {
             return ((BASECUSTOMEREntity)customer).CUSTOMER_ADDRESS;
         }
@@ -448,7 +448,7 @@ namespace DRARELOR.WayBill
             return ((Control)control).Focus();
         }
 
-        internal static object GetCompanyCode(object userInfo)
+        internal static dynamic GetCompanyCode(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyCode;
         }
@@ -535,18 +535,18 @@ namespace DRARELOR.WayBill
             return ((CheckEdit)checkEdit).Checked;
         }
 
-        internal static object GetRowAt(object rows, int index)
+        internal static dynamic GetRowAt(object rows, int index)
         {
             // An index outside the collection throws rather than returning null.
             return ((DataRowCollection)rows)[index];
         }
 
-        internal static object GetPictureImage(object pictureEdit)
+        internal static dynamic GetPictureImage(object pictureEdit)
         {
             return ((PictureEdit)pictureEdit).Image;
         }
 
-        internal static object GetInvariantCulture()
+        internal static dynamic GetInvariantCulture()
         {
             return CultureInfo.InvariantCulture;
         }
@@ -590,7 +590,7 @@ namespace DRARELOR.WayBill
             return XtraMessageBox.Show((string)text, (string)caption, buttons, icon, defaultButton);
         }
 
-        internal static object GetLocalBillByCodes(object billCodes)
+        internal static dynamic GetLocalBillByCodes(object billCodes)
         {
             // Takes an array of waybill codes. GetBillListCount casts the result to a
             // List<DRARELOR_BILLEntityExtend> to count it.
@@ -607,7 +607,7 @@ namespace DRARELOR.WayBill
             ((PictureEdit)pictureEdit).Image = (Image)image;
         }
 
-        internal static object GetExceptionMessage(object exception)
+        internal static dynamic GetExceptionMessage(object exception)
         {
             return ((Exception)exception).Message;
         }

@@ -53,7 +53,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBillCode(object a)
+        internal static dynamic GetBillCode(object a)
         {
             // The code comes back typed as object. Callers must cast it, for instance before
             // collecting it into the string array that DeleteBillCodes expects.
@@ -88,7 +88,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCacheManagerInstance()
+        internal static dynamic GetCacheManagerInstance()
         {
             // Exposes CacheManager.Instance untyped, so it can be handed straight to GetCachedForm
             // as that method's first argument.
@@ -96,7 +96,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCachedForm(object a, object b, object c)
+        internal static dynamic GetCachedForm(object a, object b, object c)
         {
             // Looks up a form by two string keys and returns whatever GetForm yields, untyped. A
             // caller that needs a FrmUserSelect casts the result. Because the keys are cast with
@@ -161,7 +161,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetUserSelectFullName(object a)
+        internal static dynamic GetUserSelectFullName(object a)
         {
             // Reads SelectedFullName untyped. It pairs with GetUserSelectCode, which reads
             // SelectedCode from the same dialog instance, so a caller can show the name and keep
@@ -170,7 +170,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetUserSelectCode(object a)
+        internal static dynamic GetUserSelectCode(object a)
         {
             return ((FrmUserSelect)a).SelectedCode;
         }
@@ -317,7 +317,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetComboBoxProperties(object a)
+        internal static dynamic GetComboBoxProperties(object a)
         {
             // This and the other Properties getters below return an editor's repository item
             // untyped. The appearance, mask, button, format and track bar setters further down can
@@ -326,7 +326,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDateEditVistaProperties(object a)
+        internal static dynamic GetDateEditVistaProperties(object a)
         {
             // Returns the settings for the time part of the Vista-style date dropdown, whose
             // editing is switched on through SetDateEditVistaEditTime.
@@ -334,25 +334,25 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetZoomTrackBarProperties(object a)
+        internal static dynamic GetZoomTrackBarProperties(object a)
         {
             return ((ZoomTrackBarControl)a).Properties;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCheckEditProperties(object a)
+        internal static dynamic GetCheckEditProperties(object a)
         {
             return ((CheckEdit)a).Properties;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetButtonEditProperties(object a)
+        internal static dynamic GetButtonEditProperties(object a)
         {
             return ((ButtonEdit)a).Properties;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTextEditProperties(object a)
+        internal static dynamic GetTextEditProperties(object a)
         {
             return ((TextEdit)a).Properties;
         }
@@ -400,7 +400,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSplitPanel1(object a)
+        internal static dynamic GetSplitPanel1(object a)
         {
             // Panel1 and GetSplitPanel2's Panel2 are returned untyped. A caller can pass their
             // Controls collections to AddControlToCollection to fill each side.
@@ -418,7 +418,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSplitPanel2(object a)
+        internal static dynamic GetSplitPanel2(object a)
         {
             return ((SplitContainerControl)a).Panel2;
         }
@@ -456,7 +456,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRepositoryItemAppearance(object a)
+        internal static dynamic GetRepositoryItemAppearance(object a)
         {
             return ((RepositoryItem)a).Appearance;
         }
@@ -473,7 +473,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetAppearanceOptions(object a)
+        internal static dynamic GetAppearanceOptions(object a)
         {
             return ((AppearanceObject)a).Options;
         }
@@ -520,13 +520,13 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetStyleControlAppearance(object a)
+        internal static dynamic GetStyleControlAppearance(object a)
         {
             return ((BaseStyleControl)a).Appearance;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetHandCursor()
+        internal static dynamic GetHandCursor()
         {
             return Cursors.Hand;
         }
@@ -559,7 +559,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRepositoryButtons(object a)
+        internal static dynamic GetRepositoryButtons(object a)
         {
             return ((RepositoryItemButtonEdit)a).Buttons;
         }
@@ -575,7 +575,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetComboBoxItems(object a)
+        internal static dynamic GetComboBoxItems(object a)
         {
             return ((RepositoryItemComboBox)a).Items;
         }
@@ -612,7 +612,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRepositoryDisplayFormat(object a)
+        internal static dynamic GetRepositoryDisplayFormat(object a)
         {
             return ((RepositoryItem)a).DisplayFormat;
         }
@@ -634,7 +634,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRepositoryEditFormat(object a)
+        internal static dynamic GetRepositoryEditFormat(object a)
         {
             // EditFormat applies while the editor is focused for editing; DisplayFormat applies
             // the rest of the time.
@@ -642,7 +642,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTextEditMask(object a)
+        internal static dynamic GetTextEditMask(object a)
         {
             return ((RepositoryItemTextEdit)a).Mask;
         }
@@ -690,7 +690,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLabelAppearance(object a)
+        internal static dynamic GetLabelAppearance(object a)
         {
             return ((LabelControl)a).Appearance;
         }
@@ -780,7 +780,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSaveResource()
+        internal static dynamic GetSaveResource()
         {
             // Returns the Save image from the project resources, to be placed on a button through
             // SetButtonImage.
@@ -824,7 +824,7 @@ namespace DRARELOR.WayBill
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSuperToolTipItems(object a)
+        internal static dynamic GetSuperToolTipItems(object a)
         {
             return ((SuperToolTip)a).Items;
         }

@@ -168,7 +168,7 @@ namespace DRARELOR.WayBill
             ((BillSource)a).RNZ9ADdta((string)b);
         }
 
-        internal static object GetRowValue(object a, object b)
+        internal static dynamic GetRowValue(object a, object b)
         {
             // Throws ArgumentException if the row's table has no column with this name.
             object a2 = ((DataRow)a)[(string)b];
@@ -195,7 +195,7 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetCaptureValue(object a)
+        internal static dynamic GetCaptureValue(object a)
         {
             object a2 = ((Capture)a).Value;
             return a2;
@@ -219,7 +219,7 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetRows(object a)
+        internal static dynamic GetRows(object a)
         {
             object a2 = ((DataTable)a).Rows;
             return a2;
@@ -230,7 +230,7 @@ namespace DRARELOR.WayBill
             ((DataRowCollection)a).Clear();
         }
 
-        internal static object GetColumns(object a)
+        internal static dynamic GetColumns(object a)
         {
             object a2 = ((DataTable)a).Columns;
             return a2;
@@ -250,7 +250,7 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetRowEnumerator(object a)
+        internal static dynamic GetRowEnumerator(object a)
         {
             // The caller must call MoveNextItem before GetCurrentItem. Current is undefined until
             // the first MoveNext returns true.
@@ -258,7 +258,7 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetCurrentItem(object a)
+        internal static dynamic GetCurrentItem(object a)
         {
             object a2 = ((IEnumerator)a).Current;
             return a2;
@@ -293,13 +293,13 @@ namespace DRARELOR.WayBill
             ((Control)a).Enabled = b;
         }
 
-        internal static object GetPictureImage(object a)
+        internal static dynamic GetPictureImage(object a)
         {
             object a2 = ((PictureEdit)a).Image;
             return a2;
         }
 
-        internal static object GetInvariantCulture()
+        internal static dynamic GetInvariantCulture()
         {
             object a = CultureInfo.InvariantCulture;
             return a;
@@ -340,7 +340,7 @@ namespace DRARELOR.WayBill
             ((SplashScreenManager)a).CloseWaitForm();
         }
 
-        internal static object GetCurrentUser()
+        internal static dynamic GetCurrentUser()
         {
             object a = BaseSystemInfo.UserInfo;
             return a;
@@ -379,20 +379,20 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetRowAt(object a, int b)
+        internal static dynamic GetRowAt(object a, int b)
         {
             // An index below zero or at Count or above throws IndexOutOfRangeException.
             object a2 = ((DataRowCollection)a)[b];
             return a2;
         }
 
-        internal static object GetLookUpDataSource(object a)
+        internal static dynamic GetLookUpDataSource(object a)
         {
             object a2 = ((RepositoryItemLookUpEditBase)a).DataSource;
             return a2;
         }
 
-        internal static object GetDateProperties(object a)
+        internal static dynamic GetDateProperties(object a)
         {
             object a2 = ((DateEdit)a).Properties;
             return a2;
@@ -446,19 +446,19 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetMobileRuleValue()
+        internal static dynamic GetMobileRuleValue()
         {
             object a = Utilities.BillHelper.GetMobileRule();
             return a;
         }
 
-        internal static object GetPhoneRuleValue()
+        internal static dynamic GetPhoneRuleValue()
         {
             object a = Utilities.BillHelper.GetPhoneRule();
             return a;
         }
 
-        internal static object GetControlTag(object a)
+        internal static dynamic GetControlTag(object a)
         {
             object a2 = ((Control)a).Tag;
             return a2;
@@ -475,7 +475,7 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetPictureProperties(object a)
+        internal static dynamic GetPictureProperties(object a)
         {
             object a2 = ((PictureEdit)a).Properties;
             return a2;
@@ -493,13 +493,13 @@ namespace DRARELOR.WayBill
             ((RepositoryItemPictureEdit)a).ZoomPercent = b;
         }
 
-        internal static object GetPressedButton(object a)
+        internal static dynamic GetPressedButton(object a)
         {
             object a2 = ((ButtonPressedEventArgs)a).Button;
             return a2;
         }
 
-        internal static object GetButtonTag(object a)
+        internal static dynamic GetButtonTag(object a)
         {
             object a2 = ((EditorButton)a).Tag;
             return a2;
@@ -533,7 +533,7 @@ namespace DRARELOR.WayBill
             ((Control)a).Enter += (EventHandler)b;
         }
 
-        internal static object GetControlText(object a)
+        internal static dynamic GetControlText(object a)
         {
             object a2 = ((Control)a).Text;
             return a2;
@@ -558,19 +558,19 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetLookUpProperties(object a)
+        internal static dynamic GetLookUpProperties(object a)
         {
             object a2 = ((GridLookUpEdit)a).Properties;
             return a2;
         }
 
-        internal static object GetDisplayMember(object a)
+        internal static dynamic GetDisplayMember(object a)
         {
             object a2 = ((RepositoryItemLookUpEditBase)a).DisplayMember;
             return a2;
         }
 
-        internal static object GetDisplayValue(object a)
+        internal static dynamic GetDisplayValue(object a)
         {
             object a2 = ((ProcessNewValueEventArgs)a).DisplayValue;
             return a2;
@@ -625,13 +625,13 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetCustomerEntity(object a)
+        internal static dynamic GetCustomerEntity(object a)
         {
             object a2 = ((FrmCustomer)a).CustomerEntity;
             return a2;
         }
 
-        internal static object GetCustomerName(object a)
+        internal static dynamic GetCustomerName(object a)
         {
             // This getter and the ones after it each read one field of the customer chosen in
             // FrmCustomer.
@@ -639,49 +639,49 @@ namespace DRARELOR.WayBill
             return a2;
         }
 
-        internal static object GetCustomerLinkman(object a)
+        internal static dynamic GetCustomerLinkman(object a)
         {
             object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_LINKMAN;
             return a2;
         }
 
-        internal static object GetCustomerMobile(object a)
+        internal static dynamic GetCustomerMobile(object a)
         {
             object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_MOBILE;
             return a2;
         }
 
-        internal static object GetCustomerPhone(object a)
+        internal static dynamic GetCustomerPhone(object a)
         {
             object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_PHONE;
             return a2;
         }
 
-        internal static object GetCustomerProvince(object a)
+        internal static dynamic GetCustomerProvince(object a)
         {
             object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_PROVINCE;
             return a2;
         }
 
-        internal static object GetCustomerCity(object a)
+        internal static dynamic GetCustomerCity(object a)
         {
             object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_CITY;
             return a2;
         }
 
-        internal static object GetCustomerDistrict(object a)
+        internal static dynamic GetCustomerDistrict(object a)
         {
             object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_DISTRICT;
             return a2;
         }
 
-        internal static object GetCustomerAddress(object a)
+        internal static dynamic GetCustomerAddress(object a)
         {
             object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_ADDRESS;
             return a2;
         }
 
-        internal static object GetCompanyCode(object a)
+        internal static dynamic GetCompanyCode(object a)
         {
             object a2 = ((BaseUserInfo)a).CompanyCode;
             return a2;

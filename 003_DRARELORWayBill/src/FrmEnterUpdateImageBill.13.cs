@@ -180,7 +180,7 @@ namespace DRARELOR.WayBill
         /// ItemArray is a fresh array in column order, so changing it does not change the row until
         /// it is written back.
         /// </summary>
-        internal static object GetRowValues(object row)
+        internal static dynamic GetRowValues(object row)
         {
             return ((DataRow)row).ItemArray;
         }
@@ -258,7 +258,7 @@ namespace DRARELOR.WayBill
             return CommonValidate.ExistLocalBill((string)billCode);
         }
 
-        internal static object GetChildControls(object control)
+        internal static dynamic GetChildControls(object control)
         {
             return ((Control)control).Controls;
         }
@@ -292,7 +292,7 @@ namespace DRARELOR.WayBill
             ((List<Dictionary<string, bool>>)list).Clear();
         }
 
-        internal static object GetControlName(object control)
+        internal static dynamic GetControlName(object control)
         {
             return ((Control)control).Name;
         }
@@ -317,7 +317,7 @@ namespace DRARELOR.WayBill
             return string.Concat((string)first, (string)second);
         }
 
-        internal static object GetUtf8Encoding()
+        internal static dynamic GetUtf8Encoding()
         {
             return Encoding.UTF8;
         }
@@ -365,12 +365,12 @@ namespace DRARELOR.WayBill
             return ((string)text).IndexOf((string)value);
         }
 
-        internal static object GetTextFrom(object text, int startIndex)
+        internal static dynamic GetTextFrom(object text, int startIndex)
         {
             return ((string)text).Substring(startIndex);
         }
 
-        internal static object GetUserNickName(object userInfo)
+        internal static dynamic GetUserNickName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).NickName;
         }
@@ -441,7 +441,7 @@ namespace DRARELOR.WayBill
         /// "ABCDEF" with start 2 and length 3 gives "CDE"; a range past the end throws
         /// ArgumentOutOfRangeException.
         /// </summary>
-        internal static object GetTextRange(object text, int startIndex, int length)
+        internal static dynamic GetTextRange(object text, int startIndex, int length)
         {
             return ((string)text).Substring(startIndex, length);
         }
@@ -464,72 +464,72 @@ namespace DRARELOR.WayBill
         /// Each getter casts to TAB_TAOBAO_BILLEntity, so a null entity throws
         /// NullReferenceException before the field is read.
         /// </summary>
-        internal static object GetTaoBaoName(object entity)
+        internal static dynamic GetTaoBaoName(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).NAME;
         }
 
-        internal static object GetTaoBaoMobile(object entity)
+        internal static dynamic GetTaoBaoMobile(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).MOBILE;
         }
 
-        internal static object GetTaoBaoPhone(object entity)
+        internal static dynamic GetTaoBaoPhone(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).PHONE;
         }
 
-        internal static object GetTaoBaoProvince(object entity)
+        internal static dynamic GetTaoBaoProvince(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).PROV;
         }
 
-        internal static object GetTaoBaoCity(object entity)
+        internal static dynamic GetTaoBaoCity(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).CITY;
         }
 
-        internal static object GetTaoBaoCounty(object entity)
+        internal static dynamic GetTaoBaoCounty(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).COUNTY;
         }
 
-        internal static object GetTaoBaoAddress(object entity)
+        internal static dynamic GetTaoBaoAddress(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).ADDRESS;
         }
 
-        internal static object GetTaoBaoSendName(object entity)
+        internal static dynamic GetTaoBaoSendName(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).SEND_NAME;
         }
 
-        internal static object GetTaoBaoSendMobile(object entity)
+        internal static dynamic GetTaoBaoSendMobile(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).SEND_MOBILE;
         }
 
-        internal static object GetTaoBaoSendPhone(object entity)
+        internal static dynamic GetTaoBaoSendPhone(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).SEND_PHONE;
         }
 
-        internal static object GetTaoBaoSendProvince(object entity)
+        internal static dynamic GetTaoBaoSendProvince(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).SEND_PROV;
         }
 
-        internal static object GetTaoBaoSendCity(object entity)
+        internal static dynamic GetTaoBaoSendCity(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).SEND_CITY;
         }
 
-        internal static object GetTaoBaoSendCounty(object entity)
+        internal static dynamic GetTaoBaoSendCounty(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).SEND_COUNTY;
         }
 
-        internal static object GetTaoBaoSendAddress(object entity)
+        internal static dynamic GetTaoBaoSendAddress(object entity)
         {
             return ((TAB_TAOBAO_BILLEntity)entity).SEND_ADDRESS;
         }
@@ -562,7 +562,7 @@ namespace DRARELOR.WayBill
             return ((Regex)regex).IsMatch((string)input);
         }
 
-        internal static object GetToPaymentDate(object first, object second, object third)
+        internal static dynamic GetToPaymentDate(object first, object second, object third)
         {
             return CommonValidate.GetToPayMentDt((string)first, (string)second, (string)third);
         }
@@ -612,7 +612,7 @@ namespace DRARELOR.WayBill
             return CommonValidate.IsReturnBillCode((string)billCode);
         }
 
-        internal static object GetNewLineText()
+        internal static dynamic GetNewLineText()
         {
             return Environment.NewLine;
         }
@@ -671,7 +671,7 @@ namespace DRARELOR.WayBill
         /// Company name and id are read separately; SetSendSiteId takes a decimal, so the id
         /// returned here as object must be converted before it is stored.
         /// </summary>
-        internal static object GetUserCompanyName(object userInfo)
+        internal static dynamic GetUserCompanyName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyName;
         }
@@ -681,7 +681,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).SEND_SITE = (string)site;
         }
 
-        internal static object GetUserCompanyId(object userInfo)
+        internal static dynamic GetUserCompanyId(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyId;
         }

@@ -145,7 +145,7 @@ namespace DRARELOR.WayBill
         /// Returns the user name boxed as object, so it can go straight into SetCreateUserName,
         /// which casts it back to string.
         /// </summary>
-        internal static object GetCurrentUserName(object userInfo)
+        internal static dynamic GetCurrentUserName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).UserName;
         }
@@ -159,7 +159,7 @@ namespace DRARELOR.WayBill
         /// Returns the user's Id as object. SetCreateUserNameId takes a decimal, so a caller moving
         /// this value there has to convert it explicitly first.
         /// </summary>
-        internal static object GetCurrentUserId(object userInfo)
+        internal static dynamic GetCurrentUserId(object userInfo)
         {
             return ((BaseUserInfo)userInfo).Id;
         }
@@ -188,7 +188,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)entity).CreateOn = value;
         }
 
-        internal static object GetCustomer(object entity)
+        internal static dynamic GetCustomer(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).CUSTOMER;
         }
@@ -226,7 +226,7 @@ namespace DRARELOR.WayBill
         /// Returns the bill code boxed, a form SetMessageBillCode accepts directly when a message
         /// is tied to its bill.
         /// </summary>
-        internal static object GetBillCode(object entity)
+        internal static dynamic GetBillCode(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).BILL_CODE;
         }
@@ -249,7 +249,7 @@ namespace DRARELOR.WayBill
         /// Returns the CacheManager singleton as object; GetCachedForm casts it back, so only that
         /// instance or another CacheManager works there.
         /// </summary>
-        internal static object GetCacheManager()
+        internal static dynamic GetCacheManager()
         {
             return CacheManager.Instance;
         }
@@ -258,7 +258,7 @@ namespace DRARELOR.WayBill
         /// Looks a form up by assembly name and form name, both cast to string. The form setters
         /// below need the result to really be an FrmUserSelect.
         /// </summary>
-        internal static object GetCachedForm(object cacheManager, object assemblyName, object formName)
+        internal static dynamic GetCachedForm(object cacheManager, object assemblyName, object formName)
         {
             return ((CacheManager)cacheManager).GetForm((string)assemblyName, (string)formName);
         }
@@ -309,12 +309,12 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// The selected full name and code are read back from the form and returned as object.
         /// </summary>
-        internal static object GetSelectedFullName(object form)
+        internal static dynamic GetSelectedFullName(object form)
         {
             return ((FrmUserSelect)form).SelectedFullName;
         }
 
-        internal static object GetSelectedCode(object form)
+        internal static dynamic GetSelectedCode(object form)
         {
             return ((FrmUserSelect)form).SelectedCode;
         }
@@ -411,7 +411,7 @@ namespace DRARELOR.WayBill
         /// helpers cast theirs to BaseDbHelper; the names are passed as strings and the values as
         /// given.
         /// </summary>
-        internal static object GetSqlParameter(object dbHelper, object name)
+        internal static dynamic GetSqlParameter(object dbHelper, object name)
         {
             return ((SqLiteHelper)dbHelper).GetParameter((string)name);
         }
@@ -420,7 +420,7 @@ namespace DRARELOR.WayBill
         /// Each sender and receiver getter returns the field as object, so it can be handed to
         /// MakeSqlParameter as the value without a cast.
         /// </summary>
-        internal static object GetSendSite(object entity)
+        internal static dynamic GetSendSite(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).SEND_SITE;
         }
@@ -430,77 +430,77 @@ namespace DRARELOR.WayBill
             return ((SqLiteHelper)dbHelper).MakeParameter((string)name, value);
         }
 
-        internal static object GetSendMan(object entity)
+        internal static dynamic GetSendMan(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).SEND_MAN;
         }
 
-        internal static object GetSendPhone(object entity)
+        internal static dynamic GetSendPhone(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).SEND_PHONE;
         }
 
-        internal static object GetSendAddress(object entity)
+        internal static dynamic GetSendAddress(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).SEND_ADDRESS;
         }
 
-        internal static object GetSendProvince(object entity)
+        internal static dynamic GetSendProvince(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).SEND_PROVINCE;
         }
 
-        internal static object GetSendCity(object entity)
+        internal static dynamic GetSendCity(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).SEND_CITY;
         }
 
-        internal static object GetSendCounty(object entity)
+        internal static dynamic GetSendCounty(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).SEND_COUNTY;
         }
 
-        internal static object GetLoadDeparture(object entity)
+        internal static dynamic GetLoadDeparture(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).LOAD_DEPARTURE;
         }
 
-        internal static object GetReceiveMan(object entity)
+        internal static dynamic GetReceiveMan(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).RECEIVE_MAN;
         }
 
-        internal static object GetReceivePhone(object entity)
+        internal static dynamic GetReceivePhone(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).RECEIVE_PHONE;
         }
 
-        internal static object GetReceiveAddress(object entity)
+        internal static dynamic GetReceiveAddress(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).RECEIVE_ADDRESS;
         }
 
-        internal static object GetReceiveProvince(object entity)
+        internal static dynamic GetReceiveProvince(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).RECEIVE_PROVINCE;
         }
 
-        internal static object GetReceiveCity(object entity)
+        internal static dynamic GetReceiveCity(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).RECEIVE_CITY;
         }
 
-        internal static object GetReceiveCounty(object entity)
+        internal static dynamic GetReceiveCounty(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).RECEIVE_COUNTY;
         }
 
-        internal static object GetLoadDestination(object entity)
+        internal static dynamic GetLoadDestination(object entity)
         {
             return ((DRARELOR_BILLEntity)entity).LOAD_DESTINATION;
         }
 
-        internal static object GetCurrentRealName(object userInfo)
+        internal static dynamic GetCurrentRealName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).RealName;
         }
@@ -519,12 +519,12 @@ namespace DRARELOR.WayBill
         /// The value comes from the BillSource's title, while GetBillSourceItem below returns its
         /// description, so the two helpers give different texts for the same source.
         /// </summary>
-        internal static object GetBillSourceValue(object source)
+        internal static dynamic GetBillSourceValue(object source)
         {
             return ((BillSource)source).GetTitle();
         }
 
-        internal static object GetBillSourceItem(object source)
+        internal static dynamic GetBillSourceItem(object source)
         {
             return ((BillSource)source).GetDescription();
         }
@@ -555,7 +555,7 @@ namespace DRARELOR.WayBill
             return JsonConvert.SerializeObject(value);
         }
 
-        internal static object GetUploadFileUrl()
+        internal static dynamic GetUploadFileUrl()
         {
             return DrarelorInterfaceUrlUtil.GetUploadFile;
         }
@@ -569,7 +569,7 @@ namespace DRARELOR.WayBill
             return JsonConvert.DeserializeObject((string)json, type);
         }
 
-        internal static object GetRequestMessage(object status)
+        internal static dynamic GetRequestMessage(object status)
         {
             return ((Requeststatus)status).Message;
         }
@@ -577,7 +577,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// The picture entity's bill code is the key DeleteBillPictures expects, cast to string.
         /// </summary>
-        internal static object GetPictureBillCode(object entity)
+        internal static dynamic GetPictureBillCode(object entity)
         {
             return ((DRARELOR_BILL_PicturedataEntity)entity).BILL_CODE;
         }
@@ -601,7 +601,7 @@ namespace DRARELOR.WayBill
             return CommonValidate.FilterTelNumber((string)telNumber);
         }
 
-        internal static object GetInformationData(object manager, object key)
+        internal static dynamic GetInformationData(object manager, object key)
         {
             return ((InformationManagement)manager).GetData((string)key);
         }
@@ -635,32 +635,32 @@ namespace DRARELOR.WayBill
         /// The Properties getters return each editor's repository settings, so options changed
         /// through them apply to that editor.
         /// </summary>
-        internal static object GetComboBoxProperties(object comboBox)
+        internal static dynamic GetComboBoxProperties(object comboBox)
         {
             return ((ComboBoxEdit)comboBox).Properties;
         }
 
-        internal static object GetDateEditVistaProperties(object repositoryItem)
+        internal static dynamic GetDateEditVistaProperties(object repositoryItem)
         {
             return ((RepositoryItemDateEdit)repositoryItem).VistaTimeProperties;
         }
 
-        internal static object GetZoomTrackBarProperties(object trackBar)
+        internal static dynamic GetZoomTrackBarProperties(object trackBar)
         {
             return ((ZoomTrackBarControl)trackBar).Properties;
         }
 
-        internal static object GetCheckEditProperties(object checkEdit)
+        internal static dynamic GetCheckEditProperties(object checkEdit)
         {
             return ((CheckEdit)checkEdit).Properties;
         }
 
-        internal static object GetButtonEditProperties(object buttonEdit)
+        internal static dynamic GetButtonEditProperties(object buttonEdit)
         {
             return ((ButtonEdit)buttonEdit).Properties;
         }
 
-        internal static object GetTextEditProperties(object textEdit)
+        internal static dynamic GetTextEditProperties(object textEdit)
         {
             return ((TextEdit)textEdit).Properties;
         }
@@ -670,7 +670,7 @@ namespace DRARELOR.WayBill
             ((XtraForm)form).SuspendLayout();
         }
 
-        internal static object GetBars(object barManager)
+        internal static dynamic GetBars(object barManager)
         {
             return ((BarManager)barManager).Bars;
         }
@@ -683,7 +683,7 @@ namespace DRARELOR.WayBill
             ((Bars)bars).AddRange((Bar[])items);
         }
 
-        internal static object GetDockControls(object barManager)
+        internal static dynamic GetDockControls(object barManager)
         {
             return ((BarManager)barManager).DockControls;
         }

@@ -66,17 +66,17 @@ namespace DRARELOR.WayBill
         /// Resource images are returned as object, so callers can assign them without referring to
         /// the Properties.Resources type.
         /// </summary>
-        internal static object GetPackageDownIcon()
+        internal static dynamic GetPackageDownIcon()
         {
             return Properties.Resources.package_down;
         }
 
-        internal static object GetRefreshIcon()
+        internal static dynamic GetRefreshIcon()
         {
             return Properties.Resources.arrow_refresh_small;
         }
 
-        internal static object GetPageEditIcon()
+        internal static dynamic GetPageEditIcon()
         {
             return Properties.Resources.page_edit;
         }
@@ -85,7 +85,7 @@ namespace DRARELOR.WayBill
         /// Returns the control's live appearance object, so changes the caller makes to it apply
         /// directly to the scrollable control.
         /// </summary>
-        internal static object GetScrollableAppearance(object scrollableControl)
+        internal static dynamic GetScrollableAppearance(object scrollableControl)
         {
             return ((XtraScrollableControl)scrollableControl).Appearance;
         }
@@ -107,7 +107,7 @@ namespace DRARELOR.WayBill
         /// Returns the view's live column collection, which AddGridColumns expects as its first
         /// argument.
         /// </summary>
-        internal static object GetColumnViewColumns(object view)
+        internal static dynamic GetColumnViewColumns(object view)
         {
             return ((ColumnView)view).Columns;
         }
@@ -135,7 +135,7 @@ namespace DRARELOR.WayBill
         /// Returns the live selection options, so passing them to SetEnableAppearanceFocusedCell
         /// changes the view itself.
         /// </summary>
-        internal static object GetOptionsSelection(object view)
+        internal static dynamic GetOptionsSelection(object view)
         {
             return ((GridView)view).OptionsSelection;
         }
@@ -148,7 +148,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the live view options that SetShowGroupPanel then modifies in place.
         /// </summary>
-        internal static object GetOptionsView(object view)
+        internal static dynamic GetOptionsView(object view)
         {
             return ((GridView)view).OptionsView;
         }
@@ -214,7 +214,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the controller's live appearance, which can then be passed to SetBorderColor.
         /// </summary>
-        internal static object GetToolTipAppearance(object controller)
+        internal static dynamic GetToolTipAppearance(object controller)
         {
             return ((ToolTipController)controller).Appearance;
         }
@@ -243,7 +243,7 @@ namespace DRARELOR.WayBill
             ((ToolTipController)controller).ShowBeak = showBeak;
         }
 
-        internal static object GetChartBarIcon()
+        internal static dynamic GetChartBarIcon()
         {
             return Properties.Resources.chart_bar;
         }
@@ -289,7 +289,7 @@ namespace DRARELOR.WayBill
             ((Form)form).ClientSize = size;
         }
 
-        internal static object GetControls(object control)
+        internal static dynamic GetControls(object control)
         {
             return ((Control)control).Controls;
         }
@@ -362,7 +362,7 @@ namespace DRARELOR.WayBill
         /// Passes the site number, which must be a string, to CommonValidate and returns its area
         /// result boxed as object.
         /// </summary>
-        internal static object GetSiteArea(object siteNo)
+        internal static dynamic GetSiteArea(object siteNo)
         {
             return CommonValidate.GetCurrentSiteArea((string)siteNo);
         }
@@ -371,7 +371,7 @@ namespace DRARELOR.WayBill
         /// Reads the bill picture SQLite connection property from DrarelorDataBaseUtil, typed as
         /// object, so callers must cast it back before use.
         /// </summary>
-        internal static object GetBillPictureConnection()
+        internal static dynamic GetBillPictureConnection()
         {
             return DrarelorDataBaseUtil.DRARELORBillPictureDataSqliteConnection;
         }

@@ -44,7 +44,7 @@ namespace DRARELOR.WayBill
         /// 获取菜单配置
         /// </summary>
         /// <returns></returns>
-        private object GetBillRule()
+        private static object GetBillRule()
         {
             // Hands the call straight to BillHelper; the form adds no caching or filtering of the
             // rule.

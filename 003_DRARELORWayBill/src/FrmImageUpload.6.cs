@@ -79,13 +79,13 @@ namespace DRARELOR.WayBill
             return ((string)text).Replace((string)oldValue, (string)newValue);
         }
 
-        internal static object GetUploadFileUrl()
+        internal static dynamic GetUploadFileUrl()
         {
             // Reads DrarelorInterfaceUrlUtil.GetUploadFile on each call, so nothing is cached here.
             return DrarelorInterfaceUrlUtil.GetUploadFile;
         }
 
-        internal static object GetUtf8Encoding()
+        internal static dynamic GetUtf8Encoding()
         {
             return Encoding.UTF8;
         }
@@ -108,7 +108,7 @@ namespace DRARELOR.WayBill
             ((PictureLogHelper)logger).WriteLog((string)message);
         }
 
-        internal static object GetStatusMessage(object requestStatus)
+        internal static dynamic GetStatusMessage(object requestStatus)
         {
             // Pairs with GetRequestState below: one reads the status text, the other its state
             // flag.
@@ -158,7 +158,7 @@ namespace DRARELOR.WayBill
             return (string)first != (string)second;
         }
 
-        internal static object GetBillCode(object billPicture)
+        internal static dynamic GetBillCode(object billPicture)
         {
             return ((DRARELOR_BILL_PICTUREEntity)billPicture).BILL_CODE;
         }
@@ -177,7 +177,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILL_PICTUREEntity)billPicture).PICTURE_PATH = (string)path;
         }
 
-        internal static object GetExceptionMessage(object exception)
+        internal static dynamic GetExceptionMessage(object exception)
         {
             return ((Exception)exception).Message;
         }
@@ -220,7 +220,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILL_PICTUREManager)manager).UpdateLocalBillPictureState((string)billCode, (string)state);
         }
 
-        internal static object GetNestedValue(object counter)
+        internal static dynamic GetNestedValue(object counter)
         {
             // Returns PictureCounter.Name.
             return ((PictureCounter)counter).Name;
@@ -305,7 +305,7 @@ namespace DRARELOR.WayBill
             return ((PictureStatus)pictureStatus).AllCount;
         }
 
-        internal static object GetPictureType(object pictureStatus)
+        internal static dynamic GetPictureType(object pictureStatus)
         {
             return ((PictureStatus)pictureStatus).Type;
         }
@@ -366,17 +366,17 @@ namespace DRARELOR.WayBill
             Monitor.Exit(lockObject);
         }
 
-        internal static object GetCurrentUserInfo()
+        internal static dynamic GetCurrentUserInfo()
         {
             return BaseSystemInfo.UserInfo;
         }
 
-        internal static object GetCompanyName(object userInfo)
+        internal static dynamic GetCompanyName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyName;
         }
 
-        internal static object GetUserName(object userInfo)
+        internal static dynamic GetUserName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).UserName;
         }
@@ -387,12 +387,12 @@ namespace DRARELOR.WayBill
             return DateTime.Now;
         }
 
-        internal static object GetCompanyId(object userInfo)
+        internal static dynamic GetCompanyId(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyId;
         }
 
-        internal static object GetUserId(object userInfo)
+        internal static dynamic GetUserId(object userInfo)
         {
             return ((BaseUserInfo)userInfo).Id;
         }
@@ -411,7 +411,7 @@ namespace DRARELOR.WayBill
             DRARELOR.WayBill.Utilities.MailHelper.QuickSendMail((string)userId, (string)message);
         }
 
-        internal static object GetHashtableValues(object hashtable)
+        internal static dynamic GetHashtableValues(object hashtable)
         {
             // Values is a live view of the table; changing the table, for example with
             // ClearHashtable, while enumerating makes the next MoveNext throw
@@ -419,7 +419,7 @@ namespace DRARELOR.WayBill
             return ((Hashtable)hashtable).Values;
         }
 
-        internal static object GetEnumeratorOf(object enumerable)
+        internal static dynamic GetEnumeratorOf(object enumerable)
         {
             // Together with MoveNextItem and GetCurrentItem this forms a hand-written foreach: get
             // the enumerator, call MoveNext until it returns false, and read Current after each
@@ -427,13 +427,13 @@ namespace DRARELOR.WayBill
             return ((IEnumerable)enumerable).GetEnumerator();
         }
 
-        internal static object GetCurrentItem(object enumerator)
+        internal static dynamic GetCurrentItem(object enumerator)
         {
             // Reading Current before the first MoveNext, or after MoveNext returns false, throws.
             return ((IEnumerator)enumerator).Current;
         }
 
-        internal static object GetNestedItems(object counter)
+        internal static dynamic GetNestedItems(object counter)
         {
             // Returns PictureCounter.WorkerThread.
             return ((PictureCounter)counter).WorkerThread;
@@ -492,7 +492,7 @@ namespace DRARELOR.WayBill
             return MessageBox.Show((string)text, (string)caption, buttons, icon);
         }
 
-        internal static object GetBillPictureProjectManagerUserId()
+        internal static dynamic GetBillPictureProjectManagerUserId()
         {
             return DrarelorContactUtil.BillPictureProjectManagerUserId;
         }
@@ -502,7 +502,7 @@ namespace DRARELOR.WayBill
             ((BaseForm)form).ProcessException((Exception)exception, (string)message);
         }
 
-        internal static object GetStartupPath()
+        internal static dynamic GetStartupPath()
         {
             // The executable's directory, with no trailing separator.
             return Application.StartupPath;
@@ -520,7 +520,7 @@ namespace DRARELOR.WayBill
             return Directory.Exists((string)path);
         }
 
-        internal static object GetDirectoryList(object path)
+        internal static dynamic GetDirectoryList(object path)
         {
             // Full paths of immediate subdirectories only, not deeper levels.
             return Directory.GetDirectories((string)path);
@@ -552,12 +552,12 @@ namespace DRARELOR.WayBill
             ((FileDialog)dialog).Title = (string)title;
         }
 
-        internal static object GetBillSqliteConnection()
+        internal static dynamic GetBillSqliteConnection()
         {
             return DrarelorDataBaseUtil.DrarelorBillSqliteConnection;
         }
 
-        internal static object GetParameterValue(object manager, object tableName, object categoryCode, object parameterId, object parameterCode)
+        internal static dynamic GetParameterValue(object manager, object tableName, object categoryCode, object parameterId, object parameterCode)
         {
             // The four strings are passed in the order table name, category code, parameter id and
             // parameter code.
@@ -582,7 +582,7 @@ namespace DRARELOR.WayBill
             return Color.Blue;
         }
 
-        internal static object GetSelectedFileNames(object dialog)
+        internal static dynamic GetSelectedFileNames(object dialog)
         {
             // FileNames holds full paths, and SafeFileNames below holds bare names in the same
             // order, e.g. "C:\pics\A1.jpg" and "A1.jpg".
@@ -599,7 +599,7 @@ namespace DRARELOR.WayBill
             ((PictureStatus)pictureStatus).Type = (string)type;
         }
 
-        internal static object GetSafeFileNames(object dialog)
+        internal static dynamic GetSafeFileNames(object dialog)
         {
             return ((OpenFileDialog)dialog).SafeFileNames;
         }
@@ -613,7 +613,7 @@ namespace DRARELOR.WayBill
         /// e.g. "A123.jpg" with start 0 and length 4 gives "A123"; start plus length past the end
         /// throws ArgumentOutOfRangeException.
         /// </summary>
-        internal static object GetSubstring(object text, int startIndex, int length)
+        internal static dynamic GetSubstring(object text, int startIndex, int length)
         {
             return ((string)text).Substring(startIndex, length);
         }

@@ -68,7 +68,7 @@ namespace DRARELOR.WayBill
 		/// <summary>
 		/// Returns RealName boxed as object, so callers must cast it back to string before use.
 		/// </summary>
-		internal static object GetUserRealName(object userInfo)
+		internal static dynamic GetUserRealName(object userInfo)
 		{
 			return ((BaseUserInfo)userInfo).RealName;
 		}
@@ -78,7 +78,7 @@ namespace DRARELOR.WayBill
 			((DRARELOR_BILL_PICTUREEntity)entity).RECORD_MAN = (string)value;
 		}
 
-		internal static object GetUserCode(object userInfo)
+		internal static dynamic GetUserCode(object userInfo)
 		{
 			return ((BaseUserInfo)userInfo).Code;
 		}
@@ -98,7 +98,7 @@ namespace DRARELOR.WayBill
 			((DRARELOR_BILL_PICTUREEntity)entity).RECORD_SITE_ID = value;
 		}
 
-		internal static object GetUserCompanyCode(object userInfo)
+		internal static dynamic GetUserCompanyCode(object userInfo)
 		{
 			return ((BaseUserInfo)userInfo).CompanyCode;
 		}
@@ -117,7 +117,7 @@ namespace DRARELOR.WayBill
 			return CommonValidate.IsBillRule((string)billCode, (string)extra);
 		}
 
-		internal static object GetPicturePath(object entity)
+		internal static dynamic GetPicturePath(object entity)
 		{
 			return ((DRARELOR_BILL_PICTUREEntity)entity).PICTURE_PATH;
 		}
@@ -203,7 +203,7 @@ namespace DRARELOR.WayBill
 		/// Forwards to BaseInterfaceLogic.GetSelecteIds under its own name; allowNull is passed
 		/// straight through.
 		/// </summary>
-		internal static object GetSelectedIdsFromGrid(object gridView, object fieldName, object selectedFieldName, bool allowNull)
+		internal static dynamic GetSelectedIdsFromGrid(object gridView, object fieldName, object selectedFieldName, bool allowNull)
 		{
 			return BaseInterfaceLogic.GetSelecteIds((GridView)gridView, (string)fieldName, (string)selectedFieldName, allowNull);
 		}
@@ -222,7 +222,7 @@ namespace DRARELOR.WayBill
 			return ((System.Windows.Forms.CheckBox)checkBox).Checked;
 		}
 
-		internal static object GetControlText(object control)
+		internal static dynamic GetControlText(object control)
 		{
 			return ((Control)control).Text;
 		}
@@ -240,7 +240,7 @@ namespace DRARELOR.WayBill
 			return Math.Ceiling(value);
 		}
 
-		internal static object GetTableRows(object table)
+		internal static dynamic GetTableRows(object table)
 		{
 			return ((DataTable)table).Rows;
 		}
@@ -254,7 +254,7 @@ namespace DRARELOR.WayBill
 			return ((InternalDataCollectionBase)collection).Count;
 		}
 
-		internal static object GetCollectionEnumerator(object collection)
+		internal static dynamic GetCollectionEnumerator(object collection)
 		{
 			// Returns a non-generic IEnumerator boxed as object; changing the collection while
 			// enumerating throws InvalidOperationException.
@@ -264,7 +264,7 @@ namespace DRARELOR.WayBill
 		/// <summary>
 		/// Looks the column up by name; a name that is not in the table throws ArgumentException.
 		/// </summary>
-		internal static object GetRowValue(object row, object columnName)
+		internal static dynamic GetRowValue(object row, object columnName)
 		{
 			return ((DataRow)row)[(string)columnName];
 		}
@@ -286,7 +286,7 @@ namespace DRARELOR.WayBill
 			return ((DataTable)table).Select((string)filter);
 		}
 
-		internal static object GetUserOpenId(object userInfo)
+		internal static dynamic GetUserOpenId(object userInfo)
 		{
 			return ((BaseUserInfo)userInfo).OpenId;
 		}
@@ -306,7 +306,7 @@ namespace DRARELOR.WayBill
 			((Control)control).Visible = visible;
 		}
 
-		internal static object GetCacheManagerInstance()
+		internal static dynamic GetCacheManagerInstance()
 		{
 			return DotNet.WinForm.CacheManager.Instance;
 		}
@@ -315,7 +315,7 @@ namespace DRARELOR.WayBill
 		/// Fetches a form through the CacheManager by assembly name and form name, both cast to
 		/// string.
 		/// </summary>
-		internal static object GetCachedForm(object cacheManager, object assemblyName, object formName)
+		internal static dynamic GetCachedForm(object cacheManager, object assemblyName, object formName)
 		{
 			return ((DotNet.WinForm.CacheManager)cacheManager).GetForm((string)assemblyName, (string)formName);
 		}
@@ -409,7 +409,7 @@ namespace DRARELOR.WayBill
 			((ComboBoxEdit)comboBox).SelectedIndex = index;
 		}
 
-		internal static object GetUserCenterDbConnection()
+		internal static dynamic GetUserCenterDbConnection()
 		{
 			return BaseSystemInfo.UserCenterDbConnection;
 		}
@@ -423,12 +423,12 @@ namespace DRARELOR.WayBill
 			return ((string)text).Contains((string)value);
 		}
 
-		internal static object GetComboProperties(object comboBox)
+		internal static dynamic GetComboProperties(object comboBox)
 		{
 			return ((ComboBoxEdit)comboBox).Properties;
 		}
 
-		internal static object GetRepositoryComboItems(object repositoryItem)
+		internal static dynamic GetRepositoryComboItems(object repositoryItem)
 		{
 			return ((RepositoryItemComboBox)repositoryItem).Items;
 		}
@@ -446,12 +446,12 @@ namespace DRARELOR.WayBill
 			return ((ComboBoxItemCollection)items).Add(item);
 		}
 
-		internal static object GetParameterValue(object manager, object categoryCode, object parameterId, object parameterCode)
+		internal static dynamic GetParameterValue(object manager, object categoryCode, object parameterId, object parameterCode)
 		{
 			return ((BaseParameterManager)manager).GetParameter((string)categoryCode, (string)parameterId, (string)parameterCode);
 		}
 
-		internal static object GetTableColumns(object table)
+		internal static dynamic GetTableColumns(object table)
 		{
 			return ((DataTable)table).Columns;
 		}
@@ -484,7 +484,7 @@ namespace DRARELOR.WayBill
 			((GridViewCheckHeadUtil)checkHeadUtil).BindDT((DataTable)table);
 		}
 
-		internal static object GetRowIndicatorInfo(object eventArgs)
+		internal static dynamic GetRowIndicatorInfo(object eventArgs)
 		{
 			return ((RowIndicatorCustomDrawEventArgs)eventArgs).Info;
 		}
@@ -510,7 +510,7 @@ namespace DRARELOR.WayBill
 		/// <summary>
 		/// Formats numbers the same way regardless of the user's regional settings.
 		/// </summary>
-		internal static object GetInvariantCulture()
+		internal static dynamic GetInvariantCulture()
 		{
 			return CultureInfo.InvariantCulture;
 		}
@@ -520,7 +520,7 @@ namespace DRARELOR.WayBill
 			((IndicatorObjectInfoArgs)info).DisplayText = (string)text;
 		}
 
-		internal static object GetBarItemLinks(object barItem)
+		internal static dynamic GetBarItemLinks(object barItem)
 		{
 			return ((BarItem)barItem).Links;
 		}
@@ -528,7 +528,7 @@ namespace DRARELOR.WayBill
 		/// <summary>
 		/// Indexes the bar item's links by position; an index out of range throws.
 		/// </summary>
-		internal static object GetBarLinkAt(object links, int index)
+		internal static dynamic GetBarLinkAt(object links, int index)
 		{
 			return ((BarItemLinkReadOnlyCollection)links)[index];
 		}
@@ -547,7 +547,7 @@ namespace DRARELOR.WayBill
 			return Process.Start((string)fileName);
 		}
 
-		internal static object GetSelectedPath(object folderDialog)
+		internal static dynamic GetSelectedPath(object folderDialog)
 		{
 			return ((FolderBrowserDialog)folderDialog).SelectedPath;
 		}
@@ -556,7 +556,7 @@ namespace DRARELOR.WayBill
 		/// Returns the full paths of both files and subdirectories, and throws
 		/// DirectoryNotFoundException for a missing path.
 		/// </summary>
-		internal static object GetDirectoryEntries(object path)
+		internal static dynamic GetDirectoryEntries(object path)
 		{
 			return Directory.GetFileSystemEntries((string)path);
 		}
@@ -585,7 +585,7 @@ namespace DRARELOR.WayBill
 			return XtraMessageBox.Show((string)text, (string)caption);
 		}
 
-		internal static object GetLocalIpInfo()
+		internal static dynamic GetLocalIpInfo()
 		{
 			return NetWorkHelper.GetIpInfo();
 		}
@@ -628,7 +628,7 @@ namespace DRARELOR.WayBill
 			((Control)control).SuspendLayout();
 		}
 
-		internal static object GetTextEditProperties(object textEdit)
+		internal static dynamic GetTextEditProperties(object textEdit)
 		{
 			return ((TextEdit)textEdit).Properties;
 		}
@@ -638,7 +638,7 @@ namespace DRARELOR.WayBill
 			((XtraForm)form).SuspendLayout();
 		}
 
-		internal static object GetBarManagerBars(object barManager)
+		internal static dynamic GetBarManagerBars(object barManager)
 		{
 			return ((BarManager)barManager).Bars;
 		}
@@ -651,7 +651,7 @@ namespace DRARELOR.WayBill
 			((Bars)bars).AddRange((Bar[])items);
 		}
 
-		internal static object GetDockControls(object barManager)
+		internal static dynamic GetDockControls(object barManager)
 		{
 			return ((BarManager)barManager).DockControls;
 		}
@@ -674,7 +674,7 @@ namespace DRARELOR.WayBill
 			((BarManager)barManager).Form = (Control)form;
 		}
 
-		internal static object GetBarManagerItems(object barManager)
+		internal static dynamic GetBarManagerItems(object barManager)
 		{
 			return ((BarManager)barManager).Items;
 		}
@@ -732,7 +732,7 @@ namespace DRARELOR.WayBill
 			((Bar)bar).FloatLocation = location;
 		}
 
-		internal static object GetBarLinksPersistInfo(object bar)
+		internal static dynamic GetBarLinksPersistInfo(object bar)
 		{
 			return ((Bar)bar).LinksPersistInfo;
 		}
@@ -745,7 +745,7 @@ namespace DRARELOR.WayBill
 			((LinksInfo)linksInfo).AddRange((LinkPersistInfo[])items);
 		}
 
-		internal static object GetBarOptions(object bar)
+		internal static dynamic GetBarOptions(object bar)
 		{
 			return ((Bar)bar).OptionsBar;
 		}

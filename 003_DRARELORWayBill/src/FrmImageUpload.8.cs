@@ -70,7 +70,7 @@ namespace DRARELOR.WayBill
         /// null cast to Image succeeds and is assigned.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceObject(object a, object b)
+        internal static dynamic GetResourceObject(object a, object b)
         {
             return ((System.Resources.ResourceManager)a).GetObject((string)b);
         }
@@ -123,19 +123,19 @@ namespace DRARELOR.WayBill
         /// which cast it to Image.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBrushResource()
+        internal static dynamic GetBrushResource()
         {
             return DRARELOR.WayBill.Properties.Resources.Brush;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPageCancelIcon()
+        internal static dynamic GetPageCancelIcon()
         {
             return DRARELOR.WayBill.Properties.Resources.page_cancel;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetExportIcon()
+        internal static dynamic GetExportIcon()
         {
             return DRARELOR.WayBill.Properties.Resources.export;
         }
@@ -145,13 +145,13 @@ namespace DRARELOR.WayBill
         /// the returned reference changes this container.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBarLinkContainerLinksPersistInfo(object a)
+        internal static dynamic GetBarLinkContainerLinksPersistInfo(object a)
         {
             return ((BarLinkContainerItem)a).LinksPersistInfo;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPageWhiteWordIcon()
+        internal static dynamic GetPageWhiteWordIcon()
         {
             return DRARELOR.WayBill.Properties.Resources.page_white_word;
         }
@@ -167,25 +167,25 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetPdfIcon()
+        internal static dynamic GetPdfIcon()
         {
             return DRARELOR.WayBill.Properties.Resources.icon_pdf;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCsvIcon()
+        internal static dynamic GetCsvIcon()
         {
             return DRARELOR.WayBill.Properties.Resources.csv;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetExcel2013Icon()
+        internal static dynamic GetExcel2013Icon()
         {
             return DRARELOR.WayBill.Properties.Resources.Microsoft_Excel_2013_021;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetHtmlIcon()
+        internal static dynamic GetHtmlIcon()
         {
             return DRARELOR.WayBill.Properties.Resources.html;
         }
@@ -243,7 +243,7 @@ namespace DRARELOR.WayBill
         /// register several panels in one call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDockManagerRootPanels(object a)
+        internal static dynamic GetDockManagerRootPanels(object a)
         {
             return ((DockManager)a).RootPanels;
         }
@@ -268,7 +268,7 @@ namespace DRARELOR.WayBill
         /// Its result is the collection that AddUniqueStrings casts to StringUniqueCollection.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDockManagerTopZIndexControls(object a)
+        internal static dynamic GetDockManagerTopZIndexControls(object a)
         {
             return ((DockManager)a).TopZIndexControls;
         }
@@ -287,7 +287,7 @@ namespace DRARELOR.WayBill
         /// GetAppearanceOptions.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDockPanelAppearance(object a)
+        internal static dynamic GetDockPanelAppearance(object a)
         {
             return ((DockPanel)a).Appearance;
         }
@@ -313,7 +313,7 @@ namespace DRARELOR.WayBill
         /// their casts throw.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAppearanceOptions(object a)
+        internal static dynamic GetAppearanceOptions(object a)
         {
             return ((DevExpress.Utils.AppearanceObject)a).Options;
         }
@@ -329,7 +329,7 @@ namespace DRARELOR.WayBill
         /// control the parent.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControlChildControls(object a)
+        internal static dynamic GetControlChildControls(object a)
         {
             return ((Control)a).Controls;
         }
@@ -430,7 +430,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetExcel2013IconAlt()
+        internal static dynamic GetExcel2013IconAlt()
         {
             return DRARELOR.WayBill.Properties.Resources.Microsoft_Excel_2013_01;
         }
@@ -440,7 +440,7 @@ namespace DRARELOR.WayBill
         /// through this getter and filled with AddToolStripItems.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetToolStripItems(object a)
+        internal static dynamic GetToolStripItems(object a)
         {
             return ((ToolStrip)a).Items;
         }
@@ -456,7 +456,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetShapeSquareDeleteIcon()
+        internal static dynamic GetShapeSquareDeleteIcon()
         {
             return DRARELOR.WayBill.Properties.Resources.shape_square_delete;
         }
@@ -498,7 +498,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetArrowRefreshSmallIcon()
+        internal static dynamic GetArrowRefreshSmallIcon()
         {
             return DRARELOR.WayBill.Properties.Resources.arrow_refresh_small;
         }
@@ -531,7 +531,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGridControlViewCollection(object a)
+        internal static dynamic GetGridControlViewCollection(object a)
         {
             return ((GridControl)a).ViewCollection;
         }
@@ -547,7 +547,7 @@ namespace DRARELOR.WayBill
         /// filled with AddGridColumns.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnViewColumns(object a)
+        internal static dynamic GetColumnViewColumns(object a)
         {
             return ((ColumnView)a).Columns;
         }
@@ -581,7 +581,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGridViewOptionsView(object a)
+        internal static dynamic GetGridViewOptionsView(object a)
         {
             return ((GridView)a).OptionsView;
         }
@@ -645,7 +645,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGridColumnOptionsColumn(object a)
+        internal static dynamic GetGridColumnOptionsColumn(object a)
         {
             return ((GridColumn)a).OptionsColumn;
         }
@@ -687,7 +687,7 @@ namespace DRARELOR.WayBill
         /// SetAppearanceOptionsUseTextOptions on this same header appearance.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGridColumnAppearanceHeader(object a)
+        internal static dynamic GetGridColumnAppearanceHeader(object a)
         {
             return ((GridColumn)a).AppearanceHeader;
         }
@@ -699,7 +699,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAppearanceTextOptions(object a)
+        internal static dynamic GetAppearanceTextOptions(object a)
         {
             return ((DevExpress.Utils.AppearanceObject)a).TextOptions;
         }
@@ -766,7 +766,7 @@ namespace DRARELOR.WayBill
         /// control, so passing a ButtonEdit control throws at the cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetButtonEditButtons(object a)
+        internal static dynamic GetButtonEditButtons(object a)
         {
             return ((RepositoryItemButtonEdit)a).Buttons;
         }
@@ -811,7 +811,7 @@ namespace DRARELOR.WayBill
         /// GetRedColor.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetLabelAppearance(object a)
+        internal static dynamic GetLabelAppearance(object a)
         {
             return ((LabelControl)a).Appearance;
         }
@@ -853,7 +853,7 @@ namespace DRARELOR.WayBill
         /// GetControlChildControls.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetFormChildControls(object a)
+        internal static dynamic GetFormChildControls(object a)
         {
             return ((Control)a).Controls;
         }

@@ -133,13 +133,13 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetDragData(object eventArgs)
+        #region internal static dynamic GetDragData(object eventArgs)
         /// <summary>
         /// Returns the IDataObject carried by the drag event. HasDataFormat and GetDragDataByFormat
         /// query this object.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDragData(object eventArgs)
+        internal static dynamic GetDragData(object eventArgs)
         {
             return ((System.Windows.Forms.DragEventArgs)eventArgs).Data;
         }
@@ -158,26 +158,26 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetDragDataByFormat(object data, object format)
+        #region internal static dynamic GetDragDataByFormat(object data, object format)
         /// <summary>
         /// Returns the data in the named format, or null when that format is absent. For FileDrop
         /// the value is a string array of full paths, one per dropped file, so a multi-file drop
         /// yields more than one entry.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDragDataByFormat(object data, object format)
+        internal static dynamic GetDragDataByFormat(object data, object format)
         {
             return ((System.Windows.Forms.IDataObject)data).GetData((string)format);
         }
         #endregion
 
-        #region internal static object GetFileExtension(object path)
+        #region internal static dynamic GetFileExtension(object path)
         /// <summary>
         /// The result includes the leading dot and keeps its case, so "orders.XLSX" gives ".XLSX".
         /// A path without an extension gives an empty string, and a null path gives null.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetFileExtension(object path)
+        internal static dynamic GetFileExtension(object path)
         {
             return System.IO.Path.GetExtension((string)path);
         }
@@ -255,13 +255,13 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetControlText(object control)
+        #region internal static dynamic GetControlText(object control)
         /// <summary>
         /// Reads the control's current Text. The value is typed as object and must be cast back to
         /// string by the caller.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetControlText(object control)
+        internal static dynamic GetControlText(object control)
         {
             return ((System.Windows.Forms.Control)control).Text;
         }
@@ -306,36 +306,36 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetBandedColumns(object view)
+        #region internal static dynamic GetBandedColumns(object view)
         /// <summary>
         /// Returns the column collection of a banded grid view. GetBandedColumnByName then looks up
         /// a single column in it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBandedColumns(object view)
+        internal static dynamic GetBandedColumns(object view)
         {
             return ((DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)view).Columns;
         }
         #endregion
 
-        #region internal static object GetBandedColumnByName(object columns, object fieldName)
+        #region internal static dynamic GetBandedColumnByName(object columns, object fieldName)
         /// <summary>
         /// Looks a banded column up by its bound field name string, not by its caption or index.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBandedColumnByName(object columns, object fieldName)
+        internal static dynamic GetBandedColumnByName(object columns, object fieldName)
         {
             return ((DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnCollection)columns)[(System.String)fieldName];
         }
         #endregion
 
-        #region internal static object GetColumnSummary(object column)
+        #region internal static dynamic GetColumnSummary(object column)
         /// <summary>
         /// Returns the summary item collection of a grid column. Items added to it through
         /// AddColumnSummaryItem appear in that column's footer cell.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetColumnSummary(object column)
+        internal static dynamic GetColumnSummary(object column)
         {
             return ((DevExpress.XtraGrid.Columns.GridColumn)column).Summary;
         }
@@ -354,24 +354,24 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetDefaultExcelPath()
+        #region internal static dynamic GetDefaultExcelPath()
         /// <summary>
         /// Passes through CommonValidate.GetDefaultExcelPath unchanged, typed as object.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDefaultExcelPath()
+        internal static dynamic GetDefaultExcelPath()
         {
             return DRARELOR.WayBill.Utilities.CommonValidate.GetDefaultExcelPath();
         }
         #endregion
 
-        #region internal static object GetInvariantCulture()
+        #region internal static dynamic GetInvariantCulture()
         /// <summary>
         /// The invariant culture formats numbers and dates the same way on every machine. For
         /// example, 1.5 always prints as "1.5", never as "1,5" under a comma-decimal locale.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetInvariantCulture()
+        internal static dynamic GetInvariantCulture()
         {
             return System.Globalization.CultureInfo.InvariantCulture;
         }
@@ -414,24 +414,24 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetSelectedFileName(object dialog)
+        #region internal static dynamic GetSelectedFileName(object dialog)
         /// <summary>
         /// Returns the full path of the chosen file. It is an empty string when nothing has been
         /// chosen.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSelectedFileName(object dialog)
+        internal static dynamic GetSelectedFileName(object dialog)
         {
             return ((System.Windows.Forms.FileDialog)dialog).FileName;
         }
         #endregion
 
-        #region internal static object GetNewLine()
+        #region internal static dynamic GetNewLine()
         /// <summary>
         /// On Windows this is "\r\n". It is used to break multi-line message text.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetNewLine()
+        internal static dynamic GetNewLine()
         {
             return System.Environment.NewLine;
         }
@@ -569,13 +569,13 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetDataTableRows(object table)
+        #region internal static dynamic GetDataTableRows(object table)
         /// <summary>
         /// Returns the row collection of the table. GetCollectionCount and
         /// GetDataCollectionEnumerator accept it directly.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDataTableRows(object table)
+        internal static dynamic GetDataTableRows(object table)
         {
             return ((System.Data.DataTable)table).Rows;
         }
@@ -618,13 +618,13 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetDataTableColumns(object table)
+        #region internal static dynamic GetDataTableColumns(object table)
         /// <summary>
         /// Returns the column collection of the table. GetDataColumnByIndex and GetCollectionCount
         /// accept it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDataTableColumns(object table)
+        internal static dynamic GetDataTableColumns(object table)
         {
             return ((System.Data.DataTable)table).Columns;
         }
@@ -653,25 +653,25 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetDataColumnByIndex(object columns, int index)
+        #region internal static dynamic GetDataColumnByIndex(object columns, int index)
         /// <summary>
         /// Index is zero-based, so a sheet with 5 columns accepts 0 to 4. Any other index throws
         /// IndexOutOfRangeException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDataColumnByIndex(object columns, int index)
+        internal static dynamic GetDataColumnByIndex(object columns, int index)
         {
             return ((System.Data.DataColumnCollection)columns)[index];
         }
         #endregion
 
-        #region internal static object GetDataColumnCaption(object column)
+        #region internal static dynamic GetDataColumnCaption(object column)
         /// <summary>
         /// Caption falls back to ColumnName when no caption was set, so it holds the header text
         /// read for that column.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDataColumnCaption(object column)
+        internal static dynamic GetDataColumnCaption(object column)
         {
             return ((System.Data.DataColumn)column).Caption;
         }
@@ -712,37 +712,37 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetDataCollectionEnumerator(object collection)
+        #region internal static dynamic GetDataCollectionEnumerator(object collection)
         /// <summary>
         /// Returns a non-generic enumerator positioned before the first item. MoveNextItem must
         /// return true before GetEnumeratorCurrent is read.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDataCollectionEnumerator(object collection)
+        internal static dynamic GetDataCollectionEnumerator(object collection)
         {
             return ((System.Data.InternalDataCollectionBase)collection).GetEnumerator();
         }
         #endregion
 
-        #region internal static object GetEnumeratorCurrent(object enumerator)
+        #region internal static dynamic GetEnumeratorCurrent(object enumerator)
         /// <summary>
         /// Returns the item at the enumerator's current position, typed as object, so a row has to
         /// be cast back to DataRow.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetEnumeratorCurrent(object enumerator)
+        internal static dynamic GetEnumeratorCurrent(object enumerator)
         {
             return ((System.Collections.IEnumerator)enumerator).Current;
         }
         #endregion
 
-        #region internal static object GetDataRowValue(object row, int columnIndex)
+        #region internal static dynamic GetDataRowValue(object row, int columnIndex)
         /// <summary>
         /// An empty spreadsheet cell comes back as DBNull.Value, not null. Casting that straight to
         /// string throws, while calling ToString on it gives an empty string.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDataRowValue(object row, int columnIndex)
+        internal static dynamic GetDataRowValue(object row, int columnIndex)
         {
             return ((System.Data.DataRow)row)[columnIndex];
         }
@@ -784,92 +784,92 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetMobileBillRule()
+        #region internal static dynamic GetMobileBillRule()
         /// <summary>
         /// This helper and the seven below each return the matching BillHelper rule unchanged,
         /// typed as object. They take no arguments and hold no state.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetMobileBillRule()
+        internal static dynamic GetMobileBillRule()
         {
             return DRARELOR.WayBill.Utilities.BillHelper.GetMobileRule();
         }
         #endregion
 
-        #region internal static object GetPhoneBillRule()
+        #region internal static dynamic GetPhoneBillRule()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetPhoneBillRule()
+        internal static dynamic GetPhoneBillRule()
         {
             return DRARELOR.WayBill.Utilities.BillHelper.GetPhoneRule();
         }
         #endregion
 
-        #region internal static object GetToBillRule()
+        #region internal static dynamic GetToBillRule()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetToBillRule()
+        internal static dynamic GetToBillRule()
         {
             return DRARELOR.WayBill.Utilities.BillHelper.GetToBillRule();
         }
         #endregion
 
-        #region internal static object GetGoodsPayBillRule()
+        #region internal static dynamic GetGoodsPayBillRule()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetGoodsPayBillRule()
+        internal static dynamic GetGoodsPayBillRule()
         {
             return DRARELOR.WayBill.Utilities.BillHelper.GetGoodsPayBillRule();
         }
         #endregion
 
-        #region internal static object GetBillRule()
+        #region internal static dynamic GetBillRule()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBillRule()
+        internal static dynamic GetBillRule()
         {
             return DRARELOR.WayBill.Utilities.BillHelper.GetBillRule();
         }
         #endregion
 
-        #region internal static object GetDangDangBillRule()
+        #region internal static dynamic GetDangDangBillRule()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetDangDangBillRule()
+        internal static dynamic GetDangDangBillRule()
         {
             return DRARELOR.WayBill.Utilities.BillHelper.GetDangDangBillRule();
         }
         #endregion
 
-        #region internal static object GetReturnBillRule()
+        #region internal static dynamic GetReturnBillRule()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetReturnBillRule()
+        internal static dynamic GetReturnBillRule()
         {
             return DRARELOR.WayBill.Utilities.BillHelper.GetReturnBillRule();
         }
         #endregion
 
-        #region internal static object GetElecBillRule()
+        #region internal static dynamic GetElecBillRule()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetElecBillRule()
+        internal static dynamic GetElecBillRule()
         {
             return DRARELOR.WayBill.Utilities.BillHelper.GetElecBillRule();
         }
         #endregion
 
-        #region internal static object GetUserCenterDbConnection()
+        #region internal static dynamic GetUserCenterDbConnection()
         /// <summary>
         /// Reads the static BaseSystemInfo.UserCenterDbConnection at each call, so the current
         /// value is returned rather than one captured earlier.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetUserCenterDbConnection()
+        internal static dynamic GetUserCenterDbConnection()
         {
             return DotNet.Utilities.BaseSystemInfo.UserCenterDbConnection;
         }
         #endregion
 
-        #region internal static object GetCurrentUserInfo()
+        #region internal static dynamic GetCurrentUserInfo()
         /// <summary>
         /// Reads the static BaseSystemInfo.UserInfo at each call, typed as object.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetCurrentUserInfo()
+        internal static dynamic GetCurrentUserInfo()
         {
             return DotNet.Utilities.BaseSystemInfo.UserInfo;
         }
@@ -945,13 +945,13 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetLocalBillsByCodes(object billCodes)
+        #region internal static dynamic GetLocalBillsByCodes(object billCodes)
         /// <summary>
         /// The argument must be a string array. Any other collection type fails at the cast with
         /// InvalidCastException.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLocalBillsByCodes(object billCodes)
+        internal static dynamic GetLocalBillsByCodes(object billCodes)
         {
             return DRARELOR.WayBill.Utilities.CommonValidate.GetLocalBillByCode((string[])billCodes);
         }
@@ -979,26 +979,26 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetTaoBaoByBillCode(object billCode)
+        #region internal static dynamic GetTaoBaoByBillCode(object billCode)
         /// <summary>
         /// Forwards the bill code to CommonValidate.GetTaoBaoByBillCode and returns the order
         /// entity it gives, typed as object.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTaoBaoByBillCode(object billCode)
+        internal static dynamic GetTaoBaoByBillCode(object billCode)
         {
             return DRARELOR.WayBill.Utilities.CommonValidate.GetTaoBaoByBillCode((string)billCode);
         }
         #endregion
 
-        #region internal static object GetTaoBaoName(object taoBaoBill)
+        #region internal static dynamic GetTaoBaoName(object taoBaoBill)
         /// <summary>
         /// This and the following getters read one field of the online-shop order entity. Each
         /// setter writes one sender field of the bill, so a field is copied by pairing a getter
         /// with a setter.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTaoBaoName(object taoBaoBill)
+        internal static dynamic GetTaoBaoName(object taoBaoBill)
         {
             return ((DRARELOR.WayBill.Model.TAB_TAOBAO_BILLEntity)taoBaoBill).NAME;
         }
@@ -1039,23 +1039,23 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetTaoBaoMobile(object taoBaoBill)
+        #region internal static dynamic GetTaoBaoMobile(object taoBaoBill)
         /// <summary>
         /// Reads the order's mobile number.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTaoBaoMobile(object taoBaoBill)
+        internal static dynamic GetTaoBaoMobile(object taoBaoBill)
         {
             return ((DRARELOR.WayBill.Model.TAB_TAOBAO_BILLEntity)taoBaoBill).MOBILE;
         }
         #endregion
 
-        #region internal static object GetTaoBaoPhone(object taoBaoBill)
+        #region internal static dynamic GetTaoBaoPhone(object taoBaoBill)
         /// <summary>
         /// Reads the order's fixed-line phone number.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTaoBaoPhone(object taoBaoBill)
+        internal static dynamic GetTaoBaoPhone(object taoBaoBill)
         {
             return ((DRARELOR.WayBill.Model.TAB_TAOBAO_BILLEntity)taoBaoBill).PHONE;
         }
@@ -1072,23 +1072,23 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetSendPhone(object bill)
+        #region internal static dynamic GetSendPhone(object bill)
         /// <summary>
         /// Reads back the bill's sender phone.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSendPhone(object bill)
+        internal static dynamic GetSendPhone(object bill)
         {
             return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).SEND_PHONE;
         }
         #endregion
 
-        #region internal static object GetTaoBaoProvince(object taoBaoBill)
+        #region internal static dynamic GetTaoBaoProvince(object taoBaoBill)
         /// <summary>
         /// Reads the province field PROV of the order.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTaoBaoProvince(object taoBaoBill)
+        internal static dynamic GetTaoBaoProvince(object taoBaoBill)
         {
             return ((DRARELOR.WayBill.Model.TAB_TAOBAO_BILLEntity)taoBaoBill).PROV;
         }
@@ -1117,23 +1117,23 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetSendProvince(object bill)
+        #region internal static dynamic GetSendProvince(object bill)
         /// <summary>
         /// Reads back the bill's sender province.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSendProvince(object bill)
+        internal static dynamic GetSendProvince(object bill)
         {
             return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).SEND_PROVINCE;
         }
         #endregion
 
-        #region internal static object GetTaoBaoCity(object taoBaoBill)
+        #region internal static dynamic GetTaoBaoCity(object taoBaoBill)
         /// <summary>
         /// Reads the order's city.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTaoBaoCity(object taoBaoBill)
+        internal static dynamic GetTaoBaoCity(object taoBaoBill)
         {
             return ((DRARELOR.WayBill.Model.TAB_TAOBAO_BILLEntity)taoBaoBill).CITY;
         }
@@ -1150,23 +1150,23 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetTaoBaoCounty(object taoBaoBill)
+        #region internal static dynamic GetTaoBaoCounty(object taoBaoBill)
         /// <summary>
         /// Reads the order's county.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTaoBaoCounty(object taoBaoBill)
+        internal static dynamic GetTaoBaoCounty(object taoBaoBill)
         {
             return ((DRARELOR.WayBill.Model.TAB_TAOBAO_BILLEntity)taoBaoBill).COUNTY;
         }
         #endregion
 
-        #region internal static object GetSendCity(object bill)
+        #region internal static dynamic GetSendCity(object bill)
         /// <summary>
         /// Reads back the bill's sender city.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSendCity(object bill)
+        internal static dynamic GetSendCity(object bill)
         {
             return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).SEND_CITY;
         }
@@ -1183,12 +1183,12 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetTaoBaoAddress(object taoBaoBill)
+        #region internal static dynamic GetTaoBaoAddress(object taoBaoBill)
         /// <summary>
         /// Reads the order's detailed address.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetTaoBaoAddress(object taoBaoBill)
+        internal static dynamic GetTaoBaoAddress(object taoBaoBill)
         {
             return ((DRARELOR.WayBill.Model.TAB_TAOBAO_BILLEntity)taoBaoBill).ADDRESS;
         }
@@ -1218,23 +1218,23 @@ namespace DRARELOR.WayBill
         }
         #endregion
 
-        #region internal static object GetSendCounty(object bill)
+        #region internal static dynamic GetSendCounty(object bill)
         /// <summary>
         /// Reads back the bill's sender county.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetSendCounty(object bill)
+        internal static dynamic GetSendCounty(object bill)
         {
             return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).SEND_COUNTY;
         }
         #endregion
 
-        #region internal static object GetLoadDeparture(object bill)
+        #region internal static dynamic GetLoadDeparture(object bill)
         /// <summary>
         /// Reads back the bill's LOAD_DEPARTURE field.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetLoadDeparture(object bill)
+        internal static dynamic GetLoadDeparture(object bill)
         {
             return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).LOAD_DEPARTURE;
         }

@@ -64,7 +64,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetDragData(object args)
+		internal static dynamic GetDragData(object args)
 		{
 			// Returns the IDataObject that the drag carries. HasDataFormat and GetDragDataByFormat
 			// then query it.
@@ -80,7 +80,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetDragDataByFormat(object dataObject, object format)
+		internal static dynamic GetDragDataByFormat(object dataObject, object format)
 		{
 			// For DataFormats.FileDrop the result is a string array of full paths, one per dropped
 			// file. When the format is absent GetData yields null, which is why the presence check
@@ -89,7 +89,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetFileExtension(object path)
+		internal static dynamic GetFileExtension(object path)
 		{
 			// The extension keeps its leading dot and its case: orders.XLSX gives ".XLSX", a name
 			// without a dot gives an empty string, and a null path gives null.
@@ -140,7 +140,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetBandedColumns(object view)
+		internal static dynamic GetBandedColumns(object view)
 		{
 			// GetBandedColumns, GetBandedColumnByName, GetColumnSummary and AddColumnSummaryItem
 			// form a chain. It runs from the view to its column collection, then to one column by
@@ -149,13 +149,13 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetBandedColumnByName(object columns, object fieldName)
+		internal static dynamic GetBandedColumnByName(object columns, object fieldName)
 		{
 			return ((DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumnCollection)columns)[(string)fieldName];
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetColumnSummary(object column)
+		internal static dynamic GetColumnSummary(object column)
 		{
 			return ((DevExpress.XtraGrid.Columns.GridColumn)column).Summary;
 		}
@@ -170,7 +170,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetDefaultTemplatePath()
+		internal static dynamic GetDefaultTemplatePath()
 		{
 			// Returns whatever CommonValidate.GetDefaultExcelPath yields, typed as object, so the
 			// caller must cast it to string before passing it to helpers such as FileExists.
@@ -178,7 +178,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetInvariantCulture()
+		internal static dynamic GetInvariantCulture()
 		{
 			return System.Globalization.CultureInfo.InvariantCulture;
 		}
@@ -227,19 +227,19 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetSelectedFileName(object dialog)
+		internal static dynamic GetSelectedFileName(object dialog)
 		{
 			return ((System.Windows.Forms.FileDialog)dialog).FileName;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetControlText(object control)
+		internal static dynamic GetControlText(object control)
 		{
 			return ((System.Windows.Forms.Control)control).Text;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetNewLine()
+		internal static dynamic GetNewLine()
 		{
 			// On Windows this is the two-character carriage return and line feed pair, usable when
 			// joining message lines.
@@ -330,13 +330,13 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetResultTable(object reader)
+		internal static dynamic GetResultTable(object reader)
 		{
 			return ((DRARELOR.WayBill.Utilities.ReadCsv)reader).GetResoultTable();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetTableColumns(object table)
+		internal static dynamic GetTableColumns(object table)
 		{
 			// DataColumnCollection and DataRowCollection both derive from
 			// InternalDataCollectionBase. GetCollectionCount and GetTableEnumerator therefore
@@ -366,7 +366,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetColumnAt(object columns, int index)
+		internal static dynamic GetColumnAt(object columns, int index)
 		{
 			// Valid indexes run from 0 to Count minus 1, and anything else throws
 			// IndexOutOfRangeException. A column's Caption equals its ColumnName unless a caption
@@ -375,7 +375,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetColumnCaption(object column)
+		internal static dynamic GetColumnCaption(object column)
 		{
 			return ((System.Data.DataColumn)column).Caption;
 		}
@@ -397,7 +397,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetTableRows(object table)
+		internal static dynamic GetTableRows(object table)
 		{
 			return ((System.Data.DataTable)table).Rows;
 		}
@@ -428,7 +428,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetTableEnumerator(object collection)
+		internal static dynamic GetTableEnumerator(object collection)
 		{
 			// The enumerator starts before the first item. MoveNextItem must return true before
 			// GetEnumeratorCurrent yields a row or column, and false means the end has been
@@ -437,13 +437,13 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetEnumeratorCurrent(object enumerator)
+		internal static dynamic GetEnumeratorCurrent(object enumerator)
 		{
 			return ((System.Collections.IEnumerator)enumerator).Current;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetRowValue(object row, int columnIndex)
+		internal static dynamic GetRowValue(object row, int columnIndex)
 		{
 			// An empty cell yields DBNull.Value, not null, so casting it straight to string throws
 			// InvalidCastException.
@@ -474,7 +474,7 @@ namespace DRARELOR.WayBill
 		/// Reads the static property at call time, so each call sees its current value.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetProjectManagerUserId()
+		internal static dynamic GetProjectManagerUserId()
 		{
 			return DRARELOR.WayBill.Utilities.DrarelorContactUtil.BillProjectManagerUserId;
 		}
@@ -495,55 +495,55 @@ namespace DRARELOR.WayBill
 		/// its pattern.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetMobileRuleValue()
+		internal static dynamic GetMobileRuleValue()
 		{
 			return DRARELOR.WayBill.Utilities.BillHelper.GetMobileRule();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetPhoneRuleValue()
+		internal static dynamic GetPhoneRuleValue()
 		{
 			return DRARELOR.WayBill.Utilities.BillHelper.GetPhoneRule();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetToBillRuleValue()
+		internal static dynamic GetToBillRuleValue()
 		{
 			return DRARELOR.WayBill.Utilities.BillHelper.GetToBillRule();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetGoodsPayRuleValue()
+		internal static dynamic GetGoodsPayRuleValue()
 		{
 			return DRARELOR.WayBill.Utilities.BillHelper.GetGoodsPayBillRule();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetBillRuleValue()
+		internal static dynamic GetBillRuleValue()
 		{
 			return DRARELOR.WayBill.Utilities.BillHelper.GetBillRule();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetJalvoVoRuleValue()
+		internal static dynamic GetJalvoVoRuleValue()
 		{
 			return DRARELOR.WayBill.Utilities.BillHelper.GetJalvoVoBillRule();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetReturnRuleValue()
+		internal static dynamic GetReturnRuleValue()
 		{
 			return DRARELOR.WayBill.Utilities.BillHelper.GetReturnBillRule();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetElecRuleValue()
+		internal static dynamic GetElecRuleValue()
 		{
 			return DRARELOR.WayBill.Utilities.BillHelper.GetElecBillRule();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetUserCenterConnection()
+		internal static dynamic GetUserCenterConnection()
 		{
 			// Like GetCurrentUserInfo below, this reads the BaseSystemInfo static on each call
 			// instead of caching it.
@@ -551,7 +551,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetCurrentUserInfo()
+		internal static dynamic GetCurrentUserInfo()
 		{
 			return DotNet.Utilities.BaseSystemInfo.UserInfo;
 		}
@@ -602,7 +602,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetLocalBillsByCodes(object billCodes)
+		internal static dynamic GetLocalBillsByCodes(object billCodes)
 		{
 			// The argument must be a real string array, so a List<string> fails the cast unless it
 			// is converted with ToArray first.
@@ -620,7 +620,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetBillCode(object bill)
+		internal static dynamic GetBillCode(object bill)
 		{
 			return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).BILL_CODE;
 		}
@@ -647,7 +647,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetSubstring(object value, int startIndex, int length)
+		internal static dynamic GetSubstring(object value, int startIndex, int length)
 		{
 			// Substring("ABCDEF", 2, 3) gives "CDE". When startIndex plus length exceeds
 			// GetStringLength it throws ArgumentOutOfRangeException, so bound the length by the
@@ -682,7 +682,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetSendProvince(object bill)
+		internal static dynamic GetSendProvince(object bill)
 		{
 			return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).SEND_PROVINCE;
 		}
@@ -701,7 +701,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetSendCity(object bill)
+		internal static dynamic GetSendCity(object bill)
 		{
 			return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).SEND_CITY;
 		}
@@ -719,7 +719,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetSendCounty(object bill)
+		internal static dynamic GetSendCounty(object bill)
 		{
 			return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).SEND_COUNTY;
 		}
@@ -729,7 +729,7 @@ namespace DRARELOR.WayBill
 		/// caller read a field already set on the same bill before building another value from it.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetLoadDeparture(object bill)
+		internal static dynamic GetLoadDeparture(object bill)
 		{
 			return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).LOAD_DEPARTURE;
 		}
@@ -771,7 +771,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object GetReceiveProvince(object bill)
+		internal static dynamic GetReceiveProvince(object bill)
 		{
 			return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).RECEIVE_PROVINCE;
 		}

@@ -33,7 +33,7 @@ namespace DRARELOR.WayBill
 {
     public partial class FrmImportDataByDRARELORPrint : BaseForm
     {
-        internal static object GetReceiveCity(object bill)
+        internal static dynamic GetReceiveCity(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).RECEIVE_CITY;
         }
@@ -47,12 +47,12 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).RECEIVE_COUNTY = (string)value;
         }
 
-        internal static object GetReceiveCounty(object bill)
+        internal static dynamic GetReceiveCounty(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).RECEIVE_COUNTY;
         }
 
-        internal static object GetLoadDestination(object bill)
+        internal static dynamic GetLoadDestination(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).LOAD_DESTINATION;
         }
@@ -67,7 +67,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).GOODS_NAME = (string)value;
         }
 
-        internal static object GetSendMan(object bill)
+        internal static dynamic GetSendMan(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).SEND_MAN;
         }
@@ -90,7 +90,7 @@ namespace DRARELOR.WayBill
             return ((string)text).Contains((string)value);
         }
 
-        internal static object GetSendPhone(object bill)
+        internal static dynamic GetSendPhone(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).SEND_PHONE;
         }
@@ -123,17 +123,17 @@ namespace DRARELOR.WayBill
             return ((Regex)regex).IsMatch((string)input);
         }
 
-        internal static object GetReceiveMan(object bill)
+        internal static dynamic GetReceiveMan(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).RECEIVE_MAN;
         }
 
-        internal static object GetReceivePhone(object bill)
+        internal static dynamic GetReceivePhone(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).RECEIVE_PHONE;
         }
 
-        internal static object GetGoodsName(object bill)
+        internal static dynamic GetGoodsName(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).GOODS_NAME;
         }
@@ -221,7 +221,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).SEND_DATE = value;
         }
 
-        internal static object GetCompanyName(object userInfo)
+        internal static dynamic GetCompanyName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyName;
         }
@@ -231,7 +231,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).SEND_SITE = (string)value;
         }
 
-        internal static object GetCompanyId(object userInfo)
+        internal static dynamic GetCompanyId(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyId;
         }
@@ -264,7 +264,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).REMARK = (string)value;
         }
 
-        internal static object GetUserName(object userInfo)
+        internal static dynamic GetUserName(object userInfo)
         {
             return ((BaseUserInfo)userInfo).UserName;
         }
@@ -274,7 +274,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).CREATEUSERNAME = (string)value;
         }
 
-        internal static object GetCompanyCode(object userInfo)
+        internal static dynamic GetCompanyCode(object userInfo)
         {
             return ((BaseUserInfo)userInfo).CompanyCode;
         }
@@ -319,7 +319,7 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).RECEIVE_COU_ID = value;
         }
 
-        internal static object GetUserId(object userInfo)
+        internal static dynamic GetUserId(object userInfo)
         {
             return ((BaseUserInfo)userInfo).Id;
         }
@@ -334,12 +334,12 @@ namespace DRARELOR.WayBill
             ((DRARELOR_BILLEntity)bill).CREATESITEID = value;
         }
 
-        internal static object GetReturnBillCode(object bill)
+        internal static dynamic GetReturnBillCode(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).RETURN_BILL_CODE;
         }
 
-        internal static object GetCustomer(object bill)
+        internal static dynamic GetCustomer(object bill)
         {
             return ((DRARELOR_BILLEntity)bill).CUSTOMER;
         }
@@ -455,22 +455,22 @@ namespace DRARELOR.WayBill
         /// Looks up the column by name, which throws ArgumentException if the table has no such
         /// column. A stored null comes back as DBNull.Value, not as null.
         /// </summary>
-        internal static object GetRowField(object row, object columnName)
+        internal static dynamic GetRowField(object row, object columnName)
         {
             return ((DataRow)row)[(string)columnName];
         }
 
-        internal static object GetTableName(object table)
+        internal static dynamic GetTableName(object table)
         {
             return ((DataTable)table).TableName;
         }
 
-        internal static object GetErrorInfo(object errorInfo)
+        internal static dynamic GetErrorInfo(object errorInfo)
         {
             return ((ApplicationErrorInfo)errorInfo).ErrorInfo;
         }
 
-        internal static object GetStackTrace(object exception)
+        internal static dynamic GetStackTrace(object exception)
         {
             return ((Exception)exception).StackTrace;
         }
@@ -496,7 +496,7 @@ namespace DRARELOR.WayBill
         /// Valid indexes run from 0 to Count - 1, and anything else throws
         /// IndexOutOfRangeException.
         /// </summary>
-        internal static object GetRowAt(object rows, int index)
+        internal static dynamic GetRowAt(object rows, int index)
         {
             return ((DataRowCollection)rows)[index];
         }
@@ -515,7 +515,7 @@ namespace DRARELOR.WayBill
         /// Takes one summary item by index from a column's summary collection, so its display
         /// format can then be changed through SetSummaryDisplayFormat.
         /// </summary>
-        internal static object GetSummaryItemAt(object summaryItems, int index)
+        internal static dynamic GetSummaryItemAt(object summaryItems, int index)
         {
             return ((GridColumnSummaryItemCollection)summaryItems)[index];
         }
@@ -569,12 +569,12 @@ namespace DRARELOR.WayBill
         /// Returns the table's live values collection in no guaranteed order, so any later change
         /// to the table affects it.
         /// </summary>
-        internal static object GetHashtableValues(object table)
+        internal static dynamic GetHashtableValues(object table)
         {
             return ((Hashtable)table).Values;
         }
 
-        internal static object GetEnumeratorOf(object enumerable)
+        internal static dynamic GetEnumeratorOf(object enumerable)
         {
             return ((IEnumerable)enumerable).GetEnumerator();
         }
@@ -582,7 +582,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Calls xFWKhuKuX on the BillCheckWorker and returns its result as it is.
         /// </summary>
-        internal static object GetPendingResult(object worker)
+        internal static dynamic GetPendingResult(object worker)
         {
             return ((BillCheckWorker)worker).xFWKhuKuX();
         }
@@ -661,7 +661,7 @@ namespace DRARELOR.WayBill
             return System.Diagnostics.Process.Start((string)fileName);
         }
 
-        internal static object GetExceptionMessage(object exception)
+        internal static dynamic GetExceptionMessage(object exception)
         {
             return ((Exception)exception).Message;
         }
@@ -675,12 +675,12 @@ namespace DRARELOR.WayBill
             return XtraMessageBox.Show((string)text);
         }
 
-        internal static object GetCustomDrawAppearance(object eventArgs)
+        internal static dynamic GetCustomDrawAppearance(object eventArgs)
         {
             return ((CustomDrawEventArgs)eventArgs).Appearance;
         }
 
-        internal static object GetTextOptions(object appearance)
+        internal static dynamic GetTextOptions(object appearance)
         {
             return ((AppearanceObject)appearance).TextOptions;
         }
@@ -690,7 +690,7 @@ namespace DRARELOR.WayBill
             ((TextOptions)textOptions).HAlignment = alignment;
         }
 
-        internal static object GetRowIndicatorInfo(object eventArgs)
+        internal static dynamic GetRowIndicatorInfo(object eventArgs)
         {
             return ((RowIndicatorCustomDrawEventArgs)eventArgs).Info;
         }
@@ -722,7 +722,7 @@ namespace DRARELOR.WayBill
             ((IndicatorObjectInfoArgs)info).DisplayText = (string)text;
         }
 
-        internal static object GetStyleAppearance(object info)
+        internal static dynamic GetStyleAppearance(object info)
         {
             return ((StyleObjectInfoArgs)info).Appearance;
         }

@@ -52,7 +52,7 @@ namespace DRARELOR.WayBill
                 return AreEqualStrings(GetBillCode(drarelorBillEntityExtend), tempBillCode);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetBillCode(object a)
+            internal static dynamic GetBillCode(object a)
             {
                 return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)a).BILL_CODE;
             }
@@ -91,12 +91,12 @@ namespace DRARELOR.WayBill
                 return (string)GetErrorInfoOf(p);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetBillCodeOf(object a)
+            internal static dynamic GetBillCodeOf(object a)
             {
                 return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)a).BILL_CODE;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetErrorInfoOf(object a)
+            internal static dynamic GetErrorInfoOf(object a)
             {
                 // Returns the ErrorInfo text rather than the bill code, for building lists of
                 // error messages.
@@ -124,7 +124,7 @@ namespace DRARELOR.WayBill
                 return AreStringsEqual(RemoveSpacesFromText(GetBillCodeFromError(p), " ", ""), RemoveSpacesFromText(tempBill, " ", ""));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetBillCodeFromError(object a)
+            internal static dynamic GetBillCodeFromError(object a)
             {
                 return ((DRARELOR.WayBill.Model.ApplicationErrorInfo)a).BillCode;
             }
@@ -159,7 +159,7 @@ namespace DRARELOR.WayBill
                 return AreErrorStringsEqual(RemoveSpacesFromValue(GetErrorBillCode(p), " ", ""), RemoveSpacesFromValue(tempBill, " ", ""));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetErrorBillCode(object a)
+            internal static dynamic GetErrorBillCode(object a)
             {
                 return ((DRARELOR.WayBill.Model.ApplicationErrorInfo)a).BillCode;
             }
@@ -205,17 +205,17 @@ namespace DRARELOR.WayBill
                 return AreCellValuesEqual(RemoveSpacesFromCell(GetCellAt(GetRowAt(GetRows(chooseHolder.chooseDt), i), 5).ToString(), " ", ""), RemoveSpacesFromCell(GetInfoBillCode(applicationErrorInfo), " ", ""));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetRows(object a)
+            internal static dynamic GetRows(object a)
             {
                 return ((System.Data.DataTable)a).Rows;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetRowAt(object a, int b)
+            internal static dynamic GetRowAt(object a, int b)
             {
                 return ((System.Data.DataRowCollection)a)[b];
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetCellAt(object a, int b)
+            internal static dynamic GetCellAt(object a, int b)
             {
                 // Index 5 is the sixth column by position, so reordering the imported columns
                 // changes which value is compared.
@@ -227,7 +227,7 @@ namespace DRARELOR.WayBill
                 return ((string)a).Replace((string)b, (string)c);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal static object GetInfoBillCode(object a)
+            internal static dynamic GetInfoBillCode(object a)
             {
                 // A null BillCode here makes the Replace in MatchesRowCell throw.
                 return ((DRARELOR.WayBill.Model.ApplicationErrorInfo)a).BillCode;

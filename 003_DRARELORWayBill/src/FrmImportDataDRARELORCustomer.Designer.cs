@@ -26,11 +26,11 @@ namespace DRARELOR.WayBill
             ((CustomRowCellEventArgs) target).RowHandle;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetDataRowOfView(object target, int value) => 
+        internal static dynamic GetDataRowOfView(object target, int value) => 
             ((ColumnView) target).GetDataRow(value);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRowCellStyleAppearance(object target) => 
+        internal static dynamic GetRowCellStyleAppearance(object target) => 
             ((RowCellStyleEventArgs) target).Appearance;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -74,11 +74,11 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCheckEditProperties(object target) => 
+        internal static dynamic GetCheckEditProperties(object target) => 
             ((CheckEdit) target).Properties;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetTextEditProperties(object target) => 
+        internal static dynamic GetTextEditProperties(object target) => 
             ((TextEdit) target).Properties;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -112,11 +112,11 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSplitPanel1(object target) => 
+        internal static dynamic GetSplitPanel1(object target) => 
             ((SplitContainerControl) target).Panel1;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControlControls(object target) => 
+        internal static dynamic GetControlControls(object target) => 
             ((Control) target).Controls;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -126,7 +126,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSplitPanel2(object target) => 
+        internal static dynamic GetSplitPanel2(object target) => 
             ((SplitContainerControl) target).Panel2;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,11 +154,11 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetToolTipObjectAppearance(object target) => 
+        internal static dynamic GetToolTipObjectAppearance(object target) => 
             ((BaseToolTipObject) target).Appearance;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBulletErrorImage() => 
+        internal static dynamic GetBulletErrorImage() => 
             Resources.bullet_error;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -168,7 +168,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAppearanceOptions(object target) => 
+        internal static dynamic GetAppearanceOptions(object target) => 
             ((AppearanceObject) target).Options;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -184,7 +184,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetSuperToolTipItems(object target) => 
+        internal static dynamic GetSuperToolTipItems(object target) => 
             ((SuperToolTip) target).Items;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -198,7 +198,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetLabelAppearance(object target) => 
+        internal static dynamic GetLabelAppearance(object target) => 
             ((LabelControl) target).Appearance;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -232,7 +232,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRepositoryItemAppearance(object target) => 
+        internal static dynamic GetRepositoryItemAppearance(object target) => 
             ((RepositoryItem) target).Appearance;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -252,7 +252,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGridLookAndFeel(object target) => 
+        internal static dynamic GetGridLookAndFeel(object target) => 
             ((GridControl) target).LookAndFeel;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -274,7 +274,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEditorRepositoryItems(object target) => 
+        internal static dynamic GetEditorRepositoryItems(object target) => 
             ((EditorContainer) target).RepositoryItems;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -284,7 +284,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGridViewCollection(object target) => 
+        internal static dynamic GetGridViewCollection(object target) => 
             ((GridControl) target).ViewCollection;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -294,11 +294,11 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBandedViewAppearance(object target) => 
+        internal static dynamic GetBandedViewAppearance(object target) => 
             ((BandedGridView) target).Appearance;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetGroupPanelAppearance(object target) => 
+        internal static dynamic GetGroupPanelAppearance(object target) => 
             ((GridViewAppearances) target).GroupPanel;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -332,7 +332,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBandedViewBands(object target) => 
+        internal static dynamic GetBandedViewBands(object target) => 
             ((BandedGridView) target).Bands;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -378,7 +378,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetOptionsBehavior(object target) => 
+        internal static dynamic GetOptionsBehavior(object target) => 
             ((GridView) target).OptionsBehavior;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -394,7 +394,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetOptionsSelection(object target) => 
+        internal static dynamic GetOptionsSelection(object target) => 
             ((GridView) target).OptionsSelection;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -410,7 +410,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetOptionsView(object target) => 
+        internal static dynamic GetOptionsView(object target) => 
             ((BandedGridView) target).OptionsView;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -444,7 +444,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBandAppearanceHeader(object target) => 
+        internal static dynamic GetBandAppearanceHeader(object target) => 
             ((GridBand) target).AppearanceHeader;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -454,7 +454,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBandColumns(object target) => 
+        internal static dynamic GetBandColumns(object target) => 
             ((GridBand) target).Columns;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -488,15 +488,15 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnAppearanceCell(object target) => 
+        internal static dynamic GetColumnAppearanceCell(object target) => 
             ((GridColumn) target).AppearanceCell;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetAppearanceObjectExOptions(object target) => 
+        internal static dynamic GetAppearanceObjectExOptions(object target) => 
             ((AppearanceObjectEx) target).Options;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnAppearanceHeader(object target) => 
+        internal static dynamic GetColumnAppearanceHeader(object target) => 
             ((GridColumn) target).AppearanceHeader;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -518,7 +518,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnOptions(object target) => 
+        internal static dynamic GetColumnOptions(object target) => 
             ((GridColumn) target).OptionsColumn;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -540,7 +540,7 @@ namespace DRARELOR.WayBill
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetColumnDisplayFormat(object target) => 
+        internal static dynamic GetColumnDisplayFormat(object target) => 
             ((GridColumn) target).DisplayFormat;
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -37,7 +37,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the manager's bar collection, which AddBars expects as its first argument.
         /// </summary>
-        internal static object GetBarManagerBars(object manager)
+        internal static dynamic GetBarManagerBars(object manager)
         {
             return ((BarManager)manager).Bars;
         }
@@ -55,7 +55,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the dock-control collection, to be passed to AddDockControl.
         /// </summary>
-        internal static object GetBarManagerDockControls(object manager)
+        internal static dynamic GetBarManagerDockControls(object manager)
         {
             return ((BarManager)manager).DockControls;
         }
@@ -81,7 +81,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the manager's item collection, to be filled through AddBarItems.
         /// </summary>
-        internal static object GetBarManagerItems(object manager)
+        internal static dynamic GetBarManagerItems(object manager)
         {
             return ((BarManager)manager).Items;
         }
@@ -132,7 +132,7 @@ namespace DRARELOR.WayBill
         /// Returns the first panel of the split container, whose child list comes from
         /// GetControlControls.
         /// </summary>
-        internal static object GetSplitPanel1(object splitContainer)
+        internal static dynamic GetSplitPanel1(object splitContainer)
         {
             return ((SplitContainerControl)splitContainer).Panel1;
         }
@@ -141,7 +141,7 @@ namespace DRARELOR.WayBill
         /// Returns the child collection of any control, including a split panel, for use with
         /// AddChildControl.
         /// </summary>
-        internal static object GetControlControls(object control)
+        internal static dynamic GetControlControls(object control)
         {
             return ((Control)control).Controls;
         }
@@ -158,7 +158,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the second split panel, filled the same way as the first.
         /// </summary>
-        internal static object GetSplitPanel2(object splitContainer)
+        internal static dynamic GetSplitPanel2(object splitContainer)
         {
             return ((SplitContainerControl)splitContainer).Panel2;
         }
@@ -207,7 +207,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the appearance shared by every cell that uses this repository item.
         /// </summary>
-        internal static object GetRepositoryItemAppearance(object item)
+        internal static dynamic GetRepositoryItemAppearance(object item)
         {
             return ((RepositoryItem)item).Appearance;
         }
@@ -224,7 +224,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the Use flags block that decides which appearance properties are applied.
         /// </summary>
-        internal static object GetAppearanceOptions(object appearance)
+        internal static dynamic GetAppearanceOptions(object appearance)
         {
             return ((AppearanceObject)appearance).Options;
         }
@@ -288,7 +288,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the tooltip's item list, which AddToolTipItem fills.
         /// </summary>
-        internal static object GetSuperToolTipItems(object toolTip)
+        internal static dynamic GetSuperToolTipItems(object toolTip)
         {
             return ((SuperToolTip)toolTip).Items;
         }
@@ -322,7 +322,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the grid's own look-and-feel object, for SetUseDefaultLookAndFeel.
         /// </summary>
-        internal static object GetGridControlLookAndFeel(object gridControl)
+        internal static dynamic GetGridControlLookAndFeel(object gridControl)
         {
             return ((GridControl)gridControl).LookAndFeel;
         }
@@ -364,7 +364,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the grid's registered views, filled through AddGridViews.
         /// </summary>
-        internal static object GetGridControlViewCollection(object gridControl)
+        internal static dynamic GetGridControlViewCollection(object gridControl)
         {
             return ((GridControl)gridControl).ViewCollection;
         }
@@ -381,7 +381,7 @@ namespace DRARELOR.WayBill
         /// Returns the view's appearance set, from which GetGridViewAppearanceGroupPanel selects
         /// one entry.
         /// </summary>
-        internal static object GetBandedGridViewAppearance(object view)
+        internal static dynamic GetBandedGridViewAppearance(object view)
         {
             return ((BandedGridView)view).Appearance;
         }
@@ -389,7 +389,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the appearance of the grouping panel above the column headers.
         /// </summary>
-        internal static object GetGridViewAppearanceGroupPanel(object appearances)
+        internal static dynamic GetGridViewAppearanceGroupPanel(object appearances)
         {
             return ((GridViewAppearances)appearances).GroupPanel;
         }
@@ -439,7 +439,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the view's band collection, filled through AddGridBands.
         /// </summary>
-        internal static object GetBandedGridViewBands(object view)
+        internal static dynamic GetBandedGridViewBands(object view)
         {
             return ((BandedGridView)view).Bands;
         }
@@ -457,7 +457,7 @@ namespace DRARELOR.WayBill
         /// Returns the view's column collection; columns must be registered here as well as in a
         /// band.
         /// </summary>
-        internal static object GetBandedGridViewColumns(object view)
+        internal static dynamic GetBandedGridViewColumns(object view)
         {
             return ((BandedGridView)view).Columns;
         }
@@ -514,7 +514,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the selection options, the object both selection setters cast.
         /// </summary>
-        internal static object GetGridViewOptionsSelection(object view)
+        internal static dynamic GetGridViewOptionsSelection(object view)
         {
             return ((GridView)view).OptionsSelection;
         }
@@ -539,7 +539,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the view's display options, used by SetOptionsViewShowFooter.
         /// </summary>
-        internal static object GetBandedGridViewOptionsView(object view)
+        internal static dynamic GetBandedGridViewOptionsView(object view)
         {
             return ((BandedGridView)view).OptionsView;
         }
@@ -589,7 +589,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the band header's appearance.
         /// </summary>
-        internal static object GetGridBandAppearanceHeader(object band)
+        internal static dynamic GetGridBandAppearanceHeader(object band)
         {
             return ((GridBand)band).AppearanceHeader;
         }
@@ -605,7 +605,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the band's own column list, separate from the view's column collection.
         /// </summary>
-        internal static object GetGridBandColumns(object band)
+        internal static dynamic GetGridBandColumns(object band)
         {
             return ((GridBand)band).Columns;
         }
@@ -653,7 +653,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the cell appearance, whose options come from GetAppearanceObjectExOptions.
         /// </summary>
-        internal static object GetGridColumnAppearanceCell(object column)
+        internal static dynamic GetGridColumnAppearanceCell(object column)
         {
             return ((GridColumn)column).AppearanceCell;
         }
@@ -661,7 +661,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Columns use an extended appearance, so this cast differs from GetAppearanceOptions.
         /// </summary>
-        internal static object GetAppearanceObjectExOptions(object appearance)
+        internal static dynamic GetAppearanceObjectExOptions(object appearance)
         {
             return ((AppearanceObjectEx)appearance).Options;
         }
@@ -669,7 +669,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the column header's appearance, read the same way as the cell appearance.
         /// </summary>
-        internal static object GetGridColumnAppearanceHeader(object column)
+        internal static dynamic GetGridColumnAppearanceHeader(object column)
         {
             return ((GridColumn)column).AppearanceHeader;
         }
@@ -701,7 +701,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the column's behavior options, for SetColumnOptionsReadOnly.
         /// </summary>
-        internal static object GetGridColumnOptions(object column)
+        internal static dynamic GetGridColumnOptions(object column)
         {
             return ((GridColumn)column).OptionsColumn;
         }
@@ -725,7 +725,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the column's summary list, filled through AddGridSummaryItems.
         /// </summary>
-        internal static object GetGridColumnSummary(object column)
+        internal static dynamic GetGridColumnSummary(object column)
         {
             return ((GridColumn)column).Summary;
         }
@@ -749,7 +749,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the format applied to the column's shown text.
         /// </summary>
-        internal static object GetGridColumnDisplayFormat(object column)
+        internal static dynamic GetGridColumnDisplayFormat(object column)
         {
             return ((GridColumn)column).DisplayFormat;
         }
@@ -798,7 +798,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the label's appearance, usable with the font and color helpers.
         /// </summary>
-        internal static object GetLabelAppearance(object label)
+        internal static dynamic GetLabelAppearance(object label)
         {
             return ((LabelControl)label).Appearance;
         }
@@ -814,7 +814,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the editor's button list, filled through AddEditorButtons.
         /// </summary>
-        internal static object GetButtonEditButtons(object item)
+        internal static dynamic GetButtonEditButtons(object item)
         {
             return ((RepositoryItemButtonEdit)item).Buttons;
         }
@@ -830,7 +830,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// Returns the combo box's list of choices.
         /// </summary>
-        internal static object GetComboBoxItems(object item)
+        internal static dynamic GetComboBoxItems(object item)
         {
             return ((RepositoryItemComboBox)item).Items;
         }

@@ -69,5 +69,11 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraBars.BarDockControl dockBottom;
         private DevExpress.XtraBars.BarDockControl dockLeft;
         private DevExpress.XtraBars.BarDockControl dockRight;
+
+        // Toolbar images (InitializeComponent).
+        private static System.Drawing.Image GetEmailGoIcon() { return DRARELOR.WayBill.Properties.Resources.email_go; }
+        private static System.Drawing.Image GetQqIcon() { return DRARELOR.WayBill.Properties.Resources.qq; }
+        private static System.Drawing.Image GetGroupIcon() { return DRARELOR.WayBill.Properties.Resources.group; }
+        private static System.Drawing.Image GetSnapScreenIcon() { return DRARELOR.WayBill.Properties.Resources.SnapScreen; }
     }
 }

@@ -99,20 +99,20 @@ namespace DRARELOR.WayBill
 
         #region Method
 
-        private void FrmLocalBillRecords_Load(object sender, EventArgs e)
+        private void OnFormLoad(object sender, EventArgs e)
         {
         }
 
-        private void buttonEdit2_ButtonClick(object sender, ButtonPressedEventArgs e)
+        private void OnSenderButtonPressed(object sender, ButtonPressedEventArgs e)
         {
         }
 
         /// <summary>
-        /// Handles the buttons on buttonEdit1. Each button is told apart by its Tag, not by its
+        /// Handles the buttons on billNoSearch. Each button is told apart by its Tag, not by its
         /// position, so reordering the buttons in the designer keeps the behaviour as long as the
         /// tags stay the same.
         /// </summary>
-        private void buttonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
+        private void OnQueryButtonPressed(object sender, ButtonPressedEventArgs e)
         {
             // A button without a Tag matches no action, so clicking it does nothing. Returning
             // here also keeps ToString from being called on null.
@@ -129,17 +129,17 @@ namespace DRARELOR.WayBill
             else if (string.Equals(e.Button.Tag.ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {
                 // Clearing sets the text to an empty string rather than null, so later reads of
-                // buttonEdit1.Text can call string methods on it directly.
-                buttonEdit1.Text = string.Empty;
+                // billNoSearch.Text can call string methods on it directly.
+                billNoSearch.Text = string.Empty;
             }
         }
 
-        private void buttonEdit1_EditValueChanged(object sender, EventArgs e)
+        private void AppendDotToBillNo(object sender, EventArgs e)
         {
-            buttonEdit1.Text.Contains(".");
+            billNoSearch.Text.Contains(".");
         }
 
-        private void checkEdit1_CheckedChanged(object sender, EventArgs e)
+        private void OnDateChanged(object sender, EventArgs e)
         {
         
         }

@@ -298,7 +298,7 @@ namespace DRARELOR.WayBill
             // Prepares the view before attaching the check-header data, so the helper binds to an
             // already configured view.
             this.PrepareGridView(b);
-            this.BindGridCheckHeadData(this.GridCheckUtil, a);
+            BindGridCheckHeadData(this.GridCheckUtil, a);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

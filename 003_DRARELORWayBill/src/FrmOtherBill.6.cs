@@ -183,7 +183,7 @@ namespace DRARELOR.WayBill
             return XtraMessageBox.Show((string)text, (string)caption, buttons, icon, defaultButton);
         }
 
-        internal static object GetDbHelper(object manager)
+        internal static dynamic GetDbHelper(object manager)
         {
             return ((BaseManager)manager).DbHelper;
         }
@@ -229,7 +229,7 @@ namespace DRARELOR.WayBill
         /// The DataRowCollection returned here derives from InternalDataCollectionBase, so
         /// CountItems and GetCollectionEnumerator accept it, as they do DataColumnCollection.
         /// </summary>
-        internal static object GetTableRows(object table)
+        internal static dynamic GetTableRows(object table)
         {
             return ((DataTable)table).Rows;
         }
@@ -239,7 +239,7 @@ namespace DRARELOR.WayBill
             return ((InternalDataCollectionBase)collection).Count;
         }
 
-        internal static object GetUserOpenId(object userInfo)
+        internal static dynamic GetUserOpenId(object userInfo)
         {
             return ((BaseUserInfo)userInfo).OpenId;
         }
@@ -259,7 +259,7 @@ namespace DRARELOR.WayBill
             ((System.Windows.Forms.Control)control).Visible = visible;
         }
 
-        internal static object GetCacheManager()
+        internal static dynamic GetCacheManager()
         {
             return DotNet.WinForm.CacheManager.Instance;
         }
@@ -282,7 +282,7 @@ namespace DRARELOR.WayBill
             return ((System.Windows.Forms.Form)form).ShowDialog((IWin32Window)owner);
         }
 
-        internal static object GetCollectionEnumerator(object collection)
+        internal static dynamic GetCollectionEnumerator(object collection)
         {
             return ((InternalDataCollectionBase)collection).GetEnumerator();
         }
@@ -319,12 +319,12 @@ namespace DRARELOR.WayBill
             return Convert.ToInt32(value);
         }
 
-        internal static object GetBillPictureManagerUserId()
+        internal static dynamic GetBillPictureManagerUserId()
         {
             return DrarelorContactUtil.BillPictureProjectManagerUserId;
         }
 
-        internal static object GetExceptionMessage(object exception)
+        internal static dynamic GetExceptionMessage(object exception)
         {
             return ((Exception)exception).Message;
         }
@@ -366,12 +366,12 @@ namespace DRARELOR.WayBill
             return ((KeyEventArgs)eventArgs).Modifiers;
         }
 
-        internal static object GetComboBoxProperties(object comboBoxEdit)
+        internal static dynamic GetComboBoxProperties(object comboBoxEdit)
         {
             return ((ComboBoxEdit)comboBoxEdit).Properties;
         }
 
-        internal static object GetComboBoxItems(object repositoryItem)
+        internal static dynamic GetComboBoxItems(object repositoryItem)
         {
             return ((RepositoryItemComboBox)repositoryItem).Items;
         }
@@ -390,12 +390,12 @@ namespace DRARELOR.WayBill
             return ((DevExpress.XtraEditors.Controls.ComboBoxItemCollection)items).Add(item);
         }
 
-        internal static object GetComboItemAt(object items, int index)
+        internal static dynamic GetComboItemAt(object items, int index)
         {
             return ((DevExpress.XtraEditors.Controls.ComboBoxItemCollection)items)[index];
         }
 
-        internal static object GetTableColumns(object table)
+        internal static dynamic GetTableColumns(object table)
         {
             return ((DataTable)table).Columns;
         }
@@ -437,7 +437,7 @@ namespace DRARELOR.WayBill
             ((GridViewCheckHeadUtil)checkHeadUtil).BindDT((DataTable)table);
         }
 
-        internal static object GetRowIndicatorInfo(object eventArgs)
+        internal static dynamic GetRowIndicatorInfo(object eventArgs)
         {
             return ((RowIndicatorCustomDrawEventArgs)eventArgs).Info;
         }
@@ -459,7 +459,7 @@ namespace DRARELOR.WayBill
         /// <summary>
         /// The invariant culture keeps indicator text the same on every regional setting.
         /// </summary>
-        internal static object GetInvariantCulture()
+        internal static dynamic GetInvariantCulture()
         {
             return CultureInfo.InvariantCulture;
         }
@@ -469,12 +469,12 @@ namespace DRARELOR.WayBill
             ((IndicatorObjectInfoArgs)info).DisplayText = (string)displayText;
         }
 
-        internal static object GetBarItemLinks(object barItem)
+        internal static dynamic GetBarItemLinks(object barItem)
         {
             return ((BarItem)barItem).Links;
         }
 
-        internal static object GetBarItemLinkAt(object links, int index)
+        internal static dynamic GetBarItemLinkAt(object links, int index)
         {
             return ((BarItemLinkReadOnlyCollection)links)[index];
         }
@@ -496,7 +496,7 @@ namespace DRARELOR.WayBill
             return Process.Start((string)fileName);
         }
 
-        internal static object GetSelectedFolderPath(object folderBrowserDialog)
+        internal static dynamic GetSelectedFolderPath(object folderBrowserDialog)
         {
             return ((FolderBrowserDialog)folderBrowserDialog).SelectedPath;
         }
@@ -534,7 +534,7 @@ namespace DRARELOR.WayBill
             return XtraMessageBox.Show((string)text, (string)caption);
         }
 
-        internal static object GetNetworkIpInfo()
+        internal static dynamic GetNetworkIpInfo()
         {
             return NetWorkHelper.GetIpInfo();
         }
@@ -593,7 +593,7 @@ namespace DRARELOR.WayBill
             return ((System.Windows.Forms.Control)control).Invoke((Delegate)method);
         }
 
-        internal static object GetRemoteHost(object ftpClient)
+        internal static dynamic GetRemoteHost(object ftpClient)
         {
             return ((FTPClientHelper)ftpClient).RemoteHost;
         }
@@ -608,17 +608,17 @@ namespace DRARELOR.WayBill
             return ((BaseManager)manager).Delete();
         }
 
-        internal static object GetDisplayColumn(object eventArgs)
+        internal static dynamic GetDisplayColumn(object eventArgs)
         {
             return ((CustomColumnDisplayTextEventArgs)eventArgs).Column;
         }
 
-        internal static object GetColumnFieldName(object column)
+        internal static dynamic GetColumnFieldName(object column)
         {
             return ((DevExpress.XtraGrid.Columns.GridColumn)column).FieldName;
         }
 
-        internal static object GetDisplayValue(object eventArgs)
+        internal static dynamic GetDisplayValue(object eventArgs)
         {
             // The raw cell value must be a string for TrimText; any other type throws
             // InvalidCastException and null throws NullReferenceException.
@@ -664,7 +664,7 @@ namespace DRARELOR.WayBill
             ((System.Windows.Forms.Control)control).SuspendLayout();
         }
 
-        internal static object GetTextEditProperties(object textEdit)
+        internal static dynamic GetTextEditProperties(object textEdit)
         {
             return ((TextEdit)textEdit).Properties;
         }
@@ -674,7 +674,7 @@ namespace DRARELOR.WayBill
             ((XtraForm)form).SuspendLayout();
         }
 
-        internal static object GetBarManagerBars(object barManager)
+        internal static dynamic GetBarManagerBars(object barManager)
         {
             return ((BarManager)barManager).Bars;
         }
@@ -688,7 +688,7 @@ namespace DRARELOR.WayBill
             ((Bars)bars).AddRange((Bar[])items);
         }
 
-        internal static object GetDockControls(object barManager)
+        internal static dynamic GetDockControls(object barManager)
         {
             return ((BarManager)barManager).DockControls;
         }
@@ -712,7 +712,7 @@ namespace DRARELOR.WayBill
             ((BarManager)barManager).Form = (System.Windows.Forms.Control)form;
         }
 
-        internal static object GetBarManagerItems(object barManager)
+        internal static dynamic GetBarManagerItems(object barManager)
         {
             return ((BarManager)barManager).Items;
         }
@@ -772,7 +772,7 @@ namespace DRARELOR.WayBill
         /// Returns the collection that holds the bar's link descriptions, which are applied when
         /// initialization ends.
         /// </summary>
-        internal static object GetBarLinksPersistInfo(object bar)
+        internal static dynamic GetBarLinksPersistInfo(object bar)
         {
             return ((Bar)bar).LinksPersistInfo;
         }

@@ -104,7 +104,7 @@ namespace DRARELOR.Scan
         {
             // Throws if the template image is missing, which aborts form construction before the
             // scanner delegates are registered.
-            bit = new Bitmap(System.Windows.Forms.Application.StartupPath + "\\Template\\SDK.jpg");
+            bit = new Bitmap(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Template", "SDK.jpg"));
             smallPicture.Image = bit;
         }
 
@@ -145,7 +145,7 @@ namespace DRARELOR.Scan
         /// </summary>
         private void CheckFail()
         {
-            FrmRegInfo frm = new FrmRegInfo();
+            FromGettingData frm = new FromGettingData();
             // This dialog closes only when the registration form returns OK; otherwise the user
             // stays here and can scan again.
             DialogResult re = frm.ShowDialog();

@@ -332,7 +332,7 @@ namespace DRARELOR.Scan
                 BaseParameterManager baseParameter = new BaseParameterManager(dbHelperForDrarelorScan);
                 baseParameter.SetParameter("ElectronicBalanceScan", "RadioButton", "ScanType", "DLL接收");
                 //无限接收串口值停止端口
-                SerialPortManage.StopPort();
+                SerialPortUtils.SerialPortManage.StopPort();
                 InitDelegate("DLL接收");
                 // Re-entering attaches the device message handlers now that the saved type is
                 // "DLL接收".

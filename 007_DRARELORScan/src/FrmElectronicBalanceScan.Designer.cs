@@ -117,7 +117,6 @@ namespace DRARELOR.Scan
         private string billGrantSite = string.Empty;
         private string billGrantSiteCode = string.Empty;
         private string billGrantSiteId = string.Empty;
-        private string upperSite_IsOpenAccount;
         private string resultUpSiteInfo_1 = string.Empty;
         private string resultUpSiteInfo_2 = string.Empty;
         private int autoFailCounter = 0;

@@ -80,8 +80,6 @@ namespace DRARELOR.KDGJPrint
             extendEntity.Password = password;
             extendEntity.IsDefault = "false";
             extendEntity.Result = "0";
-            extendEntity.RealName = userInfo.REALNAME;
-            extendEntity.CompanyName = string.Empty; // the log-on entity carries no company name
             string extendJson = JsonConvert.SerializeObject(extendEntity);
             ManagerHelper.SetDrarelorCustomerExtendInfo(SecretUtil.Encrypt(extendJson, BaseSystemInfo.SecurityKey));
             BaseSystemInfo.CurrentUserId = userInfo.USERID;

@@ -10,7 +10,7 @@ namespace DRARELOR.CaltaLin
     /// <summary>
     /// Synchronous class
     /// </summary>
-    public class Synchronous
+    public partial class Synchronous
     {
         /// <summary>
         /// 更新数据库结构到20150416

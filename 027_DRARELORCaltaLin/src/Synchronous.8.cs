@@ -10,7 +10,7 @@ namespace DRARELOR.CaltaLin
     /// records the reached schema version as the "DBVersion" parameter. The steps depend on one
     /// another, so they are meant to run in date order.
     /// </summary>
-    public class Synchronous
+    public partial class Synchronous
     {
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace DRARELOR.CaltaLin
   /// Holds the dated schema upgrades for the local SQLite databases. Each method returns false
   /// after logging when any statement fails, and a failed step is not rolled back.
   /// </summary>
-  public class Synchronous
+  public partial class Synchronous
   {
     /// <summary>
     /// 2015.12.28数据升级

@@ -2,7 +2,6 @@
 namespace DotNet.IService { internal static class NamespaceMarker { } }
 namespace DotNet.IServices { internal static class NamespaceMarker { } }
 namespace DotNet.Utilities.TreeTable { internal static class NamespaceMarker { } }
-namespace DotNet.Model.UserDefined { internal static class NamespaceMarker { } }
 namespace DotNet.WinFormCommon { internal static class NamespaceMarker { } }
 namespace DotNet.WinForm.UserController { internal static class NamespaceMarker { } }
 namespace DotNet.Utilities.drarelor { internal static class NamespaceMarker { } }

@@ -42,16 +42,21 @@ namespace StubServer
                 if (!TableMethods.TryGetValue((string)d["TableName"] ?? "", out method)) throw new GatewayException("404", "unknown table " + d["TableName"]);
                 return InWindow(method, d).Count;
             });
+            // DRARELOR_INTERCEPT is pulled by DRARELORWantedBillAgent: served under both request names, from one store.
+            gw.On(Prefix + "intercept", d => Page("ztowantedbill", d));
             foreach (string method in TableMethods.Values.Distinct())
             {
                 string name = method;
-                gw.On(Prefix + name, d =>
-                {
-                    int pageIndex = Math.Max(1, Int(d, "PageIndex", "pageNo", "pageIndex") ?? 1);
-                    int pageSize = Int(d, "PageSize", "pageSize") ?? 800;
-                    return new JArray(InWindow(name, d).Skip((pageIndex - 1) * pageSize).Take(pageSize));
-                });
+                gw.On(Prefix + name, d => Page(name, d));
             }
+        }
+
+        /// <summary>One page (PageIndex from 1, PageSize rows) of the rows in the request's window.</summary>
+        private static JToken Page(string method, JToken d)
+        {
+            int pageIndex = Math.Max(1, Int(d, "PageIndex", "pageNo", "pageIndex") ?? 1);
+            int pageSize = Int(d, "PageSize", "pageSize") ?? 800;
+            return new JArray(InWindow(method, d).Skip((pageIndex - 1) * pageSize).Take(pageSize));
         }
 
         /// <summary>The stored rows of a method modified within the request's StartTime..EndTime.</summary>

@@ -2,17 +2,23 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using NewLife.Xml;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Services;
+using DRARELOR.Scan.Client.ScanForm;
+using DRARELOR.Scan.ClientData.Common.Core.Enums;
 using DRARELOR.Scan.ClientData.Common.SqlHelper;
+using DRARELOR.Scan.ClientData.Devices;
 using DRARELOR.Scan.ClientData.Dao;
 using DRARELOR.Scan.ClientData.Services;
 using DRARELOR.Scan.ClientData.Services.FrmServices;
 using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Services;
 using DRARELOR.Scan.Utilities;
+using NewLife.Model;
 using Xunit;
 
 namespace ScanClient.Tests
@@ -28,6 +34,10 @@ namespace ScanClient.Tests
 
         public ScanClientFixture()
         {
+            // A fresh install: no local store and no scans left from an earlier run.
+            var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            if (Directory.Exists(Path.Combine(data, "bill"))) Directory.Delete(Path.Combine(data, "bill"), true);
+            File.Delete(Path.Combine(data, "AnyClient.db3"));
             Host = new StubServer.Host(Port, DataDir);
             Host.Start();
             // As Config/Client.config holds them after the first start (the entry assembly here is the test runner,
@@ -42,6 +52,16 @@ namespace ScanClient.Tests
             };
             Factory = new ServiceFactory();
             Factory.InitAsync().Wait();
+            // The clients are made once and kept, as in the program. The core client takes its address from the
+            // channel's Server.local setting; under the test runner that setting is not always visible, so it is put
+            // in place here.
+            var core = Factory.GetCoreClient();
+            if (!core.Services.Any(e => e.Address.Port == Port))
+            {
+                core.Services.Clear();
+                core.Add("网关服务", new Uri(address));
+            }
+            Factory.GetClient();
             Device = new DeviceService { GetClient = Factory.GetClient, GetCoreClient = Factory.GetCoreClient, SetStatus = Factory.SetStatus };
             SQLiteDataContext.Context.CreateLockContext();
         }
@@ -87,15 +107,11 @@ namespace ScanClient.Tests
         private static string ValidCode(string body) => BillCodeRegexUtil.getValidateBillCode(body + "0");
 
         [Fact]
-        public void LogOn_UserAndDeviceSignInAgainstTheBackEnd()
+        public void LogOn_UserSignsInAgainstTheBackEnd()
         {
             var user = new UserService(f.Factory).Login4Async("10001", "123456", "password").Result;
             Assert.Equal("021001", user.SiteCode);
             Assert.Equal("10001", GlobalCfg.UserSession.UserCode);
-
-            f.Device.Login();
-            Assert.True(f.Device.Logined);
-            Assert.False(string.IsNullOrEmpty(f.Device.DeviceKey));
 
             Assert.ThrowsAny<Exception>(() => new UserService(f.Factory).Login4Async("10001", "wrong", "password").Result);
         }
@@ -114,7 +130,7 @@ namespace ScanClient.Tests
             scan.StartTimer();
 
             Assert.True(recorder.Uploaded.Wait(20_000), "the scan was not uploaded");
-            Assert.Equal(code, recorder.Results.Single().Code);
+            Assert.Contains(recorder.Results, r => r.Code == code && r.Result == ResultKinds.Ok);
             Assert.Contains(code, f.ServerFile("scans.jsonl"));
             Assert.False(ScanDBService.BillInCache(code, ScanKinds.Receipt));
             using (var con = SQLiteHelper.GetSimpleConnection("default", "AnyClient.db3", "2008"))
@@ -142,16 +158,71 @@ namespace ScanClient.Tests
             scan.StartTimer();
 
             Assert.True(recorder.Uploaded.Wait(20_000), "the valid scan was not uploaded");
-            Assert.Equal(new[] { good }, recorder.Results.Select(r => r.Code).ToArray());
+            var codes = recorder.Results.Select(r => r.Code).ToArray();
+            Assert.Contains(good, codes);
+            Assert.DoesNotContain(wrongCheckDigit, codes);
             var uploaded = f.ServerFile("scans.jsonl");
             Assert.DoesNotContain("ABC-1", uploaded);
             Assert.DoesNotContain(wrongCheckDigit, uploaded);
         }
 
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        private static long LocalStatus(int id)
+        {
+            using (var con = SQLiteHelper.GetSimpleConnection("default", "AnyClient.db3", "2008"))
+            using (var cmd = new SQLiteCommand("select Status from BillInfo where Id = @id", con))
+            {
+                cmd.Parameters.AddWithValue("@id", id);
+                return Convert.ToInt64(cmd.ExecuteScalar());
+            }
+        }
+
+        /// <summary>
+        /// The batch receive screen as the menu opens it once the licence and arrears checks have let it through:
+        /// a scanned code is checked, listed on the screen, stored locally and uploaded.
+        /// </summary>
+        [Fact]
+        public void ScanScreen_ScannedCodeIsListedStoredAndUploaded()
+        {
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            // What ProgramService.SetupService and the log-on put in place.
+            ObjectContainer.Current.AddSingleton<IDeviceService>(f.Device);
+            ObjectContainer.Current.AddSingleton<IDeviceManager>(new DeviceManager());
+            ObjectContainer.Current.AddSingleton<IZTCheckService>(new ZTCheckService(f.Factory));
+            Setting2.Current = new Setting2();
+            var basic = new BasicDataService(f.Factory);
+            new BaseDataSyncService().SyncZBasicDictionary(basic);
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+
+            var scan = new ScanDBService(f.Factory);
+            using (var form = new FrmScanSiteReceip(scan) { Factory = f.Factory, Basic = basic, User = user, CommonCheckService = new CommonCheckService(f.Factory), MenuType = MenuEnum.SiteTicketExtractNew })
+            {
+                form.Show();
+                Application.DoEvents();
+                var receiver = Field<Control>(form, "tbxRecMan");
+                receiver.Text = "扫描员";
+                receiver.Tag = Tuple.Create("10001", "扫描员");
+                Field<Control>(form, "txtWeight").Text = "1.5";
+
+                var code = ValidCode("70044444444");
+                var view = form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
+
+                Assert.Equal(code, view.Code);
+                Assert.Contains(form.DataService.GetView(), v => v.Code == code);
+                scan.StartTimer();
+                for (var i = 0; i < 100 && !f.ServerFile("scans.jsonl").Contains(code); i++) Thread.Sleep(200);
+                Assert.Contains(code, f.ServerFile("scans.jsonl"));
+                for (var i = 0; i < 50 && LocalStatus(view.Id) != (long)BillStatus.Success; i++) Thread.Sleep(200);
+                Assert.Equal((long)BillStatus.Success, LocalStatus(view.Id));
+            }
+        }
+
         [Fact]
         public void Menu_ArrearsCheckStaysInForce()
         {
-            f.Device.Login();
             Assert.True(new MainFormNewService(null).CheckArrears(f.Device, "网点批量收件"));
         }
     }

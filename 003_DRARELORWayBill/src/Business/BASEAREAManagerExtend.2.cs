@@ -10,7 +10,7 @@ namespace DRARELOR.WayBill.Business
     /// <summary>
     /// BASEAREA
     /// </summary>
-    public class BASEAREAManagerExtend : BaseManager, IBaseManager
+    public partial class BASEAREAManagerExtend : BaseManager, IBaseManager
     {
 		/// <summary>
         /// 初始化

@@ -16,7 +16,7 @@ namespace DRARELOR.WayBill.Business
     /// <summary>
     /// Manager for the large-shipment table, keyed by bill code.
     /// </summary>
-    public class DrarelorBigGoodsManager : DotNet.Business.BaseManager, DotNet.Business.IBaseManager
+    public partial class DrarelorBigGoodsManager : DotNet.Business.BaseManager, DotNet.Business.IBaseManager
     {
         public DrarelorBigGoodsManager()
         {

@@ -32,5 +32,31 @@ namespace DRARELOR.WayBill.Model
             get { return errorInfo; }
             set { errorInfo = value; }
         }
+
+        // The same two values under the names the import and upload forms use.
+
+        /// <summary>运单号 (BillCode).</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string BILL_CODE { get { return BillCode; } set { BillCode = value; } }
+
+        /// <summary>运单号 (BillCode).</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string TempBill { get { return BillCode; } set { BillCode = value; } }
+
+        /// <summary>错误信息 (ErrorInfo).</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string Message { get { return ErrorInfo; } set { ErrorInfo = value; } }
+
+        /// <summary>错误信息 (ErrorInfo).</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string ErrorMsg { get { return ErrorInfo; } set { ErrorInfo = value; } }
+
+        /// <summary>错误信息 (ErrorInfo).</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string ErrorMessage { get { return ErrorInfo; } set { ErrorInfo = value; } }
+
+        /// <summary>错误信息 (ErrorInfo).</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string Description { get { return ErrorInfo; } set { ErrorInfo = value; } }
 	}
 }

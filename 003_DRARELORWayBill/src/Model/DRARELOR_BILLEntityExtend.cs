@@ -17,7 +17,7 @@ namespace DRARELOR.WayBill.Model
     /// only the row-reading step. The upload status and time are plain properties with backing
     /// fields, and GetFrom does not assign them.
     /// </summary>
-    public class DRARELOR_BILLEntityExtend : DRARELOR_BILLEntity
+    public partial class DRARELOR_BILLEntityExtend : DRARELOR_BILLEntity
     {
         /// <summary>
         /// 运单业务扩展属性

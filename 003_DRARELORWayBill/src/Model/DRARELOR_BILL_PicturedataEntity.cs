@@ -4,7 +4,7 @@ namespace DRARELOR.WayBill.Model{
 /// exactly what the caller last set. Reference and nullable members start as null, while ID and
 /// WRITEPRINT start at 0 and DATA_STATE_CODE at 0.
 /// </summary>
-public class DRARELOR_BILL_PicturedataEntity{
+public partial class DRARELOR_BILL_PicturedataEntity{
 private decimal _id;
 /// <summary>
 /// Fields are declared in no grouping order; each MODIFY_ field pairs with the unprefixed field of

@@ -8,7 +8,7 @@ namespace DRARELOR.WayBill.Model
     ///DRARELOR_ENTER_BILL_LOG 实体类。
     /// </summary>
     [Serializable]
-    public class DRARELOR_ENTER_BILL_LOGEntity : BaseEntity
+    public partial class DRARELOR_ENTER_BILL_LOGEntity : BaseEntity
     {
         #region 构造函数和属性
         /// <summary>

@@ -14,7 +14,7 @@ namespace DRARELOR.WayBill.Model
     ///大件运单实体类
     /// </summary>
     [Serializable]
-    public class DrarelorBigGoodsEntity:DotNet.Model.BaseEntity
+    public partial class DrarelorBigGoodsEntity:DotNet.Model.BaseEntity
     {     
         /// <summary>
         /// These names are static fields rather than constants, and GetFrom reads them on every

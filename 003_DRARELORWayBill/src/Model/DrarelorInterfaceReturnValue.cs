@@ -45,6 +45,10 @@ namespace DRARELOR.WayBill.Model
             /// 是否存在
             /// </summary>
             public string flag { get; set; }
+            /// <summary>
+            /// 记录状态（0、3：未有记录）
+            /// </summary>
+            public string status { get; set; }
         }
     }
 }

@@ -16,7 +16,7 @@ namespace DRARELOR.WayBill.Model
     /// 实体类TAB_TAOBAO_BILLEntity。
     /// </summary>	
     [Serializable]
-    public class TAB_TAOBAO_BILLEntity : BaseEntity
+    public partial class TAB_TAOBAO_BILLEntity : BaseEntity
     {
         /// <summary>
         /// Only the string properties are given a value here. Every decimal? and DateTime? property

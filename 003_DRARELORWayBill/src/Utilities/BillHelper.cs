@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Media;
 using DotNet.Business;
+using DotNet.Model;
 using DotNet.Utilities;
 using DRARELOR.WayBill.Model;
 
@@ -39,6 +40,20 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 return value;
             }
+        }
+
+        /// <summary>A user setting kept in the local bill database's BaseParameter table (User/DRARELOR/code; null when never saved).</summary>
+        public static string GetUserParameter(string parameterCode)
+        {
+            var manager = new BaseParameterManager(new SqLiteHelper(CommonValidate.GetBillSqliteConnection()), BaseSystemInfo.UserInfo, BaseParameterEntity.TableName);
+            return manager.GetParameter(BaseParameterEntity.TableName, "User", "DRARELOR", parameterCode);
+        }
+
+        /// <summary>Saves a user setting into the local bill database's BaseParameter table.</summary>
+        public static void SetUserParameter(string parameterCode, string value)
+        {
+            var manager = new BaseParameterManager(new SqLiteHelper(CommonValidate.GetBillSqliteConnection()), BaseSystemInfo.UserInfo, BaseParameterEntity.TableName);
+            manager.SetParameter("User", "DRARELOR", parameterCode, value ?? string.Empty);
         }
 
         public static string GetBillRule() { return GetParameter("AllBillRule", true); }

@@ -307,7 +307,7 @@ namespace DRARELOR.WayBill.Utilities
         /// <summary>
         /// 过滤字符
         /// </summary>
-        internal static object FilterChars(object text)
+        internal static string FilterChars(object text)
         {
             // The filtering rule is FilterChar's; this only casts and forwards.
             return FilterChar((string)text);
@@ -316,7 +316,7 @@ namespace DRARELOR.WayBill.Utilities
         /// <summary>
         /// 过滤数字
         /// </summary>
-        internal static object FilterNumbers(object text)
+        internal static string FilterNumbers(object text)
         {
             // The filtering rule is FilterNumber's; this only casts and forwards.
             return FilterNumber((string)text);

@@ -53,5 +53,17 @@ namespace DRARELOR.WayBill.Utilities
                 return true;
             }
         }
+
+        /// <summary>The folder of the last Excel import (System/System/ExcelPath in the local parameter table).</summary>
+        public static string GetDefaultExcelPath()
+        {
+            return BillHelper.GetUserParameter("ExcelPath");
+        }
+
+        /// <summary>Remembers the folder of the last Excel import.</summary>
+        public static void SaveDefaultExcelPath(string filePath)
+        {
+            BillHelper.SetUserParameter("ExcelPath", filePath);
+        }
     }
 }

@@ -71,7 +71,7 @@ namespace DRARELOR.WayBill.Utilities
                 string au_data = string.Empty, au_data_digest = string.Empty;
                 // GetImgUrlData turns the request object into the data and data_digest strings;
                 // both go into the query string exactly as returned.
-                JavaInterface.GetImgUrlData(imgRequest, out au_data, out au_data_digest);
+                JavaInterface.GetImgUrlData(imgRequest, ref au_data, ref au_data_digest);
 
                 // imgUrl is a ref parameter and is assigned before the download starts, so the
                 // caller still gets the composed address when the image request itself fails.
@@ -169,7 +169,7 @@ namespace DRARELOR.WayBill.Utilities
             string Phone1 = null;
             string ToBill = null;
 
-            GetMobileRule(out Phone, out Phone1, out ToBill);
+            GetMobileRule(ref Phone, ref Phone1, ref ToBill);
 
             dt.Columns.Add("SHARE_NAME");
             dt.Columns.Add("SHARE_VALUE");
@@ -496,7 +496,7 @@ namespace DRARELOR.WayBill.Utilities
                     // The update matches rows by BILL_CODE, so the entity must carry the bill code
                     // of an existing local bill. The change is committed only when at least one
                     // row is affected.
-                    if (billManager.Update(billEntity, DRARELOR_BILLEntity.FieldBILL_CODE) > 0)
+                    if (billManager.Update(billEntity) > 0)
                     {
                         sqlHelper.CommitTransaction();
                         return true;

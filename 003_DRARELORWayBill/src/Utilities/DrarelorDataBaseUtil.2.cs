@@ -6,7 +6,7 @@ namespace DRARELOR.WayBill.Utilities
     /// <summary>
     /// 数据库共用类
     /// </summary>
-    public class DrarelorDataBaseUtil
+    public partial class DrarelorDataBaseUtil
     {
         /// <summary>
         /// 上网采集管理的运单数据库

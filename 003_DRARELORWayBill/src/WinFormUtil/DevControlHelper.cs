@@ -116,5 +116,21 @@ namespace DRARELOR.WayBill.WinFormUtil
             }
         }
         #endregion
-    }
+    
+        /// <summary>Selects the grid row under the mouse (the rows stay selected while Ctrl is held).</summary>
+        public static void SelectCells(object view, System.Windows.Forms.MouseEventArgs e)
+        {
+            var gridView = (GridView)view;
+            var hit = gridView.CalcHitInfo(e.Location);
+            if (!hit.InRow)
+            {
+                return;
+            }
+            if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Control) == 0)
+            {
+                gridView.ClearSelection();
+            }
+            gridView.SelectRow(hit.RowHandle);
+        }
+}
 }

@@ -64,6 +64,7 @@ namespace DRARELOR.ReceiptEntry
             this.gridControl.MainView = this.gridView;
             this.gridView.Name = "gridView";
             this.gridView.GridControl = this.gridControl;
+            this.gridView.OptionsBehavior.Editable = false;
             this.gridView.OptionsSelection.MultiSelect = true;
             this.ClientSize = new System.Drawing.Size(784, 456);
             this.Controls.Add(this.lblBillCode);

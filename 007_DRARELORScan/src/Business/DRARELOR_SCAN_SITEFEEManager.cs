@@ -116,7 +116,7 @@ namespace DRARELOR.Scan.Business
         public string AddObject(DRARELOR_SCAN_SITEFEEEntity entity)
         {
             string returnValue = String.Empty;
-            string tempPrimaryKey = entity.SCAN_COST_ID;
+            string tempPrimaryKey = entity.SCAN_COST_ID.ToString();
 
             // SCAN_COST_ID must not be null here, because ToString is called on it before any
             // insert is built.

@@ -13,6 +13,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using DRARELOR.GatewayAgent.Logon;
 using DRARELOR.Platform.API;
 using DRARELOR.Platform.API.Gateway.Net;
 using DRARELOR.Platform.API.Server.CyvaVik.Request;

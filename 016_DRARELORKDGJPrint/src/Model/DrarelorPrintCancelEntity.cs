@@ -12,6 +12,7 @@ namespace DRARELOR.KDGJPrint.Model
     {
         public DrarelorPrintCancelEntity()
         {
+            Id = string.Empty;
             BillCode = string.Empty;
             OrderNumber = string.Empty;
             SendMan = string.Empty;
@@ -123,7 +124,7 @@ namespace DRARELOR.KDGJPrint.Model
         /// 主键
         /// </summary>
         [FieldDescription("主键", true)]
-        public decimal? Id { get; set; }
+        public string Id { get; set; }
 
         /// <summary>
         /// 运单号
@@ -230,7 +231,7 @@ namespace DRARELOR.KDGJPrint.Model
             GetFromExpand(dr);
             if (dr.ContainsColumn(FieldId))
             {
-                Id = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldId]);
+                Id = BaseBusinessLogic.ConvertToString(dr[FieldId]);
             }
             if (dr.ContainsColumn(FieldBillCode))
             {

@@ -18,11 +18,6 @@ namespace DRARELOR.Scan.Models
         public const string SourceManual = "手动输入";
 
         /// <summary>
-        /// 校验消息
-        /// </summary>
-        public string Message { get; set; }
-
-        /// <summary>
         /// 数据ID
         /// </summary>
         [CsvColumnLabel(Title = "序号", Order = 0)]
@@ -226,6 +221,12 @@ namespace DRARELOR.Scan.Models
         /// 目的楼栋编码
         /// </summary>
         public string TargetBuildingCode { get; set; }
+
+        /// <summary>
+        /// 校验消息
+        /// </summary>
+        public string Message { get; set; }
+
 
         /// <summary>
         /// Takes over nearly the whole record from model, including Id, Code, Kind, Time and

@@ -123,7 +123,7 @@ namespace DevExpress.XtraSplashScreen
 
         public void ShowWaitForm()
         {
-            if (IsSplashFormVisibleCore) throw new InvalidOperationException("The splash form has already been displayed");
+            if (IsSplashFormVisibleCore) return;
             defaultManager = this;
             var t = formType != null && typeof(SplashFormBase).IsAssignableFrom(formType) ? formType : typeof(XtraWaitForm.DefaultWaitForm);
             form = (SplashFormBase)Activator.CreateInstance(t);

@@ -188,7 +188,7 @@ namespace DevExpress.XtraTabbedMdi
         public Form MdiChild { get; }
         public string Text { get { return MdiChild.Text; } set { MdiChild.Text = value; } }
         public Image Image { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
+        public DefaultBoolean ShowCloseButton { get; set; }
         public object Tag { get; set; }
         public DevExpress.XtraTab.PageAppearance Appearance { get; } = new DevExpress.XtraTab.PageAppearance();
     }
@@ -266,6 +266,7 @@ namespace DevExpress.XtraTabbedMdi
                 strip.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
                 strip.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
                 value.Controls.Add(strip);
+                strip.BringToFront();
                 value.MdiChildActivate += OnMdiChildActivate;
             }
         }
@@ -318,6 +319,7 @@ namespace DevExpress.XtraTabbedMdi
                 var sel = SelectedPage;
                 if (sel != null) strip.SelectedIndex = Pages.IndexOf(sel);
                 strip.Visible = Pages.Count > 0;
+                strip.BringToFront();
             }
             finally { syncing = false; }
         }

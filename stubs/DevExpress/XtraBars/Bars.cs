@@ -221,6 +221,7 @@ namespace DevExpress.XtraBars
         public BarCheckItem(BarManager manager, bool isChecked) : this(manager) { Checked = isChecked; }
         public event ItemClickEventHandler CheckedChanged { add { DownChanged += value; } remove { DownChanged -= value; } }
         public bool Checked { get { return Down; } set { Down = value; } }
+        public bool BindableChecked { get { return Down; } set { Down = value; } }
         public CheckBoxVisibility CheckBoxVisibility { get; set; }
         public CheckStyles CheckStyle { get; set; }
     }
@@ -537,6 +538,7 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; }
         public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public StateAppearances BarAppearance { get; } = new StateAppearances();
         public bool IsMainMenu { get { return Manager != null && Manager.MainMenu == this; } }
         public bool IsStatusBar { get { return Manager != null && Manager.StatusBar == this; } }
         internal ToolStrip Strip { get; set; }
@@ -544,7 +546,7 @@ namespace DevExpress.XtraBars
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; if (Strip != null) Strip.Visible = value; }
+            set { visible = value; if (Strip != null) { Strip.Visible = value; (Strip.Parent as BarDockControl)?.Arrange(); } }
         }
 
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
@@ -552,6 +554,14 @@ namespace DevExpress.XtraBars
         public void ClearLinks() { ItemLinks.Clear(); }
         public void ApplyDockRowCol() { }
         public void DockInfo() { }
+    }
+
+    public class StateAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     public class Bars : List<Bar>
@@ -589,7 +599,7 @@ namespace DevExpress.XtraBars
         internal void Arrange()
         {
             int h = 0, w = 0;
-            foreach (Control c in Controls) if (c.Visible) { h += c.Height; w += c.Width; }
+            foreach (Control c in Controls) if (!(c.Tag is Bar b) || b.Visible) { h += c.Height; w += c.Width; }
             if (Dock == System.Windows.Forms.DockStyle.Left || Dock == System.Windows.Forms.DockStyle.Right) Width = Controls.Count == 0 ? 0 : Math.Max(24, w);
             else Height = h;
         }
@@ -679,6 +689,9 @@ namespace DevExpress.XtraBars
                 if (bar.Strip != null) { bar.Strip.Parent?.Controls.Remove(bar.Strip); bar.Strip.Dispose(); bar.Strip = null; }
                 ToolStrip strip = bar.IsMainMenu ? new MenuStrip() : bar.IsStatusBar ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                 strip.Text = bar.Text;
+                strip.Tag = bar;
+                if (bar.BarAppearance.Normal.Options.UseFont) strip.Font = bar.BarAppearance.Normal.Font;
+                if (bar.BarAppearance.Normal.Options.UseForeColor) strip.ForeColor = bar.BarAppearance.Normal.ForeColor;
                 strip.Visible = bar.Visible;
                 strip.Dock = DockStyle.Top;
                 FillItems(strip.Items, bar.ItemLinks, bar.IsMainMenu, false);

@@ -106,6 +106,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonMiniToolbar : Component
     {
         public RibbonMiniToolbar() { ItemLinks = new BarItemLinkCollection(this); }
+        public RibbonMiniToolbar(IContainer container) : this() { container?.Add(this); }
         public BarItemLinkCollection ItemLinks { get; }
         public Control ParentControl { get; set; }
         public int Alignment { get; set; }
@@ -224,7 +225,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItem SearchEditItem { get; } = new BarButtonItem();
         public int MaxItemId { get; set; }
         public string ApplicationButtonText { get; set; }
-        public Control ApplicationButtonDropDownControl { get; set; }
+        public object ApplicationButtonDropDownControl { get; set; }
         public Image ApplicationIcon { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }

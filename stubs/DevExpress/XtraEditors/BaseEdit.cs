@@ -27,7 +27,6 @@ namespace DevExpress.XtraEditors
             inner = CreateInnerControl();
             if (inner != null)
             {
-                inner.Dock = DockStyle.Fill;
                 Controls.Add(inner);
                 HookInner(inner);
             }
@@ -141,6 +140,13 @@ namespace DevExpress.XtraEditors
 
         public override bool Focused { get { return base.Focused || (inner != null && inner.ContainsFocus); } }
 
+        /// <summary>Gives the focus to the inner control (so the editor is entered once).</summary>
+        public new bool Focus()
+        {
+            if (inner != null && inner.CanFocus) return inner.Focus();
+            return base.Focus();
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
@@ -161,6 +167,21 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(this); }
 
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
+
+        /// <summary>Lays the inner control over what the docked buttons leave (Mono does not grow a docked text box's height).</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (inner == null) return;
+            Rectangle r = ClientRectangle;
+            foreach (Control c in Controls)
+            {
+                if (c == inner || !c.Visible) continue;
+                if (c.Dock == DockStyle.Left) { r.X += c.Width; r.Width -= c.Width; }
+                else if (c.Dock == DockStyle.Right) r.Width -= c.Width;
+            }
+            inner.SetBounds(r.X, r.Y, Math.Max(0, r.Width), Math.Max(0, r.Height));
+        }
 
         protected void RaiseInvalidValue(InvalidValueExceptionEventArgs e) { InvalidValue?.Invoke(this, e); }
     }
@@ -340,7 +361,7 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
-        protected override Control CreateInnerControl() { return new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, WordWrap = true }; }
+        protected override Control CreateInnerControl() { return new TextBox { Multiline = true, AutoSize = false, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, WordWrap = true }; }
 
         public string[] Lines { get { return Box.Lines; } set { Text = string.Join(Environment.NewLine, value ?? new string[0]); } }
 

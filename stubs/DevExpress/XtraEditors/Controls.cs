@@ -77,10 +77,21 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : List<EditorButton>
     {
+        private bool onlyDefault;
         public event EventHandler CollectionChanged;
-        public new void Add(EditorButton b) { b.Index = Count; base.Add(b); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+
+        /// <summary>The editor's default button; replaced by the first button the code adds.</summary>
+        internal void AddDefault(EditorButton b) { Add(b); onlyDefault = true; }
+
+        public new void Add(EditorButton b)
+        {
+            if (onlyDefault) { onlyDefault = false; base.Clear(); }
+            b.Index = Count;
+            base.Add(b);
+            CollectionChanged?.Invoke(this, EventArgs.Empty);
+        }
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
-        public new void Clear() { base.Clear(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        public new void Clear() { onlyDefault = false; base.Clear(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
     }
 

@@ -111,10 +111,21 @@ namespace DevExpress.XtraEditors
             {
                 if (updating > 0) return;
                 if (combo.SelectedIndex >= 0) SetEditValue(combo.SelectedItem, false);
-                OnSelectedIndexChanged();
             };
             combo.DropDown += (s, e) => Properties.RaisePopup(this);
             combo.KeyPress += (s, e) => { if (Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly) e.Handled = true; };
+        }
+
+        private int lastIndex = -1;
+
+        /// <summary>A new value that changes the chosen item raises SelectedIndexChanged.</summary>
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            int idx = SelectedIndex;
+            if (idx == lastIndex) return;
+            lastIndex = idx;
+            OnSelectedIndexChanged();
         }
 
         protected virtual void OnSelectedIndexChanged()
@@ -177,7 +188,6 @@ namespace DevExpress.XtraEditors
             {
                 updating++;
                 try { Combo.SelectedIndex = idx; } finally { updating--; }
-                OnSelectedIndexChanged();
             }
             else if (idx < 0 && !Equals(old, EditValue) && Combo.SelectedIndex >= 0)
             {
@@ -199,7 +209,6 @@ namespace DevExpress.XtraEditors
             {
                 if (value >= 0 && value < Properties.Items.Count) EditValue = Properties.Items[value];
                 else EditValue = null;
-                OnSelectedIndexChanged();
             }
         }
 
@@ -407,7 +416,6 @@ namespace DevExpress.XtraEditors
                 if (!match) continue;
                 grid.Rows.Add(values);
                 shown.Add(row);
-                if (Equals(Properties.GetRowByKeyValue(EditValue), row)) grid.Rows[grid.Rows.Count - 1].Selected = true;
             }
             Action choose = () =>
             {
@@ -417,6 +425,8 @@ namespace DevExpress.XtraEditors
                 SetEditValue(key, true);
                 ChoiceMade();
             };
+            int current = shown.IndexOf(Properties.GetRowByKeyValue(EditValue));
+            grid.HandleCreated += (s, e) => { if (current >= 0 && grid.Columns.Count > 0) grid.CurrentCell = grid.Rows[current].Cells[0]; };
             grid.CellClick += (s, e) => { if (e.RowIndex >= 0) choose(); };
             grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; choose(); } };
             return grid;

@@ -173,6 +173,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit()
         {
             Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
+            if (GetType() == typeof(RepositoryItemButtonEdit) || GetType() == typeof(RepositoryItemHyperLinkEdit)) Buttons.AddDefault(new EditorButton(ButtonPredefines.Ellipsis));
         }
 
         public event ButtonPressedEventHandler ButtonClick;
@@ -194,7 +195,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemPopupBase()
         {
-            if (!(this is RepositoryItemDateEdit)) Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            Buttons.AddDefault(new EditorButton(ButtonPredefines.Combo));
         }
 
         public event EventHandler Popup;
@@ -255,7 +256,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemDateEdit()
         {
-            Buttons.Add(new EditorButton(ButtonPredefines.Combo));
             DisplayFormat.FormatType = FormatType.DateTime;
             DisplayFormat.FormatString = "yyyy-MM-dd";
             EditFormat.FormatType = FormatType.DateTime;

@@ -439,8 +439,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Editable { get { return editable; } set { editable = value; Changed?.Invoke(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed?.Invoke(); } }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowAddRows { get; set; } = true;
-        public bool AllowDeleteRows { get; set; } = true;
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AutoExpandAllGroups { get; set; }
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; }

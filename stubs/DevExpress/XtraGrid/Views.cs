@@ -279,32 +279,44 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (GridColumn c in Columns) c.GridColumnControl = null;
             foreach (var c in GetVisibleColumnsInOrder())
             {
-                DataGridViewColumn dc;
-                Type type = GetColumnType(c);
-                var check = c.ColumnEdit as RepositoryItemCheckEdit;
-                if (check != null || type == typeof(bool))
-                {
-                    var cc = new DataGridViewCheckBoxColumn();
-                    if (check != null && !(check.ValueChecked is bool)) { cc.TrueValue = check.ValueChecked; cc.FalseValue = check.ValueUnchecked; }
-                    dc = cc;
-                }
-                else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
-                else dc = new DataGridViewTextBoxColumn();
-                dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
-                if (HasField(c.FieldName)) dc.DataPropertyName = c.FieldName;
-                dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
-                dc.Tag = c;
-                dc.ToolTipText = c.ToolTip;
-                dc.MinimumWidth = Math.Max(2, c.MinWidth);
-                dc.Width = Math.Max(dc.MinimumWidth, c.Width > 0 ? c.Width : 75);
-                dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
-                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
-                ApplyAppearance(dc.DefaultCellStyle, c.AppearanceCell);
-                ApplyAppearance(dc.HeaderCell.Style, c.AppearanceHeader);
+                var dc = CreateGridColumn(c);
                 if (c.Fixed == FixedStyle.Left && grid.Columns.Count == 0) dc.Frozen = true;
                 c.GridColumnControl = dc;
                 grid.Columns.Add(dc);
             }
+        }
+
+        private DataGridViewColumn CreateGridColumn(GridColumn c)
+        {
+            DataGridViewColumn dc;
+            var check = c.ColumnEdit as RepositoryItemCheckEdit;
+            if (IsCheckColumn(c))
+            {
+                var cc = new DataGridViewCheckBoxColumn();
+                if (check != null && !(check.ValueChecked is bool)) { cc.TrueValue = check.ValueChecked; cc.FalseValue = check.ValueUnchecked; }
+                dc = cc;
+            }
+            else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+            else dc = new DataGridViewTextBoxColumn();
+            dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
+            if (HasField(c.FieldName)) dc.DataPropertyName = c.FieldName;
+            dc.Tag = c;
+            dc.MinimumWidth = Math.Max(2, c.MinWidth);
+            dc.Width = Math.Max(dc.MinimumWidth, c.Width > 0 ? c.Width : 75);
+            UpdateGridColumn(dc, c);
+            return dc;
+        }
+
+        private bool IsCheckColumn(GridColumn c) { return c.ColumnEdit is RepositoryItemCheckEdit || GetColumnType(c) == typeof(bool); }
+
+        private void UpdateGridColumn(DataGridViewColumn dc, GridColumn c)
+        {
+            dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
+            dc.ToolTipText = c.ToolTip;
+            dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+            dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+            ApplyAppearance(dc.DefaultCellStyle, c.AppearanceCell);
+            ApplyAppearance(dc.HeaderCell.Style, c.AppearanceHeader);
         }
 
         private bool HasField(string field)
@@ -356,10 +368,28 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.SelectionMode = mode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.RowHeaderSelect : DataGridViewSelectionMode.FullRowSelect;
         }
 
+        /// <summary>A column's settings changed: show, hide, reorder or restyle its grid column (rebind only for a new field or editor kind).</summary>
         internal void OnColumnChanged(GridColumn column)
         {
-            if (updateCount > 0 || building || Grid == null) return;
-            Bind();
+            var grid = Grid;
+            if (updateCount > 0 || building || grid == null) return;
+            var dc = column.GridColumnControl;
+            if (dc != null && (dc.DataPropertyName != (HasField(column.FieldName) ? column.FieldName : "") || IsCheckColumn(column) != dc is DataGridViewCheckBoxColumn))
+            {
+                Bind();
+                return;
+            }
+            building = true;
+            try
+            {
+                if (!column.Visible && dc != null) { grid.Columns.Remove(dc); column.GridColumnControl = null; }
+                else if (column.Visible && dc == null) { dc = CreateGridColumn(column); column.GridColumnControl = dc; grid.Columns.Add(dc); }
+                else if (dc != null) UpdateGridColumn(dc, column);
+                int i = 0;
+                foreach (var c in GetVisibleColumnsInOrder())
+                    if (c.GridColumnControl != null && c.GridColumnControl.DataGridView == grid) { try { c.GridColumnControl.DisplayIndex = i; } catch (InvalidOperationException) { } i++; }
+            }
+            finally { building = false; }
         }
 
         internal void OnColumnsChanged()
@@ -967,6 +997,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ShowFindPanel() { }
         public void HideFindPanel() { }
         public void UpdateTotalSummary() { UpdateSummaries(); }
+        public void UpdateSummary() { UpdateSummaries(); }
         public void UpdateGroupSummary() { }
         public void ShowFilterEditor(GridColumn column) { }
 

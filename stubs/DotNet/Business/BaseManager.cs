@@ -143,60 +143,56 @@ namespace DotNet.Business
 
         public virtual DataTable GetDataTable()
         {
-            return GetDataTable((IEnumerable<KeyValuePair<string, object>>)null, 0, null);
+            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)null, 0, null);
         }
 
         public virtual DataTable GetDataTable(int topLimit, string order)
         {
-            return GetDataTable((IEnumerable<KeyValuePair<string, object>>)null, topLimit, order);
+            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)null, topLimit, order);
         }
 
         public virtual DataTable GetDataTable(KeyValuePair<string, object> parameter)
         {
-            return GetDataTable(One(parameter), 0, null);
+            return GetDataTableCore(One(parameter), 0, null);
         }
 
         public virtual DataTable GetDataTable(KeyValuePair<string, object> parameter, int topLimit)
         {
-            return GetDataTable(One(parameter), topLimit, null);
+            return GetDataTableCore(One(parameter), topLimit, null);
         }
 
         public virtual DataTable GetDataTable(KeyValuePair<string, object> parameter, int topLimit, string order)
         {
-            return GetDataTable(One(parameter), topLimit, order);
+            return GetDataTableCore(One(parameter), topLimit, order);
         }
 
         public virtual DataTable GetDataTable(KeyValuePair<string, object> parameter1, KeyValuePair<string, object> parameter2)
         {
-            return GetDataTable(new[] { parameter1, parameter2 }, 0, null);
+            return GetDataTableCore(new[] { parameter1, parameter2 }, 0, null);
         }
 
         public virtual DataTable GetDataTable(KeyValuePair<string, object>[] parameters)
         {
-            return GetDataTable((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
+            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
         }
 
-        public virtual DataTable GetDataTable(KeyValuePair<string, object>[] parameters, int topLimit, string order)
-        {
-            return GetDataTable((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, order);
-        }
 
         public virtual DataTable GetDataTable(List<KeyValuePair<string, object>> parameters)
         {
-            return GetDataTable((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
+            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
         }
 
         public virtual DataTable GetDataTable(List<KeyValuePair<string, object>> parameters, int topLimit)
         {
-            return GetDataTable((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, null);
+            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, null);
         }
 
         public virtual DataTable GetDataTable(List<KeyValuePair<string, object>> parameters, int topLimit, string order)
         {
-            return GetDataTable((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, order);
+            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, order);
         }
 
-        public virtual DataTable GetDataTable(IEnumerable<KeyValuePair<string, object>> parameters, int topLimit, string order)
+        protected virtual DataTable GetDataTableCore(IEnumerable<KeyValuePair<string, object>> parameters, int topLimit, string order)
         {
             var dbParameters = new List<IDbDataParameter>();
             string where = BuildWhere(parameters, dbParameters);
@@ -208,14 +204,9 @@ namespace DotNet.Business
         /// <summary>Rows matching a WHERE text (no "WHERE" keyword); a full SELECT is run as it is.</summary>
         public virtual DataTable GetDataTable(string condition)
         {
-            return GetDataTable(condition, 0, null);
-        }
-
-        public virtual DataTable GetDataTable(string condition, int topLimit, string order)
-        {
             if (IsSelect(condition)) return DbHelper.Fill(condition);
             var dataTable = new DataTable(CurrentTableName);
-            DbHelper.Fill(dataTable, SelectCommand(condition, topLimit, order));
+            DbHelper.Fill(dataTable, SelectCommand(condition, 0, null));
             return dataTable;
         }
 
@@ -242,35 +233,35 @@ namespace DotNet.Business
 
         public virtual IDataReader ExecuteReader()
         {
-            return ExecuteReader((IEnumerable<KeyValuePair<string, object>>)null, 0, null);
+            return ExecuteReaderCore((IEnumerable<KeyValuePair<string, object>>)null, 0, null);
         }
 
         public virtual IDataReader ExecuteReader(KeyValuePair<string, object> parameter)
         {
-            return ExecuteReader(One(parameter), 0, null);
+            return ExecuteReaderCore(One(parameter), 0, null);
         }
 
         public virtual IDataReader ExecuteReader(KeyValuePair<string, object> parameter, int topLimit)
         {
-            return ExecuteReader(One(parameter), topLimit, null);
+            return ExecuteReaderCore(One(parameter), topLimit, null);
         }
 
         public virtual IDataReader ExecuteReader(KeyValuePair<string, object> parameter, int topLimit, string order)
         {
-            return ExecuteReader(One(parameter), topLimit, order);
+            return ExecuteReaderCore(One(parameter), topLimit, order);
         }
 
         public virtual IDataReader ExecuteReader(List<KeyValuePair<string, object>> parameters)
         {
-            return ExecuteReader((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
+            return ExecuteReaderCore((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
         }
 
         public virtual IDataReader ExecuteReader(List<KeyValuePair<string, object>> parameters, int topLimit, string order)
         {
-            return ExecuteReader((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, order);
+            return ExecuteReaderCore((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, order);
         }
 
-        public virtual IDataReader ExecuteReader(IEnumerable<KeyValuePair<string, object>> parameters, int topLimit, string order)
+        protected virtual IDataReader ExecuteReaderCore(IEnumerable<KeyValuePair<string, object>> parameters, int topLimit, string order)
         {
             var dbParameters = new List<IDbDataParameter>();
             string where = BuildWhere(parameters, dbParameters);

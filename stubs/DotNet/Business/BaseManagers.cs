@@ -173,6 +173,14 @@ namespace DotNet.Business
     /// <summary>Areas (BaseArea): province, city, district by Id/ParentId.</summary>
     public class BaseAreaManager : BaseManager
     {
+        /// <summary>Area levels (BaseArea.Layer): province, city, district.</summary>
+        public enum AreaLevel
+        {
+            省 = 1,
+            市 = 2,
+            区县 = 3
+        }
+
         public BaseAreaManager() : base() { CurrentTableName = BaseAreaEntity.TableName; }
         public BaseAreaManager(IDbHelper dbHelper) : base(dbHelper) { CurrentTableName = BaseAreaEntity.TableName; }
         public BaseAreaManager(IDbHelper dbHelper, BaseUserInfo userInfo) : base(dbHelper, userInfo) { CurrentTableName = BaseAreaEntity.TableName; }
@@ -317,6 +325,33 @@ namespace DotNet.Business
             builder.SetDBNow(BaseModifyRecordEntity.FieldCreateOn);
             builder.EndInsert();
             return id;
+        }
+    }
+}
+
+namespace DotNet.Business
+{
+    /// <summary>Area look-ups over the user-centre database's BaseArea table (Bln_BaseArea.Instance).</summary>
+    public class Bln_BaseArea
+    {
+        private static readonly Bln_BaseArea instance = new Bln_BaseArea();
+
+        public static Bln_BaseArea Instance
+        {
+            get { return instance; }
+        }
+
+        /// <summary>Rows whose column equals the value, or matches a FilterParam (e.g. LIKE), in SortCode order.</summary>
+        public List<T> SearchEntitiesByKeyValue<T>(string key, object value) where T : BaseEntity, new()
+        {
+            IDbHelper dbHelper = DbHelperFactory.GetHelper(BaseSystemInfo.UserCenterDbType, BaseSystemInfo.UserCenterDbConnection);
+            var filter = value as DotNet.Model.UserDefined.FilterParam;
+            string field = filter != null && !string.IsNullOrEmpty(filter.Field) ? filter.Field : key;
+            string op = filter != null ? filter.SqlOperator : "=";
+            object argument = filter != null ? filter.Value : value;
+            string sql = "SELECT * FROM " + BaseAreaEntity.TableName + " WHERE " + field + " " + op + " " + dbHelper.GetParameter("p0")
+                + " ORDER BY " + BaseAreaEntity.FieldSortCode;
+            return BaseEntity.GetList<T>(dbHelper.Fill(sql, new IDbDataParameter[] { dbHelper.MakeParameter("p0", argument) }));
         }
     }
 }

@@ -56,6 +56,24 @@ namespace DotNet.Business
             return MachineInfo.GetIPAddress();
         }
 
+        /// <summary>The body of a GET of the address (UTF-8); empty when the request fails.</summary>
+        public static string GetResponse(string url)
+        {
+            try
+            {
+                using (var client = new WebClient())
+                {
+                    client.Encoding = System.Text.Encoding.UTF8;
+                    return client.DownloadString(url);
+                }
+            }
+            catch (Exception exception)
+            {
+                LogUtil.WriteException(exception);
+                return string.Empty;
+            }
+        }
+
         public static string GetIPAddress()
         {
             return MachineInfo.GetIPAddress();

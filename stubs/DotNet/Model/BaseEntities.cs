@@ -30,6 +30,8 @@ namespace DotNet.Model
 
         public string Id { get; set; }
         public string ParentId { get; set; }
+        public string ParentID { get { return ParentId; } set { ParentId = value; } }
+        public string Parent { get { return ParentId; } set { ParentId = value; } }
         public string Code { get; set; }
         public string FullName { get; set; }
         public string ShortName { get; set; }

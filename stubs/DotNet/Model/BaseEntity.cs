@@ -75,6 +75,11 @@ namespace DotNet.Model
             return this;
         }
 
+        /// <summary>Sets the entity's starting values; the entities that have some override it.</summary>
+        protected virtual void Init()
+        {
+        }
+
         /// <summary>Hook that runs before the columns are read.</summary>
         protected virtual void GetFromExpand(IDataRow dr)
         {

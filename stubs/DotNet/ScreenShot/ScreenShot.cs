@@ -69,19 +69,19 @@ namespace DotNet.ScreenShot.Common
 
 namespace DotNet.ScreenShot.HotKey
 {
-    [Flags]
-    public enum KeyModifiers
-    {
-        None = 0,
-        Alt = 1,
-        Ctrl = 2,
-        Shift = 4,
-        WindowsKey = 8
-    }
-
     /// <summary>Global hot keys: the host's (user32). Registering succeeds and does nothing here.</summary>
-    public static class HotKeyManager
+    public class HotKey
     {
+        [Flags]
+        public enum KeyModifiers
+        {
+            None = 0,
+            Alt = 1,
+            Ctrl = 2,
+            Shift = 4,
+            WindowsKey = 8
+        }
+
         public static bool RegisterHotKey(IntPtr handle, int id, KeyModifiers modifiers, Keys key)
         {
             return true;
@@ -90,6 +90,19 @@ namespace DotNet.ScreenShot.HotKey
         public static bool UnregisterHotKey(IntPtr handle, int id)
         {
             return true;
+        }
+    }
+
+    public static class HotKeyManager
+    {
+        public static bool RegisterHotKey(IntPtr handle, int id, HotKey.KeyModifiers modifiers, Keys key)
+        {
+            return HotKey.RegisterHotKey(handle, id, modifiers, key);
+        }
+
+        public static bool UnregisterHotKey(IntPtr handle, int id)
+        {
+            return HotKey.UnregisterHotKey(handle, id);
         }
     }
 }

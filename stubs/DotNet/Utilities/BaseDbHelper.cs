@@ -408,6 +408,16 @@ namespace DotNet.Utilities
             return Fill(commandText, dbParameters, commandType);
         }
 
+        public DataTable ExecuteDatatable(CommandType commandType, string commandText, IDbDataParameter[] dbParameters)
+        {
+            return Fill(commandText, dbParameters, commandType);
+        }
+
+        public DataTable ExecuteTable(string commandText, IDbDataParameter[] dbParameters)
+        {
+            return Fill(commandText, dbParameters);
+        }
+
         public object GetSingle(string commandText)
         {
             return ExecuteScalar(commandText);

@@ -31,6 +31,7 @@ namespace DotNet.Utilities
         public string Signature { get; set; } = string.Empty;
 
         public string UserId { get { return Id; } set { Id = value; } }
+        public string UserCode { get { return Code; } set { Code = value; } }
         public string SiteCode { get { return CompanyCode; } set { CompanyCode = value; } }
         /// <summary>Failed log-on attempts in this session.</summary>
         public int FaultCount { get; set; }

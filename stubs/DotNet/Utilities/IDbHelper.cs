@@ -54,6 +54,13 @@ namespace DotNet.Utilities
         DataTable ExecuteDataTable(string commandText);
         DataTable ExecuteDataTable(string commandText, IDbDataParameter[] dbParameters);
 
+        DataTable ExecuteDatatable(CommandType commandType, string commandText, IDbDataParameter[] dbParameters);
+        DataTable ExecuteTable(string commandText, IDbDataParameter[] dbParameters);
+        DataSet Query(string commandText);
+        DataSet Query(string commandText, IDbDataParameter[] dbParameters);
+        object GetSingle(string commandText);
+        int ExecuteSql(string commandText);
+
         IDbTransaction BeginTransaction();
         void CommitTransaction();
         void RollbackTransaction();

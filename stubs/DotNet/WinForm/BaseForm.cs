@@ -11,6 +11,16 @@ namespace DotNet.WinForm
     {
         private BaseUserInfo userInfo;
 
+        /// <summary>The signed-in site's kind: 1 transfer centre, 0 sorting centre/site.</summary>
+        public static int IsCenterOrSiteStatus { get; set; }
+
+        /// <summary>Whether the signed-in site is newly registered (set by the shell at start).</summary>
+        public static bool NewOld { get; set; }
+
+        /// <summary>The signed-in site's province.</summary>
+        public static string ProvinceId { get; set; } = string.Empty;
+        public static string ProvinceName { get; set; } = string.Empty;
+
         public BaseForm()
         {
             this.Load += new EventHandler(this.BaseForm_Load);

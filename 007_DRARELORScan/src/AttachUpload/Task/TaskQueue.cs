@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DRARELOR.Scan.AttachUpload.Observer;
-using DRARELOR.Scan.AttachUpload.Observer.Observers;
 using LogUtil = DRARELOR.GatewayAgent.LogUtil;
 
 namespace DRARELOR.Scan.AttachUpload.Task
@@ -118,21 +117,18 @@ namespace DRARELOR.Scan.AttachUpload.Task
             }
         }
 
+        /// <summary>
+        /// 窗体的处理者：FrmXxx 对应 Observers 下的 ObXxx
+        /// </summary>
         private static BaseObserver GetObserver(string frmName, string childFrmName)
         {
-            switch (frmName)
+            string name = string.IsNullOrEmpty(childFrmName) ? frmName : childFrmName;
+            if (string.IsNullOrEmpty(name) || !name.StartsWith("Frm"))
             {
-                case "FrmElectronicBalanceScan":
-                    return new ObElectronicBalanceScan();
-                case "FrmHaseeBalanceScan":
-                    return new ObHaseeBalanceScan();
-                case "FrmHaseeRecWeighScan":
-                    return new ObHaseeRecWeighScan();
-                case "FrmSiteFeeScan":
-                    return new ObSiteFeeScan();
-                default:
-                    return null;
+                return null;
             }
+            Type type = typeof(BaseObserver).Assembly.GetType(typeof(BaseObserver).Namespace + ".Observers.Ob" + name.Substring(3));
+            return type == null ? null : (BaseObserver)Activator.CreateInstance(type);
         }
     }
 

@@ -645,10 +645,10 @@ namespace DRARELOR.Scan.ClientData.Dao
         /// <returns>SQLiteConnection</returns>
         public void GetWriterConnection(string name, Action<IDbConnection> dbAction)
         {
-            // Writers for one name are serialized through its ReaderWriterLock and all share the
-            // single long-lived connection stored in locker. dbAction runs while the lock is held,
-            // and the connection is left open afterwards for the next writer.
-            ContextLockInfo current = locker[name];
+            // All writers use the one "default" database (name only says who is writing): they are
+            // serialized through its ReaderWriterLock and share its long-lived connection. dbAction
+            // runs while the lock is held, and the connection is left open afterwards for the next writer.
+            ContextLockInfo current = locker["default"];
             if (current == null)
             {
                 throw new Exception("未标识数据库连接");
@@ -686,7 +686,7 @@ namespace DRARELOR.Scan.ClientData.Dao
         /// <returns>SQLiteConnection</returns>
         public System.Data.IDbConnection GetReaderConnection(string name)
         {
-            if (locker[name] == null)
+            if (!locker.ContainsKey("default"))
             {
                 throw new Exception("未标识数据库连接");
             }
@@ -704,7 +704,7 @@ namespace DRARELOR.Scan.ClientData.Dao
         /// <returns></returns>
         public System.Data.IDbConnection GetSimpleConnection(string name)
         {
-            if (locker[name] == null)
+            if (!locker.ContainsKey("default"))
             {
                 throw new Exception("未标识数据库连接");
             }

@@ -1,0 +1,231 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraSplashScreen;
+
+namespace DRARELOR.WayBill
+{
+    /// <summary>
+    /// The review window's constructor and its controls: exactly the ones the other FrmEnterUpdateImageBill files
+    /// name, in a plain layout (the bill picture above, the fields below).
+    /// </summary>
+    public partial class FrmEnterUpdateImageBill : DotNet.WinForm.BaseForm
+    {
+        /// <summary>Set by the shells while the window is open.</summary>
+        public static bool IsOpen;
+        /// <summary>Index of the bill shown in the bill table.</summary>
+        private int currentIndex;
+        private int CurrentIndex { get { return currentIndex; } set { currentIndex = value; } }
+        /// <summary>The bills being reviewed (and the edited ones).</summary>
+        private DataTable billTable = new DataTable();
+        private DataTable editListDataTable = new DataTable();
+
+        public FrmEnterUpdateImageBill()
+        {
+            InitializeComponent();
+            this.Load += new EventHandler(this.HandleFormLoad);
+        }
+
+        /// <summary>Receives the bill picture, its path, the bills, the current bill and the date range from the picture list.</summary>
+        public void SetTextValues(object sender, Image image, string path, DataTable bills, DataRow currentRow, string startDate, string endDate)
+        {
+            picturePreview.Image = image;
+            picturePreview.Tag = path;
+            billTable = bills ?? new DataTable();
+            currentIndex = currentRow == null || bills == null ? 0 : bills.Rows.IndexOf(currentRow);
+            startDateEdit.Text = startDate;
+            endDateEdit.Text = endDate;
+        }
+
+        private IContainer components;
+        private SplashScreenManager splashManager;
+        private TextEdit AddressEdit;
+        private TextEdit ConsigneeNameEdit;
+        private TextEdit ContactPhoneCopyEdit;
+        private TextEdit ContactPhoneEdit;
+        private TextEdit CustomerCodeEdit;
+        private TextEdit Eye5OnibaN;
+        private TextEdit HiddenCodeEdit;
+        private TextEdit NameEdit;
+        private TextEdit PhoneEdit;
+        private TextEdit ReceiverEdit;
+        private TextEdit ReceiverNameBox;
+        private TextEdit UserSelectEdit;
+        private TextEdit amountEdit;
+        private TextEdit collectOnDeliveryEdit;
+        private TextEdit declaredValueEdit;
+        private TextEdit deleteEdit;
+        private TextEdit paymentAmountEdit;
+        private TextEdit returnCountEdit;
+        private TextEdit senderAreaCodeEdit;
+        private TextEdit txtReceiveMan;
+        private ButtonEdit CustomerButtonEdit;
+        private DateEdit BillDate;
+        private DateEdit endDateEdit;
+        private DateEdit sendDateEdit;
+        private DateEdit startDateEdit;
+        private GridLookUpEdit CarrierLookUp;
+        private GridLookUpEdit CustomerLookUp;
+        private GridLookUpEdit DestinationLookUp;
+        private GridLookUpEdit ServiceTypeLookUp;
+        private ComboBoxEdit GoodsTypeCombo;
+        private ComboBoxEdit goodsTypeCombo;
+        private ComboBoxEdit PayTypeCombo;
+        private ComboBoxEdit payTypeCombo;
+        private CheckEdit SmsCheck;
+        private CheckEdit autoLockCheck;
+        private CheckEdit keepSenderCheck;
+        private LabelControl ContinueLabel;
+        private LabelControl NextLabel;
+        private LabelControl NextPageLabel;
+        private LabelControl RecordedCountLabel;
+        private LabelControl UnrecordedCountLabel;
+        private LabelControl countLabel;
+        private LabelControl progressLabel;
+        private LabelControl statusLabel;
+        private GroupControl CheckGroup;
+        private PanelControl MainPanel;
+        private SimpleButton SaveButton;
+        private SimpleButton btnSubmit;
+        private SimpleButton queryButton;
+        private PictureEdit picturePreview;
+        private ZoomTrackBarControl zoomTrackBar;
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.SuspendLayout();
+            this.splashManager = new SplashScreenManager(this, typeof(FrmWait), true, true);
+            this.AddressEdit = new TextEdit();
+            this.ConsigneeNameEdit = new TextEdit();
+            this.ContactPhoneCopyEdit = new TextEdit();
+            this.ContactPhoneEdit = new TextEdit();
+            this.CustomerCodeEdit = new TextEdit();
+            this.Eye5OnibaN = new TextEdit();
+            this.HiddenCodeEdit = new TextEdit();
+            this.NameEdit = new TextEdit();
+            this.PhoneEdit = new TextEdit();
+            this.ReceiverEdit = new TextEdit();
+            this.ReceiverNameBox = new TextEdit();
+            this.UserSelectEdit = new TextEdit();
+            this.amountEdit = new TextEdit();
+            this.collectOnDeliveryEdit = new TextEdit();
+            this.declaredValueEdit = new TextEdit();
+            this.deleteEdit = new TextEdit();
+            this.paymentAmountEdit = new TextEdit();
+            this.returnCountEdit = new TextEdit();
+            this.senderAreaCodeEdit = new TextEdit();
+            this.txtReceiveMan = new TextEdit();
+            this.CustomerButtonEdit = new ButtonEdit();
+            this.BillDate = new DateEdit();
+            this.endDateEdit = new DateEdit();
+            this.sendDateEdit = new DateEdit();
+            this.startDateEdit = new DateEdit();
+            this.CarrierLookUp = new GridLookUpEdit();
+            this.CustomerLookUp = new GridLookUpEdit();
+            this.DestinationLookUp = new GridLookUpEdit();
+            this.ServiceTypeLookUp = new GridLookUpEdit();
+            this.GoodsTypeCombo = new ComboBoxEdit();
+            this.goodsTypeCombo = new ComboBoxEdit();
+            this.PayTypeCombo = new ComboBoxEdit();
+            this.payTypeCombo = new ComboBoxEdit();
+            this.SmsCheck = new CheckEdit();
+            this.SmsCheck.Text = "短信";
+            this.autoLockCheck = new CheckEdit();
+            this.autoLockCheck.Text = "自动锁定";
+            this.keepSenderCheck = new CheckEdit();
+            this.keepSenderCheck.Text = "保留寄件人";
+            this.ContinueLabel = new LabelControl();
+            this.ContinueLabel.Text = "继续";
+            this.NextLabel = new LabelControl();
+            this.NextLabel.Text = "下一单";
+            this.NextPageLabel = new LabelControl();
+            this.NextPageLabel.Text = "下一页";
+            this.RecordedCountLabel = new LabelControl();
+            this.UnrecordedCountLabel = new LabelControl();
+            this.countLabel = new LabelControl();
+            this.progressLabel = new LabelControl();
+            this.statusLabel = new LabelControl();
+            this.CheckGroup = new GroupControl();
+            this.MainPanel = new PanelControl();
+            this.SaveButton = new SimpleButton();
+            this.SaveButton.Text = "保存";
+            this.btnSubmit = new SimpleButton();
+            this.btnSubmit.Text = "提交";
+            this.queryButton = new SimpleButton();
+            this.queryButton.Text = "查询";
+            this.picturePreview = new PictureEdit();
+            this.zoomTrackBar = new ZoomTrackBarControl();
+            this.picturePreview.Dock = DockStyle.Top;
+            this.picturePreview.Height = 360;
+            this.MainPanel.Dock = DockStyle.Fill;
+            var fields = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            this.MainPanel.Controls.Add(fields);
+            fields.Controls.Add(this.AddressEdit);
+            fields.Controls.Add(this.ConsigneeNameEdit);
+            fields.Controls.Add(this.ContactPhoneCopyEdit);
+            fields.Controls.Add(this.ContactPhoneEdit);
+            fields.Controls.Add(this.CustomerCodeEdit);
+            fields.Controls.Add(this.Eye5OnibaN);
+            fields.Controls.Add(this.HiddenCodeEdit);
+            fields.Controls.Add(this.NameEdit);
+            fields.Controls.Add(this.PhoneEdit);
+            fields.Controls.Add(this.ReceiverEdit);
+            fields.Controls.Add(this.ReceiverNameBox);
+            fields.Controls.Add(this.UserSelectEdit);
+            fields.Controls.Add(this.amountEdit);
+            fields.Controls.Add(this.collectOnDeliveryEdit);
+            fields.Controls.Add(this.declaredValueEdit);
+            fields.Controls.Add(this.deleteEdit);
+            fields.Controls.Add(this.paymentAmountEdit);
+            fields.Controls.Add(this.returnCountEdit);
+            fields.Controls.Add(this.senderAreaCodeEdit);
+            fields.Controls.Add(this.txtReceiveMan);
+            fields.Controls.Add(this.CustomerButtonEdit);
+            fields.Controls.Add(this.BillDate);
+            fields.Controls.Add(this.endDateEdit);
+            fields.Controls.Add(this.sendDateEdit);
+            fields.Controls.Add(this.startDateEdit);
+            fields.Controls.Add(this.CarrierLookUp);
+            fields.Controls.Add(this.CustomerLookUp);
+            fields.Controls.Add(this.DestinationLookUp);
+            fields.Controls.Add(this.ServiceTypeLookUp);
+            fields.Controls.Add(this.GoodsTypeCombo);
+            fields.Controls.Add(this.goodsTypeCombo);
+            fields.Controls.Add(this.PayTypeCombo);
+            fields.Controls.Add(this.payTypeCombo);
+            fields.Controls.Add(this.ContinueLabel);
+            fields.Controls.Add(this.NextLabel);
+            fields.Controls.Add(this.NextPageLabel);
+            fields.Controls.Add(this.RecordedCountLabel);
+            fields.Controls.Add(this.UnrecordedCountLabel);
+            fields.Controls.Add(this.countLabel);
+            fields.Controls.Add(this.progressLabel);
+            fields.Controls.Add(this.statusLabel);
+            fields.Controls.Add(this.SaveButton);
+            fields.Controls.Add(this.btnSubmit);
+            fields.Controls.Add(this.queryButton);
+            fields.Controls.Add(this.zoomTrackBar);
+            this.CheckGroup.Text = "短信";
+            this.CheckGroup.Size = new Size(360, 50);
+            this.SmsCheck.Location = new Point(10, 24);
+            this.CheckGroup.Controls.Add(this.SmsCheck);
+            this.autoLockCheck.Location = new Point(120, 24);
+            this.CheckGroup.Controls.Add(this.autoLockCheck);
+            this.keepSenderCheck.Location = new Point(230, 24);
+            this.CheckGroup.Controls.Add(this.keepSenderCheck);
+            fields.Controls.Add(this.CheckGroup);
+            this.ClientSize = new Size(1000, 760);
+            this.Controls.Add(this.MainPanel);
+            this.Controls.Add(this.picturePreview);
+            this.KeyPreview = true;
+            this.Name = "FrmEnterUpdateImageBill";
+            this.Text = "图片运单审核";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using DotNet.Utilities;
+using DRARELOR.Scan.Utilities;
+
+namespace Scan.Tests
+{
+    /// <summary>
+    /// The scan program's three SQLite files (user center, scan, backup) in a folder of their own, made from the
+    /// shipped schema, with the signed-in user and the settings these jobs read.
+    /// </summary>
+    public static class ScanDatabases
+    {
+        public static readonly string Dir;
+
+        static ScanDatabases()
+        {
+            Assert();
+            Dir = Path.Combine(StandIn.Dir, "DataBase");
+            Directory.CreateDirectory(Dir);
+            DrarelorDataBaseUtil.DrarelorUserCenterSqliteConnection = "Data Source=" + Path.Combine(Dir, "DRARELOR.UserCenter.db");
+            DrarelorDataBaseUtil.DrarelorScanSqliteConnection = "Data Source=" + Path.Combine(Dir, "DRARELOR.Scan.db");
+            DrarelorDataBaseUtil.DrarelorScanBakSqliteConnection = "Data Source=" + Path.Combine(Dir, "DRARELOR.Backup.db");
+            string tables = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DRARELOR_SCAN.tables.sql"));
+            new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanSqliteConnection).ExecuteNonQuery(tables);
+            new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanBakSqliteConnection).ExecuteNonQuery(tables);
+            var userCenter = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorUserCenterSqliteConnection);
+            userCenter.ExecuteNonQuery(
+                "CREATE TABLE SYSTEMPARAMETER (ID VARCHAR2(50), CATEGORYCODE VARCHAR2(50), PARAMETERID VARCHAR2(50), PARAMETERCODE VARCHAR2(50), PARAMETERCONTENT VARCHAR2(800));" +
+                "CREATE TABLE ITEMSZTOCLASS (ITEMCODE VARCHAR2(50), ITEMNAME VARCHAR2(50), ITEMVALUE VARCHAR2(50));" +
+                "CREATE TABLE ITEMSGOODSTYPE (ITEMCODE VARCHAR2(50), ITEMNAME VARCHAR2(50), ITEMVALUE VARCHAR2(50));" +
+                "CREATE TABLE BASEUSER (CODE VARCHAR2(50), CITY VARCHAR2(50), PROVINCE VARCHAR2(50));" +
+                "INSERT INTO ITEMSZTOCLASS VALUES ('1', '一班', '1');" +
+                "INSERT INTO ITEMSGOODSTYPE VALUES ('1', '物品', '1');" +
+                "INSERT INTO SYSTEMPARAMETER VALUES ('1', 'System', 'DRARELOR', 'PdaUrl', '" + StandIn.Url + "pda');" +
+                // bill rules: 12 digits (plain), Z + 12 digits (old electronic), 12 digits - n (sub bills), 7 + 11 digits with check digit (electronic)
+                "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('BagBill', '^[0-9]{12}$');" +
+                "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('AllBillRule', '^Z[0-9]{12}$');" +
+                "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('SubBillRule', '^[0-9]{12}-[0-9]+$');" +
+                "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('ElecBill', '^7[0-9]{13}$');" +
+                "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('GoodsPay', '^H[0-9]{9}$');" +
+                "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('ElecBagBill', '^B[0-9]{9}$');");
+            BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "1001", RealName = "张三", UserName = "1001", CompanyId = "1", CompanyCode = "S01", CompanyName = "测试网点" };
+        }
+
+        private static void Assert()
+        {
+            // the stand-in and the working directory (EnvConfig) come first
+            if (StandIn.Url == null) throw new InvalidOperationException();
+        }
+
+        public static DotNet.Utilities.SqLiteHelper Scan => new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanSqliteConnection);
+        public static DotNet.Utilities.SqLiteHelper Backup => new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanBakSqliteConnection);
+    }
+}

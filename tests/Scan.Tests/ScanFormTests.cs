@@ -1,0 +1,61 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DRARELOR.Scan;
+using DRARELOR.Scan.AttachUpload.Task;
+using DRARELOR.Scan.Business;
+using Xunit;
+
+namespace Scan.Tests
+{
+    /// <summary>Jobs 1 and 2: the electronic balance scan window, and a scan with a weight saved, listed and uploaded.</summary>
+    public class ScanFormTests
+    {
+        public ScanFormTests() { Assert.NotNull(ScanDatabases.Dir); }
+
+        private static DataTable Listed(FrmElectronicBalanceScan form)
+        {
+            var grid = (DevExpress.XtraGrid.GridControl)typeof(FrmElectronicBalanceScan)
+                .GetField("gridControlElecBalanceComeScan", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return (DataTable)grid.DataSource;
+        }
+
+        [Fact]
+        public void AScaleScanIsSavedListedAndUploaded()
+        {
+            const string bill = "770000123456";
+            using (var form = new FrmElectronicBalanceScan())
+            {
+                form.Show();
+                Application.DoEvents();
+                form.codeweight(bill, "1.5", "");
+                Application.DoEvents();
+
+                DataTable saved = ScanDatabases.Scan.Fill("SELECT BILL_CODE, WEIGHT FROM DRARELOR_SCAN_BALANCECOME WHERE BILL_CODE = '" + bill + "'");
+                Assert.Equal(1, saved.Rows.Count);
+                Assert.Equal(1.5m, Convert.ToDecimal(saved.Rows[0]["WEIGHT"]));
+                Assert.Contains(Listed(form).Rows.Cast<DataRow>(), r => r[0].ToString() == bill);
+
+                TaskQueue.UpLoadSerQueue();
+                string uploaded = File.ReadAllText(Path.Combine(StandIn.DataDir, "scan", "scan_balancecome.json"));
+                Assert.Contains("\"BILL_CODE\":\"" + bill + "\"", uploaded);
+                Assert.Contains("\"WEIGHT\":\"1.5\"", uploaded);
+                Assert.Equal(0, ScanDatabases.Scan.Fill("SELECT BILL_CODE FROM DRARELOR_SCAN_BALANCECOME WHERE BILL_CODE = '" + bill + "'").Rows.Count);
+                Assert.Equal(1, ScanDatabases.Backup.Fill("SELECT BILL_CODE FROM DRARELOR_SCAN_BALANCECOME WHERE BILL_CODE = '" + bill + "'").Rows.Count);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void BillRulesTakeThePlainElectronicAndSubBillsAndRefuseTheRest()
+        {
+            Assert.True(UCHelper.CheckBillRules("770000123456"));
+            Assert.True(UCHelper.CheckBillRules("770000123456-2"));
+            Assert.False(UCHelper.CheckBillRules("77000012345"));
+            Assert.False(UCHelper.CheckBillRules("12AB"));
+        }
+    }
+}
