@@ -495,3 +495,32 @@ CREATE TABLE IF NOT EXISTS [BaseParameter] (
     [ModifiedUserId] VARCHAR2(50),
     [ModifiedBy] VARCHAR2(50)
 );
+
+-- Area table of the common basic data (to-payment / cash-on-delivery limits per area). The
+-- program reads it through DrarelorDataBaseUtil.CommonBasicSqliteConnection, which falls back to
+-- this database when no "CommonBasic" setting names another one.
+CREATE TABLE IF NOT EXISTS [BASEAREA] (
+    [ID] NUMERIC PRIMARY KEY,
+    [PARENTID] NUMERIC,
+    [ISPUBLIC] NUMERIC,
+    [FULLNAME] NVARCHAR(200),
+    [ALLOWDELETE] NUMERIC,
+    [QUICKQUERY] NVARCHAR(100),
+    [NETWORKORDERS] NUMERIC,
+    [LONGITUDE] NVARCHAR(50),
+    [DISTRICT] NVARCHAR(100),
+    [POSTALCODE] NVARCHAR(20),
+    [ALLOWEDIT] NUMERIC,
+    [CITY] NVARCHAR(100),
+    [LAYER] NUMERIC,
+    [SHORTNAME] NVARCHAR(100),
+    [MAXGOODSPAYMENT] NUMERIC,
+    [DESCRIPTION] NVARCHAR(500),
+    [LATITUDE] NVARCHAR(50),
+    [PROVINCE] NVARCHAR(100),
+    [MANAGECOMPANYID] NUMERIC,
+    [SIMPLESPELLING] NVARCHAR(100),
+    [MAXTOPAYMENT] NUMERIC,
+    [ALLOWGOODSPAY] NUMERIC,
+    [ALLOWTOPAY] NUMERIC
+);

@@ -819,9 +819,9 @@ namespace DRARELOR.WayBill
             // aboutButton
             // 
             this.aboutButton.Caption = "点击下载使用文档";
-            this.aboutButton.Glyph = ((System.Drawing.Image)(this.GetHelpResourceImage()));
+            this.aboutButton.Glyph = ((System.Drawing.Image)(GetHelpResourceImage()));
             this.aboutButton.Id = 26;
-            this.aboutButton.LargeGlyph = ((System.Drawing.Image)(this.GetHelpResourceImage()));
+            this.aboutButton.LargeGlyph = ((System.Drawing.Image)(GetHelpResourceImage()));
             this.aboutButton.Name = "btnHelp";
             this.aboutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenPictureRecognition);
             // 

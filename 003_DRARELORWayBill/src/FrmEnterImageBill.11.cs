@@ -292,7 +292,7 @@ namespace DRARELOR.WayBill
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object a, bool b)
         {
-            ((XtraForm)a).Dispose(b);
+            if (b) ((System.ComponentModel.Component)a).Dispose(); // Form.Dispose(bool) is protected; the public Dispose() disposes the same way
         }
 
         /// <summary>

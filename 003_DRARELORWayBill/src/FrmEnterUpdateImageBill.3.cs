@@ -177,7 +177,7 @@ namespace DRARELOR.WayBill
 						PauseThread(1000);
 						// The daily entry count for the current time grows by the number of
 						// submitted bills, not only the successful ones.
-						DRARELOR.WayBill.Utilities.CommonValidate.UpdateEnterCountByDate(new DateTime?(this.GetNow()), GetBillExtendCount(list6), 1);
+						DRARELOR.WayBill.Utilities.CommonValidate.UpdateEnterCountByDate(new DateTime?(GetNow()), GetBillExtendCount(list6), 1);
 						// Bills and pictures are removed only for successful entries, so failed
 						// bills stay local for a retry.
 						RemoveBills((from m in list4
@@ -196,7 +196,7 @@ namespace DRARELOR.WayBill
 							}, this);
 							// Once the error list is shown, the method returns and the BillTable
 							// is not rebuilt for further entry.
-							this.CloseWaitDialog(this.splashManager);
+							CloseWaitDialog(this.splashManager);
 							return;
 						}
 					}
@@ -225,7 +225,7 @@ namespace DRARELOR.WayBill
 								orderby CheckBoxHelper.Instance.GetErrorInfoCode(m)
 								select m).ToList<ApplicationErrorInfo>()
 							}, this);
-							this.CloseWaitDialog(this.splashManager);
+							CloseWaitDialog(this.splashManager);
 							return;
 						}
 					}
@@ -243,7 +243,7 @@ namespace DRARELOR.WayBill
 						orderby CheckBoxHelper.Instance.GetErrorInfoDetail(m)
 						select m).ToList<ApplicationErrorInfo>()
 					}, this);
-					this.CloseWaitDialog(this.splashManager);
+					CloseWaitDialog(this.splashManager);
 					return;
 				}
 				if (FrmEnterUpdateImageBill.BillTable != null)

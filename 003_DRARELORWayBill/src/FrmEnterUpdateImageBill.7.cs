@@ -124,9 +124,9 @@ namespace DRARELOR.WayBill
             }
             // When ConfigKey is set, its first '-' part must equal the sender area's first part,
             // which keeps the sender province fixed to the current outlet's province.
-            if (!string.IsNullOrEmpty(this.ConfigKey))
+            if (!string.IsNullOrEmpty(ConfigKey))
             {
-                string[] configArea = this.ConfigKey.Split('-');
+                string[] configArea = ConfigKey.Split('-');
                 if (addressSj[0] != configArea[0])
                 {
                     DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.CustomerLookUp, null, "寄件区域省份必须是当前网点所在省份（" + configArea[0] + "），请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);

@@ -65,7 +65,7 @@ namespace DRARELOR.WayBill
             strArray2 = this.DestinationLookUp.Text.Trim().Split(new char[] { '-' });
 
             DRARELOR_BILLEntityExtend bille = new DRARELOR_BILLEntityExtend();
-            bille.BILL_CODE = this.ToSqlSafeText(this.billNoEdit.Text);
+            bille.BILL_CODE = ToSqlSafeText(this.billNoEdit.Text);
             // DateTime.Parse uses the current culture and throws on text it cannot read.
             bille.SEND_DATE = DateTime.Parse(this.BillDate.Text.Trim());
             // The sending site is always the logged-in user's company, not a value taken from the
@@ -129,7 +129,7 @@ namespace DRARELOR.WayBill
             // amounts, so it must run after those fields are filled in.
             bile.PAYMENT_TYPE = CommonValidate.BackPayMentType(bile.CUSTOMER, bile.TOPAYMENT, bile.GOODS_PAYMENT);
             DRARELOR_BILL_MESSAGEEntity messagere = new DRARELOR_BILL_MESSAGEEntity();
-            messagere.BILL_CODE = this.ToSqlSafeText(this.billNoEdit.Text.Trim());
+            messagere.BILL_CODE = ToSqlSafeText(this.billNoEdit.Text.Trim());
             messagere.CREATE_USER_NAME = BaseSystemInfo.UserInfo.RealName;
             messagere.CREATE_SITE = BaseSystemInfo.UserInfo.CompanyName;
             messagere.CREATE_ON = DateTime.Now;
@@ -193,7 +193,7 @@ namespace DRARELOR.WayBill
                 bool result;
                 // LocalBillExists is looked up once for this bill code and reused by both branches
                 // below.
-                bool exists = this.LocalBillExists(bile.BILL_CODE);
+                bool exists = LocalBillExists(bile.BILL_CODE);
                 // When billNoEdit.Tag is set, only an update is allowed; if no local record
                 // exists, the user is told so and nothing is saved.
                 if (this.billNoEdit.Tag != null)
@@ -202,7 +202,7 @@ namespace DRARELOR.WayBill
                     {
                         // The && short-circuits, so the message entity is only updated when the
                         // bill update succeeds.
-                        result = this.UpdateBillEntity(bile) && this.UpdateBillMessageEntity(oldbmessage);
+                        result = UpdateBillEntity(bile) && UpdateBillMessageEntity(oldbmessage);
                         // currentIndex advances even if the update failed. The label shows the
                         // next position, or the last one at the end: with 5 rows, 2 becomes 3 and
                         // shows "4/5", while 4 becomes 5 and shows "5/5".
@@ -234,7 +234,7 @@ namespace DRARELOR.WayBill
                     }
                     else
                     {
-                        this.ShowMessageBox(string.Format("本地不存在{0}运单号记录", bile.BILL_CODE), AppMessage.MSG0000);
+                        ShowMessageBox(string.Format("本地不存在{0}运单号记录", bile.BILL_CODE), AppMessage.MSG0000);
                         // This return still passes through the finally block.
                         return;
                     }
@@ -243,7 +243,7 @@ namespace DRARELOR.WayBill
                 {
                     // Same update path as above, taken when no Tag is set but the bill already
                     // exists locally.
-                    result = this.UpdateBillEntity(bile) && this.UpdateBillMessageEntity(oldbmessage);
+                    result = UpdateBillEntity(bile) && UpdateBillMessageEntity(oldbmessage);
                     currentIndex++;
                     int index = currentIndex + 1;
                     if (currentIndex == BillTable.Rows.Count)
@@ -346,7 +346,7 @@ namespace DRARELOR.WayBill
                         }
                         // The next row is loaded with its own local-existence flag, so the form
                         // knows whether that row is an update.
-                        this.LoadBillDetails(nextRows[0], this.LocalBillExists(nextRows[0]["BILL_CODE"].ToString()));
+                        this.LoadBillDetails(nextRows[0], LocalBillExists(nextRows[0]["BILL_CODE"].ToString()));
                     }
                     if (currentIndex > BillTable.Rows.Count)
                     {
@@ -361,7 +361,7 @@ namespace DRARELOR.WayBill
                         if (this.UnrecordedCountLabel.Text == "0")
                         {
                             this.ClearBillFields(true);
-                            this.ShowMessageBox("已全部录单完成，请提交服务器", AppMessage.MSG0000);
+                            ShowMessageBox("已全部录单完成，请提交服务器", AppMessage.MSG0000);
                         }
                     }
                     if (currentIndex == BillTable.Rows.Count)
@@ -380,15 +380,15 @@ namespace DRARELOR.WayBill
                 else
                 {
                     // A false result shows "录单失败" and leaves currentIndex as already advanced.
-                    this.ShowMessageBox("录单失败", AppMessage.MSG0000);
+                    ShowMessageBox("录单失败", AppMessage.MSG0000);
                 }
             }
             catch (Exception ex)
             {
                 // Exceptions thrown inside the try are shown and logged here and do not reach the
                 // caller.
-                this.ShowMessageBox("录单失败，存在错误信息", AppMessage.MSG0000);
-                this.LogException(ex);
+                ShowMessageBox("录单失败，存在错误信息", AppMessage.MSG0000);
+                LogException(ex);
             }
             finally
             {

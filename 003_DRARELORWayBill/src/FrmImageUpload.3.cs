@@ -180,7 +180,7 @@ namespace DRARELOR.WayBill
                 foreach (System.Data.DataRow row in selectedRows)
                 {
                     DRARELOR_BILL_PICTUREEntity temp = new DRARELOR_BILL_PICTUREEntity();
-                    temp.BindData(row);
+                    temp.GetFrom(row);
                     entityList.Add(temp);
                 }
 

@@ -27,7 +27,7 @@ namespace DRARELOR.WayBill
         /// Plain state holder for one upload run, so each property passes its value straight
         /// through to its field with no checks.
         /// </summary>
-        private class PictureCounter
+        private partial class PictureCounter
         {
             private Thread workerThread;
             private String name;

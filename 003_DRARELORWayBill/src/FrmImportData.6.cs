@@ -614,7 +614,7 @@ namespace DRARELOR.WayBill
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LoadExcelAsDataTable(object fileName, int sheetIndex, int headerRowIndex)
         {
-            return DRARELOR.Scan.Utilities.Excel.ExcelToDataTable((System.String)fileName, sheetIndex, headerRowIndex);
+            return DRARELOR.WayBill.Utilities.ExcelHelper.ExcelToDataTableSheetIndex((System.String)fileName, sheetIndex, headerRowIndex);
         }
         #endregion
 

@@ -52,12 +52,5 @@ namespace DRARELOR.WayBill
     public partial class FrmImportData
     {
 
-        internal static int GetPendingCount(object a) => ((FlagHolder)a).GetLevel();
-
-        /// <summary>Construction hook run before InitializeComponent: the prompt needs no further set-up.</summary>
-        private static void PrepareForm(FrmMessageBoxEnterBill form)
-        {
-        }
-
     }
 }

@@ -128,12 +128,12 @@ namespace DRARELOR.WayBill
                 // Province text is turned into its full area name, and the checks that follow
                 // compare against that full name.
                 SetSendProvince(drarelorBill, row[17] == DBNull.Value ? "" : CommonValidate.GetAreaFullName(row[17].ToString().Trim(), null));
-                if (!string.IsNullOrEmpty(this.branchRegion))
+                if (!string.IsNullOrEmpty(branchRegion))
                 {
                     // When the branch region is set, its first dash-separated part must equal the
                     // sender province. This runs before the sender checks, so a row with no
                     // province fails here first.
-                    string[] regions = this.branchRegion.Split('-');
+                    string[] regions = branchRegion.Split('-');
                     if (GetSendProvince(drarelorBill) != regions[0])
                     {
                         AddImportError(errorList, tempBillCode, String.Format("{0}此运单号码寄件省份不等于当前网点所在省份（{1}），无法导入", tempBillCode, regions[0]));

@@ -620,7 +620,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static dynamic GetBillCode(object bill)
+		internal static string GetBillCode(object bill)
 		{
 			return ((DRARELOR.WayBill.Model.DRARELOR_BILLEntity)bill).BILL_CODE;
 		}
@@ -632,7 +632,7 @@ namespace DRARELOR.WayBill
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal static object FilterInvalidChars(object value)
+		internal static string FilterInvalidChars(object value)
 		{
 			// Passes the value unchanged to CommonValidate.FilterChar and returns its result as
 			// object.

@@ -50,7 +50,7 @@ namespace DRARELOR.WayBill
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object target, bool value)
         {
-            ((XtraForm) target).Dispose(value);
+            if (value) ((System.ComponentModel.Component)target).Dispose(); // Form.Dispose(bool) is protected; the public Dispose() disposes the same way
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

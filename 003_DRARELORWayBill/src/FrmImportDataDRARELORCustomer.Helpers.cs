@@ -78,7 +78,7 @@ namespace DRARELOR.WayBill
         /// The array's strings are joined with no separator, so {"a", "b"} gives "ab". A null
         /// element counts as empty, and a null array throws ArgumentNullException.
         /// </summary>
-        internal static object ConcatStrings(object values)
+        internal static string ConcatStrings(object values)
         {
             return string.Concat((string[])values);
         }
@@ -352,7 +352,7 @@ namespace DRARELOR.WayBill
 
         internal static void SetGridDataSource(object gridControl, object dataSource)
         {
-            ((GridControl)gridControl).DataSource = dataSource;
+            ((DevExpress.XtraGrid.GridControl)gridControl).DataSource = dataSource;
         }
 
         internal static void SetLoadDeparture(object entity, object value)

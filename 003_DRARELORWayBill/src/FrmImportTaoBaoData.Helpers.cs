@@ -224,7 +224,7 @@ namespace DRARELOR.WayBill
 
         internal static void RefreshGridData(object grid)
         {
-            ((GridControl)grid).RefreshDataSource();
+            ((DevExpress.XtraGrid.GridControl)grid).RefreshDataSource();
         }
 
         internal static void SelectGridCells(object sender, object e)
@@ -360,7 +360,7 @@ namespace DRARELOR.WayBill
             ShowToolTip((ToolTipController)toolTip, (string)val, (string)tips);
         }
 
-        internal static object SplitMobileNumbers(object mobile, bool first, bool second)
+        internal static string[] SplitMobileNumbers(object mobile, bool first, bool second)
         {
             return StringUtil.SplitMobile((string)mobile, first, second);
         }

@@ -60,14 +60,14 @@ namespace DRARELOR.WayBill
             // The session check runs after confirmation. On failure, any visible cached message
             // form is hidden so it cannot sit over the modal log-on form, and the method returns;
             // the user must start the upload again after logging in.
-            if (!this.HasUserOpenId(DotNet.Utilities.BaseSystemInfo.UserInfo.OpenId))
+            if (!HasUserOpenId(DotNet.Utilities.BaseSystemInfo.UserInfo.OpenId))
             {
                 XtraMessageBox.Show("登录超时，请重新登录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 if (DotNet.WinForm.CacheManager.frmMessage != null && DotNet.WinForm.CacheManager.frmMessage.Visible)
                 {
                     DotNet.WinForm.CacheManager.frmMessage.Visible = false;
                 }
-                this.ShowFormDialog(this.LoadCachedForm(this.GetCacheManager(), DotNet.Utilities.BaseSystemInfo.LogOnForm, "DotNet.WinForm"), this);
+                this.ShowFormDialog(this.LoadCachedForm(GetCacheManager(), DotNet.Utilities.BaseSystemInfo.LogOnForm, "DotNet.WinForm"), this);
                 return;
             }
             try
@@ -147,7 +147,7 @@ namespace DRARELOR.WayBill
                 // Logs the exception against the picture manager's user id before telling the
                 // user. The finally block re-enables barButtonSubmit on both the success and the
                 // failure path.
-                this.ProcessFormException(this, exe, this.GetBillPictureManagerUserId());
+                this.ProcessFormException(this, exe, GetBillPictureManagerUserId());
                 XtraMessageBox.Show("上传失败。" + exe.Message, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
@@ -163,7 +163,7 @@ namespace DRARELOR.WayBill
             // nothing.
             if (DotNet.Utilities.BaseSystemInfo.UserIsLogOn)
             {
-                this.ReadMessageDialog(this.InvokeMessager(false), "206151");
+                this.ReadMessageDialog(InvokeMessager(false), "206151");
             }
         }
 
@@ -341,7 +341,7 @@ namespace DRARELOR.WayBill
             {
                 if (DevExpress.XtraEditors.XtraMessageBox.Show("打开QQ聊天失败，是否使用网页打开QQ聊天？", "提示", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    this.OpenQQChat("123456789");
+                    OpenQQChat("123456789");
                 }
             }
         }

@@ -643,7 +643,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static void ReleaseForm(object form, bool disposing)
         {
-            ((XtraForm)form).Dispose(disposing);
+            if (disposing) ((System.ComponentModel.Component)form).Dispose(); // Form.Dispose(bool) is protected; the public Dispose() disposes the same way
         }
 
         /// <summary>

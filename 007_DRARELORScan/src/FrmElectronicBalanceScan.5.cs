@@ -42,8 +42,6 @@ namespace DRARELOR.Scan
             if (cmbClass.Properties.Items.Count > 0)
             {
                 cmbClass.SelectedIndex = 0;
-                className = ((ComoBoxClassItem)cmbClass.SelectedItem).Name;
-                classCode = ((ComoBoxClassItem)cmbClass.SelectedItem).Code;
             }
             DataTable dtGoodsType = dbHelperForDrarelorUserCenter.Fill("SELECT ITEMCODE,ITEMNAME,ITEMVALUE FROM ITEMSGOODSTYPE");
             foreach (DataRow dr in dtGoodsType.Rows)
@@ -232,6 +230,41 @@ namespace DRARELOR.Scan
             {
                 transferFee = fee;
             }
+        }
+
+        private void cmbClass_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComoBoxClassItem item = cmbClass.SelectedItem as ComoBoxClassItem;
+            if (item != null)
+            {
+                className = item.Name;
+                classCode = item.Code;
+            }
+        }
+
+        private void cmbGoodsType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComoBoxGoodsTypeItem item = cmbGoodsType.SelectedItem as ComoBoxGoodsTypeItem;
+            if (item != null)
+            {
+                goodsTypeName = item.Name;
+                goodsTypeCode = item.Code;
+            }
+        }
+
+        /// <summary>
+        /// 选择上一站点
+        /// </summary>
+        private void btnEditUpSite_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            if (UCHelper.ShowSiteSelect() == DialogResult.OK)
+            {
+                upperSite = UCHelper.SelectedFullSite;
+                upperSiteCode = UCHelper.SelectedSiteCode;
+                upperSiteId = UCHelper.SelectedSiteId;
+                btnEditUpSite.Text = upperSite;
+            }
+            txtBillCode.Focus();
         }
 
         #region 扫描台（DRARELORCommissioned）和视觉扫描

@@ -462,6 +462,9 @@ namespace DRARELOR.Scan
             this.rdbDefault.KeyUp += new System.Windows.Forms.KeyEventHandler(this.rdbDefault_KeyUp);
             this.rdbAuto.KeyUp += new System.Windows.Forms.KeyEventHandler(this.rdbAuto_KeyUp);
             this.rdbSDK.KeyUp += new System.Windows.Forms.KeyEventHandler(this.rdbSDK_KeyUp);
+            this.cmbClass.SelectedIndexChanged += new System.EventHandler(this.cmbClass_SelectedIndexChanged);
+            this.cmbGoodsType.SelectedIndexChanged += new System.EventHandler(this.cmbGoodsType_SelectedIndexChanged);
+            this.btnEditUpSite.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnEditUpSite_ButtonClick);
             this.cmbInterval.SelectedValueChanged += new System.EventHandler(this.cmbInterval_SelectedValueChanged);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);

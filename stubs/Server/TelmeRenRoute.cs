@@ -1,6 +1,7 @@
 // Stand-in for the back-end pages that the web-subsystem shell (002) and TruckWeight (024) call:
 // - WebAPIV42/API/Synchronous/GetTopLimitTable: the next rows (at most topLimit, by MODIFIEDON) of a table kept in the
-//   store as DataDir/sync/<dataBase>/<tableName>.json (a JSON array of rows), modified after modifiedOn;
+//   store as DataDir/sync/<tablename in lower case>.json (a JSON array of rows, as ShellSyncGateway keeps them), modified
+//   after modifiedOn (each row carries MODIFIEDON);
 // - UserCenterV42/PermissionService.ashx IsAuthorizedByUser: true ("denied") when DataDir/permissions.json
 //   ({"<user id>": [codes]}) gives the user the asked permission code (e.g. "OA.Deny"), else false.
 using System;
@@ -22,7 +23,7 @@ namespace StubServer
             NameValueCollection form = HttpUtility.ParseQueryString(body ?? "");
             if (path.EndsWith("/WebAPIV42/API/Synchronous/GetTopLimitTable", StringComparison.OrdinalIgnoreCase))
             {
-                Host.Reply(ctx, TopLimitTable(form["dataBase"], form["tableName"], form["modifiedOn"], form["topLimit"]).ToString(Formatting.None));
+                Host.Reply(ctx, TopLimitTable(form["tableName"], form["modifiedOn"], form["topLimit"]).ToString(Formatting.None));
                 return true;
             }
             if (path.EndsWith("/UserCenterV42/PermissionService.ashx", StringComparison.OrdinalIgnoreCase)
@@ -34,9 +35,9 @@ namespace StubServer
             return false;
         }
 
-        private static JArray TopLimitTable(string dataBase, string tableName, string modifiedOn, string topLimit)
+        private static JArray TopLimitTable(string tableName, string modifiedOn, string topLimit)
         {
-            string file = Path.Combine(Host.DataDir, "sync", Path.GetFileName(dataBase ?? ""), Path.GetFileName(tableName ?? "") + ".json");
+            string file = Path.Combine(Host.DataDir, "sync", Path.GetFileName(tableName ?? "").ToLowerInvariant() + ".json");
             if (!File.Exists(file)) return new JArray();
             DateTime? after = DateTime.TryParse(modifiedOn, out DateTime t) ? t : (DateTime?)null;
             int limit = int.TryParse(topLimit, out int n) && n > 0 ? n : 200;

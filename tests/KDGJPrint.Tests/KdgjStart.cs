@@ -62,17 +62,20 @@ namespace KDGJPrint.Tests
             program = Process.Start(start);
         }
 
-        /// <summary>Waits for a window whose title holds the text; returns its id or null.</summary>
-        public static string WaitForWindow(string title, int seconds)
+        /// <summary>Waits for a window whose title holds (or is) the text; returns its id or null.</summary>
+        public static string WaitForWindow(string title, int seconds, bool exact = false)
         {
-            for (int i = 0; i < seconds * 2; i++)
+            for (int i = 0; i < seconds; i++)
             {
-                string id = Run("xdotool", "search --name \"" + title + "\"").Trim();
-                if (id.Length > 0)
+                foreach (string id in Run("xdotool", "search --name .").Split('\n'))
                 {
-                    return id.Split('\n')[0];
+                    string name = id.Trim().Length > 0 ? Run("xdotool", "getwindowname " + id.Trim()).Trim() : string.Empty;
+                    if (exact ? name == title : name.Contains(title))
+                    {
+                        return id.Trim();
+                    }
                 }
-                Thread.Sleep(500);
+                Thread.Sleep(1000);
             }
             return null;
         }

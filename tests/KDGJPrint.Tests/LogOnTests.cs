@@ -12,9 +12,10 @@ namespace KDGJPrint.Tests
             using (var start = new KdgjStart())
             {
                 start.StartProgram();
-                string login = KdgjStart.WaitForWindow("快递管家", 60);
-                Assert.NotNull(login);
-                KdgjStart.Run("xdotool", "windowactivate --sync " + login);
+                Assert.NotNull(KdgjStart.WaitForWindow("登 录", 60));
+                // click into the account box, right of its label
+                string label = KdgjStart.WaitForWindow("账号", 5, true);
+                KdgjStart.Run("xdotool", "mousemove --window " + label + " 100 10 click 1");
                 Thread.Sleep(500);
                 KdgjStart.Run("xdotool", "type --delay 50 13800138000");
                 KdgjStart.Run("xdotool", "key Tab");

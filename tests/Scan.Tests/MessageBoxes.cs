@@ -9,6 +9,7 @@ namespace Scan.Tests
     {
         private readonly Timer timer = new Timer { Interval = 100 };
         public int Answered { get; private set; }
+        public System.Collections.Generic.List<string> Texts { get; } = new System.Collections.Generic.List<string>();
 
         public MessageBoxes(DialogResult answer)
         {
@@ -16,6 +17,7 @@ namespace Scan.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToList())
                 {
+                    Texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
                     box.DialogResult = answer;
                     Answered++;
                 }

@@ -30,6 +30,11 @@ namespace Scan.Tests
                 "CREATE TABLE ITEMSZTOCLASS (ITEMCODE VARCHAR2(50), ITEMNAME VARCHAR2(50), ITEMVALUE VARCHAR2(50));" +
                 "CREATE TABLE ITEMSGOODSTYPE (ITEMCODE VARCHAR2(50), ITEMNAME VARCHAR2(50), ITEMVALUE VARCHAR2(50));" +
                 "CREATE TABLE BASEUSER (CODE VARCHAR2(50), CITY VARCHAR2(50), PROVINCE VARCHAR2(50));" +
+                "CREATE TABLE BASEORGANIZE (Id VARCHAR2(50), ParentId VARCHAR2(50), Code VARCHAR2(50), ShortName VARCHAR2(50), FullName VARCHAR2(200), CategoryCode VARCHAR2(50), ParentName VARCHAR2(200), " +
+                "Province VARCHAR2(50), City VARCHAR2(50), District VARCHAR2(50), ProvinceId VARCHAR2(50), CityId VARCHAR2(50), DistrictId VARCHAR2(50), CompanyId VARCHAR2(50), CompanyCode VARCHAR2(50), " +
+                "CompanyName VARCHAR2(200), CostCenter VARCHAR2(50), CostCenterId VARCHAR2(50), FinancialCenter VARCHAR2(50), FinancialCenterId VARCHAR2(50), WeightRatio NUMBER, Address VARCHAR2(200), " +
+                "OuterPhone VARCHAR2(50), Enabled NUMBER(1), DeletionStateCode NUMBER(1), SortCode INTEGER);" +
+                "INSERT INTO BASEORGANIZE (Id, Code, FullName, Enabled, DeletionStateCode) VALUES ('2100', '02100', '上海浦东网点', 1, 0);" +
                 "INSERT INTO ITEMSZTOCLASS VALUES ('1', '一班', '1');" +
                 "INSERT INTO ITEMSGOODSTYPE VALUES ('1', '物品', '1');" +
                 "INSERT INTO SYSTEMPARAMETER VALUES ('1', 'System', 'DRARELOR', 'PdaUrl', '" + StandIn.Url + "pda');" +
@@ -40,6 +45,16 @@ namespace Scan.Tests
                 "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('ElecBill', '^7[0-9]{13}$');" +
                 "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('GoodsPay', '^H[0-9]{9}$');" +
                 "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('ElecBagBill', '^B[0-9]{9}$');");
+            // The program's files beside its exe (prompt sounds, FrmCheck's picture): under the test runner the exe is the runner.
+            foreach (string file in new[] { Path.Combine("Resources", "Media", "Right.wav"), Path.Combine("Resources", "Media", "Wrong.wav"), Path.Combine("Template", "SDK.jpg") })
+            {
+                string target = Path.Combine(System.Windows.Forms.Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
             BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "1001", RealName = "张三", UserName = "1001", CompanyId = "1", CompanyCode = "S01", CompanyName = "测试网点" };
         }
 

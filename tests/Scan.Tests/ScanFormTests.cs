@@ -27,15 +27,25 @@ namespace Scan.Tests
         public void AScaleScanIsSavedListedAndUploaded()
         {
             const string bill = "770000123456";
+            using (var boxes = new MessageBoxes(DialogResult.OK))
             using (var form = new FrmElectronicBalanceScan())
             {
                 form.Show();
                 Application.DoEvents();
+                // the previous station, as picked through its site select box
+                var upSite = (DevExpress.XtraEditors.ButtonEdit)typeof(FrmElectronicBalanceScan).GetField("btnEditUpSite", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                upSite.Text = "上海中心";
+                typeof(FrmElectronicBalanceScan).GetField("upperSite", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "上海中心");
+                typeof(FrmElectronicBalanceScan).GetField("upperSiteCode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "021");
+                typeof(FrmElectronicBalanceScan).GetField("upperSiteId", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "21");
+                var statuses = new System.Collections.Generic.List<string>();
+                DRARELOR.DrarelorCommissionedUtil.CreateCommissioned().AddHXMonitorSingleStatusMessage += (c, z, m) => statuses.Add(c + ":" + z + ":" + m);
+                form.codeweight("02100", "0", "");     // the destination site's code first
                 form.codeweight(bill, "1.5", "");
                 Application.DoEvents();
 
                 DataTable saved = ScanDatabases.Scan.Fill("SELECT BILL_CODE, WEIGHT FROM DRARELOR_SCAN_BALANCECOME WHERE BILL_CODE = '" + bill + "'");
-                Assert.Equal(1, saved.Rows.Count);
+                Assert.True(saved.Rows.Count == 1, "not saved: " + string.Join(" | ", statuses));
                 Assert.Equal(1.5m, Convert.ToDecimal(saved.Rows[0]["WEIGHT"]));
                 Assert.Contains(Listed(form).Rows.Cast<DataRow>(), r => r[0].ToString() == bill);
 

@@ -9,7 +9,9 @@ using NewLife.Xml;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.ScanForm;
+using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Core.Enums;
+using MenuAttribute = DRARELOR.Scan.ClientData.Models.MenuAttribute;
 using DRARELOR.Scan.ClientData.Common.SqlHelper;
 using DRARELOR.Scan.ClientData.Devices;
 using DRARELOR.Scan.ClientData.Dao;
@@ -64,6 +66,10 @@ namespace ScanClient.Tests
             Factory.GetClient();
             Device = new DeviceService { GetClient = Factory.GetClient, GetCoreClient = Factory.GetCoreClient, SetStatus = Factory.SetStatus };
             SQLiteDataContext.Context.CreateLockContext();
+            // What ProgramService.SetupService puts in place for the screens.
+            ObjectContainer.Current.AddSingleton<IDeviceService>(Device);
+            ObjectContainer.Current.AddSingleton<IDeviceManager>(new DeviceManager());
+            ObjectContainer.Current.AddSingleton<IZTCheckService>(new ZTCheckService(Factory));
         }
 
         public string ServerFile(string name)
@@ -94,6 +100,24 @@ namespace ScanClient.Tests
         }
 
         public void AddFatalCount() { }
+    }
+
+    /// <summary>Answers the message boxes a job opens (as the operator would), so that a test runs through them.</summary>
+    public sealed class MessageBoxes : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public MessageBoxes(DialogResult answer)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToList())
+                    box.DialogResult = answer;
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Stop(); timer.Dispose(); }
     }
 
     public class ScanClientTests
@@ -167,7 +191,7 @@ namespace ScanClient.Tests
         }
 
         private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            (T)(form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) ?? form.GetType().BaseType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)).GetValue(form);
 
         private static long LocalStatus(int id)
         {
@@ -188,10 +212,6 @@ namespace ScanClient.Tests
         {
             var user = new UserService(f.Factory);
             user.Login4Async("10001", "123456", "password").Wait();
-            // What ProgramService.SetupService and the log-on put in place.
-            ObjectContainer.Current.AddSingleton<IDeviceService>(f.Device);
-            ObjectContainer.Current.AddSingleton<IDeviceManager>(new DeviceManager());
-            ObjectContainer.Current.AddSingleton<IZTCheckService>(new ZTCheckService(f.Factory));
             Setting2.Current = new Setting2();
             var basic = new BasicDataService(f.Factory);
             new BaseDataSyncService().SyncZBasicDictionary(basic);
@@ -218,6 +238,68 @@ namespace ScanClient.Tests
                 for (var i = 0; i < 50 && LocalStatus(view.Id) != (long)BillStatus.Success; i++) Thread.Sleep(200);
                 Assert.Equal((long)BillStatus.Success, LocalStatus(view.Id));
             }
+        }
+
+        /// <summary>
+        /// The 到派 menu entry's screen, made as MainUIUtil.LoadModuleTab makes it (by the name in the menu
+        /// attribute), once the checks have let it through: a code scanned for a courier is queued as an
+        /// arrival and a dispatch, and both are uploaded. Every screen the menu builders name exists.
+        /// </summary>
+        [Fact]
+        public void MenuScreen_ComeDispatchUploadsArrivalAndDispatch()
+        {
+            var menus = new[] { MenuEnum.SiteCome, MenuEnum.SiteSSend, MenuEnum.SceneSend, MenuEnum.SceneCome, MenuEnum.CrazyCenterCome,
+                MenuEnum.SceneBackFlow, MenuEnum.PlatformTransfer, MenuEnum.MessageCopingDispatch, MenuEnum.ScanBack,
+                MenuEnum.ScanSortingNew, MenuEnum.AutoSortingNew, MenuEnum.SiteReceipt, MenuEnum.SiteTicketExtractNew,
+                MenuEnum.SiteStockOut, MenuEnum.CrazySiteCome, MenuEnum.SiteDelivery, MenuEnum.SceneSendSite,
+                MenuEnum.CrazyCenterNoCarSignCome, MenuEnum.MessageReceipt, MenuEnum.MessageCome,
+                MenuEnum.SiteFrzConvertRecivePiecesNew, MenuEnum.SiteFrzConvertComeStockOutNew, MenuEnum.SiteSettings };
+            var asm = typeof(MainUIUtil).Assembly;
+            foreach (var m in menus)
+                Assert.NotNull(asm.GetType("DRARELOR.Scan.Client.ScanForm." + Extensions.GetAttr<MenuAttribute>(m).FrmName));
+
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            Setting2.Current = new Setting2();
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+            var scan = new ScanDBService(f.Factory);
+            var attr = Extensions.GetAttr<MenuAttribute>(MenuEnum.MessageCopingDispatch);
+            var type = asm.GetType("DRARELOR.Scan.Client.ScanForm." + attr.FrmName, true, false);
+            using (var form = (BaseScanForm)Activator.CreateInstance(type, scan))
+            {
+                form.Factory = f.Factory; form.User = user; form.Basic = new BasicDataService(f.Factory); form.MenuType = MenuEnum.MessageCopingDispatch; form.MenuAttr = attr;
+                form.Show();
+                Application.DoEvents();
+                var code = ValidCode("70055555555");
+                Assert.ThrowsAny<Exception>(() => form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" }));
+                var courier = Field<Control>(form, "tbxDispMan");
+                courier.Text = "扫描员";
+                courier.Tag = Tuple.Create("10001", "扫描员");
+                form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
+
+                Assert.Equal("ComeBill,Dispatch", string.Join(",", form.DataService.GetView().Where(v => v.Code == code).Select(v => v.Kind).OrderBy(k => k)));
+                scan.StartTimer();
+                for (var i = 0; i < 100 && f.ServerFile("scans.jsonl").Split('\n').Count(l => l.Contains(code)) < 2; i++) Thread.Sleep(200);
+                Assert.Equal(2, f.ServerFile("scans.jsonl").Split('\n').Count(l => l.Contains(code) && l.Contains("10001")));
+            }
+        }
+
+        /// <summary>The settings screen as the 设置 menu opens it: a minimum weight is saved to the back end.</summary>
+        [Fact]
+        public void VoiceSettings_MinWeightIsSavedToTheBackEnd()
+        {
+            Setting2.Current = new Setting2();
+            // As the device log-on at start leaves it (its device report reads the entry assembly, here the test runner).
+            f.Device.Logined = true;
+            using (new MessageBoxes(DialogResult.OK))
+            using (var form = new FrmvoiceConfig(new ScanDBService(f.Factory), null) { Factory = f.Factory, Device = f.Device })
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<Control>(form, "tbxMinWeight").Text = "0.5";
+                form.GetType().GetMethod("btnSaveMinWeight_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Contains("\"MinWeight\":0.5", f.ServerFile(Path.Combine("config", "client-hwf.json")));
         }
 
         [Fact]

@@ -12,7 +12,7 @@ using DRARELOR.WayBill.EnumType;
 
 namespace DRARELOR.WayBill.Business
 {
-    public class DRARELOR_BILL_PICTUREManager : BaseManager, IBaseManager
+    public partial class DRARELOR_BILL_PICTUREManager : BaseManager, IBaseManager
     {
         /// <summary>
         /// 构造函数

@@ -116,3 +116,41 @@ namespace DRARELOR.WayBill.Model
         [Newtonsoft.Json.JsonIgnore, Browsable(false)] public string DataState { get { return DATA_STATE; } set { DATA_STATE = value; } }
     }
 }
+
+namespace DRARELOR.WayBill.Model
+{
+    // Names the Taobao import uses for bill columns.
+    public partial class DRARELOR_BILLEntityExtend
+    {
+        [Browsable(false)] public string SEND_PROV_NAME { get { return SEND_PROVINCE; } set { SEND_PROVINCE = value; } }
+        [Browsable(false)] public string SEND_MOBILE { get { return SEND_PHONE; } set { SEND_PHONE = value; } }
+        [Browsable(false)] public string RECE_TRUE_NAME { get { return RECEIVE_MAN; } set { RECEIVE_MAN = value; } }
+        [Browsable(false)] public string RECE_MOBILE { get { return RECEIVE_PHONE; } set { RECEIVE_PHONE = value; } }
+        [Browsable(false)] public string REMARKS { get { return REMARK; } set { REMARK = value; } }
+        [Browsable(false)] public decimal SEND_PROVICE_ID { get { return SEND_PROVI_ID; } set { SEND_PROVI_ID = value; } }
+        [Browsable(false)] public decimal SEND_AREA_ID { get { return SEND_COU_ID; } set { SEND_COU_ID = value; } }
+        [Browsable(false)] public decimal RECE_PROVICE_ID { get { return RECEIVE_PROVI_ID; } set { RECEIVE_PROVI_ID = value; } }
+        [Browsable(false)] public decimal RECE_CITY_ID { get { return RECEIVE_CITY_ID; } set { RECEIVE_CITY_ID = value; } }
+        [Browsable(false)] public decimal RECE_AREA_ID { get { return RECEIVE_COU_ID; } set { RECEIVE_COU_ID = value; } }
+    }
+
+    public partial class DRARELOR_BILL_MESSAGEEntity
+    {
+        [Browsable(false)] public string BILLCODE { get { return BILL_CODE; } set { BILL_CODE = value; } }
+    }
+}
+
+namespace DRARELOR.WayBill.Utilities
+{
+    public static class NullTextExtensions
+    {
+        /// <summary>The text, or "" for null.</summary>
+        public static string NullToString(this string text) { return text ?? string.Empty; }
+
+        /// <summary>string.Format with the text as the format.</summary>
+        public static string FormatTo(this string format, params object[] args) { return string.Format(format, args); }
+
+        /// <summary>string.Format with the text as the format.</summary>
+        public static string FormatWith(this string format, params object[] args) { return string.Format(format, args); }
+    }
+}

@@ -17,7 +17,7 @@ namespace DRARELOR.WayBill.Utilities
     /// <summary>
     /// Excel操作通用类
     /// </summary>
-    public class ExcelHelper
+    public partial class ExcelHelper
     {
         #region Excel转换成DataTable
         /// <summary>

@@ -13,7 +13,7 @@ namespace DRARELOR.WayBill.Utilities
     /// <summary>
     /// 上传照片日志帮助类
     /// </summary>
-    public class PictureLogHelper
+    public partial class PictureLogHelper
     {
         private static readonly object _lockobj;
         private static StreamWriter sw;

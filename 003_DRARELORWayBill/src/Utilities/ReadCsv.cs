@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace DRARELOR.WayBill.Utilities
 {
-    public class ReadCsv
+    public partial class ReadCsv
     {
         private readonly DataTable dt = new DataTable("resoultTable");
         private string filepath;

@@ -32,11 +32,19 @@ namespace DRARELOR.WayBill.WinFormUtil
             return CopyRows(table, table.AsEnumerable().Where(r => table.Columns.Contains("ID") && r["ID"].ToString() == areaId));
         }
 
-        /// <summary>The rows of the area table whose full name (province-city-county) is the given area.</summary>
-        public static DataTable FilterGoodsPaymentArea(DataTable table, string area)
+        /// <summary>
+        /// The goods-payment flag (AllowGoodsPay column) of the area table's row whose full name
+        /// (province-city-county) is the given area; null when no row has that name. Several
+        /// matching rows give their flags joined.
+        /// </summary>
+        public static string FilterGoodsPaymentArea(DataTable table, string area)
         {
-            string column = table.Columns.Contains("FULLNAME") ? "FULLNAME" : table.Columns[0].ColumnName;
-            return CopyRows(table, table.AsEnumerable().Where(r => r[column].ToString() == area));
+            if (table == null || table.Columns.Count == 0) return null;
+            string column = table.Columns.Contains(DotNet.Model.BaseAreaEntity.FieldFullName) ? DotNet.Model.BaseAreaEntity.FieldFullName : table.Columns[0].ColumnName;
+            string flagColumn = DotNet.Model.BaseAreaEntity.FieldAllowGoodsPay;
+            var rows = table.AsEnumerable().Where(r => r[column].ToString() == area).ToList();
+            if (rows.Count == 0 || !table.Columns.Contains(flagColumn)) return null;
+            return string.Concat(rows.Select(r => r[flagColumn].ToString()));
         }
 
         private static DataTable CopyRows(DataTable table, System.Collections.Generic.IEnumerable<DataRow> rows)

@@ -890,7 +890,7 @@ namespace DRARELOR.KDGJPrint.Utilities
         /// <returns></returns>
         public static bool ExportExcel(System.Data.DataTable dt, bool isOpen = false)
         {
-            SaveFileDialog kk = new SaveFileDialog();
+            System.Windows.Forms.SaveFileDialog kk = new System.Windows.Forms.SaveFileDialog();
             kk.FileName = DateTime.Now.Ticks.ToString();
             kk.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             kk.Filter = "Excel(*.xls)|*.xls|所有文件|*.*";

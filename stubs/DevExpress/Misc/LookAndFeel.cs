@@ -19,10 +19,12 @@ namespace DevExpress.LookAndFeel
         public string ActiveSkinName { get { return SkinName; } }
     }
 
-    public class DefaultLookAndFeel : Component
+    public class DefaultLookAndFeel : Component, ISupportInitialize
     {
         public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
     }
 }

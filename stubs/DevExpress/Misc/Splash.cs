@@ -121,8 +121,17 @@ namespace DevExpress.XtraSplashScreen
 
         // ---------- instance ----------
 
+        /// <summary>Runs a call on the parent form's thread when it comes from another thread.</summary>
+        private bool OnUiThread(Action action)
+        {
+            if (parent == null || !parent.IsHandleCreated || !parent.InvokeRequired) return false;
+            try { parent.Invoke(action); } catch (ObjectDisposedException) { } catch (InvalidOperationException) { }
+            return true;
+        }
+
         public void ShowWaitForm()
         {
+            if (OnUiThread(ShowWaitForm)) return;
             if (IsSplashFormVisibleCore) return;
             defaultManager = this;
             var t = formType != null && typeof(SplashFormBase).IsAssignableFrom(formType) ? formType : typeof(XtraWaitForm.DefaultWaitForm);
@@ -132,15 +141,16 @@ namespace DevExpress.XtraSplashScreen
 
         public void CloseWaitForm()
         {
+            if (OnUiThread(CloseWaitForm)) return;
             var f = form;
             form = null;
             if (f != null && !f.IsDisposed) { f.Close(); f.Dispose(); }
             if (defaultManager == this) defaultManager = null;
         }
 
-        public void SetWaitFormCaption(string caption) { (form as XtraWaitForm.WaitForm)?.SetCaption(caption); Refresh(); }
-        public void SetWaitFormDescription(string description) { (form as XtraWaitForm.WaitForm)?.SetDescription(description); Refresh(); }
-        public void SendCommand(Enum cmd, object arg) { form?.ProcessCommand(cmd, arg); }
+        public void SetWaitFormCaption(string caption) { if (OnUiThread(() => SetWaitFormCaption(caption))) return; (form as XtraWaitForm.WaitForm)?.SetCaption(caption); Refresh(); }
+        public void SetWaitFormDescription(string description) { if (OnUiThread(() => SetWaitFormDescription(description))) return; (form as XtraWaitForm.WaitForm)?.SetDescription(description); Refresh(); }
+        public void SendCommand(Enum cmd, object arg) { if (OnUiThread(() => SendCommand(cmd, arg))) return; form?.ProcessCommand(cmd, arg); }
         public bool IsSplashFormVisibleInstance { get { return IsSplashFormVisibleCore; } }
 
         private void Refresh()

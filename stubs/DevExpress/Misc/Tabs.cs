@@ -39,6 +39,8 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowCloseButton { get; set; }
         public int TabPageWidth { get; set; }
         public string Tooltip { get; set; }
+        public string TooltipTitle { get; set; }
+        public ToolTipIconType TooltipIconType { get; set; }
         public PageAppearance Appearance { get; } = new PageAppearance();
     }
 
@@ -213,7 +215,7 @@ namespace DevExpress.XtraTabbedMdi
     }
 
     /// <summary>Shows the parent's MDI children as tabs: a tab strip at the top of the client area, the active child maximized.</summary>
-    public class XtraTabbedMdiManager : Component
+    public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
         private Form mdiParent;
         private TabControl strip;
@@ -242,6 +244,8 @@ namespace DevExpress.XtraTabbedMdi
         public bool SetNextMdiChildMode { get; set; }
         public DevExpress.Utils.DefaultBoolean ShowToolTips { get; set; }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public XtraMdiTabPage SelectedPage
         {
             get { var c = mdiParent?.ActiveMdiChild; return c == null ? null : Pages[c]; }

@@ -98,7 +98,7 @@ namespace DevExpress.Utils
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     /// <summary>Tool tips through a WinForms ToolTip: SetToolTip/SetTitle per control, ShowHint at a point or control.</summary>
-    public class ToolTipController : Component
+    public class ToolTipController : Component, ISupportInitialize
     {
         private readonly ToolTip tip = new ToolTip();
         private readonly Dictionary<Control, string> titles = new Dictionary<Control, string>();
@@ -131,6 +131,8 @@ namespace DevExpress.Utils
         public bool CloseOnClick { get; set; }
         public bool KeepWhileHovered { get; set; }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
 
         public void SetToolTip(Control control, string text) { if (control != null) tip.SetToolTip(control, text); }
@@ -204,13 +206,15 @@ namespace DevExpress.Utils
     }
 
     /// <summary>A list of images (the designer's image stream has no pictures here).</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public Images Images { get; } = new Images();
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public void AddImage(Image image) { Images.Add(image); }
     }
 }

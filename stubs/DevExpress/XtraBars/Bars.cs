@@ -577,7 +577,7 @@ namespace DevExpress.XtraBars
     {
         private readonly BarManager manager;
         internal BarItems(BarManager manager) { this.manager = manager; }
-        public new void Add(BarItem item) { item.Manager = manager; if (item.Id == 0) item.Id = manager.GetNewItemId(); base.Add(item); }
+        public new void Add(BarItem item) { item.Manager = manager; base.Add(item); }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public BarItem this[string name] { get { return Find(i => i.Name == name); } }
         public BarItem FindById(int id) { return Find(i => i.Id == id); }
@@ -737,7 +737,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of item links.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         private ContextMenuStrip menu;
 
@@ -759,6 +759,8 @@ namespace DevExpress.XtraBars
         public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() { ItemLinks.Clear(); }

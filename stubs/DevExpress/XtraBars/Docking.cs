@@ -56,6 +56,19 @@ namespace DevExpress.XtraBars.Docking
             base.Dock = System.Windows.Forms.DockStyle.Left;
         }
 
+        /// <summary>A container the designer adds takes the place of the default one.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is ControlContainer c && c != ControlContainer)
+            {
+                var old = ControlContainer;
+                ControlContainer = c;
+                if (old != null && old.Controls.Count == 0) { Controls.Remove(old); old.Dispose(); }
+                caption.SendToBack();
+            }
+        }
+
         public DockPanel(DockManager manager, DockingStyle dock) : this() { DockManager = manager; Dock = dock; }
 
         public event EventHandler ClosingPanel;
@@ -64,7 +77,7 @@ namespace DevExpress.XtraBars.Docking
 
         public Guid ID { get; set; } = Guid.NewGuid();
         public DockManager DockManager { get; internal set; }
-        public ControlContainer ControlContainer { get; }
+        public ControlContainer ControlContainer { get; private set; }
         public Size OriginalSize { get; set; }
         public DockingStyle SavedDock { get; set; }
         public int SavedIndex { get; set; }
@@ -101,8 +114,25 @@ namespace DevExpress.XtraBars.Docking
             set { visibility = value; Visible = value != DockVisibility.Hidden; VisibilityChanged?.Invoke(this, EventArgs.Empty); }
         }
 
-        public void ShowSliding() { Visibility = DockVisibility.Visible; BringToFront(); }
-        public void HideSliding() { }
+        private int hiddenWidth = -1;
+
+        /// <summary>Shows an auto-hidden panel by widening its container; HideSliding narrows it again.</summary>
+        public void ShowSliding()
+        {
+            Visible = true;
+            if (Parent is AutoHideContainer c && hiddenWidth < 0)
+            {
+                hiddenWidth = c.Width;
+                c.Width = Math.Max(c.Width, OriginalSize.Width > 0 ? OriginalSize.Width : 200);
+                c.BringToFront();
+            }
+            BringToFront();
+        }
+
+        public void HideSliding()
+        {
+            if (Parent is AutoHideContainer c && hiddenWidth >= 0) { c.Width = hiddenWidth; hiddenWidth = -1; }
+        }
         public new void Show() { Visibility = DockVisibility.Visible; }
         public new void Hide() { Visibility = DockVisibility.Hidden; }
         public void Close() { ClosingPanel?.Invoke(this, EventArgs.Empty); Visibility = DockVisibility.Hidden; ClosedPanel?.Invoke(this, EventArgs.Empty); }
@@ -236,7 +266,7 @@ namespace DevExpress.XtraBars.Alerter
     public class AlertButtonCollection : List<object> { }
 
     /// <summary>Shows alerts as small windows at the bottom-right of the screen that close after AutoFormDelay.</summary>
-    public class AlertControl : Component
+    public class AlertControl : Component, ISupportInitialize
     {
         public AlertControl() { }
         public AlertControl(IContainer container) { container?.Add(this); }
@@ -264,6 +294,8 @@ namespace DevExpress.XtraBars.Alerter
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public List<Form> AlertFormList { get; } = new List<Form>();
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public void Show(Form owner, string caption, string text) { Show(owner, new AlertInfo(caption, text)); }
         public void Show(Form owner, string caption, string text, Image image) { Show(owner, new AlertInfo(caption, text, image)); }
         public void Show(Form owner, string caption, string text, string hotTrackedText) { Show(owner, new AlertInfo(caption, text, hotTrackedText)); }

@@ -103,13 +103,15 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowCustomizeItem { get; set; } = true;
     }
 
-    public class RibbonMiniToolbar : Component
+    public class RibbonMiniToolbar : Component, ISupportInitialize
     {
         public RibbonMiniToolbar() { ItemLinks = new BarItemLinkCollection(this); }
         public RibbonMiniToolbar(IContainer container) : this() { container?.Add(this); }
         public BarItemLinkCollection ItemLinks { get; }
         public Control ParentControl { get; set; }
         public int Alignment { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public void Show(Point p) { }
         public void Hide() { }
     }

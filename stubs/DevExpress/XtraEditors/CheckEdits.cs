@@ -2,6 +2,7 @@
 // written from this code's calls.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -297,10 +298,12 @@ namespace DevExpress.XtraEditors
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); OpenLink?.Invoke(this, e); Properties.RaiseOpenLink(this); }
     }
 
-    public class BaseListBoxControl : ListBox
+    public class BaseListBoxControl : ListBox, ISupportInitialize
     {
         public Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
         public new object DataSource { get { return base.DataSource; } set { base.DataSource = value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ListBoxControl : BaseListBoxControl
@@ -310,7 +313,7 @@ namespace DevExpress.XtraEditors
     public class ImageListBoxControl : ListBoxControl { }
 
     /// <summary>A checked list of CheckedListBoxItem (value, description, state).</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         public CheckedListBoxControl()
         {
@@ -338,6 +341,8 @@ namespace DevExpress.XtraEditors
             get { var l = new List<CheckedListBoxItem>(); foreach (var i in Items) if (i.CheckState == CheckState.Checked) l.Add(i); return l; }
         }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public void CheckAll() { foreach (var i in Items) i.CheckState = CheckState.Checked; Refill(); }
         public void UnCheckAll() { foreach (var i in Items) i.CheckState = CheckState.Unchecked; Refill(); }
         public CheckState GetItemCheckState(int index) { return Items[index].CheckState; }
@@ -406,7 +411,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     }
 
     /// <summary>Checks the rules set per control and shows the failing ones through a WinForms ErrorProvider.</summary>
-    public class ValidationProvider : System.ComponentModel.Component
+    public class ValidationProvider : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
     {
         private readonly Dictionary<Control, ValidationRuleBase> rules = new Dictionary<Control, ValidationRuleBase>();
         private readonly ErrorProvider errors = new ErrorProvider();
@@ -416,6 +421,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public ValidationMode ValidationMode { get; set; }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public void SetValidationRule(Control control, ValidationRuleBase rule)
         {
             if (rule == null) rules.Remove(control); else rules[control] = rule;

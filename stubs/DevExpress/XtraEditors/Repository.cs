@@ -125,10 +125,12 @@ namespace DevExpress.XtraEditors.Repository
         public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
     }
 
-    public class PersistentRepository : Component
+    public class PersistentRepository : Component, ISupportInitialize
     {
         public PersistentRepository() { }
         public PersistentRepository(IContainer container) { container?.Add(this); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 

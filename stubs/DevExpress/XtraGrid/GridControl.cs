@@ -84,6 +84,7 @@ namespace DevExpress.XtraGrid
         public PersistentRepository ExternalRepository { get; set; }
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public bool UseEmbeddedNavigator { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool ShowOnlyPredefinedDetails { get; set; }
@@ -170,13 +171,29 @@ namespace DevExpress.XtraGrid
         public string Hint { get; set; }
     }
 
-    /// <summary>Writes a view's visible columns and rows to a file: tab-separated text (Excel opens it), or with the given separator.</summary>
+    /// <summary>Writes a view's visible columns and rows (display texts) to a file: an Excel workbook for .xls/.xlsx (NPOI),
+    /// else text with the given separator.</summary>
     internal static class GridExport
     {
         public static void Write(ColumnView view, string path, string separator = "\t")
         {
             if (view == null) return;
             var cols = view.GetVisibleColumnsInOrder();
+            string ext = System.IO.Path.GetExtension(path).ToLowerInvariant();
+            if (ext == ".xls" || ext == ".xlsx")
+            {
+                NPOI.SS.UserModel.IWorkbook book = ext == ".xls" ? (NPOI.SS.UserModel.IWorkbook)new NPOI.HSSF.UserModel.HSSFWorkbook() : new NPOI.XSSF.UserModel.XSSFWorkbook();
+                var sheet = book.CreateSheet("Sheet1");
+                var header = sheet.CreateRow(0);
+                for (int c = 0; c < cols.Count; c++) header.CreateCell(c).SetCellValue(cols[c].GetCaption());
+                for (int r = 0; r < view.RowCount; r++)
+                {
+                    var row = sheet.CreateRow(r + 1);
+                    for (int c = 0; c < cols.Count; c++) row.CreateCell(c).SetCellValue(view.GetRowCellDisplayText(r, cols[c]));
+                }
+                using (var fs = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write)) book.Write(fs);
+                return;
+            }
             using (var w = new System.IO.StreamWriter(path, false, System.Text.Encoding.UTF8))
             {
                 var line = new List<string>();

@@ -1,4 +1,4 @@
-// Stand-in for DotNet.Model.FieldDescriptionAttribute, written from this code's calls: describes an entity column.
+// Stand-in for DotNet.Model.FieldDescription (an attribute), written from this code's calls: describes an entity column.
 using System;
 
 namespace DotNet.Model

@@ -81,3 +81,19 @@ namespace DotNet.Utilities
         }
     }
 }
+
+namespace DotNet.Utilities
+{
+    /// <summary>The client's session (Apps.ClientSession): the signed-in user of BaseSystemInfo.</summary>
+    public static class Apps
+    {
+        public static class ClientSession
+        {
+            public static BaseUserInfo UserInfo
+            {
+                get { return BaseSystemInfo.UserInfo; }
+                set { BaseSystemInfo.UserInfo = value; }
+            }
+        }
+    }
+}

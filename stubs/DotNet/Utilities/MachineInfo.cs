@@ -36,7 +36,7 @@ namespace DotNet.Utilities
             return GetMacAddress(false);
         }
 
-        /// <summary>The first MAC address; all of them comma-separated when all is false... single when single is true.</summary>
+        /// <summary>The first MAC address when single is true, else all of them comma-separated.</summary>
         public static string GetMacAddress(bool single)
         {
             var list = GetMacAddressList();

@@ -66,6 +66,7 @@ namespace DRARELOR.Scan.Client.Common
         {
             try
             {
+                _RightPlayer.Load(); // loads (or fails) here, as Play does on Windows; Mono would fail later on a pool thread
                 _RightPlayer.Play();
             }
             catch
@@ -77,6 +78,7 @@ namespace DRARELOR.Scan.Client.Common
         {
             try
             {
+                _ArrearsPlayer.Load(); // loads (or fails) here, as Play does on Windows; Mono would fail later on a pool thread
                 _ArrearsPlayer.Play();
             }
             catch
@@ -93,6 +95,7 @@ namespace DRARELOR.Scan.Client.Common
         /// </summary>
         public static void PlayWrongSound()
         {
+            _ErrPlayer.Load(); // loads (or fails) here, as Play does on Windows; Mono would fail later on a pool thread
             _ErrPlayer.Play();
         }
 

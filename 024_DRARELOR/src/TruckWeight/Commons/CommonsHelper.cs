@@ -70,7 +70,7 @@ namespace DRARELOR.TruckWeight.Commons
             M.WeightType = vo.WeightTypeFlag ? 1 : 0;
             //0出港1进港（默认、添加时为：出港）
             M.InserType = (int)vo.InserType;
-            M.InserTypeName = vo.InserType == InserTypeEnum.OutInserType ? "出港" : "进港";
+            M.InserTypeName = vo.InserType == InsertTypeEnum.Out ? "出港" : "进港";
 
             M.GrossWeight = vo.WeightMao;
             M.TareWeight = vo.WeightCar;

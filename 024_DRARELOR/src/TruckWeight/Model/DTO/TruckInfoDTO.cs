@@ -307,5 +307,22 @@ namespace DRARELOR.TruckWeight.Model.DTO
 
         }
         #endregion
+
+        /// <summary>
+        /// 转为本地班车实体（同名同类型的属性）
+        /// </summary>
+        public DrarelorTruckEntity Copy()
+        {
+            DrarelorTruckEntity entity = new DrarelorTruckEntity();
+            foreach (System.Reflection.PropertyInfo property in typeof(TruckInfoDTO).GetProperties())
+            {
+                System.Reflection.PropertyInfo target = typeof(DrarelorTruckEntity).GetProperty(property.Name);
+                if (target != null && target.CanWrite && target.PropertyType == property.PropertyType)
+                {
+                    target.SetValue(entity, property.GetValue(this, null), null);
+                }
+            }
+            return entity;
+        }
     }
 }

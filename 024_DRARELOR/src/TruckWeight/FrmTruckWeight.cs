@@ -1,0 +1,77 @@
+using System;
+using DotNet.WinForm;
+
+namespace DRARELOR.TruckWeight
+{
+    /// <summary>
+    /// 车辆过磅：“选择班车”打开班车选择（FrmTruck），选中的班车填入本窗体。
+    /// </summary>
+    public class FrmTruckWeight : BaseForm
+    {
+        /// <summary>
+        /// 选中班车的主键
+        /// </summary>
+        public string TruckId { get; set; }
+
+        internal DevExpress.XtraEditors.TextEdit txtTruckNumber;
+        internal DevExpress.XtraEditors.TextEdit txtOwnerSite;
+        internal DevExpress.XtraEditors.TextEdit txtGrossWeight;
+        internal DevExpress.XtraEditors.TextEdit txtTareWeight;
+        internal DevExpress.XtraEditors.TextEdit txtNetWeight;
+        private DevExpress.XtraEditors.SimpleButton btnSelectTruck;
+
+        public FrmTruckWeight()
+        {
+            this.SuspendLayout();
+            this.txtTruckNumber = new DevExpress.XtraEditors.TextEdit();
+            this.txtTruckNumber.Name = "txtTruckNumber";
+            this.txtTruckNumber.Location = new System.Drawing.Point(100, 12);
+            this.txtTruckNumber.Size = new System.Drawing.Size(160, 20);
+            this.Controls.Add(new System.Windows.Forms.Label { Text = "班车牌号", Location = new System.Drawing.Point(12, 15), AutoSize = true });
+            this.Controls.Add(this.txtTruckNumber);
+            this.txtOwnerSite = new DevExpress.XtraEditors.TextEdit();
+            this.txtOwnerSite.Name = "txtOwnerSite";
+            this.txtOwnerSite.Location = new System.Drawing.Point(100, 42);
+            this.txtOwnerSite.Size = new System.Drawing.Size(160, 20);
+            this.Controls.Add(new System.Windows.Forms.Label { Text = "所属站点", Location = new System.Drawing.Point(12, 45), AutoSize = true });
+            this.Controls.Add(this.txtOwnerSite);
+            this.txtGrossWeight = new DevExpress.XtraEditors.TextEdit();
+            this.txtGrossWeight.Name = "txtGrossWeight";
+            this.txtGrossWeight.Location = new System.Drawing.Point(100, 72);
+            this.txtGrossWeight.Size = new System.Drawing.Size(160, 20);
+            this.Controls.Add(new System.Windows.Forms.Label { Text = "毛重(吨)", Location = new System.Drawing.Point(12, 75), AutoSize = true });
+            this.Controls.Add(this.txtGrossWeight);
+            this.txtTareWeight = new DevExpress.XtraEditors.TextEdit();
+            this.txtTareWeight.Name = "txtTareWeight";
+            this.txtTareWeight.Location = new System.Drawing.Point(100, 102);
+            this.txtTareWeight.Size = new System.Drawing.Size(160, 20);
+            this.Controls.Add(new System.Windows.Forms.Label { Text = "皮重(吨)", Location = new System.Drawing.Point(12, 105), AutoSize = true });
+            this.Controls.Add(this.txtTareWeight);
+            this.txtNetWeight = new DevExpress.XtraEditors.TextEdit();
+            this.txtNetWeight.Name = "txtNetWeight";
+            this.txtNetWeight.Location = new System.Drawing.Point(100, 132);
+            this.txtNetWeight.Size = new System.Drawing.Size(160, 20);
+            this.Controls.Add(new System.Windows.Forms.Label { Text = "净重(吨)", Location = new System.Drawing.Point(12, 135), AutoSize = true });
+            this.Controls.Add(this.txtNetWeight);
+            this.btnSelectTruck = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSelectTruck.Name = "btnSelectTruck";
+            this.btnSelectTruck.Text = "选择班车";
+            this.btnSelectTruck.Location = new System.Drawing.Point(100, 162);
+            this.btnSelectTruck.Size = new System.Drawing.Size(80, 23);
+            this.btnSelectTruck.Click += new EventHandler(this.btnSelectTruck_Click);
+            this.Controls.Add(this.btnSelectTruck);
+            this.ClientSize = new System.Drawing.Size(300, 202);
+            this.Name = "FrmTruckWeight";
+            this.Text = "车辆过磅";
+            this.ResumeLayout(false);
+        }
+
+        private void btnSelectTruck_Click(object sender, EventArgs e)
+        {
+            using (FrmTruck frmTruck = new FrmTruck(this))
+            {
+                frmTruck.ShowDialog(this);
+            }
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DotNet.Utilities;
+using DRARELOR.TelmeRen;
+using StubServer;
+using Xunit;
+
+namespace TelmeRen.Tests
+{
+    /// <summary>The web-subsystem shell's jobs through its own classes, against the back-end stand-in on port 18793.</summary>
+    public class TelmeRenTests
+    {
+        private const int Port = 18793;
+        private static readonly string Dir = Path.Combine(Path.GetTempPath(), "telmeren-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TelmeRenTests()
+        {
+            new Host(Port, Path.Combine(Dir, "ServerData")).Start();
+            BaseSystemInfo.WebHost = "http://127.0.0.1:" + Port + "/";
+            BaseSystemInfo.OnInternet = true;
+            BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1001", Code = "1001", RealName = "张三", CompanyId = "12345", CompanyCode = "S001", OpenId = "open-1001" };
+            BaseSystemInfo.UserIsLogOn = true;
+        }
+
+        private static string CreateDb(string name)
+        {
+            string connection = "Data Source=" + Path.Combine(Dir, Guid.NewGuid().ToString("N") + "." + name + ".db");
+            using (var conn = new SQLiteConnection(connection))
+            using (var cmd = conn.CreateCommand())
+            {
+                conn.Open();
+                cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase", name + ".sql"));
+                cmd.ExecuteNonQuery();
+            }
+            return connection;
+        }
+
+        private static object Scalar(string connection, string sql)
+        {
+            using (var conn = new SQLiteConnection(connection))
+            using (var cmd = conn.CreateCommand())
+            {
+                conn.Open();
+                cmd.CommandText = sql;
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void SyncPullsTheTrucksModifiedSinceTheWatermark()
+        {
+            string truckDb = CreateDb("DRARELOR.TruckWeight");
+            string sync = Path.Combine(Dir, "ServerData", "sync");
+            Directory.CreateDirectory(sync);
+            File.WriteAllText(Path.Combine(sync, "drarelor_truck.json"),
+                "[{\"Id\":1,\"TRUCK_NUMBER\":\"沪A00001\",\"TARE_WEIGHT\":3.5,\"MODIFIEDON\":\"2009-01-01 08:00:00\"}," +
+                " {\"Id\":2,\"TRUCK_NUMBER\":\"沪A00002\",\"TARE_WEIGHT\":4.0,\"MODIFIEDON\":\"2016-01-01 08:00:00\"}]");
+
+            int rows = Synchronous.SynchronousTable(BaseSystemInfo.WebHost + "WebAPIV42/API/Synchronous/GetTopLimitTable", "ZTM", "DRARELOR_TRUCK",
+                new[] { "Id" }, new DateTime(2010, 1, 1), CurrentDbType.SQLite, truckDb, "DRARELOR_TRUCK", 2000, true);
+
+            Assert.Equal(1, rows);
+            Assert.Equal("沪A00002", Scalar(truckDb, "SELECT TRUCK_NUMBER FROM DRARELOR_TRUCK"));
+        }
+
+        [Fact]
+        public void WebModuleIsDeniedByTheUsersDenyCode()
+        {
+            File.WriteAllText(Path.Combine(Dir, "ServerData", "permissions.json"), "{\"1001\":[\"OA.Deny\"]}");
+            using (var form = new FrmRibbonMain())
+            {
+                MethodInfo checkPermission = typeof(FrmRibbonMain).GetMethod("CheckPermission", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True((bool)checkPermission.Invoke(form, new object[] { "OA", "OA", false }));
+                Assert.False((bool)checkPermission.Invoke(form, new object[] { "Search", "查件", false }));
+            }
+        }
+
+        [Fact]
+        public void RibbonButtonOpensTheWaybillEntryForm()
+        {
+            using (var form = new FrmRibbonMain())
+            {
+                form.Show();
+                var button = (BarButtonItem)typeof(FrmRibbonMain).GetField("ribbonButton48", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                button.PerformClick();
+                Assert.True(DRARELOR.WayBill.FrmEnterBill.IsOpen);
+                foreach (Form open in Application.OpenForms) if (open is DRARELOR.WayBill.FrmEnterBill) { open.Close(); break; }
+            }
+        }
+
+        [Fact]
+        public void CalculatorComputesTheExpression()
+        {
+            Assert.Equal("9", DRARELOR.Calculator.MainForm.Calculate("(1+2)*3"));
+        }
+    }
+}

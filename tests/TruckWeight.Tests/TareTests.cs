@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Reflection;
+using DotNet.Utilities;
+using DRARELOR.TruckWeight.Model;
+using DRARELOR.TruckWeight.Utilities;
+using Newtonsoft.Json.Linq;
+using StubServer;
+using Xunit;
+
+namespace TruckWeight.Tests
+{
+    /// <summary>TruckWeight's tare save through LoadometerService, against the back-end stand-in on port 18794.</summary>
+    public class TareTests
+    {
+        private const int Port = 18794;
+        private static readonly string Dir = Path.Combine(Path.GetTempPath(), "truckweight-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TareTests()
+        {
+            new Host(Port, Dir).Start();
+            // the weighbridge interface's address (ChannelTools.GetTMSLoadomterUrl names the company's host): the stand-in
+            typeof(LoadometerService).GetField("baseUrl", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "http://127.0.0.1:" + Port);
+            BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1001", RealName = "张三", CompanyId = "12345", CompanyName = "测试中心" };
+            Directory.CreateDirectory(Path.Combine(Dir, "sync"));
+            File.WriteAllText(Path.Combine(Dir, "sync", "drarelor_truck.json"), "[{\"Id\":7,\"TRUCK_NUMBER\":\"沪A12345\",\"MODIFIEDON\":\"2026-12-01 08:00:00\"}]");
+        }
+
+        [Fact]
+        public void TareOfATruckOnSiteIsUploaded()
+        {
+            var service = new LoadometerService();
+            Assert.True(service.CheckActualPosition("沪A12345").Status);
+            Assert.False(service.CheckActualPosition("沪B99999").Status);
+
+            var tare = new DrarelorTruckTareEntity { Id = Guid.NewGuid().ToString(), TruckId = 7, TruckNumber = "沪A12345", OwnerCenterId = 12345, OwnerSiteId = 12345, TareWeight = 3.5M, RecordDate = DateTime.Now, WeightId = "W1" };
+            Assert.True(service.AddTare(tare));
+
+            JArray tares = JArray.Parse(File.ReadAllText(Path.Combine(Dir, "loadometer", "tares.json")));
+            Assert.Equal("沪A12345", (string)tares[0]["truckNumber"]);
+            Assert.Equal(3.5M, (decimal)tares[0]["tareWeight"]);
+        }
+    }
+}
