@@ -128,7 +128,7 @@ namespace DRARELOR.WayBill
                 else
                 {
                     SetDataStateCode(entity, new decimal(7));
-                    SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow(EnumType.EnumPictureUploadStates.OverSize));
+                    SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow(EnumType.EnumPictureUploadStates.PictureSizeError));
                 }
                 manager.Add(entity, false, false);
             }
@@ -260,7 +260,7 @@ namespace DRARELOR.WayBill
                 baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "DeleteOrgFile", this.autoUploadCheckBox.Checked ? "1" : "0");
                 // The thread count is saved under a separate key for the LocalNET region and for
                 // every other region, so each keeps its own last value.
-                if (cmbRegion.Text == EnumType.EnumPictureUrlType.PictureUrlTypeShow(EnumType.EnumPictureUrlType.LocalNET))
+                if (cmbRegion.Text == EnumType.EnumPictureUrlType.PictureUrlTypeShow(EnumType.EnumPictureUrlType.PDA))
                 {
                     baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "ThreadNumber", branchComboBox.Text);
                 }
@@ -301,7 +301,7 @@ namespace DRARELOR.WayBill
                 }
                 else
                 {
-                    dt = new DRARELOR_BILL_PICTUREManager().GetListBy(strCode);
+                    dt = new DRARELOR_BILL_PICTUREManager().GetLocalBillPiectureByBillCodes(strCode);
                 }
                 if (XtraMessageBox.Show(string.Format("确定上传本地的{0}张录单图片到服务器吗？", dt.Rows.Count), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
                 {

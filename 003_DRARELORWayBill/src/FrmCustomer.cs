@@ -33,6 +33,31 @@ namespace DRARELOR.WayBill
         public string AreaName { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_DISTRICT; } }
         public string CustAddress { get { return CustomerEntity == null ? string.Empty : CustomerEntity.CUSTOMER_ADDRESS; } }
 
+        /// <summary>The picked customer as the image-entry form reads it (null until OK).</summary>
+        public SelectedCustomer SelectedObject
+        {
+            get
+            {
+                return CustomerEntity == null ? null : new SelectedCustomer
+                {
+                    Name = CustomerEntity.CUSTOMER_NAME, Linkman = CustomerEntity.CUSTOMER_LINKMAN, Mobile = CustomerEntity.CUSTOMER_MOBILE, Phone = CustomerEntity.CUSTOMER_PHONE,
+                    Province = CustomerEntity.CUSTOMER_PROVINCE, City = CustomerEntity.CUSTOMER_CITY, District = CustomerEntity.CUSTOMER_DISTRICT, Address = CustomerEntity.CUSTOMER_ADDRESS
+                };
+            }
+        }
+
+        public class SelectedCustomer
+        {
+            public string Name { get; set; }
+            public string Linkman { get; set; }
+            public string Mobile { get; set; }
+            public string Phone { get; set; }
+            public string Province { get; set; }
+            public string City { get; set; }
+            public string District { get; set; }
+            public string Address { get; set; }
+        }
+
         public FrmCustomer()
         {
             this.FilterEdit = new TextEdit { Dock = DockStyle.Top };

@@ -16,6 +16,7 @@ using DevExpress.XtraEditors.Repository;
 using DotNet.Utilities;
 using DotNet.WinForm;
 using ImageProcessing;
+using ImageConverter = ImageProcessing.ImageConverter;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -14,6 +14,7 @@ namespace DRARELOR.WayBill
     {
         private BarManager imageBarManager;
         private Bar imageToolBar;
+        private TextEdit remarkEdit;
 
         /// <summary>
         /// Creates the controls FrmEnterImageBill.cs declares, in a plain layout: the toolbar items on a bar, the bill
@@ -59,6 +60,7 @@ namespace DRARELOR.WayBill
             this.billCodeEdit = new TextEdit();
             this.billNumberLabel = new LabelControl();
             this.remarkLabel = new LabelControl();
+            this.remarkEdit = new TextEdit();
             this.includeSignCheck = new CheckEdit();
             this.customerCodeEdit = new ButtonEdit();
             this.customerNameLabel = new LabelControl();
@@ -209,6 +211,7 @@ namespace DRARELOR.WayBill
             entryPanel.Controls.Add(this.billCodeEdit);
             entryPanel.Controls.Add(this.billNumberLabel);
             entryPanel.Controls.Add(this.remarkLabel);
+            entryPanel.Controls.Add(this.remarkEdit);
             entryPanel.Controls.Add(this.includeSignCheck);
             entryPanel.Controls.Add(this.customerCodeEdit);
             entryPanel.Controls.Add(this.customerNameLabel);

@@ -58,7 +58,8 @@ namespace DRARELOR.Scan
         private SqLiteHelper dbHelperForDrarelorUserCenter = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorUserCenterSqliteConnection);
         private SqLiteHelper dbHelperForDrarelorScan = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanSqliteConnection);
         private Dictionary<int, string> myDictionary = new Dictionary<int, string>();
-        private string currentlyScanType = string.Empty;
+        // 称重到件扫描：ObElectronicBalanceScan 按这个扫描类型删除已上传的数据
+        private string currentlyScanType = ScanTypeHelper.EnumScanType.称重到件扫描.ToString().Substring(2, 2);
         private string strBillCode = string.Empty;
         private decimal isInsureValueBill = default(decimal);
         private string strBagNo = string.Empty;

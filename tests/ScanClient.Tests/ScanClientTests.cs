@@ -279,8 +279,11 @@ namespace ScanClient.Tests
 
                 Assert.Equal("ComeBill,Dispatch", string.Join(",", form.DataService.GetView().Where(v => v.Code == code).Select(v => v.Kind).OrderBy(k => k)));
                 scan.StartTimer();
-                for (var i = 0; i < 100 && f.ServerFile("scans.jsonl").Split('\n').Count(l => l.Contains(code)) < 2; i++) Thread.Sleep(200);
-                Assert.Equal(2, f.ServerFile("scans.jsonl").Split('\n').Count(l => l.Contains(code) && l.Contains("10001")));
+                Func<string[]> uploaded = () => f.ServerFile("scans.jsonl").Split('\n').Where(l => l.Contains(code))
+                    .Select(l => Newtonsoft.Json.Linq.JObject.Parse(l)["Bill"]).Where(b => (string)b["UserCode"] == "10001")
+                    .Select(b => (string)b["Kind"]).Distinct().ToArray();
+                for (var i = 0; i < 100 && uploaded().Length < 2; i++) Thread.Sleep(200);
+                Assert.Equal(2, uploaded().Length);
             }
         }
 

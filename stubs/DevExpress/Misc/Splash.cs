@@ -110,9 +110,7 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreenManager(Form parent, Type splashFormType, bool useFadeIn, bool useFadeOut, bool allowGlowEffect) : this(parent, splashFormType, useFadeIn, useFadeOut) { }
 
         public static SplashScreenManager Default { get { return defaultManager; } }
-        public static bool IsSplashFormVisible { get { return defaultManager != null && defaultManager.IsSplashFormVisibleCore; } }
-
-        public bool IsSplashFormVisibleCore { get { return form != null && !form.IsDisposed && form.Visible; } }
+        public bool IsSplashFormVisible { get { return form != null && !form.IsDisposed && form.Visible; } }
         public SplashFormStartPosition SplashFormStartPosition { get; set; }
         public Point SplashFormLocation { get; set; }
         public string ActiveGlowColor { get; set; }
@@ -132,7 +130,7 @@ namespace DevExpress.XtraSplashScreen
         public void ShowWaitForm()
         {
             if (OnUiThread(ShowWaitForm)) return;
-            if (IsSplashFormVisibleCore) return;
+            if (IsSplashFormVisible) return;
             defaultManager = this;
             var t = formType != null && typeof(SplashFormBase).IsAssignableFrom(formType) ? formType : typeof(XtraWaitForm.DefaultWaitForm);
             form = (SplashFormBase)Activator.CreateInstance(t);
@@ -151,7 +149,6 @@ namespace DevExpress.XtraSplashScreen
         public void SetWaitFormCaption(string caption) { if (OnUiThread(() => SetWaitFormCaption(caption))) return; (form as XtraWaitForm.WaitForm)?.SetCaption(caption); Refresh(); }
         public void SetWaitFormDescription(string description) { if (OnUiThread(() => SetWaitFormDescription(description))) return; (form as XtraWaitForm.WaitForm)?.SetDescription(description); Refresh(); }
         public void SendCommand(Enum cmd, object arg) { if (OnUiThread(() => SendCommand(cmd, arg))) return; form?.ProcessCommand(cmd, arg); }
-        public bool IsSplashFormVisibleInstance { get { return IsSplashFormVisibleCore; } }
 
         private void Refresh()
         {
@@ -179,7 +176,7 @@ namespace DevExpress.XtraSplashScreen
 
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
         {
-            if (IsSplashFormVisible)
+            if (defaultManager != null && defaultManager.IsSplashFormVisible)
             {
                 if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("The splash form has already been displayed");
                 return;

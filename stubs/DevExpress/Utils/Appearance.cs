@@ -9,6 +9,7 @@ namespace DevExpress.Utils
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum DefaultBoolean { True, False, Default }
+    public delegate void Action1<T>(T obj);
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public enum Locations { Default, Left, Top, Right, Bottom }

@@ -32,6 +32,7 @@ namespace DevExpress.Utils
 
     public class ToolTipItemCollection : List<BaseToolTipItem>
     {
+        public new int Add(BaseToolTipItem item) { base.Add(item); return Count - 1; }
         public void AddSeparator() { Add(new ToolTipSeparatorItem()); }
         public ToolTipItem Add(string text) { var i = new ToolTipItem { Text = text }; Add(i); return i; }
     }

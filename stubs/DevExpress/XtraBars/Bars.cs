@@ -234,6 +234,7 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
+        public DevExpress.Utils.VertAlignment VertAlignment { get; set; }
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public int LeftIndent { get; set; }
         public int RightIndent { get; set; }
@@ -813,7 +814,7 @@ namespace DevExpress.XtraBars.Helpers.Docking
     {
         private readonly DevExpress.XtraBars.BarManager manager;
         internal BarDockControls(DevExpress.XtraBars.BarManager manager) { this.manager = manager; }
-        public new void Add(DevExpress.XtraBars.BarDockControl c) { c.Manager = manager; base.Add(c); }
+        public new int Add(DevExpress.XtraBars.BarDockControl c) { c.Manager = manager; base.Add(c); return Count - 1; }
         public void AddRange(DevExpress.XtraBars.BarDockControl[] cs) { foreach (var c in cs) Add(c); }
     }
 

@@ -129,7 +129,14 @@ namespace DevExpress.XtraEditors
     public enum LineOrientation { Default, Horizontal, Vertical }
 
     /// <summary>A push button painted as a WinForms button; raises Click on mouse or Space/Enter, sets the form's DialogResult.</summary>
-    public class SimpleButton : BaseStyleControl, IButtonControl
+    /// <summary>The button base: the form result it sets and its border style.</summary>
+    public class BaseButton : BaseStyleControl
+    {
+        public DialogResult DialogResult { get; set; }
+        public BorderStyles ButtonStyle { get; set; }
+    }
+
+    public class SimpleButton : BaseButton, IButtonControl
     {
         private bool pressed, hot, isDefault;
 
@@ -140,7 +147,6 @@ namespace DevExpress.XtraEditors
             Size = new Size(75, 23);
         }
 
-        public DialogResult DialogResult { get; set; }
         public Image Image { get; set; }
         public ImageLocation ImageLocation { get; set; }
         public int ImageIndex { get; set; } = -1;
@@ -148,7 +154,6 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get; set; } = true;
         public bool AutoWidthInLayoutControl { get; set; }
         public ButtonImageOptions ImageOptions { get; } = new ButtonImageOptions();
-        public BorderStyles ButtonStyle { get; set; }
 
         public void NotifyDefault(bool value) { isDefault = value; Invalidate(); }
 

@@ -263,7 +263,14 @@ namespace DevExpress.Snap.Extensions
     }
 }
 
-namespace DevExpress.Snap.Extensions.UI { }
+namespace DevExpress.Snap.Extensions.UI
+{
+    /// <summary>A dock panel bound to the snap control whose fields or report explorer it shows.</summary>
+    public class SnapDockPanelBase : XtraBars.Docking.DockPanel
+    {
+        public SnapControl SnapControl { get; set; }
+    }
+}
 namespace DevExpress.Snap.Extensions.Native { }
 namespace DevExpress.Snap.Core.API { }
 namespace DevExpress.Snap.Core.Native.Data { }

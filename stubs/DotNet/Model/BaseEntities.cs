@@ -385,3 +385,56 @@ namespace DotNet.Model
         }
     }
 }
+
+namespace DotNet.Model
+{
+    /// <summary>One module (menu entry) of BaseModule: the form or web page it opens and its permission code.</summary>
+    [Serializable]
+    public class BaseModuleEntity : BaseEntity
+    {
+        public const string TableName = "BaseModule";
+        public const string FieldId = "Id";
+        public const string FieldParentId = "ParentId";
+        public const string FieldCode = "Code";
+        public const string FieldFullName = "FullName";
+        public const string FieldFormName = "FormName";
+        public const string FieldAssemblyName = "AssemblyName";
+        public const string FieldNavigateUrl = "NavigateUrl";
+        public const string FieldTarget = "Target";
+        public const string FieldPermissionItemCode = "PermissionItemCode";
+        public const string FieldEnabled = "Enabled";
+        public const string FieldDeletionStateCode = "DeletionStateCode";
+        public const string FieldSortCode = "SortCode";
+
+        public string Id { get; set; }
+        public string ParentId { get; set; }
+        public string Code { get; set; }
+        public string FullName { get; set; }
+        public string FormName { get; set; }
+        public string AssemblyName { get; set; }
+        public string NavigateUrl { get; set; }
+        public string Target { get; set; }
+        public string PermissionItemCode { get; set; }
+        public int? Enabled { get; set; } = 1;
+        public int? DeletionStateCode { get; set; } = 0;
+        public int? SortCode { get; set; }
+
+        protected override BaseEntity GetFrom(IDataRow dr)
+        {
+            GetFromExpand(dr);
+            Id = BaseBusinessLogic.ConvertToString(dr[FieldId]);
+            ParentId = BaseBusinessLogic.ConvertToString(dr[FieldParentId]);
+            Code = BaseBusinessLogic.ConvertToString(dr[FieldCode]);
+            FullName = BaseBusinessLogic.ConvertToString(dr[FieldFullName]);
+            FormName = BaseBusinessLogic.ConvertToString(dr[FieldFormName]);
+            AssemblyName = BaseBusinessLogic.ConvertToString(dr[FieldAssemblyName]);
+            NavigateUrl = BaseBusinessLogic.ConvertToString(dr[FieldNavigateUrl]);
+            Target = BaseBusinessLogic.ConvertToString(dr[FieldTarget]);
+            PermissionItemCode = BaseBusinessLogic.ConvertToString(dr[FieldPermissionItemCode]);
+            Enabled = BaseBusinessLogic.ConvertToNullableInt(dr[FieldEnabled]);
+            DeletionStateCode = BaseBusinessLogic.ConvertToNullableInt(dr[FieldDeletionStateCode]);
+            SortCode = BaseBusinessLogic.ConvertToNullableInt(dr[FieldSortCode]);
+            return this;
+        }
+    }
+}
