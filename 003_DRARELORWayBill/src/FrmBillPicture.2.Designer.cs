@@ -399,7 +399,7 @@ namespace DRARELOR.WayBill
             this.helpLink.TabIndex = 6;
             this.helpLink.TabStop = true;
             this.helpLink.Text = "6.Q聊系统负责人";
-            this.helpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnHelpLinkClicked);
+            this.helpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnContactQqLinkClicked);
             // 
             // totalLabel
             // 

@@ -46,7 +46,7 @@ namespace DRARELOR.WayBill {
 
         }
 
-        private sealed class UploadItemContext {
+        private sealed partial class UploadItemContext {
             public DRARELOR_BILL_PICTUREEntity uploadPicture;
             public FrmBillPicture owner;
 

@@ -46,6 +46,8 @@ using System.Transactions;
 using System.Windows.Forms;
 using System;
 using System.Runtime.CompilerServices;
+using System.IO;
+using DevExpress.XtraSplashScreen;
 
 namespace DRARELOR.WayBill
 {
