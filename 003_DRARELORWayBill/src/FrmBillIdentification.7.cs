@@ -343,7 +343,7 @@ namespace DRARELOR.WayBill
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static dynamic GetWorkerOutput(object a)
         {
-            return ((FrmBillIdentification.PictureUploadWorker)a).xqLjOhtMN();
+            return ((FrmBillIdentification.PictureUploadWorker)a).Output;
         }
         /// <summary>
         /// Control.Invoke runs the delegate on the thread that owns the control and blocks the
@@ -562,7 +562,7 @@ namespace DRARELOR.WayBill
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static dynamic GetWorkerProgress(object a)
         {
-            return ((FrmBillIdentification.PictureUploadWorker)a).BI4KqKVct();
+            return ((FrmBillIdentification.PictureUploadWorker)a).GetThreadTask();
         }
         /// <summary>
         /// On .NET Framework, Thread.Abort raises ThreadAbortException in the target thread. The

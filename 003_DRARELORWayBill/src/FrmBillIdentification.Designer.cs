@@ -224,7 +224,7 @@ namespace DRARELOR.WayBill
             this.trayMenuClose.Name = "tsmRefresh";
             this.trayMenuClose.Size = new System.Drawing.Size(100, 22);
             this.trayMenuClose.Text = "刷新";
-            this.trayMenuClose.Click += new System.EventHandler(this.RefreshMenuItem_Click);
+            this.trayMenuClose.Click += new System.EventHandler(this.BtnRefresh_Click);
             // 
             // bandedGridView
             // 
@@ -269,7 +269,7 @@ namespace DRARELOR.WayBill
             this.bandedGridView.OptionsView.ShowGroupPanel = false;
             this.bandedGridView.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.OnColumnHeaderCustomDraw);
             this.bandedGridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.DrawRowIndicator2);
-            this.bandedGridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.BandedGridView_CustomColumnDisplayText);
+            this.bandedGridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.bandedGridView_CustomColumnDisplayText);
             this.bandedGridView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);
             this.bandedGridView.DoubleClick += new System.EventHandler(this.OnEventPlaceholder);
             // 

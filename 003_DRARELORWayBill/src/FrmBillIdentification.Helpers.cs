@@ -46,6 +46,8 @@ using System.Transactions;
 using System.Windows.Forms;
 using System;
 using System.Runtime.CompilerServices;
+using System.Net;
+using DevExpress.Utils.Drawing;
 
 namespace DRARELOR.WayBill
 {

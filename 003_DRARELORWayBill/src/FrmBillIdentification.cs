@@ -30,7 +30,7 @@ namespace DRARELOR.WayBill
 
         private readonly List<ApplicationErrorInfo> errorList = new List<ApplicationErrorInfo>();
         private RepositoryItemCheckEdit checkEditRepository = new RepositoryItemCheckEdit();
-        private string lastBillNo = LoadBillRule();
+        private string lastBillNo = (string)LoadBillRule();
         /// <summary>
         /// 图片状态显示
         /// </summary>
@@ -213,7 +213,7 @@ namespace DRARELOR.WayBill
                             dynamic message = JsonConvert.DeserializeObject(Encoding.UTF8.GetString(result));
                             if (message.Message.ToString() == "请求成功！")
                             {
-                                new DRARELOR_BILL_PICTUREManager().DeleteBillPictures(uploadPicture.BillCode);
+                                new DRARELOR_BILL_PICTUREManager().DeleteBillPicture(uploadPicture.BillCode);
                             }
                             else
                             {

@@ -72,6 +72,7 @@ namespace DRARELOR.WayBill
         {
             return ((DotNet.Business.BaseParameterManager)manager).GetParameter((string)categoryCode, (string)parameterId, (string)parameterCode, (string)parameterName);
         }
+        internal static bool IsSplashFormVisible(object manager) { return ((DevExpress.XtraSplashScreen.SplashScreenManager)manager).IsSplashFormVisible; }
         internal static object ConcatStrings(object a, object b) { return (string)a + (string)b; }
         internal static object Substring2(object text, int startIndex, int length) { return ((string)text).Substring(startIndex, length); }
         internal static object BeginTransaction2(object dbHelper) { return ((BaseDbHelper)dbHelper).BeginTransaction(); }

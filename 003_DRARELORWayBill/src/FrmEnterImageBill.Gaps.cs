@@ -47,38 +47,12 @@ namespace DRARELOR.WayBill
             public static object GetRowValue(DataRow row, string columnName) { return row[columnName]; }
             public static int ParseRnToInt(string rn) { return int.Parse(rn); }
 
-            /// <summary>On the first entry of a day, start the day's row of the enter-bill log (the counts are added to it).</summary>
-            public void ProcessThreadWork(object state)
-            {
-                if (!CommonValidate.Exsit(null))
-                {
-                    CommonValidate.InsertEnterCount(new DRARELOR_ENTER_BILL_LOGEntity { ENTER_COUNT = 0, ENTER_DATE = DateTime.Now.Date, CREATESITE = BaseSystemInfo.UserInfo.CompanyCode, CreateOn = DateTime.Now, CREATEUSERNAME = BaseSystemInfo.UserInfo.RealName });
-                }
-            }
+            /// <summary>On the first entry of a day, start the day's row of the enter-bill log.</summary>
+            public void ProcessThreadWork(object state) { CommonValidate.EnsureTodayEnterLog(); }
         }
 
-        /// <summary>Bills entered today (the day's row of the enter-bill log).</summary>
-        private static int GetRecordCount()
-        {
-            string today = DateTime.Now.ToString(BaseSystemInfo.DateFormat);
-            DataTable dt = CommonValidate.InitEnterReportData(today, today);
-            return dt == null ? 0 : dt.Rows.Cast<DataRow>().Sum(dr => Convert.ToInt32(dr["BillCount"]));
-        }
-
-        private static class CommonMethod
-        {
-            public static void DrarelorAlertInfo(string text, string caption) { XtraMessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Information); }
-        }
-
-        private static class ErrorLog
-        {
-            public static void Record(Form form, Exception ex, System.Reflection.MethodBase method) { LogUtil.WriteException(ex); }
-        }
-
-        private static class ImeHelper
-        {
-            public static void SetIme(Form form) { form.ImeMode = ImeMode.Off; }
-        }
+        /// <summary>Bills entered today.</summary>
+        private static int GetRecordCount() { return CommonValidate.GetTodayEnterCount(); }
 
         internal static object GetCurrentSiteAreaFor(object siteCode) { return CommonValidate.GetCurrentSiteArea((string)siteCode ?? BaseSystemInfo.UserInfo.CompanyCode); }
         private static bool IsSmsStateActive() { return CommonValidate.IsExsitSmsState(); }
@@ -101,15 +75,6 @@ namespace DRARELOR.WayBill
             return BillHelper.IsOpenToPayment(province, city, county, ref maxToPayment);
         }
 
-        private static HttpWebResponse RequestHttpGetResponse(string url, int timeoutSeconds, string userAgent, CookieCollection cookies)
-        {
-            var request = (HttpWebRequest)WebRequest.Create(url);
-            request.Method = "GET";
-            request.Timeout = timeoutSeconds * 1000;
-            if (userAgent != null) request.UserAgent = userAgent;
-            request.CookieContainer = new CookieContainer();
-            if (cookies != null) request.CookieContainer.Add(cookies);
-            return (HttpWebResponse)request.GetResponse();
-        }
+        private static HttpWebResponse RequestHttpGetResponse(string url, int timeoutSeconds, string userAgent, CookieCollection cookies) { return HttpHelper.CreateGetHttpResponse(url, timeoutSeconds, userAgent, cookies); }
     }
 }

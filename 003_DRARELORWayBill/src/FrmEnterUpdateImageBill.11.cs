@@ -323,7 +323,7 @@ namespace DRARELOR.WayBill
             // Passes the image centre and 90 degrees, so an 800x600 image pivots at (400, 300),
             // and replaces the preview with the returned image. Each further click turns it by
             // another 90 degrees.
-            picturePreview.Image = InvokeDewRender(picturePreview.Image, picturePreview.Image.Width / 2f, picturePreview.Image.Height / 2f, 90f, true);
+            picturePreview.Image = (System.Drawing.Image)InvokeDewRender(picturePreview.Image, picturePreview.Image.Width / 2f, picturePreview.Image.Height / 2f, 90f, true);
         }
     }
 }

@@ -165,7 +165,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static void SetStatusText(object a, object b)
         {
-            ((BillSource)a).RNZ9ADdta((string)b);
+            ((BillSource)a).SetDescription((string)b);
         }
 
         internal static dynamic GetRowValue(object a, object b)

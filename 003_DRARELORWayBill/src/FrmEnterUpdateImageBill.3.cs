@@ -45,7 +45,7 @@ namespace DRARELOR.WayBill
 					// prompted and nothing is submitted.
 					if (AreStringsDifferent(GetControlText(RecordedCountLabel), "0"))
 					{
-						source = (from dr in GetRows(BillTable).Cast<DataRow>()
+						source = (from dr in ((IEnumerable)GetRows(BillTable)).Cast<DataRow>()
 						where CheckBoxHelper.IsStringEqual(CheckBoxHelper.GetDataRowValue(dr, "DATA_STATE").ToString(), "核对完毕")
 						select CheckBoxHelper.GetDataRowValue(dr, "BILL_CODE").ToString()).ToArray<string>();
 					}
@@ -59,7 +59,7 @@ namespace DRARELOR.WayBill
 				{
 					// The count in the prompt is the number of checked codes, and the default
 					// button is No.
-					string text = FormatText2("确定提交已录单的{0}条数据到服务器吗？", source.Length);
+					string text = (string)FormatText2("确定提交已录单的{0}条数据到服务器吗？", source.Length);
 					DialogResult dialogResult = ShowConfirmMessage(text, AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 					if (dialogResult == DialogResult.No)
 					{
@@ -100,7 +100,7 @@ namespace DRARELOR.WayBill
 								list.Add(new ApplicationErrorInfo
 								{
 									BILL_CODE = billEntry.code,
-									Message = FormatText2("{0}此运单号码已经签收，无法上传", billEntry.code)
+									Message = (string)FormatText2("{0}此运单号码已经签收，无法上传", billEntry.code)
 								});
 								// A signed-for code is blanked in list3 rather than removed, so
 								// the Contains filter below leaves that bill out of the upload.
@@ -188,7 +188,7 @@ namespace DRARELOR.WayBill
 						list2.AddRange(list);
 						if (GetErrorInfoCount(list2) > 0)
 						{
-							this.ShowFormOwned(new FrmImportError
+							ShowFormOwned(new FrmImportError
 							{
 								ErrorList = (from m in list2
 								orderby CheckBoxHelper.Instance.GetErrorInfoMessage(m)
@@ -219,7 +219,7 @@ namespace DRARELOR.WayBill
 						list2.AddRange(list);
 						if (GetErrorInfoCount(list2) > 0)
 						{
-							this.ShowFormOwned(new FrmImportError
+							ShowFormOwned(new FrmImportError
 							{
 								ErrorList = (from m in list2
 								orderby CheckBoxHelper.Instance.GetErrorInfoCode(m)
@@ -237,7 +237,7 @@ namespace DRARELOR.WayBill
 				list2.AddRange(list);
 				if (GetErrorInfoCount(list2) > 0)
 				{
-					this.ShowFormOwned(new FrmImportError
+					ShowFormOwned(new FrmImportError
 					{
 						ErrorList = (from m in list2
 						orderby CheckBoxHelper.Instance.GetErrorInfoDetail(m)
@@ -293,7 +293,7 @@ namespace DRARELOR.WayBill
 							// edits through either one affect the other.
 							FrmEnterUpdateImageBill.BillTable = dataTable3;
 							FrmEnterUpdateImageBill.editListDataTable = dataTable3;
-							DataRow[] array5 = (from dr in GetRows(dataTable3).Cast<DataRow>()
+							DataRow[] array5 = (from dr in ((IEnumerable)GetRows(dataTable3)).Cast<DataRow>()
 							where CheckBoxHelper.ConvertToInt(CheckBoxHelper.GetDataRowValue(dr, "RN")) == 1
 							select dr).ToArray<DataRow>();
 							// The row with RN 1 is loaded first. The Next label is enabled only

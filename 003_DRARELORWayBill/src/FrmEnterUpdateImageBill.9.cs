@@ -65,7 +65,7 @@ namespace DRARELOR.WayBill
             strArray2 = this.DestinationLookUp.Text.Trim().Split(new char[] { '-' });
 
             DRARELOR_BILLEntityExtend bille = new DRARELOR_BILLEntityExtend();
-            bille.BILL_CODE = ToSqlSafeText(this.billNoEdit.Text);
+            bille.BILL_CODE = (string)ToSqlSafeText(this.billNoEdit.Text);
             // DateTime.Parse uses the current culture and throws on text it cannot read.
             bille.SEND_DATE = DateTime.Parse(this.BillDate.Text.Trim());
             // The sending site is always the logged-in user's company, not a value taken from the
@@ -129,7 +129,7 @@ namespace DRARELOR.WayBill
             // amounts, so it must run after those fields are filled in.
             bile.PAYMENT_TYPE = CommonValidate.BackPayMentType(bile.CUSTOMER, bile.TOPAYMENT, bile.GOODS_PAYMENT);
             DRARELOR_BILL_MESSAGEEntity messagere = new DRARELOR_BILL_MESSAGEEntity();
-            messagere.BILL_CODE = ToSqlSafeText(this.billNoEdit.Text.Trim());
+            messagere.BILL_CODE = (string)ToSqlSafeText(this.billNoEdit.Text.Trim());
             messagere.CREATE_USER_NAME = BaseSystemInfo.UserInfo.RealName;
             messagere.CREATE_SITE = BaseSystemInfo.UserInfo.CompanyName;
             messagere.CREATE_ON = DateTime.Now;

@@ -18,15 +18,14 @@ namespace DRARELOR.WayBill
         /// <summary>Set by the shells while the window is open.</summary>
         public static bool IsOpen;
         /// <summary>Index of the bill shown in the bill table.</summary>
-        private int currentIndex;
-        private int CurrentIndex { get { return currentIndex; } set { currentIndex = value; } }
+        private static int currentIndex;
         /// <summary>The bills being reviewed (and the edited ones).</summary>
-        private DataTable billTable = new DataTable();
-        private DataTable editListDataTable = new DataTable();
+        private static DataTable editListDataTable = new DataTable();
 
         public FrmEnterUpdateImageBill()
         {
             InitializeComponent();
+            this.Load += new EventHandler(this.LoadBillImages);
             this.Load += new EventHandler(this.HandleFormLoad);
         }
 
@@ -35,7 +34,7 @@ namespace DRARELOR.WayBill
         {
             picturePreview.Image = image;
             picturePreview.Tag = path;
-            billTable = bills ?? new DataTable();
+            BillTable = bills ?? new DataTable();
             currentIndex = currentRow == null || bills == null ? 0 : bills.Rows.IndexOf(currentRow);
             startDateEdit.Text = startDate;
             endDateEdit.Text = endDate;
@@ -77,6 +76,7 @@ namespace DRARELOR.WayBill
         private ComboBoxEdit PayTypeCombo;
         private ComboBoxEdit payTypeCombo;
         private CheckEdit SmsCheck;
+        private CheckEdit MasterCheck;
         private CheckEdit autoLockCheck;
         private CheckEdit keepSenderCheck;
         private LabelControl ContinueLabel;
@@ -134,6 +134,9 @@ namespace DRARELOR.WayBill
             this.PayTypeCombo = new ComboBoxEdit();
             this.payTypeCombo = new ComboBoxEdit();
             this.SmsCheck = new CheckEdit();
+            this.MasterCheck = new CheckEdit();
+            this.MasterCheck.Name = "ckAll";
+            this.MasterCheck.Text = "全选";
             this.SmsCheck.Text = "短信";
             this.autoLockCheck = new CheckEdit();
             this.autoLockCheck.Text = "自动锁定";
@@ -214,6 +217,8 @@ namespace DRARELOR.WayBill
             this.CheckGroup.Size = new Size(360, 50);
             this.SmsCheck.Location = new Point(10, 24);
             this.CheckGroup.Controls.Add(this.SmsCheck);
+            this.MasterCheck.Location = new Point(180, 24);
+            this.CheckGroup.Controls.Add(this.MasterCheck);
             this.autoLockCheck.Location = new Point(120, 24);
             this.CheckGroup.Controls.Add(this.autoLockCheck);
             this.keepSenderCheck.Location = new Point(230, 24);

@@ -17,13 +17,13 @@ namespace DRARELOR.WayBill
             // Columns matched by neither case keep the grid's default text.
             switch (e.Column.FieldName)
             {
-                case Model.DrarelorOrderThirdBillEntity.FieldBillType:
+                case string field when field == Model.DrarelorOrderThirdBillEntity.FieldBillType:
                     strBillType = e.Value.ToString();
                     // The cell value must be non-null and its text must be an integer; for
                     // example, 3 shows the insured-waybill text.
                     e.DisplayText = GetBillTypeText(int.Parse(strBillType));
                     break;
-                case Model.DrarelorOrderThirdBillEntity.FieldBlStatus:
+                case string field when field == Model.DrarelorOrderThirdBillEntity.FieldBlStatus:
                     strcode = e.Value.ToString();
                     // Only an exact "0" counts as uploaded; "1" or any other value shows the
                     // waiting-for-upload text.

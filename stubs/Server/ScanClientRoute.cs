@@ -5,6 +5,8 @@
 //   regex.json     the bill-code rules handed to the devices;  basic.json  classes / goods / warm layers
 //   sites.json     sites;  devices.json  devices that have logged in (code, secret, token);  config/<device>/<name>.json
 //   scans.jsonl    every uploaded scan record, one JSON object per line
+//   trucks.json    trucks and trailers by bar code (starTruck/codeInfo);  tail-only-lines.json  lines loaded by trailer alone
+//   truck-tasks.jsonl  every loading task confirmed complete (starTruck/complete)
 // Billing (AcquireTask) answers "in arrears" and the device licence (UTServices/Verify, findDevice, bindDevice,
 // bindCheckDevice) always refuses: those checks stay in force.
 using System;
@@ -101,6 +103,16 @@ namespace StubServer
                     return true;
                 case "scan/upload":
                     Data(ctx, Upload(req as JArray ?? new JArray()));
+                    return true;
+                case "core/v1/work/startruck/isneedonlytruck":
+                    Data(ctx, Load("tail-only-lines.json", () => new JArray()).Any(l => (string)l == (string)req["lineNumber"]));
+                    return true;
+                case "core/v1/work/startruck/codeinfo":
+                    Data(ctx, Load("trucks.json", () => new JArray()).FirstOrDefault(t => string.Equals((string)t["truckCode"], query["siteCode"], StringComparison.OrdinalIgnoreCase)));
+                    return true;
+                case "core/v1/work/startruck/complete":
+                    Append("truck-tasks.jsonl", new JObject { ["CompletedAt"] = DateTime.Now, ["Task"] = req });
+                    Data(ctx, true);
                     return true;
             }
             if (lower.StartsWith("api/dorbelia/v1/device/pingv2/"))

@@ -70,6 +70,8 @@ namespace ScanClient.Tests
             ObjectContainer.Current.AddSingleton<IDeviceService>(Device);
             ObjectContainer.Current.AddSingleton<IDeviceManager>(new DeviceManager());
             ObjectContainer.Current.AddSingleton<IZTCheckService>(new ZTCheckService(Factory));
+            ObjectContainer.Current.AddSingleton<IScanService>(new ScanDBService(Factory));
+            ObjectContainer.Current.AddSingleton(new DRARELOR.Scan.ClientData.Services.Truck.StarTruckService(Factory));
         }
 
         public string ServerFile(string name)
@@ -303,6 +305,54 @@ namespace ScanClient.Tests
                 form.GetType().GetMethod("btnSaveMinWeight_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             }
             Assert.Contains("\"MinWeight\":0.5", f.ServerFile(Path.Combine("config", "client-hwf.json")));
+        }
+
+        /// <summary>The 应用中心 screen lists the plugins the back end offers, not yet installed here.</summary>
+        [Fact]
+        public void Plugins_ListsWhatTheBackEndOffers()
+        {
+            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "plugins.json"),
+                "[{\"ID\":7,\"PlugName\":\"电子秤插件\",\"AppName\":\"DahuaWeightReaderLib.exe\",\"FileFolder\":\"DahuaWeight\",\"Category\":\"插件下载\",\"Version\":\"1.0.0\"}]");
+            using (var form = new FrmPlugin(new ScanDBService(f.Factory)) { Factory = f.Factory, Basic = new BasicDataService(f.Factory), MenuAttr = Extensions.GetAttr<MenuAttribute>(MenuEnum.SiteSettings) })
+            {
+                form.Show();
+                Application.DoEvents();
+                form.Cus_Activated();
+                var row = Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "电子秤插件");
+                Assert.Equal("", row.SubItems[6].Text);
+            }
+        }
+
+        /// <summary>
+        /// The pre-load completion form of a send-with-truck screen: the truck's bar code is looked up and the
+        /// started loading task is confirmed complete to the back end.
+        /// </summary>
+        [Fact]
+        public void TruckLoad_CompletionIsConfirmedToTheBackEnd()
+        {
+            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "trucks.json"),
+                "[{\"truckCode\":\"TC001\",\"truckNumber\":\"沪A12345\",\"truckNumberType\":3}]");
+            var truck = new DRARELOR.Scan.ClientData.Models.Truck.TruckLoadTaskDTO
+            {
+                loadStatus = DRARELOR.Scan.ClientData.Common.Enums.LoadTruckStatus.StartEd, loadOperateNo = "LT0001",
+                carSign = "CS01", linkSiteCode = "021002", linkSiteName = "上海第二网点",
+            };
+            using (new MessageBoxes(DialogResult.OK))
+            using (var form = new DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体.FrmCarPreLoadCompleted())
+            {
+                form.Show();
+                form.SetCurrentTruck("网点发中心", truck, null);
+                var uc = Field<UserControl>(form, "ucTruckPreLoadFinished");
+                Field<Control>(uc, "txtTruckTaiCode").Text = "TC001";
+                uc.GetType().GetMethod("txtTruckTaiCode_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, new KeyPressEventArgs('\r') });
+                Assert.Equal("TC001", truck.truckCode);
+                uc.GetType().GetMethod("cxFlatBtnCompltedTruckLoad_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
+            }
+            var done = f.ServerFile("truck-tasks.jsonl");
+            Assert.Contains("LT0001", done);
+            Assert.Contains("TC001", done);
         }
 
         [Fact]

@@ -58,5 +58,9 @@ namespace DRARELOR.WayBill.Model
         /// <summary>错误信息 (ErrorInfo).</summary>
         [System.ComponentModel.Browsable(false)]
         public string Description { get { return ErrorInfo; } set { ErrorInfo = value; } }
+
+        /// <summary>运单号 (BillCode), the order of the picture-upload error list.</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string AppSource { get { return BillCode; } set { BillCode = value; } }
 	}
 }

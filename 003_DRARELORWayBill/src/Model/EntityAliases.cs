@@ -154,3 +154,37 @@ namespace DRARELOR.WayBill.Utilities
         public static string FormatWith(this string format, params object[] args) { return string.Format(format, args); }
     }
 }
+
+namespace DRARELOR.WayBill.Model
+{
+    // Names the update-image form uses for bill and message columns.
+    public partial class DRARELOR_BILLEntityExtend
+    {
+        [Browsable(false)] public decimal SEND_PROVINCE_ID { get { return SEND_PROVI_ID; } set { SEND_PROVI_ID = value; } }
+        [Browsable(false)] public decimal SEND_COUNTY_ID { get { return SEND_COU_ID; } set { SEND_COU_ID = value; } }
+        [Browsable(false)] public decimal RECEIVE_PROVINCE_ID { get { return RECEIVE_PROVI_ID; } set { RECEIVE_PROVI_ID = value; } }
+        [Browsable(false)] public decimal RECEIVE_COUNTY_ID { get { return RECEIVE_COU_ID; } set { RECEIVE_COU_ID = value; } }
+        [Browsable(false)] public string CREATE_USER_NAME { get { return CREATEUSERNAME; } set { CREATEUSERNAME = value; } }
+        [Browsable(false)] public decimal CREATE_USER_ID { get { return CREATEUSERNAMEID; } set { CREATEUSERNAMEID = value; } }
+        [Browsable(false)] public string CREATE_SITE { get { return CREATESITE; } set { CREATESITE = value; } }
+        [Browsable(false)] public decimal CREATE_SITE_ID { get { return CREATESITEID; } set { CREATESITEID = value; } }
+        [Browsable(false)] public DateTime CREATE_ON { get { return CreateOn; } set { CreateOn = value; } }
+    }
+
+    public partial class DRARELOR_BILL_MESSAGEEntity
+    {
+        [Browsable(false)] public string CREATE_USER_NAME { get { return CREATEUSERNAME; } set { CREATEUSERNAME = value; } }
+        [Browsable(false)] public string CREATE_SITE { get { return CREATESITE; } set { CREATESITE = value; } }
+        [Browsable(false)] public DateTime CREATE_ON { get { return CreateOn; } set { CreateOn = value; } }
+    }
+}
+
+namespace DRARELOR.WayBill.Model
+{
+    // Names the bill-identification upload uses for picture-data columns.
+    public partial class DRARELOR_BILL_PicturedataEntity
+    {
+        [Newtonsoft.Json.JsonIgnore, Browsable(false)] public string BillCode { get { return BILL_CODE; } set { BILL_CODE = value; } }
+        [Newtonsoft.Json.JsonIgnore, Browsable(false)] public byte DataStateCode { get { return DATA_STATE_CODE; } set { DATA_STATE_CODE = value; } }
+    }
+}

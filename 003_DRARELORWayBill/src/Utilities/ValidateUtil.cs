@@ -1,4 +1,4 @@
-namespace DRARELOR.WayBill.Utilities
+namespace DRARELOR.WayBill
 {
     /// <summary>Number checks of the entry fields.</summary>
     public static class ValidateUtil

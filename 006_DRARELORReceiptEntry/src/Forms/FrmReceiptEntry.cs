@@ -6,6 +6,7 @@ using DotNet.WinForm;
 using DRARELOR.ReceiptEntry.Manager;
 using DRARELOR.ReceiptEntry.Model;
 using DRARELOR.ReceiptEntry.Utilities;
+using ValidateUtil = DRARELOR.ReceiptEntry.Utilities.ValidateUtil;
 
 namespace DRARELOR.ReceiptEntry
 {

@@ -737,8 +737,16 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>The menu base: its item links, name and ribbon.</summary>
+    public class PopupMenuBase : Component
+    {
+        public Ribbon.RibbonControl Ribbon { get; set; }
+        public string Name { get; set; }
+        public BarItemLinkCollection ItemLinks { get; protected set; }
+    }
+
     /// <summary>A context menu of item links.</summary>
-    public class PopupMenu : Component, ISupportInitialize
+    public class PopupMenu : PopupMenuBase, ISupportInitialize
     {
         private ContextMenuStrip menu;
 
@@ -751,9 +759,6 @@ namespace DevExpress.XtraBars
         public event CancelEventHandler BeforePopup;
 
         public BarManager Manager { get; set; }
-        public Ribbon.RibbonControl Ribbon { get; set; }
-        public string Name { get; set; }
-        public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; }
         public MenuDrawing MenuDrawing { get; set; }
         public bool Visible { get { return menu != null && menu.Visible; } }

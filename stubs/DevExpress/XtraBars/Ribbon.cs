@@ -154,9 +154,14 @@ namespace DevExpress.XtraBars.Ribbon
         public void AddRange(GalleryItemGroup[] groups) { base.AddRange(groups); }
     }
 
-    public class RibbonGalleryItemGallery
+    /// <summary>A gallery: its groups of items.</summary>
+    public class BaseGallery
     {
         public GalleryItemGroupCollection Groups { get; } = new GalleryItemGroupCollection();
+    }
+
+    public class RibbonGalleryItemGallery : BaseGallery
+    {
         public int ColumnCount { get; set; }
         public int RowCount { get; set; }
         public Size ImageSize { get; set; }

@@ -18,6 +18,9 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowFormSkin { get; set; }
         public bool AllowMdiBar { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
+        /// <summary>The designer's background image and its layout: the form's own.</summary>
+        public System.Drawing.Image BackgroundImageStore { get { return BackgroundImage; } set { BackgroundImage = value; } }
+        public ImageLayout BackgroundImageLayoutStore { get { return BackgroundImageLayout; } set { BackgroundImageLayout = value; } }
 
         internal static void ApplyAppearance(Control c, AppearanceObject a)
         {

@@ -328,6 +328,12 @@ namespace DotNet.Business
             return BaseEntity.GetList<T>(GetDataTable(condition));
         }
 
+        /// <summary>The rows a given SELECT returns.</summary>
+        public virtual DataTable GetList(string commandText)
+        {
+            return Fill(commandText);
+        }
+
         public virtual DataTable Fill(string commandText)
         {
             return DbHelper.Fill(commandText);
@@ -394,6 +400,17 @@ namespace DotNet.Business
         public virtual string GetProperty(List<KeyValuePair<string, object>> parameters, string targetField)
         {
             object value = GetProperty((IEnumerable<KeyValuePair<string, object>>)parameters, targetField);
+            return value == null || value == DBNull.Value ? null : value.ToString();
+        }
+
+        /// <summary>The value of one column of the first matching row in the given order (null when none).</summary>
+        public virtual string GetProperty(List<KeyValuePair<string, object>> parameters, string targetField, string order)
+        {
+            var dbParameters = new List<IDbDataParameter>();
+            string where = BuildWhere(parameters, dbParameters);
+            string sql = "SELECT " + targetField + " FROM " + CurrentTableName + (string.IsNullOrEmpty(where) ? string.Empty : " WHERE " + where)
+                + (string.IsNullOrEmpty(order) ? string.Empty : " ORDER BY " + order) + " LIMIT 1";
+            object value = DbHelper.ExecuteScalar(sql, dbParameters.ToArray());
             return value == null || value == DBNull.Value ? null : value.ToString();
         }
 
@@ -496,6 +513,22 @@ namespace DotNet.Business
             var dbParameters = new List<IDbDataParameter>();
             string where = BuildWhere(parameters, dbParameters);
             string sql = "DELETE FROM " + CurrentTableName + (string.IsNullOrEmpty(where) ? string.Empty : " WHERE " + where);
+            return DbHelper.ExecuteNonQuery(sql, dbParameters.ToArray());
+        }
+
+        /// <summary>DELETE the rows whose column holds one of the values; returns the rows removed.</summary>
+        public virtual int Delete(string name, object[] values)
+        {
+            if (values == null || values.Length == 0) return 0;
+            var dbParameters = new List<IDbDataParameter>();
+            var names = new List<string>();
+            foreach (object value in values)
+            {
+                string parameterName = "D" + dbParameters.Count;
+                dbParameters.Add(DbHelper.MakeParameter(parameterName, value));
+                names.Add(DbHelper.GetParameter(parameterName));
+            }
+            string sql = "DELETE FROM " + CurrentTableName + " WHERE " + name + " IN (" + string.Join(", ", names) + ")";
             return DbHelper.ExecuteNonQuery(sql, dbParameters.ToArray());
         }
 

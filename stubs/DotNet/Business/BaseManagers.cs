@@ -275,6 +275,13 @@ namespace DotNet.Business
         public BaseUserManager(IDbHelper dbHelper, BaseUserInfo userInfo, string tableName) : base(dbHelper, userInfo, tableName) { }
         public BaseUserManager(BaseUserInfo userInfo) : base(userInfo) { CurrentTableName = BaseUserEntity.TableName; }
 
+        /// <summary>The signed-in user (BaseSystemInfo.UserInfo).</summary>
+        public static new BaseUserInfo UserInfo
+        {
+            get { return BaseSystemInfo.UserInfo; }
+            set { BaseSystemInfo.UserInfo = value; }
+        }
+
         public BaseUserEntity GetObject(string id)
         {
             if (string.IsNullOrEmpty(id)) return null;
@@ -285,6 +292,19 @@ namespace DotNet.Business
         {
             if (string.IsNullOrEmpty(code)) return null;
             return BaseEntity.Create<BaseUserEntity>(GetDataTable(new KeyValuePair<string, object>(BaseUserEntity.FieldCode, code), 1, null));
+        }
+    }
+
+    /// <summary>The users' contact details in the user-centre database (null when the table or the user is absent).</summary>
+    public class BaseUserContactManager : BaseManager
+    {
+        public BaseUserContactManager(BaseUserInfo userInfo)
+            : base(DbHelperFactory.GetHelper(BaseSystemInfo.UserCenterDbType, BaseSystemInfo.UserCenterDbConnection), userInfo, BaseUserContactEntity.TableName) { }
+
+        public BaseUserContactEntity GetObject(string id)
+        {
+            if (string.IsNullOrEmpty(id) || !DbLogic.Exists(DbHelper, CurrentTableName)) return null;
+            return BaseEntity.Create<BaseUserContactEntity>(GetDataTable(new KeyValuePair<string, object>(BaseUserContactEntity.FieldId, id), 1, null));
         }
     }
 

@@ -389,6 +389,29 @@ namespace DotNet.Model
 namespace DotNet.Model
 {
     /// <summary>One module (menu entry) of BaseModule: the form or web page it opens and its permission code.</summary>
+    /// <summary>A user's contact details (BaseUserContact): mobile and when it was last verified by SMS.</summary>
+    [Serializable]
+    public class BaseUserContactEntity : BaseEntity
+    {
+        public const string TableName = "BaseUserContact";
+        public const string FieldId = "Id";
+        public const string FieldMobile = "Mobile";
+        public const string FieldMobileVerificationDate = "MobileVerificationDate";
+
+        public string Id { get; set; }
+        public string Mobile { get; set; }
+        public DateTime? MobileVerificationDate { get; set; }
+
+        protected override BaseEntity GetFrom(IDataRow dr)
+        {
+            GetFromExpand(dr);
+            Id = BaseBusinessLogic.ConvertToString(dr[FieldId]);
+            Mobile = BaseBusinessLogic.ConvertToString(dr[FieldMobile]);
+            MobileVerificationDate = BaseBusinessLogic.ConvertToNullableDateTime(dr[FieldMobileVerificationDate]);
+            return this;
+        }
+    }
+
     [Serializable]
     public class BaseModuleEntity : BaseEntity
     {

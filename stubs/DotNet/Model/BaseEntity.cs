@@ -80,6 +80,16 @@ namespace DotNet.Model
         {
         }
 
+        /// <summary>Sets the starting values of the columns every entity shares; entities call it from their constructor.</summary>
+        protected virtual void InitBase()
+        {
+        }
+
+        /// <summary>Sets the starting values of an entity's extended columns; entities call it from their constructor.</summary>
+        protected virtual void InitExpand()
+        {
+        }
+
         /// <summary>Hook that runs before the columns are read.</summary>
         protected virtual void GetFromExpand(IDataRow dr)
         {

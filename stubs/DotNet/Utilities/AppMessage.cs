@@ -41,6 +41,11 @@ namespace DotNet.Utilities
             return MessageBox.Show(text, caption, buttons, icon);
         }
 
+        public static DialogResult ShowMSG(string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, caption, buttons);
+        }
+
         public static DialogResult ShowMsg(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return MessageBox.Show(text, caption, buttons, icon);
@@ -56,6 +61,20 @@ namespace DotNet.Utilities
         {
             LogUtil.WriteException(exception);
             MessageBox.Show(owner, exception == null ? string.Empty : exception.Message, caption ?? MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+
+    /// <summary>caption.ShowMsg(text …): the caption (e.g. AppMessage.MSG0000) shows the text in a message box.</summary>
+    public static class AppMessageExtensions
+    {
+        public static DialogResult ShowMsg(this string caption, string text)
+        {
+            return MessageBox.Show(text, caption);
+        }
+
+        public static DialogResult ShowMsg(this string caption, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
         }
     }
 

@@ -438,9 +438,9 @@ namespace DotNet.Utilities
             return ExecuteNonQuery(commandText, dbParameters);
         }
 
-        public DataSet Query(string commandText)
+        public DataTable Query(string commandText)
         {
-            return Fill(new DataSet(), commandText, "ds");
+            return Fill(commandText);
         }
 
         public DataSet Query(string commandText, IDbDataParameter[] dbParameters)

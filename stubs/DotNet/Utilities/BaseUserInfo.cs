@@ -52,6 +52,20 @@ namespace DotNet.Utilities
                 .Replace("{AuthorizationCode}", Uri.EscapeDataString(authorizationCode ?? string.Empty));
         }
 
+        /// <summary>A module's web address with the user's tokens filled; withOpenId also appends the user's OpenId
+        /// when the address names no token of its own.</summary>
+        public string GetUrl(string url, bool withOpenId)
+        {
+            if (string.IsNullOrEmpty(url)) return url;
+            bool hasToken = url.Contains("{");
+            string result = GetUserParameter(url, string.Empty);
+            if (withOpenId && !hasToken && !string.IsNullOrEmpty(OpenId))
+            {
+                result += (result.Contains("?") ? "&" : "?") + "OpenId=" + Uri.EscapeDataString(OpenId);
+            }
+            return result;
+        }
+
         /// <summary>The user for this machine before sign-in: the machine's IP and MAC filled, no user yet.</summary>
         public static BaseUserInfo CreateBaseUserInfo()
         {

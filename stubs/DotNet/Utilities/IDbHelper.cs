@@ -56,7 +56,7 @@ namespace DotNet.Utilities
 
         DataTable ExecuteDatatable(CommandType commandType, string commandText, IDbDataParameter[] dbParameters);
         DataTable ExecuteTable(string commandText, IDbDataParameter[] dbParameters);
-        DataSet Query(string commandText);
+        DataTable Query(string commandText);
         DataSet Query(string commandText, IDbDataParameter[] dbParameters);
         object GetSingle(string commandText);
         int ExecuteSql(string commandText);

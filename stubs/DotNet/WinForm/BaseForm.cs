@@ -37,9 +37,15 @@ namespace DotNet.WinForm
         public bool FormLoaded { get; protected set; }
 
         /// <summary>Whether the machine is authorised for the form's device jobs.</summary>
-        public bool Authorization { get; set; }
+        public static bool Authorization { get; set; }
 
         public string PermissionItemCode { get; set; }
+
+        /// <summary>Set when the program is exiting: a form that hides instead of closing then really closes.</summary>
+        public bool ExitApplication { get; set; }
+
+        /// <summary>Set by forms that are only shown as dialogs.</summary>
+        public bool ShowDialogOnly { get; set; }
 
         private void BaseForm_Load(object sender, EventArgs e)
         {
@@ -91,6 +97,14 @@ namespace DotNet.WinForm
         {
             LogUtil.WriteException(this.UserInfo, exception, null);
             MessageBox.Show(this, exception.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        /// <summary>Logs the exception with the caller's note and shows its message.</summary>
+        public virtual void ProcessException(Exception exception, string message)
+        {
+            LogUtil.WriteException(this.UserInfo, exception, message);
+            MessageBox.Show(this, string.IsNullOrEmpty(message) ? exception.Message : message + Environment.NewLine + exception.Message,
+                AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }

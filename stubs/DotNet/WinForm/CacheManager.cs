@@ -30,6 +30,13 @@ namespace DotNet.WinForm
         /// <summary>The message window (reminders and notices), made by CallMessager.</summary>
         public static FrmMessage frmMessage;
 
+        /// <summary>The signed-in user (BaseSystemInfo.UserInfo).</summary>
+        public static BaseUserInfo UserInfo
+        {
+            get { return BaseSystemInfo.UserInfo; }
+            set { BaseSystemInfo.UserInfo = value; }
+        }
+
         /// <summary>The message window; shown when asked.</summary>
         public static FrmMessage CallMessager(bool show = true)
         {

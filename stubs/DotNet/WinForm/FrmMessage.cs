@@ -1,5 +1,5 @@
 // Stand-in for DotNet.WinForm.FrmMessage, written from this code's calls: a small window that shows reminders and
-// messages (ShowRemind, ShowMessageRead).
+// messages (ShowRemind, ShowMessageRead, DisplayString); it hides on closing unless the program is exiting.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,7 +7,7 @@ using DotNet.Utilities;
 
 namespace DotNet.WinForm
 {
-    public class FrmMessage : Form
+    public class FrmMessage : BaseForm
     {
         private readonly TextBox txtMessage;
 
@@ -24,13 +24,20 @@ namespace DotNet.WinForm
             this.Controls.Add(txtMessage);
             this.FormClosing += (s, e) =>
             {
-                if (e.CloseReason == CloseReason.UserClosing) { e.Cancel = true; this.Hide(); }
+                if (e.CloseReason == CloseReason.UserClosing && !this.ExitApplication) { e.Cancel = true; this.Hide(); }
             };
         }
 
         public string MessageText
         {
             get { return txtMessage.Text; }
+        }
+
+        /// <summary>The text the window shows.</summary>
+        public string DisplayString
+        {
+            get { return txtMessage.Text; }
+            set { txtMessage.Text = value ?? string.Empty; }
         }
 
         /// <summary>Shows a notice.</summary>
@@ -40,12 +47,14 @@ namespace DotNet.WinForm
             if (!string.IsNullOrEmpty(notice)) this.Show();
         }
 
-        /// <summary>Shows one message to be read.</summary>
-        public void ShowMessageRead(string message)
+        /// <summary>Shows one message to be read; true when there was one to show.</summary>
+        public bool ShowMessageRead(string message)
         {
             txtMessage.Text = message ?? string.Empty;
+            if (string.IsNullOrEmpty(message)) return false;
             this.Show();
             this.Activate();
+            return true;
         }
     }
 }

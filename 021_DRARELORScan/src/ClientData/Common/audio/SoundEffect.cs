@@ -69,7 +69,15 @@ namespace DRARELOR.Scan.ClientData.Common.audio
 			player = new SoundPlayer(_soundFile);
 			// PlaySync blocks this background thread, not the caller, until the whole file has
 			// played; only then is the effect marked as stopped.
-			player.PlaySync();
+			// A clip that cannot be loaded (no sound file here) is skipped, as SoundAlert's other players do;
+			// thrown on this thread it would end the program.
+			try
+			{
+				player.PlaySync();
+			}
+			catch
+			{
+			}
 			_isStopped = true;
 		}
 
