@@ -8,6 +8,25 @@ BIN="$PWD/bin"
 server() {  # starts the back-end stand-in on 127.0.0.1:8765 unless one answers already
   curl -s -o /dev/null "http://127.0.0.1:8765/" || { (cd "$BIN" && mono StubServer.exe >"$BIN/StubServer.log" 2>&1 &); sleep 1; }
 }
+databases() {  # makes bin/DataBase/<name>.db, where missing, from every schema file of it in the parts (<name>.sql, <name>.*.sql)
+  mkdir -p "$BIN/DataBase"
+  python3 - "$BIN/DataBase" */DataBase/*.sql <<'PY'
+import os, re, sqlite3, sys
+out, files = sys.argv[1], sys.argv[2:]
+for name in sorted({re.sub(r'(\.[a-z]+)?\.sql$', '', os.path.basename(f)) for f in files}):
+    db = os.path.join(out, name + '.db')
+    if os.path.exists(db): continue
+    con = sqlite3.connect(db)
+    for f in files:
+        if re.fullmatch(re.escape(name) + r'(\.[a-z]+)?\.sql', os.path.basename(f)):
+            con.executescript(open(f, encoding='utf-8').read())
+    con.commit(); con.close()
+PY
+  # the code names some of them in upper case as well; on Linux that is another file name
+  for n in Bill:BILL Scan:SCAN Backup:BACKUP; do
+    [ -e "$BIN/DataBase/DRARELOR.${n#*:}.db" ] || ln -s "DRARELOR.${n%%:*}.db" "$BIN/DataBase/DRARELOR.${n#*:}.db"
+  done
+}
 gui() {  # a window needs a display: use Xvfb where none is set
   if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono "$@"; else exec mono "$@"; fi
 }
@@ -17,8 +36,9 @@ case "$name" in
   server)      cd "$BIN" && exec mono StubServer.exe "$@" ;;
   osk)         cd "$BIN" && exec mono OpenOSKApp.exe "$@" ;;
   scan-client) server; cd "$BIN"; unset MONO_IOMAP; gui DRARELOR.Scan.Client.exe "$@" ;;  # its settings save (File.Replace) fails under MONO_IOMAP
+  scan)        server; databases; cd "$BIN" && gui DRARELOR.Scan.exe "$@" ;;
   cyvavik-update) server; cd "$BIN" && gui DRARELOR.CyvaVik.Update.exe "$@" ;;
   scan-update) server; inst="${SCAN_INSTALL:-/tmp/scan-install}"; mkdir -p "$inst/Update"
                cp "$BIN"/DRARELOR.Scan.Update.exe* "$BIN"/*.dll "$inst/Update/"; cd "$inst" && gui Update/DRARELOR.Scan.Update.exe "$@" ;;
-  *) echo "usage: ./run.sh termination|server|osk|scan-client|cyvavik-update|scan-update [args]"; exit 2 ;;
+  *) echo "usage: ./run.sh termination|server|osk|scan|scan-client|cyvavik-update|scan-update [args]"; exit 2 ;;
 esac

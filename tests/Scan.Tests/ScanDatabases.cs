@@ -21,7 +21,7 @@ namespace Scan.Tests
             DrarelorDataBaseUtil.DrarelorUserCenterSqliteConnection = "Data Source=" + Path.Combine(Dir, "DRARELOR.UserCenter.db");
             DrarelorDataBaseUtil.DrarelorScanSqliteConnection = "Data Source=" + Path.Combine(Dir, "DRARELOR.Scan.db");
             DrarelorDataBaseUtil.DrarelorScanBakSqliteConnection = "Data Source=" + Path.Combine(Dir, "DRARELOR.Backup.db");
-            string tables = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DRARELOR_SCAN.tables.sql"));
+            string tables = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DRARELOR.Scan.tables.sql"));
             new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanSqliteConnection).ExecuteNonQuery(tables);
             new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanBakSqliteConnection).ExecuteNonQuery(tables);
             var userCenter = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorUserCenterSqliteConnection);

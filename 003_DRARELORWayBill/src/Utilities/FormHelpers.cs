@@ -12,8 +12,6 @@ namespace DRARELOR.WayBill.Utilities
     {
         public static void SetIme(Form form) { form.ImeMode = ImeMode.Off; }
     }
-
-    }
 }
 
 namespace DRARELOR.WayBill
@@ -31,6 +29,7 @@ namespace DRARELOR.WayBill
             if (cookies != null) request.CookieContainer.Add(cookies);
             return (HttpWebResponse)request.GetResponse();
         }
+    }
 
     /// <summary>The logged-in user as the picture-service requests name it.</summary>
     public class RegisterLogin

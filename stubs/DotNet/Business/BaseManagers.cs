@@ -85,6 +85,12 @@ namespace DotNet.Business
             return InTable(tableName, () => SetParameter(categoryCode, parameterId, parameterCode, parameterContent));
         }
 
+        /// <summary>As SetParameter; refreshCache has nothing to refresh here (parameters are read from the table each time).</summary>
+        public int SetParameter(string categoryCode, string parameterId, string parameterCode, string parameterContent, bool refreshCache)
+        {
+            return SetParameter(categoryCode, parameterId, parameterCode, parameterContent);
+        }
+
         public int DeleteByParameterCode(string categoryCode, string parameterId, string parameterCode)
         {
             return Delete(Key(categoryCode, parameterId, parameterCode));
@@ -293,6 +299,12 @@ namespace DotNet.Business
             if (string.IsNullOrEmpty(code)) return null;
             return BaseEntity.Create<BaseUserEntity>(GetDataTable(new KeyValuePair<string, object>(BaseUserEntity.FieldCode, code), 1, null));
         }
+    }
+
+    /// <summary>The provinces' marks (BaseAreaProvinceMark table).</summary>
+    public class BaseAreaProvinceMarkManager : BaseManager
+    {
+        public BaseAreaProvinceMarkManager(IDbHelper dbHelper) : base(dbHelper, "BaseAreaProvinceMark") { }
     }
 
     /// <summary>The users' contact details in the user-centre database (null when the table or the user is absent).</summary>

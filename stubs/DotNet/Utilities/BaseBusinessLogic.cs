@@ -13,8 +13,8 @@ namespace DotNet.Utilities
         public const string FieldDeletionStateCode = "DeletionStateCode";
         public const string FieldSortCode = "SortCode";
 
-        /// <summary>Columns a list query selects.</summary>
-        public static string SelectedColumn = "*";
+        /// <summary>The data column behind a grid's check boxes (the designers' colSelected columns bind "Selected").</summary>
+        public static string SelectedColumn = "Selected";
 
         public static DateTime Now
         {

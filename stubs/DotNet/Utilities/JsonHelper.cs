@@ -6,6 +6,11 @@ namespace DotNet.Utilities
 {
     public static class JsonHelper
     {
+        public static string ToJson(object value)
+        {
+            return JsonConvert.SerializeObject(value);
+        }
+
         public static T JSONToObject<T>(string json)
         {
             return JsonConvert.DeserializeObject<T>(json);

@@ -30,4 +30,13 @@ namespace DotNet.Utilities
             return length;
         }
     }
+
+    public static class StringUtilExtensions
+    {
+        /// <summary>text.IsNullOrEmpty(): string.IsNullOrEmpty as an extension.</summary>
+        public static bool IsNullOrEmpty(this string text)
+        {
+            return string.IsNullOrEmpty(text);
+        }
+    }
 }

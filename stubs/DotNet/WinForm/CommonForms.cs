@@ -89,10 +89,24 @@ namespace DotNet.WinForm
         }
     }
 
-    /// <summary>Binds a table to a grid view with a boolean check column (the view's first check column, or "colSelected").</summary>
+    /// <summary>gridView.GetSelectedField(...): BaseInterfaceLogic.GetSelecteIds as an extension of the grid view.</summary>
+    public static class GridViewExtensions
+    {
+        public static string[] GetSelectedField(this GridView gridView, string fieldName, string selectField, bool allowNull)
+        {
+            return BaseInterfaceLogic.GetSelecteIds(gridView, fieldName, selectField, allowNull);
+        }
+
+        public static string[] GetSelectedDataRows(this GridView gridView, string fieldName, string selectField, bool allowNull)
+        {
+            return BaseInterfaceLogic.GetSelecteIds(gridView, fieldName, selectField, allowNull);
+        }
+    }
+
+    /// <summary>Binds a table to a grid view with a boolean check column (the view's first check column, or "Selected").</summary>
     public class GridViewCheckHeadUtil
     {
-        public const string CheckFieldName = "colSelected";
+        public const string CheckFieldName = "Selected";
         private readonly GridView gridView;
 
         public GridViewCheckHeadUtil(GridView gridView)

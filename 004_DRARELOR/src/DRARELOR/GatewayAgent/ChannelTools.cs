@@ -40,10 +40,12 @@ namespace DRARELOR.GatewayAgent
 
 
         /// <summary>
-        /// FAT and TEST share one address; every other channel gets production.
+        /// The TMSLoadomterUrl setting when given; else FAT and TEST share one address and every other channel gets production.
         /// </summary>
         public static String GetTMSLoadomterUrl()
         {
+            var url = ConfigurationManager.AppSettings["TMSLoadomterUrl"];
+            if (!url.IsNullOrEmpty()) return url;
             switch (Channel)
             {
                 case ChannelTypeEnum.FAT:
