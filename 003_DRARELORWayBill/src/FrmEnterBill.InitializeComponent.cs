@@ -603,6 +603,7 @@ namespace DRARELOR.WayBill
             this.statusPanel.Controls.Add(this.VERTronEMp);
             this.TipLink = new LabelControl();
             this.TipLink.Location = new Point(810, 4);
+            this.TipLink.Text = "提示：";
             this.statusPanel.Controls.Add(this.TipLink);
             this.ProgressPanel = new DevExpress.XtraWaitForm.ProgressPanel();
             this.ProgressPanel.Visible = false;

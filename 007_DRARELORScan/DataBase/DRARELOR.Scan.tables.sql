@@ -704,3 +704,6 @@ CREATE TABLE IF NOT EXISTS [BaseParameter] (
 );
 -- How the scale scan receives bill codes and weights: 串口接收 (scanner gun and the serial scale), DLL接收 (scan station), SDK.
 INSERT OR IGNORE INTO [BaseParameter] ([Id], [CategoryCode], [ParameterId], [ParameterCode], [ParameterContent]) VALUES ('ElectronicBalanceScan.RadioButton.ScanType', 'ElectronicBalanceScan', 'RadioButton', 'ScanType', '串口接收');
+INSERT OR IGNORE INTO [BaseParameter] ([Id], [CategoryCode], [ParameterId], [ParameterCode], [ParameterContent]) VALUES ('SiteFeeScan.RadioButton.ScanType', 'SiteFeeScan', 'RadioButton', 'ScanType', '串口接收');
+INSERT OR IGNORE INTO [BaseParameter] ([Id], [CategoryCode], [ParameterId], [ParameterCode], [ParameterContent]) VALUES ('HaseeBalanceScan.RadioButton.ScanType', 'HaseeBalanceScan', 'RadioButton', 'ScanType', '串口接收');
+INSERT OR IGNORE INTO [BaseParameter] ([Id], [CategoryCode], [ParameterId], [ParameterCode], [ParameterContent]) VALUES ('HaseeRecWeighScan.RadioButton.ScanType', 'HaseeRecWeighScan', 'RadioButton', 'ScanType', '串口接收');

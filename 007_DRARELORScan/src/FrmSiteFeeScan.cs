@@ -295,7 +295,7 @@ namespace DRARELOR.Scan
 
         /// <summary>
         /// Decides whether scans arrive through native callbacks. With no argument, the mode is
-        /// read from the stored parameter HaseeBalanceScan / RadioButton / ScanType. A non-blank
+        /// read from the stored parameter SiteFeeScan / RadioButton / ScanType. A non-blank
         /// argument overrides the stored value.
         /// </summary>
         private void InitDelegate(string scanType = null)
@@ -306,7 +306,7 @@ namespace DRARELOR.Scan
                 // If the stored parameter is absent and GetParameter returns null, the Equals call
                 // below throws NullReferenceException. The mode must therefore be saved before the
                 // form opens, or be passed in.
-                m_ReceviedType = parameterManager.GetParameter("HaseeBalanceScan", "RadioButton", "ScanType");
+                m_ReceviedType = parameterManager.GetParameter("SiteFeeScan", "RadioButton", "ScanType");
             }
             else
             {

@@ -197,11 +197,11 @@ namespace DRARELOR.JaltaRa
                 {
                     //数据库网点不存在并且新增网点失败
                     BaseForm.NewOld = false;
-                    LogUtil.WriteInfo("新增网点失败!");
+                    DotNet.Utilities.LogUtil.WriteInfo("新增网点失败!");
                 }
                 if (!new ScandisableHandleAgent().SaveScanDisableUser(BaseForm.ProvinceId, BaseForm.ProvinceName))
                 {
-                    LogUtil.WriteInfo("新增(句柄)用户失败!");
+                    DotNet.Utilities.LogUtil.WriteInfo("新增(句柄)用户失败!");
                 }
                 // Giving the read-only SN box the form's background colour makes it read as a
                 // label in the status bar.

@@ -40,7 +40,7 @@ namespace StubServer
             {
                 string method;
                 if (!TableMethods.TryGetValue((string)d["TableName"] ?? "", out method)) throw new GatewayException("404", "unknown table " + d["TableName"]);
-                return InWindow(method, d).Count;
+                return new JObject { ["ResultValue"] = InWindow(method, d).Count.ToString() };
             });
             // DRARELOR_INTERCEPT is pulled by DRARELORWantedBillAgent: served under both request names, from one store.
             gw.On(Prefix + "intercept", d => Page("ztowantedbill", d));

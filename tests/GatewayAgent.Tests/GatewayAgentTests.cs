@@ -55,6 +55,18 @@ namespace Scan.Tests
         }
 
         [Fact]
+        public void TheSyncPullCountsATablesRowsInTheWindowAndPagesThem()
+        {
+            Directory.CreateDirectory(Path.Combine(StandIn.DataDir, "sync"));
+            File.WriteAllText(Path.Combine(StandIn.DataDir, "sync", "itemsfasttype.json"),
+                "[{\"ID\":1,\"ITEMNAME\":\"顺丰\",\"MODIFIEDON\":\"2026-12-01 08:00:00\"},{\"ID\":2,\"ITEMNAME\":\"加急\",\"MODIFIEDON\":\"2026-12-02 08:00:00\"},{\"ID\":3,\"ITEMNAME\":\"旧件\",\"MODIFIEDON\":\"2020-01-01 08:00:00\"}]");
+            DateTime start = new DateTime(2026, 11, 1), end = new DateTime(2026, 12, 31);
+            Assert.Equal(2, new DRARELOR.GatewayAgent.Synchrounous.SynchrounousAgent().GetCount("ItemsFastType", start, end, "12345", 1001));
+            var page = (ZtSyncBaseItemsResponse)new DRARELOR.GatewayAgent.Synchrounous.ItemsFastTypeAgent().PullData(start, end, 2, 1, "12345", "1001");
+            Assert.Equal("加急", Assert.Single(page.ResultData).ITEMNAME);
+        }
+
+        [Fact]
         public void TheLicenceServerNeverAuthorizesADevice()
         {
             var agent = new EquipmentAuthorizationAgent();

@@ -49,8 +49,8 @@ namespace Scan.Tests
                 "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('ElecBill', '^7[0-9]{13}$');" +
                 "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('GoodsPay', '^H[0-9]{9}$');" +
                 "INSERT INTO SYSTEMPARAMETER (PARAMETERCODE, PARAMETERCONTENT) VALUES ('ElecBagBill', '^B[0-9]{9}$');");
-            // The program's files beside its exe (prompt sounds, FrmCheck's picture): under the test runner the exe is the runner.
-            foreach (string file in new[] { Path.Combine("Resources", "Media", "Right.wav"), Path.Combine("Resources", "Media", "Wrong.wav"), Path.Combine("Template", "SDK.jpg") })
+            // FrmCheck's picture beside the exe (its constructor throws without it): under the test runner the exe is the runner.
+            foreach (string file in new[] { Path.Combine("Template", "SDK.jpg") })
             {
                 string target = Path.Combine(System.Windows.Forms.Application.StartupPath, file);
                 if (!File.Exists(target))

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Scan.Tests
 {
-    /// <summary>Jobs 1 and 2: the electronic balance scan window, and a scan with a weight saved, listed and uploaded.</summary>
+    /// <summary>Jobs 1 and 2: the electronic balance scan window, and a scan with a weight saved, listed and uploaded (per form where the path differs).</summary>
     public class ScanFormTests
     {
         public ScanFormTests() { Assert.NotNull(ScanDatabases.Dir); }
@@ -55,6 +55,36 @@ namespace Scan.Tests
                 Assert.Contains("\"WEIGHT\":\"1.5\"", uploaded);
                 Assert.Equal(0, ScanDatabases.Scan.Fill("SELECT BILL_CODE FROM DRARELOR_SCAN_BALANCECOME WHERE BILL_CODE = '" + bill + "'").Rows.Count);
                 Assert.Equal(1, ScanDatabases.Backup.Fill("SELECT BILL_CODE FROM DRARELOR_SCAN_BALANCECOME WHERE BILL_CODE = '" + bill + "'").Rows.Count);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AHaseeBalanceScanIsSavedAsAnArrivalWeighingAndUploaded()
+        {
+            const string bill = "770000654321";
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            using (var form = new FrmHaseeBalanceScan())
+            {
+                form.Show();
+                Application.DoEvents();
+                form.codeweight(bill, "2.5", "");      // no previous station yet: refused
+                Assert.Equal(0, ScanDatabases.Scan.Fill("SELECT BILL_CODE FROM DRARELOR_SCAN_HASEECOME WHERE BILL_CODE = '" + bill + "'").Rows.Count);
+                ((DevExpress.XtraEditors.ButtonEdit)typeof(FrmHaseeBalanceScan).GetField("btnEditUpSite", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = "上海中心";
+                typeof(FrmHaseeBalanceScan).GetField("upperSite", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "上海中心");
+                typeof(FrmHaseeBalanceScan).GetField("upperSiteId", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "21");
+                form.codeweight(bill, "2.5", "");
+                Application.DoEvents();
+
+                DataTable saved = ScanDatabases.Scan.Fill("SELECT WEIGHT, PRE_OR_NEXT_STATION FROM DRARELOR_SCAN_HASEECOME WHERE BILL_CODE = '" + bill + "'");
+                Assert.Equal(2.5m, Convert.ToDecimal(saved.Rows[0]["WEIGHT"]));
+                Assert.Equal("上海中心", saved.Rows[0]["PRE_OR_NEXT_STATION"]);
+                var grid = (DevExpress.XtraGrid.GridControl)typeof(FrmHaseeBalanceScan).GetField("gridControlHaseeBalanceScan", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Assert.Contains(((DataTable)grid.DataSource).Rows.Cast<DataRow>(), r => r[0].ToString() == bill);
+
+                TaskQueue.UpLoadSerQueue();
+                Assert.Contains("\"BILL_CODE\":\"" + bill + "\"", File.ReadAllText(Path.Combine(StandIn.DataDir, "scan", "scan_haseecome.json")));
+                Assert.Equal(1, ScanDatabases.Backup.Fill("SELECT BILL_CODE FROM DRARELOR_SCAN_HASEECOME WHERE BILL_CODE = '" + bill + "'").Rows.Count);
                 form.Close();
             }
         }

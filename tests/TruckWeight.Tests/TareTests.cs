@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using DotNet.Utilities;
 using DRARELOR.TruckWeight.Model;
 using DRARELOR.TruckWeight.Utilities;
@@ -19,8 +18,6 @@ namespace TruckWeight.Tests
         static TareTests()
         {
             new Host(Port, Dir).Start();
-            // the weighbridge interface's address (ChannelTools.GetTMSLoadomterUrl names the company's host): the stand-in
-            typeof(LoadometerService).GetField("baseUrl", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "http://127.0.0.1:" + Port);
             BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1001", RealName = "张三", CompanyId = "12345", CompanyName = "测试中心" };
             Directory.CreateDirectory(Path.Combine(Dir, "sync"));
             File.WriteAllText(Path.Combine(Dir, "sync", "drarelor_truck.json"), "[{\"Id\":7,\"TRUCK_NUMBER\":\"沪A12345\",\"MODIFIEDON\":\"2026-12-01 08:00:00\"}]");

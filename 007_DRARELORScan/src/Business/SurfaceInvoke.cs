@@ -48,6 +48,11 @@ namespace DRARELOR.Scan.Business
             return Query("RECMANAMOUNT", "<s>" + Escape(billCode) + "</s>");
         }
 
+        public string GetCustomerFromGrantRecords(string billCode)
+        {
+            return Query("GRANTCUSTOMER", "<s>" + Escape(billCode) + "</s>");
+        }
+
         private string Query(string opType, string data)
         {
             try

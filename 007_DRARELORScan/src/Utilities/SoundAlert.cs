@@ -18,6 +18,8 @@ namespace DRARELOR.Scan.Utilities
             {
                 SoundPlayer player = null;
                 player = new SoundPlayer(Application.StartupPath + "\\Resources\\Media\\Right.wav");
+                // Load first: a missing or unreadable file throws here, inside the try, rather than on the player's thread.
+                player.Load();
                 player.Play();
             }
             catch (Exception)
@@ -34,6 +36,7 @@ namespace DRARELOR.Scan.Utilities
             {
                 SoundPlayer player = null;
                 player = new SoundPlayer(Application.StartupPath + "\\Resources\\Media\\Wrong.wav");
+                player.Load();
                 player.Play();
             }
             catch (Exception)

@@ -506,8 +506,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PrintBandHeader { get; set; } = true;
     }
 
-    public class BaseViewAppearanceCollection
+    public class BaseViewAppearanceCollection : System.Collections.IEnumerable
     {
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
+
+        /// <summary>Every appearance of the view: header, rows, footer and the rest.</summary>
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            foreach (var p in GetType().GetProperties())
+                if (p.PropertyType == typeof(AppearanceObject) && p.GetIndexParameters().Length == 0) yield return p.GetValue(this, null);
+        }
     }
 }

@@ -164,11 +164,8 @@ namespace DevExpress.XtraGrid
         public NavigatorButton CancelEdit { get; } = new NavigatorButton();
     }
 
-    public class NavigatorButton
+    public class NavigatorButton : DevExpress.XtraEditors.NavigatorButtonBase
     {
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public string Hint { get; set; }
     }
 
     /// <summary>Writes a view's visible columns and rows (display texts) to a file: an Excel workbook for .xls/.xlsx (NPOI),
@@ -225,7 +222,8 @@ namespace DevExpress.XtraEditors
     {
         public NavigatorButtonClickEventArgs(NavigatorButtonType type) { ButtonType = type; }
         public NavigatorButtonType ButtonType { get; }
-        public object Button { get; set; }
+        public NavigatorButtonClickEventArgs(NavigatorButtonBase button) { Button = button; ButtonType = button.ButtonType; }
+        public NavigatorButtonBase Button { get; set; }
         public bool Handled { get; set; }
     }
 

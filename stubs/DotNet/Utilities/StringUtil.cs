@@ -1,5 +1,5 @@
 // Stand-in for DotNet.Utilities.StringUtil, written from this code's calls: splits the codes/numbers typed into a memo
-// (one per line or separated by commas, semicolons or blanks) and measures text in GB2312 bytes.
+// (one per line or separated by commas, semicolons or blanks), measures text in GB2312 bytes; text.IsNullOrEmpty().
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for DotNet.WinForm helpers (LoadingUtil, BaseInterfaceLogic, GridViewCheckHeadUtil), written from this
+// Stand-in for DotNet.WinForm helpers (LoadingUtil, BaseInterfaceLogic, GridViewExtensions, GridViewCheckHeadUtil), written from this
 // code's calls: message boxes, opening a web address, grid column names, ids of the checked grid rows, and a grid's
 // "check all" column bound to a table.
 using System;

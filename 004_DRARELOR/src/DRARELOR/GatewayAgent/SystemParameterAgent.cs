@@ -3,16 +3,31 @@ using DRARELOR.Platform.API;
 using DRARELOR.Platform.API.Gateway.Net;
 using DRARELOR.Platform.API.Server.Basic.Request;
 using DRARELOR.Platform.API.Server.Basic.Response;
+using DRARELOR.Platform.API.Server.CyvaVik.Request;
+using DRARELOR.Platform.API.Server.CyvaVik.Response;
 using DotNet.Utilities;
 using DotNet.Business;
 
-namespace DRARELOR.GatewayAgent
+namespace DRARELOR.GatewayAgent.Synchrounous
 {
     /// <summary>
     /// 通过网关对系统参数进行操作
     /// </summary>
-    public class SystemParameterAgent
+    public class SystemParameterAgent : ISynchronous
     {
+        public object PullData(DateTime startTime, DateTime endTime, int pageIndex, int pageSize, params string[] param)
+        {
+            var Sandn = new DrarelorApiClient(GatewayAccount.AppId, GatewayAccount.AppKey);
+            var data = Sandn.ConnectApi<ZtSyncBaseParameterResponse>(new ZtSyncSystemParameterRequest()
+            {
+                StartTime = startTime,
+                EndTime = endTime,
+                PageIndex = pageIndex,
+                PageSize = pageSize
+            });
+            return data;
+        }
+
         /// <summary>
         /// 增加一个系统参数
         /// </summary>

@@ -1,0 +1,62 @@
+-- Schema of the user-center database the waybill program reads when started on its own (UserConfig.xml
+-- UserCenterDbConnection): the system parameters (SystemParameter, read by BillHelper.GetParameter and the picture forms)
+-- the goods types of the entry form (ITEMSGOODSTYPE, CommonValidate.BindDataToCmb) and the areas (BaseArea).
+-- Where a shell signs the user in, its own user-center database is used instead.
+CREATE TABLE IF NOT EXISTS [SystemParameter] (
+    [Id] VARCHAR2(50) PRIMARY KEY,
+    [CategoryCode] VARCHAR2(50),
+    [ParameterId] VARCHAR2(50),
+    [ParameterCode] VARCHAR2(50),
+    [ParameterContent] VARCHAR2(2000),
+    [Worked] NUMBER(1) DEFAULT 0,
+    [Enabled] NUMBER(1) DEFAULT 1,
+    [DeletionStateCode] NUMBER(1) DEFAULT 0,
+    [SortCode] INTEGER,
+    [Description] VARCHAR2(200),
+    [CreateOn] DATE,
+    [CreateUserId] VARCHAR2(50),
+    [CreateBy] VARCHAR2(50),
+    [ModifiedOn] DATE,
+    [ModifiedUserId] VARCHAR2(50),
+    [ModifiedBy] VARCHAR2(50)
+);
+CREATE TABLE IF NOT EXISTS [ITEMSGOODSTYPE] (
+    [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+    [PARENTID] NUMBER(18,2),
+    [DESCRIPTION] VARCHAR2(200),
+    [Enabled] NUMBER(18,2),
+    [ModifiedUserId] VARCHAR2(200),
+    [SortCode] NUMBER(18,2),
+    [ISPUBLIC] NUMBER(18,2),
+    [CreateBy] VARCHAR2(200),
+    [CreateOn] DATE,
+    [ITEMVALUE] VARCHAR2(200),
+    [CreateUserId] VARCHAR2(200),
+    [ALLOWDELETE] NUMBER(18,2),
+    [ModifiedOn] DATE,
+    [ITEMNAME] VARCHAR2(200),
+    [ALLOWEDIT] NUMBER(18,2),
+    [ModifiedBy] VARCHAR2(200),
+    [ITEMCODE] VARCHAR2(200),
+    [DeletionStateCode] NUMBER(18,2)
+);
+-- The areas (province, city, district) of the entry form's area lookups (CommonValidate.GetArea through BaseAreaManager).
+CREATE TABLE IF NOT EXISTS [BaseArea] (
+    [Id] VARCHAR2(50) PRIMARY KEY,
+    [ParentId] VARCHAR2(50),
+    [Code] VARCHAR2(50),
+    [FullName] VARCHAR2(200),
+    [ShortName] VARCHAR2(200),
+    [Layer] INTEGER,
+    [Province] VARCHAR2(100),
+    [City] VARCHAR2(100),
+    [District] VARCHAR2(100),
+    [SimpleSpelling] VARCHAR2(100),
+    [QuickQuery] VARCHAR2(100),
+    [Postalcode] VARCHAR2(20),
+    [AllowGoodsPay] NUMBER(1) DEFAULT 0,
+    [AllowToPay] NUMBER(1) DEFAULT 0,
+    [Enabled] NUMBER(1) DEFAULT 1,
+    [DeletionStateCode] NUMBER(1) DEFAULT 0,
+    [SortCode] INTEGER
+);

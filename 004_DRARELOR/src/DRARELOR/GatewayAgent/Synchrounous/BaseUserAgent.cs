@@ -1,0 +1,25 @@
+using System;
+using DRARELOR.Platform.API;
+using DRARELOR.Platform.API.Server.CyvaVik.Request;
+using DRARELOR.Platform.API.Server.CyvaVik.Response;
+
+namespace DRARELOR.GatewayAgent.Synchrounous
+{
+    public class BaseUserAgent : ISynchronous
+    {
+        public object PullData(DateTime startTime, DateTime endTime, int pageIndex, int pageSize, params string[] param)
+        {
+            var Sandn = new DrarelorApiClient(GatewayAccount.AppId, GatewayAccount.AppKey);
+            var data = Sandn.ConnectApi<ZtSyncBaseUserResponse>(new ZtSyncBaseUserRequest()
+            {
+                StartTime = startTime,
+                EndTime = endTime,
+                PageIndex = pageIndex,
+                PageSize = pageSize,
+                CompanyID = param[0],
+                UserID = Convert.ToInt64(param[1])
+            });
+            return data;
+        }
+    }
+}
