@@ -11,9 +11,15 @@ for p in $(dotnet sln Enterprise.sln list | tr '\\' '/' | grep -E '^tests/[^/]+/
   dlls+=("$(dirname "$p")/bin/Debug/$(basename "$p" .csproj).dll")
 done
 log=$(mktemp)
-run=(mono "$runner" "${dlls[@]}" -noshadow -parallel none)
-[ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
-"${run[@]}" 2>&1 | tee "$log"
+for dll in "${dlls[@]}"; do  # one process per test assembly: WinForms and native state stay apart
+  run=(mono "$runner" "$dll" -noshadow -parallel none)
+  [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
+  "${run[@]}" > "$log.one" 2>&1
+  rc=$?
+  cat "$log.one"; cat "$log.one" >> "$log"
+  # a runner that died before its summary counts as one failure
+  grep -qE '^ +[^ ].*Total: +[0-9]+' "$log.one" || { [ $rc -ne 0 ] && echo "   $(basename "$dll" .dll)  Total: 1, Errors: 1, Failed: 0, Skipped: 0" >> "$log"; }
+done
 total=0; failed=0; skipped=0
 while read -r t f e s; do total=$((total+t)); failed=$((failed+f+e)); skipped=$((skipped+s)); done < <(
   grep -E '^ +[^ ].*Total: +[0-9]+, Errors: +[0-9]+, Failed: +[0-9]+, Skipped: +[0-9]+' "$log" | grep -v 'GRAND TOTAL' |

@@ -5,5 +5,4 @@ namespace DRARELOR.WayBill
     public partial class FrmBillIdentification { private DotNet.WinForm.GridViewCheckHeadUtil GridCheckUtil; }
     public partial class FrmBillPicture { private DotNet.WinForm.GridViewCheckHeadUtil GridCheckUtil; }
     public partial class FrmImageUpload { private DotNet.WinForm.GridViewCheckHeadUtil GridCheckUtil; }
-    public partial class FrmOtherBill { private DotNet.WinForm.GridViewCheckHeadUtil GridCheckUtil; }
 }

@@ -31,7 +31,6 @@ namespace DRARELOR.WayBill
         }
     }
 
-    public partial class FrmOtherBill { internal static RuntimeTypeHandle ResolveTypeHandle(int token) { return TypeResolver.TypeHandleResolver.ResolveTypeHandle(token); } }
     public partial class FrmImageUpload
     {
         internal static RuntimeTypeHandle ResolveTypeHandle(int token) { return TypeResolver.TypeHandleResolver.ResolveTypeHandle(token); }

@@ -1102,7 +1102,7 @@ namespace DRARELOR.Scan
                         }
                         catch (Exception ex)
                         {
-                            LogUtil.WriteInfo("下发格口错误：" + ex.ToString());
+                            DRARELOR.GatewayAgent.LogUtil.WriteInfo("下发格口错误：" + ex.ToString());
                         }
                         #endregion
 

@@ -149,6 +149,16 @@ namespace WayBill.Tests
         }
 
         [Fact]
+        public void Job7_UploadedImageBillsAddToTheDaysEnteredCount()
+        {
+            // The image-entry forms start the day's row on their first load and add each upload's count to it.
+            CommonValidate.EnsureTodayEnterLog();
+            int before = CommonValidate.GetTodayEnterCount();
+            Assert.True(CommonValidate.UpdateEnterCountByDate(DateTime.Now, 3, 1));
+            Assert.Equal(before + 3, CommonValidate.GetTodayEnterCount());
+        }
+
+        [Fact]
         public void BillCodeRule_EmptyRuleOrCodeNeverMatches()
         {
             Assert.True(CommonValidate.IsBillRule("710000000001", @"^7\d{11}$"));
