@@ -35,7 +35,16 @@ namespace DRARELOR.Scan.BarCode
         /// </summary>
         public static bool SendString(string text, string windowName)
         {
-            IntPtr hWnd = FindWindowW(null, windowName);
+            IntPtr hWnd;
+            try
+            {
+                hWnd = FindWindowW(null, windowName);
+            }
+            catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+            {
+                // no user32 window list (Mono): the barcode window is not there
+                return false;
+            }
             if (hWnd == IntPtr.Zero)
             {
                 return false;

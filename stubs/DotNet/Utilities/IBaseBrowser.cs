@@ -14,10 +14,11 @@ namespace DotNet.Common
 {
     public static class CommonMethod
     {
-        /// <summary>Whether the numbered switch is on; no switch is set here.</summary>
+        /// <summary>Whether the numbered switch is on: the program's app setting CommonJudgeStates lists the switches that are.</summary>
         public static bool CommonJudgeState(int state)
         {
-            return false;
+            string states = System.Configuration.ConfigurationManager.AppSettings["CommonJudgeStates"] ?? string.Empty;
+            return System.Array.IndexOf(states.Split(','), state.ToString()) >= 0;
         }
     }
 }
