@@ -1,6 +1,6 @@
 -- Schema of the user-center database the waybill program reads when started on its own (UserConfig.xml
 -- UserCenterDbConnection): the system parameters (SystemParameter, read by BillHelper.GetParameter and the picture forms)
--- the goods types of the entry form (ITEMSGOODSTYPE, CommonValidate.BindDataToCmb) and the areas (BaseArea).
+-- the goods types of the entry form (ITEMSGOODSTYPE, CommonValidate.BindDataToCmb), the areas (BaseArea) and the sites (BaseOrganize).
 -- Where a shell signs the user in, its own user-center database is used instead.
 CREATE TABLE IF NOT EXISTS [SystemParameter] (
     [Id] VARCHAR2(50) PRIMARY KEY,
@@ -56,6 +56,35 @@ CREATE TABLE IF NOT EXISTS [BaseArea] (
     [Postalcode] VARCHAR2(20),
     [AllowGoodsPay] NUMBER(1) DEFAULT 0,
     [AllowToPay] NUMBER(1) DEFAULT 0,
+    [Enabled] NUMBER(1) DEFAULT 1,
+    [DeletionStateCode] NUMBER(1) DEFAULT 0,
+    [SortCode] INTEGER
+);
+-- The sites (BaseOrganize): the user's site and its area (CommonValidate.GetCurrentSiteArea, the image-entry forms).
+CREATE TABLE IF NOT EXISTS [BaseOrganize] (
+    [Id] VARCHAR2(50) PRIMARY KEY,
+    [ParentId] VARCHAR2(50),
+    [Code] VARCHAR2(50),
+    [ShortName] VARCHAR2(200),
+    [FullName] VARCHAR2(200),
+    [CategoryCode] VARCHAR2(50),
+    [ParentName] VARCHAR2(200),
+    [Province] VARCHAR2(100),
+    [City] VARCHAR2(100),
+    [District] VARCHAR2(100),
+    [ProvinceId] VARCHAR2(50),
+    [CityId] VARCHAR2(50),
+    [DistrictId] VARCHAR2(50),
+    [CompanyId] VARCHAR2(50),
+    [CompanyCode] VARCHAR2(50),
+    [CompanyName] VARCHAR2(200),
+    [CostCenter] VARCHAR2(200),
+    [CostCenterId] VARCHAR2(50),
+    [FinancialCenter] VARCHAR2(200),
+    [FinancialCenterId] VARCHAR2(50),
+    [WeightRatio] NUMBER(18,2),
+    [Address] VARCHAR2(500),
+    [OuterPhone] VARCHAR2(100),
     [Enabled] NUMBER(1) DEFAULT 1,
     [DeletionStateCode] NUMBER(1) DEFAULT 0,
     [SortCode] INTEGER

@@ -54,7 +54,7 @@ namespace DRARELOR.WayBill
         /// <summary>Bills entered today.</summary>
         private static int GetRecordCount() { return CommonValidate.GetTodayEnterCount(); }
 
-        internal static object GetCurrentSiteAreaFor(object siteCode) { return CommonValidate.GetCurrentSiteArea((string)siteCode ?? BaseSystemInfo.UserInfo.CompanyCode); }
+        internal static object GetCurrentSiteAreaFor(object siteCode) { return CommonValidate.GetCurrentSiteArea((string)siteCode); }
         private static bool IsSmsStateActive() { return CommonValidate.IsExsitSmsState(); }
         private static DataTable ReadSmsState() { return CommonValidate.GetSmsState(); }
         private static object BuildSubBills(string[] billCodes) { return CommonValidate.GetLocalSubBill(billCodes); }

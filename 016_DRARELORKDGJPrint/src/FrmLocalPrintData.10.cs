@@ -1,5 +1,4 @@
 using DRARELOR.KDGJPrint.CommonModule.UserControl;
-using DRARELOR.KDGJPrint.CommonModule.Control;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

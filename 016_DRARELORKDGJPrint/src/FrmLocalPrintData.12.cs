@@ -3,20 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DRARELOR.KDGJUtil.Control;
-using DRARELOR.KDGJExtensions;
 using DRARELOR.KDGJModel.CS;
 using DevExpress.XtraGrid.Drawing;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils;
-using DRARELOR.KDGJModel.CS.WpfUser;
 using DRARELOR.KDGJModel.CS.Local;
 using System.Threading;
 using DRARELOR.KDGJPrint.Model;
 using System.Threading.Tasks;
-using DRARELOR.KDGJModel.CS.Express;
 
 namespace DRARELOR.KDGJPrint
 {

@@ -17,14 +17,8 @@ using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.CommonModule.Import;
 using DRARELOR.KDGJUtil;
-using DRARELOR.KDGJUtil.Helper;
-using DRARELOR.KDGJUtil.Logger;
-using PrintEngine;
-using DRARELOR.KDGJPrint.CommonModule.Logger;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using Newtonsoft.Json;
-using DRARELOR.KDGJPrint.Events;
-using DRARELOR.KDGJPrint.Utilities.ZsftqHelper;
 namespace DRARELOR.KDGJPrint
 {
     /// <summary>

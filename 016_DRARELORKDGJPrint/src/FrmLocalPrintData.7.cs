@@ -4,14 +4,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
-using DRARELOR.KDGJModel.Common;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.ExpressUtilities;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJPrint.Utilities.Printer;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -24,7 +21,6 @@ using System.Windows.Forms;
 using DRARELOR.KDGJModel;
 using DRARELOR.KDGJPrint;
 using DRARELOR.KDGJPrint.CommonModule.UserControl;
-using DRARELOR.KDGJPrint.Utilities.Drivers;
 
 namespace DRARELOR.KDGJPrint
 {

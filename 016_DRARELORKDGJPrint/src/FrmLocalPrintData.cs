@@ -10,34 +10,17 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
-using ThoughtWorks.QRCode.Codec;
-using DRARELOR.KDGJPrint.DAL;
-using DRARELOR.KDGJPrint.Utilities.Common;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJPrint.Utilities.ManageProvider;
-using DRARELOR.KDGJPrint.Utilities.Template;
-using DRARELOR.KDGJPrint.Utilities.CacheDataProvider;
-using DRARELOR.KDGJPrint.CommonModule.BaseSet;
 using DRARELOR.KDGJPrint.CommonModule.UserControl;
 using System.Web;
 using DRARELOR.KDGJPrint;
-using DRARELOR.KDGJPrint.ComeExeComm;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.BLL;
-using DRARELOR.KDGJPrint.Model.comm;
 using Xilium.CefGlue;
-using DRARELOR.KDGJPrint.Utilities.BillPrint;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJModel;
 using DRARELOR.KDGJUtil;
 using DRARELOR.KDGJPrint.CommonModule;
-using static DRARELOR.KDGJModel.ModelEnum;
-using DRARELOR.KDGJPrint.Model.SocketModel;
-using DRARELOR.KDGJPrint.Utilities.TemplateParam;
-using DRARELOR.KDGJPrint.MiddleComm;
-using DRARELOR.KDGJPrint.Model.Enums;
 using System.Data.SqlClient;
-using DRARELOR.KDGJPrint.Utilities.Desensitization;
 namespace DRARELOR.KDGJPrint
 {
     /// <summary>

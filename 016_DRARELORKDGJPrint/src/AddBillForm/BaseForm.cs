@@ -124,5 +124,29 @@ namespace DRARELOR.KDGJPrint.AddBillForm
         {
             return cbmOrderSource.SelectedItem == null ? string.Empty : cbmOrderSource.SelectedItem.ToString();
         }
+    
+        /// <summary>
+        /// 录单窗体可重写：数字输入框的按键处理、按钮状态、本地单号、打印参数、默认模板
+        /// </summary>
+        protected virtual void ProcessNumberKeyPressEvent(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        protected virtual void SetButtonMode(bool flag)
+        {
+        }
+
+        protected virtual bool GetLocalWaybillNo()
+        {
+            return false;
+        }
+
+        public virtual void GeneratePrintParameters(string returnvalue)
+        {
+        }
+
+        protected virtual void SetDefaultDataTemplate()
+        {
+        }
     }
 }

@@ -9,11 +9,9 @@ namespace DRARELOR.KDGJPrint.UserControl
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
-    using DRARELOR.KDGJPrint.DataServices.ServiceClient;
     using DRARELOR.KDGJPrint.Manager;
     using DRARELOR.KDGJPrint.Model;
     using DRARELOR.KDGJPrint.Utilities;
-    using DRARELOR.KDGJPrint.Utilities.Common;
     using DRARELOR.KDGJPrint.Utilities.Helper;
     using DRARELOR.KDGJUtil;
 

@@ -6,7 +6,6 @@ using DRARELOR.KDGJPrint.Model;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Utilities;
-using DRARELOR.KDGJPrint.Manager.DropDown;
 using DevExpress.XtraEditors.Controls;
 
 namespace DRARELOR.KDGJPrint.UserControl

@@ -3,13 +3,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DotNet.Utilities;
-using DRARELOR.KDGJPrint.CustomModel;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.Printer;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Utilities.Business;
-using DRARELOR.KDGJPrint.Utilities.Business.ExportImage;
 using DRARELOR.KDGJUtil;
 
 namespace DRARELOR.KDGJPrint.UserControl

@@ -15,12 +15,8 @@ using DRARELOR.KDGJPrint.Utilities.Business;
 using DRARELOR.KDGJPrint.Utilities.YCH;
 using DotNet.Business;
 using DRARELOR.KDGJPrint;
-using DRARELOR.KDGJPrint.Interface;
 using System.Data;
-using DRARELOR.KDGJPrint.Common;
 
-using DRARELOR.KDGJPrint.Model.CS;
-using DRARELOR.KDGJPrint.Common.Utilities;
 using DRARELOR.KDGJBSModel.CS;
 using DotNet.Utilities.drarelor;
 namespace DRARELOR.KDGJPrint.UserControl
@@ -339,7 +335,6 @@ namespace DRARELOR.KDGJPrint.UserControl
             }));
         }
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewReceiveArea;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;

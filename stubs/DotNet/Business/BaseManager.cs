@@ -112,6 +112,18 @@ namespace DotNet.Business
                     {
                         parts.Add(parameter.Key + " IS NULL");
                     }
+                    else if (parameter.Value is Array values && !(parameter.Value is byte[]))
+                    {
+                        // a list of values: the row matches any of them
+                        var names = new List<string>();
+                        foreach (object value in values)
+                        {
+                            string name = "W" + dbParameters.Count + "_" + new string(parameter.Key.Where(char.IsLetterOrDigit).ToArray());
+                            dbParameters.Add(DbHelper.MakeParameter(name, value));
+                            names.Add(DbHelper.GetParameter(name));
+                        }
+                        parts.Add(names.Count == 0 ? "1 = 0" : parameter.Key + " IN (" + string.Join(", ", names) + ")");
+                    }
                     else
                     {
                         string name = "W" + dbParameters.Count + "_" + new string(parameter.Key.Where(char.IsLetterOrDigit).ToArray());

@@ -126,6 +126,13 @@ namespace DotNet.Business
             {
                 where.Append(field + " IS NULL");
             }
+            else if (value is Array values && !(value is byte[]))
+            {
+                // a list of values: the row matches any of them
+                var names = new List<string>();
+                foreach (object one in values) names.Add(NewParameter(string.IsNullOrEmpty(parameterName) ? field : parameterName, one));
+                where.Append(names.Count == 0 ? "1 = 0" : field + " IN (" + string.Join(", ", names) + ")");
+            }
             else
             {
                 where.Append(field + " = " + NewParameter(string.IsNullOrEmpty(parameterName) ? field : parameterName, value));

@@ -11,12 +11,8 @@ using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Utilities;
-using DRARELOR.KDGJPrint.BusinessLogic;
-using DRARELOR.KDGJPrint.MeterReading.BLL;
 using DRARELOR.KDGJPrint.Utilities.Business;
-using MessageUtil = DRARELOR.KDGJPrint.Utilities.MessageUtil;
 using DrarelorPrintBillManager = DRARELOR.KDGJPrint.Manager.DrarelorPrintBillManager;
-using DRARELOR.KDGJBaseModel.SP;
 using DRARELOR.KDGJUtil;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DRARELOR.KDGJPrint;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.Business.Business.CommonBussiness;
-using DRARELOR.KDGJPrint.CommonModule.DataNotifyPluginInterface;
 using DRARELOR.KDGJPrint.Model;
 namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 {

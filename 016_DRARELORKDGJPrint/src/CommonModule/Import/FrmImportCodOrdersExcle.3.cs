@@ -22,7 +22,6 @@ using DevExpress.Data.Helpers;
 using DevExpress.XtraGrid.Views.Layout.Behaviors;
 using DevExpress.XtraBars;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.SenderInfoModule;
 using DRARELOR.KDGJModel;
 using DRARELOR.KDGJUtil;
 using DevExpress.Utils.Commands;

@@ -7,13 +7,11 @@ using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using DRARELOR.KDGJPrint.Utilities;
 using System.Linq;
-using DRARELOR.KDGJPrint.CommonModule.Utility;
 using DRARELOR.KDGJPrint.Manager;
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using DRARELOR.KDGJPrint.Utilities.Utility;
 
 namespace DRARELOR.KDGJPrint.CommonModule.Import
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Localization;
 using DotNet.Utilities;
 using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.COMMON;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 

@@ -10,12 +10,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils.Drawing;
 
-using DRARELOR.KDGJUtil.Utilities.Extensions;
-using DRARELOR.KDGJModel.KDGJ.PDA;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.CommonData.CustomerInfo;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.CommonData.DataDownLoad;
 
 namespace DRARELOR.KDGJPrint.CommonModule.Import
 {

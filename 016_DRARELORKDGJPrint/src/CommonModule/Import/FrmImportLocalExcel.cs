@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJModel;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.Print;
 using DRARELOR.KDGJPrint.Utilities;
 
 using DevExpress.XtraEditors.Controls;
@@ -26,7 +25,7 @@ using DevExpress.XtraBars;
 
 namespace DRARELOR.KDGJPrint.CommonModule.Import
 {
-    public partial class FrmImportLocalExcel : AddBillForm.BaseForm
+    public partial class FrmImportLocalExcel : DRARELOR.KDGJPrint.AddBillForm.BaseForm
     {
         public Hashtable CheckBillManager;
         public object threaddObj;

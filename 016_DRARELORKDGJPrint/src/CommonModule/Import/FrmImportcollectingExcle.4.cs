@@ -1,20 +1,15 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DRARELOR.KDGJPrint.Utilities.UI;
-using DRARELOR.KDGJModel.SYGL;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.Utilities.Secrecy;
 using DRARELOR.KDGJUtil;
 using DotNet.Model;
 using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJModel.KHZXGL;
 using DotNet.Business.Log;
 using DotNet.Model.Log;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using DRARELOR.KDGJBSModel.YXGL;
 using DRARELOR.KDGJPrint.Utilities;
 namespace DRARELOR.KDGJPrint.CommonModule.Import
 {

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
 using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.BLL;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DevExpress.XtraGrid.Views.Grid;

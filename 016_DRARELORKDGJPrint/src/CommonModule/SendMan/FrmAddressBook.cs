@@ -12,7 +12,6 @@ using DotNet.Utilities;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJUtil.Common;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.CommonModule.UserControl;
 

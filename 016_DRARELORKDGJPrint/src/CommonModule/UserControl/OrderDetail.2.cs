@@ -8,12 +8,9 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using DRARELOR.KDGJPrint.Utilities;
 using DevExpress.XtraGrid.Views.Layout;
-using DRARELOR.KDGJPrint.CommonModule.Business;
 using DRARELOR.KDGJPrint.Model;
 using DevExpress.Utils;
 using System.Windows.Forms;
-using DRARELOR.KDGJPrint.CommonModule.Model;
-using DRARELOR.Model.Drarelor.PayCash;
 
 namespace DRARELOR.KDGJPrint.CommonModule.UserControl
 {

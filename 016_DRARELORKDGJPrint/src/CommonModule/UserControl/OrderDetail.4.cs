@@ -9,7 +9,6 @@ using DotNet.Model;
 using DotNet.Utilities;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DRARELOR.KDGJPrint.Framework;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Model;
 

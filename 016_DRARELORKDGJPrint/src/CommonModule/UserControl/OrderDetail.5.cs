@@ -15,7 +15,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid;
 using System.Resources;
-using DRARELOR.KDGJPrint.Utilities.XtraMessageBoxEx;
 
 #endregion
 
