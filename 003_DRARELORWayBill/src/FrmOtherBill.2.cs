@@ -16,6 +16,7 @@ using System.IO;
 using System.Windows.Forms;
 using DRARELOR.WayBill.Business;
 using DRARELOR.WayBill.Model;
+using DRARELOR.WayBill.Utilities;
 using UploadFileSDK;
 
 namespace DRARELOR.WayBill
@@ -43,7 +44,7 @@ namespace DRARELOR.WayBill
             }
             catch (Exception ex)
             {
-                ExceptionEx.DoWithExceptionEx(this, ex, Log.GetLoggerName());
+                ProcessFormException(this, ex, GetBillPictureManagerUserId());
             }
 
         }
@@ -59,7 +60,7 @@ namespace DRARELOR.WayBill
             #region 获取记录最后文件夹
             BaseParameterManager pm = new BaseParameterManager(new SqLiteHelper((string)GetBillSqliteConnection()), (BaseUserInfo)GetUserInfo(), BaseParameterEntity.TableName);
             string str = string.Empty;
-            string LastFolder = ConvertEx.ToString(pm.GetValue("BaseParameter", "User", "ThirdBillPicture", "LastFolder"));
+            string LastFolder = Convert.ToString(pm.GetValue("BaseParameter", "User", "BillPicture", "ThirdLastFolder"));
             if (!string.IsNullOrEmpty(LastFolder) && Directory.Exists(LastFolder))
             {
                 openFileDialog.InitialDirectory = LastFolder;
@@ -75,8 +76,8 @@ namespace DRARELOR.WayBill
             ExportButton.Enabled = false;
             UploadButton.Enabled = true;
             SetControlsEnabled(false);
-            SmVK42Wtto.Text = "";
-            SmVK42Wtto.ForeColor = Color.Blue;
+            lblUploadStatus.Text = "";
+            lblUploadStatus.ForeColor = Color.Blue;
 
             string[] safeNames = openFileDialog.SafeFileNames;
             string[] picArray = openFileDialog.FileNames;
@@ -94,7 +95,7 @@ namespace DRARELOR.WayBill
             SetWaitCaption(splashManager, "请稍后");
 
             SqLiteHelper dbHelper = new SqLiteHelper((string)GetBillSqliteConnection());
-            DrarelorOrderThirdBillManager manager = new DrarelorOrderThirdBillManager(dbHelper);
+            DrarelorOrderThirdBillManager manager = new DrarelorOrderThirdBillManager { DbHelper = dbHelper };
             BeginDbTransaction(dbHelper);
             int pictureCount = openFileDialog.FileNames.Length;
 
@@ -121,7 +122,7 @@ namespace DRARELOR.WayBill
                     continue;
                 }
 
-                if (!manager.BillCodeIsExist(ConvertEx.ToString(entity.BillCode)))
+                if (!ManagerExists(manager, entity.BillCode))
                 {
                     manager.Add(entity, false, false);
                 }
@@ -214,7 +215,7 @@ namespace DRARELOR.WayBill
                         string[] deletefilePath = filePath;
                         foreach (string entity in deletefilePath)
                         {
-                            manager.DeleteByFilePath(entity);
+                            DeleteBill(manager, entity);
                         }
                         CommitDbHelperTransaction(GetDbHelper(manager));
                         BindGridData();

@@ -67,7 +67,7 @@ namespace DRARELOR.WayBill
                 {
                     DotNet.WinForm.CacheManager.frmMessage.Visible = false;
                 }
-                this.ShowFormDialog(this.LoadCachedForm(GetCacheManager(), DotNet.Utilities.BaseSystemInfo.LogOnForm, "DotNet.WinForm"), this);
+                ShowFormDialog(LoadCachedForm(GetCacheManager(), DotNet.Utilities.BaseSystemInfo.LogOnForm, "DotNet.WinForm"), this);
                 return;
             }
             try
@@ -85,8 +85,8 @@ namespace DRARELOR.WayBill
                 this.ExportButton.Enabled = false;
                 this.UploadButton.Enabled = true;
                 this.SetControlsEnabled(false);
-                this.SmVK42Wtto.Text = "正在上传，请等待......";
-                this.SmVK42Wtto.ForeColor = Color.Blue;
+                this.lblUploadStatus.Text = "正在上传，请等待......";
+                this.lblUploadStatus.ForeColor = Color.Blue;
                 if (this.splashManager.IsSplashFormVisible == false)
                 {
                     this.splashManager.ShowWaitForm();
@@ -100,7 +100,7 @@ namespace DRARELOR.WayBill
                 foreach (DataRow dataRow in thirdBillDataTable.Rows)
                 {
                     DRARELOR.WayBill.Model.DrarelorOrderThirdBillEntity drarelorOrderThirdBillEntity = new DRARELOR.WayBill.Model.DrarelorOrderThirdBillEntity();
-                    drarelorOrderThirdBillEntity.FillBySqlRow(dataRow);
+                    LoadEntityFromRow(drarelorOrderThirdBillEntity, dataRow);
                     list.Add(drarelorOrderThirdBillEntity);
                 }
                 // int.Parse throws on non-numeric text, which lands in the catch below. The batch
@@ -147,7 +147,7 @@ namespace DRARELOR.WayBill
                 // Logs the exception against the picture manager's user id before telling the
                 // user. The finally block re-enables barButtonSubmit on both the success and the
                 // failure path.
-                this.ProcessFormException(this, exe, GetBillPictureManagerUserId());
+                ProcessFormException(this, exe, GetBillPictureManagerUserId());
                 XtraMessageBox.Show("上传失败。" + exe.Message, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
@@ -163,7 +163,7 @@ namespace DRARELOR.WayBill
             // nothing.
             if (DotNet.Utilities.BaseSystemInfo.UserIsLogOn)
             {
-                this.ReadMessageDialog(InvokeMessager(false), "206151");
+                ReadMessageDialog(InvokeMessager(false), "206151");
             }
         }
 

@@ -16,8 +16,8 @@ namespace DRARELOR.WayBill
 			pendingFlag = 0;
 			// The company must load first, because the next line reads its ProvinceId; if this
 			// throws, the type stays unusable.
-			currentorg = (BaseOrganizeEntity)GetOrganizeObject(new BaseOrganizeManager(new SqLiteHelper((string)GetUserCenterConnection())), BaseSystemInfo.UserInfo.CompanyId);
-			areaInfo = (BaseAreaEntity)GetAreaObject(new BaseAreaManager(new SqLiteHelper((string)GetUserCenterConnection())), currentorg.ProvinceId);
+			baseOrganizeEntity = (BaseOrganizeEntity)GetOrganizeObject(new BaseOrganizeManager(new SqLiteHelper((string)GetUserCenterConnection())), BaseSystemInfo.UserInfo.CompanyId);
+			areaInfo = (BaseAreaEntity)GetAreaObject(new BaseAreaManager(new SqLiteHelper((string)GetUserCenterConnection())), baseOrganizeEntity.ProvinceId);
 			BillTypeCodeA = (string)GetToBillRuleObject();
 			BillTypeCodeB = (string)GetGoodsPayBillRuleObject();
 			settingKeyC = (string)GetDangDangBillRuleObject();
@@ -29,7 +29,7 @@ namespace DRARELOR.WayBill
 		private void ShowUploadingText()
 		{
 			// Only the label changes; nothing here blocks input.
-			labelControl1.Text = "正在上传，请稍后...";
+			lblUploadStatus.Text = "正在上传，请稍后...";
 		}
 	}
 }

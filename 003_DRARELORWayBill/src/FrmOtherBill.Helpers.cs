@@ -18,6 +18,7 @@ using DRARELOR.WayBill.Utilities;
 using DRARELOR.WayBill.Utility;
 using DRARELOR.WayBill.WinFormUtil;
 using DevExpress.XtraBars.Alerter;
+using DevExpress.XtraSplashScreen;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;

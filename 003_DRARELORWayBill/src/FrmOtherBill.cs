@@ -37,15 +37,15 @@ namespace DRARELOR.WayBill
         private string ImagePrefix;
 
         /// <summary>
-        /// Loaded once, when the type is first used, from the organization in BaseSystemInfo. Every
+        /// Loaded once by the static constructor (FrmOtherBill.5.cs), from the user's company. Every
         /// form instance then shares it as the source of the province id on each crop record.
         /// </summary>
-        private static readonly BaseOrganizeEntity baseOrganizeEntity = BaseOrganizeManager.GetObject(BaseSystemInfo.OrganizeId);
+        private static readonly BaseOrganizeEntity baseOrganizeEntity;
         /// <summary>
-        /// The area looked up by the organization's DepartmentId. Its FullName becomes SendProvince
+        /// The area looked up by the company's ProvinceId. Its FullName becomes SendProvince
         /// on every crop record.
         /// </summary>
-        private static readonly BaseAreaEntity areaInfo = BaseAreaManager.GetObject(baseOrganizeEntity.DepartmentId);
+        private static readonly BaseAreaEntity areaInfo;
 
         private static readonly string BillTypeCodeA;
         private static readonly string BillTypeCodeB;
@@ -108,7 +108,6 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraBars.Docking.DockPanel dockPanel;
         private DevExpress.XtraBars.Docking.ControlContainer dockContainer;
         private DevExpress.XtraEditors.PanelControl panelMain;
-        private DevExpress.XtraEditors.LabelControl lblProgress;
         private DevExpress.XtraEditors.LabelControl lblBillType;
         private DevExpress.XtraEditors.LabelControl lblDate;
         private DevExpress.XtraEditors.ComboBoxEdit cmbStatus;
@@ -309,7 +308,7 @@ namespace DRARELOR.WayBill
         {
             // Shows the row count as the total and the crop count as the number done, even though
             // each row can produce several crops.
-            lblProgress.Text = string.Format("图片状态：总计{0}张图片，成功{1}张，剩余{2}张", BillGridView.RowCount, pendingFlag, BillGridView.RowCount - pendingFlag);
+            lblUploadStatus.Text = string.Format("图片状态：总计{0}张图片，成功{1}张，剩余{2}张", BillGridView.RowCount, pendingFlag, BillGridView.RowCount - pendingFlag);
             // Target is rows times checked regions. For example, 5 rows and 2 checked regions give
             // 10. After the third picture the count is 6, so it returns, and only the fifth
             // picture's call reaches 10 and continues.
@@ -326,8 +325,8 @@ namespace DRARELOR.WayBill
             ExportButton.Enabled = false;
             UploadButton.Enabled = true;
             SetControlsEnabled(false);
-            lblProgress.ForeColor = Color.Green;
-            lblProgress.Text = string.Format("图片切图完成：总计{0}张图片，准备压缩", pendingFlag);
+            lblUploadStatus.ForeColor = Color.Green;
+            lblUploadStatus.Text = string.Format("图片切图完成：总计{0}张图片，准备压缩", pendingFlag);
             try
             {
                 ZipContext zipContext = new ZipContext();
@@ -372,8 +371,8 @@ namespace DRARELOR.WayBill
                         string fileName = DateTime.Now.ToString("yyyyMMddhhmmssfff");
                         zip.ZipManyFilesOrDictorys(imagePath, zipFolder + fileName + ".zip", null);
                     }
-                    lblProgress.ForeColor = Color.Green;
-                    lblProgress.Text = string.Format("图片压缩完成：总计{0}个压缩包，准备上传", zipNum);
+                    lblUploadStatus.ForeColor = Color.Green;
+                    lblUploadStatus.Text = string.Format("图片压缩完成：总计{0}个压缩包，准备上传", zipNum);
                     //! 重命名文件
                     string[] zipList = Directory.GetFiles(zipFolder);
                     if (zipList.Length>0)

@@ -10,11 +10,10 @@ namespace DRARELOR.KDGJPrint.AddBillForm
     using System.Drawing;
     using System.Windows.Forms;
     using DRARELOR.KDGJBSModel.CS;
-    using DRARELOR.KDGJModel.Address;
     using DRARELOR.KDGJPrint.Manager;
     using DRARELOR.KDGJPrint.Model;
     using DRARELOR.KDGJPrint.UserControl;
-    using DRARELOR.KDGJPrint.Utilities.Collections;
+    using System.Collections.Generic;
 
     public class FrmAddDrarelorBillData : BaseForm
     {
