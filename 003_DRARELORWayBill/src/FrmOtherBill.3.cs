@@ -18,6 +18,7 @@ namespace DRARELOR.WayBill
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraSplashScreen;
+    using DotNet.WinForm;
     using System;
     using System.Data;
     using System.Drawing;

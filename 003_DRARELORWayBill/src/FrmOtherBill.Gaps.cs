@@ -16,6 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
+using DotNet.WinForm;
 using DRARELOR.WayBill.Business;
 using DRARELOR.WayBill.Model;
 using DRARELOR.WayBill.Utilities;

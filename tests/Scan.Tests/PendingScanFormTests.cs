@@ -12,11 +12,17 @@ namespace Scan.Tests
 {
     /// <summary>
     /// Job 2 on the two receive-weighing forms (courier typed as a code, then a bill with a weight), whose entity, table
-    /// and upload differ from the arrival forms'. Out of the build with the forms until GatewayAgent has HttpHelper.
+    /// and upload differ from the arrival forms'.
     /// </summary>
     public class PendingScanFormTests
     {
-        public PendingScanFormTests() { Assert.NotNull(ScanDatabases.Dir); }
+        public PendingScanFormTests()
+        {
+            Assert.NotNull(ScanDatabases.Dir);
+            // the courier's account on the stand-in, which both forms ask before a scan
+            Directory.CreateDirectory(Path.Combine(StandIn.DataDir, "thrall"));
+            File.WriteAllText(Path.Combine(StandIn.DataDir, "thrall", "accounts.json"), "[{\"siteId\":\"1\",\"userCode\":\"S01.007\",\"balanceMoney\":50,\"guardMoney\":10}]");
+        }
 
         private static DataTable Listed(Form form)
         {
@@ -54,6 +60,7 @@ namespace Scan.Tests
             using (new MessageBoxes(DialogResult.OK))
             using (var form = new FrmHaseeRecWeighScan())
             {
+                DotNet.Utilities.BaseSystemInfo.OnInternet = true;   // this form scans online only (courier balance check)
                 form.Show();
                 Application.DoEvents();
                 form.codeweight("S01.007", "0", "");
@@ -64,6 +71,7 @@ namespace Scan.Tests
                 Assert.Contains(Listed(form).Rows.Cast<DataRow>(), r => r[0].ToString() == bill);
                 TaskQueue.UpLoadSerQueue();
                 Assert.Contains("\"BILL_CODE\":\"" + bill + "\"", File.ReadAllText(Path.Combine(StandIn.DataDir, "scan", "scan_haseerec.json")));
+                DotNet.Utilities.BaseSystemInfo.OnInternet = false;
                 form.Close();
             }
         }

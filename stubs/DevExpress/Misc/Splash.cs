@@ -9,7 +9,7 @@ using DevExpress.Utils;
 namespace DevExpress.XtraWaitForm
 {
     /// <summary>A panel with a caption and a description line.</summary>
-    public class ProgressPanel : Control
+    public class ProgressPanel : XtraEditors.BaseStyleControl
     {
         private string caption = "Please Wait", description = "Loading ...";
 
@@ -22,7 +22,6 @@ namespace DevExpress.XtraWaitForm
             Size = new Size(246, 66);
         }
 
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
         public string Caption { get { return caption; } set { caption = value ?? ""; Invalidate(); } }

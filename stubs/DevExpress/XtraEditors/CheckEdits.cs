@@ -39,8 +39,8 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get { return Properties.Caption; }
-            set { Properties.Caption = value ?? ""; }
+            get { return base.Properties == null ? "" : Properties.Caption; }
+            set { if (base.Properties != null) Properties.Caption = value ?? ""; }
         }
 
         protected override void OnPropertiesChanged()
