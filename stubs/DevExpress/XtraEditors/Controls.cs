@@ -233,12 +233,12 @@ namespace DevExpress.XtraEditors.Controls
         public void BeginUpdate() { }
         public void EndUpdate() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
 
-        /// <summary>The checked items' values joined with ", " (the edit value of a checked combo).</summary>
-        public string GetCheckedValues()
+        /// <summary>The checked items' values.</summary>
+        public List<object> GetCheckedValues()
         {
-            var list = new List<string>();
-            foreach (var i in this) if (i.CheckState == CheckState.Checked) list.Add(Convert.ToString(i.Value));
-            return string.Join(", ", list);
+            var list = new List<object>();
+            foreach (var i in this) if (i.CheckState == CheckState.Checked) list.Add(i.Value);
+            return list;
         }
     }
 

@@ -512,7 +512,7 @@ namespace DevExpress.XtraEditors
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; Sync(); }
         public void RefreshEditValue() { Sync(); }
 
-        private void Sync() { SetEditValue(Properties.Items.GetCheckedValues(), true); }
+        private void Sync() { SetEditValue(string.Join(", ", Properties.Items.GetCheckedValues()), true); }
 
         protected override Control CreatePopupControl()
         {
