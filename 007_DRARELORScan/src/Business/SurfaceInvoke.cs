@@ -102,6 +102,15 @@ namespace DRARELOR.Scan.Business
             return reply != null && (bool?)reply["result"] == true;
         }
 
+        /// <summary>
+        /// 当前用户所属网点类型：1 转运中心，0 分拣中心（EnvConfig 中 SiteOrCenter 的地址；调用失败按 0）
+        /// </summary>
+        public static int GetCurrUserIsSiteOrCenter(string companyCode)
+        {
+            JObject reply = PostJson(DrarelorInterfaceUrlUtil.SiteOrCenterStr, new { siteCode = companyCode });
+            return reply == null ? 0 : ((int?)reply["result"] ?? 0);
+        }
+
         private static JObject PostJson(string url, object request)
         {
             try
