@@ -38,10 +38,11 @@ case "$name" in
   scan-client) server; cd "$BIN"; unset MONO_IOMAP; gui DRARELOR.Scan.Client.exe "$@" ;;  # its settings save (File.Replace) fails under MONO_IOMAP
   scan)        server; databases; cd "$BIN" && gui DRARELOR.Scan.exe "$@" ;;
   kdgj)        server; databases; cd "$BIN" && gui DRARELOR.KDGJPrint.exe "$@" ;;
+  waybill)     server; databases; cd "$BIN" && gui DRARELOR.WayBill.exe "$@" ;;
   shell)       server; databases; cd "$BIN" && gui DRARELOR.CyvaVik.exe "$@" ;;
   telmeren)    server; databases; cd "$BIN" && gui DRARELOR.TelmeRen.exe "$@" ;;
   cyvavik-update) server; cd "$BIN" && gui DRARELOR.CyvaVik.Update.exe "$@" ;;
   scan-update) server; inst="${SCAN_INSTALL:-/tmp/scan-install}"; mkdir -p "$inst/Update"
                cp "$BIN"/DRARELOR.Scan.Update.exe* "$BIN"/*.dll "$inst/Update/"; cd "$inst" && gui Update/DRARELOR.Scan.Update.exe "$@" ;;
-  *) echo "usage: ./run.sh termination|server|osk|scan|scan-client|kdgj|shell|telmeren|cyvavik-update|scan-update [args]"; exit 2 ;;
+  *) echo "usage: ./run.sh termination|server|osk|scan|scan-client|kdgj|waybill|shell|telmeren|cyvavik-update|scan-update [args]"; exit 2 ;;
 esac
