@@ -10,14 +10,14 @@ server() {  # starts the back-end stand-in on 127.0.0.1:8765 unless one answers 
 }
 databases() {  # makes bin/DataBase/<name>.db, where missing, from every schema file of it in the parts (<name>.sql, <name>.*.sql)
   mkdir -p "$BIN/DataBase"
-  python3 - "$BIN/DataBase" */DataBase/*.sql <<'PY'
+  python3 - "$BIN/DataBase" [0-9]*/DataBase/*.sql <<'PY'
 import os, re, sqlite3, sys
 out, files = sys.argv[1], sys.argv[2:]
 for name in sorted({re.sub(r'(\.[a-z]+)?\.sql$', '', os.path.basename(f)) for f in files}):
     db = os.path.join(out, name + '.db')
     if os.path.exists(db): continue
     con = sqlite3.connect(db)
-    for f in files:
+    for f in sorted(files, key=lambda f: os.path.basename(f) != name + '.sql'):  # the database's own schema first
         if re.fullmatch(re.escape(name) + r'(\.[a-z]+)?\.sql', os.path.basename(f)):
             con.executescript(open(f, encoding='utf-8').read())
     con.commit(); con.close()
