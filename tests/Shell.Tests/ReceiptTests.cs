@@ -16,6 +16,7 @@ namespace Shell.Tests
         public ReceiptTests()
         {
             ShellFixture.Start();
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             signDb = ShellFixture.CreateDb("DRARELOR.Sign");
             string userCenterDb = ShellFixture.CreateDb("DRARELOR.UserCenter");
             ShellFixture.Execute(userCenterDb, "INSERT INTO SystemParameter (Id, CategoryCode, ParameterId, ParameterCode, ParameterContent) VALUES ('r', 'System', 'DRARELOR', 'AllBillRule', @p0)", @"^\d{12}$");

@@ -10,17 +10,21 @@ namespace Shell.Tests
     /// <summary>The shell's jobs through its own classes, against the stand-in: data pulls and permission checks.</summary>
     public class ShellMainTests
     {
+        private static readonly string dir;
+
+        // each test works in a folder holding the EnvConfig (the receipt tests in the tests' own folder)
+        public ShellMainTests() { Environment.CurrentDirectory = dir; }
+
         static ShellMainTests()
         {
             ShellFixture.Start();
             // the gateway and permission addresses come from EnvConfig in the working folder (019 EnvConfigHelper)
-            string dir = Path.Combine(ShellFixture.Dir, "cwd");
+            dir = Path.Combine(ShellFixture.Dir, "cwd");
             Directory.CreateDirectory(dir);
             string url = "http://127.0.0.1:" + ShellFixture.Port;
             File.WriteAllText(Path.Combine(dir, "EnvConfig"), "{\"EnvSwap\":0,\"EnvConfigUrls\":[" +
                 "{\"ConfigName\":\"ZhongTai\",\"ReleaseUrl\":\"" + url + "/gateway\"}," +
                 "{\"ConfigName\":\"CheckPermissions\",\"ReleaseUrl\":\"" + url + "/CheckPermissions\"}]}");
-            Environment.CurrentDirectory = dir;
         }
 
         [Fact]
