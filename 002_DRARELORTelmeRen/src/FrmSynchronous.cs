@@ -180,9 +180,9 @@ namespace DRARELOR.TelmeRen
                 //标识同步已经完成
                 BaseSystemInfo.Synchronized = true;
                 //通知主窗体
-                if (this.Parent != null)
-                    if (((FrmRibbonMain)this.Parent) != null)
-                        ((FrmRibbonMain)this.Parent).AfterSynchronous();
+                if (this.MdiParent != null)
+                    if (((FrmRibbonMain)this.MdiParent) != null)
+                        ((FrmRibbonMain)this.MdiParent).AfterSynchronous();
             }
         }
         #endregion

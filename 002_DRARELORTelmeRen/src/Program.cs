@@ -24,6 +24,8 @@ namespace DRARELOR.TelmeRen
             {
                 return;
             }
+            // the pull is timed as the main window's own refresh times it, so that refresh does not pull again at once
+            BaseSystemInfo.SynchronizedTime = DateTime.Now;
             Synchronous.GetFromService();
             FrmRibbonMain mainForm = new FrmRibbonMain();
             mainForm.Load += delegate

@@ -345,7 +345,7 @@ namespace DRARELOR.WayBill
 
         internal static void SetBarItemEnabled(object a, bool b) => ((DevExpress.XtraBars.BarItem)a).Enabled = b;
 
-        internal static void SetBillCode(object a, object b) => ((DRARELOR_BILL_PICTUREEntity)a).BILL_CODE = (string)b;
+        internal static void SetBillCode(object a, object b) => ((DRARELOR_BILLEntity)a).BILL_CODE = (string)b;
 
         internal static void SetControlEnabled(object control, bool enabled)
         {
@@ -769,18 +769,12 @@ namespace DRARELOR.WayBill
             }
         }
 
-        /// <summary>The local bills as the grid shows them: table "table1Name", newest first.</summary>
+        /// <summary>The local bills as the grid shows them, with their message settings (CommonValidate's table "table1Name").</summary>
         internal static object GetSessionInfo()
         {
-            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
-            {
-                DataTable table = helper.Fill("SELECT * FROM " + DRARELOR_BILLEntity.TableName + " ORDER BY CREATEON DESC");
-                table.TableName = "table1Name";
-                table.Columns.Add("Check", typeof(bool));
-                var dataSet = new DataSet();
-                dataSet.Tables.Add(table);
-                return dataSet;
-            }
+            var dataSet = new DataSet();
+            dataSet.Tables.Add(CommonValidate.GetLocalBillByCode(null));
+            return dataSet;
         }
 
         /// <summary>Text joining the sender and receiver areas and addresses (copied for the big-pen label).</summary>
@@ -821,9 +815,12 @@ namespace DRARELOR.WayBill
             statusLabel.Text = text;
         }
 
+        /// <summary>Loads the local bills into the grid at start (the load's "正在加载{0}条数据到本地" step), with the count footer.</summary>
         private void ConfigureView(bool showFooter)
         {
             BillGridView.OptionsView.ShowFooter = showFooter;
+            BillGrid.DataSource = ((DataSet)GetSessionInfo()).Tables["table1Name"];
+            BillGridView.Columns[DRARELOR_BILLEntity.FieldBILL_CODE].Summary[0].DisplayFormat = string.Format("小计{0}条", BillGridView.RowCount);
         }
 
         private void LoadSmsDefaults()

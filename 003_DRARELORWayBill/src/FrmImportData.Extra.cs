@@ -225,7 +225,7 @@ namespace DRARELOR.WayBill
                 string code = Cell(row, 0).Replace(" ", "");
                 string problem = null;
                 if (code.Length == 0) problem = "运单编号为空";
-                else if (!string.IsNullOrEmpty(billRule) && !CommonValidate.IsBillRule(code, billRule)) problem = "运单编号不符合规则";
+                else if (!CommonValidate.IsBillRule(code, billRule)) problem = "运单编号不符合规则";
                 else if (accepted.Any(b => b.BILL_CODE == code) || CommonValidate.ExistLocalBill(code)) problem = "此运单号码已经录入";
                 else if (Cell(row, 9).Length == 0) problem = "收件人为空";
                 if (problem != null)

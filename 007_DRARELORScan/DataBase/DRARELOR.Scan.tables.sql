@@ -1,6 +1,6 @@
--- Tables of DRARELOR.Scan.db (and DRARELOR.Backup.db, which keeps the uploaded rows) that the scale-scan program (007) uses,
+-- Tables of DRARELOR.Scan.db that the scale-scan program (007) uses besides 003's schema (DataBase/DRARELOR.Scan.sql),
 -- written from its entity classes (src/Business, src/Model: the Field* column names and property types).
--- One schema file per database: these statements belong in the Scan/Backup schema shipped with 003 (DataBase/DRARELOR.Scan.sql, DRARELOR.Backup.sql).
+-- DRARELOR.Backup.db gets the four scale tables from DRARELOR.Backup.scan.sql.
 CREATE TABLE IF NOT EXISTS [DRARELOR_SCAN_BAG] (
     [BILL_CODE] VARCHAR2(200),
     [SCAN_SITE_ID] NUMBER(18,2),

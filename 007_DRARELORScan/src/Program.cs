@@ -18,6 +18,12 @@ namespace DRARELOR.Scan
             // Configuration must load before the scan window is constructed, which may read these
             // settings.
             GetConfig();
+            // 登录（框架的登录窗体 BaseSystemInfo.LogOnForm，同 011/002 的启动）；扫描记录的扫描人、网点取自登录用户
+            CacheManager.Instance.GetForm(BaseSystemInfo.LogOnForm, "DotNet.WinForm").ShowDialog();
+            if (!BaseSystemInfo.UserIsLogOn)
+            {
+                return;
+            }
             Application.Run(new FrmElectronicBalanceScan());
         }
 

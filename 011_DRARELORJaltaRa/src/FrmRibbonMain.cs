@@ -375,9 +375,15 @@ namespace DRARELOR.JaltaRa
             }
             //运单
             enabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.Bill.db");
+            this.btnFrmEnterBill.Enabled = enabled;
+            this.btnFrmEnterImageBill.Enabled = enabled;
+            this.btnFrmBillPicture.Enabled = enabled;
+            this.btnBigGoods.Enabled = enabled;
             enabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.BillPrint.db");
+            this.btnFrmBillPrint.Enabled = enabled;
             enabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.Sign.db");
 
+            this.btnFrmReceiptEntry.Enabled = enabled;
             this.btnFrmReceiptImage.Enabled = enabled;
         }
         #region 重新登录(ReLogOn)

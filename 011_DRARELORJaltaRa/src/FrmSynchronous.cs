@@ -245,11 +245,10 @@ namespace DRARELOR.JaltaRa
                 && this.chkTruck.Checked)
             {
                 BaseSystemInfo.Synchronized = true;
-                // Whenever Parent is set it must be a FrmRibbonMain; any other parent makes this
-                // cast throw, and that exception is not caught here.
-                if (this.Parent != null)
+                // The ribbon opens this form as an MDI child: its Parent is the MDI client, the main window is MdiParent.
+                if (this.MdiParent != null)
                 {
-                    ((FrmRibbonMain)this.Parent).AfterSynchronous();
+                    ((FrmRibbonMain)this.MdiParent).AfterSynchronous();
                 }
             }
         }

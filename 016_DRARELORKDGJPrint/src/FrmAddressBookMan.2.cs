@@ -12,13 +12,9 @@ using DotNet.Utilities;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJPrint.CommonPrint.Helpers;
 using DotNet.Model;
 using DotNet.Business;
-using DRARELOR.KDGJPrint.Utilities.PrintUtils;
-using DRARELOR.KDGJPrint.CommonPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
-using DRARELOR.KDGJPrint.FormCircs;
 
 #endregion
 
@@ -34,25 +30,25 @@ namespace DRARELOR.KDGJPrint
         {
             // The button stays disabled while the delete is in progress, so every early return and
             // both the catch and finally blocks re-enable it.
-            Q8Af0iPVm.Enabled = false;
-            if (j5gvT3HlW.SelectedRowsCount <= 0)
+            simpleButton3.Enabled = false;
+            if (gridView.SelectedRowsCount <= 0)
             {
-                Q8Af0iPVm.Enabled = true;
+                simpleButton3.Enabled = true;
                 XtraMessageBox.Show("请选择地址簿信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // SelectedRowsCount can be positive while no entity is checked, so the returned list
             // is tested again before asking for confirmation.
-            List<DrarelorUserEntity> list = this.GetCheckedUserRecord(j5gvT3HlW);
+            List<DrarelorUserEntity> list = this.GetCheckedUserRecord(gridView);
             if (!list.Any())
             {
                 XtraMessageBox.Show("请选择地址簿信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                Q8Af0iPVm.Enabled = true;
+                simpleButton3.Enabled = true;
                 return;
             }
             if (XtraMessageBox.Show(string.Format("确定删除选中的{0}条地址簿信息吗？", list.Count()), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
-                Q8Af0iPVm.Enabled = true;
+                simpleButton3.Enabled = true;
                 return;
             }
             //连接数据库
@@ -61,7 +57,7 @@ namespace DRARELOR.KDGJPrint
             {
                 dbHelper.BeginTransaction();
                 DrarelorUserManager userManager = new DrarelorUserManager(dbHelper);
-                object[] userIds = list.Select(p => p.UniqueNo.ToString()).ToArray();
+                object[] userIds = list.Select(p => p.Id.ToString()).ToArray();
                 int c;
                 // The ids are passed as strings built from UniqueNo; c is the number of rows the
                 // manager reports as deleted, and the transaction is committed only when it is
@@ -75,12 +71,12 @@ namespace DRARELOR.KDGJPrint
                     // else branch with its rollback follows an already committed transaction.
                     if (XtraMessageBox.Show(string.Format("成功删除{0}条地址簿信息。", c), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK)
                     {
-                        Q8Af0iPVm.Enabled = true;
-                        this.b6T6nXWXw(sender, e);
+                        simpleButton3.Enabled = true;
+                        this.btnRefresh_Click(sender, e);
                     }
                     else
                     {
-                        Q8Af0iPVm.Enabled = true;
+                        simpleButton3.Enabled = true;
                         dbHelper.RollbackTransaction();
                         XtraMessageBox.Show("删除失败", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -91,18 +87,18 @@ namespace DRARELOR.KDGJPrint
                 // Any exception during the delete rolls back the whole batch and is swallowed
                 // without a message, so the user sees no confirmation and the grid is not
                 // refreshed.
-                Q8Af0iPVm.Enabled = true;
+                simpleButton3.Enabled = true;
                 dbHelper.RollbackTransaction();
             }
             finally
             {
-                Q8Af0iPVm.Enabled = true;
+                simpleButton3.Enabled = true;
                 if (dbHelper != null)
                 { 
                     dbHelper.Close();
                 }
             }
-            Q8Af0iPVm.Enabled = true;
+            simpleButton3.Enabled = true;
         }
 
         /// <summary>
@@ -122,16 +118,16 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnImport_Click(object sender, EventArgs e)
         {
-            T5hyWNudg.Enabled = false;
+            simpleButton4.Enabled = false;
             FrmImportExcelForSendMan importExcelForSendMan = new FrmImportExcelForSendMan();
             // The list is rebound only when the import dialog returns OK, and the button is
             // re-enabled on both paths.
             if (importExcelForSendMan.ShowDialog() == DialogResult.OK)
             {
-                T5hyWNudg.Enabled = true;
+                simpleButton4.Enabled = true;
                 this.SendManDataBind();
             }
-            T5hyWNudg.Enabled = true;
+            simpleButton4.Enabled = true;
             importExcelForSendMan.Dispose();
         }
 
@@ -145,7 +141,7 @@ namespace DRARELOR.KDGJPrint
             // Exports only the current page: PageSize rows starting at (PageIndex - 1) * PageSize,
             // for example page 3 with 20 rows per page skips 40 rows. The same filter text,
             // organisation and parameters as the grid are used.
-            DataTable dt = DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrForSendUserPageImportExcle, L76h6Op7x.PageSize, (L76h6Op7x.PageIndex - 1) * L76h6Op7x.PageSize, cmdStr, Begin.getBelongOrg()), dbParameters);
+            DataTable dt = DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrForSendUserPageImportExcle, pageCtrl.PageSize, (pageCtrl.PageIndex - 1) * pageCtrl.PageSize, cmdStr, BaseSystemInfo.CurrentUserName), dbParameters);
 
             // A null table or one with no rows ends the export before any file dialog is shown.
             if (dt == null || dt.Rows.Count <= 0)
@@ -155,7 +151,7 @@ namespace DRARELOR.KDGJPrint
             }
             string sfilter = "Excel文件(*.xlsx)|*.xlsx";
 
-            CSka8YYhH9VIpR63Fdv.vbKuH9Z5X0GjyJanNN6s(dt, sfilter);
+            ExcelHelper.ExportExcel(dt);
         }
 
         /// <summary>
@@ -165,7 +161,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnSendInfo_Click(object sender, EventArgs e)
         {
-            base.JH1DaRmmnX("sendInfomation");
+            base.OpenWindowToHome("sendInfomation");
         }
 
         /// <summary>
@@ -175,38 +171,38 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnAddOrder_Click(object sender, EventArgs e)
         {
-            Q3gVYhFIU.Enabled = false;
-            if (j5gvT3HlW.SelectedRowsCount <= 0)
+            simpleButton7.Enabled = false;
+            if (gridView.SelectedRowsCount <= 0)
             {
-                Q3gVYhFIU.Enabled = true;
+                simpleButton7.Enabled = true;
                 XtraMessageBox.Show("请选择地址簿信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            List<DrarelorUserEntity> list = this.GetCheckedUserRecord(j5gvT3HlW);
+            List<DrarelorUserEntity> list = this.GetCheckedUserRecord(gridView);
             if (list == null || !list.Any())
             {
                 XtraMessageBox.Show("请选择地址簿信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                Q3gVYhFIU.Enabled = true;
+                simpleButton7.Enabled = true;
                 return;
             }
             // A new order takes exactly one recipient, so several checked rows are refused rather
             // than using the first.
             if (list.Count() != 1)
             {
-                Q3gVYhFIU.Enabled = true;
+                simpleButton7.Enabled = true;
                 XtraMessageBox.Show("一次只能够选中一条记录作为收件人地址。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             DrarelorUserEntity receiver = list.FirstOrDefault();
             // A recipient needs a name, province, city and address, and at least one of mobile or
             // telephone; either phone number alone is enough.
-            if (string.IsNullOrEmpty(receiver.RealName)
+            if (string.IsNullOrEmpty(receiver.Realname)
                 || string.IsNullOrEmpty(receiver.Province)
                 || string.IsNullOrEmpty(receiver.City)
                 || string.IsNullOrEmpty(receiver.Address)
                 || (string.IsNullOrEmpty(receiver.Mobile) && string.IsNullOrEmpty(receiver.TelePhone)))
             {
-                Q3gVYhFIU.Enabled = true;
+                simpleButton7.Enabled = true;
                 XtraMessageBox.Show("收件人信息不能为空。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -216,7 +212,7 @@ namespace DRARELOR.KDGJPrint
             // refreshed when it closes.
             addOrderInfo.ShowDialog();
             addOrderInfo.Dispose();
-            Q3gVYhFIU.Enabled = true;
+            simpleButton7.Enabled = true;
         }
         #endregion
 

@@ -20,49 +20,49 @@ namespace DRARELOR.KDGJPrint
     {
         private void btn_UpDownDataInfo_Click(object sender, EventArgs e)
         {
-            // Every path that stops early enables Bco3BJQ7X again so that the user can retry.
-            if (this.j5gvT3HlW.RowCount <= 0)
+            // Every path that stops early enables simpleButton6 again so that the user can retry.
+            if (this.gridView.RowCount <= 0)
             {
                 XtraMessageBox.Show("请选择地址簿信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.Bco3BJQ7X.Enabled = true;
+                this.simpleButton6.Enabled = true;
             }
             else
             {
                 if (MessageBox.Show("上传地址簿操作需要一定时间，请耐心等待。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
                 {
-                    this.Bco3BJQ7X.Enabled = true;
+                    this.simpleButton6.Enabled = true;
                 }
                 else
                 {
-                    List<DrarelorUserEntity> checkedUserRecord = this.GetCheckedUserRecord(this.j5gvT3HlW);
+                    List<DrarelorUserEntity> checkedUserRecord = this.GetCheckedUserRecord(this.gridView);
                     bool flag = checkedUserRecord.Any<DrarelorUserEntity>();
                     if (!flag)
                     {
                         XtraMessageBox.Show("请选择地址簿信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        this.Bco3BJQ7X.Enabled = true;
+                        this.simpleButton6.Enabled = true;
                     }
                     else
                     {
-                        bool flag2 = this.j5gvT3HlW.FocusedRowHandle <= 0;
+                        bool flag2 = this.gridView.FocusedRowHandle <= 0;
                         if (flag2)
                         {
                             this.WalkUserList(checkedUserRecord);
                         }
                         // The upload confirmation is asked only when the focused row handle is
                         // above zero. Otherwise the upload goes ahead without asking.
-                        bool flag3 = this.j5gvT3HlW.FocusedRowHandle > 0 && MessageBox.Show("确认是否将选定的地址簿上传到电子面单号？", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes;
+                        bool flag3 = this.gridView.FocusedRowHandle > 0 && MessageBox.Show("确认是否将选定的地址簿上传到电子面单号？", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes;
                         if (flag3)
                         {
-                            this.Bco3BJQ7X.Enabled = true;
+                            this.simpleButton6.Enabled = true;
                         }
                         else
                         {
                             // The same rule applies to the save confirmation: it is skipped when
                             // the focused row handle is zero or less.
-                            bool flag4 = this.j5gvT3HlW.FocusedRowHandle > 0 && MessageBox.Show("确定是否将选定的地址簿保存到本地面单？", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes;
+                            bool flag4 = this.gridView.FocusedRowHandle > 0 && MessageBox.Show("确定是否将选定的地址簿保存到本地面单？", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes;
                             if (flag4)
                             {
-                                this.Bco3BJQ7X.Enabled = true;
+                                this.simpleButton6.Enabled = true;
                             }
                             else
                             {
@@ -70,7 +70,7 @@ namespace DRARELOR.KDGJPrint
                                 if (flag5)
                                 {
                                     XtraMessageBox.Show("请选择地址簿信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                    this.Bco3BJQ7X.Enabled = true;
+                                    this.simpleButton6.Enabled = true;
                                 }
                                 else
                                 {
@@ -90,7 +90,7 @@ namespace DRARELOR.KDGJPrint
                                             }
                                         }
                                     }
-                                    this.Bco3BJQ7X.Enabled = true;
+                                    this.simpleButton6.Enabled = true;
                                 }
                             }
                         }
@@ -142,7 +142,7 @@ namespace DRARELOR.KDGJPrint
                         // holds the response. Reading Result.Result waits on both.
                         var t1 = Task.Factory.StartNew<Task<UploadLocalResponseModel>>(() =>
                         {
-                            UploadLocalResponseModel uploadLocalResponseModel = form.SaveAddressBook(newselct);//上传
+                            UploadLocalResponseModel uploadLocalResponseModel = DRARELORBillLocalPrintUpload.UpLoadAddressBookState(newselct);//上传
                             return Task.Factory.StartNew<UploadLocalResponseModel>(() =>
                             {
                                 return uploadLocalResponseModel;
@@ -170,7 +170,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     var t1 = Task.Factory.StartNew<Task<UploadLocalResponseModel>>(() =>
                     {
-                        UploadLocalResponseModel uploadLocalResponseModel = form.SaveAddressBook(select);//上传
+                        UploadLocalResponseModel uploadLocalResponseModel = DRARELORBillLocalPrintUpload.UpLoadAddressBookState(select);//上传
                         return Task.Factory.StartNew<UploadLocalResponseModel>(() =>
                         {
                             return uploadLocalResponseModel;
@@ -239,10 +239,10 @@ namespace DRARELOR.KDGJPrint
 
         protected override void Dispose(bool disposing)
         {
-            // SSMQexaMc is released only on an explicit dispose, not from the finalizer path.
-            if (disposing && this.SSMQexaMc != null)
+            // components is released only on an explicit dispose, not from the finalizer path.
+            if (disposing && this.components != null)
             {
-                this.SSMQexaMc.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -106,7 +106,7 @@ namespace DRARELOR.KDGJPrint
         {
             if (e.Valid)
             {
-                DataRow currentRow = (DataRow)this.j5gvT3HlW.GetFocusedRow();
+                DataRow currentRow = (DataRow)this.gridView.GetFocusedRow();
                 if (currentRow != null)
                 {
                 }
@@ -129,8 +129,8 @@ namespace DRARELOR.KDGJPrint
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi;
                 // The point is taken from the current cursor position relative to the grid control
                 // instead of from the event arguments.
-                System.Drawing.Point pt = this.j5gvT3HlW.GridControl.PointToClient(Control.MousePosition);
-                hi = this.j5gvT3HlW.CalcHitInfo(pt);
+                System.Drawing.Point pt = this.gridView.GridControl.PointToClient(Control.MousePosition);
+                hi = this.gridView.CalcHitInfo(pt);
 
                 #region 全选
 
@@ -140,13 +140,13 @@ namespace DRARELOR.KDGJPrint
                 {
                     // With zero rows the count and RowCount are both 0, so this branch runs and
                     // the clearing loop does nothing.
-                    if (GetCheckedCount(this.j5gvT3HlW) == this.j5gvT3HlW.RowCount)
+                    if (GetCheckedCount(this.gridView) == this.gridView.RowCount)
                     {
-                        DataGridViewSelectCancel(this.j5gvT3HlW);
+                        DataGridViewSelectCancel(this.gridView);
                     }
                     else
                     {
-                        DataGridViewSelectAll(this.j5gvT3HlW);
+                        DataGridViewSelectAll(this.gridView);
                     }
                 }
 
@@ -160,14 +160,14 @@ namespace DRARELOR.KDGJPrint
                 {
                     // Convert.ToBoolean returns false for a null cell, so a row with no value yet
                     // becomes ticked.
-                    bool check = !Convert.ToBoolean(this.j5gvT3HlW.GetFocusedRowCellValue("Check"));
+                    bool check = !Convert.ToBoolean(this.gridView.GetFocusedRowCellValue("Check"));
                     if (check)
                     {
-                        CheckFocusedRow(this.j5gvT3HlW);
+                        CheckFocusedRow(this.gridView);
                     }
                     else
                     {
-                        UncheckFocusedRow(this.j5gvT3HlW);
+                        UncheckFocusedRow(this.gridView);
                     }
                 }
 
@@ -187,14 +187,14 @@ namespace DRARELOR.KDGJPrint
             // Selection is authoritative for the tick column: every tick is cleared first, then
             // only rows that own a selected cell are ticked again, so a row leaves the tick set as
             // soon as none of its cells is selected.
-            DataGridViewSelectCancel(this.j5gvT3HlW);
-            DevExpress.XtraGrid.Views.Base.GridCell[] gcs = j5gvT3HlW.GetSelectedCells();
+            DataGridViewSelectCancel(this.gridView);
+            DevExpress.XtraGrid.Views.Base.GridCell[] gcs = gridView.GetSelectedCells();
             for (int index = 0; index < gcs.Length; index++)
             {
                 DevExpress.XtraGrid.Views.Base.GridCell gc = gcs[index];
                 // A row with several selected cells is set to true once per cell; repeating the
                 // write has no further effect.
-                this.j5gvT3HlW.SetRowCellValue(gc.RowHandle, this.j5gvT3HlW.Columns["Check"], true);
+                this.gridView.SetRowCellValue(gc.RowHandle, this.gridView.Columns["Check"], true);
             }
         }
         #endregion
@@ -276,7 +276,7 @@ namespace DRARELOR.KDGJPrint
                                 TelePhone = (gridView.GetRowCellValue(numberRow, "电话")).ToString(),
                                 Mobile = (gridView.GetRowCellValue(numberRow, "手机")).ToString(),
                                 Postcode = (gridView.GetRowCellValue(numberRow, "邮编")).ToString(),
-                                Gjid = (gridView.GetRowCellValue(numberRow, "部门")).ToString(),
+                                Department = (gridView.GetRowCellValue(numberRow, "部门")).ToString(),
                                 CreateBy = (gridView.GetRowCellValue(numberRow, "createBy")).ToString(),
                                 CreateUserName = (gridView.GetRowCellValue(numberRow, "创建人")).ToString(),
                                 ModifiedUserName = (gridView.GetRowCellValue(numberRow, "更新人")).ToString()
@@ -307,16 +307,16 @@ namespace DRARELOR.KDGJPrint
         {
             // The button stays disabled while the dialog is open, and the last line turns it back
             // on whether or not the dialog returned OK.
-            this.xDNdwQapm.Enabled = false;
+            this.simpleButton1.Enabled = false;
             FrmAddSendMan myForm = new FrmAddSendMan();
             if (myForm.ShowDialog() == DialogResult.OK)
             {
-                this.xDNdwQapm.Enabled = true;
+                this.simpleButton1.Enabled = true;
                 // The address book is bound again only after a successful save.
                 SendManDataBind();
             }
             myForm.Dispose();
-            this.xDNdwQapm.Enabled = true;
+            this.simpleButton1.Enabled = true;
         }
         #endregion
 
@@ -328,15 +328,15 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            this.P8mBVSfV6.Enabled = false;
-            var signupList = GetCheckedUserRecord(j5gvT3HlW);
+            this.simpleButton2.Enabled = false;
+            var signupList = GetCheckedUserRecord(gridView);
             // Editing needs exactly one ticked row: none or several ticked rows each show a
             // message and re-enable the button.
             if (signupList.Any())
             {
                 if (signupList.Count() > 1)
                 {
-                    this.P8mBVSfV6.Enabled = true;
+                    this.simpleButton2.Enabled = true;
                     DevExpress.XtraEditors.XtraMessageBox.Show("请勿选择多条收件人记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
@@ -349,16 +349,16 @@ namespace DRARELOR.KDGJPrint
 
                     if (myForm.ShowDialog() == DialogResult.OK)
                     {
-                        this.P8mBVSfV6.Enabled = true;
+                        this.simpleButton2.Enabled = true;
                         SendManDataBind();
                     }
-                    this.P8mBVSfV6.Enabled = true;
+                    this.simpleButton2.Enabled = true;
                     myForm.Dispose();
                 }
             }
             else
             {
-                this.P8mBVSfV6.Enabled = true;
+                this.simpleButton2.Enabled = true;
                 DevExpress.XtraEditors.XtraMessageBox.Show("请选择地址簿数据。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }

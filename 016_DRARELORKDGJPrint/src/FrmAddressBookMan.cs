@@ -69,7 +69,7 @@ namespace DRARELOR.KDGJPrint
             int page = 1;
             // Page clamping is only attempted when the user is past page 1; on page 1 the index is
             // left alone.
-            bool b = (pageCtrl.Value) > 1;
+            bool b = (pageCtrl.PageIndex) > 1;
             if (b)
             {
                 // Clamping only happens when the total divides evenly by the page size. Example:
@@ -78,16 +78,16 @@ namespace DRARELOR.KDGJPrint
                 if (counts % pagesize == 0)
                 {
                     page = counts / pagesize;
-                    bool bn = ((pageCtrl.Value) > page);
+                    bool bn = ((pageCtrl.PageIndex) > page);
                     if (bn)
                     {
-                        pageCtrl.SetPageIndex(page);
+                        pageCtrl.PageIndex = page;
                     }
                     else
                     {
                         // When the current page is within range it is reset to 1, so a re-query
                         // from page 2 of 3 still jumps to the first page.
-                        pageCtrl.SetPageIndex(1);
+                        pageCtrl.PageIndex = 1;
                     }
                 }
             }
@@ -133,16 +133,16 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         public void SendManDataBind()
         {
-            // The count must run before the page query so pagingPage can clamp pageCtrl.Value
+            // The count must run before the page query so pagingPage can clamp pageCtrl.PageIndex
             // before the offset is computed from it.
-            DataTable dtSource = (DataTable)DBConHelper.DbHelper.ExecuteDataTable(string.Format(SqlStrHelper.CmdStrForSendUserCouunt, cmdStr, ""), dbParameters);
+            DataTable dtSource = (DataTable)DBConHelper.DbHelper.ExecuteDataTable(string.Format(SqlStrHelper.CmdStrForSendUserCouunt, cmdStr, DotNet.Utilities.BaseSystemInfo.CurrentUserName), dbParameters);
             int counts = pagingPage(dtSource, pageCtrl.PageSize);
-            pageCtrl.RefreshPageInfo(pageCtrl.Value, counts);
+            pageCtrl.SetPageCtrl(pageCtrl.PageIndex, counts);
 
             // The offset is (page - 1) * page size, e.g. page 3 at 20 per page skips 40 rows.
             // cmdStr and dbParameters are shared by both queries, so the filter and its parameters
             // must always be set together.
-            dtSource = (DataTable)DBConHelper.DbHelper.ExecuteDataTable(string.Format(SqlStrHelper.CmdStrForSendUserPage, pageCtrl.PageSize, (pageCtrl.Value - 1) * pageCtrl.PageSize, cmdStr, ""), dbParameters);
+            dtSource = (DataTable)DBConHelper.DbHelper.ExecuteDataTable(string.Format(SqlStrHelper.CmdStrForSendUserPage, pageCtrl.PageSize, (pageCtrl.PageIndex - 1) * pageCtrl.PageSize, cmdStr, DotNet.Utilities.BaseSystemInfo.CurrentUserName), dbParameters);
             // The tick column is added locally after loading and placed first so it becomes the
             // leading fixed column; every row starts unticked.
             dtSource.Columns.Add("Check", typeof(bool));

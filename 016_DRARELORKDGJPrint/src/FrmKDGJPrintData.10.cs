@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -20,7 +21,7 @@ namespace DRARELOR.KDGJPrint
         {
             // FirstOrDefault returns a pair with a null Key when no template matches, which sends
             // the code to the default-template branch below.
-            KeyValuePair<string, string> templet = puM6ccUegC.FirstOrDefault(pp => pp.Key == selectTempletName);
+            KeyValuePair<string, string> templet = fieldMapping.FirstOrDefault(pp => pp.Key == selectTempletName);
             // selectTempletName must contain '-', otherwise the [1] index on the next line throws;
             // group and title are set even when no template matches.
             templetGroup = selectTempletName.Split(new[] { '-' })[0];
@@ -28,20 +29,20 @@ namespace DRARELOR.KDGJPrint
             if (!string.IsNullOrEmpty(templet.Key))
             {
                 //装载模板文件
-                C3U6x9Dgpo.LoadFromFile(templet.Value.Split(new[] { '|' })[1]);
+                gridppReport.LoadFromFile(templet.Value.Split(new[] { '|' })[1]);
                 // The value is stored as "kind|path", so the path is part [1] and the kind is part
                 // [0].
-                rt76IgN30w = templet.Value.Split(new[] { '|' })[1];
+                reportContent = templet.Value.Split(new[] { '|' })[1];
                 templetKind = templet.Value.Split(new[] { '|' })[0];
             }
             else
             {
                 //没有找到模板，则采用系统默认模板
-                C3U6x9Dgpo.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
+                gridppReport.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
                 // templetKind is left unchanged on this branch.
                 MessageBox.Show("没有设置默认模板，将采用系统默认模板", AppMessage.MSG0000,
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                rt76IgN30w = Application.StartupPath + "\\Template\\DRARELORBill.grf";
+                reportContent = Application.StartupPath + "\\Template\\DRARELORBill.grf";
             }
         }
 
@@ -50,32 +51,32 @@ namespace DRARELOR.KDGJPrint
         private void BindReportFields()
         {
             //找到对应的字段
-            YJg6npLSFr = C3U6x9Dgpo.FieldByName("订单号");
-            pTP6hcCbuu = C3U6x9Dgpo.FieldByName("运单号");
-            Pty6413NKq = C3U6x9Dgpo.FieldByName("寄件人姓名");
-            ku = C3U6x9Dgpo.FieldByName("寄件人详址");
-            rSC6wtlQ4w = C3U6x9Dgpo.FieldByName("寄件人电话");
-            NvC6FpyIq6 = C3U6x9Dgpo.FieldByName("寄件人公司");
-            kv = C3U6x9Dgpo.FieldByName("收件人公司");
-            c4G6BObyTk = C3U6x9Dgpo.FieldByName("收件人姓名");
-            EZf6fW3XwE = C3U6x9Dgpo.FieldByName("收件人详址");
-            bHu6C6RPOO = C3U6x9Dgpo.FieldByName("收件人电话");
-            GLd679Ab9u = C3U6x9Dgpo.FieldByName("品名");
-            kw = C3U6x9Dgpo.FieldByName("数量");
-            MBZ63c2KSb = C3U6x9Dgpo.FieldByName("重量");
-            pRN6ALyn2a = C3U6x9Dgpo.FieldByName("费用总计");
-            ky = C3U6x9Dgpo.FieldByName("到付款");
-            dKL6uTeUdR = C3U6x9Dgpo.FieldByName("代收货款");
-            ADd6EXOcKC = C3U6x9Dgpo.FieldByName("目的地");
-            nwV6yV14LJ = C3U6x9Dgpo.FieldByName("始发地");
-            Oqu6ROtUvu = C3U6x9Dgpo.FieldByName("大头笔");
-            no76VZFrOF = C3U6x9Dgpo.FieldByName("打印时间");
-            eit6vaYH9J = C3U6x9Dgpo.FieldByName("备注");
-            PpW6gyJQSf = C3U6x9Dgpo.FieldByName("发件网点");
-            Px76eeMEpZ = C3U6x9Dgpo.FieldByName("Count");
-            ebS6OMKtmc = C3U6x9Dgpo.FieldByName("Page");
+            reportField01 = gridppReport.FieldByName("订单号");
+            reportField02 = gridppReport.FieldByName("运单号");
+            reportField03 = gridppReport.FieldByName("寄件人姓名");
+            reportField04 = gridppReport.FieldByName("寄件人详址");
+            reportField05 = gridppReport.FieldByName("寄件人电话");
+            reportField06 = gridppReport.FieldByName("寄件人公司");
+            reportField07 = gridppReport.FieldByName("收件人公司");
+            reportField08 = gridppReport.FieldByName("收件人姓名");
+            reportField09 = gridppReport.FieldByName("收件人详址");
+            reportField10 = gridppReport.FieldByName("收件人电话");
+            reportField11 = gridppReport.FieldByName("品名");
+            reportField12 = gridppReport.FieldByName("数量");
+            reportField13 = gridppReport.FieldByName("重量");
+            reportField14 = gridppReport.FieldByName("费用总计");
+            reportField15 = gridppReport.FieldByName("到付款");
+            reportField16 = gridppReport.FieldByName("代收货款");
+            reportField17 = gridppReport.FieldByName("目的地");
+            reportField18 = gridppReport.FieldByName("始发地");
+            reportField19 = gridppReport.FieldByName("大头笔");
+            reportField20 = gridppReport.FieldByName("打印时间");
+            reportField21 = gridppReport.FieldByName("备注");
+            reportField22 = gridppReport.FieldByName("发件网点");
+            reportField23 = gridppReport.FieldByName("Count");
+            reportField24 = gridppReport.FieldByName("Page");
             //绑定打印时的二维码
-            kx = C3U6x9Dgpo.FieldByName("二维码");
+            reportField25 = gridppReport.FieldByName("二维码");
         }
 
         /// <summary>
@@ -85,93 +86,91 @@ namespace DRARELOR.KDGJPrint
         private void FillReportData()
         {
             // A null or empty list appends no records.
-            if (dN96GTVJSf != null && dN96GTVJSf.Count > 0)
+            if (printBillList != null && printBillList.Count > 0)
             {
                 // iIndex is incremented before use, so pages are 1-based: three bills give Page 1,
                 // 2, 3 with Count 3 on each.
                 int iIndex = 0;
-                var userInfo = GetElecUserInfo();
-                foreach (var bill in dN96GTVJSf)
+                var userInfo = Utilities.Helper.ManagerHelper.GetElecUserInfoExtendEntity();
+                foreach (var bill in printBillList)
                 {
                     iIndex++;
                     // Every field assigned between Append and Post goes into the new record.
-                    C3U6x9Dgpo.DetailGrid.Recordset.Append();
+                    gridppReport.DetailGrid.Recordset.Append();
                     //将数据填充到报表中
-                    if (pTP6hcCbuu != null)
-                        pTP6hcCbuu.AsString = bill.BILL_CODE;
-                    if (Pty6413NKq != null)
-                        Pty6413NKq.AsString = bill.SEND_MAN;
-                    if (ku != null)
+                    if (reportField02 != null)
+                        reportField02.AsString = bill.BillCode;
+                    if (reportField03 != null)
+                        reportField03.AsString = bill.SendMan;
+                    if (reportField04 != null)
                     {
-                        var sendAddress = bill.SEND_ADDRESS;
+                        var sendAddress = bill.SendAddress;
                         // The sender's province, city and county are prepended without removing
                         // duplicates already in the street address.
-                        ku.AsString = bill.SEND_PROVINCE + bill.SEND_CITY + bill.SEND_COUNTY + sendAddress;
+                        reportField04.AsString = bill.SendProvince + bill.SendCity + bill.SendCounty + sendAddress;
                     }
-                    if (NvC6FpyIq6 != null)
-                        NvC6FpyIq6.AsString = bill.SEND_COMPANY;
-                    if (rSC6wtlQ4w != null)
-                        rSC6wtlQ4w.AsString = bill.SEND_PHONE;
-                    if (nwV6yV14LJ != null)
-                        nwV6yV14LJ.AsString = bill.START_PLACE;
-                    if (c4G6BObyTk != null)
-                        c4G6BObyTk.AsString = bill.RECEIVE_MAN;
-                    if (EZf6fW3XwE != null)
+                    if (reportField06 != null)
+                        reportField06.AsString = bill.SendCompany;
+                    if (reportField05 != null)
+                        reportField05.AsString = bill.SendPhone;
+                    if (reportField18 != null)
+                        reportField18.AsString = bill.SendDeparture;
+                    if (reportField08 != null)
+                        reportField08.AsString = bill.ReceiveMan;
+                    if (reportField09 != null)
                     {
-                        var address = bill.RECEIVE_ADDRESS;
+                        var address = bill.ReceiveAddress;
                         //去掉详址中重复的省市区县
                         if (!string.IsNullOrEmpty(address))
                         {
                             // Replace removes every occurrence. For example, province 广东省, city
                             // 深圳市, county 南山区 and address 广东省深圳市南山区科技路 leave 科技路, and line 120
                             // rebuilds 广东省深圳市南山区科技路.
-                            if (!string.IsNullOrEmpty(bill.RECEIVE_PROVINCE))
-                                address = address.Replace(bill.RECEIVE_PROVINCE, "");
-                            if (!string.IsNullOrEmpty(bill.RECEIVE_CITY))
-                                address = address.Replace(bill.RECEIVE_CITY, "");
-                            if (!string.IsNullOrEmpty(bill.RECEIVE_COUNTY))
-                                address = address.Replace(bill.RECEIVE_COUNTY, "");
+                            if (!string.IsNullOrEmpty(bill.ReceiveProvince))
+                                address = address.Replace(bill.ReceiveProvince, "");
+                            if (!string.IsNullOrEmpty(bill.ReceiveCity))
+                                address = address.Replace(bill.ReceiveCity, "");
+                            if (!string.IsNullOrEmpty(bill.ReceiveCounty))
+                                address = address.Replace(bill.ReceiveCounty, "");
                         }
-                        EZf6fW3XwE.AsString = bill.RECEIVE_PROVINCE + bill.RECEIVE_CITY + bill.RECEIVE_COUNTY + address;
+                        reportField09.AsString = bill.ReceiveProvince + bill.ReceiveCity + bill.ReceiveCounty + address;
                     }
-                    if (kv != null)
-                        kv.AsString = bill.RECEIVE_COMPANY;
-                    if (bHu6C6RPOO != null)
-                        bHu6C6RPOO.AsString = bill.RECEIVE_PHONE;
-                    if (ADd6EXOcKC != null)
-                        ADd6EXOcKC.AsString = bill.DESTINATION;
-                    if (GLd679Ab9u != null)
-                        GLd679Ab9u.AsString = bill.GOODS_NAME;
-                    if (kw != null)
-                        kw.AsString = bill.GOODS_NUMBER;
-                    if (eit6vaYH9J != null)
-                        eit6vaYH9J.AsString = bill.REMARK;
-                    if (no76VZFrOF != null)
+                    if (reportField07 != null)
+                        reportField07.AsString = bill.ReceiveCompany;
+                    if (reportField10 != null)
+                        reportField10.AsString = bill.ReceivePhone;
+                    if (reportField17 != null)
+                        reportField17.AsString = bill.ReceiveDestination;
+                    if (reportField11 != null)
+                        reportField11.AsString = bill.GoodsName;
+                    if (reportField12 != null)
+                        reportField12.AsString = bill.TotalNumber;
+                    if (reportField21 != null)
+                        reportField21.AsString = bill.Remark;
+                    if (reportField20 != null)
                     {
-                        // The print time is written back to the bill only when the template has a
-                        // print-time field.
-                        bill.PRINT_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                        no76VZFrOF.AsString = bill.PRINT_TIME;
+                        // The print time is printed only when the template has a print-time field.
+                        reportField20.AsString = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     }
-                    if (MBZ63c2KSb != null)
-                        MBZ63c2KSb.AsString = bill.WEIGHT;
-                    if (Oqu6ROtUvu != null)
-                        Oqu6ROtUvu.AsString = bill.BIG_PEN;
-                    if (Px76eeMEpZ != null)
-                        Px76eeMEpZ.AsString = dN96GTVJSf.Count.ToString(CultureInfo.CurrentCulture);
-                    if (ebS6OMKtmc != null)
-                        ebS6OMKtmc.AsString = iIndex.ToString(CultureInfo.CurrentCulture);
-                    if (YJg6npLSFr != null)
-                        YJg6npLSFr.AsString = bill.ORDER_CODE;
-                    if (ky != null)
-                        ky.AsString = bill.TOPAYMENT + "元";
-                    if (dKL6uTeUdR != null)
-                        dKL6uTeUdR.AsString = bill.GOODS_PAYMENT + "元";
+                    if (reportField13 != null)
+                        reportField13.AsString = bill.Weight;
+                    if (reportField19 != null)
+                        reportField19.AsString = bill.BigPen;
+                    if (reportField23 != null)
+                        reportField23.AsString = printBillList.Count.ToString(CultureInfo.CurrentCulture);
+                    if (reportField24 != null)
+                        reportField24.AsString = iIndex.ToString(CultureInfo.CurrentCulture);
+                    if (reportField01 != null)
+                        reportField01.AsString = bill.OrderNumber;
+                    if (reportField15 != null)
+                        reportField15.AsString = bill.TOPAYMENT + "元";
+                    if (reportField16 != null)
+                        reportField16.AsString = bill.GOODS_PAYMENT + "元";
                     // The site name is read once before the loop, and the field stays empty when
                     // no user info is returned.
-                    if (PpW6gyJQSf != null && userInfo != null)
-                        PpW6gyJQSf.AsString = string.Format("{0}", userInfo.SiteName);
-                    C3U6x9Dgpo.DetailGrid.Recordset.Post();
+                    if (reportField22 != null && userInfo != null)
+                        reportField22.AsString = string.Format("{0}", userInfo.siteName);
+                    gridppReport.DetailGrid.Recordset.Post();
                 }
             }
         }
@@ -186,8 +185,8 @@ namespace DRARELOR.KDGJPrint
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowPrinterStatus()
         {
-            var smsg = C3U6x9Dgpo.Printer.PrinterName + "正在打印" + dN96GTVJSf.Count + "条打印记录，已经提交给打印机，提交时间：" + DateTime.Now.ToString(BaseSystemInfo.DateTimeFormat);
-            cghqDM5sL8.Show(this, AppMessage.MSG0000, smsg);
+            var smsg = gridppReport.Printer.PrinterName + "正在打印" + printBillList.Count + "条打印记录，已经提交给打印机，提交时间：" + DateTime.Now.ToString(BaseSystemInfo.DateTimeFormat);
+            alertControl.Show(this, AppMessage.MSG0000, smsg);
 
             var serviceName1 = GetServiceStatus("RpcSs");
             var serviceName = GetServiceStatus("Spooler");
@@ -199,11 +198,11 @@ namespace DRARELOR.KDGJPrint
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            var skprintStatus = GetPrinterStatus(C3U6x9Dgpo.Printer.PrinterName);
-            var skdy = C3U6x9Dgpo.Printer.PrinterName + "打印机状态：" + skprintStatus;
-            cghqDM5sL8.Show(this, AppMessage.MSG0000, skdy);
+            var skprintStatus = GetPrinterStatus(gridppReport.Printer.PrinterName);
+            var skdy = gridppReport.Printer.PrinterName + "打印机状态：" + skprintStatus;
+            alertControl.Show(this, AppMessage.MSG0000, skdy);
 
-            MonitorPrinter(C3U6x9Dgpo.Printer.PrinterName);
+            MonitorPrinter(gridppReport.Printer.PrinterName);
         }
 
         #endregion
@@ -211,7 +210,7 @@ namespace DRARELOR.KDGJPrint
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPrintStatusMouseClick(object sender, MouseEventArgs e)
         {
-            ProcessPrintStatusMemo(x2gqCDBeoX);
+            ProcessPrintStatusMemo(memoEdit);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,11 +14,11 @@ namespace DRARELOR.KDGJPrint
             form.Owner = this;
             if (form.ShowDialog() == DialogResult.OK)
             {
-                RefreshPrintData(); // 更新面单数据
+                QueryData(); // 更新面单数据
             }
             // A form shown with ShowDialog is not disposed when it closes, so it is released here.
             form.Dispose();
-            RefreshPrintData();
+            QueryData();
         }
         private void toolStripButtonClear_ItemClick(object sender, ItemClickEventArgs e)
         {

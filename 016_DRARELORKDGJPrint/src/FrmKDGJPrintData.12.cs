@@ -11,8 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
-using BarcodeLib;
-using ThoughtWorks.QRCode.Codec;
 using NPOI.SS.Formula.Functions;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Manager;
@@ -23,12 +21,7 @@ using System.Diagnostics.Contracts;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Utilities.Business;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJPrint.Utilities.Helper.PrintTemplate;
-using DRARELOR.KDGJPrint.Helper.PrintTaskService;
 using System.ServiceProcess;
-using DRARELOR.KDGJPrint.Model.Business;
-using DRARELOR.KDGJPrint.Helper.PrintTemplate;
-using DRARELOR.KDGJPrint.Model.Constant;
 namespace DRARELOR.KDGJPrint
 {
     public partial class FrmKDGJPrintData : BaseForm

@@ -1,22 +1,14 @@
 using System.Windows.Forms;
-using DRARELOR.KDGJPrint.BLL;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 using DevExpress.XtraGrid.Views.Card.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.ViewInfo;
-using DRARELOR.KDGJPrint.Model.Enum;
-using DRARELOR.KDGJPrint.Model.InputParameters;
-using DRARELOR.KDGJPrint.BLL.API;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors;
-using DRARELOR.KDGJPrint.BLL.Query;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DRARELOR.KDGJPrint.BLL.Printer.Splitting;
-using DRARELOR.KDGJPrint.BLL.Printer;
-using DRARELOR.KDGJPrint.BLL.Cdn;
 
 
 namespace DRARELOR.KDGJPrint

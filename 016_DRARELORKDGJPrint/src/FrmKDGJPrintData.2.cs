@@ -8,7 +8,6 @@ using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing;
-using DRARELOR.KDGJPrint.Utilities.Extention;
 using DevExpress.Data;
 using DRARELOR.KDGJModel;
 using DRARELOR.KDGJUtil;
@@ -25,23 +24,23 @@ namespace DRARELOR.KDGJPrint
 
         void QueryData()
         {
-            if (!F40SZ5DK1Y.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                F40SZ5DK1Y.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
-            F40SZ5DK1Y.SetWaitFormCaption("正在查询,请稍后...");
-            F40SZ5DK1Y.SetWaitFormDescription("");
+            splashScreenManager.SetWaitFormCaption("正在查询,请稍后...");
+            splashScreenManager.SetWaitFormDescription("");
 
             DataTable dt = SqlHelper.ExecuteDataTable(DBConHelper.DbHelper, string.Format(SqlStrHelper.CmdStrCountDrarelorBillPrinter, cmdStr), dbParameters);
             int recordCount = Convert.ToInt32(dt.Rows[0][0].ToString());
-            nbiSqIIYxS.InitPageInfo(nbiSqIIYxS.PageIndex, recordCount);
+            pageCtrl.SetPageCtrl(pageCtrl.PageIndex, recordCount);
 
             bool isBigQuery = cmdStr.Contains("ORDER_NUMBER");
             if (isBigQuery)
             {
-                nbiSqIIYxS.PageIndex = 1;
+                pageCtrl.PageIndex = 1;
             }
-            dt = SqlHelper.ExecuteDataTable(DBConHelper.DbHelper, string.Format(SqlStrHelper.CmdStrPageDrarelorBillPrinter, cmdStr, nbiSqIIYxS.PageSize, (nbiSqIIYxS.PageIndex - 1) * nbiSqIIYxS.PageSize), dbParameters);
+            dt = SqlHelper.ExecuteDataTable(DBConHelper.DbHelper, string.Format(SqlStrHelper.CmdStrPageDrarelorBillPrinter, cmdStr, pageCtrl.PageSize, (pageCtrl.PageIndex - 1) * pageCtrl.PageSize), dbParameters);
 
             dt.Columns.Add("Check", typeof(bool));
             dt.Columns["Check"].SetOrdinal(0);
@@ -50,133 +49,133 @@ namespace DRARELOR.KDGJPrint
                 dt.Rows[i]["Check"] = false;
             }
 
-            kz.Appearance.HeaderPanel.Font = new Font("Tahoma", 9f);
-            kz.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
+            gridView.Appearance.HeaderPanel.Font = new Font("Tahoma", 9f);
+            gridView.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
             txtSendName.DataSource = dt;
-            kz.OptionsView.ColumnAutoWidth = false;
+            gridView.OptionsView.ColumnAutoWidth = false;
 
             #region 列的显示及宽度
 
-            kz.Columns["Id"].Visible = false;
-            kz.Columns["Id"].Fixed = FixedStyle.Left;
+            gridView.Columns["Id"].Visible = false;
+            gridView.Columns["Id"].Fixed = FixedStyle.Left;
 
-            kz.Columns["Check"].Width = 22;
-            kz.Columns["Check"].OptionsColumn.AllowMove = false;
-            kz.Columns["Check"].OptionsColumn.AllowSort = DefaultBoolean.False;
-            kz.Columns["Check"].OptionsColumn.AllowSize = false;
-            kz.Columns["Check"].Fixed = FixedStyle.Left;
+            gridView.Columns["Check"].Width = 22;
+            gridView.Columns["Check"].OptionsColumn.AllowMove = false;
+            gridView.Columns["Check"].OptionsColumn.AllowSort = DefaultBoolean.False;
+            gridView.Columns["Check"].OptionsColumn.AllowSize = false;
+            gridView.Columns["Check"].Fixed = FixedStyle.Left;
 
-            kz.Columns["订单号"].Width = 120;
-            kz.Columns["订单号"].Fixed = FixedStyle.Left;
+            gridView.Columns["订单号"].Width = 120;
+            gridView.Columns["订单号"].Fixed = FixedStyle.Left;
 
-            kz.Columns["到付款"].Width = 60;
-            kz.Columns["到付款"].SummaryItem.SummaryType = SummaryItemType.Sum;
-            kz.Columns["到付款"].SummaryItem.DisplayFormat = "合计:{0}";
-            kz.Columns["到付款"].Fixed = FixedStyle.Left;
+            gridView.Columns["到付款"].Width = 60;
+            gridView.Columns["到付款"].SummaryItem.SummaryType = SummaryItemType.Sum;
+            gridView.Columns["到付款"].SummaryItem.DisplayFormat = "合计:{0}";
+            gridView.Columns["到付款"].Fixed = FixedStyle.Left;
 
-            kz.Columns["代收货款"].Width = 60;
-            kz.Columns["代收货款"].SummaryItem.SummaryType = SummaryItemType.Sum;
-            kz.Columns["代收货款"].SummaryItem.DisplayFormat = "合计:{0}";
-            kz.Columns["代收货款"].Fixed = FixedStyle.Left;
+            gridView.Columns["代收货款"].Width = 60;
+            gridView.Columns["代收货款"].SummaryItem.SummaryType = SummaryItemType.Sum;
+            gridView.Columns["代收货款"].SummaryItem.DisplayFormat = "合计:{0}";
+            gridView.Columns["代收货款"].Fixed = FixedStyle.Left;
 
-            kz.Columns["运单号"].Width = 100;
-            kz.Columns["运单号"].Fixed = FixedStyle.Left;
+            gridView.Columns["运单号"].Width = 100;
+            gridView.Columns["运单号"].Fixed = FixedStyle.Left;
 
-            kz.Columns["大头笔"].Width = 80;
-            kz.Columns["大头笔"].AppearanceCell.Font = new Font("宋体", 9f, FontStyle.Bold);
-            kz.Columns["大头笔"].AppearanceCell.ForeColor = Color.Red;
-            kz.Columns["大头笔"].Fixed = FixedStyle.Left;
+            gridView.Columns["大头笔"].Width = 80;
+            gridView.Columns["大头笔"].AppearanceCell.Font = new Font("宋体", 9f, FontStyle.Bold);
+            gridView.Columns["大头笔"].AppearanceCell.ForeColor = Color.Red;
+            gridView.Columns["大头笔"].Fixed = FixedStyle.Left;
 
-            kz.Columns["收件人姓名"].SummaryItem.SummaryType = SummaryItemType.Count;
-            kz.Columns["收件人姓名"].SummaryItem.DisplayFormat = "合计:{0}件";
-            kz.Columns["收件人姓名"].Fixed = FixedStyle.Left;
-            kz.Columns["收件人姓名"].AppearanceCell.Font = new Font("宋体", 9f, FontStyle.Bold);
-            kz.Columns["收件人姓名"].AppearanceCell.ForeColor = Color.Red;
-            kz.Columns["收件人姓名"].Width = 80;
+            gridView.Columns["收件人姓名"].SummaryItem.SummaryType = SummaryItemType.Count;
+            gridView.Columns["收件人姓名"].SummaryItem.DisplayFormat = "合计:{0}件";
+            gridView.Columns["收件人姓名"].Fixed = FixedStyle.Left;
+            gridView.Columns["收件人姓名"].AppearanceCell.Font = new Font("宋体", 9f, FontStyle.Bold);
+            gridView.Columns["收件人姓名"].AppearanceCell.ForeColor = Color.Red;
+            gridView.Columns["收件人姓名"].Width = 80;
 
-            kz.Columns["收件电话"].Width = 100;
-            kz.Columns["收件省份"].Width = 80;
-            kz.Columns["收件城市"].Width = 80;
-            kz.Columns["收件区县"].Width = 80;
-            kz.Columns["收件人详细地址"].Width = 300;
-            kz.Columns["收件人单位"].Width = 80;
-            kz.Columns["收件人邮编"].Width = 80;
+            gridView.Columns["收件电话"].Width = 100;
+            gridView.Columns["收件省份"].Width = 80;
+            gridView.Columns["收件城市"].Width = 80;
+            gridView.Columns["收件区县"].Width = 80;
+            gridView.Columns["收件人详细地址"].Width = 300;
+            gridView.Columns["收件人单位"].Width = 80;
+            gridView.Columns["收件人邮编"].Width = 80;
 
-            kz.Columns["发件电话"].Width = 100;
-            kz.Columns["发件省份"].Width = 80;
-            kz.Columns["发件城市"].Width = 80;
-            kz.Columns["发件区县"].Width = 80;
-            kz.Columns["发件单位"].Width = 80;
-            kz.Columns["发件详细地址"].Width = 300;
-            kz.Columns["发件邮编"].Width = 80;
+            gridView.Columns["发件电话"].Width = 100;
+            gridView.Columns["发件省份"].Width = 80;
+            gridView.Columns["发件城市"].Width = 80;
+            gridView.Columns["发件区县"].Width = 80;
+            gridView.Columns["发件单位"].Width = 80;
+            gridView.Columns["发件详细地址"].Width = 300;
+            gridView.Columns["发件邮编"].Width = 80;
 
-            kz.Columns["始发地"].Width = 80;
-            kz.Columns["目的地"].Width = 80;
-            kz.Columns["品名"].Width = 80;
-            kz.Columns["长"].Width = 30;
-            kz.Columns["宽"].Width = 30;
-            kz.Columns["高"].Width = 30;
+            gridView.Columns["始发地"].Width = 80;
+            gridView.Columns["目的地"].Width = 80;
+            gridView.Columns["品名"].Width = 80;
+            gridView.Columns["长"].Width = 30;
+            gridView.Columns["宽"].Width = 30;
+            gridView.Columns["高"].Width = 30;
 
-            kz.Columns["重量"].Width = 60;
-            kz.Columns["重量"].SummaryItem.SummaryType = SummaryItemType.Sum;
-            kz.Columns["重量"].SummaryItem.DisplayFormat = "合计:{0}";
+            gridView.Columns["重量"].Width = 60;
+            gridView.Columns["重量"].SummaryItem.SummaryType = SummaryItemType.Sum;
+            gridView.Columns["重量"].SummaryItem.DisplayFormat = "合计:{0}";
 
-            kz.Columns["数量"].Width = 60;
-            kz.Columns["数量"].SummaryItem.SummaryType = SummaryItemType.Sum;
-            kz.Columns["数量"].SummaryItem.DisplayFormat = "合计:{0}";
+            gridView.Columns["数量"].Width = 60;
+            gridView.Columns["数量"].SummaryItem.SummaryType = SummaryItemType.Sum;
+            gridView.Columns["数量"].SummaryItem.DisplayFormat = "合计:{0}";
 
-            kz.Columns["费用总计"].Width = 60;
-            kz.Columns["费用总计"].SummaryItem.SummaryType = SummaryItemType.Sum;
-            kz.Columns["费用总计"].SummaryItem.DisplayFormat = "合计:{0}";
+            gridView.Columns["费用总计"].Width = 60;
+            gridView.Columns["费用总计"].SummaryItem.SummaryType = SummaryItemType.Sum;
+            gridView.Columns["费用总计"].SummaryItem.DisplayFormat = "合计:{0}";
 
-            kz.Columns["备注"].Width = 100;
-            kz.Columns["口岸"].Width = 60;
-            kz.Columns["海外地址"].Width = 100;
-            kz.Columns["创建时间"].Width = 160;
-            kz.Columns["创建人"].Width = 100;
-            kz.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gridView.Columns["备注"].Width = 100;
+            gridView.Columns["口岸"].Width = 60;
+            gridView.Columns["海外地址"].Width = 100;
+            gridView.Columns["创建时间"].Width = 160;
+            gridView.Columns["创建人"].Width = 100;
+            gridView.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
             #endregion
 
             #region 初始化选中
 
             List<int> checkedRowHandles = new List<int>();
-            if (dN96GTVJSf.Any())
+            if (printBillList.Any())
             {
-                foreach (var item in dN96GTVJSf)
+                foreach (var item in printBillList)
                 {
-                    for (int i = 0; i < kz.DataRowCount; i++)
+                    for (int i = 0; i < gridView.DataRowCount; i++)
                     {
-                        if (kz.GetRowCellValue(i, "订单号").ToString() == item.OrderNumber)
+                        if (gridView.GetRowCellValue(i, "订单号").ToString() == item.OrderNumber)
                         {
-                            kz.SetRowCellValue(i, kz.Columns["Check"], true);
-                            checkedRowHandles.Add(kz.GetRowHandle(i));
+                            gridView.SetRowCellValue(i, gridView.Columns["Check"], true);
+                            checkedRowHandles.Add(gridView.GetRowHandle(i));
                         }
                     }
                 }
 
-                if (checkedRowHandles.Count == kz.RowCount)
+                if (checkedRowHandles.Count == gridView.RowCount)
                 {
-                    kz.FocusedRowHandle = kz.RowCount - 1;
+                    gridView.FocusedRowHandle = gridView.RowCount - 1;
                 }
                 else if (checkedRowHandles.Count > 0)
                 {
-                    kz.FocusedRowHandle = checkedRowHandles.First();
+                    gridView.FocusedRowHandle = checkedRowHandles.First();
                 }
                 else
                 {
-                    kz.FocusedRowHandle = kz.RowCount - 1;
+                    gridView.FocusedRowHandle = gridView.RowCount - 1;
                 }
             }
             else
             {
-                kz.FocusedRowHandle = kz.RowCount - 1;
+                gridView.FocusedRowHandle = gridView.RowCount - 1;
             }
 
             #endregion
 
-            if (F40SZ5DK1Y != null && F40SZ5DK1Y.IsSplashFormVisible)
+            if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
             {
-                F40SZ5DK1Y.CloseWaitForm();
+                splashScreenManager.CloseWaitForm();
             }
         }
 

@@ -68,7 +68,7 @@ namespace DRARELOR.KDGJPrint
                 e.Painter.DrawObject(e.Info);
                 // The header box shows ticked only when every row is ticked. With no rows, 0
                 // equals 0, so it shows ticked.
-                DrawCheckBox(e.Graphics, e.Bounds, GetCheckedCount(kz) == kz.RowCount);
+                DrawCheckBox(e.Graphics, e.Bounds, GetCheckedCount(gridView) == gridView.RowCount);
                 e.Handled = true;
             }
         }
@@ -123,32 +123,32 @@ namespace DRARELOR.KDGJPrint
             // here.
             if (e.Clicks == 1 && e.Button == MouseButtons.Left)
             {
-                Point point = kz.GridControl.PointToClient(Control.MousePosition);
-                GridHitInfo info = kz.CalcHitInfo(point);
+                Point point = gridView.GridControl.PointToClient(Control.MousePosition);
+                GridHitInfo info = gridView.CalcHitInfo(point);
                 if (info.InColumn && info.Column.FieldName == "Check")
                 {
                     // A header click clears all rows only when all are ticked. A partly ticked
                     // list becomes fully ticked.
-                    if (GetCheckedCount(kz) == kz.RowCount)
+                    if (GetCheckedCount(gridView) == gridView.RowCount)
                     {
-                        unselectAll(kz);
+                        unselectAll(gridView);
                     }
                     else
                     {
-                        selectAll(kz);
+                        selectAll(gridView);
                     }
                 }
 
                 if (info.InRow && info.InRowCell && info.Column.FieldName == "Check")
                 {
                     //Check事件
-                    if (!Convert.ToBoolean(kz.GetFocusedRowCellValue("Check")))
+                    if (!Convert.ToBoolean(gridView.GetFocusedRowCellValue("Check")))
                     {
-                        selectallrow(kz);
+                        selectallrow(gridView);
                     }
                     else
                     {
-                        unselectallrow(kz);
+                        unselectallrow(gridView);
                     }
                 }
             }
@@ -188,13 +188,13 @@ namespace DRARELOR.KDGJPrint
         private void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             //设置选中行背景颜色   
-            kz.Appearance.FocusedRow.BackColor = Color.LightBlue;
-            kz.OptionsSelection.EnableAppearanceFocusedRow = true;
-            kz.Appearance.FocusedCell.BackColor = Color.FromArgb(255, 250, 205);
-            kz.OptionsSelection.EnableAppearanceFocusedCell = true;
+            gridView.Appearance.FocusedRow.BackColor = Color.LightBlue;
+            gridView.OptionsSelection.EnableAppearanceFocusedRow = true;
+            gridView.Appearance.FocusedCell.BackColor = Color.FromArgb(255, 250, 205);
+            gridView.OptionsSelection.EnableAppearanceFocusedCell = true;
 
             // The focused row is always bold. Other rows are bold only when ticked.
-            if (e.RowHandle == kz.FocusedRowHandle)
+            if (e.RowHandle == gridView.FocusedRowHandle)
             {
                 e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Black;
@@ -203,7 +203,7 @@ namespace DRARELOR.KDGJPrint
             {
                 // Lower-casing the text lets the bool True match "true". The cell must not be
                 // null.
-                if (kz.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
+                if (gridView.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
                 {
                     e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
                     e.Appearance.ForeColor = Color.Black;
@@ -218,12 +218,12 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnEditBill_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (kz.DataRowCount > 0)
+            if (gridView.DataRowCount > 0)
             {
                 string selectedIds = string.Empty;
-                for (int i = 0; i < kz.DataRowCount; i++)
+                for (int i = 0; i < gridView.DataRowCount; i++)
                 {
-                    object checkValue = kz.GetRowCellValue(i, kz.Columns["Check"]);
+                    object checkValue = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                     if (checkValue == null)
                     {
                         continue;
@@ -234,7 +234,7 @@ namespace DRARELOR.KDGJPrint
                     bool.TryParse(checkValue.ToString(), out isChecked);
                     if (isChecked)
                     {
-                        selectedIds = selectedIds + kz.GetRowCellValue(i, kz.Columns["Id"]).ToString() + "_";
+                        selectedIds = selectedIds + gridView.GetRowCellValue(i, gridView.Columns["Id"]).ToString() + "_";
                     }
                     // Each ticked Id adds "Id_", so one tick splits into two parts ("5_" gives "5"
                     // and "") and a second tick gives three. The check runs inside the loop, so
@@ -257,7 +257,7 @@ namespace DRARELOR.KDGJPrint
                     if (frmAddBill.ShowDialog() == DialogResult.OK)
                     {
                         // The list reloads only when the dialog closes with OK.
-                        PtGSQJuuf();
+                        QueryData();
                     }
                     frmAddBill.Dispose();
                 }

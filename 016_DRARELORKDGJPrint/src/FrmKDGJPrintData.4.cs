@@ -16,10 +16,8 @@ using DRARELOR.KDGJPrint.Utilities.Helper;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Manager;
-using DRARELOR.KDGJPrint.Model.ExtendEntity;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DevExpress.XtraGrid.Columns;
-using DRARELOR.KDGJPrint.Utilities.Common;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -37,12 +35,12 @@ namespace DRARELOR.KDGJPrint
         private void btbDel_Click8(object sender, ItemClickEventArgs e)
         {
             // With no rows, the user gets the same prompt as when nothing is ticked.
-            if (kz.RowCount > 0)
+            if (gridView.RowCount > 0)
             {
                 List<string> ids = new List<string>();
-                for (int i = 0; i < kz.RowCount; i++)
+                for (int i = 0; i < gridView.RowCount; i++)
                 {
-                    object check = kz.GetRowCellValue(i, kz.Columns["Check"]);
+                    object check = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                     // A row that has never been ticked may have no value in Check; it is skipped
                     // rather than parsed.
                     if (check == null)
@@ -55,7 +53,7 @@ namespace DRARELOR.KDGJPrint
                     Boolean.TryParse(check.ToString(), out IsCheck);
                     if (IsCheck)
                     {
-                        object Id = kz.GetRowCellValue(i, "Id");
+                        object Id = gridView.GetRowCellValue(i, "Id");
                         ids.Add(Id.ToString());
                     }
                 }
@@ -78,7 +76,7 @@ namespace DRARELOR.KDGJPrint
                         DrarelorPrintBillManager drarelorBillManager = new DrarelorPrintBillManager(db);
                         foreach (string id in ids)
                         {
-                            DrarelorPrintBillEntity model = drarelorBillManager.GetModelByID(id);
+                            DrarelorPrintBillEntity model = drarelorBillManager.GetObject(id);
                             if (model != null)
                             {
                                 // The copy goes to the recycle table first, and the table name is
@@ -96,7 +94,7 @@ namespace DRARELOR.KDGJPrint
                         db.CommitTransaction();
                         // The list is reloaded only after a commit. After a rollback it still
                         // shows the orders that were not deleted.
-                        RefreshDatagrid();
+                        QueryData();
                     }
                     catch (Exception exc)
                     {
@@ -107,7 +105,7 @@ namespace DRARELOR.KDGJPrint
                     {
                         if (db != null)
                         {
-                            db.CloseConnection();
+                            db.Close();
                         }
                     }
                 }
@@ -128,7 +126,7 @@ namespace DRARELOR.KDGJPrint
 
         void btnRefresh_Click1(object sender, ItemClickEventArgs e)
         {
-            RefreshDatagrid();
+            QueryData();
         }
 
         #region 下载模板 -- DownloadExcelTemple_ItemClick2
@@ -139,7 +137,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void DownloadExcelTemple_ItemClick2(object sender, ItemClickEventArgs e)
         {
-            ExcelHelper.DownloadTemplate("ImportBill");
+            DownloadTemplate.DownloadExcelTemplate("ImportBill");
         }
         #endregion
 
@@ -156,7 +154,7 @@ namespace DRARELOR.KDGJPrint
             bool refresh = frmImportFreeExcel.ShowDialog() == DialogResult.OK;
             if (refresh)
             {
-                RefreshDatagrid();
+                QueryData();
             }
             // A form shown with ShowDialog is not disposed when it closes, so it is released here.
             frmImportFreeExcel.Dispose();
@@ -170,17 +168,17 @@ namespace DRARELOR.KDGJPrint
         private void btnExportXls_ItemClick(object sender, ItemClickEventArgs e)
         {
             var data = new System.Data.DataTable();
-            bool noData = kz.RowCount == 0;
+            bool noData = gridView.RowCount == 0;
             if (noData)
             {
                 XtraMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (kz.RowCount > 0)
+            if (gridView.RowCount > 0)
             {
                 // This exports the whole bound DataTable, whatever is ticked and whatever filter
                 // the grid shows.
-                data = (DataTable)kz.DataSource;
+                data = (DataTable)gridView.DataSource;
             }
             if (data == null || data.Rows.Count <= 0)
             {
@@ -201,15 +199,15 @@ namespace DRARELOR.KDGJPrint
         private void btnExperot_ItemClick(object sender, ItemClickEventArgs e)
         {
             var data = new System.Data.DataTable();
-            bool noData = kz.RowCount == 0;
+            bool noData = gridView.RowCount == 0;
             if (noData)
             {
                 XtraMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (kz.RowCount > 0)
+            if (gridView.RowCount > 0)
             {
-                data = (DataTable)kz.DataSource;
+                data = (DataTable)gridView.DataSource;
             }
             if (data == null || data.Rows.Count <= 0)
             {
@@ -247,15 +245,15 @@ namespace DRARELOR.KDGJPrint
         private void ExportFileCsv_ItemClick(object sender, ItemClickEventArgs e)
         {
             var data = new System.Data.DataTable();
-            bool noData = kz.RowCount == 0;
+            bool noData = gridView.RowCount == 0;
             if (noData)
             {
                 XtraMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (kz.RowCount > 0)
+            if (gridView.RowCount > 0)
             {
-                data = (DataTable)kz.DataSource;
+                data = (DataTable)gridView.DataSource;
             }
             if (data == null || data.Rows.Count <= 0)
             {
@@ -279,11 +277,11 @@ namespace DRARELOR.KDGJPrint
         {
             // With no focused row there is nothing to copy, and the clipboard keeps its old
             // contents.
-            if (kz.GetFocusedRow() == null)
+            if (gridView.GetFocusedRow() == null)
             {
                 return;
             }
-            string value = kz.GetFocusedRowCellValue(kz.FocusedColumn.FieldName).ToString();
+            string value = gridView.GetFocusedRowCellValue(gridView.FocusedColumn.FieldName).ToString();
             Clipboard.SetText(value);
         }
         #endregion
@@ -293,9 +291,9 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void btnExportHtml_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // This exports through kz itself rather than its DataSource, so the output follows the
+            // This exports through gridView itself rather than its DataSource, so the output follows the
             // current grid view. The Word and PDF exports below do the same.
-            ExportHelper.Export(ExportEnum.Html, txtSendName, kz, "");
+            ExportHelper.Export(ExportEnum.Html, txtSendName, gridView, "");
         }
 
         /// <summary>
@@ -303,7 +301,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void btnExportWord_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExportHelper.Export(ExportEnum.Word, txtSendName, kz, "");
+            ExportHelper.Export(ExportEnum.Word, txtSendName, gridView, "");
         }
 
         /// <summary>
@@ -311,7 +309,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void btnExportPdf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExportHelper.Export(ExportEnum.Pdf, txtSendName, kz, "");
+            ExportHelper.Export(ExportEnum.Pdf, txtSendName, gridView, "");
         }
     }
 }

@@ -10,20 +10,16 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
 using DotNet.Utilities;
 using DRARELOR.KDGJModel;
-using DRARELOR.KDGJModel.BasicEnum;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.Parse;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using DRARELOR.KDGJUtil;
 using DotNet.Business;
-using DRARELOR.KDGJPrint.Model.PDD;
-using DRARELOR.KDGJPrint.Manager.PDD;
-using DRARELOR.KDGJPrint.Parse.Util;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -70,7 +66,7 @@ namespace DRARELOR.KDGJPrint
             fontDialog.Font = DevExpress.Utils.AppearanceObject.DefaultFont;
             if (fontDialog.ShowDialog() == DialogResult.OK)
             {
-                SetGridFont(kz, fontDialog.Font);
+                SetGridFont(gridView, fontDialog.Font);
             }
         }
 
@@ -108,11 +104,11 @@ namespace DRARELOR.KDGJPrint
         private void titeemSupplyDelivery_Click(object sender, EventArgs e)
         {
             // Create the folder first so the shell has an existing path to open.
-            if (!Directory.Exists(ConfigHelper.SaveFilePath))
+            if (!Directory.Exists(Utilities.Helper.ConfigHelper.SaveFilePath))
             {
-                Directory.CreateDirectory(ConfigHelper.SaveFilePath);
+                Directory.CreateDirectory(Utilities.Helper.ConfigHelper.SaveFilePath);
             }
-            System.Diagnostics.Process.Start(ConfigHelper.SaveFilePath);
+            System.Diagnostics.Process.Start(Utilities.Helper.ConfigHelper.SaveFilePath);
         }
 
         private void designer1_FieldsLoaded(object sender, EventArgs e)
@@ -142,18 +138,18 @@ namespace DRARELOR.KDGJPrint
         {
             // DataRowCount is zero on an empty grid, which falls through to the prompt to add
             // waybill data.
-            if (kz.DataRowCount > 0)
+            if (gridView.DataRowCount > 0)
             {
-                // Keeps the checked records in dN96GTVJSf, which btnReceiveUpdate_Click also
+                // Keeps the checked records in printBillList, which btnReceiveUpdate_Click also
                 // iterates.
-                dN96GTVJSf = GetCheckedRecord(kz);
-                if (dN96GTVJSf == null || dN96GTVJSf.Count == 0)
+                printBillList = GetCheckedRecord(gridView);
+                if (printBillList == null || printBillList.Count == 0)
                 {
                     MessageBox.Show("请至少选中一条订单记录", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 DrarelorPrintBillManager m_notifyBillManager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
-                foreach (var item in dN96GTVJSf)
+                foreach (var item in printBillList)
                 {
                     // SendDate is stored as text in BaseSystemInfo.DateFormat, while ModifiedOn
                     // gets the DateTime itself.
@@ -166,8 +162,8 @@ namespace DRARELOR.KDGJPrint
                 }
                 // Reload so the grid shows the stored values. The count reported is the number of
                 // checked records sent, not rows confirmed changed.
-                RefreshGridBindData();
-                MessageBox.Show("更新成功" + dN96GTVJSf.Count + "条。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                QueryData();
+                MessageBox.Show("更新成功" + printBillList.Count + "条。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             MessageBox.Show("请添加运单数据。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -177,13 +173,13 @@ namespace DRARELOR.KDGJPrint
         {
             // Clear every check first so Check ends up matching only the current cell selection. A
             // row with several selected cells is just set true again.
-            ClearCheckState(kz);
+            unselectAll(gridView);
 
             //获取选中单元格的值
-            var cells = kz.GetSelectedCells();
+            var cells = gridView.GetSelectedCells();
             foreach (var cell in cells)
             {
-                kz.SetRowCellValue(cell.RowHandle, kz.Columns["Check"], true);
+                gridView.SetRowCellValue(cell.RowHandle, gridView.Columns["Check"], true);
             }
         }
 
@@ -207,7 +203,7 @@ namespace DRARELOR.KDGJPrint
 
         private void btnGetBigPen_Click(object sender, EventArgs e)
         {
-            if (kz.RowCount > 0)
+            if (gridView.RowCount > 0)
             {
                 int count = 0;
                 int j = 0;
@@ -215,17 +211,17 @@ namespace DRARELOR.KDGJPrint
 
                 // Every row is set one way or the other, so afterwards Check marks exactly the
                 // rows whose 大头笔 is empty.
-                while (j < kz.RowCount)
+                while (j < gridView.RowCount)
                 {
-                    bigPen = kz.GetRowCellValue(j, "大头笔").ToString();
+                    bigPen = gridView.GetRowCellValue(j, "大头笔").ToString();
                     if (string.IsNullOrEmpty(bigPen))
                     {
-                        kz.SetRowCellValue(j, kz.Columns["Check"], true);
+                        gridView.SetRowCellValue(j, gridView.Columns["Check"], true);
                         count++;
                     }
                     else
                     {
-                        kz.SetRowCellValue(j, kz.Columns["Check"], false);
+                        gridView.SetRowCellValue(j, gridView.Columns["Check"], false);
                     }
                     j++;
                 }
@@ -248,15 +244,15 @@ namespace DRARELOR.KDGJPrint
         //更新收件信息
         private void btnReceiveUpdate_Click(object sender, EventArgs e)
         {
-            // Runs only once kVxqTKAHhI.Value has reached its Maximum, and lh is stopped before
+            // Runs only once progressBar.Value has reached its Maximum, and timer is stopped before
             // any writes. Otherwise the click does nothing.
-            if (kVxqTKAHhI.Value == kVxqTKAHhI.Maximum)
+            if (progressBar.Value == progressBar.Maximum)
             {
-                this.lh.Stop();
+                this.timer.Stop();
                 DrarelorPrintBillManager m_notifyBillManager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
-                // Writes whatever dN96GTVJSf holds at this point. This handler does not rebuild it
+                // Writes whatever printBillList holds at this point. This handler does not rebuild it
                 // from the current Check column, so a changed selection is not picked up here.
-                foreach (var item in dN96GTVJSf)
+                foreach (var item in printBillList)
                 {
                     List<KeyValuePair<string, object>> keyValues = new List<KeyValuePair<string, object>>() { 
                          new KeyValuePair<string,object>(DrarelorPrintBillEntity.FieldReceiveProvince,item.ReceiveProvince),
@@ -266,9 +262,9 @@ namespace DRARELOR.KDGJPrint
                     };
                     m_notifyBillManager.SetProperty(new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldId, item.Id), keyValues);
                 }
-                RefreshGridBindData();
-                // The count shown is kt, not the size of dN96GTVJSf.
-                MessageBox.Show("更新成功" + kt + "条收件省市区，请再次检查一下收件省市区，这些信息必须准确才可以提取到大头笔，也可以自己直接界面编辑省市区信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                QueryData();
+                // The count shown is recordIndex, not the size of printBillList.
+                MessageBox.Show("更新成功" + recordIndex + "条收件省市区，请再次检查一下收件省市区，这些信息必须准确才可以提取到大头笔，也可以自己直接界面编辑省市区信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

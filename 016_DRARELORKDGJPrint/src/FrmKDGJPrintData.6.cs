@@ -39,14 +39,14 @@ namespace DRARELOR.KDGJPrint
             ScrollInfo scrollInfo = null;
             int halfCount;
             pvtqfP74GU.Visible = false;
-            if (kz.RowCount <= 10)
+            if (gridView.RowCount <= 10)
             {
                 return;
             }
-            halfCount = kz.RowCount / 2;
-            Type type = kz.GetType();
+            halfCount = gridView.RowCount / 2;
+            Type type = gridView.GetType();
             field = type.GetField("scrollInfo", BindingFlags.NonPublic | BindingFlags.Instance);
-            scrollInfo = field.GetValue(kz) as ScrollInfo;
+            scrollInfo = field.GetValue(gridView) as ScrollInfo;
 
             if (scrollInfo != null && scrollInfo.VScrollPosition <= halfCount)
             {
@@ -63,57 +63,57 @@ namespace DRARELOR.KDGJPrint
         private void btnReturnTop_Click(object sender, EventArgs e)
         {
             int focusedRow;
-            focusedRow = kz.FocusedRowHandle;
+            focusedRow = gridView.FocusedRowHandle;
             if (pvtqfP74GU.Text == "返回顶部")
             {
                 if (focusedRow == 0)
                 {
-                    kz.FocusedRowHandle = kz.RowCount - 1;
-                    kz.FocusedRowHandle = 0;
+                    gridView.FocusedRowHandle = gridView.RowCount - 1;
+                    gridView.FocusedRowHandle = 0;
                 }
                 else
                 {
-                    kz.FocusedRowHandle = 0;
+                    gridView.FocusedRowHandle = 0;
                 }
-                kz.SetRowCellValue(focusedRow, kz.Columns["Check"], true);
+                gridView.SetRowCellValue(focusedRow, gridView.Columns["Check"], true);
             }
             else if (pvtqfP74GU.Text == "返回底部")
             {
-                if (focusedRow == kz.RowCount - 1)
+                if (focusedRow == gridView.RowCount - 1)
                 {
-                    kz.FocusedRowHandle = 0;
-                    kz.FocusedRowHandle = kz.RowCount - 1;
+                    gridView.FocusedRowHandle = 0;
+                    gridView.FocusedRowHandle = gridView.RowCount - 1;
                 }
                 else
                 {
-                    kz.FocusedRowHandle = kz.RowCount - 1;
+                    gridView.FocusedRowHandle = gridView.RowCount - 1;
                 }
-                kz.SetRowCellValue(focusedRow, kz.Columns["Check"], true);
+                gridView.SetRowCellValue(focusedRow, gridView.Columns["Check"], true);
             }
         }
         #endregion
         #region 清空单号
         private void btnClearBillCode_Click(object sender, EventArgs e)
         {
-            x2gqCDBeoX.Text = "";
-            x2gqCDBeoX.Focus();
+            memoEdit.Text = "";
+            memoEdit.Focus();
         }
         #endregion
         #region 清空导入记录
         private void btnClearData_Click(object sender, EventArgs e)
         {
-            kBuq7iZFWW.Text = new System.DateTime(2017, 5, 1).ToString("yyyy-MM-dd");
-            Ylhq3o5tvD.Text = new System.DateTime(2017, 5, 21).ToString("yyyy-MM-dd");
-            x2gqCDBeoX.Text = "";
-            kBuq7iZFWW.Text = "";
-            Ylhq3o5tvD.Text = "";
-            lj.Text = "";
-            tHrqnjUXQm.Text = "";
-            ie8qOJv3xF.Text = "";
-            oYtqAAA3VH.Text = "";
+            dateEdit1.Text = new System.DateTime(2017, 5, 1).ToString("yyyy-MM-dd");
+            dateEdit2.Text = new System.DateTime(2017, 5, 21).ToString("yyyy-MM-dd");
+            memoEdit.Text = "";
+            dateEdit1.Text = "";
+            dateEdit2.Text = "";
+            textEdit1.Text = "";
+            textEdit2.Text = "";
+            textEdit3.Text = "";
+            textEdit4.Text = "";
             cmdStr = " 1=1 ";
             dbParameters = null;
-            PtGSQJuuf();
+            QueryData();
         }
         #endregion
         #region 合单
@@ -126,7 +126,7 @@ namespace DRARELOR.KDGJPrint
             bool flag;
             Form frm;
             bool hasRows;
-            hasRows = kz.RowCount > 0;
+            hasRows = gridView.RowCount > 0;
             if (!hasRows)
             {
                 MessageBox.Show("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
@@ -135,9 +135,9 @@ namespace DRARELOR.KDGJPrint
 
             idList = new List<string>();
 
-            for (i = 0; i < kz.RowCount; i++)
+            for (i = 0; i < gridView.RowCount; i++)
             {
-                isSelect = kz.GetRowCellValue(i, kz.Columns["Check"]);
+                isSelect = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                 isCheck = false;
                 if (isSelect != null)
                 {
@@ -150,7 +150,7 @@ namespace DRARELOR.KDGJPrint
 
                 if (isCheck)
                 {
-                    idValue = kz.GetRowCellValue(i, "Id");
+                    idValue = gridView.GetRowCellValue(i, "Id");
                     idList.Add(idValue.ToString());
                 }
             }
@@ -167,12 +167,12 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
 
-            DotNet.Utilities.BaseSystemInfo.SelectIdList = idList;
+            DotNet.Utilities.BaseSystemInfo.SelectIdList = idList.ToArray();
             frm = new DRARELOR.KDGJPrint.AddBillForm.FrmAddDrarelorBillData();
             frm.Owner = this;
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                PtGSQJuuf();
+                QueryData();
             }
             frm.Dispose();
             DotNet.Utilities.BaseSystemInfo.SelectIdList = null;

@@ -27,14 +27,14 @@ namespace DRARELOR.KDGJPrint
             if (AppContext.RegulatePasErr(148))
                 return;
 
-            string BillData = (string)(this.x2gqCDBeoX.EditValue);
+            string BillData = (string)(this.memoEdit.EditValue);
             //开始-截止 2个时间
-            string beginTime = (string)(this.kBuq7iZFWW.EditValue);
-            string endTime = (string)this.Ylhq3o5tvD.EditValue;
-            string receiveCustomer = (string)this.lj.EditValue;
-            string receiveTel = (string)this.tHrqnjUXQm.EditValue;
-            string sendCustomer = (string)this.ie8qOJv3xF.EditValue;
-            string sendTel = (string)this.oYtqAAA3VH.EditValue;
+            string beginTime = (string)(this.dateEdit1.EditValue);
+            string endTime = (string)this.dateEdit2.EditValue;
+            string receiveCustomer = (string)this.textEdit1.EditValue;
+            string receiveTel = (string)this.textEdit2.EditValue;
+            string sendCustomer = (string)this.textEdit3.EditValue;
+            string sendTel = (string)this.textEdit4.EditValue;
 
             List<KeyValuePair<string, object>> lstGridInsertParameters = new List<KeyValuePair<string, object>>();
             var tempList = new List<string>();
@@ -75,7 +75,7 @@ namespace DRARELOR.KDGJPrint
                 lstGridInsertParameters.AddRange(order_parameter);
                 // This uses the same "order" prefix as the parameter list above, so the
                 // placeholders in the IN list correspond to those parameters.
-                tempList.Add(string.Format("  and {0} in {1} ", DrarelorPrintBillEntity.FieldOrderNumber, BuildSqlWhereInString(data, "order")));
+                tempList.Add(string.Format("  and {0} in {1} ", DrarelorPrintBillEntity.FieldOrderNumber, data.GetStringParameterName("order")));
             }
             else
             {
@@ -153,7 +153,7 @@ namespace DRARELOR.KDGJPrint
 
             cmdStr = string.Join(" ", tempList);
             dbParameters = temp_db.MakeParameters(lstGridInsertParameters);
-            PtGSQJuuf();
+            QueryData();
         }
 
 
@@ -162,15 +162,15 @@ namespace DRARELOR.KDGJPrint
             if (AppContext.RegulatePasErr(152))
                 return;
 
-            var checkCount = kz.RowCount > 0;
+            var checkCount = gridView.RowCount > 0;
 
             if (checkCount)
             {
                 var idList = new List<string>();
 
-                for (int i = 0; i < kz.RowCount; i++)
+                for (int i = 0; i < gridView.RowCount; i++)
                 {
-                    var editValue = kz.GetRowCellValue(i, kz.Columns["Check"]);
+                    var editValue = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                     if (editValue == null)
                     {
                         continue;
@@ -184,7 +184,7 @@ namespace DRARELOR.KDGJPrint
                     if (!isChecked)
                         continue;
 
-                    var Id = kz.GetRowCellValue(i, "Id");
+                    var Id = gridView.GetRowCellValue(i, "Id");
                     idList.Add(Id.ToString());
                 }
 
@@ -195,7 +195,7 @@ namespace DRARELOR.KDGJPrint
 
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        PtGSQJuuf();
+                        QueryData();
                     }
                     // A form shown with ShowDialog is not disposed when it closes, so it has to be
                     // disposed here.
@@ -215,12 +215,12 @@ namespace DRARELOR.KDGJPrint
             {
                 try
                 {
-                    bool count = kz.RowCount > 0;
+                    bool count = gridView.RowCount > 0;
                     if (count)
                     {
-                        dN96GTVJSf = GetCheckedRecord(kz);
+                        printBillList = GetCheckedRecord(gridView);
 
-                        if (dN96GTVJSf == null || dN96GTVJSf.Count == 0)
+                        if (printBillList == null || printBillList.Count == 0)
                         {
                             MessageBox.Show("请至少选中一条订单记录", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
@@ -229,15 +229,15 @@ namespace DRARELOR.KDGJPrint
                         int tempCount = 0;
                         // The progress bar is sized to the number of checked records and reset
                         // before the background task starts.
-                        kVxqTKAHhI.Maximum = dN96GTVJSf.Count;
-                        kVxqTKAHhI.Value = 0;
+                        progressBar.Maximum = printBillList.Count;
+                        progressBar.Value = 0;
                         var printBillManager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
 
                         Task uploadTask = new Task(() => UploadCheckedRecords(printBillManager, ref tempCount));
                         uploadTask.Start();
                         // The continuation is attached after Start. It still runs if the task has
                         // already finished.
-                        uploadTask.ContinueWith(ULB6WG1WRV);
+                        uploadTask.ContinueWith(OnTaskCompleted);
                     }
                     else
                         MessageBox.Show("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -22,7 +22,7 @@ namespace DRARELOR.KDGJPrint
         {
             // RowCount counts all grid rows, ticked or not, so an empty grid gets the same prompt
             // as nothing ticked.
-            if (kz.RowCount > 0)
+            if (gridView.RowCount > 0)
             {
                 List<DrarelorPrintBillEntity> billList = new List<DrarelorPrintBillEntity>();
                 using (IDbHelper billPrintDbHelper = DbHelperFactory.GetDbHelper(CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString))
@@ -32,9 +32,9 @@ namespace DRARELOR.KDGJPrint
                         DrarelorPrintBillManager drarelorPrintBillManager = new DrarelorPrintBillManager(billPrintDbHelper);
                         int emptyMarkCount = 0;
                         //获取选中数据
-                        for (var i = 0; i < kz.RowCount; i++)
+                        for (var i = 0; i < gridView.RowCount; i++)
                         {
-                            var checkValue = kz.GetRowCellValue(i, kz.Columns["Check"]);
+                            var checkValue = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                             if (checkValue == null)
                             {
                                 continue;
@@ -45,21 +45,21 @@ namespace DRARELOR.KDGJPrint
                             bool.TryParse(checkValue.ToString(), out dms);
                             if (dms)
                             {
-                                var id = kz.GetRowCellValue(i, "Id");
-                                var mark = kz.GetRowCellValue(i, "大头笔");
+                                var id = gridView.GetRowCellValue(i, "Id");
+                                var mark = gridView.GetRowCellValue(i, "大头笔");
                                 // The bill is still loaded for a blank mark so the count covers
                                 // every ticked row.
                                 if (mark == null || string.IsNullOrEmpty(mark.ToString()))
                                 {
                                     emptyMarkCount++;
                                 }
-                                DrarelorPrintBillEntity print = drarelorPrintBillManager.Get(id.ToString());
+                                DrarelorPrintBillEntity print = drarelorPrintBillManager.GetObject(id.ToString());
                                 billList.Add(print);
                             }
                         }
                         if (emptyMarkCount > 0)
                         {
-                            this.my(string.Format("选择的订单有 {0} 条大头笔为空 请点击系统右上角更新大头笔", emptyMarkCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBoxHelper.ShowMessage(string.Format("选择的订单有 {0} 条大头笔为空 请点击系统右上角更新大头笔", emptyMarkCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             // Nothing is printed here, and leaving the using block disposes the
                             // database helper.
                             return;
@@ -77,12 +77,12 @@ namespace DRARELOR.KDGJPrint
                 }
                 else
                 {
-                    this.my("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBoxHelper.ShowMessage("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else
             {
-                this.my("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBoxHelper.ShowMessage("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -92,7 +92,7 @@ namespace DRARELOR.KDGJPrint
 
         private void button_Click(object sender, EventArgs e)
         {
-            this.PtGSQJuuf();
+            this.QueryData();
         }
 
         private void control_Changed(object sender, EventArgs e)
@@ -103,15 +103,15 @@ namespace DRARELOR.KDGJPrint
             if (e.KeyCode == Keys.Return)
             {
                 // While this box is unchecked, Enter leaves the scanned text in place.
-                if (!dEhSSE2mBS.Checked)
+                if (!checkEdit.Checked)
                     return;
                 // Empty text skips the scan handler, but the box is still cleared.
-                if (!string.IsNullOrEmpty(x2gqCDBeoX.Text))
+                if (!string.IsNullOrEmpty(memoEdit.Text))
                 {
                     this.lVi6NhJMGU();
                 }
-                x2gqCDBeoX.Text = x2gqCDBeoX.Text.Replace("\n", "").Replace("\t", "").Replace("\r", "");//去除换行
-                x2gqCDBeoX.Text = "";
+                memoEdit.Text = memoEdit.Text.Replace("\n", "").Replace("\t", "").Replace("\r", "");//去除换行
+                memoEdit.Text = "";
             }
         }
     }

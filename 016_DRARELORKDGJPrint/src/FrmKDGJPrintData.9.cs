@@ -26,7 +26,7 @@ namespace DRARELOR.KDGJPrint
             var elecTemplate = DrarelorElecBillHelper.GetDefaultElecTemplate();
             if (string.IsNullOrWhiteSpace(printerName) || string.IsNullOrWhiteSpace(sendManSetting) || string.IsNullOrWhiteSpace(elecTemplate))
             {
-                MyMessageBox(@"请先前往【基础设置】-【打印设置】里面设置默认电子面单打印信息。",
+                MessageBoxHelper.ShowMessage(@"请先前往【基础设置】-【打印设置】里面设置默认电子面单打印信息。",
                     AppMessage.MSG0000,
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -36,7 +36,7 @@ namespace DRARELOR.KDGJPrint
             // company "8"; anything after a second hyphen is ignored.
             if (elecTemplate.Split('-').Length < 2)
             {
-                MyMessageBox(@"请先前往【基础设置】-【打印设置】里面设置默认电子面单打印信息。",
+                MessageBoxHelper.ShowMessage(@"请先前往【基础设置】-【打印设置】里面设置默认电子面单打印信息。",
                     AppMessage.MSG0000,
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -45,7 +45,7 @@ namespace DRARELOR.KDGJPrint
             var ExpressTemplateName = elecTemplate.Split('-')[0];
             var CompanyId = elecTemplate.Split('-')[1];
 
-            string infoStr = x2gqCDBeoX.Text;
+            string infoStr = memoEdit.Text;
             var parameters = new List<KeyValuePair<string, object>>();
             var whereList = new List<string>();
             // " 1=1 " lets the order filter be appended with a leading "and" whether or not any
@@ -59,7 +59,7 @@ namespace DRARELOR.KDGJPrint
             {
                 if (orderNumbers.Count() > 500)
                 {
-                    MyMessageBox("订单号查询最多500个", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBoxHelper.ShowMessage("订单号查询最多500个", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 whereList.Add(string.Format("  and {0} in {1} ", DrarelorPrintBillEntity.FieldOrderNumber, StringExtent.GetStringParameterName(orderNumbers, "order", 0)));
@@ -67,15 +67,15 @@ namespace DRARELOR.KDGJPrint
             }
 
             var queryParameters = dbHelper.MakeParameters(parameters);
-            // BindData reads cmdStr and dbParameters, so both must be set before it runs; with no
+            // QueryData reads cmdStr and dbParameters, so both must be set before it runs; with no
             // input the grid shows every order.
             cmdStr = string.Join(" ", whereList);
             dbParameters = queryParameters;
-            BindData();
+            QueryData();
 
-            if (kz.RowCount <= 0)
+            if (gridView.RowCount <= 0)
             {
-                cghqDM5sL8.Show(this, new DevExpress.XtraBars.Alerter.AlertInfo(AppMessage.MSG0000, "未查询到相关订单信息"));
+                alertControl.Show(this, new DevExpress.XtraBars.Alerter.AlertInfo(AppMessage.MSG0000, "未查询到相关订单信息"));
                 return;
             }
 
@@ -86,14 +86,14 @@ namespace DRARELOR.KDGJPrint
                 {
                     var manager = new DrarelorPrintBillManager(billDbHelper);
                     var emptyBigPenCount = 0;
-                    for (var i = 0; i < kz.RowCount; i++)
+                    for (var i = 0; i < gridView.RowCount; i++)
                     {
-                        var check = kz.GetRowCellValue(i, kz.Columns["Check"]);
+                        var check = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                         // Rows whose Check cell is null are skipped and never printed.
                         if (check == null)
                             continue;
-                        var id = kz.GetRowCellValue(i, "Id");
-                        var bigPen = kz.GetRowCellValue(i, "大头笔");
+                        var id = gridView.GetRowCellValue(i, "Id");
+                        var bigPen = gridView.GetRowCellValue(i, "大头笔");
                         if (bigPen == null || string.IsNullOrEmpty(bigPen.ToString()))
                             emptyBigPenCount++;
                         printList.Add(manager.GetObject(id.ToString()));
@@ -103,7 +103,7 @@ namespace DRARELOR.KDGJPrint
                     // is requested.
                     if (emptyBigPenCount > 0)
                     {
-                        MyMessageBox(string.Format("订单有 {0} 条大头笔为空 请点击系统右上角更新大头笔", emptyBigPenCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBoxHelper.ShowMessage(string.Format("订单有 {0} 条大头笔为空 请点击系统右上角更新大头笔", emptyBigPenCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                 }
@@ -147,14 +147,14 @@ namespace DRARELOR.KDGJPrint
             // shown to the user as is.
             if (!int.TryParse(CountMsg, out elecBillCount))
             {
-                MyMessageBox(CountMsg, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBoxHelper.ShowMessage(CountMsg, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
             // A low balance only warns; printing still goes ahead.
             if (elecBillCount < printList.Count)
             {
-                MyMessageBox(string.Format("剩余电子面单数量不足,需打印{1},剩余电子面单{0}。", elecBillCount, printList.Count), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBoxHelper.ShowMessage(string.Format("剩余电子面单数量不足,需打印{1},剩余电子面单{0}。", elecBillCount, printList.Count), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
             var sendMan = "";
@@ -164,15 +164,15 @@ namespace DRARELOR.KDGJPrint
             GetSendManInfo(sendManSetting, ref sendMan, ref sendPhone, ref sendAddress);
             // The printer is set before the helper starts because the callback prints without
             // choosing one.
-            C3U6x9Dgpo.Printer.PrinterName = printerName;
+            gridppReport.Printer.PrinterName = printerName;
 
             if (!printList.Any())
                 return;
 
             // FrmPrintDataDZMDAction is passed as the callback that receives the finished list.
-            DrarelorElecBillHelper.GetDrarelorBillAndBigPenAndSetDataByMultiThread(printList, entity, this, kVxqTKAHhI,
+            DrarelorElecBillHelper.GetDrarelorBillAndBigPenAndSetDataByMultiThread(printList, entity, this, progressBar,
                 FrmPrintDataDZMDAction, sendMan, sendPhone, sendAddress,
-                printTime, cghqDM5sL8, entity.CompanyName,
+                printTime, alertControl, entity.CompanyName,
                 true, ExpressTemplateName, CompanyId, false);
         }
 
@@ -183,9 +183,9 @@ namespace DRARELOR.KDGJPrint
         public void FrmPrintDataDZMDAction(List<DrarelorPrintBillEntity> outList)
         {
             // The list is stored before PrintEx runs, and the grid is rebound after printing.
-            dN96GTVJSf = outList;
-            C3U6x9Dgpo.PrintEx(grproLib.GRPrintGenerateStyle.grpgsPreviewAll,false);
-            BindData();
+            printBillList = outList;
+            gridppReport.PrintEx(grproLib.GRPrintGenerateStyle.grpgsPreviewAll,false);
+            QueryData();
         }
 
         #endregion
@@ -193,11 +193,11 @@ namespace DRARELOR.KDGJPrint
         #region //通用方法
         private void InitPrintQrCodeData()
         {
-            var list = kY06DGV51x.GetList<BaseExpressEntity>(0);
+            var list = expressManager.GetList<BaseExpressEntity>(0);
             if (!list.Any()) return;
             foreach (var item in list)
             {
-                var templateList = ks.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldExpressId, item.Id), 0);
+                var templateList = templateManager.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldExpressId, item.Id), 0);
                 // Only templates of type "电子面单" marked "有效" are registered.
                 templateList =
                     templateList.FindAll(f => f.TemplateType.Equals("电子面单") && f.IntendToUse.Equals("有效"));
@@ -208,7 +208,7 @@ namespace DRARELOR.KDGJPrint
                     {
                         // Key is "expressCode-printMode" and value "name|type|expressId", for
                         // example "ZT-1" maps to "T1|电子面单|5".
-                        puM6ccUegC.Add(item.Code + "-" + model.TemplatePrintMode, model.Name + "|" + model.TemplateType + "|" + item.Id);
+                        fieldMapping.Add(item.Code + "-" + model.TemplatePrintMode, model.Name + "|" + model.TemplateType + "|" + item.Id);
                     }
                 }
             }

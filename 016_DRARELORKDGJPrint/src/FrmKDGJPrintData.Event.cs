@@ -8,7 +8,6 @@ using DRARELOR.KDGJPrint.Utilities.Helper;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.Manager;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using PrintControl;
 using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
@@ -115,30 +114,30 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void BatchLoad_Click(object sender, EventArgs e)
         {
-            if (kz.RowCount > 0)
+            if (gridView.RowCount > 0)
             {
                 // The checked records are kept in the form field so they stay available after this
                 // handler returns.
-                dN96GTVJSf = GetCheckedRecord(kz);//获取选中的记录
+                printBillList = GetCheckedRecord(gridView);//获取选中的记录
                 #region 判断集合
-                if (dN96GTVJSf != null && dN96GTVJSf.Count > 0)
+                if (printBillList != null && printBillList.Count > 0)
                 {
                     #region 进度条
                     // The shared counter starts again from zero, and Maximum equals the number of
                     // checked records, so each successful print moves Value by one.
-                    this.kt = 0;
-                    this.kVxqTKAHhI.Maximum = dN96GTVJSf.Count;
-                    this.kVxqTKAHhI.Value = 0;
+                    this.recordIndex = 0;
+                    this.progressBar.Maximum = printBillList.Count;
+                    this.progressBar.Value = 0;
                     #endregion
                     #region
                     int taskcount = 1;
 
                     //如果记录数大于100那么任务数为记录数除以100
-                    if (dN96GTVJSf.Count > 100)
+                    if (printBillList.Count > 100)
                     {
                         // One task per started hundred records. 101 records give 2 tasks, 250 give
                         // 3, and 1000 give 10. 100 or fewer records stay in a single task.
-                        taskcount = Convert.ToInt32(Math.Ceiling(dN96GTVJSf.Count / 100.0));
+                        taskcount = Convert.ToInt32(Math.Ceiling(printBillList.Count / 100.0));
                     }
                     //任务数大于10时按记录数重新确定任务数
                     if (taskcount > 10)
@@ -146,10 +145,10 @@ namespace DRARELOR.KDGJPrint
                         // Above 10 tasks the count is replaced by a fixed tier. 1001 to 2999
                         // records give 5 tasks, 3000 to 9999 give 15, and 10000 or more give 20.
                         // So 1000 records run in 10 tasks, but 1500 run in only 5.
-                        if (dN96GTVJSf.Count >= 3000)
+                        if (printBillList.Count >= 3000)
                         {
                             taskcount = 15;
-                            if (dN96GTVJSf.Count >= 10000)
+                            if (printBillList.Count >= 10000)
                             {
                                 taskcount = 20;
                             }
@@ -163,14 +162,14 @@ namespace DRARELOR.KDGJPrint
                     // also takes the remainder. With 250 records and 3 tasks, skip is 83, so the
                     // chunks hold 83, 83 and 84. skip is never zero, because taskcount never
                     // exceeds the record count.
-                    int skip = dN96GTVJSf.Count / taskcount;
+                    int skip = printBillList.Count / taskcount;
                     for (int index = 1; index < taskcount + 1; index++)
                     {
                         // The chunk is built here, outside the lambda, so each task captures its
                         // own list and never reads the shared loop variable index.
                         List<DrarelorPrintBillEntity> tempList = index == taskcount
-                            ? dN96GTVJSf.Skip((index - 1) * skip).ToList()
-                            : dN96GTVJSf.Skip((index - 1) * skip).Take(skip).ToList();
+                            ? printBillList.Skip((index - 1) * skip).ToList()
+                            : printBillList.Skip((index - 1) * skip).Take(skip).ToList();
                         //异步线程打印任务
                         Task task = new Task(() =>
                             {
@@ -189,7 +188,7 @@ namespace DRARELOR.KDGJPrint
                                             // Value only advances when PrintManager returns true,
                                             // so a failed record leaves the count short of
                                             // Maximum.
-                                            this.kVxqTKAHhI.Value = ++this.kt;
+                                            this.progressBar.Value = ++this.recordIndex;
                                         }
                                         #endregion
                                     }
@@ -199,9 +198,9 @@ namespace DRARELOR.KDGJPrint
                         task.Start();
                         // One continuation is attached per task, so this runs once for every task
                         // that finishes, not once per batch.
-                        task.ContinueWith(a => { EndPrint(); this.kVxqTKAHhI.Value = 0; });
+                        task.ContinueWith(a => { EndPrint(); this.progressBar.Value = 0; });
                     }
-                    this.lh.Start();
+                    this.timer.Start();
                     #endregion
                 }
                 else
@@ -224,35 +223,35 @@ namespace DRARELOR.KDGJPrint
         private void updateLocation_Click(object sender, EventArgs e)
         {
             #region
-            if (kz.RowCount <= 0)
+            if (gridView.RowCount <= 0)
             {
                 MessageBoxHelper.ShowMessage("请添加运单数据。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            dN96GTVJSf = GetCheckedRecord(kz);//获取选中的记录
-            if (dN96GTVJSf == null || dN96GTVJSf.Count == 0)
+            printBillList = GetCheckedRecord(gridView);//获取选中的记录
+            if (printBillList == null || printBillList.Count == 0)
             {
                 MessageBoxHelper.ShowMessage("请至少选中一条订单记录", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             DrarelorPrintBillManager manager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
             int count = 0;//成功记录数
-            this.kVxqTKAHhI.Maximum = dN96GTVJSf.Count;
-            foreach (DrarelorPrintBillEntity entity in dN96GTVJSf) //foreach循环
+            this.progressBar.Maximum = printBillList.Count;
+            foreach (DrarelorPrintBillEntity entity in printBillList) //foreach循环
             {
                 #region
                 // count goes up before the address check, so it equals the number of checked
                 // records visited, including any skipped for an empty address or a null lookup. It
                 // also drives Value.
                 ++count;
-                this.kVxqTKAHhI.Value = count;
+                this.progressBar.Value = count;
 
                 if (!string.IsNullOrEmpty(entity.SendAddress))
                 {
                     #region 根据发件详细地址在百度地图中获取发件省市区
                     // One map lookup is made per record, in order, and the loop waits for each one
                     // before moving on.
-                    BaiduAddressEntity address = BaiduHelper.GetAddress(entity.SendAddress);
+                    BaiduAddressEntity address = BaiduAddressApi.GetAddressInfo(entity.SendAddress);
                     #endregion
 
                     // When the lookup returns null, the stored record is left unchanged.
@@ -261,9 +260,9 @@ namespace DRARELOR.KDGJPrint
                         #region
                         List<System.Collections.Generic.KeyValuePair<string, Object>> values = new List<System.Collections.Generic.KeyValuePair<string, object>>()
                         {
-                            new System.Collections.Generic.KeyValuePair<string, Object>(DrarelorPrintBillEntity.FieldSendProvince, address.Province),//更新发件省
-                            new System.Collections.Generic.KeyValuePair<string, Object>(DrarelorPrintBillEntity.FieldSendCity, address.City),//更新发件市
-                            new System.Collections.Generic.KeyValuePair<string, Object>(DrarelorPrintBillEntity.FieldSendCounty, address.County),//更新发件区县
+                            new System.Collections.Generic.KeyValuePair<string, Object>(DrarelorPrintBillEntity.FieldSendProvince, address.result.addressComponent.province),//更新发件省
+                            new System.Collections.Generic.KeyValuePair<string, Object>(DrarelorPrintBillEntity.FieldSendCity, address.result.addressComponent.city),//更新发件市
+                            new System.Collections.Generic.KeyValuePair<string, Object>(DrarelorPrintBillEntity.FieldSendCounty, address.result.addressComponent.district),//更新发件区县
                             new System.Collections.Generic.KeyValuePair<string, Object>(DrarelorPrintBillEntity.FieldModifiedOn, DateTime.Now)
                         };
                         #endregion
@@ -293,40 +292,37 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void SendUser_Click(object sender, EventArgs e)
         {
-            bool flag = kz.RowCount > 0;//flag判断gridview行数
+            bool flag = gridView.RowCount > 0;//flag判断gridview行数
             if (flag)
             {
-                dN96GTVJSf = GetCheckedRecord(kz);//获取选中的记录
+                printBillList = GetCheckedRecord(gridView);//获取选中的记录
                 //保存发件人
                 DrarelorUserManager manager = new DrarelorUserManager(DBConHelper.DbHelper);
 
                 int count = 0;//成功记录数
-                if (dN96GTVJSf != null && dN96GTVJSf.Count > 0)
+                if (printBillList != null && printBillList.Count > 0)
                 {
-                    this.kVxqTKAHhI.Maximum = dN96GTVJSf.Count;
-                    foreach (DrarelorPrintBillEntity entity in dN96GTVJSf) //foreach循环
+                    this.progressBar.Maximum = printBillList.Count;
+                    foreach (DrarelorPrintBillEntity entity in printBillList) //foreach循环
                     {
                         #region
                         DrarelorUserEntity user = new DrarelorUserEntity();
-                        user.SendMan = entity.SendMan;//发件人
-                        user.SendPhone = entity.SendPhone;//发件电话
-                        user.SendCompany = entity.SendCompany;//发件单位
+                        user.Realname = entity.SendMan;//发件人
+                        user.Mobile = entity.SendPhone;//发件电话
+                        user.Company = entity.SendCompany;//发件单位
                         #region 发件地址
-                        user.SendProvince = entity.SendProvince;//发件省
-                        user.SendCity = entity.SendCity;//发件市
-                        user.SendCounty = entity.SendCounty;//发件区县
-                        user.SendAddress = entity.SendAddress;//发件详细地址
+                        user.Province = entity.SendProvince;//发件省
+                        user.City = entity.SendCity;//发件市
+                        user.County = entity.SendCounty;//发件区县
+                        user.Address = entity.SendAddress;//发件详细地址
                         #endregion
-                        // GetCheckedRecord never sets SendIsDefault, so this copies whatever value
-                        // the entity holds by default.
-                        user.SendIsDefault = entity.SendIsDefault;//发件是否为默认用户
+                        // Saved as a sender (not as the default sender).
+                        user.Issendorreceive = "1";//发件人
                         user.CreateUserName = entity.CreateUserName;//创建人
                         // The contact gets the current time, not the bill's creation time. The
                         // creator name, however, is copied from the bill.
                         user.CreateOn = DateTime.Now;//创建时间
-                        user.SendDeparture = entity.SendDeparture;//发件始发地
                         user.Remark = "0";//是否为已删除发件人（0为正常状态）
-                        user.Disabled = "1";//是否为白名单
                         // A non-empty return from Add is counted as one saved sender. An empty
                         // result is not counted, and the loop goes on to the next record.
                         string str = manager.Add(user, true, false);//添加发件人
@@ -366,7 +362,7 @@ namespace DRARELOR.KDGJPrint
         {
             // Checking and unchecking act on the same grid view that GetCheckedRecord reads,
             // through its Check column.
-            this.CheckColumn(this.kz);
+            this.selectAll(this.gridView);
         }
         /// <summary>
         /// 取消选择
@@ -375,7 +371,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void CanelAll_Click(object sender, EventArgs e)
         {
-            this.CanceCheckColumn(this.kz);
+            this.unselectAll(this.gridView);
         }
     }
     #endregion

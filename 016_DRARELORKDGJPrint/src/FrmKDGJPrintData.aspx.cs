@@ -11,9 +11,9 @@ namespace DRARELOR.KDGJPrint
 	{
 		private void StepProgress()
 		{
-			if (kVxqTKAHhI.Value < kVxqTKAHhI.Maximum)
+			if (progressBar.Value < progressBar.Maximum)
 			{
-				kVxqTKAHhI.Value = kVxqTKAHhI.Value + 1;
+				progressBar.Value = progressBar.Value + 1;
 			}
 		}
 
@@ -28,15 +28,15 @@ namespace DRARELOR.KDGJPrint
 
 		private void StepProgressToBillCount()
 		{
-			// Caps Value at dN96GTVJSf.Count, not Maximum; a Value already above Count is set back
+			// Caps Value at printBillList.Count, not Maximum; a Value already above Count is set back
 			// down to it.
-			if (kVxqTKAHhI.Value + 1 > dN96GTVJSf.Count)
+			if (progressBar.Value + 1 > printBillList.Count)
 			{
-				kVxqTKAHhI.Value = dN96GTVJSf.Count;
+				progressBar.Value = printBillList.Count;
 			}
 			else
 			{
-				kVxqTKAHhI.Value = kVxqTKAHhI.Value + 1;
+				progressBar.Value = progressBar.Value + 1;
 			}
 		}
 

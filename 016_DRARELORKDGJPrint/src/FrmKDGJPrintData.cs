@@ -21,8 +21,8 @@ namespace DRARELOR.KDGJPrint
         /// Both managers are created once with the form and kept for its lifetime. Being readonly,
         /// they cannot be swapped after construction.
         /// </summary>
-        private readonly BaseExpressManager expressManager = BaseExpressManager.CreateInstance();
-        private readonly BaseTemplateManager templateManager = BaseTemplateManager.CreateInstance();
+        private readonly BaseExpressManager expressManager = new BaseExpressManager();
+        private readonly BaseTemplateManager templateManager = new BaseTemplateManager();
         private Dictionary<string, string> fieldMapping;
         private string reportContent;
         /// <summary>
@@ -153,7 +153,7 @@ namespace DRARELOR.KDGJPrint
             if (saved)
             {
                 // Reload the list so the newly saved waybill shows up in the grid.
-                LoadData();
+                QueryData();
             }
             // A form shown with ShowDialog is only hidden when it closes, not disposed, so its
             // window handle and controls are released here by hand.

@@ -121,7 +121,7 @@ namespace DRARELOR.KDGJPrint
 
         internal static void SetPageRecordCount(object pager, int value)
         {
-            ((MaxPageCtrl)pager).RecordCount = value;
+            ((PageCtrl)pager).RecordCount = value;
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         internal static void AddCurrentPageChangeHandler(object pager, object handler)
         {
-            ((MaxPageCtrl)pager).CurrentPageChange += (EventHandler)handler;
+            ((PageCtrl)pager).CurrentPageChange += (EventHandler)handler;
         }
 
         internal static void SetEditValue(object edit, object value)

@@ -64,21 +64,21 @@ namespace DRARELOR.KDGJPrint
                 // Parameter names come from the same array, prefix and start index as the values
                 // added on the next line. Both calls must keep matching arguments so every name
                 // has a value.
-                whereList.Add("  and {0} in {1} ".FillFormat(DrarelorPrintBillEntity.FieldOrderNumber, pageArray.GetParameterNames("order", 0)));
+                whereList.Add(string.Format("  and {0} in {1} ", DrarelorPrintBillEntity.FieldOrderNumber, pageArray.GetStringParameterName("order", 0)));
                 paras.AddRange(StringExtent.GetStringParameterValue(pageArray, "order", 0));
                 #endregion
             }
             else
             {
                 #region 筛选条件，时间与店铺必选，检查时间跨度
-                if (StringExtent.IsNullOrEmptyTrim(startDate))
+                if (string.IsNullOrWhiteSpace(startDate))
                 {
                     XtraMessageBox.Show("请选择创建开始时间", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     nwV6yV14LJ.Enabled = true;
                     return;
                 }
 
-                if (StringExtent.IsNullOrEmptyTrim(endDate))
+                if (string.IsNullOrWhiteSpace(endDate))
                 {
                     XtraMessageBox.Show("请选择创建结束时间", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     nwV6yV14LJ.Enabled = true;
@@ -100,7 +100,7 @@ namespace DRARELOR.KDGJPrint
                 // The shop is required in date mode. A value of "0" is treated the same as no shop
                 // selected.
                 string serverWebsite = GetSelectOrderInfo(ebS6OMKtmc).ToString();
-                if (serverWebsite == null || StringExtent.IsNullOrEmptyTrim(serverWebsite.ToString()) || serverWebsite == "0")
+                if (serverWebsite == null || string.IsNullOrWhiteSpace(serverWebsite.ToString()) || serverWebsite == "0")
                 {
                     XtraMessageBox.Show("请选择店铺", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     nwV6yV14LJ.Enabled = true;
@@ -114,7 +114,7 @@ namespace DRARELOR.KDGJPrint
                 // Both dates were required above, so this branch always runs in date mode.
                 if (!string.IsNullOrWhiteSpace(startDate) && !string.IsNullOrWhiteSpace(endDate))
                 {
-                    whereList.Add("  and {0} between datetime({1}) and datetime({2}) ".FillFormat(DrarelorPrintBillEntity.FieldCreateOn, "$StartDateStr", "$EndDateStr"));
+                    whereList.Add(string.Format("  and {0} between datetime({1}) and datetime({2}) ", DrarelorPrintBillEntity.FieldCreateOn, "$StartDateStr", "$EndDateStr"));
                     paras.Add(new KeyValuePair<string, object>("$StartDateStr", DateTime.Parse(startDate).ToString("yyyy-MM-dd HH:mm:ss")));
                     // The end date is moved to 23:59:59 of that same day, so records created at
                     // any time on the end day still fall inside the range.
@@ -125,22 +125,22 @@ namespace DRARELOR.KDGJPrint
                 {
                     // Receiver name and phone are optional substring matches. They are added only
                     // when the box holds more than whitespace.
-                    whereList.Add("  and {0} like {1} ".FillFormat(DrarelorPrintBillEntity.FieldReceiveMan, "$" + DrarelorPrintBillEntity.FieldReceiveMan));
+                    whereList.Add(string.Format("  and {0} like {1} ", DrarelorPrintBillEntity.FieldReceiveMan, "$" + DrarelorPrintBillEntity.FieldReceiveMan));
                     paras.Add(new KeyValuePair<string, object>("$" + DrarelorPrintBillEntity.FieldReceiveMan, "%" + txtReceiver + "%"));
                 }
 
                 if (isReceiverMobile)
                 {
-                    whereList.Add("  and {0} like {1} ".FillFormat(DrarelorPrintBillEntity.FieldReceivePhone, "$" + DrarelorPrintBillEntity.FieldReceivePhone));
+                    whereList.Add(string.Format("  and {0} like {1} ", DrarelorPrintBillEntity.FieldReceivePhone, "$" + DrarelorPrintBillEntity.FieldReceivePhone));
                     paras.Add(new KeyValuePair<string, object>("$" + DrarelorPrintBillEntity.FieldReceivePhone, "%" + txtReceiverMobile + "%"));
                 }
 
                 // The shop was already validated above, so this filter is always added in date
                 // mode. Because it uses like with %…%, any stored value containing the shop text
                 // matches.
-                if (!StringExtent.IsNullOrEmptyTrim(serverWebsite.ToString()) && serverWebsite != "0")
+                if (!string.IsNullOrWhiteSpace(serverWebsite.ToString()) && serverWebsite != "0")
                 {
-                    whereList.Add("  and {0} like {1} ".FillFormat(DrarelorPrintBillEntity.FieldSurplus2, "$" + DrarelorPrintBillEntity.FieldSurplus2));
+                    whereList.Add(string.Format("  and {0} like {1} ", DrarelorPrintBillEntity.FieldSurplus2, "$" + DrarelorPrintBillEntity.FieldSurplus2));
                     paras.Add(new KeyValuePair<string, object>("$" + DrarelorPrintBillEntity.FieldSurplus2, "%" + serverWebsite + "%"));
                 }
             }
@@ -150,7 +150,7 @@ namespace DRARELOR.KDGJPrint
             // needs no special case for the first clause.
             cmdStr = String.Join(" ", whereList);
             dbParameters = parameters;
-            PtGSQJuuf();
+            Bind();
 
             if (parameters != null)
                 nwV6yV14LJ.Enabled = true;
@@ -168,7 +168,7 @@ namespace DRARELOR.KDGJPrint
             // This resets to a match-all condition with no parameters.
             cmdStr = " 1=1 ";
             dbParameters = null;
-            PtGSQJuuf();
+            Bind();
         }
 
         private void barExc_ItemClick(object sender, ItemClickEventArgs e)
@@ -176,7 +176,7 @@ namespace DRARELOR.KDGJPrint
             // Import requires a shop to be selected. The list is requeried whether the dialog is
             // confirmed or cancelled.
             object server = GetSelectOrderInfo(ebS6OMKtmc);
-            if (server != null && !StringExtent.IsNullOrEmptyTrim(server.ToString()))
+            if (server != null && !string.IsNullOrWhiteSpace(server.ToString()))
             {
                 Form frm = new FrmImportLocalExcel();
                 frm.Owner = this;
@@ -207,7 +207,7 @@ namespace DRARELOR.KDGJPrint
         private void barDownEx_ItemClick(object sender, ItemClickEventArgs e)
         {
             object server = GetSelectOrderInfo(ebS6OMKtmc);
-            if (server == null || StringExtent.IsNullOrEmptyTrim(server.ToString()))
+            if (server == null || string.IsNullOrWhiteSpace(server.ToString()))
             {
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -252,7 +252,7 @@ namespace DRARELOR.KDGJPrint
                         return;
                     }
 
-                    IDbHelper DbHelper = ConStrUtils.GetDbHelper(CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString);
+                    IDbHelper DbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString);
                     try
                     {
                         // All checked rows are deleted in one transaction, so either all of them
@@ -261,11 +261,11 @@ namespace DRARELOR.KDGJPrint
                         DrarelorPrintBillManager manager = new DrarelorPrintBillManager(DbHelper);
                         foreach (var delOne in billOneceNoList)
                         {
-                            manager.DeleteByEntityID(delOne);
+                            manager.Delete(delOne);
                         }
 
                         DbHelper.CommitTransaction();
-                        PtGSQJuuf();
+                        Bind();
                     }
                     catch (Exception ex)
                     {

@@ -33,13 +33,13 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnPrintBranchCode_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (DoBrRkWoHXqPAxCnh0a(C3U6x9Dgpo) > 0)
+            if (GetRowCount(C3U6x9Dgpo) > 0)
             {
                 List<string> idList = new List<string>();
                 // The bound is evaluated again on every pass, not cached.
-                for (int i = 0; i < DoBrRkWoHXqPAxCnh0a(C3U6x9Dgpo); i++)
+                for (int i = 0; i < GetRowCount(C3U6x9Dgpo); i++)
                 {
-                    object checkValue = LHx82AWNNyQwBWSBSqi(C3U6x9Dgpo, i, SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(C3U6x9Dgpo), "Check"));
+                    object checkValue = GetRowCellValueByColumn(C3U6x9Dgpo, i, GetGridColumnByName(GetViewColumns(C3U6x9Dgpo), "Check"));
                     // A row with no value in "Check" counts as unchecked.
                     if (checkValue == null)
                     {
@@ -51,32 +51,32 @@ namespace DRARELOR.KDGJPrint
                     bool.TryParse(checkValue.ToString(), out isCheck);
                     if (isCheck)
                     {
-                        object id = jTaOKgWn5BU6KkGTc6S(C3U6x9Dgpo, i, "Id");
+                        object id = GetRowCellValueByName(C3U6x9Dgpo, i, "Id");
                         idList.Add(id.ToString());
                     }
                 }
                 if (idList.Any())
                 {
                     Form frmBranchCode = new FrmBranchCode(idList);
-                    lGOVGBWukBnxi1JPnke(frmBranchCode, this);
-                    if (S4kKkXWi1uLB1ylkM78(frmBranchCode) == DialogResult.OK)
+                    SetFormOwner(frmBranchCode, this);
+                    if (ShowFormDialog(frmBranchCode) == DialogResult.OK)
                     {
                         // PtGSQJuuf runs only when the dialog returns OK.
-                        PtGSQJuuf();
+                        Bind();
                     }
                     // rb is called whatever result the dialog returned.
-                    rb(frmBranchCode);
+                    DisposeComponent(frmBranchCode);
                 }
                 else
                 {
                     // Rows exist but none is checked. The user gets the same message as when the
                     // first test fails.
-                    NPbdbNWsCRcKryaLqYC("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ShowMessage("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else
             {
-                NPbdbNWsCRcKryaLqYC("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ShowMessage("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -89,23 +89,23 @@ namespace DRARELOR.KDGJPrint
         {
             // The call with false is always paired with a call with true, both on the early return
             // and at the end.
-            GwrdbiWP6RxHofOY6sX(CnabHdCpw, false);
-            string selectInfo = (string)qq(GetSelectOrderInfo(ebS6OMKtmc));
-            if (selectInfo == null || GdxQXWW70hQ6UnTJisQ(selectInfo))
+            SetBarItemEnabled(CnabHdCpw, false);
+            string selectInfo = (string)ObjectToString(GetSelectOrderInfo(ebS6OMKtmc));
+            if (selectInfo == null || IsNullOrEmpty(selectInfo))
             {
-                GwrdbiWP6RxHofOY6sX(CnabHdCpw, true);
-                NPbdbNWsCRcKryaLqYC("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                SetBarItemEnabled(CnabHdCpw, true);
+                ShowMessage("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             Form f = new FrmAddDrarelorBillLocalData();
-            lGOVGBWukBnxi1JPnke(f, this);
-            if (S4kKkXWi1uLB1ylkM78(f) == DialogResult.OK)
+            SetFormOwner(f, this);
+            if (ShowFormDialog(f) == DialogResult.OK)
             {
                 // kQlPNJpTt gets this handler's own sender and args, and only after an OK result.
-                kQlPNJpTt(sender, e);
+                BN_REFRESH_ItemClick(sender, e);
             }
-            GwrdbiWP6RxHofOY6sX(CnabHdCpw, true);
-            rb(f);
+            SetBarItemEnabled(CnabHdCpw, true);
+            DisposeComponent(f);
         }
 
         /// <summary>
@@ -115,19 +115,19 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void FocusedCellItem_Click(object sender, EventArgs e)
         {
-            if (U09yiaWXbRSTbYCCyo7(C3U6x9Dgpo) == null)
+            if (GetFocusedDataRow(C3U6x9Dgpo) == null)
             {
                 return;
             }
-            string cellValue = SLfGSxWw6njQ6F7gW0K(C3U6x9Dgpo, n4OofdWJVB8e9iUZjUr(rd(C3U6x9Dgpo))).ToString();
-            if (qrD6mAI2GVhAZ6pitgu(cellValue))
+            string cellValue = GetFocusedRowCellValue(C3U6x9Dgpo, GetColumnCaption(GetFocusedColumn(C3U6x9Dgpo))).ToString();
+            if (IsNullOrEmpty(cellValue))
             {
                 return;
             }
             // Any exception from re is discarded, so a failure here shows nothing to the user.
             try
             {
-                re(cellValue);
+                SetClipboardText(cellValue);
             }
             catch
             {
@@ -146,9 +146,9 @@ namespace DRARELOR.KDGJPrint
         {
             // Every row index below aT8IGJWHliRXyt0h5pT gets true in "Check". With zero rows
             // nothing changes.
-            for (int i = 0; i < aT8IGJWHliRXyt0h5pT(gridViewBill); i++)
+            for (int i = 0; i < GetRowCount(gridViewBill); i++)
             {
-                qy(gridViewBill, i, SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"), true);
+                SetRowCellValue(gridViewBill, i, GetGridColumnByName(GetViewColumns(gridViewBill), "Check"), true);
             }
         }
 
@@ -162,9 +162,9 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void UncheckAllRows(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
         {
-            for (int i = 0; i < aT8IGJWHliRXyt0h5pT(gridViewBill); i++)
+            for (int i = 0; i < GetRowCount(gridViewBill); i++)
             {
-                qy(gridViewBill, i, SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"), false);
+                SetRowCellValue(gridViewBill, i, GetGridColumnByName(GetViewColumns(gridViewBill), "Check"), false);
             }
         }
 
@@ -173,7 +173,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void CheckFocusedRow(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
         {
-            qy(gridViewBill, rf(gridViewBill), SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"), true);
+            SetRowCellValue(gridViewBill, GetFocusedRowHandle(gridViewBill), GetGridColumnByName(GetViewColumns(gridViewBill), "Check"), true);
         }
 
         /// <summary>
@@ -181,25 +181,25 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void UncheckFocusedRow(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
         {
-            qy(gridViewBill, rf(gridViewBill), SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"), false);
+            SetRowCellValue(gridViewBill, GetFocusedRowHandle(gridViewBill), GetGridColumnByName(GetViewColumns(gridViewBill), "Check"), false);
         }
 
         private void gridViewBill_MouseDown(object sender, MouseEventArgs e)
         {
-            // Only a left-button press for which LD8N2h4aOIG4Weti0HO(e) equals 1 reaches the
+            // Only a left-button press for which GetMouseClicks(e) equals 1 reaches the
             // toggles.
-            if (LD8N2h4aOIG4Weti0HO(e) == 1 && rg(e) == MouseButtons.Left)
+            if (GetMouseClicks(e) == 1 && GetMouseButton(e) == MouseButtons.Left)
             {
-                Point point = G2YId94kXAa47Lnd5rQ(qyQwJ54pRwREOKKsNZJ(C3U6x9Dgpo), rh());
-                GridHitInfo hitInfo = (GridHitInfo)Z9XD014KnPDGkvl3Fgg(C3U6x9Dgpo, point);
+                Point point = ControlPointToClient(GetGridControl(C3U6x9Dgpo), GetMousePosition());
+                GridHitInfo hitInfo = (GridHitInfo)CalcHitInfo(C3U6x9Dgpo, point);
                 // A hit on the "Check" column that passes pWrfRL4R4EVN7ZGJv6Q switches all rows at
                 // once. The test below handles a single row in the same column.
-                if (pWrfRL4R4EVN7ZGJv6Q(hitInfo) && UassTWIYcSdC4TAWj0D(S8PrAc4lHyWvOcAJbFi(Dd0HhQ482QXdUCPjZKu(hitInfo)), "Check"))
+                if (IsInColumn(hitInfo) && StringEquals(GetColumnFieldName(GetHitColumn(hitInfo)), "Check"))
                 {
                     // The header toggle is all-or-nothing: it clears the rows only when every row
                     // is already checked, and otherwise checks them all. For example, 3 of 5
                     // checked becomes 5 of 5, not 0 of 5.
-                    Boolean isSelectAll = GetCheckedCount(C3U6x9Dgpo) == aT8IGJWHliRXyt0h5pT(C3U6x9Dgpo);
+                    Boolean isSelectAll = GetCheckedCount(C3U6x9Dgpo) == GetRowCount(C3U6x9Dgpo);
                     if (isSelectAll)
                     {
                         UncheckAllRows(C3U6x9Dgpo);
@@ -209,11 +209,11 @@ namespace DRARELOR.KDGJPrint
                         CheckAllRows(C3U6x9Dgpo);
                     }
                 }
-                if (M2yXbY4bu7bULsZPTNu(hitInfo) && XT7YT64VggeW8BfiqgM(hitInfo) && UassTWIYcSdC4TAWj0D(S8PrAc4lHyWvOcAJbFi(Dd0HhQ482QXdUCPjZKu(hitInfo)), "Check"))
+                if (IsInRow(hitInfo) && IsInRowCell(hitInfo) && StringEquals(GetColumnFieldName(GetHitColumn(hitInfo)), "Check"))
                 {
                     // The focused row's current "Check" value sets the direction, so each click
                     // flips that one row.
-                    bool isUnchecked = !xn9Seo4ZCfS6xeVvYLh(SLfGSxWw6njQ6F7gW0K(C3U6x9Dgpo, "Check"));
+                    bool isUnchecked = !ToBoolean(GetFocusedRowCellValue(C3U6x9Dgpo, "Check"));
                     if (isUnchecked)
                     {
                         CheckFocusedRow(C3U6x9Dgpo);
@@ -233,9 +233,9 @@ namespace DRARELOR.KDGJPrint
         public int GetCheckedCount(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
         {
             int count = 0;
-            for (int i = 0; i < aT8IGJWHliRXyt0h5pT(gridViewBill); i++)
+            for (int i = 0; i < GetRowCount(gridViewBill); i++)
             {
-                bool isCheck = (bool)LHx82AWNNyQwBWSBSqi(gridViewBill, i, SBXmKmWKrCGeLVKUgKK(SLo4W8Wku5vZ4G0CRQ1(gridViewBill), "Check"));
+                bool isCheck = (bool)GetRowCellValueByColumn(gridViewBill, i, GetGridColumnByName(GetViewColumns(gridViewBill), "Check"));
                 if (isCheck)
                 {
                     count++;

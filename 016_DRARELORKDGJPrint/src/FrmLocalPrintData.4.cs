@@ -100,7 +100,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     // kQlPNJpTt runs only when the dialog returns OK; Cancel leaves the grid as it
                     // is.
-                    kQlPNJpTt(sender, e);
+                    BN_REFRESH_ItemClick(sender, e);
                 }
                 // A form shown with ShowDialog is not disposed when it closes, so it is disposed
                 // here.
@@ -113,7 +113,7 @@ namespace DRARELOR.KDGJPrint
                 frmAddDrarelorBillLocalData.SelectedId = selectedId;
                 if (frmAddDrarelorBillLocalData.ShowDialog() == DialogResult.OK)
                 {
-                    kQlPNJpTt(sender, e);
+                    BN_REFRESH_ItemClick(sender, e);
                 }
                 frmAddDrarelorBillLocalData.Dispose();
             }
@@ -243,7 +243,7 @@ namespace DRARELOR.KDGJPrint
         {
             // Ticks are set only after whu2gap2m runs, and this handler never clears a tick
             // itself.
-            whu2gap2m(C3U6x9Dgpo);
+            UncheckAllRows(C3U6x9Dgpo);
             GridCell[] selectedCells = C3U6x9Dgpo.GetSelectedCells();
             for (int i = 0; i < selectedCells.Length; i++)
             {

@@ -124,7 +124,7 @@ namespace DRARELOR.KDGJPrint
                         if (flag)//获取选中数据
                         {
                             Object a = C3U6x9Dgpo.GetRowCellValue(i, "Id");//选中信息的流水号
-                            DrarelorPrintBillEntity drarelorPrintBillEntity = (DrarelorPrintBillEntity)_localPrintManager.GetDrarelorPrintBillEntityByIdNoDBHelper(a.ToString());
+                            DrarelorPrintBillEntity drarelorPrintBillEntity = (DrarelorPrintBillEntity)_localPrintManager.GetObject(a.ToString());
                             selectList.Add(drarelorPrintBillEntity);
                         }
                     }
@@ -182,7 +182,7 @@ namespace DRARELOR.KDGJPrint
                 }
             }
             // The list is refreshed even when no order passed the check.
-            BtnRefresh_ItemClick(sender, e);
+            BN_REFRESH_ItemClick(sender, e);
             this.Oqu6ROtUvu.Enabled = true;
         }
 
@@ -316,11 +316,11 @@ namespace DRARELOR.KDGJPrint
                 if (falg)
                 {
                     // The whole batch is first marked with state "2" on success or "1" on failure.
-                    UpdatePrintSelectState(selectList, state = "2", _localPrintBillManager);
+                    CreateEditInfo(selectList, state = "2", _localPrintBillManager);
                 }
                 else
                 {
-                    UpdatePrintSelectState(selectList, state = "1", _localPrintBillManager);
+                    CreateEditInfo(selectList, state = "1", _localPrintBillManager);
                 }
                 if (falg)
                 {

@@ -135,7 +135,7 @@ namespace DRARELOR.KDGJPrint
         private void BN_EDIT_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Editing is refused until a shop exists; the same guard opens import and add.
-            string selectOrgID = (string)this.qq(this.GetSelectOrderInfo(this.ebS6OMKtmc));
+            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.ebS6OMKtmc));
             if (string.IsNullOrEmpty(selectOrgID))
             {
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -183,7 +183,7 @@ namespace DRARELOR.KDGJPrint
             // The entity is read through a separate SQLite connection. If the read throws, the
             // error goes to ProcessException and entity stays the empty instance made above, so
             // the form choice below still runs.
-            using (DotNet.Utilities.IDbHelper dbHelper = DotNet.Utilities.BatisHelper.CreateDatabase(DotNet.Utilities.CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString))
+            using (DotNet.Utilities.IDbHelper dbHelper = DotNet.Utilities.DbHelperFactory.GetHelper(DotNet.Utilities.CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString))
             {
                 try
                 {
@@ -198,7 +198,7 @@ namespace DRARELOR.KDGJPrint
                             if (flag10)
                             {
                                 object obj2 = this.C3U6x9Dgpo.GetRowCellValue(i, "Id");
-                                entity = (DrarelorPrintBillEntity)this.ri(manager, obj2.ToString());
+                                entity = manager.GetObject(obj2.ToString());
                             }
                         }
                     }
@@ -237,9 +237,9 @@ namespace DRARELOR.KDGJPrint
                 frmAddBill.SelectedId = Ids_Arr[0];
                 if (frmAddBill.ShowDialog() == DialogResult.OK)
                 {
-                    this.kQlPNJpTt(sender, e);
+                    this.BN_REFRESH_ItemClick(sender, e);
                 }
-                this.rb(frmAddBill);
+                DisposeComponent(frmAddBill);
             }
             else
             {
@@ -251,9 +251,9 @@ namespace DRARELOR.KDGJPrint
                 // form either way.
                 if (frmLocalBill.ShowDialog() == DialogResult.OK)
                 {
-                    this.kQlPNJpTt(sender, e);
+                    this.BN_REFRESH_ItemClick(sender, e);
                 }
-                this.rb(frmLocalBill);
+                DisposeComponent(frmLocalBill);
             }
         }
         #endregion
@@ -267,7 +267,7 @@ namespace DRARELOR.KDGJPrint
         private void ImportBill(object sender, ItemClickEventArgs e)
         {
 
-            this.rr("ImportBill");
+            DownloadTemplate.DownloadExcelTemplate("ImportBill");
             return;
         }
 
@@ -278,7 +278,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void ImportRetailExcel(object sender, ItemClickEventArgs e)
         {
-            string selectOrgID = (string)this.qq(this.GetSelectOrderInfo(this.ebS6OMKtmc));
+            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.ebS6OMKtmc));
             if (string.IsNullOrEmpty(selectOrgID))
             {
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -290,12 +290,12 @@ namespace DRARELOR.KDGJPrint
             // only on the non-OK path.
             if (form.ShowDialog() == DialogResult.OK)
             {
-                this.kQlPNJpTt(sender, e);
+                this.BN_REFRESH_ItemClick(sender, e);
             }
             else
             {
-                this.rb(form);
-                this.kQlPNJpTt(sender, e);
+                DisposeComponent(form);
+                this.BN_REFRESH_ItemClick(sender, e);
             }
         }
         #endregion
@@ -311,7 +311,7 @@ namespace DRARELOR.KDGJPrint
             // qe is disabled for as long as the add dialog is open and is enabled again on both
             // the early return and the normal exit.
             this.qe.Enabled = false;
-            string selectOrgID = (string)this.qq(this.GetSelectOrderInfo(this.ebS6OMKtmc));
+            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.ebS6OMKtmc));
             if (string.IsNullOrEmpty(selectOrgID))
             {
                 this.qe.Enabled = true;
@@ -322,9 +322,9 @@ namespace DRARELOR.KDGJPrint
             form.Owner = this;
             if (form.ShowDialog() == DialogResult.OK)
             {
-                this.kQlPNJpTt(sender, e);
+                this.BN_REFRESH_ItemClick(sender, e);
             }
-            this.rb(form);
+            DisposeComponent(form);
             this.qe.Enabled = true;
         }
         #endregion
@@ -332,7 +332,7 @@ namespace DRARELOR.KDGJPrint
         #region 刷新
         private void BN_REFRESH_ItemClick(object sender, EventArgs e)
         {
-            this.PtGSQJuuf();
+            this.Bind();
         }
         #endregion
     }

@@ -47,12 +47,12 @@ namespace DRARELOR.KDGJPrint
                 string strSql = string.Format(SqlStrHelper.CmdDeleteDrarelorBillPrinter, DotNet.Utilities.BaseSystemInfo.UserInfo.Code);
 
                 //删除数据结果
-                bool deleteResult = new DrarelorPrintBillManager(db).ExecuteSql(strSql) > 0;
+                bool deleteResult = db.ExecuteNonQuery(strSql) > 0;
                 // The grid is queried again only when at least one row was deleted.
                 if (deleteResult)
                 {
                     //重新查询
-                    BtnQuery_ItemClick(c, d);
+                    SetSqlWhere(c, d);
                 }
             }
             catch (Exception ex)
@@ -89,7 +89,7 @@ namespace DRARELOR.KDGJPrint
             {
                 string fileName = "Excel文件(*.xlsx)|*.xlsx";
                 DataTable dt = ExcelHlHepers.Impotent(billCodeList);
-                ExcelHlHepers.WriteExecl(dt, fileName);
+                AdoHelper.DataTableToExcel(dt, fileName);
             }
             else
             {
@@ -108,10 +108,10 @@ namespace DRARELOR.KDGJPrint
             // The pager is set to page 1 with 50000 rows, so the export holds at most the first
             // 50000 rows of the current filter. The pager keeps these settings afterwards.
             this.Q3gVYhFIU.PageIndex = 1;
-            this.Q3gVYhFIU.SetPageSize(50000);
+            this.Q3gVYhFIU.PageSize = 50000;
             IDbHelper db = DBConHelper.DbHelper;
 
-            DataTable dt = db.GetDataTable(string.Format(SqlStrHelper.CmdStrDrarelorBillPrinters, this.cmdStr, DotNet.Utilities.BaseSystemInfo.UserInfo.Code, this.Q3gVYhFIU.PageSize, (this.Q3gVYhFIU.PageIndex - 1) * this.Q3gVYhFIU.PageSize), this.dbParameters);
+            DataTable dt = db.Fill(string.Format(SqlStrHelper.CmdStrDrarelorBillPrinters, this.cmdStr, DotNet.Utilities.BaseSystemInfo.UserInfo.Code, this.Q3gVYhFIU.PageSize, (this.Q3gVYhFIU.PageIndex - 1) * this.Q3gVYhFIU.PageSize), this.dbParameters);
             
             if (dt == null || dt.Rows.Count <= 0)
             {
@@ -141,7 +141,7 @@ namespace DRARELOR.KDGJPrint
             }
             //保存文件
             string fileName = "Excel文件(*.xlsx)|*.xlsx";
-            ExcelHlHepers.WriteExecl(dt, fileName);
+            AdoHelper.DataTableToExcel(dt, fileName);
         }
         #endregion
 

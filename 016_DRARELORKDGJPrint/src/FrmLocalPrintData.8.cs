@@ -69,7 +69,7 @@ namespace DRARELOR.KDGJPrint
 
                                         // Each lookup is at least 20 ms after the previous one.
                                         Thread.Sleep(20);
-                                        var baiduAddress = (BaiduAddressEntity)new BaiduAddressParser(bill.ReceiveAddress).Execute();
+                                        var baiduAddress = BaiduAddressApi.GetAddressInfo(bill.ReceiveAddress);
 
                                         if (baiduAddress != null)
                                         {
@@ -98,7 +98,7 @@ namespace DRARELOR.KDGJPrint
                                     {
 
                                         Thread.Sleep(20);
-                                        var baiduAddress = (BaiduAddressEntity)new BaiduAddressParser(bill.SendAddress).Execute();
+                                        var baiduAddress = BaiduAddressApi.GetAddressInfo(bill.SendAddress);
 
                                         if (baiduAddress != null)
                                         {
@@ -204,7 +204,7 @@ namespace DRARELOR.KDGJPrint
                 }
                 // The control is enabled even when the wait form was already closed.
                 TdeqqDFx8A.Enabled = true;
-                kQlPNJpTt(null, null);
+                BN_REFRESH_ItemClick(null, null);
             }
         }
 
@@ -225,11 +225,11 @@ namespace DRARELOR.KDGJPrint
                     var thr = (LoadPrintMarkEntity)enumer.Current;
                     // Blocks the caller until each sleeping or running job ends. Abort is then
                     // called on every job either way.
-                    if (thr.Thread.ThreadState == System.Threading.ThreadState.WaitSleepJoin || thr.Thread.ThreadState == System.Threading.ThreadState.Running)
+                    if (thr.Looker.ThreadState == System.Threading.ThreadState.WaitSleepJoin || thr.Looker.ThreadState == System.Threading.ThreadState.Running)
                     {
-                        thr.Thread.Join();
+                        thr.Looker.Join();
                     }
-                    thr.Thread.Abort();
+                    thr.Looker.Abort();
                 }
             }
             finally

@@ -43,8 +43,8 @@ namespace DRARELOR.KDGJPrint
         /// OverflowException outside the Int32 range.
         /// </summary>
         internal static int ParseInt(object c) { return Int32.Parse((string)c); }
-        internal static int GetPageIndex(object c) { return ((MaxPageCtrl)c).PageIndex; }
-        internal static void SetPageIndex(object c, int value) { ((MaxPageCtrl)c).PageIndex = value; }
+        internal static int GetPageIndex(object c) { return ((PageCtrl)c).PageIndex; }
+        internal static void SetPageIndex(object c, int value) { ((PageCtrl)c).PageIndex = value; }
         internal static bool IsSplashFormVisible(object c) { return ((SplashScreenManager)c).IsSplashFormVisible; }
         internal static void ShowWaitForm(object c) { ((SplashScreenManager)c).ShowWaitForm(); }
         internal static void SetWaitFormCaption(object c, object d) { ((SplashScreenManager)c).SetWaitFormCaption((string)d); }
@@ -55,11 +55,11 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         internal static object FormatTwo(object c, object d, object e) { return String.Format((string)c, d, e); }
         internal static object FillTable(object c, object d, object e) { return ((IDbHelper)c).Fill((string)d, (IDbDataParameter[])e); }
-        internal static int GetPageSize(object c) { return ((MaxPageCtrl)c).PageSize; }
+        internal static int GetPageSize(object c) { return ((PageCtrl)c).PageSize; }
         /// <summary>
         /// Argument order is page index, record count, then page size.
         /// </summary>
-        internal static void SetPageControl(object c, int pageIndex_, int recordCount_, int pageSize_) { ((MaxPageCtrl)c).SetPageCtrl(pageIndex_, recordCount_, pageSize_); }
+        internal static void SetPageControl(object c, int pageIndex_, int recordCount_, int pageSize_) { ((PageCtrl)c).SetPageCtrl(pageIndex_, recordCount_, pageSize_); }
         internal static bool StringContains(object c, object d) { return ((string)c).Contains((string)d); }
         /// <summary>
         /// The array is passed as the whole argument list, not as a single argument; for example {

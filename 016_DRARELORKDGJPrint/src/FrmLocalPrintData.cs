@@ -57,7 +57,7 @@ namespace DRARELOR.KDGJPrint
             // pager totals match the rows that are listed.
             dt = DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrCountLocalDrarelorBillPrinter, cmdStr, PubConstant.BillSourceNameZL), dbParameters);
             recordCount = pagingPage(dt, Q3gVYhFIU.PageSize);
-            Q3gVYhFIU.ShowPageInfo(Q3gVYhFIU.PageIndex, recordCount, Q3gVYhFIU.PageSize);
+            Q3gVYhFIU.SetPageCtrl(Q3gVYhFIU.PageIndex, recordCount, Q3gVYhFIU.PageSize);
             // A search by order number always fetches the first page.
             if (cmdStr.Contains("ORDER_NUMBER"))
             {

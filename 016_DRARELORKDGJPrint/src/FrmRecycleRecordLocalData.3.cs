@@ -3,20 +3,15 @@ using System;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DRARELOR.KDGJModel.BLL;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
-using DRARELOR.KDGJPrint.Utilities.HttpPackage;
 using DotNet.Model;
 using DotNet.Business;
 using DRARELOR.KDGJBSModel.CS;
-using UserConfigProperty = DRARELOR.KDGJPrint.Utilities.UserConfigProperty;
 using DRARELOR.KDGJUtil;
 using System.Management;
-using DRARELOR.KDGJPrint.QueryData;
 using System.Web;
-using BarcodeLib;
 using ICSharpCode.SharpZipLib.Zip;
 namespace DRARELOR.KDGJPrint
 {

@@ -12,11 +12,7 @@ using DotNet.Utilities;
 using DotNet.Business;
 using DotNet.Model;
 using DRARELOR.KDGJBSModel.CS;
-using BarcodeLib;
-using DRARELOR.KDGJPrint.Entity;
-using DRARELOR.KDGJPrint.Setting;
 using DevExpress.XtraSplashScreen;
-using DRARELOR.KDGJPrint.CommonControl;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.YCH;
 

@@ -32,6 +32,9 @@ namespace CxFlatUI
     {
         private Dictionary<string, string> _maps;
 
+        /// <summary>The designer gives it a transparent background (it is drawn flat over its panel).</summary>
+        public CxAutoCompleteTextBox() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+
         public string Hint { get; set; }
         public AutoCompleteMode AutoCompletedMode { get => AutoCompleteMode; set => AutoCompleteMode = value; }
         public object DataSource { get; set; }

@@ -70,19 +70,19 @@ namespace StubServer
             return rows;
         }
 
-        /// <summary>Each received bill has one trace: its receipt by the site that uploaded it.</summary>
+        /// <summary>A received bill's receipt by the site that uploaded it, and a 签收 trace once the PDA interface holds its receipt.</summary>
         private static List<object> Traces(List<string> codes)
         {
             var list = new List<object>();
             foreach (string code in codes)
             {
                 var r = PdaBillStore.Get(code);
-                if (r == null) continue;
-                list.Add(new
-                {
-                    billCode = code,
-                    traces = new[] { new { scanType = "收件", scanSite = Field(r, "FI"), scanDate = Field(r, "FS"), scanMan = Field(r, "CR") } }
-                });
+                bool signed = PdaSignStore.GetSign(code) != null;
+                if (r == null && !signed) continue;
+                var traces = new List<object>();
+                if (r != null) traces.Add(new { scanType = "收件", scanSite = Field(r, "FI"), scanDate = Field(r, "FS"), scanMan = Field(r, "CR") });
+                if (signed) traces.Add(new { scanType = "签收", scanSite = "", scanDate = "", scanMan = "" });
+                list.Add(new { billCode = code, traces });
             }
             return list;
         }

@@ -7,6 +7,10 @@
 //   scans.jsonl    every uploaded scan record, one JSON object per line
 //   trucks.json    trucks and trailers by bar code (starTruck/codeInfo);  tail-only-lines.json  lines loaded by trailer alone
 //   truck-tasks.jsonl  every loading task confirmed complete (starTruck/complete)
+//   plugins.json   the plugins offered (GetPluginManagers);  plugins/<file>  their packages, downloaded by DownLoadPath
+//   plugin-operations.jsonl  every plugin download/install the clients report (PluginInstallOperation)
+//   truck-lines.json   the lines (trips) leaving this site, by next stop (starTruck/lineInfo; seeded with one)
+//   truck-loads.json   every loading task started (starTruck/create), with its operation number and car seal
 // Billing (AcquireTask) answers "in arrears" and the device licence (UTServices/Verify, findDevice, bindDevice,
 // bindCheckDevice) always refuses: those checks stay in force.
 using System;
@@ -97,6 +101,10 @@ namespace StubServer
                 case "api/barcodeconfig/getpluginmanagers":
                     Data(ctx, Load("plugins.json", () => new JArray()));
                     return true;
+                case "api/barcodeconfig/plugininstalloperation":
+                    Append("plugin-operations.jsonl", req);
+                    Data(ctx, "OK");
+                    return true;
                 case "api/common/userfeedback":
                     Append("feedback.jsonl", req);
                     Data(ctx, true);
@@ -110,10 +118,24 @@ namespace StubServer
                 case "core/v1/work/startruck/codeinfo":
                     Data(ctx, Load("trucks.json", () => new JArray()).FirstOrDefault(t => string.Equals((string)t["truckCode"], query["siteCode"], StringComparison.OrdinalIgnoreCase)));
                     return true;
+                case "core/v1/work/startruck/lineinfo":
+                    Data(ctx, new JArray(Load("truck-lines.json", SeedLines).Where(l => string.Equals((string)l["destination"], (string)req["nextSiteCode"], StringComparison.OrdinalIgnoreCase))));
+                    return true;
+                case "core/v1/work/startruck/create":
+                    Data(ctx, CreateTruckTask(req));
+                    return true;
                 case "core/v1/work/startruck/complete":
                     Append("truck-tasks.jsonl", new JObject { ["CompletedAt"] = DateTime.Now, ["Task"] = req });
                     Data(ctx, true);
                     return true;
+            }
+            if (lower.StartsWith("plugins/"))
+            {
+                // A plugin package, as stored under plugins/.
+                var file = Path.Combine(Folder, "plugins", Path.GetFileName(path));
+                if (!File.Exists(file)) return false;
+                Host.Reply(ctx, File.ReadAllBytes(file), "application/zip");
+                return true;
             }
             if (lower.StartsWith("api/dorbelia/v1/device/pingv2/"))
             {
@@ -311,6 +333,46 @@ namespace StubServer
                 });
             }
             return results;
+        }
+
+        #endregion
+
+        #region truck loading
+
+        private static JToken SeedLines() => new JArray(new JObject
+        {
+            ["id"] = "1", ["lineId"] = "L0001", ["lineNumber"] = "021001-021999-01", ["lineName"] = "上海测试网点-上海转运中心",
+            ["startSite"] = "021001", ["destination"] = "021999", ["lineTruckType"] = 2,
+        });
+
+        /// <summary>Starts a loading task: a new operation number, batch and (virtual) car seal, on the trip asked for or the site's line to the end site.</summary>
+        private static JToken CreateTruckTask(JToken req)
+        {
+            lock (_lock)
+            {
+                var loads = (JArray)Load("truck-loads.json", () => new JArray());
+                var lines = Load("truck-lines.json", SeedLines);
+                var line = lines.FirstOrDefault(l => (string)l["lineNumber"] == (string)req["lineNumber"] && !string.IsNullOrEmpty((string)req["lineNumber"]))
+                    ?? lines.FirstOrDefault(l => string.Equals((string)l["destination"], (string)req["endSiteCode"], StringComparison.OrdinalIgnoreCase));
+                var no = loads.Count + 1;
+                var task = new JObject
+                {
+                    ["loadOperateNo"] = "LT" + DateTime.Now.ToString("yyyyMMdd") + no.ToString("D4"),
+                    ["batchNumber"] = DateTime.Now.ToString("yyyyMMdd") + no.ToString("D4"),
+                    ["carSign"] = (string)req["signCodes"]?.FirstOrDefault() ?? "V" + no.ToString("D8"),
+                    ["firstLoadSite"] = true,
+                    ["hasDowngrade"] = false,
+                    ["lineId"] = line?["lineId"],
+                    ["lineNumber"] = line?["lineNumber"],
+                    ["lineName"] = line?["lineName"],
+                };
+                var stored = (JObject)task.DeepClone();
+                stored["StartedAt"] = DateTime.Now;
+                stored["Request"] = req;
+                loads.Add(stored);
+                Save("truck-loads.json", loads);
+                return task;
+            }
         }
 
         #endregion

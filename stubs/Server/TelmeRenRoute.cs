@@ -20,15 +20,16 @@ namespace StubServer
         public bool Handle(HttpListenerContext ctx, string body)
         {
             string path = ctx.Request.Url.AbsolutePath;
-            NameValueCollection form = HttpUtility.ParseQueryString(body ?? "");
             if (path.EndsWith("/WebAPIV42/API/Synchronous/GetTopLimitTable", StringComparison.OrdinalIgnoreCase))
             {
+                NameValueCollection form = HttpUtility.ParseQueryString(body ?? "");
                 Host.Reply(ctx, TopLimitTable(form["tableName"], form["modifiedOn"], form["topLimit"]).ToString(Formatting.None));
                 return true;
             }
-            if (path.EndsWith("/UserCenterV42/PermissionService.ashx", StringComparison.OrdinalIgnoreCase)
-                && string.Equals(form["function"], "IsAuthorizedByUser", StringComparison.OrdinalIgnoreCase))
+            if (path.EndsWith("/UserCenterV42/PermissionService.ashx", StringComparison.OrdinalIgnoreCase))
             {
+                NameValueCollection form = HttpUtility.ParseQueryString(body ?? "");
+                if (!string.Equals(form["function"], "IsAuthorizedByUser", StringComparison.OrdinalIgnoreCase)) return false;
                 Host.Reply(ctx, HasPermission(form["userId"], form["permissionCode"]) ? "true" : "false");
                 return true;
             }

@@ -1,7 +1,7 @@
 // Stand-in for the weighbridge interface (/loadometer/*) that 024's LoadometerService posts to (form fields data, data_digest,
 // msg_type, source_type; answers ResponseResult {StatusCode, Status, Message, Result}):
 // - checkActualPosition: the truck is on site when it is one of the trucks kept in DataDir/sync/drarelor_truck.json;
-// - addtare: the tare record (data) is kept in DataDir/loadometer/tares.json.
+// - addtare: the tare record (data) of one of those trucks is kept in DataDir/loadometer/tares.json; other trucks are refused.
 using System;
 using System.IO;
 using System.Linq;
@@ -32,6 +32,11 @@ namespace StubServer
                     Reply(ctx, known, known ? "" : "车辆不在本中心");
                     return true;
                 case "addtare":
+                    if (!Trucks().Any(t => string.Equals((string)t["TRUCK_NUMBER"], (string)data["truckNumber"], StringComparison.OrdinalIgnoreCase)))
+                    {
+                        Reply(ctx, false, "车辆不在本中心");
+                        return true;
+                    }
                     lock (Gate)
                     {
                         string file = Path.Combine(Host.DataDir, "loadometer", "tares.json");

@@ -1,5 +1,7 @@
 // Stand-in for the company's user center pages (…/UserCenterV42/*.ashx): server time, sign-in and sign-out
-// (a plain stand-in that accepts any named user), areas and system parameters kept in the store.
+// (a plain stand-in that accepts any named user), areas and system parameters kept in the store, and the SMS
+// verification codes (MobileService.ashx: no SMS is sent; the code is kept in usercenter/mobilecodes.json, where a
+// run or test reads it).
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -59,6 +61,31 @@ namespace StubServer
                     }
                     Host.Reply(ctx, "true", "text/plain");
                     return true;
+                case "mobileservice/getverificationcode":
+                    string mobile = (args["mobile"] ?? "").Trim();
+                    if (mobile.Length == 0) { Host.Reply(ctx, "false", "text/plain"); return true; }
+                    lock (Gate)
+                    {
+                        var codes = MobileCodes();
+                        codes[mobile] = new Random().Next(0, 1000000).ToString("000000");
+                        File.WriteAllText(StoreFile("mobilecodes.json"), JsonConvert.SerializeObject(codes));
+                    }
+                    Host.Reply(ctx, "true", "text/plain");
+                    return true;
+                case "mobileservice/validateverificationcode":
+                    lock (Gate)
+                    {
+                        var codes = MobileCodes();
+                        string key = (args["mobile"] ?? "").Trim();
+                        bool valid = codes.TryGetValue(key, out string sent) && sent == (args["code"] ?? "").Trim();
+                        if (valid)
+                        {
+                            codes.Remove(key);
+                            File.WriteAllText(StoreFile("mobilecodes.json"), JsonConvert.SerializeObject(codes));
+                        }
+                        Host.Reply(ctx, valid ? "true" : "false", "text/plain");
+                    }
+                    return true;
             }
             Host.Reply(ctx, "unknown function " + function, "text/plain", 404);
             return true;
@@ -82,6 +109,13 @@ namespace StubServer
         {
             string file = StoreFile("parameters.json");
             lock (Gate) return File.Exists(file) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(file)) : new Dictionary<string, string>();
+        }
+
+        /// <summary>The verification codes last given out, by mobile number.</summary>
+        private static Dictionary<string, string> MobileCodes()
+        {
+            string file = StoreFile("mobilecodes.json");
+            return File.Exists(file) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(file)) : new Dictionary<string, string>();
         }
 
         private static string ParameterKey(NameValueCollection args)

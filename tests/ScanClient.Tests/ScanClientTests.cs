@@ -21,6 +21,8 @@ using DRARELOR.Scan.Models;
 using DRARELOR.Scan.Services;
 using DRARELOR.Scan.Utilities;
 using NewLife.Model;
+using JToken = Newtonsoft.Json.Linq.JToken;
+using JObject = Newtonsoft.Json.Linq.JObject;
 using Xunit;
 
 namespace ScanClient.Tests
@@ -125,7 +127,12 @@ namespace ScanClient.Tests
     public class ScanClientTests
     {
         // One back end and one set of services for the whole class, as the program has one of each.
-        private static readonly Lazy<ScanClientFixture> Shared = new Lazy<ScanClientFixture>(() => new ScanClientFixture());
+        private static readonly Lazy<ScanClientFixture> Shared = new Lazy<ScanClientFixture>(() =>
+        {
+            var fixture = new ScanClientFixture();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => fixture.Dispose();
+            return fixture;
+        });
 
         private readonly ScanClientFixture f = Shared.Value;
 
@@ -279,7 +286,7 @@ namespace ScanClient.Tests
                 courier.Tag = Tuple.Create("10001", "扫描员");
                 form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
 
-                Assert.Equal("ComeBill,Dispatch", string.Join(",", form.DataService.GetView().Where(v => v.Code == code).Select(v => v.Kind).OrderBy(k => k)));
+                Assert.Equal(new[] { ScanKinds.ComeBill, ScanKinds.Dispatch }, form.DataService.GetView().Where(v => v.Code == code).Select(v => v.Kind).OrderBy(k => k).ToArray());
                 scan.StartTimer();
                 Func<string[]> uploaded = () => f.ServerFile("scans.jsonl").Split('\n').Where(l => l.Contains(code))
                     .Select(l => Newtonsoft.Json.Linq.JObject.Parse(l)["Bill"]).Where(b => (string)b["UserCode"] == "10001")
@@ -287,6 +294,70 @@ namespace ScanClient.Tests
                 for (var i = 0; i < 100 && uploaded().Length < 2; i++) Thread.Sleep(200);
                 Assert.Equal(2, uploaded().Length);
             }
+        }
+
+        /// <summary>Writes a one-sheet workbook as ExcelReader reads it (inline strings, first row the template's header).</summary>
+        private static string Workbook(params string[][] rows)
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var zip = System.IO.Compression.ZipFile.Open(file, System.IO.Compression.ZipArchiveMode.Create))
+            using (var w = new StreamWriter(zip.CreateEntry("xl/worksheets/sheet1.xml").Open()))
+                w.Write("<worksheet><sheetData>" + string.Concat(rows.Select((r, i) => "<row>" + string.Concat(r.Select((c, j) =>
+                    $"<c r=\"{(char)('A' + j)}{i + 1}\" t=\"inlineStr\"><is><t>{c}</t></is></c>")) + "</row>")) + "</sheetData></worksheet>");
+            return file;
+        }
+
+        /// <summary>
+        /// The import dialog as the site receive screen (FrmScanReceiptNew) opens it: the rows of a receipt
+        /// workbook are read and checked (bill rule, picker known and of this site), and the valid ones are
+        /// queued and uploaded as receipts.
+        /// </summary>
+        [Fact]
+        public void Import_ReceiptWorkbookIsCheckedAndUploaded()
+        {
+            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "users.json"),
+                "[{\"UserCode\":\"10001\",\"Pwd\":\"123456\",\"Name\":\"扫描员\",\"SiteCode\":\"021001\"},{\"UserCode\":\"021001002\",\"Name\":\"取件员\",\"SiteCode\":\"021001\"}]");
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            var basic = new BasicDataService(f.Factory);
+            new BaseDataSyncService().SyncZBasicDictionary(basic);
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+            var good = ValidCode("70066666666");
+            var otherSite = ValidCode("70077777777");
+            // The header row of the template the dialog hands out (下载收件导入模版).
+            string[] header;
+            using (var template = new DRARELOR.Scan.IO.ExcelReader { FileName = "modul/收件模版.xlsx" })
+                header = template.ReadAll().First();
+            var book = Workbook(header,
+                new[] { good, "021001002", "1.5", "30*20*10", "文件", "普通班次" },
+                new[] { otherSite, "10001", "2", "", "文件", "普通班次" },
+                new[] { "ABC-2", "021001002", "1", "", "", "" });
+
+            var scan = new ScanDBService(f.Factory);
+            var data = new DataService();
+            using (new MessageBoxes(DialogResult.OK))
+            using (var form = new FrmImport(ScanKinds.Receipt, user, basic, scan, f.Device, data, b => { }))
+            {
+                form.Show();
+                Application.DoEvents();
+                // What btnSlectFile_Click does with the chosen file once its two dialogs are answered.
+                var rows = (System.Collections.Generic.IList<DRARELOR.Scan.ClientData.Models.ImportModel>)typeof(FrmImport).GetMethod("LoadDataFromExcel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { book });
+                var result = ImportHelper.Check(ScanKinds.Receipt, rows, basic, user);
+                Assert.Equal(new[] { good }, result.OKData.Select(d => d.Code).ToArray());
+                Assert.Equal(new[] { "取件码与当前站点不符", "运单不符合运单规则，无效运单" }, result.FailData.Select(d => d.Msg).OrderBy(m => m).ToArray());
+                typeof(FrmImport).GetField("checkResult", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, result);
+                typeof(FrmImport).GetMethod("btnUpload_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            File.Delete(book);
+
+            Assert.Contains(data.GetView(), v => v.Code == good && v.Kind == ScanKinds.Receipt);
+            scan.StartTimer();
+            Func<JToken> uploaded = () => f.ServerFile("scans.jsonl").Split('\n').Where(l => l.Contains(good)).Select(l => JObject.Parse(l)["Bill"]).FirstOrDefault();
+            for (var i = 0; i < 100 && uploaded() == null; i++) Thread.Sleep(200);
+            Assert.Equal((int)ScanKinds.Receipt, (int)uploaded()["Kind"]);
+            Assert.Equal("021001002", (string)uploaded()["UserCode"]);
+            Assert.Equal(1500, (int)uploaded()["Weight"]);
         }
 
         /// <summary>The settings screen as the 设置 menu opens it: a minimum weight is saved to the back end.</summary>
@@ -307,21 +378,41 @@ namespace ScanClient.Tests
             Assert.Contains("\"MinWeight\":0.5", f.ServerFile(Path.Combine("config", "client-hwf.json")));
         }
 
-        /// <summary>The 应用中心 screen lists the plugins the back end offers, not yet installed here.</summary>
+        /// <summary>
+        /// The 应用中心 screen lists the plugins the back end offers, not yet installed here; 安装 downloads the
+        /// package from its address and reports the install. (Where SharpZipLibTools.UnZip puts the files depends on
+        /// a separator held in the obfuscator's string table, which stays undecoded.)
+        /// </summary>
         [Fact]
-        public void Plugins_ListsWhatTheBackEndOffers()
+        public void Plugins_OfferedPluginIsListedDownloadedAndReported()
         {
-            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
-            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "plugins.json"),
-                "[{\"ID\":7,\"PlugName\":\"电子秤插件\",\"AppName\":\"DahuaWeightReaderLib.exe\",\"FileFolder\":\"DahuaWeight\",\"Category\":\"插件下载\",\"Version\":\"1.0.0\"}]");
+            var folder = Path.Combine(f.DataDir, "ScanClient");
+            Directory.CreateDirectory(Path.Combine(folder, "plugins"));
+            using (var zip = System.IO.Compression.ZipFile.Open(Path.Combine(folder, "plugins", "DahuaWeight.zip"), System.IO.Compression.ZipArchiveMode.Create))
+            using (var w = new StreamWriter(zip.CreateEntry("DahuaWeightReaderLib.exe").Open()))
+                w.Write("plugin");
+            File.WriteAllText(Path.Combine(folder, "plugins.json"),
+                "[{\"ID\":7,\"PlugName\":\"电子秤插件\",\"AppName\":\"DahuaWeightReaderLib.exe\",\"FileFolder\":\"DahuaWeight\",\"Category\":\"插件下载\",\"Version\":\"1.0.0\"," +
+                "\"DownLoadPath\":\"http://127.0.0.1:" + ScanClientFixture.Port + "/plugins/DahuaWeight.zip\"}]");
+            var package = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "正在下载文件:DahuaWeightReaderLib.exe.zip");
+            File.Delete(package);
+            using (new MessageBoxes(DialogResult.OK))
             using (var form = new FrmPlugin(new ScanDBService(f.Factory)) { Factory = f.Factory, Basic = new BasicDataService(f.Factory), MenuAttr = Extensions.GetAttr<MenuAttribute>(MenuEnum.SiteSettings) })
             {
                 form.Show();
                 Application.DoEvents();
                 form.Cus_Activated();
-                var row = Field<ListView>(form, "listView1").Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "电子秤插件");
+                var list = Field<ListView>(form, "listView1");
+                var row = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "电子秤插件");
                 Assert.Equal("", row.SubItems[6].Text);
+
+                row.Selected = true;
+                form.GetType().GetMethod("btnInstall_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             }
+            Assert.Equal(File.ReadAllBytes(Path.Combine(folder, "plugins", "DahuaWeight.zip")), File.ReadAllBytes(package));
+            Assert.Contains("\"plug_id\":7", f.ServerFile("plugin-operations.jsonl"));
+            foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "DahuaWeight*")) File.Delete(file);
+            File.Delete(package);
         }
 
         /// <summary>
@@ -353,6 +444,51 @@ namespace ScanClient.Tests
             var done = f.ServerFile("truck-tasks.jsonl");
             Assert.Contains("LT0001", done);
             Assert.Contains("TC001", done);
+        }
+
+        /// <summary>
+        /// 拼车网点发中心 (FrmScanSendToCenterNoLineNew) once the checks have let it through: the next stop is
+        /// entered, the combined cart's bar code starts a loading task on the back end, and a scanned bill is
+        /// sent together with the start-of-loading record under that task's operation number.
+        /// </summary>
+        [Fact]
+        public void TruckLoad_StartCreatesTaskAndSendsBillsUnderIt()
+        {
+            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "trucks.json"),
+                "[{\"truckCode\":\"TC003\",\"truckNumber\":\"沪A00003\",\"truckNumberType\":3}]");
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            Setting2.Current = new Setting2();
+            var basic = new BasicDataService(f.Factory);
+            new BaseDataSyncService().SyncZBasicDictionary(basic);
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+            var scan = (ScanDBService)ObjectContainer.Current.BuildServiceProvider().GetService<IScanService>();
+            var code = ValidCode("70088888888");
+            using (new MessageBoxes(DialogResult.OK))
+            using (var form = new FrmScanSendToCenterNoLineNew(scan) { Factory = f.Factory, User = user, Basic = basic, CommonCheckService = new CommonCheckService(f.Factory), MenuType = MenuEnum.FrmScanSendToCenterNoLineNew })
+            {
+                form.Show();
+                Application.DoEvents();
+                var next = Field<Control>(form, "txtNextSite");
+                next.Text = "021999";
+                form.GetType().GetMethod("txtNextSite_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { next, new KeyPressEventArgs('\r') });
+                var item = Field<UserControl>(Field<UserControl>(form, "cUcSiteTruckControl"), "ucSiteTruckItemInfo");
+                Field<Control>(item, "txtTruckTaiCode").Text = "TC003";
+                item.GetType().GetMethod("txtTruckTaiCode_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null, new KeyPressEventArgs('\r') });
+                var started = Newtonsoft.Json.Linq.JArray.Parse(f.ServerFile("truck-loads.json")).Last;
+                Assert.Equal("TC003", (string)started["Request"]["truckCode"]);
+                Assert.Equal("021999", (string)started["Request"]["endSiteCode"]);
+
+                form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
+                scan.StartTimer();
+                Func<string[]> uploaded = () => f.ServerFile("scans.jsonl").Split('\n').Where(l => l.Contains(code))
+                    .Select(l => JObject.Parse(l)["Bill"]).Where(b => (string)b["LoadOperateNo"] == (string)started["loadOperateNo"])
+                    .Select(b => (string)b["Kind"]).Distinct().ToArray();
+                for (var i = 0; i < 100 && uploaded().Length < 1; i++) Thread.Sleep(200);
+                Assert.Contains(((int)ScanKinds.StartTruck).ToString(), uploaded());
+                Assert.Contains(f.ServerFile("scans.jsonl").Split('\n').Where(l => l.Contains(code)), l => (string)JObject.Parse(l)["Bill"]["LinkCode"] == "021999");
+            }
         }
 
         [Fact]

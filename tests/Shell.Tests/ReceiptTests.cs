@@ -16,6 +16,7 @@ namespace Shell.Tests
         public ReceiptTests()
         {
             ShellFixture.Start();
+            ShellFixture.RestoreSettings();
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             signDb = ShellFixture.CreateDb("DRARELOR.Sign");
             string userCenterDb = ShellFixture.CreateDb("DRARELOR.UserCenter");

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DotNet.Utilities;
 using DRARELOR.GatewayAgent;
 using DRARELOR.JaltaRa;
@@ -7,7 +10,7 @@ using Xunit;
 
 namespace Shell.Tests
 {
-    /// <summary>The shell's jobs through its own classes, against the stand-in: data pulls and permission checks.</summary>
+    /// <summary>The shell's jobs through its own classes, against the stand-in: data pulls, permission checks, the ribbon's waybill form.</summary>
     public class ShellMainTests
     {
         private static readonly string dir;
@@ -50,5 +53,36 @@ namespace Shell.Tests
             Assert.True(UserPermissionAgent.CheckPermissions("1001", "import_sn"));
             Assert.False(UserPermissionAgent.CheckPermissions("1001", "control_data"));
         }
-    }
+    
+        [Fact]
+        public void WaybillButtonFollowsTheBillDatabaseAndOpensTheEntryForm()
+        {
+            string startup = Path.Combine(ShellFixture.Dir, "startup");
+            Directory.CreateDirectory(Path.Combine(startup, "DataBase"));
+            string saved = BaseSystemInfo.StartupPath;
+            using (var form = new FrmRibbonMain())
+            {
+                var button = (BarButtonItem)typeof(FrmRibbonMain).GetField("btnFrmEnterBill", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                MethodInfo getPermissionList = typeof(FrmRibbonMain).GetMethod("GetPermissionList", BindingFlags.Instance | BindingFlags.NonPublic);
+                try
+                {
+                    BaseSystemInfo.StartupPath = startup;
+                    getPermissionList.Invoke(form, null);
+                    Assert.False(button.Enabled);
+                    File.WriteAllText(Path.Combine(startup, "DataBase", "DRARELOR.Bill.db"), "");
+                    getPermissionList.Invoke(form, null);
+                    Assert.True(button.Enabled);
+                }
+                finally
+                {
+                    BaseSystemInfo.StartupPath = saved;
+                }
+
+                form.FormLoaded = true;
+                button.PerformClick();
+                Assert.True(DRARELOR.WayBill.FrmEnterBill.IsOpen);
+                foreach (Form open in Application.OpenForms) if (open is DRARELOR.WayBill.FrmEnterBill) { open.Close(); break; }
+            }
+        }
+}
 }

@@ -32,6 +32,7 @@ namespace TruckWeight.Tests
 
             var tare = new DrarelorTruckTareEntity { Id = Guid.NewGuid().ToString(), TruckId = 7, TruckNumber = "沪A12345", OwnerCenterId = 12345, OwnerSiteId = 12345, TareWeight = 3.5M, RecordDate = DateTime.Now, WeightId = "W1" };
             Assert.True(service.AddTare(tare));
+            Assert.False(service.AddTare(new DrarelorTruckTareEntity { Id = Guid.NewGuid().ToString(), TruckNumber = "沪B99999", RecordDate = DateTime.Now }));
 
             JArray tares = JArray.Parse(File.ReadAllText(Path.Combine(Dir, "loadometer", "tares.json")));
             Assert.Equal("沪A12345", (string)tares[0]["truckNumber"]);

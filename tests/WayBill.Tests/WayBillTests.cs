@@ -42,6 +42,16 @@ namespace WayBill.Tests
                 UserConfigHelper.SetValue("BillUrl", "http://127.0.0.1:" + port + "/api_utf8/comInterface");
                 UserConfigHelper.SetValue("DrarelorBill", Database("DRARELOR.Bill"));
                 UserConfigHelper.SetValue("DrarelorBackUp", Database("DRARELOR.Backup"));
+                // The user center the entry window reads its areas and bill-code rules from.
+                BaseSystemInfo.UserCenterDbType = CurrentDbType.SQLite;
+                BaseSystemInfo.UserCenterDbConnection = Database("DRARELOR.UserCenter.waybill");
+                using (var helper = new SqLiteHelper(BaseSystemInfo.UserCenterDbConnection))
+                {
+                    helper.ExecuteNonQuery("INSERT INTO BaseArea (Id,ParentId,FullName,SimpleSpelling,SortCode,AllowGoodsPay) VALUES"
+                        + " ('31',NULL,'上海','sh',1,1),('3101','31','上海市','shs',1,1),('310104','3101','徐汇区','xhq',1,1),"
+                        + " ('11',NULL,'北京','bj',2,1),('1101','11','北京市','bjs',1,1),('110108','1101','海淀区','hdq',1,1);"
+                        + " INSERT INTO SystemParameter (Id,CategoryCode,ParameterId,ParameterCode,ParameterContent) VALUES ('1','System','DRARELOR','AllBillRule','^7\\d{11}$');");
+                }
                 BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "001", UserName = "tester", RealName = "测试", CompanyId = "21", CompanyCode = "021", CompanyName = "上海网点", OpenId = "open" };
                 ready = true;
             }
@@ -94,6 +104,98 @@ namespace WayBill.Tests
             }
             Assert.True(BillHelper.GetBillCount() >= 1);
             Assert.True(BillHelper.DeleteBills(new[] { "710000000001" }));
+        }
+
+        private static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { form, null });
+        }
+
+        [Fact]
+        public void Job1_BillTypedIntoTheEntryWindowIsSavedWithItsAreaIdsAndListed()
+        {
+            using (var form = new FrmEnterBill())
+            {
+                Click(form, "OnToolbarItemClick"); // 新增
+                ((System.Windows.Forms.Control)Field(form, "BillCodeEdit")).Text = "740000000001";
+                ((System.Windows.Forms.Control)Field(form, "billDate")).Text = DateTime.Now.ToString("yyyy-MM-dd");
+                ((System.Windows.Forms.Control)Field(form, "ConsigneeNameText")).Text = "张三";
+                var senderPhone = (System.Windows.Forms.Control)Field(form, "ConsignerText");
+                senderPhone.Text = "13800000000";
+                senderPhone.Tag = @"^1\d{10}$~^0\d{9,11}$";
+                ((System.Windows.Forms.Control)Field(form, "ConsigneePhoneText")).Tag = senderPhone.Tag;
+                ((System.Windows.Forms.Control)Field(form, "AreaLookUp")).Text = "上海-上海市-徐汇区";
+                ((System.Windows.Forms.Control)Field(form, "AddressEdit")).Text = "漕溪路100号";
+                ((System.Windows.Forms.Control)Field(form, "ConsigneeMobileText")).Text = "李四";
+                ((System.Windows.Forms.Control)Field(form, "ConsigneePhoneText")).Text = "13900000000";
+                ((System.Windows.Forms.Control)Field(form, "CompanyLookUp")).Text = "北京-北京市-海淀区";
+                ((System.Windows.Forms.Control)Field(form, "CustomerNameText")).Text = "中关村大街1号";
+                ((System.Windows.Forms.Control)Field(form, "ServiceTypeCombo")).Text = "文件";
+                ((System.Windows.Forms.Control)Field(form, "PvZ9UmVIco")).Text = "12";
+                Click(form, "OnSaveBarButtonItemClick"); // 保存
+
+                using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+                {
+                    DataTable saved = helper.Fill("SELECT SEND_PROVI_ID, SEND_COU_ID, RECEIVE_COU_ID, TRAN_FEE FROM DRARELOR_BILL WHERE BILL_CODE = '740000000001'");
+                    Assert.Equal(1, saved.Rows.Count);
+                    Assert.Equal(new object[] { 31m, 310104m, 110108m, 12m }, saved.Rows[0].ItemArray.Select(Convert.ToDecimal).Cast<object>().ToArray());
+                }
+                // The list shows the saved bill with its message settings (the columns the edit reads back).
+                var listed = (DataTable)((DevExpress.XtraGrid.GridControl)Field(form, "BillGrid")).DataSource;
+                Assert.Contains(listed.Rows.Cast<DataRow>(), r => r["BILL_CODE"].ToString() == "740000000001");
+                Assert.True(listed.Columns.Contains(DRARELOR_BILL_MESSAGEEntity.FieldSEND_SIGN_TYPE));
+            }
+            Assert.True(BillHelper.DeleteBills(new[] { "740000000001" }));
+        }
+
+        [Fact]
+        public void Job4_ImportedRowsAreSavedLocallyAndRowsBreakingTheBillRuleAreRejected()
+        {
+            // The rows as the import reads them from the bill template (columns "0".."27").
+            var rows = new DataTable();
+            for (int i = 0; i < 28; i++) rows.Columns.Add(i.ToString());
+            foreach (string[] cells in new[]
+            {
+                new[] { "750000000001", "", "1", "王五", "13700000000", "上海", "上海市", "徐汇区", "漕溪路200号", "赵六", "13600000000", "北京", "北京市", "海淀区", "中关村大街2号", "文件", "1", "10" },
+                new[] { "123", "", "1", "王五", "13700000000", "上海", "上海市", "徐汇区", "漕溪路200号", "孙八", "13400000000", "北京", "北京市", "海淀区", "中关村大街4号", "文件", "2", "12" }
+            })
+            {
+                DataRow row = rows.NewRow();
+                for (int i = 0; i < cells.Length; i++) row[i] = cells[i];
+                rows.Rows.Add(row);
+            }
+            var imported = new List<DRARELOR_BILLEntityExtend>();
+            var errors = new List<ApplicationErrorInfo>();
+            using (var form = new FrmImportData())
+            {
+                Assert.True(form.ImportToLocal(rows, ref imported, ref errors));
+            }
+            Assert.Equal(new[] { "750000000001" }, imported.Select(b => b.BILL_CODE));
+            Assert.Equal(new[] { "123" }, errors.Select(e => e.BillCode));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '750000000001' AND TRAN_FEE = 10"));
+            Assert.True(BillHelper.DeleteBills(new[] { "750000000001" }));
+        }
+
+        [Fact]
+        public void Job8_BillPictureIsSentToThePdaInterface()
+        {
+            string picture = Path.Combine(Dir, "760000000001.jpg");
+            using (var bitmap = new System.Drawing.Bitmap(8, 8))
+            {
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            var model = new DRARELOR_BILL_PICTUREEntity
+            {
+                ID = Guid.NewGuid().ToString(), BILL_CODE = "760000000001", PICTURE_PATH = picture, SCAN_DATE = DateTime.Now,
+                RECORD_SITE_CODE = "021", RECORD_MAN_CODE = "001"
+            };
+            Assert.Equal("", new BillPictureUpload.BillPictureUploader().PostPictureXml(model, 2, false));
+            Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(Path.Combine(ServerDir, "pda", "signpictures", "760000000001.jpg")));
         }
 
         [Fact]

@@ -26,10 +26,15 @@ namespace DRARELOR.WayBill.WinFormUtil
                 : string.Format("[{0}] LIKE '%{2}%' OR [{1}] LIKE '%{2}%'", fieldName, spellingFieldName, text);
         }
 
-        /// <summary>The rows of the area table with the given ID.</summary>
-        public static DataTable FilterAreaId(DataTable table, string areaId)
+        /// <summary>
+        /// The ids (province-city-county, "-"-joined as CommonValidate.GetArea(true) keeps them) of the area
+        /// table's row whose full name is the given area; null when no row has that name.
+        /// </summary>
+        public static string FilterAreaId(DataTable table, string area)
         {
-            return CopyRows(table, table.AsEnumerable().Where(r => table.Columns.Contains("ID") && r["ID"].ToString() == areaId));
+            if (table == null || !table.Columns.Contains(DotNet.Model.BaseAreaEntity.FieldId)) return null;
+            DataRow row = table.AsEnumerable().FirstOrDefault(r => r[DotNet.Model.BaseAreaEntity.FieldFullName].ToString() == area);
+            return row == null ? null : row[DotNet.Model.BaseAreaEntity.FieldId].ToString();
         }
 
         /// <summary>
@@ -45,16 +50,6 @@ namespace DRARELOR.WayBill.WinFormUtil
             var rows = table.AsEnumerable().Where(r => r[column].ToString() == area).ToList();
             if (rows.Count == 0 || !table.Columns.Contains(flagColumn)) return null;
             return string.Concat(rows.Select(r => r[flagColumn].ToString()));
-        }
-
-        private static DataTable CopyRows(DataTable table, System.Collections.Generic.IEnumerable<DataRow> rows)
-        {
-            DataTable result = table.Clone();
-            foreach (DataRow row in rows)
-            {
-                result.ImportRow(row);
-            }
-            return result;
         }
     }
 }

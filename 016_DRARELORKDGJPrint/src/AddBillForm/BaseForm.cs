@@ -14,12 +14,17 @@ namespace DRARELOR.KDGJPrint.AddBillForm
     /// <summary>
     /// 快递管家窗体基类：异常处理、弹出窗体、网页打开、店铺选择。
     /// </summary>
-    public class BaseForm : XtraForm
+    public partial class BaseForm : XtraForm
     {
         /// <summary>
         /// 当前用户的店铺(下拉框的项为 平台名称_店铺名称)
         /// </summary>
         public List<DrarelorShopInfo> ShopInfos { get; set; }
+
+        /// <summary>
+        /// 选中记录的主键(编辑时由列表窗体传入，为空表示新增)
+        /// </summary>
+        public string SelectedId { get; set; }
 
         /// <summary>
         /// 处理异常：写日志并提示
@@ -90,6 +95,14 @@ namespace DRARELOR.KDGJPrint.AddBillForm
         public void ShowUrl(string url)
         {
             Process.Start(url);
+        }
+
+        /// <summary>
+        /// 打开用户中心(网站首页)的页面，如发件人信息 sendInfomation
+        /// </summary>
+        public void OpenWindowToHome(string page)
+        {
+            WebBrowsers(BaseSystemInfo.AuthorizeApiUrl + page);
         }
 
         /// <summary>

@@ -431,6 +431,7 @@ namespace DRARELOR.KDGJPrint.Manager
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldSendProvince, entity.SendProvince);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldSurplus2, entity.Surplus2);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldSurplus5, entity.Surplus5);
+            sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldBillType, entity.BillType);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldSurplus4, entity.Surplus4);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldModifiedSite, entity.ModifiedSite);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldCreateUserName, entity.CreateUserName);

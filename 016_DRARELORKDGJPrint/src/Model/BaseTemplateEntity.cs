@@ -150,6 +150,16 @@ namespace DRARELOR.KDGJPrint.Model
         public string Remark { get; set; }
 
         /// <summary>
+        /// 面单类型(如 电子面单)
+        /// </summary>
+        public string BillType { get; set; }
+
+        /// <summary>
+        /// 模板状态(如 有效)
+        /// </summary>
+        public string Status { get; set; }
+
+        /// <summary>
         /// 创建时间
         /// </summary>
         [FieldDescription("创建时间", true)]

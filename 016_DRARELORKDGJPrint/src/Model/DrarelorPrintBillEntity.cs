@@ -54,6 +54,7 @@ namespace DRARELOR.KDGJPrint.Model
             Surplus3 = string.Empty;
             Surplus4 = string.Empty;
             Surplus5 = string.Empty;
+            BillType = string.Empty;
             CreateUserName = string.Empty;
             CreateSite = string.Empty;
             ModifiedUserName = string.Empty;
@@ -290,6 +291,11 @@ namespace DRARELOR.KDGJPrint.Model
         /// 备用字段5
         /// </summary>
         public static string FieldSurplus5 = "SURPLUS5";
+
+        /// <summary>
+        /// 面单类型(录单方式，如散客录单 2|0)
+        /// </summary>
+        public static string FieldBillType = "BILL_TYPE";
 
         /// <summary>
         /// 创建时间
@@ -592,6 +598,37 @@ namespace DRARELOR.KDGJPrint.Model
         public string Surplus5 { get; set; }
 
         /// <summary>
+        /// 面单类型
+        /// </summary>
+        [FieldDescription("面单类型", true)]
+        public string BillType { get; set; }
+
+        /// <summary>
+        /// 服务类型(录单时设置，不入库)
+        /// </summary>
+        public string ORDER_SERVICETYPE { get; set; }
+
+        /// <summary>
+        /// 商品明细(录单时设置，不入库)
+        /// </summary>
+        public string GOODS_NAMES { get; set; }
+
+        /// <summary>
+        /// 寄件口岸区域编码(不入库)
+        /// </summary>
+        public string EntryPortRegionCode { get; set; }
+
+        /// <summary>
+        /// 目的口岸区域编码(不入库)
+        /// </summary>
+        public string DestPortRegionCode { get; set; }
+
+        /// <summary>
+        /// 拼接的寄收件地址(不入库)
+        /// </summary>
+        public string Address { get; set; }
+
+        /// <summary>
         /// 创建时间
         /// </summary>
         [FieldDescription("创建时间", true)]
@@ -813,6 +850,10 @@ namespace DRARELOR.KDGJPrint.Model
             if (dr.ContainsColumn(FieldSurplus5))
             {
                 Surplus5 = BaseBusinessLogic.ConvertToString(dr[FieldSurplus5]);
+            }
+            if (dr.ContainsColumn(FieldBillType))
+            {
+                BillType = BaseBusinessLogic.ConvertToString(dr[FieldBillType]);
             }
             if (dr.ContainsColumn(FieldCreateOn))
             {

@@ -252,6 +252,11 @@ namespace DRARELOR.KDGJPrint.Model
         public string IsDefault { get; set; }
 
         /// <summary>
+        /// 识别结果用途：1 寄件人，其他 收件人(不入库)
+        /// </summary>
+        public string FuncCode { get; set; }
+
+        /// <summary>
         /// 创建人姓名
         /// </summary>
         [FieldDescription("创建人姓名", true)]

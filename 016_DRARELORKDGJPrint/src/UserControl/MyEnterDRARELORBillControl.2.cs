@@ -78,16 +78,16 @@ namespace DRARELOR.KDGJPrint.UserControl
             {
                 string value = "{0}-{1}-{2}".FormatWith(new object[]
                 {
-                    baiduAddressEntity.province.Clone(),
-                    baiduAddressEntity.city.Clone(),
-                    baiduAddressEntity.district.Clone()
+                    baiduAddressEntity.result.addressComponent.province.Clone(),
+                    baiduAddressEntity.result.addressComponent.city.Clone(),
+                    baiduAddressEntity.result.addressComponent.district.Clone()
                 });
                 this.dgvReceiveArea.Text = value;
                 bool flag3 = this.dgvReceiveArea.Text.IsNullOrEmpty();
                 if (flag3)
                 {
                     BaseAreaManager baseAreaManager = new BaseAreaManager(DBConHelper.DbHelper);
-                    BaseAreaEntity baseAreaEntity = (from t in baseAreaManager.GetList<BaseAreaEntity>(new KeyValuePair<string, object>(BaseAreaEntity.FieldFullName, baiduAddressEntity.district.Clone()), 0, null)
+                    BaseAreaEntity baseAreaEntity = (from t in baseAreaManager.GetList<BaseAreaEntity>(new KeyValuePair<string, object>(BaseAreaEntity.FieldFullName, baiduAddressEntity.result.addressComponent.district.Clone()), 0, null)
                     select t).FirstOrDefault<BaseAreaEntity>();
                     bool flag4 = baseAreaEntity != null;
                     if (flag4)
@@ -123,14 +123,14 @@ namespace DRARELOR.KDGJPrint.UserControl
                 if (flag2)
                 {
                     drarelorPrintBillEntity.Id = Convert.ToDecimal(this.PrintBillId);
-                    this.JAuWUuFMC.Edit(drarelorPrintBillEntity);
+                    this._zpbManager.Update(drarelorPrintBillEntity);
                     this.btnSaveBill.Enabled = true;
                     XtraMessageBoxHelper.Show("更新成功", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
-                    drarelorPrintBillEntity.UniqueCode = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
-                    this.JAuWUuFMC.Add(drarelorPrintBillEntity, true, false);
+                    drarelorPrintBillEntity.OrderNumber = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
+                    this._zpbManager.Add(drarelorPrintBillEntity, true, false);
                     this.btnSaveBill.Enabled = true;
                     XtraMessageBoxHelper.Show("新增成功{0}条记录".FormatWith(new object[]
                     {
@@ -147,18 +147,18 @@ namespace DRARELOR.KDGJPrint.UserControl
             bool flag = !this.PrintBillId.IsNullOrEmpty();
             if (flag)
             {
-                drarelorPrintBillEntity = this.JAuWUuFMC.Get(this.PrintBillId);
+                drarelorPrintBillEntity = this._zpbManager.GetObject(this.PrintBillId);
                 drarelorPrintBillEntity.ModifiedOn = new DateTime?(DateTime.Now);
             }
             else
             {
-                drarelorPrintBillEntity.CreateOn = new DateTime?(DateTime.Now);
+                drarelorPrintBillEntity.CreateOn = DateTime.Now;
             }
-            drarelorPrintBillEntity.MYSEND_NAME = this.txtSendMan.Text.Trim();
-            drarelorPrintBillEntity.Send_Phone = this.txtSendPhone.Text.Trim();
-            drarelorPrintBillEntity.SEND_COMPANY = this.txtSendCompany.Text.Trim();
-            drarelorPrintBillEntity.MYSEND_ADDRESS = this.txtSendAddress.Text.Trim();
-            drarelorPrintBillEntity.Send_Postcode = this.btnSendPostcode.Text.Trim();
+            drarelorPrintBillEntity.SendMan = this.txtSendMan.Text.Trim();
+            drarelorPrintBillEntity.SendPhone = this.txtSendPhone.Text.Trim();
+            drarelorPrintBillEntity.SendCompany = this.txtSendCompany.Text.Trim();
+            drarelorPrintBillEntity.SendAddress = this.txtSendAddress.Text.Trim();
+            drarelorPrintBillEntity.SendPostcode = this.btnSendPostcode.Text.Trim();
             bool flag2 = !this.dgvSendArea.Text.Trim().IsNullOrEmpty();
             if (flag2)
             {
@@ -166,15 +166,15 @@ namespace DRARELOR.KDGJPrint.UserControl
                 {
                     '-'
                 });
-                drarelorPrintBillEntity.MYSEND_PROVINCE = array2[0].Trim();
-                drarelorPrintBillEntity.MYSEND_CITY = array2[1].Trim();
-                drarelorPrintBillEntity.SEND_DISTRICT = array2[2].Trim();
+                drarelorPrintBillEntity.SendProvince = array2[0].Trim();
+                drarelorPrintBillEntity.SendCity = array2[1].Trim();
+                drarelorPrintBillEntity.SendCounty = array2[2].Trim();
             }
-            drarelorPrintBillEntity.MyRECEIVE_NAME = this.txtReceiveMan.Text.Trim();
-            drarelorPrintBillEntity.Receive_Phone = this.txtReceivePhone.Text.Trim();
-            drarelorPrintBillEntity.RECEIVE_COMPANY = this.txtReceiveCompany.Text.Trim();
-            drarelorPrintBillEntity.MyRECEIVE_ADDRESS = this.txtReceiveAddress.Text.Trim();
-            drarelorPrintBillEntity.Receive_Postcode = this.btnReceivePostcode.Text.Trim();
+            drarelorPrintBillEntity.ReceiveMan = this.txtReceiveMan.Text.Trim();
+            drarelorPrintBillEntity.ReceivePhone = this.txtReceivePhone.Text.Trim();
+            drarelorPrintBillEntity.ReceiveCompany = this.txtReceiveCompany.Text.Trim();
+            drarelorPrintBillEntity.ReceiveAddress = this.txtReceiveAddress.Text.Trim();
+            drarelorPrintBillEntity.ReceivePostcode = this.btnReceivePostcode.Text.Trim();
             bool flag3 = !this.dgvReceiveArea.Text.Trim().IsNullOrEmpty();
             if (flag3)
             {
@@ -182,12 +182,12 @@ namespace DRARELOR.KDGJPrint.UserControl
                 {
                     '-'
                 });
-                drarelorPrintBillEntity.MyRECEIVE_PROVINCE = array[0].Trim();
-                drarelorPrintBillEntity.myReceive_city = array[1].Trim();
-                drarelorPrintBillEntity.Receive_district = array[2].Trim();
+                drarelorPrintBillEntity.ReceiveProvince = array[0].Trim();
+                drarelorPrintBillEntity.ReceiveCity = array[1].Trim();
+                drarelorPrintBillEntity.ReceiveCounty = array[2].Trim();
             }
-            drarelorPrintBillEntity.GOODS_NAMES_REMARK = this.cmbGoodsName.Text.Trim();
-            drarelorPrintBillEntity.TOTAL_NUMBER = this.txtTotalNumber.Text.Trim();
+            drarelorPrintBillEntity.GoodsName = this.cmbGoodsName.Text.Trim();
+            drarelorPrintBillEntity.TotalNumber = this.txtTotalNumber.Text.Trim();
             bool flag4 = !this.txtToPayMent.Text.Trim().IsNullOrEmpty();
             if (flag4)
             {
@@ -207,9 +207,9 @@ namespace DRARELOR.KDGJPrint.UserControl
             }
             drarelorPrintBillEntity.GOODS_PAYMENT = new decimal?(default(decimal));
             drarelorPrintBillEntity.Remark = this.txtRemark.Text.Trim();
-            drarelorPrintBillEntity.ORDER_SENDTYPE = "2|0";
-            drarelorPrintBillEntity.STORE_NAME = this.cbmShop.GetSelectOrderInfo().storeName.ToString();
-            drarelorPrintBillEntity.STORE_ID = this.getStoreId().ToString();
+            drarelorPrintBillEntity.BillType = "2|0";
+            drarelorPrintBillEntity.Surplus1 = this.GetSelectOrderInfo(this.cbmShop).ShopName.ToString();
+            drarelorPrintBillEntity.Surplus2 = this.getStoreId().ToString();
             drarelorPrintBillEntity.ORDER_SERVICETYPE = "0";
             drarelorPrintBillEntity.GOODS_NAMES = null;
             return drarelorPrintBillEntity;
@@ -243,7 +243,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             bool confirm = XtraMessageBoxHelper.Confirm("确定清空其他信息？");
             if (confirm)
             {
-                this.ClearOtherInfo();
+                this.ClearGoodsInfo();
             }
         }
     }

@@ -59,8 +59,8 @@
           private void BtnClear_Click(object sender, EventArgs e)
           {
               ClearGoodsInfo();
-              // Reset clears goods details, then runs byEXNGdFJ, then clears sender details.
-              byEXNGdFJ();
+              // Reset clears goods details, then runs ClearReceiveManInfo, then clears sender details.
+              ClearReceiveManInfo();
               ClearSendInfo();
           }
 
@@ -69,16 +69,16 @@
           /// </summary>
           private void SetReceiveModel(DrarelorUserEntity zEntity)
           {
-              txtReceiveMan.EditValue = zEntity.UserName;
-              dgvReceiveArea.EditValue = string.Format("{0}-{1}-{2}", zEntity.ProvinceName, zEntity.CityName, zEntity.AreaName);
-              txtReceiveAddress.EditValue = zEntity.UserAddress;
+              txtReceiveMan.EditValue = zEntity.Realname;
+              dgvReceiveArea.EditValue = string.Format("{0}-{1}-{2}", zEntity.Province, zEntity.City, zEntity.County);
+              txtReceiveAddress.EditValue = zEntity.Address;
               // Prefers the landline and uses the mobile only when the phone is null or empty.
-              txtReceivePhone.EditValue = string.IsNullOrEmpty((zEntity.UserPhone)) ? zEntity.UserMobile : zEntity.UserPhone;
-              txtReceiveCompany.EditValue = zEntity.UserFirm;
+              txtReceivePhone.EditValue = string.IsNullOrEmpty((zEntity.TelePhone)) ? zEntity.Mobile : zEntity.TelePhone;
+              txtReceiveCompany.EditValue = zEntity.Company;
               txtRemark.EditValue = zEntity.Remark;
-              // Runs LXXlV8Q4T after the receiver fields are filled. It is not run after the
+              // Runs ShowReceiveAreaTip after the receiver fields are filled. It is not run after the
               // sender fields are filled in SetSendModel.
-              LXXlV8Q4T(this, null);
+              ShowReceiveAreaTip(this, null);
           }
 
 
@@ -98,13 +98,13 @@
               bool flag = tmpModel != null;
               if (flag)
               {
-                  txtSendMan.EditValue = tmpModel.UserName;
-                  dgvSendArea.EditValue = string.Format("{0}-{1}-{2}", tmpModel.ProvinceName, tmpModel.CityName, tmpModel.AreaName);
-                  txtSendAddress.EditValue = tmpModel.UserAddress;
+                  txtSendMan.EditValue = tmpModel.Realname;
+                  dgvSendArea.EditValue = string.Format("{0}-{1}-{2}", tmpModel.Province, tmpModel.City, tmpModel.County);
+                  txtSendAddress.EditValue = tmpModel.Address;
                   // Phone and mobile are joined with a space, so one of them empty leaves a
                   // leading or trailing space. The recognition path keeps just one number instead.
-                  txtSendPhone.EditValue = tmpModel.UserPhone + " " + tmpModel.UserMobile;
-                  txtSendCompany.EditValue = tmpModel.UserFirm;
+                  txtSendPhone.EditValue = tmpModel.TelePhone + " " + tmpModel.Mobile;
+                  txtSendCompany.EditValue = tmpModel.Company;
                   txtReceiveMan.Focus();
                   txtReceiveMan.SelectAll();
                   // Marks that a default sender was loaded. This is only set when a default sender
@@ -144,7 +144,7 @@
               // This control is disabled while the modal dialog is open and enabled again
               // afterwards. It is not inside a finally, so an exception from the dialog leaves it
               // disabled.
-              KEB6Ami0Ys.Enabled = false;
+              simpleButton4.Enabled = false;
               using (FrmRecognitionAddress frmRecognitionAddress = new FrmRecognitionAddress())
               {
                   frmRecognitionAddress.Owner = (Form)this.FindForm();
@@ -173,7 +173,7 @@
                       }
                   }
               }
-              KEB6Ami0Ys.Enabled = true;
+              simpleButton4.Enabled = true;
           }
 
           private void btnSendSend_Click(object sender, EventArgs e)
@@ -207,24 +207,24 @@
           /// <param name="zEntity"></param>
           private void SetSendModel(DrarelorUserEntity zEntity)
           {
-              txtSendMan.EditValue = zEntity.UserName;
-              dgvSendArea.EditValue = string.Format("{0}-{1}-{2}", zEntity.ProvinceName, zEntity.CityName, zEntity.AreaName);
-              txtSendAddress.EditValue = zEntity.UserAddress;
-              txtSendPhone.EditValue = string.IsNullOrEmpty(zEntity.UserPhone) ? zEntity.UserMobile : zEntity.UserPhone;
-              txtSendCompany.EditValue = zEntity.UserFirm;
+              txtSendMan.EditValue = zEntity.Realname;
+              dgvSendArea.EditValue = string.Format("{0}-{1}-{2}", zEntity.Province, zEntity.City, zEntity.County);
+              txtSendAddress.EditValue = zEntity.Address;
+              txtSendPhone.EditValue = string.IsNullOrEmpty(zEntity.TelePhone) ? zEntity.Mobile : zEntity.TelePhone;
+              txtSendCompany.EditValue = zEntity.Company;
               txtRemark.EditValue = zEntity.Remark;
           }
 
           private void OnBeginInvokeFirst(object sender, EventArgs e)
           {
-              // BeginInvoke puts mPahJHI5K on the message queue, so it runs after the current
+              // BeginInvoke puts CheckSendArea on the message queue, so it runs after the current
               // event handler returns rather than inside it.
-              this.BeginInvoke(new MethodInvoker(mPahJHI5K));
+              this.BeginInvoke(new MethodInvoker(CheckSendArea));
           }
 
           private void OnBeginInvokeSecond(object sender, EventArgs e)
           {
-              this.BeginInvoke(new MethodInvoker(ahfmHqSHG));
+              this.BeginInvoke(new MethodInvoker(CheckReceiveArea));
           }
 
 
@@ -249,15 +249,15 @@
               // The region text is "Province-City-Area", the same form used when loading a stored
               // sender, e.g. parts A, B, C give "A-B-C".
               string areaText = string.Format("{0}-{1}-{2}",
-                  Convert.ToString(addEntity.Result.AddrObj.Province),
-                  Convert.ToString(addEntity.Result.AddrObj.City),
-                  Convert.ToString(addEntity.Result.AddrObj.Area));
+                  Convert.ToString(addEntity.result.addressComponent.province),
+                  Convert.ToString(addEntity.result.addressComponent.city),
+                  Convert.ToString(addEntity.result.addressComponent.district));
               dgvSendArea.EditValue = areaText;
               // 地区仍为空时根据区县名称查询地区库
               if (string.IsNullOrEmpty(dgvSendArea.Text))
               {
                   BaseAreaManager areaManager = new BaseAreaManager(DBConHelper.DbHelper);
-                  BaseAreaEntity areaEntity = areaManager.GetList<BaseAreaEntity>(new KeyValuePair<string, object>(BaseAreaEntity.FieldFullName, Convert.ToString(addEntity.Result.AddrObj.Area)), 0, null).FirstOrDefault();
+                  BaseAreaEntity areaEntity = areaManager.GetList<BaseAreaEntity>(new KeyValuePair<string, object>(BaseAreaEntity.FieldFullName, Convert.ToString(addEntity.result.addressComponent.district)), 0, null).FirstOrDefault();
                   if (areaEntity != null)
                   {
                       // Climbs the local table from area to city to province through ParentId, two

@@ -23,7 +23,7 @@ namespace DRARELOR.KDGJPrint.UserControl
         /// </summary>
         private void SendAddress_Click(object sender, EventArgs e)
         {
-            JMw6wT59s5.Enabled = false;
+            simpleButton3.Enabled = false;
             FrmAddressBook frmAddressBook = new FrmAddressBook();
             frmAddressBook.Chooses = "选择地址信息";
             // The selection is read on a Cancel result, not on OK. An empty ChooseId means nothing
@@ -35,23 +35,23 @@ namespace DRARELOR.KDGJPrint.UserControl
                 {
                     DrarelorUserManager drarelorUserManager = new DrarelorUserManager(DBConHelper.DbHelper);
 
-                    DrarelorUserEntity model = (DrarelorUserEntity)drarelorUserManager.GetModel(frmAddressBook.ChooseId);
+                    DrarelorUserEntity model = (DrarelorUserEntity)drarelorUserManager.GetObject(frmAddressBook.ChooseId);
                     if (model != null)
                     {
-                        txtSendMan.Text = model.Name;
+                        txtSendMan.Text = model.Realname;
                         dgvSendArea.Text = string.Format("{0}-{1}-{2}", model.Province, model.City, model.County);
                         txtSendAddress.Text = model.Address;
                         // When both numbers are present the sender phone becomes
                         // "mobile/telephone". Otherwise the telephone is preferred over the
                         // mobile, the reverse of the receiver order. If both are empty the
                         // existing phone text is kept.
-                        if (!string.IsNullOrEmpty(model.Telephone) && !string.IsNullOrEmpty(model.Mobile))
+                        if (!string.IsNullOrEmpty(model.TelePhone) && !string.IsNullOrEmpty(model.Mobile))
                         {
-                            txtSendPhone.Text = model.Mobile + "/" + model.Telephone;
+                            txtSendPhone.Text = model.Mobile + "/" + model.TelePhone;
                         }
-                        else if (!string.IsNullOrEmpty(model.Telephone))
+                        else if (!string.IsNullOrEmpty(model.TelePhone))
                         {
-                            txtSendPhone.Text = model.Telephone;
+                            txtSendPhone.Text = model.TelePhone;
                         }
                         else if (!string.IsNullOrEmpty(model.Mobile))
                         {
@@ -67,12 +67,12 @@ namespace DRARELOR.KDGJPrint.UserControl
                 }
             }
             frmAddressBook.Dispose();
-            JMw6wT59s5.Enabled = true;
+            simpleButton3.Enabled = true;
         }
 
         private void ReceiveAddress_Click(object sender, EventArgs e)
         {
-            Zax6HgoYof.Enabled = false;
+            simpleButton5.Enabled = false;
             FrmAddressBook frmAddressBook = new FrmAddressBook();
             frmAddressBook.Chooses = "选择地址信息";
             if (frmAddressBook.ShowDialog() == DialogResult.Cancel)
@@ -82,26 +82,26 @@ namespace DRARELOR.KDGJPrint.UserControl
                 {
                     DrarelorUserManager drarelorUserManager = new DrarelorUserManager(DBConHelper.DbHelper);
 
-                    DrarelorUserEntity model = (DrarelorUserEntity)drarelorUserManager.GetModel(frmAddressBook.ChooseId);
+                    DrarelorUserEntity model = (DrarelorUserEntity)drarelorUserManager.GetObject(frmAddressBook.ChooseId);
                     if (model != null)
                     {
-                        txtReceiveMan.Text = model.Name;
+                        txtReceiveMan.Text = model.Realname;
                         dgvReceiveArea.Text = string.Format("{0}-{1}-{2}", model.Province, model.City, model.County);
                         txtReceiveAddress.Text = model.Address;
                         // When both numbers are present the receiver phone becomes
                         // "mobile/telephone". Otherwise the mobile is preferred over the
                         // telephone.
-                        if (!string.IsNullOrEmpty(model.Telephone) && !string.IsNullOrEmpty(model.Mobile))
+                        if (!string.IsNullOrEmpty(model.TelePhone) && !string.IsNullOrEmpty(model.Mobile))
                         {
-                            txtReceivePhone.Text = model.Mobile + "/" + model.Telephone;
+                            txtReceivePhone.Text = model.Mobile + "/" + model.TelePhone;
                         }
                         else if (!string.IsNullOrEmpty(model.Mobile))
                         {
                             txtReceivePhone.Text = model.Mobile;
                         }
-                        else if (!string.IsNullOrEmpty(model.Telephone))
+                        else if (!string.IsNullOrEmpty(model.TelePhone))
                         {
-                            txtReceivePhone.Text = model.Telephone;
+                            txtReceivePhone.Text = model.TelePhone;
                         }
                         txtReceiveCompany.Text = model.Company;
                         btnReceivePostcode.Text = model.Postcode;
@@ -112,7 +112,7 @@ namespace DRARELOR.KDGJPrint.UserControl
                 }
             }
             frmAddressBook.Dispose();
-            Zax6HgoYof.Enabled = true;
+            simpleButton5.Enabled = true;
         }
 
         /// <summary>
@@ -130,15 +130,15 @@ namespace DRARELOR.KDGJPrint.UserControl
                 return;
             }
 
-            string printerName = BillPrintHelper.GetDefaultPrinterName("DZMD");
-            string printName = BillPrintHelper.GetDefaultTemplateName("DZMD");
+            string printerName = ManagerHelper.GetMDDefaultPrinter("DZMD");
+            string printName = ManagerHelper.GetMDDefaultTemplatePath("DZMD");
             if (string.IsNullOrEmpty(printerName) || string.IsNullOrEmpty(printName))
             {
                 XtraMessageBox.Show("请先前往【其他】-【默认打印机】里面设置默认电子面单打印信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 simpleButton6.Enabled = true;
                 return;
             }
-            DrarelorPrintBillEntity drarelorOrderEntity = GetDrarelorOrderList();
+            DrarelorPrintBillEntity drarelorOrderEntity = GetPrintBillEntity();
             bool isRePrint;
 
             string sendArea = "";
@@ -148,7 +148,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             // Fills the area and fence strings used by the chosen template. They are passed to the
             // print helper below.
             GetPrintAreaInfo(printName, ref sendArea, ref receiveArea, ref sendFence, ref receiveFence);
-            MYn79JfYG.Printer.PrinterName = printerName;
+            _grdReport.Printer.PrinterName = printerName;
             DrarelorElectronicInfo electronicInfo = GetNewTBElectronicInfo(receiveArea);
             // On this path the print button is not enabled again; simpleButton1 is enabled
             // instead.
@@ -171,7 +171,7 @@ namespace DRARELOR.KDGJPrint.UserControl
                 // A new waybill code is "GJ", then a 16-digit timestamp, then a random number
                 // zero-padded to 10 digits. For example, 12:30:45.12 on a given day gives "GJ" +
                 // "yyyyMMdd123045" + "12" + "0000004711", which is 28 characters in all.
-                drarelorOrderEntity.WaybillCode = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
+                drarelorOrderEntity.OrderNumber = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
             }
             if (drarelorOrderEntity == null)
             {
@@ -189,12 +189,12 @@ namespace DRARELOR.KDGJPrint.UserControl
                 PrintTotal();
                 ClearBillPrintIds();
                 ResetPrintCache();
-                drarelorOrderEntity.WaybillCode = "";
+                drarelorOrderEntity.OrderNumber = "";
                 if (!string.IsNullOrEmpty(PrintBillId))
                 {
                     CloseMain();
                 }
-                o3Dwnng9W.Clear();
+                EntityList.Clear();
             }
 
         }
@@ -205,21 +205,21 @@ namespace DRARELOR.KDGJPrint.UserControl
         /// </summary>
         private void ConfirmTransId(DrarelorNewOrderPrintBillEntity model, string ConfirmmarkTransId)
         {
-            if (model != null && !string.IsNullOrEmpty(model.BillCode))
+            if (model != null && !string.IsNullOrEmpty(model.BILL_CODE))
             {
                 // When no print info was supplied, it is built as sender company, name and phone
                 // joined by commas, then the sender area and address, then the same fields for the
                 // receiver.
                 if (string.IsNullOrEmpty(model.PrintInfo))
                 {
-                    List<string> sendMode = new List<string>() { model.SendCompany, model.SendMan, model.SendPhone };
-                    List<string> recMode = new List<string>() { model.RevCompany, model.RevMan, model.RevPhone };
-                    model.PrintInfo = string.Join(",", sendMode) + (model.SendArea + model.SendAdd) + string.Join(",", recMode) + (model.RevArea + model.RevAdd);
+                    List<string> sendMode = new List<string>() { model.SEND_COMPANY, model.SEND_MAN, model.SEND_PHONE };
+                    List<string> recMode = new List<string>() { model.REC_COMPANY, model.REC_MAN, model.REC_PHONE };
+                    model.PrintInfo = string.Join(",", sendMode) + (model.SendArea + model.SEND_ADDRESS) + string.Join(",", recMode) + (model.RevArea + model.REC_ADDRESS);
                 }
                 // The model is added before PrintEx so that the report data includes it. The list
                 // is cleared in Print_Click's finally block.
-                o3Dwnng9W.Add(model);
-                MYn79JfYG.PrintEx(GRPrintGenerateStyle.grpgsPreviewAll, false);
+                EntityList.Add(model);
+                _grdReport.PrintEx(GRPrintGenerateStyle.grpgsPreviewAll, false);
                 XtraMessageBox.Show(string.Format("打印成功，生成订单请在已打印订单列表中查看。"), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else if (!string.IsNullOrEmpty(ConfirmmarkTransId))

@@ -21,7 +21,7 @@ namespace DRARELOR.KDGJPrint.UserControl
         /// </summary>
         private void CheckPrintService()
         {
-            string printMessage = MYn79JfYG.Printer.PrinterName + "正在打印" + o3Dwnng9W.Count
+            string printMessage = _grdReport.Printer.PrinterName + "正在打印" + EntityList.Count
                 + "条打印记录，已经提交给打印机，提交时间：" + DateTime.Now.ToString(BaseSystemInfo.DateTimeFormat);
 
             string firstServiceStatus = GetServiceStatus("");
@@ -32,8 +32,8 @@ namespace DRARELOR.KDGJPrint.UserControl
                 XtraMessageBox.Show("系统RpcSs或则Spooler两个打印服务未启动", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
-            string printStatus = GetPrintStatus(MYn79JfYG.Printer.PrinterName);
-            string printerMessage = MYn79JfYG.Printer.PrinterName + "打印机状态：" + printStatus;
+            string printStatus = GetPrintStatus(_grdReport.Printer.PrinterName);
+            string printerMessage = _grdReport.Printer.PrinterName + "打印机状态：" + printStatus;
         }
 
         /// <summary>
@@ -54,10 +54,10 @@ namespace DRARELOR.KDGJPrint.UserControl
         {
             if (string.IsNullOrEmpty(Convert.ToString(cbmShop.EditValue)))
             {
-                cpj.Visible = true;
+                lbstors.Visible = true;
                 return false;
             }
-            cpj.Visible = false;
+            lbstors.Visible = false;
 
             #region 必填
 

@@ -29,7 +29,7 @@ namespace DRARELOR.KDGJPrint.UserControl
                 return;
             }
             flaf = true;
-            var entity = GetEntityInfo();
+            var entity = GetPrintBillEntity();
             simpleButton7.Enabled = true;
             if (entity == null)
             {
@@ -43,13 +43,13 @@ namespace DRARELOR.KDGJPrint.UserControl
                 // random number from 1 to 999999999 left-padded to 10 digits, e.g. "GJ2024..." +
                 // "0000012345". Two saves within the same hundredth rely only on the random part
                 // to differ.
-                entity.ID = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
-                JAuWUuFMC.Add(entity, true, false);
+                entity.OrderNumber = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
+                _zpbManager.Add(entity, true, false);
             }
             else
             {
-                entity.ID = PrintBillId;
-                JAuWUuFMC.Update(entity);
+                entity.Id = Convert.ToDecimal(PrintBillId);
+                _zpbManager.Update(entity);
             }
             simpleButton7.Enabled = true;
             if (CloseMain != null)
@@ -65,8 +65,8 @@ namespace DRARELOR.KDGJPrint.UserControl
         /// <param name="entity"></param>
         private void BuildAddress(DrarelorPrintBillEntity entity)
         {
-            List<string> fromAddress = new List<string>() { entity.FromCompany, entity.FromName, entity.FromAddress };
-            List<string> sendAddress = new List<string>() { entity.ToCompany, entity.ToName, entity.ToAddress };
+            List<string> fromAddress = new List<string>() { entity.SendCompany, entity.SendMan, entity.SendAddress };
+            List<string> sendAddress = new List<string>() { entity.ReceiveCompany, entity.ReceiveMan, entity.ReceiveAddress };
             // Each side's parts are joined with commas, but the region codes are appended with no
             // separator, e.g. "A,B,C" + "CN" + "D,E,F" + "US" gives "A,B,CCND,E,FUS". Null parts
             // become empty, so the result is at least four commas and never blank.
@@ -95,9 +95,9 @@ namespace DRARELOR.KDGJPrint.UserControl
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && yOR6UtOI5x != null)
+            if (disposing && components != null)
             {
-                yOR6UtOI5x.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -133,7 +133,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.simpleButton5.Size = new System.Drawing.Size(123, 21);
             this.simpleButton5.TabIndex = 34;
             this.simpleButton5.Text = "选择地址簿信息";
-            this.simpleButton5.Click += new System.EventHandler(this.simpleButton5_Click);
+            this.simpleButton5.Click += new System.EventHandler(this.ReceiveAddress_Click);
             // 
             // btnReceivePostcode
             // 
@@ -201,7 +201,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.dgvReceiveArea.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.dgvReceiveArea_EditValueChanging);
             this.dgvReceiveArea.TextChanged += new System.EventHandler(this.dgvReceiveArea_TextChanged);
             this.dgvReceiveArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvReceiveArea_KeyDown);
-            this.dgvReceiveArea.Leave += new System.EventHandler(this.dgvReceiveArea_Leave);
+            this.dgvReceiveArea.Leave += new System.EventHandler(this.ShowReceiveAreaTip);
             // 
             // gridView6
             // 
@@ -341,7 +341,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.simpleButton3.Size = new System.Drawing.Size(123, 21);
             this.simpleButton3.TabIndex = 34;
             this.simpleButton3.Text = "选择地址簿信息";
-            this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
+            this.simpleButton3.Click += new System.EventHandler(this.SendAddress_Click);
             // 
             // simpleButton1
             // 
@@ -352,7 +352,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.simpleButton1.Size = new System.Drawing.Size(84, 21);
             this.simpleButton1.TabIndex = 34;
             this.simpleButton1.Text = "清空发件人";
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.simpleButton1.Click += new System.EventHandler(this.BtnClearSend_Click);
             // 
             // btnSendPostcode
             // 
@@ -511,7 +511,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.txtSendAddress.Properties.NullValuePromptShowForEmptyValue = true;
             this.txtSendAddress.Size = new System.Drawing.Size(318, 20);
             this.txtSendAddress.TabIndex = 7;
-            this.txtSendAddress.Leave += new System.EventHandler(this.txtSendAddress_Leave);
+            this.txtSendAddress.Leave += new System.EventHandler(this.txtSendBelongTo_EditValueChanged);
             // 
             // btnSaveBill
             // 
@@ -531,7 +531,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.simpleButton2.Size = new System.Drawing.Size(105, 33);
             this.simpleButton2.TabIndex = 33;
             this.simpleButton2.Text = "重置";
-            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.simpleButton2.Click += new System.EventHandler(this.BtnClear_Click);
             // 
             // simpleButton4
             // 
@@ -540,7 +540,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.simpleButton4.Size = new System.Drawing.Size(117, 21);
             this.simpleButton4.TabIndex = 35;
             this.simpleButton4.Text = "智能识别地址";
-            this.simpleButton4.Click += new System.EventHandler(this.simpleButton4_Click);
+            this.simpleButton4.Click += new System.EventHandler(this.btnReceiveArea_Click);
             // 
             // lbstors
             // 
@@ -583,7 +583,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.btnClearBillCodeAndOrderNumber.Size = new System.Drawing.Size(84, 20);
             this.btnClearBillCodeAndOrderNumber.TabIndex = 32;
             this.btnClearBillCodeAndOrderNumber.Text = "清空其他";
-            this.btnClearBillCodeAndOrderNumber.Click += new System.EventHandler(this.btnClearBillCodeAndOrderNumber_Click);
+            this.btnClearBillCodeAndOrderNumber.Click += new System.EventHandler(this.btnClearOther_Click);
             // 
             // groupControl1
             // 
@@ -629,7 +629,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.txtTotalNumber.Properties.MaxLength = 6;
             this.txtTotalNumber.Size = new System.Drawing.Size(96, 20);
             this.txtTotalNumber.TabIndex = 47;
-            this.txtTotalNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTotalNumber_KeyPress);
+            this.txtTotalNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox8_KeyPress);
             // 
             // txtToPayMent
             // 
@@ -686,7 +686,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.simpleButton6.Size = new System.Drawing.Size(105, 33);
             this.simpleButton6.TabIndex = 33;
             this.simpleButton6.Text = "保存并打印";
-            this.simpleButton6.Click += new System.EventHandler(this.simpleButton6_Click);
+            this.simpleButton6.Click += new System.EventHandler(this.Print_Click);
             // 
             // alertControl1
             // 
@@ -765,52 +765,52 @@ namespace DRARELOR.KDGJPrint.UserControl
         private DevExpress.XtraGrid.Columns.GridColumn dbId;
         #region Title
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.TextEdit txtReceiveCompany;
+        public DevExpress.XtraEditors.TextEdit txtReceiveCompany;
         private DevExpress.XtraEditors.LabelControl lblSendPhone;
-        private DevExpress.XtraEditors.TextEdit txtSendPhone;
+        public DevExpress.XtraEditors.TextEdit txtSendPhone;
         private DevExpress.XtraEditors.LabelControl labelControl6;
-        private DevExpress.XtraEditors.ButtonEdit btnReceivePostcode;
+        public DevExpress.XtraEditors.ButtonEdit btnReceivePostcode;
         private System.Windows.Forms.Label lbstors;
         private DevExpress.XtraEditors.LabelControl lblSendMan;
-        private DevExpress.XtraEditors.TextEdit txtReceiveMan;
-        private DevExpress.XtraEditors.TextEdit txtReceivePhone;
+        public DevExpress.XtraEditors.TextEdit txtReceiveMan;
+        public DevExpress.XtraEditors.TextEdit txtReceivePhone;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.LabelControl lblRemark;
-        private DevExpress.XtraEditors.TextEdit txtSendAddress;
-        private DevExpress.XtraEditors.MemoEdit txtRemark;
+        public DevExpress.XtraEditors.TextEdit txtSendAddress;
+        public DevExpress.XtraEditors.MemoEdit txtRemark;
         private DevExpress.XtraEditors.LabelControl lblToPayMent;
-        private DevExpress.XtraEditors.TextEdit txtToPayMent;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        public DevExpress.XtraEditors.TextEdit txtToPayMent;
+        public DevExpress.XtraEditors.SimpleButton simpleButton1;
         private DevExpress.XtraEditors.SimpleButton simpleButton5;
         private DevExpress.XtraEditors.LabelControl labelControl5;
-        private DevExpress.XtraEditors.LabelControl lblReceiveMan;
+        public DevExpress.XtraEditors.LabelControl lblReceiveMan;
         private DevExpress.XtraEditors.LabelControl lblReceivePhone;
-        private DevExpress.XtraEditors.LabelControl lblSendAddress;
-        private DevExpress.XtraEditors.LabelControl lblReceiveAddress;
-        private DevExpress.XtraEditors.GridLookUpEdit dgvReceiveArea;
-        private DevExpress.XtraEditors.SimpleButton simpleButton6;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbGoodsName;
-        private DevExpress.XtraEditors.TextEdit txtTotalNumber;
-        private DevExpress.XtraEditors.SimpleButton btnSaveBill;
-        private DevExpress.XtraEditors.GridLookUpEdit dgvSendArea;
-        private DevExpress.XtraEditors.LabelControl lblSendArea;
-        private DevExpress.XtraEditors.ButtonEdit btnSendPostcode;
-        private DevExpress.XtraEditors.LabelControl lblReceiveArea;
-        private DevExpress.XtraEditors.TextEdit txtSendCompany;
-        private DevExpress.XtraEditors.TextEdit txtReceiveAddress;
-        private DevExpress.XtraEditors.ComboBoxEdit cbmShop;
+        public DevExpress.XtraEditors.LabelControl lblSendAddress;
+        public DevExpress.XtraEditors.LabelControl lblReceiveAddress;
+        public DevExpress.XtraEditors.GridLookUpEdit dgvReceiveArea;
+        public DevExpress.XtraEditors.SimpleButton simpleButton6;
+        public DevExpress.XtraEditors.ComboBoxEdit cmbGoodsName;
+        public DevExpress.XtraEditors.TextEdit txtTotalNumber;
+        public DevExpress.XtraEditors.SimpleButton btnSaveBill;
+        public DevExpress.XtraEditors.GridLookUpEdit dgvSendArea;
+        public DevExpress.XtraEditors.LabelControl lblSendArea;
+        public DevExpress.XtraEditors.ButtonEdit btnSendPostcode;
+        public DevExpress.XtraEditors.LabelControl lblReceiveArea;
+        public DevExpress.XtraEditors.TextEdit txtSendCompany;
+        public DevExpress.XtraEditors.TextEdit txtReceiveAddress;
+        public DevExpress.XtraEditors.ComboBoxEdit cbmShop;
         private DevExpress.XtraEditors.SimpleButton simpleButton3;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.LabelControl lblGoodsType;
-        private DevExpress.XtraEditors.TextEdit txtSendMan;
-        private DevExpress.XtraEditors.SimpleButton btnClearReceiveMan;
-        private DevExpress.XtraEditors.SimpleButton simpleButton7;
-        private DevExpress.XtraEditors.GroupControl groupSendMan;
-        private DevExpress.XtraEditors.GroupControl groupReceiveMan;
+        public DevExpress.XtraEditors.TextEdit txtSendMan;
+        public DevExpress.XtraEditors.SimpleButton btnClearReceiveMan;
+        public DevExpress.XtraEditors.SimpleButton simpleButton7;
+        public DevExpress.XtraEditors.GroupControl groupSendMan;
+        public DevExpress.XtraEditors.GroupControl groupReceiveMan;
         private DevExpress.XtraEditors.SimpleButton simpleButton4;
         private System.Windows.Forms.Label label2;
-        private DevExpress.XtraEditors.SimpleButton simpleButton2;
-        private DevExpress.XtraEditors.SimpleButton btnClearBillCodeAndOrderNumber;
+        public DevExpress.XtraEditors.SimpleButton simpleButton2;
+        public DevExpress.XtraEditors.SimpleButton btnClearBillCodeAndOrderNumber;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         public DevExpress.XtraBars.Alerter.AlertControl alertControl1;
         #endregion

@@ -118,7 +118,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             DrarelorShopInfo selectOrder = GetSelectOrderInfo(cbmShop);
             if (selectOrder != null)
             {
-                siteId = selectOrder.Store_Code;
+                siteId = selectOrder.ShopId;
             }
             else {
                 siteId = "";
@@ -179,7 +179,7 @@ namespace DRARELOR.KDGJPrint.UserControl
                     // example Id 12 and Name "Main" give "12_Main"; GetSelectOrderInfo looks the
                     // shop up again by rebuilding this same text, so both places must change
                     // together.
-                    cbmShops.Properties.Items.Add(item.Id + "_" + item.Name);
+                    cbmShops.Properties.Items.Add(item.PaltformName + "_" + item.ShopName);
                 }
                 // Selecting index 0 is only reached when at least one item was added; items
                 // already in the picker are not cleared, so calling this twice appends a second
@@ -211,7 +211,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             // Matching rebuilds the "Id_Name" text from each shop, so it must stay in step with
             // the item format used when the picker is filled; if two shops produce the same text,
             // the first one in ShopInfos wins, and null comes back when nothing matches.
-            DrarelorShopInfo orderResult = ShopInfos.FirstOrDefault(a => (a.Id + "_" + a.Name).Equals(cbmShop.SelectedItem.ToString()));
+            DrarelorShopInfo orderResult = ShopInfos.FirstOrDefault(a => (a.PaltformName + "_" + a.ShopName).Equals(cbmShop.SelectedItem.ToString()));
             return orderResult;
         }
 

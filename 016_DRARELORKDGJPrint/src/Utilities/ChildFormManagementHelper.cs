@@ -254,8 +254,8 @@ namespace DRARELOR.KDGJPrint.Utilities
             }
 
             // These settings are applied to both reused and new windows so a reused browser window
-            // is maximized again.
-            MyForm.Dock = DockStyle.Fill;
+            // is maximized again. (Maximized alone fills the MDI area: docked as well, the MDI layout and
+            // the maximized bounds resize the window back and forth without end.)
             MyForm.WindowState = FormWindowState.Maximized;
             MyForm.BringToFront();
             MyForm.Activate();

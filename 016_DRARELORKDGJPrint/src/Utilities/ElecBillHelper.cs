@@ -12,12 +12,12 @@ using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJModel.CS.Local.LocalresponseModel;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.Model.Search;
 using DRARELOR.KDGJPrint.Utilities.Business;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using DRARELOR.KDGJPrint.Utilities.YCH;
 using DRARELOR.KDGJUtil;
 using DRARELOR.KDGJUtil.KDGJ.DRARELOR;
+using DrarelorOrderBatchEntityJsonTypes = DRARELOR.KDGJPrint.Model.DrarelorOrderBatchEntityJsonTypes;
 
 namespace DRARELOR.KDGJPrint.Utilities
 {

@@ -6,11 +6,10 @@ using DotNet.Model;
 using System.IO;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
-using DRARELOR.KDGJPrint.ApplicationConfig;
+using ImageConfigManager = ApplicationConfig.ImageConfigManager;
 using DotNet.Utilities;
 using System.Threading.Tasks;
 using DRARELOR.KDGJPrint;
-using System.Printing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

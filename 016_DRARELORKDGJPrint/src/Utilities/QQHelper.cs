@@ -19,7 +19,7 @@ namespace DRARELOR.KDGJPrint.Utilities
     /// <summary>
     /// 常用工具
     /// </summary>
-    public class ToolHelper
+    public partial class ToolHelper
     {
         /// <summary>
         /// 用默认浏览器打开网址

@@ -159,6 +159,18 @@ namespace DRARELOR.KDGJUtil
         public string msg { get; set; }
 
         /// <summary>
+        /// 返回的状态(调用方读写的另一名称，同 status)
+        /// </summary>
+        [JsonIgnore]
+        public bool success { get { return status; } set { status = value; } }
+
+        /// <summary>
+        /// 返回的消息(调用方读写的另一名称，同 msg)
+        /// </summary>
+        [JsonIgnore]
+        public string message { get { return msg; } set { msg = value; } }
+
+        /// <summary>
         /// 处理结果
         /// </summary>
         public void Set(bool status_, string msg_)

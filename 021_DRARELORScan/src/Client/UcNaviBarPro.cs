@@ -51,7 +51,7 @@ namespace DRARELOR.Scan.Client
             btnHide = new Button { Text = "<<", Dock = DockStyle.Bottom, Height = 30 };
             btnExport.Click += (s, e) => Cus_ExportClick?.Invoke();
             btnFeedback.Click += (s, e) => Cus_FeedbackClick?.Invoke();
-            btnHide.Click += (s, e) => { HiddenProc(); ShowExpand?.Invoke(this, EventArgs.Empty); };
+            btnHide.Click += (s, e) => HiddenProc();
 
             AutoScroll = true;
             // Docked Top controls stack in reverse order of adding.
@@ -122,8 +122,12 @@ namespace DRARELOR.Scan.Client
         /// <summary>展开导航栏</summary>
         public void ShowProc() => Visible = true;
 
-        /// <summary>收起导航栏</summary>
-        public void HiddenProc() => Visible = false;
+        /// <summary>收起导航栏（主窗体启动时按保存的状态收起时也由 ShowExpand 显示状态栏上的展开按钮）</summary>
+        public void HiddenProc()
+        {
+            Visible = false;
+            ShowExpand?.Invoke(this, EventArgs.Empty);
+        }
 
         private void HideGroups()
         {

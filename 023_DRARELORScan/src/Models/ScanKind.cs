@@ -166,6 +166,31 @@ namespace DRARELOR.Scan.Models
         [Description(@"中心转仓扫描")]
         CenterTransferScan = 46,
 
+        // 导入（FrmImport、ImportParseHelper、ImportCheckFactory、ImportHelper、CommonCheck）的四种类型：
+        // 同一份模版的列、校验器与编号（1:收件 2:发件 3:中转 4:三检）表明它们是上面四个取值的别名
+        [Description(@"收件")]
+        IN = Receipt,
+        [Description(@"收件")]
+        Receive = Receipt,
+        [Description(@"收件")]
+        揽件 = Receipt,
+        [Description(@"发件")]
+        OUT = SendBill,
+        [Description(@"发件")]
+        Returnee = SendBill,
+        [Description(@"发件")]
+        发件 = SendBill,
+        [Description(@"到件")]
+        TRANSHIP = ComeBill,
+        [Description(@"到件")]
+        Signin = ComeBill,
+        [Description(@"到件")]
+        到件 = ComeBill,
+        [Description(@"派件")]
+        THREECHECK = Dispatch,
+        [Description(@"派件")]
+        派件 = Dispatch,
+
         // 扫描界面（021）用到的取值
         CengHuan = 100,
         CenterScanNew = 101,
@@ -175,36 +200,25 @@ namespace DRARELOR.Scan.Models
         Classification = 105,
         Fgc_scan = 106,
         FrmStartTruck = 107,
-        IN = 108,
         List_scan = 109,
         LoadTruck = 110,
         LoadTruckTaskFinished = 111,
         Normal = 112,
-        OUT = 113,
         Out = 114,
         Parcel = 115,
         PleaseCart = 116,
         Rec_repeate_add = 117,
         Rec_scan = 118,
-        Receive = 119,
-        Returnee = 120,
         Roster = 121,
         Send = 122,
         SendToSite = 123,
         Sending_To_Branch_Scan = 124,
-        Signin = 125,
         SigningInOut = 126,
         SiteReceipt = 127,
         StartTruckLoadBill = 128,
         StartTrunk = 129,
-        THREECHECK = 130,
-        TRANSHIP = 131,
         分拨发件 = 132,
-        到件 = 133,
-        发件 = 134,
         发件扫描 = 135,
-        揽件 = 136,
-        派件 = 137,
         确认卸车任务 = 138,
         集发发件 = 139,
         集发收件 = 140,

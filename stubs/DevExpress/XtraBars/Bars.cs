@@ -278,7 +278,11 @@ namespace DevExpress.XtraBars
             {
                 if (Equals(editValue, value)) return;
                 editValue = value;
-                foreach (var v in Views) if (v.Text != Convert.ToString(value)) v.Text = Convert.ToString(value);
+                foreach (var v in Views)
+                {
+                    if (v is ToolStripControlHost h && h.Control is CheckBox box) box.Checked = value is bool on && on;
+                    else if (v.Text != Convert.ToString(value)) v.Text = Convert.ToString(value);
+                }
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
                 edit?.RaiseEditValueChanged(this);
             }
@@ -294,12 +298,19 @@ namespace DevExpress.XtraBars
                 c.SelectedIndexChanged += (s, e) => EditValue = c.SelectedItem;
                 v = c;
             }
+            else if (edit is RepositoryItemCheckEdit)
+            {
+                // a check box holding a bool
+                var box = new CheckBox { Text = Caption, AutoSize = true, BackColor = Color.Transparent, Checked = editValue is bool on && on };
+                box.CheckedChanged += (s, e) => EditValue = box.Checked;
+                return Register(new ToolStripControlHost(box), link, false);
+            }
             else
             {
                 var t = new ToolStripTextBox { Width = Math.Max(40, EditWidth > 0 ? EditWidth : Width) };
                 v = t;
             }
-            v.TextChanged += (s, e) => EditValue = v.Text;
+            v.TextChanged += (s, e) => { if (v.Text != Convert.ToString(editValue)) EditValue = v.Text; };
             Register(v, link, false);
             v.Text = Convert.ToString(editValue);
             return v;

@@ -188,6 +188,7 @@ namespace DevExpress.XtraBars.Ribbon
         private bool initializing;
         private RibbonPage selectedPage;
         private bool minimized;
+        private TabPage shownPage;   // the page a click on its header shows below a minimised ribbon
 
         public RibbonControl()
         {
@@ -210,8 +211,35 @@ namespace DevExpress.XtraBars.Ribbon
                 if (building) return;
                 selectedPage = tabs.SelectedTab?.Tag as RibbonPage;
                 SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+                Height = FullHeight;
+            };
+            tabs.MouseClick += (s, e) =>
+            {
+                if (!minimized) return;
+                shownPage = shownPage == tabs.SelectedTab ? null : tabs.SelectedTab;
+                Height = FullHeight;
             };
             ExpandCollapseItem = new BarButtonItem();
+        }
+
+        /// <summary>The page headers, plus (unless minimised) the selected page, as tall as its items need when they wrap.</summary>
+        private int FullHeight
+        {
+            get
+            {
+                int header = tabs.ItemSize.Height + 6;
+                if (minimized && shownPage == null) return header;
+                var strip = tabs.SelectedTab != null && tabs.SelectedTab.Controls.Count > 0 ? tabs.SelectedTab.Controls[0] as ToolStrip : null;
+                int body = strip == null ? 0 : strip.GetPreferredSize(new Size(Math.Max(tabs.DisplayRectangle.Width - 24, 100), 0)).Height;
+                int chrome = Math.Max(header, tabs.Height - tabs.DisplayRectangle.Height);
+                return chrome + Math.Max(80, body + 6);
+            }
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (!building && Height != FullHeight) Height = FullHeight;
         }
 
         private bool building;
@@ -247,7 +275,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public BarManager Manager { get { return null; } }
-        public bool Minimized { get { return minimized; } set { minimized = value; Height = value ? tabs.ItemSize.Height + 6 : 110; } }
+        public bool Minimized { get { return minimized; } set { minimized = value; shownPage = null; Height = FullHeight; } }
 
         public RibbonPage SelectedPage
         {
@@ -277,7 +305,8 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     if (!page.Visible) continue;
                     var tab = new TabPage(page.Text) { Tag = page };
-                    var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow };
+                    var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), LayoutStyle = ToolStripLayoutStyle.Flow };
+                    strip.ItemClicked += (s, e) => { if (shownPage != null) { shownPage = null; Height = FullHeight; } };
                     foreach (var group in page.Groups)
                     {
                         if (!group.Visible) continue;
@@ -290,6 +319,7 @@ namespace DevExpress.XtraBars.Ribbon
                 }
             }
             finally { building = false; }
+            Height = FullHeight;
         }
     }
 

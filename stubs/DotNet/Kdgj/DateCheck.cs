@@ -11,7 +11,7 @@ namespace DotNet.Utilities
             return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
-        public long GenerateTimeStamp(int type)
+        public long GenerateTimeStamp(int type = 0)
         {
             return TimeStamp();
         }

@@ -63,5 +63,14 @@ namespace DotNet.Utilities
         {
             return DateTime.TryParse(value, out _);
         }
+
+        /// <summary>
+        /// 文本长度在 [minLength, maxLength] 之内(空文本按长度 0 计)
+        /// </summary>
+        public static bool CheckLength(string value, int maxLength, int minLength)
+        {
+            int length = (value ?? string.Empty).Length;
+            return length <= maxLength && length >= minLength;
+        }
     }
 }

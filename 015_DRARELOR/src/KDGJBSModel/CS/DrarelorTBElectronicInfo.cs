@@ -26,5 +26,21 @@ namespace DRARELOR.KDGJBSModel.CS
         /// description.
         /// </summary>
         public bool Status { get; set; }
+        /// <summary>
+        /// 集包地名称(站点名称)
+        /// </summary>
+        public string ConsolidationName { get; set; }
+        /// <summary>
+        /// 始发网点编码
+        /// </summary>
+        public string OriginCode { get; set; }
+
+        /// <summary>
+        /// 大头笔
+        /// </summary>
+        public string getBig()
+        {
+            return BigPen;
+        }
     }
 }

@@ -640,6 +640,24 @@ namespace DRARELOR.KDGJPrint.Model
         }
 
         /// <summary>
+        /// 打印信息(寄件人、收件人信息拼接，打印回调时填写)
+        /// </summary>
+        [JsonIgnore]
+        public string PrintInfo { get; set; }
+
+        /// <summary>
+        /// 寄件区域(省市区)
+        /// </summary>
+        [JsonIgnore]
+        public string SendArea { get { return SEND_PROVINCE + SEND_CITY + SEND_COUNTY; } }
+
+        /// <summary>
+        /// 收件区域(省市区)
+        /// </summary>
+        [JsonIgnore]
+        public string RevArea { get { return REC_PROVINCE + REC_CITY + REC_COUNTY; } }
+
+        /// <summary>
         /// Holds the order's goods items. It has no default, so it stays null when the JSON omits
         /// goodInfo, and both goods helpers iterate it directly.
         /// </summary>

@@ -56,7 +56,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 		{
 			if (e.Valid)
 			{
-				DataRow dataRow = (DataRow)OiVGXLA3l.GetFocusedRow();
+				DataRow dataRow = (DataRow)gridViewSendMan.GetFocusedRow();
 			}
 		}
 
@@ -66,33 +66,33 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 			{
 				return;
 			}
-			System.Drawing.Point point = OiVGXLA3l.GridControl.PointToClient(Control.MousePosition);
-			GridHitInfo gridHitInfo = (GridHitInfo)OiVGXLA3l.CalcHitInfo(point);
+			System.Drawing.Point point = gridViewSendMan.GridControl.PointToClient(Control.MousePosition);
+			GridHitInfo gridHitInfo = (GridHitInfo)gridViewSendMan.CalcHitInfo(point);
 			if (gridHitInfo.InColumn && gridHitInfo.Column.Name.Equals("Check"))
 			{
 				// Clicking the Check column header toggles every row: when all rows are already
 				// checked it clears them all, otherwise it checks all, so a partly checked grid
 				// becomes fully checked.
-				if (GetCheckedCount(OiVGXLA3l) == OiVGXLA3l.RowCount)
+				if (GetCheckedCount(gridViewSendMan) == gridViewSendMan.RowCount)
 				{
-					UnSelectAll(OiVGXLA3l);
+					UnSelectAll(gridViewSendMan);
 				}
 				else
 				{
-					SelectAll(OiVGXLA3l);
+					SelectAll(gridViewSendMan);
 				}
 			}
 			// Toggles only the focused row, so this relies on the click having already moved focus
 			// to the row under the pointer.
 			if (gridHitInfo.InRow && gridHitInfo.InRowCell && gridHitInfo.Column.Name.Equals("Check"))
 			{
-				if (!Convert.ToBoolean(OiVGXLA3l.GetFocusedRowCellValue("Check")))
+				if (!Convert.ToBoolean(gridViewSendMan.GetFocusedRowCellValue("Check")))
 				{
-					CheckCurRow(OiVGXLA3l);
+					CheckCurRow(gridViewSendMan);
 				}
 				else
 				{
-					UnCheckCurRow(OiVGXLA3l);
+					UnCheckCurRow(gridViewSendMan);
 				}
 			}
 		}
@@ -102,12 +102,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 			// Check marks mirror the grid selection: every row is cleared first, then only rows
 			// owning a selected cell are set, so checks made earlier are replaced each time the
 			// selection changes.
-			UnSelectAll(OiVGXLA3l);
-			GridCell[] array = OiVGXLA3l.GetSelectedCells();
+			UnSelectAll(gridViewSendMan);
+			GridCell[] array = gridViewSendMan.GetSelectedCells();
 			for (int i = 0; i < array.Length; i++)
 			{
 				GridCell gridCell = array[i];
-				OiVGXLA3l.SetRowCellValue(gridCell.RowHandle, OiVGXLA3l.Columns["Check"], true);
+				gridViewSendMan.SetRowCellValue(gridCell.RowHandle, gridViewSendMan.Columns["Check"], true);
 			}
 		}
 
@@ -146,23 +146,23 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 
 		private void btnOk_Click(object sender, EventArgs e)
 		{
-			Fusbbkr0L.Enabled = false;
-			if (OiVGXLA3l.SelectedRowsCount == 0)
+			simpleButton6.Enabled = false;
+			if (gridViewSendMan.SelectedRowsCount == 0)
 			{
-				Fusbbkr0L.Enabled = true;
+				simpleButton6.Enabled = true;
 				XtraMessageBox.Show("请选择收件人数据。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			// The focused row, not every selected row, supplies the chosen recipient, so with
 			// several rows selected only one Id is taken.
-			DataRow dataRow = (DataRow)OiVGXLA3l.GetFocusedRow();
+			DataRow dataRow = (DataRow)gridViewSendMan.GetFocusedRow();
 			ChooseId = dataRow["Id"].ToString();
 			if (!string.IsNullOrEmpty(Chooses))
 			{
-				Fusbbkr0L.Enabled = true;
+				simpleButton6.Enabled = true;
 				Close();
 			}
-			Fusbbkr0L.Enabled = true;
+			simpleButton6.Enabled = true;
 		}
 
 		private void btnRefresh_Click(object sender, EventArgs e)
@@ -173,24 +173,24 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 		private void btnSendManRecDelete_Click(object sender, EventArgs e)
 		{
 			// The button stays disabled while the delete runs; every exit path re-enables it.
-			ZYjd1s71V.Enabled = false;
-			if (OiVGXLA3l.SelectedRowsCount <= 0)
+			simpleButton3.Enabled = false;
+			if (gridViewSendMan.SelectedRowsCount <= 0)
 			{
-				ZYjd1s71V.Enabled = true;
+				simpleButton3.Enabled = true;
 				XtraMessageBox.Show("请选择地址簿信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			List<DrarelorUserEntity> source = GetCheckedUserRecord(OiVGXLA3l);
+			List<DrarelorUserEntity> source = GetCheckedUserRecord(gridViewSendMan);
 			if (!source.Any())
 			{
 				XtraMessageBox.Show("请选择地址簿信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				ZYjd1s71V.Enabled = true;
+				simpleButton3.Enabled = true;
 				return;
 			}
 			DialogResult dialogResult2 = XtraMessageBox.Show($"确定删除选中的{source.Count}条地址簿信息吗？", AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 			if (dialogResult2 == DialogResult.Cancel)
 			{
-				ZYjd1s71V.Enabled = true;
+				simpleButton3.Enabled = true;
 				return;
 			}
 			using (IDbHelper idbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString))
@@ -213,14 +213,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 						DialogResult dialogResult = XtraMessageBox.Show($"成功删除{num2}条地址簿信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						if (dialogResult == DialogResult.OK)
 						{
-							ZYjd1s71V.Enabled = true;
+							simpleButton3.Enabled = true;
 							// Reloading the form rebinds the grid so deleted contacts disappear
 							// and their check marks are dropped.
 							FrmAddressBook_Load(sender, e);
 						}
 						else
 						{
-							ZYjd1s71V.Enabled = true;
+							simpleButton3.Enabled = true;
 							idbHelper.RollbackTransaction();
 							XtraMessageBox.Show("删除失败", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 						}
@@ -228,17 +228,17 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 				}
 				catch
 				{
-					ZYjd1s71V.Enabled = true;
+					simpleButton3.Enabled = true;
 					// Any exception from the delete or commit rolls back and is otherwise
 					// swallowed, with no message shown to the user.
 					idbHelper.RollbackTransaction();
 				}
 				finally
 				{
-					ZYjd1s71V.Enabled = true;
+					simpleButton3.Enabled = true;
 				}
 			}
-			ZYjd1s71V.Enabled = true;
+			simpleButton3.Enabled = true;
 		}
 
 		public List<DrarelorUserEntity> GetCheckedUserRecord(GridView gridView)

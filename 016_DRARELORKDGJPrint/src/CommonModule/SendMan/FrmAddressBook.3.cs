@@ -28,18 +28,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
         {
             // The add button stays disabled while the add dialog is open, so a second click cannot
             // open another dialog; it is re-enabled whatever the dialog result.
-            wmf8cArkV.Enabled = false;
+            simpleButton1.Enabled = false;
             using (FrmAddSendMan frmSendMan = new FrmAddSendMan())
             {
                 // The list is rebound only when the dialog returns OK; a cancel leaves the grid as
                 // it was.
                 if (frmSendMan.ShowDialog() == DialogResult.OK)
                 {
-                    wmf8cArkV.Enabled = true;
+                    simpleButton1.Enabled = true;
                     SendManDataBind();
                 }
             }
-            wmf8cArkV.Enabled = true;
+            simpleButton1.Enabled = true;
         }
         /// <summary>
         /// 修改按钮事件
@@ -48,15 +48,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
         /// <param name="e"></param>
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            det.Enabled = false;
-            List<DrarelorUserEntity> list = GetCheckedUserRecord(OiVGXLA3l);
+            simpleButton2.Enabled = false;
+            List<DrarelorUserEntity> list = GetCheckedUserRecord(gridViewSendMan);
             bool isRec = list.Any();
 
             // Editing works on exactly one checked record: more than one is refused with a
             // message, and none is refused in the else branch.
             if (list.Count > 1)
             {
-                det.Enabled = true;
+                simpleButton2.Enabled = true;
                 MessageBoxEx.Show("请勿选择多条收件人记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -69,15 +69,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
                     frmSendMan.Id = list.First().Id.ToString();
                     if (frmSendMan.ShowDialog() == DialogResult.OK)
                     {
-                        det.Enabled = true;
+                        simpleButton2.Enabled = true;
                         SendManDataBind();
                     }
-                    det.Enabled = true;
+                    simpleButton2.Enabled = true;
                 }
             }
             else
             {
-                det.Enabled = true;
+                simpleButton2.Enabled = true;
                 MessageBoxEx.Show("请选择收件人数据。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -102,11 +102,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 
             // Export always reads page 1 with a page size of 50000, so at most 50000 rows are
             // exported, starting at offset (1 - 1) * 50000 = 0.
-            cTYJTm5sT.CurrentPage = 1;
-            cTYJTm5sT.PageSize = 50000;
+            SendManPageCtrl.PageIndex = 1;
+            SendManPageCtrl.PageSize = 50000;
             // The same filter text and parameters as the grid are reused, so the export follows
             // the current search conditions.
-            dt = DBConHelper.DbHelper.Query(string.Format(SqlStrHelper.CmdStrForSendUserPageImportExcle,cTYJTm5sT.PageSize,(cTYJTm5sT.CurrentPage -1)*cTYJTm5sT.PageSize,cmdStr,SessionHelper.CompanyId),dbParameters).Tables[0];
+            dt = DBConHelper.DbHelper.Query(string.Format(SqlStrHelper.CmdStrForSendUserPageImportExcle,SendManPageCtrl.PageSize,(SendManPageCtrl.PageIndex -1)*SendManPageCtrl.PageSize,cmdStr,BaseSystemInfo.CurrentUserName),dbParameters).Tables[0];
 
             // An empty result stops here with a message, so no empty file is written and no empty
             // sheet is opened.
@@ -131,9 +131,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
                 if (sfd.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
                 string fullName = sfd.FileName;
 
-                Utilities.Helper.SoftHelper.NPOIExcelHelpers.NPOIExporter.DataTableToExcel(dt, fullName);
+                ExcelHelper.ExportExcelFromDataTable(dt, System.IO.Path.GetFileNameWithoutExtension(fullName), false, System.IO.Path.GetDirectoryName(fullName));
 
-                Utilities.Helper.SoftHelper.FrmMsgHelper.YesOK("导出完成!");
+                XtraMessageBox.Show("导出完成!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -149,15 +149,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
         /// <param name="e"></param>
         private void btnImportExcel_Click(object sender, EventArgs e)
         {
-            j0tcafRWf.Enabled = false;
+            simpleButton4.Enabled = false;
             using (FrmImportExcelForSendMan frmForImport = new FrmImportExcelForSendMan())
             {
                 if (frmForImport.ShowDialog() == DialogResult.OK)
                 {
-                    j0tcafRWf.Enabled = true;
+                    simpleButton4.Enabled = true;
                     SendManDataBind();
                 }
-                j0tcafRWf.Enabled = true;
+                simpleButton4.Enabled = true;
             }
         }
         /// <summary> 
@@ -169,11 +169,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
         {
             // A grid with no rows and a row with no focused data both show the same prompt to add
             // entries.
-            var rowCount = OiVGXLA3l.RowCount;
+            var rowCount = gridViewSendMan.RowCount;
             if (rowCount > 0)
             {
 
-                DataRow dr = (DataRow)OiVGXLA3l.GetFocusedDataRow();
+                DataRow dr = (DataRow)gridViewSendMan.GetFocusedDataRow();
                 if (dr != null)
                 {
                     // The picked Id is stored before the close check, so it is set even when the
@@ -206,9 +206,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
         protected override void Dispose(bool disposing)
         {
             // The field is disposed only on an explicit Dispose call and only when it was created.
-            if (disposing && (RcC3utY6m != null))
+            if (disposing && (components != null))
             {
-                RcC3utY6m.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

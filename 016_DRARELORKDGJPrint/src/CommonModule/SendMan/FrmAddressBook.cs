@@ -72,9 +72,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
             // The count query returns the total matching rows in the first cell; an empty result
             // table would throw here, and a non-numeric value makes int.Parse fail.
             int rows = int.Parse(dt.Rows[0][0].ToString());
-            // RecordCount is used as the current page number: page 1 never needs clamping, later
-            // pages are pulled back to the last page when a new filter shrinks the result.
-            if (SendManPageCtrl.RecordCount > 1)
+            // Page 1 never needs clamping; later pages are pulled back to the last page when a new
+            // filter shrinks the result.
+            if (SendManPageCtrl.PageIndex > 1)
             {
                 int p = 1;
                 // Rounds up to whole pages, e.g. 250 rows at 100 per page gives 3 pages, 200 rows
@@ -83,8 +83,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
                     p = rows / pagesize; //整页
                 else
                     p = rows / pagesize + 1;//非整页
-                if (SendManPageCtrl.RecordCount > p)
-                    SendManPageCtrl.RecordCount = p;
+                if (SendManPageCtrl.PageIndex > p)
+                    SendManPageCtrl.PageIndex = p;
             }
 
             // Returns the total row count, not the page count.
@@ -97,16 +97,16 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
         public void SendManDataBind()
         {
             DataTable dt = (DataTable)DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrForSendUserCouunt,
-                cmdStr, Environment.NewLine), dbParameters);
+                cmdStr, BaseSystemInfo.CurrentUserName), dbParameters);
             // The count must run before the page query so the current page is clamped first;
             // otherwise the offset below could point past the last row and show an empty page.
             int sum = pagingPage(dt, 100);
-            SendManPageCtrl.BindPageInfo(SendManPageCtrl.RecordCount, sum, 100);
+            SendManPageCtrl.SetPageCtrl(SendManPageCtrl.PageIndex, sum, 100);
             // The offset is (page - 1) * PageSize, e.g. page 3 with 100 per page skips 200 rows.
             DataTable customers = (DataTable)DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrForSendUserPage,
                                         SendManPageCtrl.PageSize,
-                                        (SendManPageCtrl.RecordCount - 1) * SendManPageCtrl.PageSize,
-                                        cmdStr, Environment.NewLine), dbParameters);
+                                        (SendManPageCtrl.PageIndex - 1) * SendManPageCtrl.PageSize,
+                                        cmdStr, BaseSystemInfo.CurrentUserName), dbParameters);
             // Check is a client-side column for row selection; it is not in the query result and
             // is rebuilt on every bind, so selections are lost on refresh or search.
             customers.Columns.Add("Check", typeof(bool));

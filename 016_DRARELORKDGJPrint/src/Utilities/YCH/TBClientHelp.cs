@@ -333,7 +333,7 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                     // break ends the whole loop, not just this order. The first order that already
                     // has both BIG_PEN and BILLCODE stops every order after it from being
                     // requested.
-                    if (!drarelorPrintBillEntity.BIG_PEN.IsNullOrEmtpy() && !drarelorPrintBillEntity.BILLCODE.IsNullOrEmtpy())
+                    if (!KDGJExtent.IsNullOrEmtpy(drarelorPrintBillEntity.BIG_PEN) && !KDGJExtent.IsNullOrEmtpy(drarelorPrintBillEntity.BILLCODE))
                         break;
                 }
                 entity = new DRARELOR.KDGJPrint.Model.DrarelorOrderBatchEntity();

@@ -322,7 +322,8 @@ namespace DRARELOR.Scan.Client.ScanForm
             // The cache and the virtual size are reset together because LoadToDgv_vn only appends.
             cacheList = new List<ListViewItem>();
             listView1.VirtualListSize = cacheList.Count;
-            listView1.Items.Clear();
+            // VirtualListSize 0 has emptied the list; Mono's ListView throws on Items.Clear in virtual mode even then.
+            if (!listView1.VirtualMode) listView1.Items.Clear();
             // btnUpload_Click reads checkResult without a null check. It can only be reached
             // through btnUpload, which is hidden here.
             checkResult = null;
@@ -378,7 +379,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
                 cacheList = new List<ListViewItem>();
                 listView1.VirtualListSize = cacheList.Count;
-                listView1.Items.Clear();
+                if (!listView1.VirtualMode) listView1.Items.Clear();
                 //重新加载DGV数据
                 LoadToDgv_vn(badData);
                 //清空已上传的数据

@@ -634,7 +634,7 @@ namespace DRARELOR.TruckWeight.Utilities
                 watch.Stop();
                 XLogHelper.WriteLine(string.Format("/loadometer/addtare 耗时：{0}ms", watch.ElapsedMilliseconds));
             }
-            return true;
+            return false;
         }
 
         /// <summary>

@@ -29,5 +29,13 @@ namespace DRARELOR.KDGJPrint.Model.DrarelorOrderBatchResponseEntityJsonTypes
         /// 隐私号码
         /// </summary>
         public elecSafeBillPhone SafeBillPhone { get; set; }
+        /// <summary>
+        /// 失败时的错误代码
+        /// </summary>
+        public string keys { get; set; }
+        /// <summary>
+        /// 失败说明
+        /// </summary>
+        public string Remark { get; set; }
     }
 }

@@ -7,5 +7,9 @@ namespace DRARELOR.KDGJUtil.KDGJ.DRARELOR
     {
         public string mark { get; set; }
         public string print_mark { get; set; }
+        /// <summary>
+        /// 集包地
+        /// </summary>
+        public string bagAddr { get; set; }
     }
 }

@@ -18,6 +18,10 @@ namespace DRARELOR.KDGJModel.CS.Local.LocalresponseModel
         /// numbers through this list.
         /// </summary>
         public List<result> result { get; set; }
+        /// <summary>
+        /// 拉取结果(地址簿记录的 JSON 列表)
+        /// </summary>
+        public string getLastchgtime { get; set; }
     }
 
     /// <summary>
