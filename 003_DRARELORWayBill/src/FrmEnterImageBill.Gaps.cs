@@ -48,7 +48,7 @@ namespace DRARELOR.WayBill
             public static int ParseRnToInt(string rn) { return int.Parse(rn); }
 
             /// <summary>On the first entry of a day, start the day's row of the enter-bill log.</summary>
-            public void ProcessThreadWork(object state) { CommonValidate.EnsureTodayEnterLog(); }
+            public void ProcessThreadWork(object state) { CommonValidate.CheckFirtEnterForToday(); }
         }
 
         /// <summary>Bills entered today.</summary>

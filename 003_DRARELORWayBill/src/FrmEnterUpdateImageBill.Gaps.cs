@@ -22,7 +22,7 @@ namespace DRARELOR.WayBill
             public static bool IsStringNotEqual(string a, string b) { return a != b; }
             public static string GetControlName(Control control) { return control.Name; }
             /// <summary>On the first entry of a day, start the day's row of the enter-bill log.</summary>
-            public static void ValidateFirstEnterToday() { CommonValidate.EnsureTodayEnterLog(); }
+            public static void ValidateFirstEnterToday() { CommonValidate.CheckFirtEnterForToday(); }
             public string GetExtendBillCode(DRARELOR_BILLEntityExtend m) { return m.BILL_CODE; }
             public string GetExtendBillText(DRARELOR_BILLEntityExtend m) { return m.BILL_CODE; }
             public string GetExtendSiteText(DRARELOR_BILLEntityExtend m) { return m.BILL_CODE; }

@@ -254,7 +254,7 @@ namespace WayBill.Tests
         public void Job7_UploadedImageBillsAddToTheDaysEnteredCount()
         {
             // The image-entry forms start the day's row on their first load and add each upload's count to it.
-            CommonValidate.EnsureTodayEnterLog();
+            CommonValidate.CheckFirtEnterForToday();
             int before = CommonValidate.GetTodayEnterCount();
             Assert.True(CommonValidate.UpdateEnterCountByDate(DateTime.Now, 3, 1));
             Assert.Equal(before + 3, CommonValidate.GetTodayEnterCount());

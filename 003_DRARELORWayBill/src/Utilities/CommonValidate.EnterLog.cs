@@ -6,18 +6,9 @@ using DRARELOR.WayBill.Model;
 
 namespace DRARELOR.WayBill.Utilities
 {
-    // The day's row of the enter-bill log, as the image-entry forms read and start it.
+    // The day's entered count of the enter-bill log, as the image-entry forms show it (CheckFirtEnterForToday starts the row).
     public partial class CommonValidate
     {
-        /// <summary>On the first entry of a day, start the day's row (UpdateEnterCountByDate then adds to it).</summary>
-        public static void EnsureTodayEnterLog()
-        {
-            if (!Exsit(null))
-            {
-                InsertEnterCount(new DRARELOR_ENTER_BILL_LOGEntity { ENTER_COUNT = 0, ENTER_DATE = DateTime.Now.Date, CREATESITE = BaseSystemInfo.UserInfo.CompanyCode, CreateOn = DateTime.Now, CREATEUSERNAME = BaseSystemInfo.UserInfo.RealName });
-            }
-        }
-
         /// <summary>Bills entered today at the user's site.</summary>
         public static int GetTodayEnterCount()
         {

@@ -810,8 +810,8 @@ namespace DRARELOR.KDGJPrint.Utilities
                         }
                     }
 
-                    //打开文件夹
-                    System.Diagnostics.Process.Start(saveFilePath);
+                    //打开文件夹(由桌面外壳打开；没有外壳程序时文件已保存，不再打开)
+                    OpenFolder(saveFilePath);
                     return true;
                 }
             }
@@ -883,6 +883,20 @@ namespace DRARELOR.KDGJPrint.Utilities
             }
             return ms;
         }
+        /// <summary>
+        /// 在桌面外壳中打开文件夹；系统没有可打开文件夹的外壳程序时(如 Mono 下)不打开
+        /// </summary>
+        private static void OpenFolder(string folder)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(folder);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
+        }
+
         /// <summary>
         /// 导出Excel(xls)
         /// </summary>
@@ -994,7 +1008,7 @@ namespace DRARELOR.KDGJPrint.Utilities
 
                 // The folder opened is the dialog's starting folder (the desktop), not necessarily
                 // where the file was saved.
-                System.Diagnostics.Process.Start(kk.InitialDirectory);
+                OpenFolder(kk.InitialDirectory);
                 return true;
             }
             return blnSave;
