@@ -228,6 +228,10 @@ namespace DRARELOR.WayBill
             this.toolsMenu.AddItem(NewBarItem("记事本", this.OpenNotepadClick));
             this.toolsMenu.AddItem(NewBarItem("轨迹记录", this.OpenTrackRecordClick));
             this.toolsMenu.AddItem(NewBarItem("清空本地数据", this.ClearLocalDataClick));
+            this.toolsMenu.AddItem(NewBarItem("订阅短信", this.OnSubscribeClick));
+            this.toolsMenu.AddItem(NewBarItem("取消订阅短信", this.OnUnsubscribeClick));
+            this.toolsMenu.AddItem(NewBarItem("打印电子面单", this.PrintSelectedBill));
+            this.toolsMenu.AddItem(NewBarItem("打印条码", this.PrintBarCodeClick));
             this.ToolBar.AddItem(this.toolsMenu);
             this.loadingHint = new BarStaticItem();
             this.loadingHint.Caption = string.Empty;

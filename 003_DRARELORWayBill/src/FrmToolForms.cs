@@ -150,7 +150,15 @@ namespace DRARELOR.WayBill
                 using (var document = new PrintDocument())
                 {
                     document.PrintPage += OnPrintPage;
-                    document.Print();
+                    try
+                    {
+                        document.Print();
+                    }
+                    catch (InvalidPrinterException ex)
+                    {
+                        // A machine without a printer (the host's) is told so instead of closing the program.
+                        MessageBox.Show(this, ex.Message, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                 }
             };
         }

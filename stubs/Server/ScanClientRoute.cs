@@ -11,6 +11,11 @@
 //   plugin-operations.jsonl  every plugin download/install the clients report (PluginInstallOperation)
 //   truck-lines.json   the lines (trips) leaving this site, by next stop (starTruck/lineInfo; seeded with one)
 //   truck-loads.json   every loading task started (starTruck/create), with its operation number and car seal
+//   deliver-directions.json  by next stop: its hand-over directions and the destination sites each one takes
+//   sort-ports.json    by site: its sort-line lanes (port, next stop, title)   (both seeded for the seeded site and centre)
+//   A bill's direction (autoSorting/v1/sort/deliverDirection/bill) or lane (…/deliverDirectionCache/bill) is worked out
+//   from its destination, the EndCode of the bill's latest uploaded scan that names one (a receipt scan does): the
+//   next stop's direction that takes it; the lane whose next stop is the destination or has a direction that takes it.
 // Billing (AcquireTask) answers "in arrears" and the device licence (UTServices/Verify, findDevice, bindDevice,
 // bindCheckDevice) always refuses: those checks stay in force.
 using System;
@@ -129,6 +134,19 @@ namespace StubServer
                     Data(ctx, true);
                     return true;
             }
+            if (lower.StartsWith("autosorting/v1/sort/deliverdirection"))
+            {
+                var site = path.Substring(path.LastIndexOf('/') + 1);
+                if (lower == "autosorting/v1/sort/deliverdirection/bill")
+                    Venus(ctx, new JArray(DirectionsOf(DestinationOf((string)req["billCode"]), (string)req["nextSiteCode"]).Select(d => Strip(d, "sites"))));
+                else if (lower == "autosorting/v1/sort/deliverdirectioncache/bill")
+                    Venus(ctx, LaneOf(DestinationOf((string)req["billCode"]), (string)req["siteCode"]));
+                else if (lower.StartsWith("autosorting/v1/sort/deliverdirectioncache/"))
+                    Venus(ctx, Load("sort-ports.json", SeedSortPorts)[site] ?? new JArray());
+                else
+                    Venus(ctx, new JArray(Load("deliver-directions.json", SeedDirections)[site]?.Select(d => Strip(d, "sites")) ?? new JObject[0]));
+                return true;
+            }
             if (lower.StartsWith("plugins/"))
             {
                 // A plugin package, as stored under plugins/.
@@ -160,6 +178,10 @@ namespace StubServer
         /// <summary>Answers in the shape NewLife ApiHttpClient reads.</summary>
         private static void Data(HttpListenerContext ctx, JToken data) =>
             Host.Reply(ctx, new JObject { ["code"] = 0, ["data"] = data ?? JValue.CreateNull() }.ToString(Formatting.None));
+
+        /// <summary>Answers in the shape the sort-direction calls read (VenusBaseModel).</summary>
+        private static void Venus(HttpListenerContext ctx, JToken result) =>
+            Host.Reply(ctx, new JObject { ["status"] = true, ["statusCode"] = "200", ["message"] = "", ["result"] = result ?? JValue.CreateNull() }.ToString(Formatting.None));
 
         private static void Error(HttpListenerContext ctx, int code, string message) =>
             Host.Reply(ctx, new JObject { ["code"] = code, ["message"] = message, ["data"] = JValue.CreateNull() }.ToString(Formatting.None));
@@ -373,6 +395,63 @@ namespace StubServer
                 Save("truck-loads.json", loads);
                 return task;
             }
+        }
+
+        #endregion
+
+        #region hand-over directions
+
+        private static JToken SeedDirections() => new JObject
+        {
+            ["021999"] = new JArray(
+                new JObject { ["deliverDirectionCode"] = "D01", ["deliverDirection"] = "北京方向", ["bigMark"] = "北京", ["sites"] = new JArray("010001", "010002") },
+                new JObject { ["deliverDirectionCode"] = "D02", ["deliverDirection"] = "广州方向", ["bigMark"] = "广州", ["sites"] = new JArray("020001", "020002") }),
+        };
+
+        private static JObject Strip(JToken item, params string[] names)
+        {
+            var copy = (JObject)item.DeepClone();
+            foreach (var name in names) copy.Remove(name);
+            return copy;
+        }
+
+        private static JToken SeedSortPorts() => new JObject
+        {
+            ["021001"] = new JArray(new JObject { ["id"] = 1, ["sortPort"] = "P01", ["siteCode"] = "021999", ["siteName"] = "上海转运中心", ["title"] = "1号大件导向区" }),
+        };
+
+        /// <summary>The bill's destination site: the EndCode of its latest uploaded scan that names one.</summary>
+        private static string DestinationOf(string billCode)
+        {
+            string file;
+            lock (_lock)
+            {
+                file = Path.Combine(Folder, "scans.jsonl");
+                if (!File.Exists(file)) return null;
+                file = File.ReadAllText(file);
+            }
+            billCode = (billCode ?? "").Trim();
+            return file.Split('\n').Where(l => l.Length > 0).Select(l => JObject.Parse(l)["Bill"])
+                .Where(b => string.Equals(((string)b["Code"] ?? "").Trim(), billCode, StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty((string)b["EndCode"]))
+                .Select(b => ((string)b["EndCode"]).Trim()).LastOrDefault();
+        }
+
+        /// <summary>The hand-over directions of the next stop that take the destination.</summary>
+        private static List<JToken> DirectionsOf(string destination, string nextSiteCode)
+        {
+            if (string.IsNullOrEmpty(destination) || string.IsNullOrEmpty(nextSiteCode)) return new List<JToken>();
+            return (Load("deliver-directions.json", SeedDirections)[nextSiteCode] ?? new JArray())
+                .Where(d => (d["sites"] ?? new JArray()).Any(s => string.Equals((string)s, destination, StringComparison.OrdinalIgnoreCase))).ToList();
+        }
+
+        /// <summary>The site's sort-line lane for the destination: the lane to it, or to a next stop with a direction that takes it.</summary>
+        private static JToken LaneOf(string destination, string siteCode)
+        {
+            if (string.IsNullOrEmpty(destination) || string.IsNullOrEmpty(siteCode)) return null;
+            var lanes = Load("sort-ports.json", SeedSortPorts)[siteCode] ?? new JArray();
+            var lane = lanes.FirstOrDefault(l => string.Equals((string)l["siteCode"], destination, StringComparison.OrdinalIgnoreCase))
+                ?? lanes.FirstOrDefault(l => DirectionsOf(destination, (string)l["siteCode"]).Count > 0);
+            return lane == null ? null : new JObject { ["sortPort"] = lane["sortPort"], ["siteCode"] = lane["siteCode"], ["siteName"] = lane["siteName"] };
         }
 
         #endregion

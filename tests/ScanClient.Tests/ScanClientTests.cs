@@ -10,6 +10,7 @@ using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.ScanForm;
 using DRARELOR.Scan.ClientData.Common;
+using DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体;
 using DRARELOR.Scan.ClientData.Common.Core.Enums;
 using MenuAttribute = DRARELOR.Scan.ClientData.Models.MenuAttribute;
 using DRARELOR.Scan.ClientData.Common.SqlHelper;
@@ -111,11 +112,11 @@ namespace ScanClient.Tests
     {
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
-        public MessageBoxes(DialogResult answer)
+        public MessageBoxes(DialogResult answer, string form = "MessageBox")
         {
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains(form)).ToList())
                     box.DialogResult = answer;
             };
             timer.Start();
@@ -488,6 +489,59 @@ namespace ScanClient.Tests
                 for (var i = 0; i < 100 && uploaded().Length < 1; i++) Thread.Sleep(200);
                 Assert.Contains(((int)ScanKinds.StartTruck).ToString(), uploaded());
                 Assert.Contains(f.ServerFile("scans.jsonl").Split('\n').Where(l => l.Contains(code)), l => (string)JObject.Parse(l)["Bill"]["LinkCode"] == "021999");
+            }
+        }
+
+        /// <summary>
+        /// Batch (multi-truck) loading on 拼车网点发中心: the next stop's hand-over directions fill the batch grid, a cart is
+        /// bound to one direction's row, a scanned bill goes to the truck of the direction that takes its destination (named
+        /// by its receipt scan), and that truck's loading is then confirmed complete through the load-completed form.
+        /// </summary>
+        [Fact]
+        public void TruckLoad_BatchModeSendsEachBillUnderItsDirectionsTruck()
+        {
+            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "trucks.json"),
+                "[{\"truckCode\":\"TC004\",\"truckNumber\":\"沪A00004\",\"truckNumberType\":3}]");
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            Setting2.Current = new Setting2();
+            var basic = new BasicDataService(f.Factory);
+            new BaseDataSyncService().SyncZBasicDictionary(basic);
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+            var scan = (ScanDBService)ObjectContainer.Current.BuildServiceProvider().GetService<IScanService>();
+            var code = ValidCode("70077777777");
+            scan.StartTimer();
+            scan.AddToQueue(new BillModel { Id = scan.CreateId(), Code = code, Kind = ScanKinds.Receipt, EndCode = "020001", Time = DateTime.Now, Source = "Keyboard", ScanSiteCode = "021001" });
+            for (var i = 0; i < 100 && !f.ServerFile("scans.jsonl").Contains(code); i++) Thread.Sleep(200);
+            using (new MessageBoxes(DialogResult.OK))
+            using (var form = new FrmScanSendToCenterNoLineNew(scan) { Factory = f.Factory, User = user, Basic = basic, CommonCheckService = new CommonCheckService(f.Factory), MenuType = MenuEnum.FrmScanSendToCenterNoLineNew })
+            {
+                form.Show();
+                Application.DoEvents();
+                var next = Field<Control>(form, "txtNextSite");
+                next.Text = "021999";
+                form.GetType().GetMethod("txtNextSite_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { next, new KeyPressEventArgs('\r') });
+                var control = Field<UserControl>(form, "cUcSiteTruckControl");
+                Field<CheckBox>(control, "chkMultipTurck").Checked = true;
+                var grid = Field<FrmBatchCarNoLineGrid>(control, "BatchCarGridFrm");
+                Assert.Equal(new[] { "D01", "D02" }, grid.UCSiteTruckItems.Select(r => r.UCSiteTruckItemInfo.DeliveryCode));
+                var item = grid.UCSiteTruckItems[1].UCSiteTruckItemInfo;
+                Field<Control>(item, "txtTruckTaiCode").Text = "TC004";
+                item.GetType().GetMethod("txtTruckTaiCode_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null, new KeyPressEventArgs('\r') });
+                var task = (string)Newtonsoft.Json.Linq.JArray.Parse(f.ServerFile("truck-loads.json")).Last["loadOperateNo"];
+                Assert.Equal(task, item.CurrentTruck.loadOperateNo);
+
+                form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
+                Func<bool> started = () => f.ServerFile("scans.jsonl").Split('\n').Where(l => l.Contains(code)).Select(l => JObject.Parse(l)["Bill"])
+                    .Any(b => (string)b["LoadOperateNo"] == task && (int)b["Kind"] == (int)ScanKinds.StartTruck);
+                for (var i = 0; i < 100 && !started(); i++) Thread.Sleep(200);
+                Assert.True(started());
+                Assert.Equal(1, grid.SiteTruckDeliveryLabels[1].Tag);
+
+                using (new MessageBoxes(DialogResult.OK, nameof(FrmCarLoadCompleted)))
+                    item.GetType().GetMethod("cxFlatBtnCompltedTruckLoad_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null, EventArgs.Empty });
+                Assert.Contains(task, f.ServerFile("truck-tasks.jsonl"));
             }
         }
 

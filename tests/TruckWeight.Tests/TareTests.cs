@@ -38,5 +38,20 @@ namespace TruckWeight.Tests
             Assert.Equal("沪A12345", (string)tares[0]["truckNumber"]);
             Assert.Equal(3.5M, (decimal)tares[0]["tareWeight"]);
         }
-    }
+            [Fact]
+        public void TareListPagesTheWeighingsOfTheWindow()
+        {
+            long today = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds, lastYear = today - 365L * 24 * 3600 * 1000;
+            Directory.CreateDirectory(Path.Combine(Dir, "loadometer"));
+            File.WriteAllText(Path.Combine(Dir, "loadometer", "weights.json"),
+                "[{\"Id\":\"w1\",\"TruckNumber\":\"沪A12345\",\"OwnerCenterId\":12345,\"GrossWeight\":9.5,\"RecordDate\":" + today + "}," +
+                " {\"Id\":\"w2\",\"TruckNumber\":\"沪A12345\",\"OwnerCenterId\":12345,\"GrossWeight\":8.0,\"RecordDate\":" + lastYear + "}]");
+
+            var page = new LoadometerService().GetWeightListByTare(new WeightRequest { CurrentPage = 1, PageSize = 20, StartTime = DateTime.Today, EndTime = DateTime.Today.AddDays(1), CenterId = "12345" });
+
+            Assert.Equal(1, page.TotalRow);
+            Assert.Equal("w1", page.List[0].Id);
+            Assert.Equal(9.5M, page.List[0].GrossWeight);
+        }
+}
 }

@@ -199,6 +199,26 @@ namespace WayBill.Tests
         }
 
         [Fact]
+        public void Job5_BillReportShowsTheSavedBillWithItsSmsFlags()
+        {
+            var bill = NewBill("770000000001");
+            bill.DrarelorBillMessage.SEND_SIGN_TYPE = 1;
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                new DRARELOR_BILLManager(helper).Add(bill, false, false);
+                new DRARELOR_BILL_MESSAGEManager(helper).AddBillMessage(bill.DrarelorBillMessage, helper);
+            }
+            using (var report = new FrmBillReport("770000000001"))
+            {
+                report.CreateDocument();
+                DataRow shown = ((DataTable)report.DataSource).Rows[0];
+                Assert.Equal("是", shown[DRARELOR_BILL_MESSAGEEntity.FieldSEND_SIGN_TYPE]);
+                Assert.Equal("否", shown[DRARELOR_BILL_MESSAGEEntity.FieldDISP_RECEIVE_TYPE]);
+            }
+            Assert.True(BillHelper.DeleteBills(new[] { "770000000001" }));
+        }
+
+        [Fact]
         public void Job2_UploadStoresBillsOnTheServerAndCopiesThemToTheBackup()
         {
             var bills = Enumerable.Range(1, 45).Select(i => NewBill("72" + i.ToString("0000000000"))).ToList();

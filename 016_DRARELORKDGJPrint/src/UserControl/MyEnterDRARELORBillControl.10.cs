@@ -55,6 +55,8 @@ namespace DRARELOR.KDGJPrint.UserControl
             GetDrarelorOrderInfos(cbmShop);
         }
 
+        // The designer (and GetAreaList) attach these three handlers; the code holds no body for them: the chosen
+        // area is read from the editor's text when the bill is saved.
         private void dgvSendArea_EditValueChanged(object sender, EventArgs e)
         {
         }

@@ -137,9 +137,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
             }
             else
             {
-                Excel.Excel excel = new Excel.Excel();
-                excel.ExportFromDataTable(dt);
-                excel.Show();
+                ExcelHelper.ExportExcelFromDataTable(dt, null, true);
             }
         }
         /// <summary>
