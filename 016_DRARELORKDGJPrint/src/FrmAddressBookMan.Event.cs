@@ -106,7 +106,7 @@ namespace DRARELOR.KDGJPrint
         {
             if (e.Valid)
             {
-                DataRow currentRow = (DataRow)this.gridView.GetFocusedRow();
+                DataRow currentRow = this.gridView.GetFocusedDataRow();
                 if (currentRow != null)
                 {
                 }

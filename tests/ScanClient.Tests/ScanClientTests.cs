@@ -251,6 +251,43 @@ namespace ScanClient.Tests
         }
 
         /// <summary>
+        /// 网点称重发件 (FrmScanSendNew) once the checks have let it through: every scan is first checked by the back end.
+        /// A bill it holds nothing against passes and is uploaded; a bill the back office has intercepted is refused: the
+        /// scanner's scan stops with the back end's reason and the bill is listed as failed.
+        /// </summary>
+        [Fact]
+        public void ScanScreen_BackEndCheckPassesOrRefusesTheBill()
+        {
+            var stopped = ValidCode("70010101010");
+            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "intercepts.json"), "[{\"billCode\":\"" + stopped + "\",\"reason\":\"寄件人要求退回\"}]");
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            Setting2.Current = new Setting2();
+            var basic = new BasicDataService(f.Factory);
+            new BaseDataSyncService().SyncZBasicDictionary(basic);
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+            var scan = new ScanDBService(f.Factory);
+            using (var form = new FrmScanSendNew(scan) { Factory = f.Factory, User = user, Basic = basic, CommonCheckService = new CommonCheckService(f.Factory), MenuType = MenuEnum.SiteStockOut })
+            {
+                form.Show();
+                Application.DoEvents();
+                var next = Field<Control>(form, "txtNextSite");
+                next.Text = "上海转运中心";
+                next.Tag = Tuple.Create("021999", "上海转运中心");
+
+                var good = ValidCode("70020202020");
+                Assert.Equal(ResultKinds.OK, form.OnDeviceScan("扫描枪", new BillModel { Code = good, Source = "扫描枪" }).Result);
+                var refusal = Assert.ThrowsAny<Exception>(() => form.OnDeviceScan("扫描枪", new BillModel { Code = stopped, Source = "扫描枪" }));
+                Assert.Contains("寄件人要求退回", refusal.Message);
+                Assert.Equal(BillStatus.Failed, form.DataService.GetView().Single(v => v.Code == stopped).Status);
+                scan.StartTimer();
+                for (var i = 0; i < 100 && !f.ServerFile("scans.jsonl").Contains(good); i++) Thread.Sleep(200);
+                Assert.Contains(good, f.ServerFile("scans.jsonl"));
+            }
+        }
+
+        /// <summary>
         /// The 到派 menu entry's screen, made as MainUIUtil.LoadModuleTab makes it (by the name in the menu
         /// attribute), once the checks have let it through: a code scanned for a courier is queued as an
         /// arrival and a dispatch, and both are uploaded. Every screen the menu builders name exists.

@@ -46,8 +46,14 @@ namespace DRARELOR.Scan.Models
         Repeat,
 
         // 扫描界面（021）用到的取值
-        Block = 100,
-        BloodRedType = 101,
+        // Aliases, where the code shows the member: the check's pass (PassType, 放行 in CommonCheckService.parse) is read
+        // as OK, Success, 完成, NA and 放行单号 by the screens and is default(ResultKinds) for them (FrmScanReceiptNew's
+        // untouched result, FrmScanSiteFreezeReceip's "default"/"<= Warn"), Info's "成功"; the upload results Ok / Warning /
+        // Retry (ScanService) are the "成功" / "警告需要上传" / "需要重新上传" members; 警告 is Warn's "警告". The check's
+        // refusals (BloodRedType from parse, Block set by FrmScanSiteFreezeReceip as "禁止操作") are what
+        // BaseForm.GetResultValidation refuses.
+        Block = Reject,
+        BloodRedType = Intercept,
         CZD = 102,
         Confirm = 103,
         Decode = 104,
@@ -55,30 +61,30 @@ namespace DRARELOR.Scan.Models
         FailedWithIgnore = 106,
         Fetching = 107,
         Intercept = 108,
-        NA = 109,
-        OK = 110,
+        NA = PassType,
+        OK = PassType,
         OfflineType = 111,
-        Ok = 112,
+        Ok = Info,
         Pass = 113,
-        PassType = 114,
+        PassType = Info,
         PreRoute = 115,
         Query = 116,
         Reject = 117,
-        Retry = 118,
+        Retry = Repeat,
         SLX = 119,
         SendFailed = 120,
         SortingKillPassType = 121,
-        Success = 122,
+        Success = Info,
         TruckPassType = 123,
         Unknown = 124,
         UploadPassType = 125,
-        Warning = 126,
+        Warning = Warn,
         云签 = 127,
-        完成 = 128,
-        放行单号 = 129,
+        完成 = PassType,
+        放行单号 = PassType,
         有网点直接派件成功 = 130,
         模拟派 = 131,
-        警告 = 132,
+        警告 = Warn,
         连续输入 = 133,
     }
 }

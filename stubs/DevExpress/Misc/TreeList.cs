@@ -306,7 +306,7 @@ namespace DevExpress.XtraExport.Helpers { }
 namespace DevExpress.XtraGrid.Items { }
 namespace DevExpress.XtraGrid.Scrolling
 {
-    public class ScrollInfo { }
+    public class ScrollInfo { public int VScrollPosition { get; set; } }
 }
 namespace DevExpress.XtraGrid.Menu
 {

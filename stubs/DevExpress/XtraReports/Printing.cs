@@ -14,6 +14,7 @@ namespace DevExpress.XtraPrinting
     public enum TextExportMode { Value, Text }
     public enum BrickModifier { None, MarginalHeader, MarginalFooter, ReportHeader, ReportFooter, InnerPageHeader, InnerPageFooter, DetailHeader, Detail, DetailFooter }
     public enum XlsExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
+    public enum BrickAlignment { None, Near, Center, Far }
 
     public struct PaddingInfo
     {
@@ -61,7 +62,15 @@ namespace DevExpress.XtraPrinting
 
     public class Brick { public object Value { get; set; } public string Text { get; set; } public RectangleF Rect { get; set; } }
     public class TextBrick : Brick { }
-    public class PageInfoBrick : Brick { public PageInfo PageInfo { get; set; } public string Format { get; set; } }
+    public class PageInfoBrick : Brick
+    {
+        public PageInfo PageInfo { get; set; }
+        public string Format { get; set; }
+        public BrickAlignment Alignment { get; set; }
+        public BrickAlignment LineAlignment { get; set; }
+        public bool AutoWidth { get; set; }
+        public Font Font { get; set; }
+    }
 
     /// <summary>What a link's area handlers draw on: kept as bricks (nothing is rendered).</summary>
     public class BrickGraphics

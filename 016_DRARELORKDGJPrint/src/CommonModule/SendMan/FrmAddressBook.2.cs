@@ -56,7 +56,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 		{
 			if (e.Valid)
 			{
-				DataRow dataRow = (DataRow)gridViewSendMan.GetFocusedRow();
+				DataRow dataRow = gridViewSendMan.GetFocusedDataRow();
 			}
 		}
 
@@ -155,7 +155,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
 			}
 			// The focused row, not every selected row, supplies the chosen recipient, so with
 			// several rows selected only one Id is taken.
-			DataRow dataRow = (DataRow)gridViewSendMan.GetFocusedRow();
+			DataRow dataRow = gridViewSendMan.GetFocusedDataRow();
 			ChooseId = dataRow["Id"].ToString();
 			if (!string.IsNullOrEmpty(Chooses))
 			{
