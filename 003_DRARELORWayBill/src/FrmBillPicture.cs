@@ -65,7 +65,7 @@ namespace DRARELOR.WayBill
         /// Static, so every worker thread of every form instance passes the same service object to
         /// SaveBillPicture.
         /// </summary>
-        private static BillPictureUploader PictureService;
+        private static BillPictureUploader PictureService = new BillPictureUploader();
 
         /// <summary>
         /// Starts empty in the constructor and is handed unchanged to every SaveBillPicture call.

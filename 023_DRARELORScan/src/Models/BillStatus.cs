@@ -29,12 +29,16 @@ namespace DRARELOR.Scan.Models
         [Description(@"业务异常")]
         Fatal = 3,
 
+        // 扫描界面（021）与 ScanService 保存、上报的状态：待处理与上传失败
+        [Description(@"待处理")]
+        Waiting = Ready,
+        [Description(@"上传失败")]
+        Failed = Fail,
         // 扫描界面（021）用到的取值
         All_Success = 100,
         Cancel = 101,
         Enter = 102,
         Error = 103,
-        Failed = 104,
         Failure = 105,
         Finish = 106,
         Fix = 107,
@@ -50,7 +54,6 @@ namespace DRARELOR.Scan.Models
         UploadSuccess = 117,
         Uploaded = 118,
         WaitUpload = 119,
-        Waiting = 120,
         丢失 = 121,
         扫描中 = 122,
         错发 = 123,

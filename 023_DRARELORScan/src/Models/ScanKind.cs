@@ -180,6 +180,11 @@ namespace DRARELOR.Scan.Models
         Returnee = SendBill,
         [Description(@"发件")]
         发件 = SendBill,
+        // 发件界面（FrmScanSendNew、FrmScanSendToCenterNew、FrmScanSendToCenterNoLineNew）的发件扫描
+        [Description(@"发件")]
+        Send = SendBill,
+        [Description(@"发件")]
+        发件扫描 = SendBill,
         [Description(@"到件")]
         TRANSHIP = ComeBill,
         [Description(@"到件")]
@@ -210,7 +215,6 @@ namespace DRARELOR.Scan.Models
         Rec_repeate_add = 117,
         Rec_scan = 118,
         Roster = 121,
-        Send = 122,
         SendToSite = 123,
         Sending_To_Branch_Scan = 124,
         SigningInOut = 126,
@@ -218,7 +222,6 @@ namespace DRARELOR.Scan.Models
         StartTruckLoadBill = 128,
         StartTrunk = 129,
         分拨发件 = 132,
-        发件扫描 = 135,
         确认卸车任务 = 138,
         集发发件 = 139,
         集发收件 = 140,
