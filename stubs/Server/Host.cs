@@ -32,7 +32,9 @@ namespace StubServer
             routes = typeof(Host).Assembly.GetTypes()
                 .Where(t => typeof(IRoute).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface)
                 .Select(t => (IRoute)Activator.CreateInstance(t)).ToArray();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            // Any host name on this port: programs whose settings send their requests through this stand-in as a proxy
+            // (absolute URI and the named service's Host header) reach the routes too.
+            listener.Prefixes.Add("http://*:" + port + "/");
         }
 
         public void Start()

@@ -93,6 +93,25 @@ namespace TelmeRen.Tests
         }
 
         [Fact]
+        public void ProblemReminderListsTheSitesOpenProblemParcelsOnceTheUserParameterTurnsItOn()
+        {
+            string userCenter = CreateDb("DRARELOR.UserCenter");
+            Scalar(userCenter, "INSERT INTO BaseParameter (Id, CategoryCode, ParameterId, ParameterCode, ParameterContent) VALUES ('r1', 'User', '1001', 'ProblemRemind', 'True')");
+            BaseSystemInfo.UserCenterDbConnection = userCenter;
+            string remind = Path.Combine(Dir, "ServerData", "remind");
+            Directory.CreateDirectory(remind);
+            File.WriteAllText(Path.Combine(remind, "problems.json"),
+                "[{\"siteId\":\"12345\",\"billCode\":\"700000000001\",\"problem\":\"破损\",\"handled\":false}," +
+                " {\"siteId\":\"12345\",\"billCode\":\"700000000002\",\"problem\":\"地址不详\",\"handled\":true}," +
+                " {\"siteId\":\"54321\",\"billCode\":\"700000000003\",\"problem\":\"破损\",\"handled\":false}]");
+            // as the shell's App.config does: the reminder services are reached through the stand-in as a proxy
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + Port);
+            Remind.ProblemRemind = null;
+
+            Assert.Equal("1 件未处理：700000000001 破损", new Remind().GetManRemind());
+        }
+
+        [Fact]
         public void CalculatorComputesTheExpression()
         {
             Assert.Equal("9", DRARELOR.Calculator.MainForm.Calculate("(1+2)*3"));

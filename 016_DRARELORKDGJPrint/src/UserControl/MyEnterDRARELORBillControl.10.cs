@@ -4,6 +4,7 @@ using System.Linq;
 using System.ServiceProcess;
 using System.Threading.Tasks;
 using DRARELOR.KDGJPrint.Utilities.Helper;
+using DRARELOR.KDGJPrint.Model;
 
 namespace DRARELOR.KDGJPrint.UserControl
 {
@@ -70,14 +71,27 @@ namespace DRARELOR.KDGJPrint.UserControl
         }
 
         /// <summary>
-        /// 打印所需的寄件、收件区域(省-市-区)；围栏信息由电子面单接口返回，此处为空
+        /// 默认电子面单模板的快递信息：expressName = 快递名称, expressCode = 快递简称(电子面单账号按它取),
+        /// templateName / templateId = 模板；模板不在基础资料中时为空(打印上传时按中通快递)。报表加载该模板。
         /// </summary>
-        private void GetPrintAreaInfo(string templatePath, ref string sendArea, ref string receiveArea, ref string sendFence, ref string receiveFence)
+        private void GetPrintAreaInfo(string templatePath, ref string expressName, ref string expressCode, ref string templateName, ref string templateId)
         {
-            sendArea = dgvSendArea.Text.Trim();
-            receiveArea = dgvReceiveArea.Text.Trim();
-            sendFence = string.Empty;
-            receiveFence = string.Empty;
+            string fileName = System.IO.Path.GetFileName((templatePath ?? string.Empty).Replace('\\', '/'));
+            BaseTemplateEntity template = _templateManager.GetList<BaseTemplateEntity>(0, null)
+                .FirstOrDefault(t => t.BillType == "电子面单" && System.IO.Path.GetFileName((t.FilePath ?? string.Empty).Replace('\\', '/')) == fileName);
+            if (template != null)
+            {
+                templateName = template.Name;
+                templateId = Convert.ToString(template.Id);
+                BaseExpressEntity express = _be.GetList<BaseExpressEntity>(0, null).FirstOrDefault(x => Convert.ToString(x.Id) == template.ExpressId);
+                if (express != null)
+                {
+                    expressName = express.Name;
+                    expressCode = express.ShortName;
+                }
+            }
+            _grdReport.LoadFromFile(System.Windows.Forms.Application.StartupPath + templatePath);
+            EDcRKa6hA = templatePath;
         }
 
         /// <summary>

@@ -208,6 +208,8 @@ namespace DRARELOR.KDGJPrint.UserControl
             drarelorPrintBillEntity.GOODS_PAYMENT = new decimal?(default(decimal));
             drarelorPrintBillEntity.Remark = this.txtRemark.Text.Trim();
             drarelorPrintBillEntity.BillType = "2|0";
+            // the e-waybill request and upload read the business|order type of the bill from Surplus4
+            drarelorPrintBillEntity.Surplus4 = drarelorPrintBillEntity.BillType;
             drarelorPrintBillEntity.Surplus1 = this.GetSelectOrderInfo(this.cbmShop).ShopName.ToString();
             drarelorPrintBillEntity.Surplus2 = this.getStoreId().ToString();
             drarelorPrintBillEntity.ORDER_SERVICETYPE = "0";
