@@ -178,7 +178,7 @@ namespace DRARELOR.KDGJPrint
             {
                 // This exports the whole bound DataTable, whatever is ticked and whatever filter
                 // the grid shows.
-                data = (DataTable)gridView.DataSource;
+                data = ((DataView)gridView.DataSource).Table;
             }
             if (data == null || data.Rows.Count <= 0)
             {
@@ -207,7 +207,7 @@ namespace DRARELOR.KDGJPrint
             }
             if (gridView.RowCount > 0)
             {
-                data = (DataTable)gridView.DataSource;
+                data = ((DataView)gridView.DataSource).Table;
             }
             if (data == null || data.Rows.Count <= 0)
             {
@@ -253,7 +253,7 @@ namespace DRARELOR.KDGJPrint
             }
             if (gridView.RowCount > 0)
             {
-                data = (DataTable)gridView.DataSource;
+                data = ((DataView)gridView.DataSource).Table;
             }
             if (data == null || data.Rows.Count <= 0)
             {

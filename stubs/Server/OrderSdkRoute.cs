@@ -39,8 +39,7 @@ namespace StubServer
                     Host.Reply(ctx, Subscribe(request));
                     return true;
             }
-            Host.Reply(ctx, JsonConvert.SerializeObject(new { status = false, message = "unknown msg_type " + msgType }), "application/json", 400);
-            return true;
+            return false; // another area's message type (e.g. the reminders' order count)
         }
 
         /// <summary>Bill codes of a request: a JSON array of codes, or an object with billCodes/data.</summary>

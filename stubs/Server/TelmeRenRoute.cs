@@ -1,7 +1,7 @@
 // Stand-in for the back-end pages that the web-subsystem shell (002) and TruckWeight (024) call:
 // - WebAPIV42/API/Synchronous/GetTopLimitTable: the next rows (at most topLimit, by MODIFIEDON) of a table kept in the
 //   store as DataDir/sync/<tablename in lower case>.json (a JSON array of rows, as ShellSyncGateway keeps them), modified
-//   after modifiedOn (each row carries MODIFIEDON);
+//   after modifiedOn (a row without MODIFIEDON is in every pull, as in ShellSyncGateway);
 // - UserCenterV42/PermissionService.ashx IsAuthorizedByUser: true ("denied") when DataDir/permissions.json
 //   ({"<user id>": [codes]}) gives the user the asked permission code (e.g. "OA.Deny"), else false.
 using System;
@@ -43,8 +43,8 @@ namespace StubServer
             DateTime? after = DateTime.TryParse(modifiedOn, out DateTime t) ? t : (DateTime?)null;
             int limit = int.TryParse(topLimit, out int n) && n > 0 ? n : 200;
             var rows = JArray.Parse(File.ReadAllText(file)).OfType<JObject>()
-                .Select(r => new { Row = r, On = DateTime.TryParse((string)(r["MODIFIEDON"] ?? r["ModifiedOn"]), out DateTime m) ? m : DateTime.MinValue })
-                .Where(r => after == null || r.On > after.Value).OrderBy(r => r.On).Take(limit).Select(r => r.Row);
+                .Select(r => new { Row = r, On = DateTime.TryParse((string)(r["MODIFIEDON"] ?? r["ModifiedOn"]), out DateTime m) ? m : (DateTime?)null })
+                .Where(r => after == null || r.On == null || r.On > after.Value).OrderBy(r => r.On).Take(limit).Select(r => r.Row);
             return new JArray(rows);
         }
 

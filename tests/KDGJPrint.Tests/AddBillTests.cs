@@ -119,11 +119,10 @@ namespace KDGJPrint.Tests
                 File.WriteAllText(Path.Combine(accounts, "13800138000.json"),
                     "[{\"Id\":\"1\",\"CompanyId\":\"K001\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
 
-                KdgjStart.Run("xdotool", "mousemove --window " + addBill + " 674 380 click 1"); // 保存并打印
-                Thread.Sleep(5000);
-                KdgjStart.Run("xdotool", "key Return");
+                KdgjStart.Run("xdotool", "mousemove --window " + addBill + " 741 380 click 1"); // 保存并打印
+                Thread.Sleep(15000);
 
-                Assert.Equal("730000000001|杭州 西湖|2", Query(db, "SELECT BILL_CODE||'|'||BIGPEN||'|'||SURPLUS3 FROM DRARELOR_PRINT_BILL"));
+                Assert.Equal("730000000001|杭州 西湖|2", Query(db, "SELECT BILL_CODE||'|'||BIG_PEN||'|'||SURPLUS3 FROM DRARELOR_PRINT_BILL"));
                 string[] pages = Directory.GetFiles(spool, "print-热敏打印机-*");
                 Assert.Single(pages);
                 Assert.Contains("运单号=730000000001", File.ReadAllText(pages[0]));

@@ -183,7 +183,7 @@ namespace DevExpress.XtraGrid.Views.Base
             building = true;
             try
             {
-                object src = DataSource;
+                object src = base.DataSource;
                 if (src is DataSet ds) src = !string.IsNullOrEmpty(GridControl.DataMember) && ds.Tables.Contains(GridControl.DataMember) ? ds.Tables[GridControl.DataMember] : ds.Tables.Count > 0 ? ds.Tables[0] : null;
                 ownView = null;
                 if (src is DataTable table) { ownView = new DataView(table); src = ownView; }
@@ -214,6 +214,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var grid = GridControl?.Grid;
             if (grid != null) { grid.DataSource = null; grid.Columns.Clear(); }
         }
+
+        /// <summary>A view bound to a DataTable (or a DataSet's table) answers with the DataView its rows are shown through.</summary>
+        public override object DataSource { get { object src = base.DataSource; return ownView != null && (src == ownView.Table || src is DataSet ds && ds.Tables.Contains(ownView.Table.TableName)) ? ownView : src; } }
 
         public void PopulateColumns() { if (DataSource != null) PopulateColumns(DataSource); Bind(); }
 
