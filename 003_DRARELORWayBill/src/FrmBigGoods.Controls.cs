@@ -7,7 +7,8 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraGrid.Columns.GridColumn subBillCodeColumn;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bigGoodsFeeColumn;
         private DevExpress.XtraEditors.SimpleButton SaveButton;
-        private DevExpress.XtraEditors.TextEdit LoadAddressEdit;
+        /// <summary>The designer's name for the load-address editor that the form's code calls AddressEdit.</summary>
+        private DevExpress.XtraEditors.TextEdit LoadAddressEdit { get { return AddressEdit; } set { AddressEdit = value; } }
         private DevExpress.XtraEditors.LabelControl availableBalanceLabel;
     }
 }

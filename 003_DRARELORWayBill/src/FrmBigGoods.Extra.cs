@@ -43,10 +43,11 @@ namespace DRARELOR.WayBill
             public static decimal ToDecimal(object value) { return ParseDecimalText(value); }
         }
 
-        /// <summary>Copies the list so the caller can change it while the original stays as read.</summary>
+        /// <summary>The upload of the big-goods records, under the name FrmBigGoods.UploadClick calls it.</summary>
         internal static class BigGoodsListCopier
         {
-            public static List<DrarelorBigGoodsEntity> Copy(List<DrarelorBigGoodsEntity> source) { return source == null ? new List<DrarelorBigGoodsEntity>() : new List<DrarelorBigGoodsEntity>(source); }
+            /// <summary>Uploads the records (BigGoodsUploader, PDA optype A002) and returns those the server took.</summary>
+            public static List<DrarelorBigGoodsEntity> Copy(List<DrarelorBigGoodsEntity> source) { return BigGoodsUpload.BigGoodsUploader.PushBigGoodsReportList(source); }
         }
 
         internal static class DelegateCache

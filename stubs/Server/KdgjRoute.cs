@@ -145,7 +145,7 @@ namespace StubServer
             Tokens[token] = account;
             var user = new JObject
             {
-                ["USERID"] = account,
+                ["id"] = account,
                 ["USERNAME"] = account,
                 ["REALNAME"] = account,
                 ["MOBILE"] = account,
@@ -203,7 +203,9 @@ namespace StubServer
                             stored.Add(order);
                         }
                         Save("orders", user, stored);
-                        return Result(true, "上传成功" + orders.Count + "条", null);
+                        // the callers read msg as the upload's own result (status, message, failed/repeated orders)
+                        var uploaded = new JObject { ["status"] = true, ["message"] = "上传成功" + orders.Count + "条", ["result"] = new JArray() };
+                        return Result(true, uploaded.ToString(Formatting.None), null);
                     }
                 case "kdgj.uploadAddressBookState":
                     {

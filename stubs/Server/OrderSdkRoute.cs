@@ -1,5 +1,6 @@
 // Stand-in for the company's JSON interfaces reached through OrderSDK's OrderRequest.Send (header msg_type):
-// bill lookup, traces, SMS subscriptions and record status, all answered from what the PDA interface stored.
+// bill lookup, traces, SMS subscriptions, record status and the big-goods code check, all answered from what the PDA
+// interface stored.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +35,10 @@ namespace StubServer
                         status = "true", statusCode = "SUCCESS", message = "",
                         result = BillCodes(request).Select(c => new { billCode = c, status = PdaBillStore.Exists(c) ? "1" : "0" }).ToList()
                     }));
+                    return true;
+                case "GET_BIG_GOODS_INFO":
+                    // the big-goods entry's check that a bill code is not on the server yet: data names the known ones
+                    Host.Reply(ctx, JsonConvert.SerializeObject(new { status = true, data = BillCodes(request).Where(PdaBillStore.Exists).ToList() }));
                     return true;
                 case "SUB":
                     Host.Reply(ctx, Subscribe(request));

@@ -229,6 +229,20 @@ namespace WayBill.Tests
         }
 
         [Fact]
+        public void Job6_BigGoodsUploadedByTheFormReachTheServerWhichThenKnowsTheCode()
+        {
+            var goods = new DrarelorBigGoodsEntity
+            {
+                BillCode = "770000000009", SendDate = DateTime.Now, CreateOn = DateTime.Now, SendId = 21, Weight = 60, GoodsNum = 1,
+                Length = 100, Breadth = 100, Height = 100, WeightFee = 166.67m, CenteFee = 343.34m, DispProvId = 11, LoadAddr = "北京北京市海淀区中关村1号"
+            };
+            Assert.False(CommonValidate.ExistServerBigGoods("770000000009"));
+            Assert.Single(FrmBigGoods.BigGoodsListCopier.Copy(new List<DrarelorBigGoodsEntity> { goods }));
+            Assert.True(File.Exists(Path.Combine(ServerDir, "pda", "bills", "770000000009.txt")));
+            Assert.True(CommonValidate.ExistServerBigGoods("770000000009"));
+        }
+
+        [Fact]
         public void Job9_ServerKnowsAnUploadedBillOnly()
         {
             UploadBill.Upload(new List<DRARELOR_BILLEntityExtend> { NewBill("730000000001") });

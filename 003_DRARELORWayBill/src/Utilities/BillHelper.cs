@@ -116,15 +116,24 @@ namespace DRARELOR.WayBill.Utilities
             }
         }
 
-        /// <summary>The sub-bills of the given bills, from the local bill database.</summary>
+        /// <summary>The sub-bills of the given bills (of all bills for null), from the local bill database.</summary>
         public static DataTable GetBillSubTable(string[] billCodes)
         {
             using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
             {
+                // no codes (null): every sub-bill, as the lists that show them under their bills ask for
+                if (billCodes == null) return Named(helper.Fill("SELECT * FROM " + DRARELOR_BILL_SUBEntity.TableName));
                 var names = billCodes.Select((c, i) => "@c" + i).ToArray();
                 string sql = string.Format("SELECT * FROM {0} WHERE {1} IN ({2})", DRARELOR_BILL_SUBEntity.TableName, DRARELOR_BILL_SUBEntity.FieldBILL_CODE, names.Length == 0 ? "''" : string.Join(",", names));
-                return helper.Fill(sql, billCodes.Select((c, i) => helper.MakeParameter("c" + i, c)).ToArray());
+                return Named(helper.Fill(sql, billCodes.Select((c, i) => helper.MakeParameter("c" + i, c)).ToArray()));
             }
+        }
+
+        /// <summary>The sub-bill table under the name the lists relate it by (table2Name).</summary>
+        private static DataTable Named(DataTable table)
+        {
+            table.TableName = "table2Name";
+            return table;
         }
 
         /// <summary>Deletes the bills and their messages from the local bill database; true when a bill was deleted.</summary>
