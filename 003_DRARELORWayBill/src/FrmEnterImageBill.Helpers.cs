@@ -134,12 +134,12 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>
-        /// The regex comes first and the text second; Regex.IsMatch throws ArgumentNullException
-        /// when the text is null.
+        /// The text comes first and the pattern second, as the phone checks pass them (a phone
+        /// number and one half of the "mobile~phone" rule tag).
         /// </summary>
-        internal static bool MatchesPattern(object regex, object text)
+        internal static bool MatchesPattern(object text, object pattern)
         {
-            return ((Regex)regex).IsMatch((string)text);
+            return Regex.IsMatch((string)text, (string)pattern);
         }
 
         internal static void SelectAllText(object edit)

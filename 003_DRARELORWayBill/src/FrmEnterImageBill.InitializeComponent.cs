@@ -178,22 +178,32 @@ namespace DRARELOR.WayBill
             this.senderAreaView.Columns.Add(this.senderAreaCodeColumn);
             this.mainSplitContainer.Dock = DockStyle.Fill;
             this.billImage.Dock = DockStyle.Fill;
+            this.mainSplitContainer.SplitterPosition = 640;
             this.mainSplitContainer.Panel1.Controls.Add(this.billImage);
+            // The query and paging controls stay in Panel1, which InitEnable leaves enabled while Panel2's entry
+            // fields wait for a loaded picture.
+            var queryPanel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 90, Padding = new Padding(0, 28, 0, 0) };
+            this.mainSplitContainer.Panel1.Controls.Add(queryPanel);
+            queryPanel.Controls.Add(this.fromDateEdit);
+            queryPanel.Controls.Add(this.endDateEdit);
+            queryPanel.Controls.Add(this.paymentTypeCombo);
+            queryPanel.Controls.Add(this.queryButton);
+            queryPanel.Controls.Add(this.hintLabel);
+            queryPanel.Controls.Add(this.hintLabel2);
+            queryPanel.Controls.Add(this.enteredCountLabel);
+            queryPanel.Controls.Add(this.imageDateLabel);
+            queryPanel.Controls.Add(this.progressLabel);
+            queryPanel.Controls.Add(this.totalCountLabel);
+            queryPanel.Controls.Add(this.zoomTrackBar);
             var entryPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
             this.mainSplitContainer.Panel2.Controls.Add(entryPanel);
             entryPanel.Controls.Add(this.imagePanel);
             entryPanel.Controls.Add(this.toolPanel);
             entryPanel.Controls.Add(this.imageInfoLabel);
             entryPanel.Controls.Add(this.imageNameLabel);
-            entryPanel.Controls.Add(this.progressLabel);
-            entryPanel.Controls.Add(this.enteredCountLabel);
             entryPanel.Controls.Add(this.imageTypeLabel);
-            entryPanel.Controls.Add(this.imageDateLabel);
             entryPanel.Controls.Add(this.zoomPanel);
             entryPanel.Controls.Add(this.zoomCaptionLabel);
-            entryPanel.Controls.Add(this.zoomTrackBar);
-            entryPanel.Controls.Add(this.hintLabel2);
-            entryPanel.Controls.Add(this.hintLabel);
             entryPanel.Controls.Add(this.buttonPanel);
             entryPanel.Controls.Add(this.statusLabel);
             entryPanel.Controls.Add(this.checkGroup);
@@ -256,32 +266,37 @@ namespace DRARELOR.WayBill
             entryPanel.Controls.Add(this.footerLabel);
             entryPanel.Controls.Add(this.exitButton);
             entryPanel.Controls.Add(this.serviceLabel);
-            entryPanel.Controls.Add(this.paymentTypeCombo);
             entryPanel.Controls.Add(this.paymentTypeLabel);
-            entryPanel.Controls.Add(this.queryButton);
             entryPanel.Controls.Add(this.feeWeightEdit);
             entryPanel.Controls.Add(this.detailEdit);
             entryPanel.Controls.Add(this.codAmountEdit);
             entryPanel.Controls.Add(this.freightCollectEdit);
             entryPanel.Controls.Add(this.amountEdit);
-            entryPanel.Controls.Add(this.fromDateEdit);
-            entryPanel.Controls.Add(this.endDateEdit);
             entryPanel.Controls.Add(this.billSearchLabel);
             entryPanel.Controls.Add(this.billSearchButtonEdit);
             entryPanel.Controls.Add(this.searchButton);
             entryPanel.Controls.Add(this.searchLabel);
             entryPanel.Controls.Add(this.resetButton);
-            entryPanel.Controls.Add(this.totalCountLabel);
             entryPanel.Controls.Add(this.totalCountCaption);
             entryPanel.Controls.Add(this.enableBatchCheck);
             entryPanel.Controls.Add(this.billCodeEdit2);
             entryPanel.Controls.Add(this.billCodeRangeEdit);
             this.Controls.Add(this.mainSplitContainer);
+            this.barDockControl.Dock = DockStyle.Top;
             this.Controls.Add(this.barDockControl);
             this.ClientSize = new Size(1200, 760);
             this.Name = "FrmEnterImageBill";
             this.Text = "图片录单";
             this.KeyPreview = true;
+            // The handlers the form's files hold for these controls: the query (Ctrl+E), the submit (F2), paging
+            // (hintLabel back, hintLabel2 on, as the shortcut keys gate them), the zoom bar and the closing check.
+            this.KeyDown += new KeyEventHandler(this.HandleShortcutKeys);
+            this.FormClosing += new FormClosingEventHandler(this.HandleFormClosing);
+            this.queryButton.Click += new System.EventHandler(this.QueryBills);
+            this.saveButton.Click += new System.EventHandler(this.OnSubmitClick);
+            this.hintLabel.Click += new System.EventHandler(this.GoToPreviousBill);
+            this.hintLabel2.Click += new System.EventHandler(this.OnRefreshClick);
+            this.zoomTrackBar.EditValueChanged += new System.EventHandler(this.OnZoomTrackChanged);
             this.ResumeLayout(false);
         }
     }

@@ -1,3 +1,6 @@
+using System.Data.SQLite;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using DRARELOR.KDGJPrint.Utilities;
 using Xunit;
@@ -17,12 +20,65 @@ namespace KDGJPrint.Tests
             {
                 Form page = ChildFormManagementHelper.Navigate(main, "http://127.0.0.1/KDGJIndex/html/index.htm", " 首 页 ");
                 page.SizeChanged += (a, b) => resizes++;
-                var timer = new Timer { Interval = 1500 };
+                var timer = new System.Windows.Forms.Timer { Interval = 1500 };
                 timer.Tick += (a, b) => { timer.Stop(); main.Close(); };
                 timer.Start();
             };
             Application.Run(main);
             Assert.True(resizes < 10, resizes + " resizes");
+        }
+            /// <summary>Jobs 3 and 4: the main window's 打印数据 lists the stored bills; a ticked one is printed
+        /// (a page to the printing stand-in) and marked 打印完成.</summary>
+        [Fact]
+        public void StoredBillIsListedAndPrinted()
+        {
+            using (var start = new KdgjStart())
+            {
+                start.StartProgram();
+                string db = Path.Combine(KdgjStart.Bin, "DataBase", "DRARELOR.KDGJBill.db");
+                using (var connection = new SQLiteConnection("Data Source=" + db))
+                {
+                    connection.Open();
+                    using (var command = connection.CreateCommand())
+                    {
+                        command.CommandText = "INSERT INTO DRARELOR_PRINT_BILL(ID, ORDER_NUMBER, SEND_MAN, SEND_PHONE, RECEIVE_MAN, RECEIVE_PHONE, RECEIVE_ADDRESS, CREATEON)"
+                            + " VALUES (1000, 'DD1000', '赵六', '13800138000', '张三', '13900000001', '世纪大道1号', '2026-12-18 10:00:00'),"
+                            + " (1001, 'DD1001', '赵六', '13800138000', '李四', '13900000002', '中关村大街2号', '2026-12-18 10:01:00')";
+                        command.ExecuteNonQuery();
+                    }
+                }
+                string spool = Path.Combine(KdgjStart.Bin, "PrintSpool");
+                if (Directory.Exists(spool)) Directory.Delete(spool, true);
+
+                Assert.NotNull(KdgjStart.WaitForWindow("登 录", 60));
+                KdgjStart.Run("xdotool", "mousemove --window " + KdgjStart.WaitForWindow("账号", 5, true) + " 100 10 click 1");
+                KdgjStart.Run("xdotool", "type --delay 50 13800138000");
+                KdgjStart.Run("xdotool", "key Tab");
+                KdgjStart.Run("xdotool", "type --delay 50 123456");
+                KdgjStart.Run("xdotool", "key Return");
+                string main = KdgjStart.WaitForWindow("欢迎使用", 60);
+                Assert.NotNull(main);
+                Thread.Sleep(3000);
+                // 打印数据 on the ribbon, then tick the first bill, leave the tick box (ends its edit) and 打印
+                foreach (string click in new[] { "693 54", "39 245", "578 267", "198 221" })
+                {
+                    KdgjStart.Run("xdotool", "mousemove --window " + main + " " + click + " click 1");
+                    Thread.Sleep(click == "693 54" ? 6000 : 1000);
+                }
+                string status = null;
+                for (int i = 0; i < 20 && status != "打印完成"; i++)
+                {
+                    Thread.Sleep(1000);
+                    using (var connection = new SQLiteConnection("Data Source=" + db))
+                    {
+                        connection.Open();
+                        using (var command = new SQLiteCommand("SELECT PRINT_STATUS FROM DRARELOR_PRINT_BILL WHERE ID = 1000", connection))
+                            status = command.ExecuteScalar() as string;
+                    }
+                }
+                Assert.Equal("打印完成", status);
+                Assert.Contains("DD1000", File.ReadAllText(Directory.GetFiles(spool)[0]));
+            }
         }
     }
 }

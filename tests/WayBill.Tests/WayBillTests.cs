@@ -40,6 +40,7 @@ namespace WayBill.Tests
                 BaseSystemInfo.WebHost = "http://127.0.0.1:" + port + "/";
                 UserConfigHelper.SetValue("PDA", "http://127.0.0.1:" + port + "/pda");
                 UserConfigHelper.SetValue("BillUrl", "http://127.0.0.1:" + port + "/api_utf8/comInterface");
+                UserConfigHelper.SetValue("GetUploadFile", "http://127.0.0.1:" + port + "/UploadFile/api");
                 UserConfigHelper.SetValue("DrarelorBill", Database("DRARELOR.Bill"));
                 UserConfigHelper.SetValue("DrarelorBackUp", Database("DRARELOR.Backup"));
                 // The user center the entry window reads its areas and bill-code rules from.
@@ -52,7 +53,7 @@ namespace WayBill.Tests
                         + " ('11',NULL,'北京','bj',2,1),('1101','11','北京市','bjs',1,1),('110108','1101','海淀区','hdq',1,1);"
                         + " INSERT INTO SystemParameter (Id,CategoryCode,ParameterId,ParameterCode,ParameterContent) VALUES ('1','System','DRARELOR','AllBillRule','^7\\d{11}$');");
                 }
-                BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "001", UserName = "tester", RealName = "测试", CompanyId = "21", CompanyCode = "021", CompanyName = "上海网点", OpenId = "open" };
+                BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "001", UserName = "tester", NickName = "tester", RealName = "测试", CompanyId = "21", CompanyCode = "021", CompanyName = "上海网点", OpenId = "open" };
                 ready = true;
             }
         }
@@ -300,6 +301,27 @@ namespace WayBill.Tests
             Assert.True(CommonValidate.IsBillRule("710000000001", @"^7\d{11}$"));
             Assert.False(CommonValidate.IsBillRule("710000000001", ""));
             Assert.False(CommonValidate.IsBillRule("", @"^7\d{11}$"));
+        }
+
+        /// <summary>Image-bill entry: a bill picture recorded by the upload's PictureUpload post is handed out by the
+        /// entry's query (and locked to that user), withheld from another user, and handed out again once unlocked.</summary>
+        [Fact]
+        public void ImageBillQueryHandsOutUploadedPicturesOnce()
+        {
+            var picture = new DRARELOR_BILL_PICTUREEntity { BILL_CODE = "780000000001", SCAN_DATE = DateTime.Now.AddMinutes(-5), PICTURE_PATH = "http://127.0.0.1/CloudStore/group1/a.jpg" };
+            OrderSDK.OrderRequest.Send(Newtonsoft.Json.JsonConvert.SerializeObject(picture), DrarelorInterfaceUrlUtil.GetUploadFile, System.Text.Encoding.UTF8, true, "Test", "PictureUpload", "Test", null);
+            DataTable bills = CommonValidate.GetBillByConditionsWithLock(10, DateTime.Now.AddDays(-1), DateTime.Now);
+            Assert.Equal("780000000001", bills.Rows[0]["BILL_CODE"]);
+            Assert.Equal(picture.PICTURE_PATH, bills.Rows[0]["URL"]);
+            var me = BaseSystemInfo.UserInfo;
+            try
+            {
+                BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "2", UserName = "other", NickName = "other", CompanyId = "21", CompanyCode = "021" };
+                Assert.Null(CommonValidate.GetBillByConditionsWithLock(10, DateTime.Now.AddDays(-1), DateTime.Now));
+                Assert.True(CommonValidate.LockOrUnLockBill(new[] { "780000000001" }, false));
+                Assert.Equal(1, CommonValidate.GetBillByConditionsWithLock(10, DateTime.Now.AddDays(-1), DateTime.Now).Rows.Count);
+            }
+            finally { BaseSystemInfo.UserInfo = me; }
         }
     }
 }

@@ -115,6 +115,33 @@ namespace DRARELOR.KDGJPrint.AddBillForm
         }
 
         /// <summary>
+        /// 读取店铺列表，填入下拉框(平台名_店铺名)并记在 ShopInfos
+        /// </summary>
+        public void GetDrarelorOrderInfos(ComboBoxEdit cbmShops)
+        {
+            ShopInfos = new List<DrarelorShopInfo>();
+            var result = DRARELOR.KDGJPrint.Utilities.YCH.NewOnLineClientHelp.NewOnLineOrdeInfo("");
+            if (result.success == false)
+            {
+                XtraMessageBox.Show("S50002--获取店铺信息出错,请重新尝试！" + Environment.NewLine + result.message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (result.data != null && result.data.Count > 0)
+            {
+                foreach (DrarelorShopInfo item in result.data)
+                {
+                    cbmShops.Properties.Items.Add(item.PaltformName + "_" + item.ShopName);
+                }
+                cbmShops.SelectedIndex = 0;
+                ShopInfos = result.data;
+            }
+            else
+            {
+                XtraMessageBox.Show("您还没有创建店铺，请先在【基础设置】-【店铺管理】进行维护!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        /// <summary>
         /// 获取下拉框选中的店铺
         /// </summary>
         public DrarelorShopInfo GetSelectOrderInfo(ComboBoxEdit cbmShop)

@@ -437,6 +437,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int MarqueeAnimationSpeed { get; set; } = 100;
         public bool ShowTitle { get; set; }
+        public bool Stopped { get; set; }
     }
 
     public class RepositoryItemTrackBar : RepositoryItem

@@ -30,9 +30,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             {
                 // Every failure path closes the wait form, if it is showing, before its message
                 // box.
-                if (this.dti != null && this.dti.IsSplashFormVisible)
+                if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                 {
-                    this.dti.CloseWaitForm();
+                    this.splashScreenManager.CloseWaitForm();
                 }
                 XtraMessageBox.Show("请一次上传不超过10万条数据", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 addSuccess = false;
@@ -51,21 +51,19 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     startNum++;
                     var p = new DrarelorPrintBillEntity();
                     // An empty shop selection ends the import without a message. It only enables
-                    // ZYjd1s71V and turns it red.
-                    if (string.IsNullOrEmpty(wmf8cArkV.EditValue.ToString()))
+                    // lblJsonFile and turns it red.
+                    if (string.IsNullOrEmpty(cmbOrderId.EditValue.ToString()))
                     {
-                        ZYjd1s71V.Enabled = true;
-                        ZYjd1s71V.ForeColor = Color.Red;
+                        lblJsonFile.Enabled = true;
+                        lblJsonFile.ForeColor = Color.Red;
                         addSuccess = false;
                         return addSuccess;
                     }
-                    p.SHOP_ID = GetSelectOrderInfo(wmf8cArkV).Key.ToString();
-                    p.STORE_ID = getStoreId();
-                    p.IS_IMPORT = "1";
-                    p.TYPE = "1|" + orderType;
-                    p.ISPRINT = "0";
-                    p.SHOP_NAME = GetSelectOrderInfo(wmf8cArkV).Value.ToString();
-                    p.ORDER_ID = dr[0].ToString().Trim();
+                    p.Surplus2 = getStoreId();
+                    p.BillType = "1|" + orderType;
+                    p.Surplus4 = p.BillType;
+                    p.Surplus1 = GetSelectOrderInfo(cmbOrderId).ShopName.ToString();
+                    p.OrderNumber = dr[0].ToString().Trim();
                     p.GOODS_PAYMENT = 0;
 
                     // The order type is tested with Contains, so a type containing both "1" and
@@ -77,14 +75,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         var obj = dr[1];
                         if (obj == null)
                         {
-                            if (this.dti != null && this.dti.IsSplashFormVisible)
+                            if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                             {
-                                this.dti.CloseWaitForm();
+                                this.splashScreenManager.CloseWaitForm();
                             }
                             XtraMessageBox.Show(string.Format("第{0}行{1} 代收金额不能为空，导入失败", startNum, obj), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            // Only the amount failures re-enable EY2n5XtCS. The quantity and
+                            // Only the amount failures re-enable btnImport. The quantity and
                             // recipient failures leave it as it is.
-                            EY2n5XtCS.Enabled = true;
+                            btnImport.Enabled = true;
                             addSuccess = false;
                             return addSuccess;
                         }
@@ -94,12 +92,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         var isNum = decimal.TryParse(obj.ToString(), out num);
                         if (!isNum)
                         {
-                            if (this.dti != null && this.dti.IsSplashFormVisible)
+                            if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                             {
-                                this.dti.CloseWaitForm();
+                                this.splashScreenManager.CloseWaitForm();
                             }
                             XtraMessageBox.Show(string.Format("第{0}行{1} 代收金额  格式不正确，导入失败", startNum, obj), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            EY2n5XtCS.Enabled = true;
+                            btnImport.Enabled = true;
                             addSuccess = false;
                             return addSuccess;
                         }
@@ -111,12 +109,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         var payment = dr[1];
                         if (payment == null)
                         {
-                            if (this.dti != null && this.dti.IsSplashFormVisible)
+                            if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                             {
-                                this.dti.CloseWaitForm();
+                                this.splashScreenManager.CloseWaitForm();
                             }
                             XtraMessageBox.Show(string.Format("第{0}行{1} 代收金额不能为空，导入失败", startNum, payment), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            EY2n5XtCS.Enabled = true;
+                            btnImport.Enabled = true;
                             addSuccess = false;
                             return addSuccess;
                         }
@@ -124,12 +122,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         var isDec = decimal.TryParse(payment.ToString(), out data);
                         if (!isDec)
                         {
-                            if (this.dti != null && this.dti.IsSplashFormVisible)
+                            if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                             {
-                                this.dti.CloseWaitForm();
+                                this.splashScreenManager.CloseWaitForm();
                             }
                             XtraMessageBox.Show(string.Format("第{0}行{1} 代收金额  格式不正确，导入失败", startNum, payment), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            EY2n5XtCS.Enabled = true;
+                            btnImport.Enabled = true;
                             addSuccess = false;
                             return addSuccess;
                         }
@@ -142,22 +140,22 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         p.TOPAYMENT = Convert.ToDecimal(dr[1].ToString().Trim());
                     }
 
-                    p.RECEIVE_MAN = dr[2].ToString().Trim();
-                    p.RECEIVE_PHONE = dr[3].ToString().Trim();
-                    p.RECEIVE_PROVINCE = dr[4].ToString().Trim();
-                    p.RECEIVE_CITY = dr[5].ToString().Trim();
-                    p.RECEIVE_COUNTY = dr[6].ToString().Trim();
-                    p.RECEIVE_ADDRESS = dr[7].ToString().Trim();
-                    p.RECEIVE_POSTCODE = dr[8].ToString().Trim();
+                    p.ReceiveMan = dr[2].ToString().Trim();
+                    p.ReceivePhone = dr[3].ToString().Trim();
+                    p.ReceiveProvince = dr[4].ToString().Trim();
+                    p.ReceiveCity = dr[5].ToString().Trim();
+                    p.ReceiveCounty = dr[6].ToString().Trim();
+                    p.ReceiveAddress = dr[7].ToString().Trim();
+                    p.ReceivePostcode = dr[8].ToString().Trim();
 
                     string goods = dr[9].ToString().Trim();
                     if (!string.IsNullOrEmpty(goods))
                     {
-                        p.GOODS = goods;
+                        p.GoodsName = goods;
                     }
                     else
                     {
-                        p.GOODS = "物品";
+                        p.GoodsName = "物品";
                     }
 
                     // int.TryParse accepts surrounding spaces, and the value is stored trimmed. An
@@ -170,35 +168,29 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         bool isInt = int.TryParse(quantity, out count);
                         if (!isInt)
                         {
-                            if (this.dti != null && this.dti.IsSplashFormVisible)
+                            if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                             {
-                                this.dti.CloseWaitForm();
+                                this.splashScreenManager.CloseWaitForm();
                             }
                             XtraMessageBox.Show(string.Format("第{0}行{1}数据 数量  格式不正确,如果没有 请给0，导入失败", startNum, ""), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             addSuccess = false;
                             return addSuccess;
                         }
-                        p.GOODS_NUMBER = quantity.Trim();
+                        p.TotalNumber = quantity.Trim();
                     }
                     else
                     {
-                        p.GOODS_NUMBER = "0";
+                        p.TotalNumber = "0";
                     }
 
-                    p.REMARK = dr[11].ToString().Trim();
-                    p.ID = Guid.NewGuid().ToString();
-                    p.CUSTOMERCODE = "";
-                    p.PRINTDATETIME = DateTime.Now;
-                    // 1-based row number, zero-padded to six digits: row 7 gives "000007". The
-                    // 100,000-row limit keeps it within six digits.
-                    p.CUSTOMERCODE = startNum.ToString().PadLeft(6, '0'); //客户订单号
-                    p.SORTATION = "";
-                    p.PAYMENT_TYPE = "现金";
-                    p.BILL_CODE = null;
+                    p.Remark = dr[11].ToString().Trim();
+                    p.CreateOn = DateTime.Now;
+                    p.PaymentType = "现金";
+                    p.BillCode = null;
 
                     // The number is generated before the recipient check, so a row that then fails
                     // still uses one up.
-                    if (string.IsNullOrEmpty(p.ORDER_ID))
+                    if (string.IsNullOrEmpty(p.OrderNumber))
                     {
                         // Next gives 1 to 999,999,999, at most nine digits, padded to ten. For
                         // example, 4521 gives "0000004521", and the order number is "GJ" plus a
@@ -209,20 +201,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             pushNum = ran.Next(1, 1000000000);
                         }
                         nums.Add(pushNum);
-                        p.ORDER_ID = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") +
+                        p.OrderNumber = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") +
                                      pushNum.ToString().PadLeft(10, '0');
                     }
 
                     //当一行中收件人姓名，收件人电话，收件人地址这几项中有值时才进行导入
-                    if (string.IsNullOrEmpty(p.RECEIVE_MAN.Trim()) ||
-                        string.IsNullOrEmpty(p.RECEIVE_PHONE.Trim()) ||
-                        string.IsNullOrEmpty(p.RECEIVE_ADDRESS.Trim()))
+                    if (string.IsNullOrEmpty(p.ReceiveMan.Trim()) ||
+                        string.IsNullOrEmpty(p.ReceivePhone.Trim()) ||
+                        string.IsNullOrEmpty(p.ReceiveAddress.Trim()))
                     {
                         // Only name, phone and detailed address are required. Province, city,
                         // county and postcode may be empty.
-                        if (this.dti != null && this.dti.IsSplashFormVisible)
+                        if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                         {
-                            this.dti.CloseWaitForm();
+                            this.splashScreenManager.CloseWaitForm();
                         }
                         XtraMessageBox.Show(string.Format("第{0}行数据有问题(请检查收件人姓名，电话，详细地址是否均有值)，导入失败", startNum), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         addSuccess = false;
@@ -235,9 +227,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             }
             else
             {
-                if (this.dti != null && this.dti.IsSplashFormVisible)
+                if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                 {
-                    this.dti.CloseWaitForm();
+                    this.splashScreenManager.CloseWaitForm();
                 }
                 XtraMessageBox.Show("模板没有填写任何数据，导入失败", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 addSuccess = false;

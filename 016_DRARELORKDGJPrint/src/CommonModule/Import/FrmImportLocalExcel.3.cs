@@ -28,70 +28,70 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             //判断导入模版来源
             string shortFileName = "0";
             // With no option checked, the source stays "0". No option maps to "2".
-            if (this.IUWtidfe3.Checked)
+            if (this.checkEdit2.Checked)
             {
                 shortFileName = "0";
             }
-            else if (this.GIGEFQ3wf.Checked)
+            else if (this.checkEdit3.Checked)
             {
                 shortFileName = "1";
             }
-            else if (this.kfrCCdEFa.Checked)
+            else if (this.checkEdit4.Checked)
             {
                 shortFileName = "3";
             }
-            else if (this.RJkW9C8ua.Checked)
+            else if (this.checkEdit5.Checked)
             {
                 shortFileName = "4";
             }
 
-            if (string.IsNullOrEmpty(dtf.Text.Trim()))
+            if (string.IsNullOrEmpty(txtExcelPath.Text.Trim()))
             {
                 XtraMessageBox.Show("请选择订单模板", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                dUIqLXguA(this, null);
-                EY2n5XtCS.Enabled = true;
+                btnBroweExcel_Click(this, null);
+                btnImport.Enabled = true;
                 return false;
             }
-            if (!File.Exists(dtf.Text))
+            if (!File.Exists(txtExcelPath.Text))
             {
                 XtraMessageBox.Show("选中文件不存在，请重新选择导入Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                dUIqLXguA(this, null);
-                EY2n5XtCS.Enabled = true;
+                btnBroweExcel_Click(this, null);
+                btnImport.Enabled = true;
                 return false;
             }
             // This is the start time for the elapsed-time label.
             System.DateTime processBarStart = dtn();
             StartDt = processBarStart;
-            if (!this.dti.IsSplashFormVisible)
+            if (!this.splashScreenManager.IsSplashFormVisible)
             {
-                dts(this.dti);
+                dts(this.splashScreenManager);
             }
             // This lets the wait form paint before the blocking read on the UI thread.
             Application.DoEvents();
             try
             {
-                string path = dtf.Text.Trim();
+                string path = txtExcelPath.Text.Trim();
                 System.Data.DataTable dt = DRARELOR.KDGJPrint.Utilities.ExcelHelper.ExcelToDataTablelocal(path, 12, 0, 1);
                 // Exactly 12 columns are required. Any other layout is rejected before the rows
                 // are checked.
                 if (dt.Columns.Count != 12)
                 {
-                    if ((this.dti != null) && this.dti.IsSplashFormVisible)
+                    if ((this.splashScreenManager != null) && this.splashScreenManager.IsSplashFormVisible)
                     {
-                        this.dti.CloseWaitForm();
+                        this.splashScreenManager.CloseWaitForm();
                     }
                     XtraMessageBox.Show("您导入的模板格式有误，请确认模板再次操作!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    EY2n5XtCS.Enabled = true;
+                    btnImport.Enabled = true;
                     return false;
                 }
                 if (dt.Rows.Count <= 0)
                 {
-                    if ((this.dti != null) && this.dti.IsSplashFormVisible)
+                    if ((this.splashScreenManager != null) && this.splashScreenManager.IsSplashFormVisible)
                     {
-                        this.dti.CloseWaitForm();
+                        this.splashScreenManager.CloseWaitForm();
                     }
                     XtraMessageBox.Show("您导入数据为空，请确认模板再次操作!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    EY2n5XtCS.Enabled = true;
+                    btnImport.Enabled = true;
                     return false;
                 }
 
@@ -115,14 +115,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             if (bill)
                             {
                                 i++;
-                                if ((this.dti != null) && this.dti.IsSplashFormVisible)
+                                if ((this.splashScreenManager != null) && this.splashScreenManager.IsSplashFormVisible)
                                 {
-                                    this.dti.CloseWaitForm();
+                                    this.splashScreenManager.CloseWaitForm();
                                 }
                                 // j is the 1-based position in billCodeList.
                                 XtraMessageBox.Show("第" + j + "行数据 有问题 订单号" + dtq(entity) + "已经存在，导入失败", AppMessage.MSG0000, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                                 dbHelper.RollbackTransaction();
-                                this.EY2n5XtCS.Enabled = true;
+                                this.btnImport.Enabled = true;
                                 return false;
                             }
                             else
@@ -133,20 +133,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         if (i == 0)
                         {
                             dbHelper.CommitTransaction();
-                            this.dti.SetWaitFormDescription("正在导入Excel数据：" + j + "/" + (dt.Rows.Count));
+                            this.splashScreenManager.SetWaitFormDescription("正在导入Excel数据：" + j + "/" + (dt.Rows.Count));
                         }
                     }
                     // With online lookup, rows reach PrintBillEntities through the workers instead
                     // of listComplete.
-                    if (!this.MKhFXa7CP.Checked)
+                    if (!this.checkEdit1.Checked)
                     {
                         listComplete.AddRange(billCodeList);
                     }
                     #region 是否联网获取省市区信息
 
-                    if (this.MKhFXa7CP.Checked)
+                    if (this.checkEdit1.Checked)
                     {
-                        this.dti.SetWaitFormDescription("正在联网只能获取省市区信息，请稍后......");
+                        this.splashScreenManager.SetWaitFormDescription("正在联网只能获取省市区信息，请稍后......");
                         StartCheckBillList(billCodeList);
                         // This returns while the workers are still running. The finally block
                         // below still runs and closes the wait form. The timing label and success
@@ -158,12 +158,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     {
                         DateTime EndDt = dtn();
                         TimeSpan temp = EndDt - processBarStart;
-                        this.Fusbbkr0L.Text = string.Format("耗时:{0}时{1}分{2}秒{3}毫秒", temp.Hours, temp.Minutes, temp.Seconds, temp.Milliseconds);
-                        this.dti.SetWaitFormDescription("导入成功！");
-                        if ((this.dti != null) && this.dti.IsSplashFormVisible)
+                        this.lblElapsed.Text = string.Format("耗时:{0}时{1}分{2}秒{3}毫秒", temp.Hours, temp.Minutes, temp.Seconds, temp.Milliseconds);
+                        this.splashScreenManager.SetWaitFormDescription("导入成功！");
+                        if ((this.splashScreenManager != null) && this.splashScreenManager.IsSplashFormVisible)
                         {
-                            this.dti.CloseWaitForm();
-                            this.EY2n5XtCS.Enabled = true;
+                            this.splashScreenManager.CloseWaitForm();
+                            this.btnImport.Enabled = true;
                         }
                         XtraMessageBox.Show("总计" + j + "行数据 导入成功！", AppMessage.MSG0000, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         dtt(this);
@@ -180,15 +180,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             catch (Exception ex)
             {
                 ProcessException(ex);
-                EY2n5XtCS.Enabled = true;
+                btnImport.Enabled = true;
                 return false;
             }
             finally
             {
-                if ((this.dti != null) && this.dti.IsSplashFormVisible)
+                if ((this.splashScreenManager != null) && this.splashScreenManager.IsSplashFormVisible)
                 {
-                    this.dti.CloseWaitForm();
-                    this.EY2n5XtCS.Enabled = true;
+                    this.splashScreenManager.CloseWaitForm();
+                    this.btnImport.Enabled = true;
                 }
             }
             return true;
@@ -196,13 +196,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
         private void StartCheckBillList(List<DrarelorPrintBillEntity> billCodeList)
         {
-            // BillCodeCount is the total the workers compare against to stop dtg. The workers
+            // BillCodeCount is the total the workers compare against to stop marqueeProgressBar. The workers
             // advance BillCodeIndex as batches finish.
             BillCodeIndex = 0;
             BillCodeCount = billCodeList.Count;
             if (billCodeList.Any())
             {
-                dtg.Properties.Stopped = false;
+                marqueeProgressBar.Properties.Stopped = false;
 
                 PrintSourceBillList.Clear();
                 PrintSourceBillList = billCodeList;
@@ -231,7 +231,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 // only the last one is shorter.
                 int C = billCodeList.Count / Cnt;
 
-                cZ5abWQ3T();
+                StopCheckThreads();
                 List<DrarelorPrintBillEntity> updataList;
                 for (int i = 1; i < Cnt + 1; i++)
                 {
@@ -306,13 +306,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             // Only rows missing any of the three fields and having a sender
                             // address are looked up. A hit overwrites all three fields, including
                             // ones already filled.
-                            if (string.IsNullOrEmpty(entity.Province) || string.IsNullOrEmpty(entity.City) || string.IsNullOrEmpty(entity.Area))
+                            if (string.IsNullOrEmpty(entity.ReceiveProvince) || string.IsNullOrEmpty(entity.ReceiveCity) || string.IsNullOrEmpty(entity.ReceiveCounty))
                             {
-                                if (!string.IsNullOrEmpty(entity.SenderAddress))
+                                if (!string.IsNullOrEmpty(entity.ReceiveAddress))
                                 {
                                     // Lookups within each thread are spaced at least 20 ms apart.
                                     Thread.Sleep(20);
-                                    BaiduAddressEntity address = (BaiduAddressEntity)BaiduMapHelper.GetAddress(entity.SenderAddress);
+                                    BaiduAddressEntity address = (BaiduAddressEntity)DRARELOR.KDGJPrint.Utilities.Helper.BaiduAddressApi.GetAddressInfo(entity.ReceiveAddress);
 
                                     if (address != null)
                                     {
@@ -320,14 +320,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                         // on to the next row. The row is still collected below.
                                         try
                                         {
-                                            entity.Province = address.result.addressComponent.province;//province
-                                            entity.City = dtv(address.result.addressComponent);//city
-                                            entity.Area = address.result.addressComponent.district;//area
+                                            entity.ReceiveProvince = address.result.addressComponent.province;//province
+                                            entity.ReceiveCity = dtv(address.result.addressComponent);//city
+                                            entity.ReceiveCounty = address.result.addressComponent.district;//area
                                         }
                                         catch (Exception ex)
                                         {
                                             XtraMessageBox.Show("错误信息" + dtw(ex), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                            EY2n5XtCS.Enabled = true;
+                                            btnImport.Enabled = true;
                                         }
                                     }
                                 }
@@ -338,15 +338,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             {
                                 PrintBillEntities.Add(entity);
                             }
-                            // Invoke runs on the UI thread that owns dtg and blocks this worker
+                            // Invoke runs on the UI thread that owns marqueeProgressBar and blocks this worker
                             // until it completes. Once the collected count reaches BillCodeCount,
-                            // dtg is stopped.
-                            dtg.Invoke(new Action(() =>
+                            // marqueeProgressBar is stopped.
+                            marqueeProgressBar.Invoke(new Action(() =>
                             {
                                 if (PrintBillEntities.Count >= BillCodeCount)
                                 {
-                                    dtg.Properties.Stopped = true;
-                                    dtg.Update();
+                                    marqueeProgressBar.Properties.Stopped = true;
+                                    marqueeProgressBar.Update();
                                 }
                             }));
                         }

@@ -13,7 +13,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         private void StartImport()
         {
             // Tells the user the file has been read and importing is starting.
-            dtg.Text = "获取结束，开始导入,请稍后...";
+            marqueeProgressBar.Text = "获取结束，开始导入,请稍后...";
 
         }
     }

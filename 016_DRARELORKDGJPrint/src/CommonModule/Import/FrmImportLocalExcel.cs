@@ -81,7 +81,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             var selectOrderInfo = GetSelectOrderInfo(cmbOrderId);
             if (selectOrderInfo != null)
             {
-                str_storeId = selectOrderInfo.StoreId;
+                str_storeId = selectOrderInfo.ShopId;
             }
             return str_storeId;
         }
