@@ -110,6 +110,11 @@ namespace grproLib
         private readonly Printer printer = new Printer();
         private readonly RecordList recordset;
 
+        /// <summary>Raised when a job starts, before any record (the code looks its fields up here).</summary>
+        public event Action Initialize;
+        /// <summary>Raised after Initialize for the code to fill the records (DetailGrid.Recordset Append/Post).</summary>
+        public event Action FetchRecord;
+
         public GridppReport()
         {
             recordset = new RecordList(this);
@@ -204,6 +209,8 @@ namespace grproLib
 
         private void WriteJob(string kind)
         {
+            Initialize?.Invoke();
+            FetchRecord?.Invoke();
             Directory.CreateDirectory(SpoolFolder);
             string printerName = string.IsNullOrEmpty(printer.PrinterName) ? "default" : printer.PrinterName;
             foreach (char c in Path.GetInvalidFileNameChars())

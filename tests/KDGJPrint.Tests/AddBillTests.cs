@@ -99,7 +99,7 @@ namespace KDGJPrint.Tests
         /// 保存并打印 with the default e-waybill printer and template set: the user's e-waybill account gives the bill its
         /// number, the bill is stored with it, and one page with the bill goes to the printer.
         /// </summary>
-        [Fact(Skip = "waits on stubs/Server/KdgjRoute.cs (sign-in must answer the user id as \"id\"; kdgj.localPrintImportOrder must answer an UploadLocalResponseModel as msg) and on GridppReport raising Initialize/FetchRecord")]
+        [Fact]
         public void ContactOrderedIsSavedAndPrintedWithWaybillNumber()
         {
             using (var start = new KdgjStart())

@@ -323,5 +323,36 @@ namespace WayBill.Tests
             }
             finally { BaseSystemInfo.UserInfo = me; }
         }
+
+        /// <summary>Image-bill entry: a loaded picture row whose fields are typed in is saved locally by Ctrl+S.</summary>
+        [Fact]
+        public void ImageBillTypedInIsSavedByCtrlS()
+        {
+            using (var form = new FrmEnterImageBill())
+            {
+                Click(form, "OnFormLoad");
+                var rows = new DataTable();
+                rows.Columns.Add("RN"); rows.Columns.Add("BILL_CODE"); rows.Columns.Add("URL");
+                rows.Rows.Add("1", "790000000001", "");
+                form.GetType().GetField("billTable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, rows);
+                System.Windows.Forms.Control C(string n) => (System.Windows.Forms.Control)Field(form, n);
+                C("billCodeEdit").Text = "790000000001";
+                C("sendDateEdit").Text = DateTime.Now.ToString("yyyy-MM-dd");
+                C("senderNameEdit").Text = "张三";
+                C("billCodeEdit2").Text = "13800000000";
+                C("areaLookUpEdit").Text = "上海-上海市-徐汇区";
+                C("addressEdit").Text = "漕溪路100号";
+                C("senderPhoneEdit").Text = "李四";
+                C("billCodeRangeEdit").Text = "13900000000";
+                C("receiveRegionLookup").Text = "北京-北京市-海淀区";
+                C("loadDestinationEdit").Text = "中关村大街1号";
+                C("goodsNameCombo").Text = "文件";
+                C("feeWeightEdit").Text = "2";
+                C("amountEdit").Text = "0"; // as the row's load leaves it
+                form.GetType().GetMethod("HandleShortcutKeys", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control) });
+            }
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2"));
+        }
     }
 }

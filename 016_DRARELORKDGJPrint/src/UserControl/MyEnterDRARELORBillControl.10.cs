@@ -50,6 +50,8 @@ namespace DRARELOR.KDGJPrint.UserControl
             InitializeComponent();
             _grdReport = new grproLib.GridppReport();
             _grdReport.Init(0);
+            _grdReport.Initialize += InitFields;
+            _grdReport.FetchRecord += FillReportData;
             dicModel = new Dictionary<string, string>();
             GetAreaList();
             // 发货店铺(保存前必选；编辑时按店铺编号预选)
