@@ -328,6 +328,7 @@ namespace WayBill.Tests
         [Fact]
         public void ImageBillTypedInIsSavedByCtrlS()
         {
+            BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(BaseSystemInfo.UserInfo); // as the sign-in leaves it
             using (var form = new FrmEnterImageBill())
             {
                 Click(form, "OnFormLoad");
