@@ -147,7 +147,7 @@ namespace DRARELOR.WayBill
             ((BaseEdit)edit).SelectAll();
         }
 
-        internal static void SetBillCode(object a, object b) => ((DRARELOR_BILL_PICTUREEntity)a).BILL_CODE = (string)b;
+        internal static void SetBillCode(object a, object b) => ((DRARELOR_BILLEntity)a).BILL_CODE = (string)b;
 
         /// <summary>
         /// The creation time is typed DateTime, so the caller chooses which clock and time kind is

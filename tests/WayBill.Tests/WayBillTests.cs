@@ -350,10 +350,18 @@ namespace WayBill.Tests
                 C("goodsNameCombo").Text = "文件";
                 C("feeWeightEdit").Text = "2";
                 C("amountEdit").Text = "0"; // as the row's load leaves it
-                form.GetType().GetMethod("HandleShortcutKeys", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control) });
+                // Saving the last row asks whether to submit to the server: answer No, so the bill stays local.
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()
+                        .ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.No);
+                    timer.Start();
+                    form.GetType().GetMethod("HandleShortcutKeys", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control) });
+                }
             }
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2"));
+            Assert.True(BillHelper.DeleteBills(new[] { "790000000001" }));
         }
     }
 }
