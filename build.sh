@@ -12,7 +12,8 @@ for p in $(dotnet sln Enterprise.sln list | tr '\\' '/' | grep -E '^tests/[^/]+/
 done
 log=$(mktemp)
 for dll in "${dlls[@]}"; do  # one process per test assembly: WinForms and native state stay apart
-  run=(mono "$runner" "$dll" -noshadow -parallel none)
+  # a runner is stopped after 5 minutes: a scale form's background thread can keep one alive after its summary
+  run=(timeout -k 5 300 mono "$runner" "$dll" -noshadow -parallel none)
   [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
   "${run[@]}" > "$log.one" 2>&1
   rc=$?
