@@ -14,6 +14,8 @@ log=$(mktemp)
 for dll in "${dlls[@]}"; do  # one process per test assembly: WinForms and native state stay apart
   # a runner is stopped after 5 minutes: a scale form's background thread can keep one alive after its summary
   run=(timeout -k 5 300 mono "$runner" "$dll" -noshadow -parallel none)
+  # the scan client runs without MONO_IOMAP, as run.sh starts it (its settings save, File.Replace, fails under it)
+  [[ "$dll" == *ScanClient.Tests* ]] && run=(env -u MONO_IOMAP "${run[@]}")
   [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
   "${run[@]}" > "$log.one" 2>&1
   rc=$?
