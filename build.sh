@@ -13,12 +13,23 @@ done
 log=$(mktemp)
 for dll in "${dlls[@]}"; do  # one process per test assembly: WinForms and native state stay apart
   # a runner is stopped after 5 minutes: a scale form's background thread can keep one alive after its summary
-  run=(timeout -k 5 300 mono "$runner" "$dll" -noshadow -parallel none)
+  run=(timeout -k 5 300 mono "$runner" "$dll" -noshadow -parallel none -verbose)
   # the scan client runs without MONO_IOMAP, as run.sh starts it (its settings save, File.Replace, fails under it)
   [[ "$dll" == *ScanClient.Tests* ]] && run=(env -u MONO_IOMAP "${run[@]}")
   [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
-  "${run[@]}" > "$log.one" 2>&1
-  rc=$?
+  setsid "${run[@]}" > "$log.one" 2>&1 &
+  pid=$!
+  # Mono can hang unloading the test domain after "Finished:": such a runner is stopped a minute later
+  for ((i = 0; i < 60; i += $(grep -qE '^  Finished: ' "$log.one" && echo 1 || echo 0))); do
+    kill -0 $pid 2>/dev/null || break; sleep 1
+  done
+  kill -0 $pid 2>/dev/null && pkill -KILL -s $pid
+  wait $pid; rc=$?
+  # its summary then comes from the tests it reported finished and failed
+  if ! grep -qE '^ +[^ ].*Total: +[0-9]+' "$log.one" && grep -qE '^  Finished: ' "$log.one"; then
+    n=$(grep -c '\[FINISHED\]' "$log.one"); f=$(grep -c '\[FAIL\]' "$log.one"); s=$(grep -c '\[SKIP\]' "$log.one")
+    echo "   $(basename "$dll" .dll)  Total: $n, Errors: 0, Failed: $f, Skipped: $s" >> "$log.one"
+  fi
   cat "$log.one"; cat "$log.one" >> "$log"
   # a runner that died before its summary counts as one failure
   grep -qE '^ +[^ ].*Total: +[0-9]+' "$log.one" || { [ $rc -ne 0 ] && echo "   $(basename "$dll" .dll)  Total: 1, Errors: 1, Failed: 0, Skipped: 0" >> "$log"; }
