@@ -16,20 +16,20 @@ namespace DRARELOR.KDGJPrint
         private void BindGridData()
         {
             DataTable table = getlookupTB(true);
-            KCHorpoCp.Appearance.HeaderPanel.Font = new Font("Tahoma", 9f);
-            KCHorpoCp.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
+            gridViewBills.Appearance.HeaderPanel.Font = new Font("Tahoma", 9f);
+            gridViewBills.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
             // Bind first: the column lookups below rely on the grid having built its columns from
             // this table, and a lookup that finds no column gives null.
             gridControlBills.DataSource = table;
             // Without this the grid rescales every column to fit the view, overriding the widths
             // set below.
-            KCHorpoCp.OptionsView.ColumnAutoWidth = false;
+            gridViewBills.OptionsView.ColumnAutoWidth = false;
 
-            GridColumn idColumn = KCHorpoCp.Columns["Id"];
+            GridColumn idColumn = gridViewBills.Columns["Id"];
             idColumn.Visible = false;
             idColumn.Fixed = FixedStyle.Left;
 
-            GridColumn checkColumn = KCHorpoCp.Columns["Check"];
+            GridColumn checkColumn = gridViewBills.Columns["Check"];
             checkColumn.Width = 22;
             checkColumn.OptionsColumn.AllowSize = false;
             checkColumn.OptionsColumn.AllowSort = DefaultBoolean.False;
@@ -38,7 +38,7 @@ namespace DRARELOR.KDGJPrint
 
             SetColumn("买家昵称", 120, true);
 
-            GridColumn shopColumn = KCHorpoCp.Columns["店铺名称"];
+            GridColumn shopColumn = gridViewBills.Columns["店铺名称"];
             // Counts the rows under the shop column and shows the bare number.
             shopColumn.SummaryItem.SummaryType = SummaryItemType.Count;
             shopColumn.SummaryItem.DisplayFormat = "{0}";
@@ -52,23 +52,23 @@ namespace DRARELOR.KDGJPrint
             SetColumn("商品信息", 160, false);
             SetColumn("运单号", 100, true);
 
-            GridColumn markColumn = KCHorpoCp.Columns["大头笔"];
+            GridColumn markColumn = gridViewBills.Columns["大头笔"];
             markColumn.Width = 80;
             markColumn.AppearanceCell.Font = new Font("宋体", 9f, FontStyle.Bold);
             markColumn.AppearanceCell.ForeColor = Color.Red;
             markColumn.Fixed = FixedStyle.Left;
 
-            GridColumn printStateColumn = KCHorpoCp.Columns["打印状态"];
+            GridColumn printStateColumn = gridViewBills.Columns["打印状态"];
             printStateColumn.Width = 60;
             printStateColumn.AppearanceCell.ForeColor = Color.Green;
             printStateColumn.Fixed = FixedStyle.Left;
 
-            GridColumn platformStateColumn = KCHorpoCp.Columns["平台订单状态"];
+            GridColumn platformStateColumn = gridViewBills.Columns["平台订单状态"];
             platformStateColumn.Width = 60;
             platformStateColumn.AppearanceCell.ForeColor = Color.Blue;
             platformStateColumn.Fixed = FixedStyle.Left;
 
-            GridColumn receiverColumn = KCHorpoCp.Columns["收件人姓名"];
+            GridColumn receiverColumn = gridViewBills.Columns["收件人姓名"];
             receiverColumn.Fixed = FixedStyle.Left;
             receiverColumn.AppearanceCell.Font = new Font("宋体", 9f, FontStyle.Bold);
             receiverColumn.Width = 80;
@@ -101,38 +101,38 @@ namespace DRARELOR.KDGJPrint
             // First() is the first bill's match rather than the topmost row.
             List<int> checkedRows = new List<int>();
             // With no orders passed in, nothing is ticked and the last row is focused.
-            if (!SSMQexaMc.Any())
+            if (!m_bills.Any())
             {
-                KCHorpoCp.FocusedRowHandle = KCHorpoCp.RowCount - 1;
+                gridViewBills.FocusedRowHandle = gridViewBills.RowCount - 1;
                 return;
             }
 
-            foreach (DrarelorNewOrderPrintBillEntity bill in SSMQexaMc)
+            foreach (DrarelorNewOrderPrintBillEntity bill in m_bills)
             {
                 // Every bill scans every data row, and each row whose order number matches exactly
                 // is ticked.
-                for (int rowHandle = 0; rowHandle < KCHorpoCp.DataRowCount; rowHandle++)
+                for (int rowHandle = 0; rowHandle < gridViewBills.DataRowCount; rowHandle++)
                 {
-                    if (KCHorpoCp.GetRowCellValue(rowHandle, "订单号").ToString() == bill.OrderNumber)
+                    if (gridViewBills.GetRowCellValue(rowHandle, "订单号").ToString() == bill.TID)
                     {
-                        KCHorpoCp.SetRowCellValue(rowHandle, KCHorpoCp.Columns["Check"], true);
-                        checkedRows.Add(KCHorpoCp.GetVisibleIndex(rowHandle));
+                        gridViewBills.SetRowCellValue(rowHandle, gridViewBills.Columns["Check"], true);
+                        checkedRows.Add(gridViewBills.GetVisibleIndex(rowHandle));
                     }
                 }
             }
 
             // When every row is ticked, focus goes to the last row, the same as when none matched.
-            if (checkedRows.Count == KCHorpoCp.RowCount)
+            if (checkedRows.Count == gridViewBills.RowCount)
             {
-                KCHorpoCp.FocusedRowHandle = KCHorpoCp.RowCount - 1;
+                gridViewBills.FocusedRowHandle = gridViewBills.RowCount - 1;
             }
             else if (checkedRows.Count > 0)
             {
-                KCHorpoCp.FocusedRowHandle = checkedRows.First();
+                gridViewBills.FocusedRowHandle = checkedRows.First();
             }
             else
             {
-                KCHorpoCp.FocusedRowHandle = KCHorpoCp.RowCount - 1;
+                gridViewBills.FocusedRowHandle = gridViewBills.RowCount - 1;
             }
         }
 
@@ -142,7 +142,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void SetColumn(string fieldName, int width, bool fixedLeft)
         {
-            GridColumn column = KCHorpoCp.Columns[fieldName];
+            GridColumn column = gridViewBills.Columns[fieldName];
             column.Width = width;
             if (fixedLeft)
             {
@@ -156,7 +156,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void SetDateTimeColumn(string fieldName)
         {
-            GridColumn column = KCHorpoCp.Columns[fieldName];
+            GridColumn column = gridViewBills.Columns[fieldName];
             column.Width = 160;
             column.DisplayFormat.FormatString = DateTimeFormat;
         }

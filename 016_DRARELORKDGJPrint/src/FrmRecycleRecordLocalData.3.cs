@@ -23,7 +23,7 @@ namespace DRARELOR.KDGJPrint
 
         #region lookuptable
         /// <summary>
-        /// Builds one row per order in _DrarelorOrderList. Rows are filled by these column names, so
+        /// Builds one row per order in m_bills. Rows are filled by these column names, so
         /// renaming a column means changing both places.
         /// </summary>
         public DataTable getlookupTB(bool flag)
@@ -71,27 +71,27 @@ namespace DRARELOR.KDGJPrint
             // Every row gets the same shop text, "ShopEngCode_ShopCode" of the selected shop. It
             // is empty when no shop is chosen.
             string shopName = string.Empty;
-            DrarelorShopInfo chooseShop = GetSelectOrderInfo(cmbShop);
+            DrarelorShopInfo chooseShop = GetSelectOrderInfo(comboBoxEdit1);
             if (chooseShop != null)
             {
-                shopName = chooseShop.ShopEngCode + "_" + chooseShop.ShopCode;
+                shopName = chooseShop.PaltformName + "_" + chooseShop.ShopName;
             }
             string EcommerceFlag = string.Empty;
-            foreach (DrarelorNewOrderPrintBillEntity order in _DrarelorOrderList)
+            foreach (DrarelorNewOrderPrintBillEntity order in m_bills)
             {
                 // OrderType "0" or empty counts as offline. Otherwise the source is the selected
                 // shop's ShopEngCode, or "online" when no shop is chosen or that code is empty.
-                if (order.OrderType == "0" || String.IsNullOrEmpty(order.OrderType))
+                if (order.ORDERTYPE == "0" || String.IsNullOrEmpty(order.ORDERTYPE))
                 { 
                    EcommerceFlag="线下";
                 }
-                else if (chooseShop == null || String.IsNullOrEmpty(chooseShop.ShopEngCode))
+                else if (chooseShop == null || String.IsNullOrEmpty(chooseShop.PaltformName))
                 {
                     EcommerceFlag = "线上";
                 }
                 else
                 {    
-                    EcommerceFlag = chooseShop.ShopEngCode.ToString();
+                    EcommerceFlag = chooseShop.PaltformName.ToString();
                 }
 
                 DataRow DrarelorRecycleRecordLocalDataDataRow = DrarelorRecycleRecordLocalDataDataTable.NewRow();
@@ -99,41 +99,41 @@ namespace DRARELOR.KDGJPrint
                 {
                     DrarelorRecycleRecordLocalDataDataRow["Check"] = false;
                 }
-                DrarelorRecycleRecordLocalDataDataRow["运单号"] = order.MailNo;
-                DrarelorRecycleRecordLocalDataDataRow["发件城市"] = order.SenderCity;
-                DrarelorRecycleRecordLocalDataDataRow["发件省份"] = order.SenderProvince;
-                DrarelorRecycleRecordLocalDataDataRow["下单时间"] = order.OutTradeTimeStr;
-                DrarelorRecycleRecordLocalDataDataRow["Id"] = order.Id == null ? "" : order.Id;
-                DrarelorRecycleRecordLocalDataDataRow["代收金额"] = order.InsureValueStr;
-                DrarelorRecycleRecordLocalDataDataRow["发件详细地址"] = order.SenderSimpleAddress;
-                DrarelorRecycleRecordLocalDataDataRow["收件人详细地址"] = order.ReceiverSimpleAddress;
-                DrarelorRecycleRecordLocalDataDataRow["发件区县"] = order.SenderArea;
-                DrarelorRecycleRecordLocalDataDataRow["收件电话"] = order.ReceiverPhone;               
-                DrarelorRecycleRecordLocalDataDataRow["收件省份"] = order.ReceiverProvince;
-                DrarelorRecycleRecordLocalDataDataRow["平台订单状态"] = order.TradeStatus;
-                DrarelorRecycleRecordLocalDataDataRow["发件镇街"] = order.SenderTown;
-                DrarelorRecycleRecordLocalDataDataRow["物流公司"] = order.CpCode;
-                DrarelorRecycleRecordLocalDataDataRow["收件人姓名"] = order.ReceiverName;
-                DrarelorRecycleRecordLocalDataDataRow["发件电话"] = order.SenderPhone;
-                DrarelorRecycleRecordLocalDataDataRow["收件城市"] = order.ReceiverCity;
-                DrarelorRecycleRecordLocalDataDataRow["到付金额"] = order.CodValueStr;
-                DrarelorRecycleRecordLocalDataDataRow["买家备注"] = order.BuyerMessage;
-                DrarelorRecycleRecordLocalDataDataRow["买家昵称"] = order.BuyerNick;
+                DrarelorRecycleRecordLocalDataDataRow["运单号"] = order.EXPRESS_NO;
+                DrarelorRecycleRecordLocalDataDataRow["发件城市"] = order.SEND_CITY;
+                DrarelorRecycleRecordLocalDataDataRow["发件省份"] = order.SEND_PROVINCE;
+                DrarelorRecycleRecordLocalDataDataRow["下单时间"] = order.ORDERDATE;
+                DrarelorRecycleRecordLocalDataDataRow["Id"] = order.ID == null ? "" : order.ID;
+                DrarelorRecycleRecordLocalDataDataRow["代收金额"] = order.COLLECTION_MONEY;
+                DrarelorRecycleRecordLocalDataDataRow["发件详细地址"] = order.SEND_ADDRESS;
+                DrarelorRecycleRecordLocalDataDataRow["收件人详细地址"] = order.REC_ADDRESS;
+                DrarelorRecycleRecordLocalDataDataRow["发件区县"] = order.SEND_COUNTY;
+                DrarelorRecycleRecordLocalDataDataRow["收件电话"] = order.REC_PHONE;               
+                DrarelorRecycleRecordLocalDataDataRow["收件省份"] = order.REC_PROVINCE;
+                DrarelorRecycleRecordLocalDataDataRow["平台订单状态"] = order.ORDER_STATUS;
+                DrarelorRecycleRecordLocalDataDataRow["发件镇街"] = order.SEND_TOWN;
+                DrarelorRecycleRecordLocalDataDataRow["物流公司"] = order.EXPRESS_NAME;
+                DrarelorRecycleRecordLocalDataDataRow["收件人姓名"] = order.REC_MAN;
+                DrarelorRecycleRecordLocalDataDataRow["发件电话"] = order.SEND_PHONE;
+                DrarelorRecycleRecordLocalDataDataRow["收件城市"] = order.REC_CITY;
+                DrarelorRecycleRecordLocalDataDataRow["到付金额"] = order.TOPAY_MONEY;
+                DrarelorRecycleRecordLocalDataDataRow["买家备注"] = order.BUYER_MESSAGE;
+                DrarelorRecycleRecordLocalDataDataRow["买家昵称"] = order.NICKNAME;
                 DrarelorRecycleRecordLocalDataDataRow["订单来源"] = EcommerceFlag;
-                DrarelorRecycleRecordLocalDataDataRow["面单类型"] = order.PrintType;
-                DrarelorRecycleRecordLocalDataDataRow["发件人姓名"] = order.SenderName;
+                DrarelorRecycleRecordLocalDataDataRow["面单类型"] = order.TEMPLATE_TYPE;
+                DrarelorRecycleRecordLocalDataDataRow["发件人姓名"] = order.SEND_MAN;
                 DrarelorRecycleRecordLocalDataDataRow["店铺名称"] = shopName;
-                DrarelorRecycleRecordLocalDataDataRow["打印状态"] = order.PrintStatus;
-                DrarelorRecycleRecordLocalDataDataRow["大头笔"] = order.SortId;
+                DrarelorRecycleRecordLocalDataDataRow["打印状态"] = order.getPrintStatusName();
+                DrarelorRecycleRecordLocalDataDataRow["大头笔"] = order.BIGPEN;
                 // Only the text before the first comma is shown. With no comma, the whole value is
                 // kept.
-                DrarelorRecycleRecordLocalDataDataRow["商品信息"] = order.PackDescribe.Split(',')[0];
-                DrarelorRecycleRecordLocalDataDataRow["订单类型"] = order.OrderType;
-                DrarelorRecycleRecordLocalDataDataRow["订单号"] = order.OrderId;
-                DrarelorRecycleRecordLocalDataDataRow["打印时间"] = order.PrintTime;
-                DrarelorRecycleRecordLocalDataDataRow["付款时间"] = order.PayTime;
-                DrarelorRecycleRecordLocalDataDataRow["收件区县"] = order.ReceiverArea;
-                DrarelorRecycleRecordLocalDataDataRow["收件镇街"] = order.ReceiverTown;
+                DrarelorRecycleRecordLocalDataDataRow["商品信息"] = order.PrintGoodsInfos(1).Split(',')[0];
+                DrarelorRecycleRecordLocalDataDataRow["订单类型"] = order.ORDERTYPE;
+                DrarelorRecycleRecordLocalDataDataRow["订单号"] = order.TID;
+                DrarelorRecycleRecordLocalDataDataRow["打印时间"] = order.PRINTDATE;
+                DrarelorRecycleRecordLocalDataDataRow["付款时间"] = order.PAYDATE;
+                DrarelorRecycleRecordLocalDataDataRow["收件区县"] = order.REC_COUNTY;
+                DrarelorRecycleRecordLocalDataDataRow["收件镇街"] = order.REC_TOWN;
                 DrarelorRecycleRecordLocalDataDataTable.Rows.Add(DrarelorRecycleRecordLocalDataDataRow);
             }
             return DrarelorRecycleRecordLocalDataDataTable;
@@ -150,19 +150,19 @@ namespace DRARELOR.KDGJPrint
             // range and query are reset.
             try
             {
-                GetDrarelorOrderInfos(cmbShop);
+                GetDrarelorOrderInfos(comboBoxEdit1);
                 // For example, if today is the 10th, the range runs from the 3rd 00:00 to the 10th
                 // 23:59. That covers eight calendar days.
-                dateEditStart.EditValue = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + " 00:00";
-                dateEditEnd.EditValue = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd") + " 23:59";
-                // RunSynchronously executes LoadData on the calling thread and finishes before
+                dateEdit1.EditValue = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + " 00:00";
+                dateEdit2.EditValue = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd") + " 23:59";
+                // RunSynchronously executes the query (GetBindDataEvent) on the calling thread and finishes before
                 // ContinueWith is attached. The query therefore always starts after the load.
                 Task task = new Task(new Action(ChangeControlText1));
                 task.RunSynchronously();
                 // The continuation is queued on the default task scheduler, not on the form's
                 // message loop.
                 task.ContinueWith((t) => { SimpleButtonQuery_Click(null, null); });
-                alertControl1.Show(this, "提醒消息", "所有删除的数据都在这里，误删除也可以恢复，老板再也不用担心数据误删了");
+                alertControl.Show(this, "提醒消息", "所有删除的数据都在这里，误删除也可以恢复，老板再也不用担心数据误删了");
             }
             catch (Exception ex)
             {
@@ -182,7 +182,7 @@ namespace DRARELOR.KDGJPrint
 
         private void UpdateText1()
         {
-            LoadData();
+            GetBindDataEvent();
          }
 
         #endregion
@@ -194,12 +194,12 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void SimpleButtonQuery_Click(object sender, EventArgs e)
         {
-            simpleButtonQuery.SetButtonEnabled(false);
+            btnQuery.Enabled = false;
             // Paging returns to page 1 so a new query never opens on a page beyond its result
             // count.
-            pageCtrl1.SetPageValue(1);
-            QueryRecycleData();
-            simpleButtonQuery.SetButtonEnabled(true);
+            uc_pageCtrl.PageIndex = 1;
+            GetBindDataEvent();
+            btnQuery.Enabled = true;
         }
         #endregion     
     }

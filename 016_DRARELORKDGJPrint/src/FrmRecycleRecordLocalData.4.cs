@@ -23,18 +23,18 @@ namespace DRARELOR.KDGJPrint
     {
         private void barBtnDelete_ItemClick(object obj, ItemClickEventArgs e)
         {
-            var mid = nTgwQDNYK.EditValue;
+            var mid = comboBoxEdit1.EditValue;
             if (mid == null || string.IsNullOrEmpty(mid.ToString()))
             {
-                ClassMessageBox.showMessageBox("请选择店铺,如果没有 请先维护店铺信息",
+                XtraMessageBox.Show("请选择店铺,如果没有 请先维护店铺信息",
                                                AppMessage.MSG0000, MessageBoxButtons.OK,
                                                MessageBoxIcon.Information);
                 return;
             }
-            string orderState = P8mBVSfV6.EditValue.ToString();
+            string orderState = comboBoxEdit2.EditValue.ToString();
             if (orderState == "")
             {
-                ClassMessageBox.showMessageBox("请选择订单状态",
+                XtraMessageBox.Show("请选择订单状态",
                                                AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -48,33 +48,33 @@ namespace DRARELOR.KDGJPrint
                 ORDER_SYNC_STATE = "0";
             }
             List<DrarelorNewOrderPrintBillEntity> SelectOrders = new List<DrarelorNewOrderPrintBillEntity>();
-            if (KCHorpoCp.RowCount <= 0)
+            if (gridViewBills.RowCount <= 0)
             {
-                ClassMessageBox.showMessageBox("请添加运单信息。",
+                XtraMessageBox.Show("请添加运单信息。",
                                                AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            for (int i = 0; i < KCHorpoCp.RowCount; i++)
+            for (int i = 0; i < gridViewBills.RowCount; i++)
             {
-                object is1 = KCHorpoCp.GetRowCellValue(i, KCHorpoCp.Columns.ColumnByFieldName("Check"));
+                object is1 = gridViewBills.GetRowCellValue(i, gridViewBills.Columns.ColumnByFieldName("Check"));
                 if (is1 == null)
                     continue;
                 bool istrue;
                 bool.TryParse(is1.ToString(), out istrue);
                 if (istrue)
                 {
-                    string orderNumber = KCHorpoCp.GetRowCellValue(i, "订单号").ToString();
-                    var neworder = SSMQexaMc.FirstOrDefault(p => p.ORDER_NUMBER == orderNumber);
+                    string orderNumber = gridViewBills.GetRowCellValue(i, "订单号").ToString();
+                    var neworder = m_bills.FirstOrDefault(p => p.TID == orderNumber);
                     SelectOrders.Add(neworder);
                 }
             }
             if (!SelectOrders.Any())
             {
-                ClassMessageBox.showMessageBox("请至少选中一条订单记录。",
+                XtraMessageBox.Show("请至少选中一条订单记录。",
                                                AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (ClassMessageBox.showMessageBox(string.Format("确定删除选中的{0}条订单吗？", SelectOrders.Count),
+            if (XtraMessageBox.Show(string.Format("确定删除选中的{0}条订单吗？", SelectOrders.Count),
                                                AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return;
@@ -83,60 +83,60 @@ namespace DRARELOR.KDGJPrint
             foreach (var neworder in SelectOrders)
             {
                 DrarelorNewOrderPrintBillEntity newOrder0 = new DrarelorNewOrderPrintBillEntity();
-                newOrder0.ORDER_BILLNO = neworder.ORDER_BILLNO;
-                newOrder0.ORDER_BLACK = "2";
+                newOrder0.ID = neworder.ID;
+                newOrder0.ENABLED = "2";
                 newOrder.Add(newOrder0);
             }
             if (!newOrder.Any())
             {
-                ClassMessageBox.showMessageBox("请添加订单数据。",
+                XtraMessageBox.Show("请添加订单数据。",
                                               AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (!ih.IsSplashFormVisible)
+            if (!splashScreenManager1.IsSplashFormVisible)
             {
-                ih.ShowWaitForm();
+                splashScreenManager1.ShowWaitForm();
             }
-            ih.SetWaitFormCaption("正在处理,请稍后...");
-            ih.SetWaitFormDescription("(若数据多建议缩小时间范围)");
+            splashScreenManager1.SetWaitFormCaption("正在处理,请稍后...");
+            splashScreenManager1.SetWaitFormDescription("(若数据多建议缩小时间范围)");
             //更新订单
             DrarelorModifyInfo mi = new DrarelorModifyInfo();
-            mi.WARE_HOUSE_ID = "4";
-            mi.ORDER_STATE = "3";
-            mi.WEIGHT = "";
-            mi.MODIFY_MAN = BaseSystemInfo.CurrentNickName;
-            mi.ROWGUID = ROWGUID.ToString();
-            mi.ORDERS = newOrder.ToArray();
-            StandardResult<DrarelorQueryUpdateInfo> response = NewOnLineClientHelp.NewOrderModifyInfo(mi, GetSelectOrderInfo(nTgwQDNYK), ORDER_SYNC_STATE);
-            if (ih != null && ih.IsSplashFormVisible)
-                ih.CloseWaitForm();
-            if (!response.IsSuccessful)
+            mi.type = "4";
+            mi.operateType = "3";
+            mi.operateTypeName = "";
+            mi.createRealname = BaseSystemInfo.CurrentNickName;
+            mi.createUsername = BaseSystemInfo.CurrentUserName;
+            mi.orderInfo = Newtonsoft.Json.JsonConvert.SerializeObject(newOrder);
+            StandardResult<DrarelorQueryUpdateInfo> response = NewOnLineClientHelp.NewOrderModifyInfo(mi, GetSelectOrderInfo(comboBoxEdit1), ORDER_SYNC_STATE);
+            if (splashScreenManager1 != null && splashScreenManager1.IsSplashFormVisible)
+                splashScreenManager1.CloseWaitForm();
+            if (!response.success)
             {
-                ClassMessageBox.showMessageBox(string.Format("更新订单信息失败,请重新操作！{0}", response.message), AppMessage.MSG0000, MessageBoxButtons.OK);
+                XtraMessageBox.Show(string.Format("更新订单信息失败,请重新操作！{0}", response.message), AppMessage.MSG0000, MessageBoxButtons.OK);
                 return;
             }
-            if (ClassMessageBox.showMessageBox(string.Format("删除成功{0}条数据!", newOrder.Count),
+            if (XtraMessageBox.Show(string.Format("删除成功{0}条数据!", newOrder.Count),
                                                AppMessage.MSG0000, MessageBoxButtons.OK) == DialogResult.OK)
             {
-                q6NqZQjoD();
+                GetBindDataEvent();
             }
 
         }
 
         private void barBtnRestore_ItemClick(object obj, ItemClickEventArgs e)
         {
-            var mid = nTgwQDNYK.EditValue;
+            var mid = comboBoxEdit1.EditValue;
             if (mid == null || string.IsNullOrEmpty(mid.ToString()))
             {
-                ClassMessageBox.showMessageBox("请选择店铺,如果没有 请先维护店铺信息",
+                XtraMessageBox.Show("请选择店铺,如果没有 请先维护店铺信息",
                                                AppMessage.MSG0000, MessageBoxButtons.OK,
                                                MessageBoxIcon.Information);
                 return;
             }
-            string orderState = P8mBVSfV6.EditValue.ToString();
+            string orderState = comboBoxEdit2.EditValue.ToString();
             if (orderState == null)
             {
-                ClassMessageBox.showMessageBox("请选择订单状态",
+                XtraMessageBox.Show("请选择订单状态",
                                                AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -150,33 +150,33 @@ namespace DRARELOR.KDGJPrint
                 ORDER_SYNC_STATE = "0";
             }
             List<DrarelorNewOrderPrintBillEntity> SelectOrders = new List<DrarelorNewOrderPrintBillEntity>();
-            if (KCHorpoCp.RowCount <= 0)
+            if (gridViewBills.RowCount <= 0)
             {
-                ClassMessageBox.showMessageBox("请添加运单信息。",
+                XtraMessageBox.Show("请添加运单信息。",
                                                AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            for (int i = 0; i < KCHorpoCp.RowCount; i++)
+            for (int i = 0; i < gridViewBills.RowCount; i++)
             {
-                object rv_flag = KCHorpoCp.GetRowCellValue(i, KCHorpoCp.Columns.ColumnByFieldName("Check"));
+                object rv_flag = gridViewBills.GetRowCellValue(i, gridViewBills.Columns.ColumnByFieldName("Check"));
                 if (rv_flag == null)
                     continue;
                 bool istrue;
                 bool.TryParse(rv_flag.ToString(), out istrue);
                 if (istrue)
                 {
-                    string orderNumber = KCHorpoCp.GetRowCellValue(i, "订单号").ToString();
-                    var neworder = SSMQexaMc.FirstOrDefault(p => p.ORDER_NUMBER == orderNumber);
+                    string orderNumber = gridViewBills.GetRowCellValue(i, "订单号").ToString();
+                    var neworder = m_bills.FirstOrDefault(p => p.TID == orderNumber);
                     SelectOrders.Add(neworder);
                 }
             }
             if (!SelectOrders.Any())
             {
-                ClassMessageBox.showMessageBox("请至少选中一条订单记录。",
+                XtraMessageBox.Show("请至少选中一条订单记录。",
                 AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (ClassMessageBox.showMessageBox(string.Format("确定恢复选中的{0}条记录吗？", SelectOrders.Count),
+            if (XtraMessageBox.Show(string.Format("确定恢复选中的{0}条记录吗？", SelectOrders.Count),
                                                AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return;
@@ -185,43 +185,43 @@ namespace DRARELOR.KDGJPrint
             foreach (var neworder in SelectOrders)
             {
                 DrarelorNewOrderPrintBillEntity newOrder0 = new DrarelorNewOrderPrintBillEntity();
-                newOrder0.ORDER_BILLNO = neworder.ORDER_BILLNO;
-                newOrder0.ORDER_BLACK = "0";
+                newOrder0.ID = neworder.ID;
+                newOrder0.ENABLED = "0";
                 newOrder.Add(newOrder0);
             }
             if (!newOrder.Any())
             {
-                if (ClassMessageBox.showMessageBox("请添加订单数据。",
+                if (XtraMessageBox.Show("请添加订单数据。",
                                                    AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
                 {
-                    q6NqZQjoD();
+                    GetBindDataEvent();
                 }
                 return;
             }
-            if (!ih.IsSplashFormVisible)
+            if (!splashScreenManager1.IsSplashFormVisible)
             {
-                ih.ShowWaitForm();
+                splashScreenManager1.ShowWaitForm();
             }
-            ih.SetWaitFormCaption("正在处理,请稍后...");
-            ih.SetWaitFormDescription("(若数据多建议缩小时间范围)");
+            splashScreenManager1.SetWaitFormCaption("正在处理,请稍后...");
+            splashScreenManager1.SetWaitFormDescription("(若数据多建议缩小时间范围)");
             //更新订单
             DrarelorModifyInfo mi = new DrarelorModifyInfo();
-            mi.WARE_HOUSE_ID = "3";
-            mi.ORDER_STATE = "4";
-            mi.WEIGHT = "";
-            mi.MODIFY_MAN = BaseSystemInfo.CurrentNickName;
-            mi.ROWGUID = ROWGUID.ToString();
-            mi.ORDERS = newOrder.ToArray();
-            StandardResult<DrarelorQueryUpdateInfo> response = NewOnLineClientHelp.NewOrderModifyInfo(mi, GetSelectOrderInfo(nTgwQDNYK), ORDER_SYNC_STATE);
-            if (ih != null && ih.IsSplashFormVisible)
-                ih.CloseWaitForm();
-            if (!response.IsSuccessful)
+            mi.type = "3";
+            mi.operateType = "4";
+            mi.operateTypeName = "";
+            mi.createRealname = BaseSystemInfo.CurrentNickName;
+            mi.createUsername = BaseSystemInfo.CurrentUserName;
+            mi.orderInfo = Newtonsoft.Json.JsonConvert.SerializeObject(newOrder);
+            StandardResult<DrarelorQueryUpdateInfo> response = NewOnLineClientHelp.NewOrderModifyInfo(mi, GetSelectOrderInfo(comboBoxEdit1), ORDER_SYNC_STATE);
+            if (splashScreenManager1 != null && splashScreenManager1.IsSplashFormVisible)
+                splashScreenManager1.CloseWaitForm();
+            if (!response.success)
             {
-                ClassMessageBox.showMessageBox(string.Format("恢复订单失败,请重新操作！{0}", response.message), AppMessage.MSG0000, MessageBoxButtons.OK);
+                XtraMessageBox.Show(string.Format("恢复订单失败,请重新操作！{0}", response.message), AppMessage.MSG0000, MessageBoxButtons.OK);
                 return;
             }
-            ClassMessageBox.showMessageBox(string.Format("恢复订单成功！"), AppMessage.MSG0000, MessageBoxButtons.OK);
-            q6NqZQjoD();
+            XtraMessageBox.Show(string.Format("恢复订单成功！"), AppMessage.MSG0000, MessageBoxButtons.OK);
+            GetBindDataEvent();
         }
 
     }

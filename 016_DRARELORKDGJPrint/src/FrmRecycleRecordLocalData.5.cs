@@ -17,6 +17,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DotNet.Utilities;
+using DRARELOR.KDGJPrint.Utilities.Helper;
 
 #endregion
 
@@ -30,7 +31,7 @@ namespace DRARELOR.KDGJPrint
             string fileFilter;
             bool noSelection;
             exportTable = null;
-            noSelection = this.KCHorpoCp.SelectedRowsCount <= 0;
+            noSelection = this.gridViewBills.SelectedRowsCount <= 0;
             if (noSelection)
             {
                 MessageBox.Show("请至少选中一条订单记录", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -45,7 +46,7 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
             fileFilter = "Excel文件(*.xls)|*.xls";
-            this.ExportExcel(exportTable,fileFilter);
+            AdoHelper.DataTableToExcel(exportTable,fileFilter);
         }
         void GridView_CustomDrawColumnHeader(object sender,DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
         {
@@ -60,7 +61,7 @@ namespace DRARELOR.KDGJPrint
                 e.Painter.DrawObject(e.Info);
                 // The header box shows ticked only when every row is ticked. With no rows, 0
                 // equals 0, so it shows ticked.
-                DrawCheckBox(e.Graphics,e.Bounds,GetCheckedCount(KCHorpoCp) == KCHorpoCp.RowCount);
+                DrawCheckBox(e.Graphics,e.Bounds,GetCheckedCount(gridViewBills) == gridViewBills.RowCount);
                 e.Handled = true;
             }
         }
@@ -108,36 +109,36 @@ namespace DRARELOR.KDGJPrint
             System.Drawing.Point pt;
             isSingleLeftClick = e.Clicks == 1 && e.Button == System.Windows.Forms.MouseButtons.Left;
             if (!isSingleLeftClick) return;
-            pt = KCHorpoCp.GridControl.PointToClient(Control.MousePosition);
-            hitInfo = (GridHitInfo)KCHorpoCp.CalcHitInfo(pt);
+            pt = gridViewBills.GridControl.PointToClient(Control.MousePosition);
+            hitInfo = (GridHitInfo)gridViewBills.CalcHitInfo(pt);
             if (hitInfo.InColumn && hitInfo.Column.FieldName == "Check")
             {
                 bool allChecked;
                 // The header click uses the same rule as the header drawing: if every row is
                 // ticked, all are cleared; otherwise all are ticked. This keeps the header box and
                 // the rows in step.
-                allChecked = GetCheckedCount(KCHorpoCp) == KCHorpoCp.RowCount;
+                allChecked = GetCheckedCount(gridViewBills) == gridViewBills.RowCount;
                 if (allChecked)
                 {
-                    UncheckAllRows(KCHorpoCp);
+                    UncheckAllRows(gridViewBills);
                 }
                 else
                 {
-                    CheckAllRows(KCHorpoCp);
+                    CheckAllRows(gridViewBills);
                 }
             }
             // A click on a Check cell flips the focused row, reading its current value first.
             if (hitInfo.InRow && hitInfo.InRowCell && hitInfo.Column.FieldName == "Check")
             {
                 bool isUnchecked;
-                isUnchecked = !Convert.ToBoolean(KCHorpoCp.GetFocusedRowCellValue("Check"));
+                isUnchecked = !Convert.ToBoolean(gridViewBills.GetFocusedRowCellValue("Check"));
                 if (isUnchecked)
                 {
-                    CheckFocusedRow(KCHorpoCp);
+                    CheckFocusedRow(gridViewBills);
                 }
                 else
                 {
-                    UncheckFocusedRow(KCHorpoCp);
+                    UncheckFocusedRow(gridViewBills);
                 }
             }
         }
@@ -149,14 +150,14 @@ namespace DRARELOR.KDGJPrint
             // Any change of selection discards the current ticks and ticks exactly the rows
             // holding a selected cell, so ticks set by hand last only until the selection moves. A
             // row with several selected cells is simply set to true more than once.
-            UncheckAllRows(KCHorpoCp);
+            UncheckAllRows(gridViewBills);
             // 选择改变时，先清除所有勾选
-            selectedCells = KCHorpoCp.GetSelectedCells();
+            selectedCells = gridViewBills.GetSelectedCells();
             // 勾选选中单元格所在的行
             for (i = 0; i <= selectedCells.Length - 1; i++)
             {
                 cell = selectedCells[i];
-                KCHorpoCp.SetRowCellValue(cell.RowHandle,KCHorpoCp.Columns["Check"],true);
+                gridViewBills.SetRowCellValue(cell.RowHandle,gridViewBills.Columns["Check"],true);
             }
         }
         void UncheckFocusedRow(DevExpress.XtraGrid.Views.Grid.GridView view)
@@ -211,16 +212,16 @@ namespace DRARELOR.KDGJPrint
         }
         void BtnView_Click(object sender,System.EventArgs e)
         {
-          View();
+          GetBindDataEvent();
         }
  
         void MenuCopyCell_Click(object sender, System.EventArgs e)
         {
             string cellText;
             bool noFocusedValue,hasText;
-            noFocusedValue = KCHorpoCp.FocusedValue == null;
+            noFocusedValue = gridViewBills.FocusedValue == null;
             if (noFocusedValue) return;
-            cellText = KCHorpoCp.GetFocusedRowCellValue(KCHorpoCp.FocusedColumn.FieldName).ToString();
+            cellText = gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName).ToString();
             // Empty text is skipped because Clipboard.SetText rejects an empty string.
             hasText = !string.IsNullOrEmpty(cellText);
             if (hasText)
@@ -238,12 +239,12 @@ namespace DRARELOR.KDGJPrint
         }
         void MenuCheckAll_Click(object sender,System.EventArgs e)
         {
-            CheckAllRows(KCHorpoCp);
+            CheckAllRows(gridViewBills);
         }
 
         void MenuUncheckAll_Click(object sender,System.EventArgs e)
         {
-            UncheckAllRows(KCHorpoCp);
+            UncheckAllRows(gridViewBills);
         }
         public override void TspOpenElecFolderClick(object sender,System.EventArgs e)
         {
@@ -254,13 +255,13 @@ namespace DRARELOR.KDGJPrint
             DataTable exportTable = null;
             // Same rules as the toolbar export: a selection and a non-empty table are needed,
             // otherwise the same message is shown.
-            if (this.KCHorpoCp.SelectedRowsCount > 0)
+            if (this.gridViewBills.SelectedRowsCount > 0)
             {
                 exportTable = this.getlookupTB(false);
                 bool isEmpty = exportTable == null || exportTable.Rows.Count <= 0;
                 if (!isEmpty)
                 {
-                    this.ExportExcel(exportTable,"Excel文件(*.xls)|*.xls");
+                    AdoHelper.DataTableToExcel(exportTable,"Excel文件(*.xls)|*.xls");
                     return;
                 }
             }

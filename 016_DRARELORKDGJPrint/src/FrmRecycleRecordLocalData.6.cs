@@ -27,13 +27,13 @@ namespace DRARELOR.KDGJPrint
 
         private void ButtonQuery_Click(object sender, EventArgs e)
         {
-            object shop = nTgwQDNYK.EditValue;
+            object shop = comboBoxEdit1.EditValue;
             if (shop == null || string.IsNullOrEmpty(shop.ToString()))
             {
                 MessageBox.Show("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            string cmdShowType = P8mBVSfV6.EditValue == null ? null : P8mBVSfV6.EditValue.ToString();
+            string cmdShowType = comboBoxEdit2.EditValue == null ? null : comboBoxEdit2.EditValue.ToString();
             if (cmdShowType == null)
             {
                 MessageBox.Show("请选择订单状态", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -49,22 +49,22 @@ namespace DRARELOR.KDGJPrint
                 waybillNo = "0";
             }
             List<DrarelorNewOrderPrintBillEntity> list = new List<DrarelorNewOrderPrintBillEntity>();
-            if (this.KCHorpoCp.RowCount <= 0)
+            if (this.gridViewBills.RowCount <= 0)
             {
                 MessageBox.Show("请添加运单信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            for (int i = 0; i < this.KCHorpoCp.RowCount; i++)
+            for (int i = 0; i < this.gridViewBills.RowCount; i++)
             {
-                object str = this.KCHorpoCp.GetRowCellValue(i, this.KCHorpoCp.Columns["Check"]);
+                object str = this.gridViewBills.GetRowCellValue(i, this.gridViewBills.Columns["Check"]);
                 if (str == null) { str = "false"; }
                 bool str1 = false;
                 bool.TryParse(str.ToString(), out str1);
                 bool isTrue = str1;
                 if (isTrue)
                 {
-                    string orderNumber = KCHorpoCp.GetRowCellValue(i, "订单号").ToString();
-                    DrarelorNewOrderPrintBillEntity psIndo = SSMQexaMc.FirstOrDefault(a => a.ORDER_NUMBER == orderNumber);
+                    string orderNumber = gridViewBills.GetRowCellValue(i, "订单号").ToString();
+                    DrarelorNewOrderPrintBillEntity psIndo = m_bills.FirstOrDefault(a => a.TID == orderNumber);
                     list.Add(psIndo);
                 }                    
             }
@@ -84,45 +84,45 @@ namespace DRARELOR.KDGJPrint
             foreach (var ite in list)
             {
                 DrarelorNewOrderPrintBillEntity batchItem = new DrarelorNewOrderPrintBillEntity();
-                batchItem.ORDER_NUMBER = ite.ORDER_NUMBER;
-                batchItem.CODE = "0";
+                batchItem.TID = ite.TID;
+                batchItem.ENABLED = "0";
                 isBatchList.Add(batchItem);
             }
             if (!isBatchList.Any())
             {
                 if (MessageBox.Show("请添加订单数据。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.OK)
                 {
-                    LoadData();
+                    GetBindDataEvent();
                 }
                 return;
             }
-            if (!ih.IsSplashFormVisible)
+            if (!splashScreenManager1.IsSplashFormVisible)
             {
-                ih.ShowWaitForm();
+                splashScreenManager1.ShowWaitForm();
             }
-            ih.SetWaitFormCaption("正在处理,请稍后...");
-            ih.SetWaitFormDescription("(若数据多建议缩小时间范围)");
+            splashScreenManager1.SetWaitFormCaption("正在处理,请稍后...");
+            splashScreenManager1.SetWaitFormDescription("(若数据多建议缩小时间范围)");
             //创建修改信息
             DrarelorModifyInfo modifyInfo = new DrarelorModifyInfo();
-            modifyInfo.ValueType = "3";
-            modifyInfo.FieldName = "4";
-            modifyInfo.OldValue = "";
-            modifyInfo.NewValue = BaseSystemInfo.CurrentNickName;
-            modifyInfo.ModifyReason = BaseSystemInfo.UserID;
-            modifyInfo.BatchId = Newtonsoft.Json.JsonConvert.SerializeObject(isBatchList);
-            res = NewOnLineClientHelp.NewOrderModifyInfo(modifyInfo, GetSelectOrderInfo(nTgwQDNYK), waybillNo);
-            if (ih != null && ih.IsSplashFormVisible)
+            modifyInfo.type = "3";
+            modifyInfo.operateType = "4";
+            modifyInfo.operateTypeName = "";
+            modifyInfo.createRealname = BaseSystemInfo.CurrentNickName;
+            modifyInfo.createUsername = BaseSystemInfo.CurrentUserName;
+            modifyInfo.orderInfo = Newtonsoft.Json.JsonConvert.SerializeObject(isBatchList);
+            res = NewOnLineClientHelp.NewOrderModifyInfo(modifyInfo, GetSelectOrderInfo(comboBoxEdit1), waybillNo);
+            if (splashScreenManager1 != null && splashScreenManager1.IsSplashFormVisible)
             {
-                ih.CloseWaitForm();
+                splashScreenManager1.CloseWaitForm();
             }
-            if (!res.Success)
+            if (!res.success)
             {
-                MessageBox.Show(string.Format("恢复订单失败,请重新操作！{0}", res.Message), AppMessage.MSG0000, MessageBoxButtons.OK);
+                MessageBox.Show(string.Format("恢复订单失败,请重新操作！{0}", res.message), AppMessage.MSG0000, MessageBoxButtons.OK);
             }
             else
             {
                 MessageBox.Show("恢复订单成功！", AppMessage.MSG0000, MessageBoxButtons.OK);
-                LoadData();
+                GetBindDataEvent();
             }
         }
        
@@ -134,9 +134,9 @@ namespace DRARELOR.KDGJPrint
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && hrVWQkG6E != null)
+            if (disposing && components != null)
             {
-                hrVWQkG6E.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -93,7 +93,7 @@ namespace DRARELOR.KDGJPrint
             // No selected shop yields an empty account rather than null.
             if (_shopInfo != null)
             {
-                ShopId = _shopInfo.CUSTOMER_USER;
+                ShopId = _shopInfo.ShopId;
             }
             else
             {
@@ -113,7 +113,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void GetBindDataEvent()
         {
-            var shopValue = RadComboBoxHelper.GetSelectedItemValue(comboBoxEdit1);
+            var shopValue = comboBoxEdit1.EditValue;
             // Rejects both a missing value and one whose text is empty.
             if (shopValue == null || string.IsNullOrEmpty(shopValue.ToString()))
             {
@@ -121,7 +121,7 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
 
-            var tempevale = RadComboBoxHelper.GetSelectedItemValue(comboBoxEdit2);
+            var tempevale = comboBoxEdit2.EditValue;
             string stateText = tempevale == null ? null : tempevale.ToString();
             // Only a missing selection is rejected here; empty text passes through.
             if (stateText == null)
@@ -165,13 +165,13 @@ namespace DRARELOR.KDGJPrint
 
                 DrarelorQueryInfo queryInfo = new DrarelorQueryInfo
                 {
-                    RECORD_TYPE = "1",
-                    CUSTOMER_USER = SelectShopId(),
-                    STRSTART_TIME = beginTime,
-                    STATUS = state,
-                    STRFINISH_TIME = endTime,
-                    PageIndex = uc_pageCtrl.CurrentPage.ToString(),
-                    PageSize = uc_pageCtrl.PageSize.ToString()
+                    enabled = "1",
+                    storeId = SelectShopId(),
+                    createDateFrom = beginTime,
+                    ordersource = state,
+                    createDateTo = endTime,
+                    pageNumber = uc_pageCtrl.PageIndex.ToString(),
+                    pageSize = uc_pageCtrl.PageSize.ToString()
                 };
 
                 var result = NewOnLineClientHelp.NewOrderQueryInfo(queryInfo, GetSelectOrderInfo(comboBoxEdit1), state);
@@ -183,19 +183,19 @@ namespace DRARELOR.KDGJPrint
                     m_bills = new List<DrarelorNewOrderPrintBillEntity>();
                     // The total row count from the service drives the pager; the current page
                     // number is kept.
-                    uc_pageCtrl.InitPageInfo(uc_pageCtrl.CurrentPage, result.rowsCount, 500);
+                    uc_pageCtrl.SetPageCtrl(uc_pageCtrl.PageIndex, result.Count, 500);
                     foreach (var bill in result.data)
                     {
-                        // The grid and later steps read BILLCODE, so it is filled from the
-                        // service's BILL_NO.
-                        bill.BILLCODE = bill.BILL_NO;
+                        // The grid and later steps read BILL_CODE, so it is filled from the
+                        // service's EXPRESS_NO.
+                        bill.BILL_CODE = bill.EXPRESS_NO;
                         m_bills.Add(bill);
                     }
                     #endregion
                 }
                 else
                 {
-                    alertControl3.Show(this, AppMessage.MSG0000, "获取订单异常,请重新操作！:" + result.errmsg);
+                    alertControl3.Show(this, AppMessage.MSG0000, "获取订单异常,请重新操作！:" + result.msg);
                 }
                 // Runs on both success and service failure; since m_bills is replaced only on
                 // success, a failed query rebinds the previous page's rows.

@@ -2,7 +2,8 @@
 // Sign-in is a plain stand-in: it accepts the users named in the setting KdgjUsers ("account:password;..."),
 // by default 13800138000:123456, and hands out a token that the other calls must carry.
 // The store is DataDir/kdgj: shops/<user>.json (the user's shops), orders/<user>.json (what the client uploads),
-// addressbook/<user>.json, settings (*.txt) such as NewServerVersion.txt and LoginConfiguration.txt.
+// addressbook/<user>.json, neworders/<user>.json (the user's platform orders, kdgj.orderQueryInfo / kdgj.orderModifyInfo:
+// an order put in the recycle bin has enabled "1"), settings (*.txt) such as NewServerVersion.txt and LoginConfiguration.txt.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -216,8 +217,55 @@ namespace StubServer
                     }
                 case "kdgj.PullLocalAddressBook":
                     return Result(true, "", Load("addressbook", user));
+                case "kdgj.orderQueryInfo":
+                    return OrderQuery(JObject.Parse(json), Load("neworders", user));
+                case "kdgj.orderModifyInfo":
+                    {
+                        // orderInfo: the orders to change (by id, else tid) with the fields to set; answers the orders it could not change
+                        JObject req = JObject.Parse(json);
+                        JArray stored = Load("neworders", user);
+                        var failed = new JArray();
+                        foreach (JObject change in JArray.Parse((string)req["orderInfo"] ?? "[]").OfType<JObject>())
+                        {
+                            string id = (string)change["id"], tid = (string)change["tid"];
+                            JObject order = stored.OfType<JObject>().FirstOrDefault(o => !string.IsNullOrEmpty(id) ? (string)o["id"] == id : (string)o["tid"] == tid);
+                            if (order == null)
+                            {
+                                failed.Add(new JObject { ["orderId"] = id, ["tid"] = tid, ["errorMessage"] = "订单不存在" });
+                                continue;
+                            }
+                            foreach (JProperty p in change.Properties().Where(p => p.Value.Type == JTokenType.String && (string)p.Value != ""))
+                            {
+                                order[p.Name] = p.Value;
+                            }
+                            order["modifyDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                            order["modifyUsername"] = (string)req["createUsername"] ?? user;
+                        }
+                        Save("neworders", user, stored);
+                        return Result(true, "", failed);
+                    }
             }
             return Result(false, "不支持的action:" + form["action"], null);
+        }
+
+        /// <summary>The orders matching the query's enabled, shop (storeId, -1 for all), order source and creation time, one page of them.</summary>
+        private static string OrderQuery(JObject req, JArray orders)
+        {
+            Func<string, string> arg = name => ((string)req[name] ?? "").Trim();
+            var found = orders.OfType<JObject>().Where(o =>
+                (arg("enabled") == "" || (string)o["enabled"] == arg("enabled"))
+                && (arg("storeId") == "" || arg("storeId") == "-1" || (string)o["shopId"] == arg("storeId"))
+                && (arg("ordersource") == "" || (string)o["ordersource"] == arg("ordersource"))
+                && (arg("createDateFrom") == "" || string.CompareOrdinal((string)o["createDate"] ?? "", arg("createDateFrom")) >= 0)
+                && (arg("createDateTo") == "" || string.CompareOrdinal((string)o["createDate"] ?? "", arg("createDateTo")) <= 0)).ToList();
+            int size, page;
+            size = int.TryParse(arg("pageSize"), out size) && size > 0 ? size : found.Count;
+            page = int.TryParse(arg("pageNumber"), out page) && page > 0 ? page : 1;
+            var result = JObject.Parse(Result(true, "", found.Skip((page - 1) * size).Take(size).ToList()));
+            result["PageIndex"] = page;
+            result["PageSize"] = size;
+            result["Count"] = found.Count;
+            return result.ToString(Formatting.None);
         }
 
         private static JArray Load(string area, string user)

@@ -578,6 +578,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
         public object GetFocusedValue() { return GetRowCellValue(FocusedRowHandle, FocusedColumn); }
+        public object FocusedValue { get { return GetFocusedValue(); } }
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) { return GetRowCellValue(GetRowHandle(listSourceRowIndex), fieldName); }
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) { return GetRowCellValue(GetRowHandle(listSourceRowIndex), column); }
 
