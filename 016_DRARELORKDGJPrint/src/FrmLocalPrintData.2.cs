@@ -99,7 +99,7 @@ namespace DRARELOR.KDGJPrint
 
                 // The shop is required in date mode. A value of "0" is treated the same as no shop
                 // selected.
-                string serverWebsite = GetSelectOrderInfo(ebS6OMKtmc).ToString();
+                string serverWebsite = GetSelectOrderInfo(ebS6OMKtmc).ShopId;
                 if (serverWebsite == null || string.IsNullOrWhiteSpace(serverWebsite.ToString()) || serverWebsite == "0")
                 {
                     XtraMessageBox.Show("请选择店铺", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);

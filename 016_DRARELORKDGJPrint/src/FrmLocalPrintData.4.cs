@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.CommonModule.AddBillForm;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
@@ -29,7 +28,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            string shopInfo = (string)GetSelectOrderInfo(ebS6OMKtmc);
+            string shopInfo = (string)ObjectToString(GetSelectOrderInfo(ebS6OMKtmc));
             if (string.IsNullOrEmpty(shopInfo))
             {
                 MessageBox.Show("您还没有创建店铺，请先进行维护!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -108,7 +107,7 @@ namespace DRARELOR.KDGJPrint
             }
             else
             {
-                FrmAddDrarelorBillLocalData frmAddDrarelorBillLocalData = new FrmAddDrarelorBillLocalData();
+                FrmAddDrarelorBillData frmAddDrarelorBillLocalData = new FrmAddDrarelorBillData();
                 frmAddDrarelorBillLocalData.Owner = this;
                 frmAddDrarelorBillLocalData.SelectedId = selectedId;
                 if (frmAddDrarelorBillLocalData.ShowDialog() == DialogResult.OK)

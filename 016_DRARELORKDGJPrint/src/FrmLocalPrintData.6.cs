@@ -16,7 +16,6 @@ using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using DRARELOR.KDGJModel.CS.Local;
 using DevExpress.Utils.Menu;
-using DRARELOR.KDGJPrint.CommonModule.AddBillForm;
 using DRARELOR.KDGJPrint.CommonModule.Import;
 
 namespace DRARELOR.KDGJPrint
@@ -243,8 +242,8 @@ namespace DRARELOR.KDGJPrint
             }
             else
             {
-                FrmEditDrarelorBillLocalData frmAddBillOK = null;
-                FrmAddDrarelorBillLocalData frmLocalBill = new FrmAddDrarelorBillLocalData();
+                FrmAddDrarelorBillData frmAddBillOK = null;
+                FrmAddDrarelorBillData frmLocalBill = new FrmAddDrarelorBillData();
                 frmLocalBill.Owner = this;
                 frmLocalBill.SelectedId = Ids_Arr[0];
                 // kQlPNJpTt runs only when the edit dialog returns OK, but rb is called on the
@@ -284,7 +283,7 @@ namespace DRARELOR.KDGJPrint
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Form form = new FrmImportLocalRetailExcel();
+            Form form = new FrmImportLocalExcel();
             form.Owner = this;
             // kQlPNJpTt runs whether the import dialog returns OK or not. rb is called on the form
             // only on the non-OK path.

@@ -243,6 +243,8 @@ namespace DRARELOR.KDGJPrint
             this.txtSendName.ContextMenuStrip = this.gridMenu;
             this.txtSendName.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.C3U6x9Dgpo });
             this.C3U6x9Dgpo.GridControl = this.txtSendName;
+            // 勾选列由 gridViewBill_MouseDown 切换，表格本身不编辑
+            this.C3U6x9Dgpo.OptionsBehavior.Editable = false;
             this.C3U6x9Dgpo.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView_RowCellStyle);
             this.C3U6x9Dgpo.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridView_CustomDrawColumnHeader);
             this.C3U6x9Dgpo.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);

@@ -110,7 +110,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     for (shopIndex = 0; shopIndex < ShopInfos.Count; shopIndex++)
                     {
-                        if (ShopInfos[shopIndex].DataSource == shopStore)
+                        if (ShopInfos[shopIndex].ShopId == shopStore)
                         {
                             dt.Rows[i]["店铺"] = ShopInfos[shopIndex].ShopName.ToString();
                             break;

@@ -306,7 +306,11 @@ namespace DevExpress.XtraExport.Helpers { }
 namespace DevExpress.XtraGrid.Items { }
 namespace DevExpress.XtraGrid.Scrolling
 {
-    public class ScrollInfo { public int VScrollPosition { get; set; } }
+    public class ScrollInfo
+    {
+        public int VScrollPosition { get; set; }
+        public System.Windows.Forms.VScrollBar VScroll { get; } = new System.Windows.Forms.VScrollBar();
+    }
 }
 namespace DevExpress.XtraGrid.Menu
 {

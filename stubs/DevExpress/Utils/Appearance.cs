@@ -208,6 +208,7 @@ namespace DevExpress.Utils.Drawing
     public class IndicatorObjectInfoArgs : StyleObjectInfoArgs
     {
         public string DisplayText { get; set; }
+        public string DisplayString { get { return DisplayText; } set { DisplayText = value; } }
         public int ImageIndex { get; set; } = -1;
         public bool IsRowIndicator { get; set; }
     }

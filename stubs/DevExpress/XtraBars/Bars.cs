@@ -324,8 +324,20 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>A container item with its drop-down menu's appearance.</summary>
+    public class BarCustomContainerItem : BarItem
+    {
+        public MenuAppearance MenuAppearance { get; } = new MenuAppearance();
+    }
+
+    /// <summary>Appearances of a container item's drop-down menu.</summary>
+    public class MenuAppearance
+    {
+        public AppearanceObject MenuBar { get; } = new AppearanceObject();
+    }
+
     /// <summary>An item that holds links to other items: a drop-down or sub-menu.</summary>
-    public class BarLinkContainerItem : BarItem
+    public class BarLinkContainerItem : BarCustomContainerItem
     {
         public BarLinkContainerItem()
         {

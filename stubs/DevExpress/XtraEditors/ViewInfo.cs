@@ -27,6 +27,7 @@ namespace DevExpress.XtraEditors.ViewInfo
     public class CheckEditViewInfo : BaseEditViewInfo
     {
         public CheckEditViewInfo(RepositoryItem item) : base(item) { }
+        public AppearanceObject Appearance { get { return PaintAppearance; } }
         public bool Checked { get { return (Item as RepositoryItemCheckEdit)?.IsChecked(EditValue) ?? EditValue is bool b && b; } }
     }
 }

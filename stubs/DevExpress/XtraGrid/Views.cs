@@ -50,6 +50,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewPrintOptionsBase OptionsPrint { get; } = new ViewPrintOptionsBase();
         public virtual object DataSource { get { return gridControl?.DataSource; } }
         public virtual int RowCount { get { return Grid?.Rows.Count ?? 0; } }
+        public int DataRowCount { get { return RowCount; } }
 
         public GridControl GridControl
         {
@@ -458,7 +459,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---------- rows ----------
 
-        public int DataRowCount { get { return RowCount; } }
         public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public bool IsValidRowHandle(int rowHandle) { return Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
