@@ -83,7 +83,7 @@ namespace StubServer
             return false;
         }
 
-        private static NameValueCollection ReadForm(HttpListenerContext ctx, string body)
+        internal static NameValueCollection ReadForm(HttpListenerContext ctx, string body)
         {
             NameValueCollection form = HttpUtility.ParseQueryString(ctx.Request.Url.Query);
             if (!string.IsNullOrEmpty(body) && !body.TrimStart().StartsWith("{"))
@@ -114,7 +114,7 @@ namespace StubServer
             }
         }
 
-        private static string Result(bool status, string msg, object data)
+        internal static string Result(bool status, string msg, object data)
         {
             var result = new JObject { ["status"] = status, ["msg"] = msg };
             if (data != null)
@@ -161,7 +161,7 @@ namespace StubServer
             return Result(true, "", user);
         }
 
-        private static string UserOf(NameValueCollection form)
+        internal static string UserOf(NameValueCollection form)
         {
             string user;
             string token = form["token"];
@@ -268,7 +268,7 @@ namespace StubServer
             return result.ToString(Formatting.None);
         }
 
-        private static JArray Load(string area, string user)
+        internal static JArray Load(string area, string user)
         {
             string file = Path.Combine(Store, area, user + ".json");
             lock (StoreLock)
@@ -277,7 +277,7 @@ namespace StubServer
             }
         }
 
-        private static void Save(string area, string user, JArray data)
+        internal static void Save(string area, string user, JArray data)
         {
             string dir = Path.Combine(Store, area);
             lock (StoreLock)
