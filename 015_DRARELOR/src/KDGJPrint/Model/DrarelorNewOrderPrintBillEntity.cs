@@ -9,7 +9,7 @@ namespace DRARELOR.KDGJPrint.Model
     /// <summary>
     /// 订单打印接口 数据封装
     /// </summary>
-    public class DrarelorNewOrderPrintBillEntity
+    public partial class DrarelorNewOrderPrintBillEntity
     {
         /// <summary>
         /// 快递公司运单号

@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities;
 
 namespace DRARELOR.KDGJPrint.CommonModule.UserControl
 {
@@ -16,53 +17,53 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
     public partial class OrderDetailOnlyDisplay : DevExpress.XtraEditors.XtraUserControl
     {
         #region 添加事件
-        private void AreaEdit_KeyDown(object sender, KeyEventArgs e) => FilterArea(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
+        private void AreaEdit_KeyDown(object sender, KeyEventArgs e) => DGVAreaHelp.SearchAreaName(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
 
         /// <summary>
         /// Cancelling EditValueChanging rejects every user edit while the value can still be
-        /// displayed. The handlers 01 to 33 all do the same so each bound field stays read-only.
+        /// displayed. The handlers below all do the same so each bound field stays read-only.
         /// </summary>
-        private void ReadOnlyEdit01_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void shopNameEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit02_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void billCodeEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit03_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void orderNumberEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit04_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendManEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit05_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendPhoneEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit06_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendMobileEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit07_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void labelControl18_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit08_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendProvinceEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit09_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendCityEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit10_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendCountyEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit11_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void remarkEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit12_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendAddressEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit13_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendPostcodeEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit14_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void sendCompanyEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit15_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receiveManEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit16_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receivePhoneEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit17_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receiveMobileEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit18_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receiveProvinceEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit19_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receiveCityEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit20_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receiveCountyEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit21_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receiveAddressEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
         /// <summary>
         /// Empty, so validation never blocks focus leaving a read-only field.
@@ -71,29 +72,29 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         {
         }
 
-        private void ReadOnlyEdit22_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receivePostcodeEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit23_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void weightEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit24_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void paymentEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit25_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void bigPenEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit26_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void createOnEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit27_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void goodsNameEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit28_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void collectMoneyEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit29_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void orderTypeEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit30_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void toPayMoneyEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit31_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void totalNumberEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit32_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void receiveCompanyEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
-        private void ReadOnlyEdit33_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
+        private void buyerRemarkEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) => e.Cancel = true;
 
         /// <summary>
         /// Clicks that land outside a data row (header, empty area) give no DataRow and end here.
@@ -102,9 +103,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         /// </summary>
         private void GoodsGrid_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = hyb6TyVWn2.CalcHitInfo(e.X, e.Y);
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hi = xGridView5.CalcHitInfo(e.X, e.Y);
             int rowhandle = hi.RowHandle;
-            DataRow dtr_grid = hyb6TyVWn2.GetDataRow(rowhandle);
+            DataRow dtr_grid = xGridView5.GetDataRow(rowhandle);
             if (dtr_grid == null)
             {
                 return;
@@ -114,7 +115,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             {
                 // RowCount and InRow are checked inside the loop, so a miss on either skips every
                 // entity and leaves the picture unchanged.
-                if (hyb6TyVWn2.RowCount != 0 && hi.InRow && entity.EnglishName == engname)
+                if (xGridView5.RowCount != 0 && hi.InRow && entity.EnglishName == engname)
                 {
                     // A null ImageUrl still refocuses the row but keeps whatever picture was shown
                     // before.
@@ -127,20 +128,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                             // swallowed and the previous picture stays on screen.
                             if (entity.ImageUrl.StartsWith("http"))
                             {
-                                wmE6N4tw3H.Image = ImageExtensions.GetImageFromNet(entity.ImageUrl, null, null);
+                                pictureEdit1.Image = ImageExtensions.GetImageFromNet(entity.ImageUrl, null, null);
                             }
                             else
                             {
                                 // Image.FromFile keeps the file open and locked until the Image is
                                 // disposed, and the image it replaces here is not disposed.
-                                wmE6N4tw3H.Image = Image.FromFile(entity.ImageUrl);
+                                pictureEdit1.Image = Image.FromFile(entity.ImageUrl);
                             }
                         }
                         catch (Exception) { }
                     }
                     // The row under the cursor is focused explicitly so the highlighted row
                     // matches the picture being shown.
-                    hyb6TyVWn2.FocusedRowHandle = hi.RowHandle;//聚焦返回的行，不然可能会紊乱
+                    xGridView5.FocusedRowHandle = hi.RowHandle;//聚焦返回的行，不然可能会紊乱
                     return;
                 }
             }
@@ -153,11 +154,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            // fZ7gCav3w is released only on an explicit Dispose, not during finalization, before
+            // components is released only on an explicit Dispose, not during finalization, before
             // the base control releases its own resources.
-            if (disposing && fZ7gCav3w != null)
+            if (disposing && components != null)
             {
-                fZ7gCav3w.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
