@@ -140,8 +140,9 @@ namespace DRARELOR.KDGJPrint
                     else
                     {
                         XtraMessageBox.Show(sErrorMsg, AppMessage.MSG0000);
-                        // This code starts a self-update after the message is shown.
-                        if (sErrorMsg == "异常S002")
+                        // This code starts a self-update after the message is shown (the version check's message
+                        // starts with its code and goes on with the versions).
+                        if (sErrorMsg.StartsWith("异常S002"))
                         {
                             //自我更新
                             SelfHelper.SelfUpdate(1);

@@ -36,7 +36,8 @@ namespace DRARELOR.KDGJPrint
         /// <param name="processName"></param>
         public static void Kill(string processName)
         {
-            Process[] p = Process.GetProcesses();
+            // By name: a process that ends while the list is read has no name to read (Mono reads it late and throws).
+            Process[] p = Process.GetProcessesByName(processName);
             foreach (Process pc in p)
             {
                 // Unlike KillOther, this also matches and kills the calling process if its name is
