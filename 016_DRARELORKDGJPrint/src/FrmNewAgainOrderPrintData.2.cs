@@ -54,77 +54,77 @@ namespace DRARELOR.KDGJPrint
             table.Columns.Add("订单来源", typeof(string));
 
             string shopName = "";
-            DrarelorShopInfo shopInfo = GetSelectOrderInfo(x3T6l8BptN);
+            DrarelorShopInfo shopInfo = GetSelectOrderInfo(cbShop);
             if (shopInfo != null)
             {
                 // One shop is looked up for the whole list, so every row gets the same name, e.g.
                 // platform "A" and shop "B" give "A_B".
-                shopName = shopInfo.PlatformName + "_" + shopInfo.ShopName;
+                shopName = shopInfo.PaltformName + "_" + shopInfo.ShopName;
             }
             string orderSource = string.Empty;
 
-            foreach (DrarelorNewOrderPrintBillEntity bill in tx)
+            foreach (DrarelorNewOrderPrintBillEntity bill in dataCollection)
             {
                 // A source of "0" or an empty source counts as offline. Any other value shows the
                 // shop's platform name, or a generic online label when there is no shop or
                 // platform name.
-                if (bill.OrderSource == "0" || string.IsNullOrEmpty(bill.OrderSource))
+                if (bill.ORDERSOURCE == "0" || string.IsNullOrEmpty(bill.ORDERSOURCE))
                 {
                     orderSource = "线下";
                 }
-                else if (shopInfo == null || string.IsNullOrEmpty(shopInfo.PlatformName))
+                else if (shopInfo == null || string.IsNullOrEmpty(shopInfo.PaltformName))
                 {
                     orderSource = "线上";
                 }
                 else
                 {
-                    orderSource = shopInfo.PlatformName;
+                    orderSource = shopInfo.PaltformName;
                 }
 
                 DataRow row = table.NewRow();
                 row["Check"] = false;
                 // A null Id is stored as an empty string.
-                row["Id"] = bill.Id == null ? "" : bill.Id;
+                row["Id"] = bill.ID == null ? "" : bill.ID;
                 row["店铺名称"] = shopName;
-                row["订单号"] = bill.OrderId;
-                row["订单类型"] = bill.OrderType;
-                row["商品信息"] = bill.GetGoodsInfo(0);
-                row["平台订单状态"] = bill.PlatformOrderStatus;
-                row["打印状态"] = bill.PrintStatus;
-                row["运单号"] = bill.BillCode;
-                row["大头笔"] = bill.BigPen;
-                row["买家昵称"] = bill.BuyerNick;
-                row["收件人姓名"] = bill.ReceiveMan;
-                row["收件电话"] = bill.ReceivePhone;
-                row["收件省份"] = bill.ReceiveProvince;
-                row["收件城市"] = bill.ReceiveCity;
-                row["收件区县"] = bill.ReceiveCounty;
-                row["收件镇街"] = bill.ReceiveTown;
-                row["收件人详细地址"] = bill.ReceiveAddress;
-                row["物流公司"] = bill.ExpressName;
-                row["面单类型"] = bill.BillType;
-                row["代收金额"] = bill.CollectionAmount;
-                row["到付金额"] = bill.ToPayAmount;
-                row["下单时间"] = bill.OrderTime;
-                row["付款时间"] = bill.PayTime;
-                row["打印时间"] = bill.PrintTime;
+                row["订单号"] = bill.TID;
+                row["订单类型"] = bill.ORDERTYPE;
+                row["商品信息"] = bill.PrintGoodsInfos(0);
+                row["平台订单状态"] = bill.ORDER_STATUS;
+                row["打印状态"] = bill.getPrintStatusName();
+                row["运单号"] = bill.BILL_CODE;
+                row["大头笔"] = bill.BIGPEN;
+                row["买家昵称"] = bill.NICKNAME;
+                row["收件人姓名"] = bill.REC_MAN;
+                row["收件电话"] = bill.REC_PHONE;
+                row["收件省份"] = bill.REC_PROVINCE;
+                row["收件城市"] = bill.REC_CITY;
+                row["收件区县"] = bill.REC_COUNTY;
+                row["收件镇街"] = bill.REC_TOWN;
+                row["收件人详细地址"] = bill.REC_ADDRESS;
+                row["物流公司"] = bill.EXPRESS_NAME;
+                row["面单类型"] = bill.TEMPLATE_TYPE;
+                row["代收金额"] = bill.COLLECTION_MONEY;
+                row["到付金额"] = bill.TOPAY_MONEY;
+                row["下单时间"] = bill.ORDERDATE;
+                row["付款时间"] = bill.PAYDATE;
+                row["打印时间"] = bill.PRINTDATE;
                 // The buyer remark column falls back to the seller remark when the buyer left
                 // none.
-                if (!string.IsNullOrEmpty(bill.BuyerRemark))
+                if (!string.IsNullOrEmpty(bill.BUYER_MESSAGE))
                 {
-                    row["买家备注"] = bill.BuyerRemark;
+                    row["买家备注"] = bill.BUYER_MESSAGE;
                 }
                 else
                 {
-                    row["买家备注"] = bill.SellerRemark;
+                    row["买家备注"] = bill.SELLER_MESSAGE;
                 }
-                row["发件人姓名"] = bill.SendMan;
-                row["发件电话"] = bill.SendPhone;
-                row["发件省份"] = bill.SendProvince;
-                row["发件城市"] = bill.SendCity;
-                row["发件区县"] = bill.SendCounty;
-                row["发件镇街"] = bill.SendTown;
-                row["发件详细地址"] = bill.SendAddress;
+                row["发件人姓名"] = bill.SEND_MAN;
+                row["发件电话"] = bill.getSEND_Phone();
+                row["发件省份"] = bill.SEND_PROVINCE;
+                row["发件城市"] = bill.SEND_CITY;
+                row["发件区县"] = bill.SEND_COUNTY;
+                row["发件镇街"] = bill.SEND_TOWN;
+                row["发件详细地址"] = bill.SEND_ADDRESS;
                 row["订单来源"] = orderSource;
                 table.Rows.Add(row);
             }
@@ -168,7 +168,7 @@ namespace DRARELOR.KDGJPrint
                 e.Painter.DrawObject(e.Info);
                 // The header box shows as checked only when every data row is checked; with no
                 // rows, 0 equals 0, so it draws checked.
-                DrawCheckBox(e.Graphics, e.Bounds, GetCheckedCount(M2SFyovLA) == M2SFyovLA.DataRowCount);
+                DrawCheckBox(e.Graphics, e.Bounds, GetCheckedCount(gridViewOrder) == gridViewOrder.DataRowCount);
                 // Handled stops the grid from drawing the default header over the checkbox.
                 e.Handled = true;
             }

@@ -17,14 +17,9 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJModel.CS;
-using DRARELOR.KDGJPrint.Common.CS;
-using DRARELOR.KDGJPrint.PrintHandler.CS;
-using DRARELOR.Utilities.CS;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.PlugInFeature;
-using DRARELOR.KDGJPrint.Configurations;
 using DevExpress.XtraBars.Alerter;
 namespace DRARELOR.KDGJPrint
 {
@@ -67,30 +62,30 @@ namespace DRARELOR.KDGJPrint
                 //左键单击勾选列
                 if (e.Clicks == 1 && e.Button == System.Windows.Forms.MouseButtons.Left)
                 {
-                    Point point = M2SFyovLA.GridControl.PointToClient(Control.MousePosition);
-                    GridHitInfo info = M2SFyovLA.CalcHitInfo(point);
+                    Point point = gridViewOrder.GridControl.PointToClient(Control.MousePosition);
+                    GridHitInfo info = gridViewOrder.CalcHitInfo(point);
                     //单击勾选列标题：已全选则取消全选，否则全选
                     if (info.InColumn && info.Column.Name == "Check")
                     {
                         // The header acts as a toggle: when every row is already ticked it clears
                         // them all, otherwise it ticks them all, including when only some are
                         // ticked.
-                        bool isAll = this.GetCheckedCount(M2SFyovLA) == M2SFyovLA.RowCount;
+                        bool isAll = this.GetCheckedCount(gridViewOrder) == gridViewOrder.RowCount;
                         if (isAll)
-                            UnAll(M2SFyovLA);
+                            UnAll(gridViewOrder);
                         else
-                            All(M2SFyovLA);
+                            All(gridViewOrder);
                     }
                     //单击勾选单元格：切换当前行的勾选状态
                     if (info.InRow && info.InRowCell && info.Column.Name == "Check")
                     {
                         // The value is read before any change and inverted, so an unticked cell
                         // becomes ticked; a null cell converts to false and is therefore ticked.
-                        bool isCheck = !Convert.ToBoolean(M2SFyovLA.GetFocusedRowCellValue("Check"));
+                        bool isCheck = !Convert.ToBoolean(gridViewOrder.GetFocusedRowCellValue("Check"));
                         if (isCheck)
-                            CheckFocusedRow(M2SFyovLA);
+                            CheckFocusedRow(gridViewOrder);
                         else
-                            UncheckFocusedRow(M2SFyovLA);
+                            UncheckFocusedRow(gridViewOrder);
                     }
                 }
             }
@@ -149,23 +144,23 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         void tsbDataPrintingChoiceBigHeadBrush_Click(object sender, EventArgs e)
         {
-            ColumnView view = M2SFyovLA;
+            ColumnView view = gridViewOrder;
             // The filter stays applied while matching rows exist, so the loop below walks only the
             // rows whose marking is empty.
             view.ActiveFilter.Add(view.Columns["大头笔"], new ColumnFilterInfo("[大头笔] = ''", ""));
-            if (M2SFyovLA.RowCount > 0)
+            if (gridViewOrder.RowCount > 0)
             {
                 int count = 0;
-                for (int i = 0; i < M2SFyovLA.RowCount; i++)
+                for (int i = 0; i < gridViewOrder.RowCount; i++)
                 {
-                    if (string.IsNullOrEmpty(M2SFyovLA.GetRowCellValue(i, "大头笔").ToString()))
+                    if (string.IsNullOrEmpty(gridViewOrder.GetRowCellValue(i, "大头笔").ToString()))
                     {
-                        M2SFyovLA.SetRowCellValue(i, M2SFyovLA.Columns["Check"], true);
+                        gridViewOrder.SetRowCellValue(i, gridViewOrder.Columns["Check"], true);
                         count++;
                     }
                     else
                     {
-                        M2SFyovLA.SetRowCellValue(i, M2SFyovLA.Columns["Check"], false);
+                        gridViewOrder.SetRowCellValue(i, gridViewOrder.Columns["Check"], false);
                     }
                 }
                 // With 5 rows left after filtering, count is 5 and the message reports 5 records.
@@ -187,9 +182,9 @@ namespace DRARELOR.KDGJPrint
         {
             // Stays empty when no shipping outlet is selected.
             string ownerCode = "";
-            DrarelorShopInfo shopInfo = GetSelectOrderInfo(x3T6l8BptN);
+            DrarelorShopInfo shopInfo = GetSelectOrderInfo(cbShop);
             if (shopInfo != null)
-                ownerCode = shopInfo.OWNER_CODE;
+                ownerCode = shopInfo.ShopId;
             return ownerCode;
         }
 
@@ -200,9 +195,9 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         void tsbDataCopyCell_Click(object sender, EventArgs e)
         {
-            if (M2SFyovLA.GetFocusedRow() == null)
+            if (gridViewOrder.GetFocusedRow() == null)
                 return;
-            string cellText = M2SFyovLA.GetFocusedRowCellValue(M2SFyovLA.FocusedColumn.FieldName).ToString();
+            string cellText = gridViewOrder.GetFocusedRowCellValue(gridViewOrder.FocusedColumn.FieldName).ToString();
             // Empty text is not sent to the clipboard, because Clipboard.SetText rejects an empty
             // string.
             if (!string.IsNullOrEmpty(cellText))
@@ -222,17 +217,17 @@ namespace DRARELOR.KDGJPrint
         void gridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // These grid-wide appearance settings are applied again on every cell style request.
-            M2SFyovLA.Appearance.FocusedRow.BackColor = Color.SkyBlue;
-            M2SFyovLA.OptionsSelection.EnableAppearanceFocusedRow = true;
-            M2SFyovLA.Appearance.Row.BackColor = Color.FromArgb(255, 250, 205);
-            M2SFyovLA.OptionsSelection.EnableAppearanceFocusedCell = true;
+            gridViewOrder.Appearance.FocusedRow.BackColor = Color.SkyBlue;
+            gridViewOrder.OptionsSelection.EnableAppearanceFocusedRow = true;
+            gridViewOrder.Appearance.Row.BackColor = Color.FromArgb(255, 250, 205);
+            gridViewOrder.OptionsSelection.EnableAppearanceFocusedCell = true;
 
-            if (e.RowHandle == M2SFyovLA.FocusedRowHandle)
+            if (e.RowHandle == gridViewOrder.FocusedRowHandle)
             {
                 e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Blue;
             }
-            else if (M2SFyovLA.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
+            else if (gridViewOrder.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
                 e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Blue;
@@ -254,7 +249,7 @@ namespace DRARELOR.KDGJPrint
                 if (fontDialog.ShowDialog() == DialogResult.OK)
                 {
                     //设置列表字体
-                    SetGridFont(M2SFyovLA, fontDialog.Font);
+                    SetGridFont(gridViewOrder, fontDialog.Font);
                 }
             }
             catch (Exception ex)
@@ -271,12 +266,12 @@ namespace DRARELOR.KDGJPrint
                 // Ticks always mirror the selection: every tick is cleared first, then each row
                 // that owns a selected cell is ticked. A row with several selected cells is simply
                 // set to true again.
-                UnAll(M2SFyovLA);
+                UnAll(gridViewOrder);
 
-                var selectCells = M2SFyovLA.GetSelectedCells();
+                var selectCells = gridViewOrder.GetSelectedCells();
                 foreach (var item in selectCells)
                 {
-                    M2SFyovLA.SetRowCellValue(item.RowHandle, M2SFyovLA.Columns["Check"], true);
+                    gridViewOrder.SetRowCellValue(item.RowHandle, gridViewOrder.Columns["Check"], true);
                 }
             }
             catch (Exception ex)
@@ -291,7 +286,7 @@ namespace DRARELOR.KDGJPrint
             if (e.Info.Tag != null)
             {
                 string url = e.Info.Tag.ToString();
-                utilsKDGJPrint.OpenUrl(url);
+                ToolHelper.OpenBrowserUrl(url);
             }
         }
 
@@ -302,9 +297,9 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         void btnConsignorClear_Click(object sender, EventArgs e)
         {
-            UevuVLwBh.Text = "";
+            memoOrderCode.Text = "";
             // Focus returns to the cleared box so a new outlet can be typed straight away.
-            UevuVLwBh.Focus();
+            memoOrderCode.Focus();
         }
         #endregion
 
@@ -333,7 +328,7 @@ namespace DRARELOR.KDGJPrint
                         {
                             string ORDER_NUMBER = gridView.GetRowCellValue(i, "订单号").ToString();
                             // The entity is matched by order number, and the first match is taken.
-                            DrarelorNewOrderPrintBillEntity drarelorOrderInfoEntity = tx.FirstOrDefault(p => p.ORDER_NUMBER == ORDER_NUMBER);
+                            DrarelorNewOrderPrintBillEntity drarelorOrderInfoEntity = dataCollection.FirstOrDefault(p => p.TID == ORDER_NUMBER);
                             checkedRecords.Add(drarelorOrderInfoEntity);
                         }
                     }
@@ -351,14 +346,14 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         void tsbDataCheckAllData_Click(object sender, EventArgs e)
         {
-            All(M2SFyovLA);
+            All(gridViewOrder);
         }
 
 
 
         void tsbDataUncheckAllData_Click(object sender, EventArgs e)
         {
-            UnAll(M2SFyovLA);
+            UnAll(gridViewOrder);
         }
         #endregion
     }

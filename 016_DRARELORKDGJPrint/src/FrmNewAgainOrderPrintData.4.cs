@@ -20,10 +20,10 @@ namespace DRARELOR.KDGJPrint
         {           
             string[] arr;           
             int count;
-            ub.Enabled = false;
+            btnQuery.Enabled = false;
             count = 500;
-            arr = UevuVLwBh.Text.Replace("\n", ",").Replace("\r", string.Empty).Split(',');
-            if (!string.IsNullOrEmpty(UevuVLwBh.Text))
+            arr = memoOrderCode.Text.Replace("\n", ",").Replace("\r", string.Empty).Split(',');
+            if (!string.IsNullOrEmpty(memoOrderCode.Text))
             {
                 if (arr.Count() > 1)
                 {
@@ -45,88 +45,88 @@ namespace DRARELOR.KDGJPrint
                 }
                 else
                 {
-                    Ordercode = UevuVLwBh.Text.Trim();
+                    Ordercode = memoOrderCode.Text.Trim();
                 }
                 if (arr.Count() > count)
                 {
-                    ub.Enabled = true;
+                    btnQuery.Enabled = true;
                     XtraMessageBox.Show("订单号/运单号查询最多" + count + "个", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
             }
             else
             {
-                string beginTime = kD9zut1qH.Text;
+                string beginTime = dtBeginTime.Text;
                 if (Validator.StrIsNullOrEmpty(beginTime))
                 {
-                    ub.Enabled = true;
+                    btnQuery.Enabled = true;
                     XtraMessageBox.Show("请选择下单开始时间", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                string endTime = jAA6Sg1SNG.Text;
+                string endTime = dtEndTime.Text;
                 if (Validator.StrIsNullOrEmpty(endTime))
                 {
-                    ub.Enabled = true;
+                    btnQuery.Enabled = true;
                     XtraMessageBox.Show("请选择下单结束时间", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 TimeSpan span = Convert.ToDateTime(endTime) - Convert.ToDateTime(beginTime);
                 if (span.Days > 31)
                 {
-                    ub.Enabled = true;
+                    btnQuery.Enabled = true;
                     XtraMessageBox.Show("最多选择查询31天数据", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                object source = lVi6NhJMGU.EditValue;
+                object source = cbOrderSource.EditValue;
                 if (source == null || Validator.StrIsNullOrEmpty(source.ToString()))
                 {
-                    ub.Enabled = true;
+                    btnQuery.Enabled = true;
                     XtraMessageBox.Show("请选择订单来源", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
             }
-            kY06DGV51x.PageIndex = 1;
-            q6NqZQjoD();
-            ub.Enabled = true;
+            pageCtrl.PageIndex = 1;
+            QueryOrderListBill();
+            btnQuery.Enabled = true;
         }
 
         private void pageCtrl_PageChanged(object sender, EventArgs e)
         {
-            q6NqZQjoD();
+            QueryOrderListBill();
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            if (M2SFyovLA.RowCount > 0)
+            if (gridViewOrder.RowCount > 0)
             {
-                List<Model.DrarelorNewOrderPrintBillEntity> list = GetCheckedRecord(M2SFyovLA);
+                List<Model.DrarelorNewOrderPrintBillEntity> list = GetCheckedRecord(gridViewOrder);
                 if (list.Any())
                 {
                     foreach (var item in list)
                     {
-                        if (item.面单类型 == "普通面单")
+                        if (item.TEMPLATE_TYPE == "普通面单")
                         {
-                            XtraMessageBox.Show(string.Format("订单号{0} 是普通面单,普通大面单是不可以重复打印的哦。", item.订单号), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            XtraMessageBox.Show(string.Format("订单号{0} 是普通面单,普通大面单是不可以重复打印的哦。", item.TID), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
-                        if (string.IsNullOrEmpty(item.运单号))
+                        if (string.IsNullOrEmpty(item.BILL_CODE))
                         {
-                            XtraMessageBox.Show(string.Format("订单号{0} 运单号为空,请在打印发货中先获取运单号", item.订单号), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            XtraMessageBox.Show(string.Format("订单号{0} 运单号为空,请在打印发货中先获取运单号", item.TID), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
-                        if (item.订单状态 == "1")
+                        if (item.PRINT_STATUS == "1")
                         {
-                            XtraMessageBox.Show(string.Format("订单号{0} 没有获取运单号和大头笔,请在打印发货中先获取运单号和大头笔", item.订单号), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            XtraMessageBox.Show(string.Format("订单号{0} 没有获取运单号和大头笔,请在打印发货中先获取运单号和大头笔", item.TID), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
                     }
-                    FrmNewOrderDataCXDY frmCXDY = new FrmNewOrderDataCXDY(list, GetSelectOrderInfo(x3T6l8BptN), GetSelectOrderSource(lVi6NhJMGU), ue.EditValue.ToString());
-                    frmCXDY.Owner = this;
-                    if (frmCXDY.ShowDialog() == DialogResult.OK)
-                    {
-                        q6NqZQjoD();
-                    }
-                    frmCXDY.Dispose();
+                    //FrmNewOrderDataCXDY frmCXDY = new FrmNewOrderDataCXDY(list, GetSelectOrderInfo(cbShop), GetSelectOrderSource(cbOrderSource), cbShopCode.EditValue.ToString());
+                    //frmCXDY.Owner = this;
+                    //if (frmCXDY.ShowDialog() == DialogResult.OK)
+                    //{
+                    //    QueryOrderListBill();
+                    //}
+                    //frmCXDY.Dispose();
                 }
                 else
                 {
@@ -186,83 +186,83 @@ namespace DRARELOR.KDGJPrint
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            object shop = x3T6l8BptN.EditValue;
+            object shop = cbShop.EditValue;
             if (shop == null || Validator.StrIsNullOrEmpty(shop.ToString()))
             {
                 XtraMessageBox.Show("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (!ui.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                ui.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
-            ui.SetWaitFormCaption("正下载,请稍后...");
-            ui.SetWaitFormDescription("");
+            splashScreenManager.SetWaitFormCaption("正下载,请稍后...");
+            splashScreenManager.SetWaitFormDescription("");
             try
             {
                 string beginTime = "";
                 string endTime = "";
                 string payType;
                 string customerType;
-                if (kD9zut1qH.Text != "")
+                if (dtBeginTime.Text != "")
                 {
-                    DateTime time = Convert.ToDateTime(kD9zut1qH.Text);
+                    DateTime time = Convert.ToDateTime(dtBeginTime.Text);
                     beginTime = time.ToString("yyyy-MM-dd HH:mm:ss");
-                    time = Convert.ToDateTime(jAA6Sg1SNG.Text);
+                    time = Convert.ToDateTime(dtEndTime.Text);
                     time = time.AddDays(1);
                     time = time.AddSeconds(-1);
                     endTime = time.ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 payType = "";
                 customerType = "1";
-                string orderSource = GetSelectOrderSource(lVi6NhJMGU);
-                if (rt76IgN30w.EditValue.ToString() == "普通")
+                string orderSource = GetSelectOrderSource(cbOrderSource);
+                if (cbBillType.EditValue.ToString() == "普通")
                 {
                     payType = "0";
                 }
-                else if (rt76IgN30w.EditValue.ToString() == "代收货款")
+                else if (cbBillType.EditValue.ToString() == "代收货款")
                 {
                     payType = "1";
                 }
-                else if (rt76IgN30w.EditValue.ToString() == "到付")
+                else if (cbBillType.EditValue.ToString() == "到付")
                 {
                     payType = "3";
                 }
-                else if (rt76IgN30w.EditValue.ToString() == "优鲜送")
+                else if (cbBillType.EditValue.ToString() == "优鲜送")
                 {
                     payType = "4";
                 }
-                if (nEH6smqZEx.EditValue.ToString() == "散客")
+                if (cbCustomerType.EditValue.ToString() == "散客")
                 {
                     customerType = "2";
                     payType = "0";
                 }
                 DrarelorQueryInfo queryInfo = new DrarelorQueryInfo();
-                queryInfo.OrderCode = GC96tghpyE.Checked ? "" : UevuVLwBh.Text;
-                queryInfo.BillCode = XTi62rkdpi.Checked ? UevuVLwBh.Text : "";
-                queryInfo.UserId = ufdrZaBkF();
-                queryInfo.OrderState = GetNewOrderStateInfo(uf).ToString();
-                queryInfo.DeletionStateCode = "0";
-                queryInfo.BeginTime = beginTime;
-                queryInfo.EndTime = endTime;
-                queryInfo.ReceiveMan = uPu69tRTTg.Text.Trim();
-                queryInfo.ReceivePhone = ua.Text.Trim();
-                queryInfo.PayType = payType;
-                queryInfo.CustomerType = customerType;
-                queryInfo.ExpressType = ue.EditValue.ToString() == "全部" ? "" : ue.EditValue.ToString();
-                queryInfo.OrderSource = orderSource;
-                queryInfo.PageIndex = kY06DGV51x.PageIndex.ToString();
-                queryInfo.PageSize = kY06DGV51x.PageSize.ToString();
-                DrarelorShopInfo shopInfo = GetSelectOrderInfo(x3T6l8BptN);
-                Utilities.ExcelHlHepers.getSelectServiceTable("订单查询", queryInfo, kY06DGV51x.RecordCount, shopInfo, orderSource, null);
+                queryInfo.tid = chkOrderCode.Checked ? "" : memoOrderCode.Text;
+                queryInfo.billCode = chkAgentNo.Checked ? memoOrderCode.Text : "";
+                queryInfo.UserId = GetUserId();
+                queryInfo.orderStatus = GetNewOrderStateInfo(cbNewOrderState).ToString();
+                queryInfo.enabled = "0";
+                queryInfo.createDateFrom = beginTime;
+                queryInfo.createDateTo = endTime;
+                queryInfo.recMan = txtCustomerName.Text.Trim();
+                queryInfo.recPhone = txtCustomerCode.Text.Trim();
+                queryInfo.ordertype = payType;
+                queryInfo.businessType = customerType;
+                queryInfo.storeId = cbShopCode.EditValue.ToString() == "全部" ? "" : cbShopCode.EditValue.ToString();
+                queryInfo.ordersource = orderSource;
+                queryInfo.pageNumber = pageCtrl.PageIndex.ToString();
+                queryInfo.pageSize = pageCtrl.PageSize.ToString();
+                DrarelorShopInfo shopInfo = GetSelectOrderInfo(cbShop);
+                Utilities.ExcelHlHepers.getSelectServiceTable("订单查询", queryInfo, pageCtrl.RecordCount, shopInfo, orderSource, null);
             }
             catch (Exception ex)
             {
-                u3CA98jrb.Show(this, new DevExpress.XtraBars.Alerter.AlertInfo(AppMessage.MSG0000, "网络异常 请重新操作:" + ex.Message + "  " + ex.StackTrace));
+                alertControl.Show(this, new DevExpress.XtraBars.Alerter.AlertInfo(AppMessage.MSG0000, "网络异常 请重新操作:" + ex.Message + "  " + ex.StackTrace));
             }
-            if (ui != null && ui.IsSplashFormVisible)
+            if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
             {
-                ui.CloseWaitForm();
+                splashScreenManager.CloseWaitForm();
             }
         }
     }

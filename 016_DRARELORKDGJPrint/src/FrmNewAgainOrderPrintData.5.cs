@@ -17,7 +17,7 @@ namespace DRARELOR.KDGJPrint
         #region 查询
         void sbtnFind_Click(object sender, EventArgs e)
         {
-            bool hasSelected = M2SFyovLA.GetSelectedRows().Length > 0;//判断是否选择数据行
+            bool hasSelected = gridViewOrder.GetSelectedRows().Length > 0;//判断是否选择数据行
             List<DrarelorNewOrderPrintBillEntity> lst = null;
             if (!hasSelected)
             {
@@ -26,14 +26,14 @@ namespace DRARELOR.KDGJPrint
             }
             else
             {
-                lst = GetCheckedRecord(M2SFyovLA);
+                lst = GetCheckedRecord(gridViewOrder);
                 if (!lst.Any())
                 {
                     AppMessage.ShowTipMsg("请选择要导出的订单", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
             }
-            DrarelorShopInfo shopInfo = GetSelectOrderInfo(x3T6l8BptN);
+            DrarelorShopInfo shopInfo = GetSelectOrderInfo(cbShop);
             DataTable dt = ExcelHlHepers.getSelectServiceTable("订查询", null, -1, shopInfo, null, lst);
         }
         #endregion
@@ -44,14 +44,14 @@ namespace DRARELOR.KDGJPrint
             if (sender.ToString() == "Show")
             {
                 cbOrderState.Width = cbOrderState.Width + width;
-                ULB6WG1WRV.Width = ULB6WG1WRV.Width - width;
-                ULB6WG1WRV.Location = new Point(ULB6WG1WRV.Location.X, ULB6WG1WRV.Location.Y + width);
+                panelControl5.Width = panelControl5.Width - width;
+                panelControl5.Location = new Point(panelControl5.Location.X, panelControl5.Location.Y + width);
             }
             else
             {
                 cbOrderState.Width = cbOrderState.Width - width;
-                ULB6WG1WRV.Width = ULB6WG1WRV.Width + width;
-                ULB6WG1WRV.Location = new Point(ULB6WG1WRV.Location.X, ULB6WG1WRV.Location.Y - width);
+                panelControl5.Width = panelControl5.Width + width;
+                panelControl5.Location = new Point(panelControl5.Location.X, panelControl5.Location.Y - width);
             }
         }
         #endregion
@@ -59,7 +59,7 @@ namespace DRARELOR.KDGJPrint
         #region 设置订单详情信息
         void SetorderData(object sender, EventArgs e)
         {
-            DataRow dtSelect = (DataRow)M2SFyovLA.GetFocusedRow();//获取选中的那一行数据。
+            DataRow dtSelect = (DataRow)gridViewOrder.GetFocusedRow();//获取选中的那一行数据。
             if (dtSelect == null)//选中的行是否为空
             {
                 return;
@@ -70,37 +70,37 @@ namespace DRARELOR.KDGJPrint
             {
                 return;
             }
-            DrarelorNewOrderPrintBillEntity result = tx.FirstOrDefault(o => o.BillCode == selectedId);
-            uh.BindData(result, detail);
+            DrarelorNewOrderPrintBillEntity result = dataCollection.FirstOrDefault(o => o.BillCode == selectedId);
+            orderDetailDisplay.BindData(result, detail);
         }
         #endregion
         #region 查看订单详情
         void SelectedChanged(object sender, EventArgs e)
         {
-            DataRow dtSelect = (DataRow)M2SFyovLA.GetFocusedRow();
+            DataRow dtSelect = gridViewOrder.GetFocusedDataRow();
             if (dtSelect == null)
                 return;
-            string selectedId = dtSelect["原单号"].ToString();
-            string detail = dtSelect[""].ToString();
+            string selectedId = dtSelect["运单号"].ToString();
+            string detail = dtSelect["店铺名称"].ToString();
             if (string.IsNullOrEmpty(selectedId))
             {
                 return;
             }
-            DrarelorNewOrderPrintBillEntity result = tx.FirstOrDefault(o => o.BillCode == selectedId);
-            uh.BindData(result, detail);//订单详情
-            uh.Refresh();
+            DrarelorNewOrderPrintBillEntity result = dataCollection.FirstOrDefault(o => o.BillCode == selectedId);
+            orderDetailDisplay.BindData(result, detail);//订单详情
+            orderDetailDisplay.Refresh();
         }
         #endregion
         #region
         void txt_CustOwerType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (nEH6smqZEx.EditValue.ToString() == "散客")
+            if (cbCustomerType.EditValue.ToString() == "散客")
             {
-                rt76IgN30w.Enabled = false;
+                cbBillType.Enabled = false;
             }
-            else if (nEH6smqZEx.EditValue.ToString() == "普通")
+            else if (cbCustomerType.EditValue.ToString() == "普通")
             {
-                rt76IgN30w.Enabled = true;
+                cbBillType.Enabled = true;
             }
         }
         #endregion
@@ -115,65 +115,65 @@ namespace DRARELOR.KDGJPrint
         {
             string templePath = "";
             List<DrarelorNewOrderPrintBillEntity> list = new List<DrarelorNewOrderPrintBillEntity>();
-            puM6ccUegC.Enabled = false;
+            simpleButton1.Enabled = false;
             #region
-            if (M2SFyovLA.GetSelectedRows().Length == 0)
+            if (gridViewOrder.GetSelectedRows().Length == 0)
             {
                 AppMessage.ShowTipMsg("请添加订单信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                puM6ccUegC.Enabled = true;
+                simpleButton1.Enabled = true;
                 return;
             }
             #endregion
-            if (ty.Count <= 0)
+            if (dicStatus.Count <= 0)
             {
-                List<BaseExpressEntity> rows = L76h6Op7x.GetList<BaseExpressEntity>(0);
+                List<BaseExpressEntity> rows = baseExpressManager.GetList<BaseExpressEntity>(0);
                 if (!rows.Any())
                 {
-                    puM6ccUegC.Enabled = true;
+                    simpleButton1.Enabled = true;
                     return;
                 }
                 foreach (var row in rows)
                 {
-                    var templateList = Sc64hJCRe.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldExpressId, row.Id), 0);
-                    templateList = templateList.FindAll(f => f.AttributeType == "电子面单" && f.CreateState == "有效");
+                    var templateList = baseTemplateManager.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldExpressId, row.Id), 0, null);
+                    templateList = templateList.FindAll(f => f.BillType == "电子面单" && f.Status == "有效");
                     bool isExit = templateList.Any();
                     if (isExit)
                     {
                         foreach (BaseTemplateEntity temp in templateList)
                         {
-                            ty.Add(row.Zhuangtai + "-" + temp.Name, row.Name + "|" + temp.FilePath + "|" + row.Id);
+                            dicStatus.Add(row.Id + "-" + temp.Name, row.Name + "|" + temp.FilePath + "|" + row.Id);
                         }
                     }
                 }
             }
 
-            object shopcode = x3T6l8BptN.EditValue;
+            object shopcode = cbShop.EditValue;
             if (shopcode == null || string.IsNullOrEmpty(shopcode.ToString()))
             {
                 AppMessage.ShowTipMsg("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                puM6ccUegC.Enabled = true;
+                simpleButton1.Enabled = true;
                 return;
             }
             string tate = "";
             #region 订单查询状态2019年10月19日11:29:21
-            if (LZM6JopcaX.EditValue.ToString() == "已打印")
+            if (cbPrintStatus.EditValue.ToString() == "已打印")
             {
                 tate = "3";
             }
-            else if (LZM6JopcaX.EditValue.ToString() == "未打印")
+            else if (cbPrintStatus.EditValue.ToString() == "未打印")
             {
                 tate = "1";
             }
-            else if (LZM6JopcaX.EditValue.ToString() == "待打印")
+            else if (cbPrintStatus.EditValue.ToString() == "待打印")
             {
                 tate = "2";
             }
             #endregion
-            List<DrarelorNewOrderPrintBillEntity> checkedList = GetCheckedRecord(M2SFyovLA);
+            List<DrarelorNewOrderPrintBillEntity> checkedList = GetCheckedRecord(gridViewOrder);
             if (checkedList == null || checkedList.Count == 0)
             {
                 AppMessage.ShowTipMsg("请至少选中一条订单", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                puM6ccUegC.Enabled = true;
+                simpleButton1.Enabled = true;
                 return;
             }
 
@@ -181,10 +181,10 @@ namespace DRARELOR.KDGJPrint
             if (string.IsNullOrEmpty(dzmdDefaultTemplatePath))
             {
                 AppMessage.ShowTipMsg("请先前往【系统设置】-【打印机设置】里面设置默认电子面单打印信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                puM6ccUegC.Enabled = true;
+                simpleButton1.Enabled = true;
                 return;
             }
-            var defaultTemplate = ty.FirstOrDefault(f => f.Key == dzmdDefaultTemplatePath);
+            var defaultTemplate = dicStatus.FirstOrDefault(f => f.Key == dzmdDefaultTemplatePath);
             if (string.IsNullOrEmpty(defaultTemplate.Key))
             {
                 AppMessage.ShowTipMsg("没有设置默认模板，将采用系统默认模板", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -208,9 +208,9 @@ namespace DRARELOR.KDGJPrint
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (KCHorpoCp != null))
+            if (disposing && (components != null))
             {
-                KCHorpoCp.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -13,21 +13,15 @@ using DotNet.Model;
 using DotNet.CommonModule.Interface;
 using DRARELOR.KDGJPrint.Utilities;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DRARELOR.KDGJPrint.Utilities.HEART;
 using Newtonsoft.Json.Linq;
-using DRARELOR.KDGJUtil.DRARELOR.KDGJUtil;
 using Newtonsoft.Json.Converters;
-using DRARELOR.KDGJPrint.EditBillForm;
 using DevExpress.XtraBars.Alerter;
 using DRARELOR.KDGJUtil;
 using DRARELOR.KDGJPrint.Manager;
-using DRARELOR.KDGJModel.QueryParm;
 using Newtonsoft.Json;
 using DRARELOR.KDGJBSModel.CS;
-using DRARELOR.KDGJPrint.Utilities.BASE;
 using DRARELOR.KDGJPrint.Model;
 using System.Web.Script.Serialization;
-using DRARELOR.KDGJPrint.CommonModule.Utils;
 namespace DRARELOR.KDGJPrint
 {
     /// <summary>
@@ -43,7 +37,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 存放请求返回的数据
         /// </summary>
-        private List<DrarelorNewOrderPrintBillEntity> dataCollection;
+        private List<DrarelorNewOrderPrintBillEntity> dataCollection = new List<DrarelorNewOrderPrintBillEntity>();
         Dictionary<string, string> dicStatus = new Dictionary<string, string>();
 
         /// <summary>
@@ -174,7 +168,7 @@ namespace DRARELOR.KDGJPrint
             try
             {
                 UpdateControlText();
-                BindOrderData();
+                InitGridColumns();
                 GetMiniModle(_isMini);
             }
             catch (Exception ex)
@@ -257,22 +251,22 @@ namespace DRARELOR.KDGJPrint
 
                 #region 记录查询战到页码并赋值
                 DrarelorQueryInfo drarelorQueryInfo = new DrarelorQueryInfo();
-                drarelorQueryInfo.orderCode = (chkOrderCode.Checked) ? this.Ordercode : "";
-                drarelorQueryInfo.agentNo = (this.chkAgentNo.Checked) ? this.Ordercode : "";
+                drarelorQueryInfo.tid = (chkOrderCode.Checked) ? this.Ordercode : "";
+                drarelorQueryInfo.billCode = (this.chkAgentNo.Checked) ? this.Ordercode : "";
                 drarelorQueryInfo.Isdesc = IsDescending();
-                drarelorQueryInfo.printStatus = GetNewOrderStateInfo(cbNewOrderState).ToString();
-                drarelorQueryInfo.orderState = "0";
-                drarelorQueryInfo.Time1 = time1;
-                drarelorQueryInfo.Time2 = time2;
-                drarelorQueryInfo.customerName = this.txtCustomerName.Text.ToString().Trim();
-                drarelorQueryInfo.customerCode = this.txtCustomerCode.Text.ToString().Trim();
-                drarelorQueryInfo.orderType = orderState;
-                drarelorQueryInfo.printType = orderType.ToString();
-                drarelorQueryInfo.shopCode = cbShopCode.SelectedItem.ToString() == "全部" ? "" : cbShopCode.SelectedItem.ToString();
-                drarelorQueryInfo.isScreening = orderSourceEnum;
-                drarelorQueryInfo.lianhuochuna = (cbPrintStatus.SelectedItem.ToString() == "已打印" ? "3" : (cbPrintStatus.SelectedItem.ToString() == "未打印" ? "1" : (cbPrintStatus.SelectedItem.ToString() == "待打印" ? "2" : "")));
-                drarelorQueryInfo.beginNum = this.pageCtrl.CurrentPage.ToString();
-                drarelorQueryInfo.endNum = this.pageCtrl.EveryPageRecord.ToString();
+                drarelorQueryInfo.orderStatus = GetNewOrderStateInfo(cbNewOrderState).ToString();
+                drarelorQueryInfo.enabled = "0";
+                drarelorQueryInfo.createDateFrom = time1;
+                drarelorQueryInfo.createDateTo = time2;
+                drarelorQueryInfo.recMan = this.txtCustomerName.Text.ToString().Trim();
+                drarelorQueryInfo.recPhone = this.txtCustomerCode.Text.ToString().Trim();
+                drarelorQueryInfo.ordertype = orderState;
+                drarelorQueryInfo.businessType = orderType.ToString();
+                drarelorQueryInfo.storeId = cbShopCode.SelectedItem.ToString() == "全部" ? "" : cbShopCode.SelectedItem.ToString();
+                drarelorQueryInfo.ordersource = orderSourceEnum;
+                drarelorQueryInfo.printStatus = (cbPrintStatus.SelectedItem.ToString() == "已打印" ? "3" : (cbPrintStatus.SelectedItem.ToString() == "未打印" ? "1" : (cbPrintStatus.SelectedItem.ToString() == "待打印" ? "2" : "")));
+                drarelorQueryInfo.pageNumber = this.pageCtrl.PageIndex.ToString();
+                drarelorQueryInfo.pageSize = this.pageCtrl.PageSize.ToString();
                 #endregion
                 DrarelorShopInfo queryShopInfo = GetSelectOrderInfo(cbShop);
                 JavaScriptSerializer json = new JavaScriptSerializer();
@@ -282,14 +276,14 @@ namespace DRARELOR.KDGJPrint
                 {
                     this.Ordercode = "";
                     dataCollection = result.data;
-                    this.pageCtrl.QueryOrder(this.pageCtrl.CurrentPage, result.total);
+                    this.pageCtrl.SetPageCtrl(this.pageCtrl.PageIndex, result.Count);
 
                 }
                 else
                 {
-                    alertControl.Show(this, new AlertInfo(AppMessage.MSG0000, "获取订单异常,请重新操作！:" + result.total));
+                    alertControl.Show(this, new AlertInfo(AppMessage.MSG0000, "获取订单异常,请重新操作！:" + result.msg));
                 }
-                BindOrderData();
+                InitGridColumns();
             }
 
             catch (Exception e)

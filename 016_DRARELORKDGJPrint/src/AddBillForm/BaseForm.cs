@@ -162,7 +162,9 @@ namespace DRARELOR.KDGJPrint.AddBillForm
         /// </summary>
         public string GetSelectOrderSource(ComboBoxEdit cbmOrderSource)
         {
-            return cbmOrderSource.SelectedItem == null ? string.Empty : cbmOrderSource.SelectedItem.ToString();
+            string source = cbmOrderSource.SelectedItem == null ? string.Empty : cbmOrderSource.SelectedItem.ToString();
+            // 线上订单(平台拉取)为 "1"，线下导入为 "0"：服务器与 NewOnLineClientHelp 按这两个值区分
+            return source == "线上订单" ? "1" : source == "线下导入" ? "0" : source;
         }
     
         /// <summary>

@@ -16,7 +16,7 @@ using Newtonsoft.Json.Linq;
 
 namespace DRARELOR.KDGJPrint.Utilities
 {
-    public class PrintManager
+    public partial class PrintManager
     {
         private readonly grproLib.GridppReport m_objReport;
 
