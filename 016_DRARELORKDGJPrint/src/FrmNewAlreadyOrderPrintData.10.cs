@@ -16,18 +16,13 @@ using DotNet.Model;
 using Newtonsoft.Json;
 using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.BLL.OutOrder;
 using DRARELOR.KDGJPrint.Business;
 using DRARELOR.KDGJPrint.CommonModule;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Properties;
 
-using MsgBox = DRARELOR.KDGJPrint.Extence.MsgBox;
-using DRARELOR.KDGJPrint.ProtocolCode;
-using DRARELOR.KDGJPrint.BLL.Base;
 using DRARELOR.KDGJUtil;
 using System.Net.Http;
-using DRARELOR.KDGJPrint.BLL;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 
@@ -41,7 +36,7 @@ namespace DRARELOR.KDGJPrint
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void printBtnHandler()
         {
-            FrmExportNewOrderImage frm = new FrmExportNewOrderImage(m_orderPrintData, m_isAbortPint);
+            FrmExportNewOrderImage frm = new FrmExportNewOrderImage(m_printbilllist, yjlOGxqqW);
             // Show is modeless, so this returns at once and the print window stays open beside
             // this form.
             frm.Show();

@@ -101,7 +101,7 @@ namespace DRARELOR.KDGJPrint
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.txtRecName = new DevExpress.XtraEditors.TextEdit();
             this.txtRecPhone = new DevExpress.XtraEditors.TextEdit();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DRARELOR.KDGJPrint.WaitForm1), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(DevExpress.XtraWaitForm.WaitForm), true, true);
             this.alertControl1 = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
             this.btnRefreshBill = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.cbOrderState)).BeginInit();
@@ -185,7 +185,7 @@ namespace DRARELOR.KDGJPrint
             this.tspCopyCellText.Name = "tspCopyCellText";
             this.tspCopyCellText.Size = new System.Drawing.Size(244, 22);
             this.tspCopyCellText.Text = "复制单元格内容";
-            this.tspCopyCellText.Click += new System.EventHandler(this.tspCopyCellText_Click);
+            this.tspCopyCellText.Click += new System.EventHandler(this.copyCellToolStripMenuItem_Click);
             // 
             // AddOrderInfoByHostry
             // 
@@ -193,7 +193,6 @@ namespace DRARELOR.KDGJPrint
             this.AddOrderInfoByHostry.Name = "AddOrderInfoByHostry";
             this.AddOrderInfoByHostry.Size = new System.Drawing.Size(244, 22);
             this.AddOrderInfoByHostry.Text = "根据历史订单生成新订单";
-            this.AddOrderInfoByHostry.Click += new System.EventHandler(this.AddOrderInfoByHostry_Click);
             // 
             // addPrintOrder
             // 
@@ -201,7 +200,7 @@ namespace DRARELOR.KDGJPrint
             this.addPrintOrder.Name = "addPrintOrder";
             this.addPrintOrder.Size = new System.Drawing.Size(244, 22);
             this.addPrintOrder.Text = "根据历史订单生成新订单并打印";
-            this.addPrintOrder.Click += new System.EventHandler(this.addPrintOrder_Click);
+            this.addPrintOrder.Click += new System.EventHandler(this.BtnPrint_Click);
             // 
             // tspSelectAll
             // 
@@ -209,14 +208,14 @@ namespace DRARELOR.KDGJPrint
             this.tspSelectAll.Name = "tspSelectAll";
             this.tspSelectAll.Size = new System.Drawing.Size(244, 22);
             this.tspSelectAll.Text = "全选";
-            this.tspSelectAll.Click += new System.EventHandler(this.tspSelectAll_Click);
+            this.tspSelectAll.Click += new System.EventHandler(this.btnCheckAll_Click);
             // 
             // tspChooseUnBillCodeRecord
             // 
             this.tspChooseUnBillCodeRecord.Name = "tspChooseUnBillCodeRecord";
             this.tspChooseUnBillCodeRecord.Size = new System.Drawing.Size(244, 22);
             this.tspChooseUnBillCodeRecord.Text = "选中未获取大头笔的记录";
-            this.tspChooseUnBillCodeRecord.Click += new System.EventHandler(this.tspChooseUnBillCodeRecord_Click);
+            this.tspChooseUnBillCodeRecord.Click += new System.EventHandler(this.SelectNoBigPenRecords);
             // 
             // tspUnSelectAll
             // 
@@ -224,7 +223,7 @@ namespace DRARELOR.KDGJPrint
             this.tspUnSelectAll.Name = "tspUnSelectAll";
             this.tspUnSelectAll.Size = new System.Drawing.Size(244, 22);
             this.tspUnSelectAll.Text = "反选";
-            this.tspUnSelectAll.Click += new System.EventHandler(this.TspUnSelectAllClick);
+            this.tspUnSelectAll.Click += new System.EventHandler(this.btnUnCheckAll_Click);
             // 
             // toolStripSeparator4
             // 
@@ -271,7 +270,7 @@ namespace DRARELOR.KDGJPrint
             this.tspbtnSetFont.Name = "tspbtnSetFont";
             this.tspbtnSetFont.Size = new System.Drawing.Size(244, 22);
             this.tspbtnSetFont.Text = "设置表格字体";
-            this.tspbtnSetFont.Click += new System.EventHandler(this.tspbtnSetFont_Click);
+            this.tspbtnSetFont.Click += new System.EventHandler(this.btnSetFontDialog_Click);
             // 
             // tspCheckNetWork
             // 
@@ -321,14 +320,13 @@ namespace DRARELOR.KDGJPrint
             this.gridViewBills.OptionsSelection.MultiSelect = true;
             this.gridViewBills.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             this.gridViewBills.OptionsView.ShowGroupPanel = false;
-            this.gridViewBills.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridViewBills_CustomDrawColumnHeader);
-            this.gridViewBills.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridViewBills_CustomDrawRowIndicator);
-            this.gridViewBills.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView2_RowCellStyle);
-            this.gridViewBills.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.view_SelectionChanged);
-            this.gridViewBills.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView2_CustomColumnDisplayText);
-            this.gridViewBills.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridViewBills_MouseDown);
-            this.gridViewBills.Click += new System.EventHandler(this.gridViewBills_Click);
-            this.gridViewBills.DoubleClick += new System.EventHandler(this.gridViewBills_DoubleClick);
+            this.gridViewBills.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridViewBill_CustomDrawColumnHeader);
+            this.gridViewBills.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gvOrder_CustomDrawRowIndicator);
+            this.gridViewBills.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gvOrder_RowCellStyle);
+            this.gridViewBills.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gvOrder_SelectionChanged);
+            this.gridViewBills.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.GridViewCustomColumnDisplayText);
+            this.gridViewBills.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gvOrder_MouseDown);
+            this.gridViewBills.Click += new System.EventHandler(this.ShowSelectedOrderDetail);
             // 
             // panelControl2
             // 
@@ -389,7 +387,6 @@ namespace DRARELOR.KDGJPrint
             this.simpleButton2.SuperTip = superToolTip1;
             this.simpleButton2.TabIndex = 31;
             this.simpleButton2.Text = "生成底单";
-            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             // 
             // btnDeleteOrder
             // 
@@ -406,7 +403,6 @@ namespace DRARELOR.KDGJPrint
             this.btnDeleteOrder.SuperTip = superToolTip2;
             this.btnDeleteOrder.TabIndex = 31;
             this.btnDeleteOrder.Text = "删 除";
-            this.btnDeleteOrder.Click += new System.EventHandler(this.btnDeleteOrder_Click);
             // 
             // btnSendOrder
             // 
@@ -423,7 +419,6 @@ namespace DRARELOR.KDGJPrint
             this.btnSendOrder.SuperTip = superToolTip3;
             this.btnSendOrder.TabIndex = 30;
             this.btnSendOrder.Text = "发 货";
-            this.btnSendOrder.Click += new System.EventHandler(this.btnSendOrder_Click);
             // 
             // btn_CXDY
             // 
@@ -440,7 +435,7 @@ namespace DRARELOR.KDGJPrint
             this.btn_CXDY.SuperTip = superToolTip4;
             this.btn_CXDY.TabIndex = 29;
             this.btn_CXDY.Text = "补打面单";
-            this.btn_CXDY.Click += new System.EventHandler(this.btn_CXDY_Click);
+            this.btn_CXDY.Click += new System.EventHandler(this.BtnBatchPrint_Click);
             // 
             // btnExportAllExcel
             // 
@@ -457,7 +452,6 @@ namespace DRARELOR.KDGJPrint
             this.btnExportAllExcel.SuperTip = superToolTip5;
             this.btnExportAllExcel.TabIndex = 28;
             this.btnExportAllExcel.Text = "导出全部数据";
-            this.btnExportAllExcel.Click += new System.EventHandler(this.btnExportAllExcel_Click);
             // 
             // btnExportSelectExcel
             // 
@@ -474,7 +468,7 @@ namespace DRARELOR.KDGJPrint
             this.btnExportSelectExcel.SuperTip = superToolTip6;
             this.btnExportSelectExcel.TabIndex = 26;
             this.btnExportSelectExcel.Text = "导出选择数据";
-            this.btnExportSelectExcel.Click += new System.EventHandler(this.BtnExportSelectExcelClick);
+            this.btnExportSelectExcel.Click += new System.EventHandler(this.btnExcelExport_Click);
             // 
             // panelControl1
             // 
@@ -505,7 +499,7 @@ namespace DRARELOR.KDGJPrint
             this.pageCtrl1.RecordCount = 0;
             this.pageCtrl1.Size = new System.Drawing.Size(1197, 22);
             this.pageCtrl1.TabIndex = 7;
-            this.pageCtrl1.PageChanged += new System.EventHandler(this.pageCtrl1_PageChanged);
+            this.pageCtrl1.CurrentPageChange += new System.EventHandler(this.OrderSourceChanged);
             // 
             // orderDetail1
             // 
@@ -515,7 +509,6 @@ namespace DRARELOR.KDGJPrint
             this.orderDetail1.Padding = new System.Windows.Forms.Padding(1);
             this.orderDetail1.Size = new System.Drawing.Size(1201, 27);
             this.orderDetail1.TabIndex = 8;
-            this.orderDetail1.Load += new System.EventHandler(this.orderDetail1_Load);
             // 
             // panelControl4
             // 
@@ -662,7 +655,6 @@ namespace DRARELOR.KDGJPrint
             superToolTip8.Items.Add(toolTipItem8);
             this.cbmbusinessType.SuperTip = superToolTip8;
             this.cbmbusinessType.TabIndex = 21;
-            this.cbmbusinessType.SelectedIndexChanged += new System.EventHandler(this.cbmbusinessType_SelectedIndexChanged);
             // 
             // lblExpress
             // 
@@ -740,7 +732,7 @@ namespace DRARELOR.KDGJPrint
             this.simpleButton1.Size = new System.Drawing.Size(91, 34);
             this.simpleButton1.TabIndex = 16;
             this.simpleButton1.Text = "查询";
-            this.simpleButton1.Click += new System.EventHandler(this.BtnCx_Click);
+            this.simpleButton1.Click += new System.EventHandler(this.BtnSearch_Click);
             // 
             // labelControl4
             // 

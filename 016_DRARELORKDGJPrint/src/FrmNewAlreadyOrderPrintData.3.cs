@@ -9,25 +9,19 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.Action;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.Print;
 using DRARELOR.KDGJPrint.Utilities;
 using DevExpress.XtraGrid.Views.Base;
 using DRARELOR.KDGJBSModel;
 using DRARELOR.KDGJBSModel.CS;
-using DRARELOR.KDGJPrint.Common;
 using DevExpress.XtraWizard;
-using DRARELOR.KDXTPrint;
 using DRARELOR.KDGJUtil;
 using DotNet.Business;
 using DotNet.Utilities;
 using Newtonsoft.Json;
 using DRARELOR.KDGJModel;
 using DevExpress.XtraBars.Alerter;
-using DRARELOR.KdxtWaterBill.BLL;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DRARELOR.KDGJPrint.BLL;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -64,19 +58,19 @@ namespace DRARELOR.KDGJPrint
         {
             if (e.Clicks == 1 && e.Button == MouseButtons.Left)
             {
-                Point p = aca.GridControl.PointToClient(Control.MousePosition);
-                GridHitInfo info = (GridHitInfo)aca.CalcHitInfo(p);
+                Point p = gridViewBills.GridControl.PointToClient(Control.MousePosition);
+                GridHitInfo info = (GridHitInfo)gridViewBills.CalcHitInfo(p);
                 if (info.InColumn && info.Column.Name == "Check")
                 {
                     // A header click unticks every row when all rows are ticked; otherwise it
                     // ticks them all.
-                    if (GetCheckedCount(aca) == aca.RowCount)
+                    if (GetCheckedCount(gridViewBills) == gridViewBills.RowCount)
                     {
-                        UnCheckAll(aca);
+                        UnCheckAll(gridViewBills);
                     }
                     else
                     {
-                        CheckAll(aca);
+                        CheckAll(gridViewBills);
                     }
                 }
 
@@ -84,13 +78,13 @@ namespace DRARELOR.KDGJPrint
                 {
                     // This toggles the focused row's tick, so the clicked row is expected to be
                     // the focused one.
-                    if (!Convert.ToBoolean(aca.GetFocusedRowCellValue("Check")))
+                    if (!Convert.ToBoolean(gridViewBills.GetFocusedRowCellValue("Check")))
                     {
-                        Check1(aca);
+                        Check1(gridViewBills);
                     }
                     else
                     {
-                        UnCheck1(aca);
+                        UnCheck1(gridViewBills);
                     }
                 }
             }
@@ -132,21 +126,21 @@ namespace DRARELOR.KDGJPrint
 
         void gvOrder_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            aca.Appearance.FocusedRow.BackColor = Color.LightBlue;
-            aca.OptionsSelection.EnableAppearanceFocusedRow = true;
-            aca.Appearance.SelectedRow.BackColor = Color.FromArgb(255, 250, 205);
-            aca.OptionsSelection.EnableAppearanceFocusedCell = true;
+            gridViewBills.Appearance.FocusedRow.BackColor = Color.LightBlue;
+            gridViewBills.OptionsSelection.EnableAppearanceFocusedRow = true;
+            gridViewBills.Appearance.SelectedRow.BackColor = Color.FromArgb(255, 250, 205);
+            gridViewBills.OptionsSelection.EnableAppearanceFocusedCell = true;
 
             // The focused row and ticked rows are drawn the same, in bold red, so a ticked row
             // looks no different while it has focus.
-            if (e.RowHandle == aca.FocusedRowHandle)
+            if (e.RowHandle == gridViewBills.FocusedRowHandle)
             {
                 e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Red;
             }
             else
             {
-                bool checkRow = aca.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true";
+                bool checkRow = gridViewBills.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true";
                 if (checkRow == true)
                 {
                     e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
@@ -160,22 +154,22 @@ namespace DRARELOR.KDGJPrint
             // Ticks always follow the cell selection: every tick is cleared first, and then each
             // row with a selected cell is ticked. Several selected cells in one row tick it only
             // once.
-            UnCheckAll(aca);
-            GridCell[] cells = aca.GetSelectedCells();
+            UnCheckAll(gridViewBills);
+            GridCell[] cells = gridViewBills.GetSelectedCells();
             foreach (GridCell cell in cells)
             {
-                aca.SetRowCellValue(cell.RowHandle, aca.Columns["Check"], true);
+                gridViewBills.SetRowCellValue(cell.RowHandle, gridViewBills.Columns["Check"], true);
             }
         }
 
         private void btnCheckAll_Click(object sender, EventArgs e)
         {
-            CheckAll(aca);
+            CheckAll(gridViewBills);
         }
 
         private void btnUnCheckAll_Click(object sender, EventArgs e)
         {
-            UnCheckAll(aca);
+            UnCheckAll(gridViewBills);
         }
 
         public List<DrarelorNewOrderPrintBillEntity> GetCheckedRecord(GridView gridView)
@@ -197,10 +191,10 @@ namespace DRARELOR.KDGJPrint
                     if (isChecked)
                     {
                         string orderNumber = gridView.GetRowCellValue(i, "订单号").ToString();
-                        // The entity comes from j5gvT3HlW by order number. A duplicate number
+                        // The entity comes from m_printbilllist by order number. A duplicate number
                         // yields the first match, and a number with no match adds null to the
                         // list.
-                        DrarelorNewOrderPrintBillEntity entity = j5gvT3HlW.FirstOrDefault(x => x.ORDER_NUMBER == orderNumber);
+                        DrarelorNewOrderPrintBillEntity entity = m_printbilllist.FirstOrDefault(x => x.TID == orderNumber);
                         list.Add(entity);
                     }
                 }
@@ -214,11 +208,11 @@ namespace DRARELOR.KDGJPrint
         {
             string shopCode = "";
             // Returns the shop name, not a code, and an empty string when no shop is selected.
-            DrarelorShopInfo selectOrderInfo = GetSelectOrderInfo(acj);
+            DrarelorShopInfo selectOrderInfo = GetSelectOrderInfo(cbmShop);
 
             if (selectOrderInfo != null)
             {
-                shopCode = selectOrderInfo.SHOP_NAME;
+                shopCode = selectOrderInfo.ShopName;
 
             }
             return shopCode;
@@ -228,9 +222,9 @@ namespace DRARELOR.KDGJPrint
 
         private void btnExcelExport_Click(object sender, EventArgs e)
         {
-            if (aca.RowCount > 0)
+            if (gridViewBills.RowCount > 0)
             {
-                List<DrarelorNewOrderPrintBillEntity> checkedRecord = GetCheckedRecord(aca);
+                List<DrarelorNewOrderPrintBillEntity> checkedRecord = GetCheckedRecord(gridViewBills);
 
                 // When rows exist but none are ticked, a prompt is shown and nothing is exported.
                 if (!checkedRecord.Any())
@@ -239,7 +233,7 @@ namespace DRARELOR.KDGJPrint
                     return;
                 }
                 //1.导出
-                DataTable dtWaterBillInfo = ExcelHlHepers.getSelectServiceTable("已打印", null, -1, GetSelectOrderInfo(acj), null, checkedRecord);
+                DataTable dtWaterBillInfo = ExcelHlHepers.getSelectServiceTable("已打印", null, -1, GetSelectOrderInfo(cbmShop), null, checkedRecord);
             }
             else {
                 XtraMessageBox.Show("请添加订单信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -255,11 +249,11 @@ namespace DRARELOR.KDGJPrint
         //复制当前单元格内容
         private void copyCellToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (aca.FocusedColumn == null)
+            if (gridViewBills.FocusedColumn == null)
             {
                 return;
             }
-            string text = aca.GetFocusedRowCellValue(aca.FocusedColumn.FieldName).ToString();
+            string text = gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName).ToString();
             if (!string.IsNullOrEmpty(text))
             {
                 try
@@ -285,7 +279,7 @@ namespace DRARELOR.KDGJPrint
 
             if (fontDialog.ShowDialog() == DialogResult.OK)
             {
-                SetGridFont(aca, fontDialog.Font);
+                SetGridFont(gridViewBills, fontDialog.Font);
             }
         }
 

@@ -21,21 +21,21 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void SelectNoBigPenRecords(object sender, EventArgs e)
         {
-            ColumnView view = aca;
+            ColumnView view = gridViewBills;
             view.ActiveFilter.Add(view.Columns["大头笔"], new ColumnFilterInfo("[大头笔] = ''", ""));
-            if (aca.RowCount > 0)
+            if (gridViewBills.RowCount > 0)
             {
                 int count = 0;
-                for (int i = 0; i < aca.RowCount; i++)
+                for (int i = 0; i < gridViewBills.RowCount; i++)
                 {
-                    if (string.IsNullOrEmpty(aca.GetRowCellValue(i, "大头笔").ToString()))
+                    if (string.IsNullOrEmpty(gridViewBills.GetRowCellValue(i, "大头笔").ToString()))
                     {
-                        aca.SetRowCellValue(i, aca.Columns["Check"], true);
+                        gridViewBills.SetRowCellValue(i, gridViewBills.Columns["Check"], true);
                         count++;
                     }
                     else
                     {
-                        aca.SetRowCellValue(i, aca.Columns["Check"], false);
+                        gridViewBills.SetRowCellValue(i, gridViewBills.Columns["Check"], false);
                     }
                 }
                 MessageBox.Show(string.Format("选中{0}条记录，建议获取大头笔后打印。", count), AppMessage.MSG0000);
@@ -53,16 +53,16 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void ShowSelectedOrderDetail(object sender, EventArgs e)
         {
-            DataRow row = aca.GetFocusedDataRow();
+            DataRow row = gridViewBills.GetFocusedDataRow();
             if (row != null)
             {
-                string selectedId = row[""].ToString();
-                string detail = row[""].ToString();
+                string selectedId = row["订单号"].ToString();
+                string detail = row["店铺名称"].ToString();
                 if (!string.IsNullOrEmpty(selectedId))
                 {
-                    DrarelorNewOrderPrintBillEntity entity = j5gvT3HlW.FirstOrDefault(p => p.OrderCode == selectedId);
-                    XmqqKi0xdH.BindData(entity, detail);
-                    XmqqKi0xdH.Refresh();
+                    DrarelorNewOrderPrintBillEntity entity = m_printbilllist.FirstOrDefault(p => p.TID == selectedId);
+                    orderDetail1.BindData(entity, detail);
+                    orderDetail1.Refresh();
                 }
             }
         }
@@ -73,18 +73,18 @@ namespace DRARELOR.KDGJPrint
 
         private void BtnClear_Click(object sender, EventArgs e)
         {
-            NvC6FpyIq6.Text = "";
-            NvC6FpyIq6.Focus();
+            txtOrders.Text = "";
+            txtOrders.Focus();
         }
 
         private void BtnSearch_Click(object sender, EventArgs e)
         {
-            ach.Enabled = false;
+            simpleButton1.Enabled = false;
             int maxCountWaybill = 500;
             string modulename = "订单号/运单号查询最多" + maxCountWaybill + "个";
-            string[] ordercodes = NvC6FpyIq6.Text.Replace("\n", ",").Replace("\r", string.Empty)
+            string[] ordercodes = txtOrders.Text.Replace("\n", ",").Replace("\r", string.Empty)
                  .Split(',');
-            if (!string.IsNullOrEmpty(NvC6FpyIq6.Text))
+            if (!string.IsNullOrEmpty(txtOrders.Text))
             {
                 // 单号查询
                 bool r = ordercodes.Count() > 1;
@@ -109,13 +109,13 @@ namespace DRARELOR.KDGJPrint
                 }
                 else
                 {
-                    Ordercode = NvC6FpyIq6.Text.Trim();
+                    Ordercode = txtOrders.Text.Trim();
                 }
                 // 最多500条数据
                 bool jugesNumber = ordercodes.Count() > maxCountWaybill;
                 if (jugesNumber)
                 {
-                    ach.Enabled = true;
+                    simpleButton1.Enabled = true;
                     AppMessage.ShowInformation(modulename);
                     return;
                 }
@@ -123,43 +123,43 @@ namespace DRARELOR.KDGJPrint
             else
             {
                 // 时间段查询
-                string begin = nwV6yV14LJ.Text;
+                string begin = txtStartData.Text;
                 if (string.IsNullOrEmpty(begin))
                 {
-                    ach.Enabled = true;
+                    simpleButton1.Enabled = true;
                     AppMessage.ShowInformation("请选择下单开始时间");
                     return;
                 }
-                string end = bHu6C6RPOO.Text;
+                string end = txtEndData.Text;
                 if (string.IsNullOrEmpty(end))
                 {
-                    ach.Enabled = true;
+                    simpleButton1.Enabled = true;
                     AppMessage.ShowInformation("请选择下单结束时间");
                     return;
                 }
                 var teimspan = DateTime.Parse(end) - DateTime.Parse(begin);
                 if (teimspan.Days > 31)
                 {
-                    ach.Enabled = true;
+                    simpleButton1.Enabled = true;
                     AppMessage.ShowInformation("最多选择查询31天数据");
                     return;
                 }
-                object source = ebS6OMKtmc.SelectedItem;
+                object source = cbmOrderSource.SelectedItem;
                 if (source == null || string.IsNullOrEmpty(source.ToString()))
                 {
-                    ach.Enabled = true;
+                    simpleButton1.Enabled = true;
                     AppMessage.ShowInformation("请选择订单来源");
                     return;
                 }
             }
-            JFFqPCd11f.PageIndex = 1;
-            q6NqZQjoD();
-            ach.Enabled = true;
+            pageCtrl1.PageIndex = 1;
+            btnquery_Click();
+            simpleButton1.Enabled = true;
         }
 
         private void OrderSourceChanged(object sender, EventArgs e)
         {
-            q6NqZQjoD();
+            btnquery_Click();
         }
 
         /// <summary>
@@ -169,13 +169,13 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void BtnBatchPrint_Click(object sender, EventArgs e)
         {
-            bool isok = aca.RowCount > 0;
+            bool isok = gridViewBills.RowCount > 0;
             if (!isok)
             {
                 AppMessage.ShowInformation("请添加订单信息。");
                 return;
             }
-            List<DrarelorNewOrderPrintBillEntity> records = GetCheckedRecord(aca);
+            List<DrarelorNewOrderPrintBillEntity> records = GetCheckedRecord(gridViewBills);
             bool check = records.Any();
             if (!check)
             {
@@ -185,27 +185,27 @@ namespace DRARELOR.KDGJPrint
 
             foreach (DrarelorNewOrderPrintBillEntity item in records)
             {
-                if (item.Template == "普通面单")
+                if (item.TEMPLATE_TYPE == "普通面单")
                 {
-                    AppMessage.ShowInformation(string.Format("订单号{0} 是普通面单,普通大面单是不可以重复打印的哦。", item.OrderCode));
+                    AppMessage.ShowInformation(string.Format("订单号{0} 是普通面单,普通大面单是不可以重复打印的哦。", item.TID));
                     return;
                 }
-                else if (string.IsNullOrEmpty(item.WorkBillCode))
+                else if (string.IsNullOrEmpty(item.BILL_CODE))
                 {
-                    AppMessage.ShowInformation(string.Format("订单号{0} 运单号为空,请在打印发货中先获取运单号", item.OrderCode));
+                    AppMessage.ShowInformation(string.Format("订单号{0} 运单号为空,请在打印发货中先获取运单号", item.TID));
                     return;
                 }
                 else if (item.BigPen == "1")
                 {
-                    AppMessage.ShowInformation(string.Format("订单号{0} 没有获取运单号和大头笔,请在打印发货中先获取运单号和大头笔", item.OrderCode));
+                    AppMessage.ShowInformation(string.Format("订单号{0} 没有获取运单号和大头笔,请在打印发货中先获取运单号和大头笔", item.TID));
                     return;
                 }
             }
-            FrmNewOrderDataCXDY child = new FrmNewOrderDataCXDY(records, GetSelectOrderInfo(acj), GetSelectOrderSource(ebS6OMKtmc), Rfg6zaOolN.SelectedItem.ToString());
+            FrmNewOrderDataCXDY child = new FrmNewOrderDataCXDY(records, GetSelectOrderInfo(cbmShop), GetSelectOrderSource(cbmOrderSource), cbmOrderState.SelectedItem.ToString());
             child.ShowDialog(this);
             if (child.DialogResult == DialogResult.OK)
             {
-                q6NqZQjoD();
+                btnquery_Click();
             }
             child.Dispose();
         }

@@ -19,31 +19,31 @@ namespace DRARELOR.KDGJPrint
         {
             // These names must match the template field names exactly. Every write below checks
             // for null, so a null field is skipped and the row is still posted.
-            ON9es9E1P = epL8QxCyO.FieldByName("运单号");
-            cRe5sdPUL = epL8QxCyO.FieldByName("寄件人姓名");
-            ELKguoqZr = epL8QxCyO.FieldByName("始发地");
-            DBVnXoCqA = epL8QxCyO.FieldByName("寄件人详址");
-            CnabHdCpw = epL8QxCyO.FieldByName("寄件人公司");
-            UevuVLwBh = epL8QxCyO.FieldByName("寄件人电话");
-            kD9zut1qH = epL8QxCyO.FieldByName("收件人姓名");
-            jAA6Sg1SNG = epL8QxCyO.FieldByName("目的地");
-            uPu69tRTTg = epL8QxCyO.FieldByName("收件人详址");
-            Jun6697a0m = epL8QxCyO.FieldByName("收件人公司");
-            abv = epL8QxCyO.FieldByName("收件人电话");
-            ICy6Pq5LsV = epL8QxCyO.FieldByName("品名");
-            abw = epL8QxCyO.FieldByName("数量");
-            abx = epL8QxCyO.FieldByName("备注");
-            rHr6aDCfli = epL8QxCyO.FieldByName("打印时间");
-            aby = epL8QxCyO.FieldByName("重量");
-            VQ36YdGFc4 = epL8QxCyO.FieldByName("费用总计");
-            nEH6smqZEx = epL8QxCyO.FieldByName("大头笔");
-            cZW6ZFSAON = epL8QxCyO.FieldByName("Page");
-            lVi6NhJMGU = epL8QxCyO.FieldByName("Count");
-            abz = epL8QxCyO.FieldByName("二维码");
-            GC96tghpyE = epL8QxCyO.FieldByName("订单号");
-            XTi62rkdpi = epL8QxCyO.FieldByName("到付款");
-            x3T6l8BptN = epL8QxCyO.FieldByName("代收货款");
-            Fad6jrvmUE = epL8QxCyO.FieldByName("发件网点");
+            fieldKDcode = MainReport.FieldByName("运单号");
+            fieldSender = MainReport.FieldByName("寄件人姓名");
+            ELKguoqZr = MainReport.FieldByName("始发地");
+            fieldSenderAdress = MainReport.FieldByName("寄件人详址");
+            fieldSenderCompany = MainReport.FieldByName("寄件人公司");
+            fieldSenderDH = MainReport.FieldByName("寄件人电话");
+            fieldRecipient = MainReport.FieldByName("收件人姓名");
+            jAA6Sg1SNG = MainReport.FieldByName("目的地");
+            fieldRecipientAdress = MainReport.FieldByName("收件人详址");
+            fieldRecipientCompany = MainReport.FieldByName("收件人公司");
+            fieldRecipientDH = MainReport.FieldByName("收件人电话");
+            fieldGoodsInfo = MainReport.FieldByName("品名");
+            fieldGoodsCount = MainReport.FieldByName("数量");
+            fieldRemark = MainReport.FieldByName("备注");
+            rHr6aDCfli = MainReport.FieldByName("打印时间");
+            fieldGoodWeight = MainReport.FieldByName("重量");
+            VQ36YdGFc4 = MainReport.FieldByName("费用总计");
+            nEH6smqZEx = MainReport.FieldByName("大头笔");
+            cZW6ZFSAON = MainReport.FieldByName("Page");
+            lVi6NhJMGU = MainReport.FieldByName("Count");
+            abz = MainReport.FieldByName("二维码");
+            fieldOrdercode = MainReport.FieldByName("订单号");
+            XTi62rkdpi = MainReport.FieldByName("到付款");
+            payment = MainReport.FieldByName("代收货款");
+            Fad6jrvmUE = MainReport.FieldByName("发件网点");
         }
 
         #region 私有化方法==============================
@@ -53,63 +53,63 @@ namespace DRARELOR.KDGJPrint
         private void FillReport()
         {
             // A null or empty list appends no rows, so the report has no detail records.
-            if (j5gvT3HlW != null && j5gvT3HlW.Count > 0)
+            if (m_printbilllist != null && m_printbilllist.Count > 0)
             {
                 int page = 0;
-                foreach (var item in j5gvT3HlW)
+                foreach (var item in m_printbilllist)
                 {
                     // Page is 1-based and counts up before the row is added. With Count it shows
                     // "page of total", e.g. 2 and 5 for the second of five orders.
                     page++;
                     // Append must come before the field writes and Post after them, so all values
                     // land in the same new detail row.
-                    epL8QxCyO.DetailGrid.Recordset.Append();
+                    MainReport.DetailGrid.Recordset.Append();
                     //运单号
-                    if (ON9es9E1P != null)
+                    if (fieldKDcode != null)
                     {
-                        ON9es9E1P.AsString = item.BillCode;
+                        fieldKDcode.AsString = item.BillCode;
                     }
                     //寄件人姓名
-                    if (cRe5sdPUL != null)
+                    if (fieldSender != null)
                     {
-                        cRe5sdPUL.AsString = item.SenderName;
+                        fieldSender.AsString = item.SEND_MAN;
                     }
                     //寄件人详址
-                    if (DBVnXoCqA != null)
+                    if (fieldSenderAdress != null)
                     {
                         // Province, city and county are cut out of the joined address wherever
                         // they occur and then put back once in front, so each appears only once.
                         // Example: "广东省深圳市南山区科技路" with 广东省/深圳市/南山区 becomes "科技路", printed as
                         // "广东省深圳市南山区科技路".
-                        string senderAddress = item.SenderAddress + item.SenderAddressDetail;
+                        string senderAddress = item.SEND_TOWN + item.SEND_ADDRESS;
                         if (!string.IsNullOrEmpty(senderAddress))
                         {
-                            if (!string.IsNullOrEmpty(item.SenderProvince))
+                            if (!string.IsNullOrEmpty(item.SEND_PROVINCE))
                             {
-                                senderAddress = senderAddress.Replace(item.SenderProvince, "");
+                                senderAddress = senderAddress.Replace(item.SEND_PROVINCE, "");
                             }
-                            if (!string.IsNullOrEmpty(item.SenderCity))
+                            if (!string.IsNullOrEmpty(item.SEND_CITY))
                             {
-                                senderAddress = senderAddress.Replace(item.SenderCity, "");
+                                senderAddress = senderAddress.Replace(item.SEND_CITY, "");
                             }
-                            if (!string.IsNullOrEmpty(item.SenderCounty))
+                            if (!string.IsNullOrEmpty(item.SEND_COUNTY))
                             {
-                                senderAddress = senderAddress.Replace(item.SenderCounty, "");
+                                senderAddress = senderAddress.Replace(item.SEND_COUNTY, "");
                             }
                         }
                         // The region prefix is written even when the address is empty; null parts
                         // join as empty text.
-                        DBVnXoCqA.AsString = item.SenderProvince + item.SenderCity + item.SenderCounty + senderAddress;
+                        fieldSenderAdress.AsString = item.SEND_PROVINCE + item.SEND_CITY + item.SEND_COUNTY + senderAddress;
                     }
                     //寄件人公司
-                    if (CnabHdCpw != null)
+                    if (fieldSenderCompany != null)
                     {
-                        CnabHdCpw.AsString = item.SenderCompany;
+                        fieldSenderCompany.AsString = item.SEND_COMPANY;
                     }
                     //寄件人电话
-                    if (UevuVLwBh != null)
+                    if (fieldSenderDH != null)
                     {
-                        UevuVLwBh.AsString = item.SenderPhone;
+                        fieldSenderDH.AsString = item.getSEND_Phone();
                     }
                     //始发地
                     if (ELKguoqZr != null)
@@ -118,42 +118,42 @@ namespace DRARELOR.KDGJPrint
                         ELKguoqZr.AsString = "";
                     }
                     //收件人姓名
-                    if (kD9zut1qH != null)
+                    if (fieldRecipient != null)
                     {
-                        kD9zut1qH.AsString = item.ReceiverName;
+                        fieldRecipient.AsString = item.REC_MAN;
                     }
                     //收件人详址
-                    if (uPu69tRTTg != null)
+                    if (fieldRecipientAdress != null)
                     {
                         // Same rule as the sender address: every occurrence of province, city and
                         // county is removed, then one copy of each is put in front.
-                        string receiverAddress = item.ReceiverAddress + item.ReceiverAddressDetail;
+                        string receiverAddress = item.REC_TOWN + item.REC_ADDRESS;
                         if (!string.IsNullOrEmpty(receiverAddress))
                         {
-                            if (!string.IsNullOrEmpty(item.ReceiverProvince))
+                            if (!string.IsNullOrEmpty(item.REC_PROVINCE))
                             {
-                                receiverAddress = receiverAddress.Replace(item.ReceiverProvince, "");
+                                receiverAddress = receiverAddress.Replace(item.REC_PROVINCE, "");
                             }
-                            if (!string.IsNullOrEmpty(item.ReceiverCity))
+                            if (!string.IsNullOrEmpty(item.REC_CITY))
                             {
-                                receiverAddress = receiverAddress.Replace(item.ReceiverCity, "");
+                                receiverAddress = receiverAddress.Replace(item.REC_CITY, "");
                             }
-                            if (!string.IsNullOrEmpty(item.ReceiverCounty))
+                            if (!string.IsNullOrEmpty(item.REC_COUNTY))
                             {
-                                receiverAddress = receiverAddress.Replace(item.ReceiverCounty, "");
+                                receiverAddress = receiverAddress.Replace(item.REC_COUNTY, "");
                             }
                         }
-                        uPu69tRTTg.AsString = item.ReceiverProvince + item.ReceiverCity + item.ReceiverCounty + receiverAddress;
+                        fieldRecipientAdress.AsString = item.REC_PROVINCE + item.REC_CITY + item.REC_COUNTY + receiverAddress;
                     }
                     //收件人公司
-                    if (Jun6697a0m != null)
+                    if (fieldRecipientCompany != null)
                     {
-                        Jun6697a0m.AsString = item.ReceiverCompany;
+                        fieldRecipientCompany.AsString = item.REC_COMPANY;
                     }
                     //收件人电话
-                    if (abv != null)
+                    if (fieldRecipientDH != null)
                     {
-                        abv.AsString = item.ReceiverPhone;
+                        fieldRecipientDH.AsString = item.getRec_Phone();
                     }
                     //目的地
                     if (jAA6Sg1SNG != null)
@@ -162,52 +162,52 @@ namespace DRARELOR.KDGJPrint
                         jAA6Sg1SNG.AsString = "";
                     }
                     //品名
-                    if (ICy6Pq5LsV != null)
+                    if (fieldGoodsInfo != null)
                     {
-                        ICy6Pq5LsV.AsString = adj(item, 0);
+                        fieldGoodsInfo.AsString = item.PrintGoodsInfos(0);
                     }
                     //数量
-                    if (abw != null)
+                    if (fieldGoodsCount != null)
                     {
                         // Quantity is the number of GoodInfo entries, not a sum of item amounts; a
                         // null GoodInfo throws here.
-                        abw.AsString = item.GoodInfo.Count().ToString();
+                        fieldGoodsCount.AsString = item.GoodInfo.Count().ToString();
                     }
                     //备注
-                    if (abx != null)
+                    if (fieldRemark != null)
                     {
                         // Comment is used when it has text; otherwise Remark is printed, even if
                         // it is empty.
-                        if (!string.IsNullOrEmpty(item.Comment) && item.Comment != "")
+                        if (!string.IsNullOrEmpty(item.BUYER_MESSAGE) && item.BUYER_MESSAGE != "")
                         {
-                            abx.AsString = item.Comment;
+                            fieldRemark.AsString = item.BUYER_MESSAGE;
                         }
                         else
                         {
-                            abx.AsString = item.Remark;
+                            fieldRemark.AsString = item.REMARK;
                         }
                     }
                     //打印时间
                     if (rHr6aDCfli != null)
                     {
-                        rHr6aDCfli.AsString = item.PrintTime;
+                        rHr6aDCfli.AsString = item.PRINTDATE;
                     }
                     //重量
-                    if (aby != null)
+                    if (fieldGoodWeight != null)
                     {
                         // Weight is always printed as "0".
-                        aby.AsString = "0";
+                        fieldGoodWeight.AsString = "0";
                     }
                     //大头笔
                     if (nEH6smqZEx != null)
                     {
-                        nEH6smqZEx.AsString = item.PrintLetterCode;
+                        nEH6smqZEx.AsString = item.BIGPEN;
                     }
                     //Count
                     if (lVi6NhJMGU != null)
                     {
                         // Invariant culture keeps the digits the same on any system locale.
-                        lVi6NhJMGU.AsString = j5gvT3HlW.Count.ToString(CultureInfo.InvariantCulture);
+                        lVi6NhJMGU.AsString = m_printbilllist.Count.ToString(CultureInfo.InvariantCulture);
                     }
                     //Page
                     if (cZW6ZFSAON != null)
@@ -215,26 +215,26 @@ namespace DRARELOR.KDGJPrint
                         cZW6ZFSAON.AsString = page.ToString(CultureInfo.InvariantCulture);
                     }
                     //订单编号
-                    if (GC96tghpyE != null)
+                    if (fieldOrdercode != null)
                     {
-                        GC96tghpyE.AsString = item.OrderCode;
+                        fieldOrdercode.AsString = item.TID;
                     }
                     //到付款
                     if (XTi62rkdpi != null)
                     {
-                        XTi62rkdpi.AsString = item.ToPay + "元";
+                        XTi62rkdpi.AsString = item.TOPAY_MONEY + "元";
                     }
                     //代收货款
-                    if (x3T6l8BptN != null)
+                    if (payment != null)
                     {
-                        x3T6l8BptN.AsString = item.Cod + "元";
+                        payment.AsString = item.COLLECTION_MONEY + "元";
                     }
                     //发件网点
                     if (Fad6jrvmUE != null)
                     {
-                        Fad6jrvmUE.AsString = string.Format("{0}", item.OrganizationName);
+                        Fad6jrvmUE.AsString = string.Format("{0}", item.SEND_SITENAME);
                     }
-                    epL8QxCyO.DetailGrid.Recordset.Post();
+                    MainReport.DetailGrid.Recordset.Post();
                 }
             }
         }
@@ -244,8 +244,8 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void CheckPrintService()
         {
-            string rpcStatus = CommonHelper.SystemHelper.GetServiceStatus("RpcSs");
-            string spoolerStatus = CommonHelper.SystemHelper.GetServiceStatus("Spooler");
+            string rpcStatus = Utilities.PrinterHelper.CheckServerState("RpcSs");
+            string spoolerStatus = Utilities.PrinterHelper.CheckServerState("Spooler");
             // Only the exact status text counts as started; any other text for either service
             // shows the warning. Printing is not stopped here.
             if (rpcStatus != "服务已经启动" || spoolerStatus != "服务已经启动")
@@ -259,13 +259,13 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void StartPrintTask()
         {
-            // edoE5vK1J runs on a pool thread. Sf877NPfa follows once it ends, whether it
+            // printBtnHandler runs on a pool thread. handResultAction follows once it ends, whether it
             // finished, failed or was cancelled, and neither is passed back to the UI thread here.
-            Task task = new Task(new Action(edoE5vK1J));
+            Task task = new Task(new Action(printBtnHandler));
             task.Start();
             // The continuation is attached after Start and still runs if the task has already
             // ended.
-            task.ContinueWith(new Action<Task>(Sf877NPfa));
+            task.ContinueWith(new Action<Task>(handResultAction));
         }
         #endregion
 

@@ -8,9 +8,9 @@ namespace DRARELOR.KDGJPrint
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (uQ76UsXEeq != null))
+            if (disposing && (components != null))
             {
-                uQ76UsXEeq.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

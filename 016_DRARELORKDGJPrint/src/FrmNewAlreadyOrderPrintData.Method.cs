@@ -11,7 +11,6 @@ using DRARELOR.KDGJBSModel.CS;
 using DevExpress.XtraEditors;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DevExpress.XtraEditors.Drawing;
-using DRARELOR.KDGJPrint.Model.TuDou;
 using DRARELOR.KDGJPrint.Utilities;
 using DevExpress.XtraEditors.Repository;
 
@@ -24,7 +23,7 @@ namespace DRARELOR.KDGJPrint
     {
         #region 方法
         /// <summary>
-        /// Builds one grid row per entry in listPrintOrder. Every column is a string except Check,
+        /// Builds one grid row per entry in m_printbilllist. Every column is a string except Check,
         /// which is a bool.
         /// </summary>
         private DataTable ConvertListToDataTable()
@@ -65,7 +64,7 @@ namespace DRARELOR.KDGJPrint
             dt.Columns.Add("打印时间", typeof(string));
             dt.Columns.Add("打印次数", typeof(string));
             dt.Columns.Add("Check", typeof(bool));
-            DrarelorShopInfo orderInfo = GetSelectOrderInfo(cmbShop);
+            DrarelorShopInfo orderInfo = GetSelectOrderInfo(cbmShop);
             string shopNameItemCode = string.Empty;
 
             string orderSourceType = string.Empty;
@@ -77,16 +76,16 @@ namespace DRARELOR.KDGJPrint
             {
                 // The shop label is built once and written into every row as "ShopName_ShortName".
                 // It stays empty when no shop is selected.
-                shopNameItemCode = orderInfo.ShopInfoEntity.ShopName + "_" + orderInfo.CompanyShopInfo.ShortName;
+                shopNameItemCode = orderInfo.ShopName + "_" + orderInfo.PaltformName;
             }
 
-            foreach (DrarelorNewOrderPrintBillEntity printOrder in listPrintOrder)
+            foreach (DrarelorNewOrderPrintBillEntity printOrder in m_printbilllist)
             {
                 DataRow dr = dt.NewRow();
                 // Rows start unchecked, so the header box starts unchecked unless the table is
                 // empty.
                 dr["Check"] = false;
-                dr["打印次数"] = printOrder.PrintNums;
+                dr["打印次数"] = printOrder.PRINT_COUNTS;
                 // Any IsOfflineDz value other than "0", including null (which converts to a
                 // non-"0" string), marks the row offline whatever the shop setting is.
                 if (Convert.ToString(printOrder.IsOfflineDz) != "0")
@@ -100,54 +99,54 @@ namespace DRARELOR.KDGJPrint
 
                 dr["订单来源"] = orderSourceType;
                 dr["店铺名称"] = shopNameItemCode;
-                dr["平台订单状态"] = printOrder.OrderStatus;
-                dr["发件详细地址"] = printOrder.SenderAddress;
+                dr["平台订单状态"] = printOrder.ORDER_STATUS;
+                dr["发件详细地址"] = printOrder.SEND_ADDRESS;
                 dr["收件人详细地址"] = printOrder.ReceiveAddress;
-                dr["商品信息"] = printOrder.GetGoodsStr(0);
-                dr["订单类型"] = printOrder.GetWaybillKind();
-                dr["物流公司"] = printOrder.LogisticProviderName;
-                dr["打印时间"] = printOrder.PrintTime;
-                dr["代收金额"] = printOrder.CollectAmount;
-                dr["到付金额"] = printOrder.CollectAmountOnDelivery;
-                dr["下单时间"] = printOrder.OrderCreateTime;
-                dr["收件人姓名"] = printOrder.ReceiveName;
-                dr["收件电话"] = printOrder.ReceiveCellPhone;
+                dr["商品信息"] = printOrder.PrintGoodsInfos(0);
+                dr["订单类型"] = printOrder.getOrderType();
+                dr["物流公司"] = printOrder.EXPRESS_NAME;
+                dr["打印时间"] = printOrder.PRINTDATE;
+                dr["代收金额"] = printOrder.COLLECTION_MONEY;
+                dr["到付金额"] = printOrder.TOPAY_MONEY;
+                dr["下单时间"] = printOrder.ORDERDATE;
+                dr["收件人姓名"] = printOrder.REC_MAN;
+                dr["收件电话"] = printOrder.REC_MOBILE;
                 // Blank or whitespace-only mobile numbers fall back to the landline.
-                if (string.IsNullOrWhiteSpace(printOrder.ReceiveCellPhone))
+                if (string.IsNullOrWhiteSpace(printOrder.REC_MOBILE))
                 {
                     dr["收件电话"] = printOrder.ReceivePhone;
                 }
-                dr["买家备注"] = printOrder.SellerMessage;
+                dr["买家备注"] = printOrder.SELLER_MESSAGE;
                 // The seller's message wins, and the buyer's own message is used only when it is
                 // blank.
-                if (string.IsNullOrWhiteSpace(printOrder.SellerMessage))
+                if (string.IsNullOrWhiteSpace(printOrder.SELLER_MESSAGE))
                 {
-                    dr["买家备注"] = printOrder.UserMessage;
+                    dr["买家备注"] = printOrder.BUYER_MESSAGE;
                 }
                 dr["收件省份"] = printOrder.ReceiveProvince;
                 dr["收件城市"] = printOrder.ReceiveCity;
                 dr["收件区县"] = printOrder.ReceiveCounty;
-                dr["收件镇街"] = printOrder.ReceiveTown;
-                dr["发件人姓名"] = printOrder.SenderName;
-                dr["发件电话"] = printOrder.SenderCellPhone;
+                dr["收件镇街"] = printOrder.REC_TOWN;
+                dr["发件人姓名"] = printOrder.SEND_MAN;
+                dr["发件电话"] = printOrder.SEND_MOBILE;
                 // The sender phone uses the same mobile-then-landline fallback as the recipient.
-                if (string.IsNullOrWhiteSpace(printOrder.SenderCellPhone))
+                if (string.IsNullOrWhiteSpace(printOrder.SEND_MOBILE))
                 {
-                    dr["发件电话"] = printOrder.SenderPhone;
+                    dr["发件电话"] = printOrder.SEND_PHONE;
                 }
-                dr["发件省份"] = printOrder.SenderProvince;
-                dr["发件城市"] = printOrder.SenderCity;
-                dr["发件区县"] = printOrder.SenderCounty;
-                dr["发件镇街"] = printOrder.SenderTown;
-                dr["运单号"] = printOrder.WaybillNo;
+                dr["发件省份"] = printOrder.SEND_PROVINCE;
+                dr["发件城市"] = printOrder.SEND_CITY;
+                dr["发件区县"] = printOrder.SEND_COUNTY;
+                dr["发件镇街"] = printOrder.SEND_TOWN;
+                dr["运单号"] = printOrder.BILL_CODE;
                 // A null Id is stored as an empty string.
-                dr["Id"] = printOrder.Id == null ? "":printOrder.Id;
-                dr["买家昵称"] = printOrder.BuyerNickname;
-                dr["打印状态"] = printOrder.GetPrintState();
-                dr["订单号"] = printOrder.OrderNo;
-                dr["付款时间"] = printOrder.PaymentTime;
-                dr["面单类型"] = printOrder.GetPrinterType();
-                dr["大头笔"] = printOrder.BigpenMark;
+                dr["Id"] = printOrder.ID == null ? "":printOrder.ID;
+                dr["买家昵称"] = printOrder.NICKNAME;
+                dr["打印状态"] = printOrder.getPrintStatusName();
+                dr["订单号"] = printOrder.TID;
+                dr["付款时间"] = printOrder.PAYDATE;
+                dr["面单类型"] = printOrder.TEMPLATE_TYPE;
+                dr["大头笔"] = printOrder.BIGPEN;
                 dt.Rows.Add(dr);
             }
             return dt;
@@ -194,7 +193,7 @@ namespace DRARELOR.KDGJPrint
             e.Painter.DrawObject(e.Info);
             // The header box is checked only when the checked count equals RowCount, so an empty
             // grid (0 == 0) shows it checked.
-            DrawCheckBox(e.Graphics, e.Bounds, GetCheckedCount(gridViewBill) == gridViewBill.RowCount);
+            DrawCheckBox(e.Graphics, e.Bounds, GetCheckedCount(gridViewBills) == gridViewBills.RowCount);
             e.Handled = true;
         }
         /// <summary>

@@ -13,22 +13,15 @@ using DevExpress.XtraGrid;
 using DRARELOR.KDGJPrint.Model;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.Manager;
-using DRARELOR.KDGJPrint.WebService.XZKG;
 using DRARELOR.KDGJPrint.CommonModule.UserControl;
 using grproLib;
-using DRARELOR.KDGJPrint.Utilities.Scanning;
-using DRARELOR.KDGJModel.Entities;
 using DRARELOR.KDGJBSModel.CS;
-using DRARELOR.KDGJPrint.CommonModule.CommonClass;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJUtil;
 using DotNet.Factory;
 using DRARELOR.KDGJBSModel;
-using DRARELOR.KDGJPrint.Utilities.DRARELORServer.Model;
-using DRARELOR.KDGJPrint.Utilities.YCH.Model;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Utilities.YCH;
-using DRARELOR.KDGJPrint.Manager.Shop;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -198,8 +191,6 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private IGRField GoodsWeightDJ;
         #endregion
-        private IContainer components;
-        public GridControl cbOrderState;
         private GridView grvOrderState;
         private ContextMenuStrip menuToConfirmPrint;
         private ToolStripSeparator toolStripMenuItem1;
@@ -209,11 +200,9 @@ namespace DRARELOR.KDGJPrint
         private ToolStripMenuItem menuToItemReprintitem;
         private ToolStripMenuItem 设置为已称重;
         private ToolStripMenuItem btnPrint;
-        private PanelControl panelControl1;
         private ToolStripMenuItem 导出excelToolStripMenuItem;
         private ToolStripMenuItem 批量设置为已称重;
         private ToolStripMenuItem resendMenu_reprint;
-        private AlertControl alertControl1;
         private ToolStripMenuItem 批量设置为已装车;
         private ToolStripMenuItem 设置为已装车;
         private ToolStripMenuItem btnCancelOrder;
@@ -221,7 +210,6 @@ namespace DRARELOR.KDGJPrint
         private ToolStripSeparator toolStripMenuItem4;
         private ToolStripMenuItem 复制取货码;
         private MemoEdit memoEdit1;
-        private LabelControl lblShop;
         private DateEdit dtpBeginTime;
         private TextEdit txtOrderCode;
         private LabelControl label2;
@@ -230,7 +218,6 @@ namespace DRARELOR.KDGJPrint
         private TextEdit txtPhone;
         private LabelControl lblPhone;
         private SimpleButton btnquery;
-        private PanelControl panelControl2;
         private PanelControl panel4;
         private BarButtonItem btnClear;
         private ComboBoxEdit cboGoodsType;
@@ -245,8 +232,6 @@ namespace DRARELOR.KDGJPrint
         private ComboBoxEdit cboStatus;
         private ComboBoxEdit cboTemplate;
         private LabelControl label11;
-        private PanelControl panelControl3;
-        private PanelControl panelControl4;
         private PageCtrl Pgctrl;
         private OrderDetailOnlyDisplay OrderDetailDisplay;
         private PanelControl panel1;
@@ -256,12 +241,10 @@ namespace DRARELOR.KDGJPrint
         private SimpleButton btnResign;
         private SimpleButton btnReOrder;
         private ToolStripMenuItem btnCompleted;
-        private PanelControl panelControl5;
         private ToolStripMenuItem toolStripMenuItem8;
         private SimpleButton btnFeikuaicheck;
         private ComboBoxEdit FilterOnlineShop;
         private LabelControl lblTotalContinue;
-        private SplashScreenManager splashScreenManager1;
 
         /// <summary>
         /// Fills the shop list and presets the query date range.
@@ -269,11 +252,11 @@ namespace DRARELOR.KDGJPrint
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void UpdateControlText()
         {
-            GetDrarelorOrderInfos(cboShop);
+            GetDrarelorOrderInfos(cbmShop);
             // The default range runs from midnight seven days ago to 23:59 today, which covers
             // eight calendar days.
-            dtpBeginTime.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + " 00:00";
-            dtpEndTime.Text = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd") + " 23:59";
+            txtStartData.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + " 00:00";
+            txtEndData.Text = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd") + " 23:59";
         }
         /// <summary>
         /// 表示此窗体时，最小宽度变化
@@ -287,21 +270,21 @@ namespace DRARELOR.KDGJPrint
             BaseForm._isMini = isMini;
             if (isMini)
             {
-                btnquery.Text = "查询";
+                simpleButton1.Text = "查询";
                 // Adding a control to panel1 moves it out of its current container. The locations
                 // below are therefore relative to panel1, on its top row.
                 panel1.Controls.Add(label6);
-                panel1.Controls.Add(cboGoodsType);
+                panel1.Controls.Add(cbmbusinessType);
                 panel1.Controls.Add(lblTotalContinue);
-                panel1.Controls.Add(FilterOnlineShop);
-                panel1.Controls.Add(btnquery);
+                panel1.Controls.Add(cbmOrderType);
+                panel1.Controls.Add(simpleButton1);
                 // X positions run left to right: 545, 588, 703, 761, 867. Changing one width may
                 // require shifting the ones after it.
                 label6.Location = new System.Drawing.Point(545, 0);
-                cboGoodsType.Location = new System.Drawing.Point(588, 0);
+                cbmbusinessType.Location = new System.Drawing.Point(588, 0);
                 lblTotalContinue.Location = new System.Drawing.Point(703, 0);
-                FilterOnlineShop.Location = new System.Drawing.Point(761, 0);
-                btnquery.Location = new System.Drawing.Point(867, 0);
+                cbmOrderType.Location = new System.Drawing.Point(761, 0);
+                simpleButton1.Location = new System.Drawing.Point(867, 0);
             }
         }
 
@@ -312,7 +295,7 @@ namespace DRARELOR.KDGJPrint
         private void btnquery_Click()
         {
             // A selected item whose text is empty is treated the same as no selection.
-            object selectedShop = cboShop.SelectedItem;
+            object selectedShop = cbmShop.SelectedItem;
             if (selectedShop == null || string.IsNullOrEmpty(selectedShop.ToString()))
             {
                 XtraMessageBox.Show("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -332,17 +315,17 @@ namespace DRARELOR.KDGJPrint
                 // Only the begin text is tested. When it is set, the end text is parsed too, and
                 // any parse exception is reported by the catch below. When it is empty, both
                 // bounds go out empty.
-                if (dtpBeginTime.Text != "")
+                if (txtStartData.Text != "")
                 {
-                    DateTime time = Convert.ToDateTime(dtpBeginTime.Text);
+                    DateTime time = Convert.ToDateTime(txtStartData.Text);
                     startTime = time.ToString("yyyy-MM-dd HH:mm:ss");
-                    time = Convert.ToDateTime(dtpEndTime.Text);
+                    time = Convert.ToDateTime(txtEndData.Text);
                     endTime = time.ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 string orderType = "";
                 string customerType = "1";
-                string orderSource = GetSelectOrderSource(cboFeeType);
-                string filterType = FilterOnlineShop.SelectedItem.ToString();
+                string orderSource = GetSelectOrderSource(cbmOrderSource);
+                string filterType = cbmOrderType.SelectedItem.ToString();
                 // The first matching keyword wins. If none match, orderType stays empty and is
                 // sent that way.
                 if (filterType.Contains("普通"))
@@ -363,14 +346,14 @@ namespace DRARELOR.KDGJPrint
                 }
                 // 散客 sets customerType to "2" and also forces orderType to "0", overriding
                 // whatever the order-type filter chose.
-                if (cboGoodsType.SelectedItem.ToString().Contains("散客"))
+                if (cbmbusinessType.SelectedItem.ToString().Contains("散客"))
                 {
                     customerType = "2";
                     orderType = "0";
                 }
                 // This check runs after the 散客 check. If the text contains both words,
                 // customerType ends as "1" but orderType stays "0".
-                if (cboGoodsType.SelectedItem.ToString().Contains("普通"))
+                if (cbmbusinessType.SelectedItem.ToString().Contains("普通"))
                 {
                     customerType = "1";
                 }
@@ -379,32 +362,32 @@ namespace DRARELOR.KDGJPrint
                 // successful query, so a failed query keeps the same code for the next attempt.
                 if (string.IsNullOrEmpty(Ordercode))
                 {
-                    Ordercode = memoEdit1.Text;
+                    Ordercode = txtOrders.Text;
                 }
                 DrarelorQueryInfo drarelorModel = new DrarelorQueryInfo();
                 // The same code is sent as piaojuhao or kuaidihao depending on which box is
                 // checked. Both may be sent at once, or neither.
-                drarelorModel.piaojuhao = isPayByBuyer.Checked ? Ordercode : "";
-                drarelorModel.kuaidihao = isNoCheck.Checked ? Ordercode : "";
-                drarelorModel.checkcodeno = GetCheckCodeNo();
-                drarelorModel.orderstate = GetNewOrderStateInfo(cboTemplate).ToString();
-                drarelorModel.All_OrOne = "0";//默认全部单号
-                drarelorModel.StartTime = startTime;
-                drarelorModel.EndTime = endTime;
-                drarelorModel.Recipient = txtOrderCode.Text.ToSBC();
-                drarelorModel.Recipientphone = txtPhone.Text.ToSBC();
-                drarelorModel.IsPaybyBuyer = orderType;
-                drarelorModel.UserCode = customerType;
+                drarelorModel.tid = checkEdit1.Checked ? Ordercode : "";
+                drarelorModel.billCode = checkEdit2.Checked ? Ordercode : "";
+                drarelorModel.storeId = GetCheckCodeNo();
+                drarelorModel.templateType = GetNewOrderStateInfo(cmbtemplateType).ToString();
+                drarelorModel.extension = "0";//默认全部单号
+                drarelorModel.createDateFrom = startTime;
+                drarelorModel.createDateTo = endTime;
+                drarelorModel.recMan = txtRecName.Text.ToSBC();
+                drarelorModel.recPhone = txtRecPhone.Text.ToSBC();
+                drarelorModel.ordertype = orderType;
+                drarelorModel.businessType = customerType;
                 // "全部" is sent as an empty string, which means no filter.
-                drarelorModel.GoodStyle = cboStatus.SelectedItem.ToString() == "全部" ? "" : cboStatus.SelectedItem.ToString();
+                drarelorModel.orderStatus = cbmOrderState.SelectedItem.ToString() == "全部" ? "" : cbmOrderState.SelectedItem.ToString();
                 drarelorModel.selectedShopName = orderSource;
-                drarelorModel.DataFrom = "3";
+                drarelorModel.printStatus = "3";
                 // Paging values come from the page control and are sent as strings.
-                int currentPageIndex = Pgctrl.currentPageIndex();
-                drarelorModel.nowpage = currentPageIndex.ToString();
-                int pageShowCount = Pgctrl.pageShowCount();
+                int currentPageIndex = pageCtrl1.PageIndex;
+                drarelorModel.pageNumber = currentPageIndex.ToString();
+                int pageShowCount = pageCtrl1.PageSize;
                 drarelorModel.pageSize = pageShowCount.ToString();
-                DrarelorShopInfo shopInfo = GetSelectOrderInfo(cboShop);
+                DrarelorShopInfo shopInfo = GetSelectOrderInfo(cbmShop);
                 //调用webservice接口进行获取订单
                 StandardResult<DrarelorNewOrderPrintBillEntity> osInfo = NewOnLineClientHelp.NewOrderQueryInfo(drarelorModel, shopInfo, orderSource);
                 // A null data list means the service refused the query. In that case
@@ -414,15 +397,14 @@ namespace DRARELOR.KDGJPrint
                 {
                     Ordercode = "";
                     m_printbilllist = osInfo.data;
-                    // The control receives the page size and the number of rows actually returned
-                    // for this page.
-                    OrderDetailDisplay.BindOrderInfoV2(Pgctrl.pageShowCount(), m_printbilllist.Count);
+                    // The pager receives the current page and the number of orders the service counted.
+                    pageCtrl1.SetPageCtrl(pageCtrl1.PageIndex, osInfo.Count);
                 }
                 else
                 {
                     alertControl1.Show(this, new AlertInfo(AppMessage.MSG0000, "获取订单异常,请重新操作！:" + osInfo.msg));
                 }
-                RefreshOrderGrid();
+                SetGridView();
             }
             catch (Exception ex)
             {

@@ -112,7 +112,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowMerge { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;

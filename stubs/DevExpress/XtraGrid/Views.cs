@@ -284,7 +284,7 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (var c in GetVisibleColumnsInOrder())
             {
                 var dc = CreateGridColumn(c);
-                if (c.Fixed == FixedStyle.Left && grid.Columns.Count == 0) dc.Frozen = true;
+                if (c.Fixed == FixedStyle.Left && grid.Columns.Count == 0) { dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; dc.Frozen = true; } // a frozen column cannot fill
                 c.GridColumnControl = dc;
                 grid.Columns.Add(dc);
             }

@@ -3,7 +3,7 @@ namespace DRARELOR.KDGJBSModel.CS
     /// <summary>
     /// 扫描结果列表查询
     /// </summary>
-    public class DrarelorQueryInfo
+    public partial class DrarelorQueryInfo
     {        
         /// <summary>
         /// 查询订单类型  0：订单号   1:运单号，默认为0

@@ -7,7 +7,7 @@ namespace DRARELOR.KDGJBSModel.CS
     /// Binding record for one shop on one platform. Every field is a string, including IsEffective,
     /// so callers compare text values rather than booleans.
     /// </summary>
-    public class DrarelorShopInfo
+    public partial class DrarelorShopInfo
     {
         public string UserId { get; set; }
 
