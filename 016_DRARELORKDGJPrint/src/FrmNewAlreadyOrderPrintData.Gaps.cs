@@ -69,14 +69,6 @@ namespace DRARELOR.KDGJPrint
         }
 
         /// <summary>
-        /// 下拉框的条件值：第一项(全部)为 -1，其余为所在位置
-        /// </summary>
-        private int GetNewOrderStateInfo(ComboBoxEdit comboBox)
-        {
-            return comboBox.SelectedIndex <= 0 ? -1 : comboBox.SelectedIndex;
-        }
-
-        /// <summary>
         /// 快递的线下电子面单账号；服务端失败时提示并返回 null
         /// </summary>
         private DrarelorElectronicInfo GetNewTBElectronicInfo(string expressNo)

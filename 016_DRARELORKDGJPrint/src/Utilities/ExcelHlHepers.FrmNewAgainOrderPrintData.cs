@@ -36,7 +36,7 @@ namespace DRARELOR.KDGJPrint.Utilities
             foreach (DrarelorNewOrderPrintBillEntity o in orders)
             {
                 dt.Rows.Add(o.TID, o.BILL_CODE, o.BIGPEN, o.getOrderType(), o.getPrintStatusName(), o.EXPRESS_NAME, o.TEMPLATE_TYPE, o.REC_MAN, o.getRec_Phone(), o.REC_PROVINCE, o.REC_CITY, o.REC_COUNTY, o.REC_ADDRESS,
-                    o.SEND_MAN, o.getSEND_Phone(), o.SEND_PROVINCE, o.SEND_CITY, o.SEND_COUNTY, o.SEND_ADDRESS, o.PrintGoodsInfos(0), o.COLLECTION_MONEY, o.TOPAY_MONEY, o.BUYER_MESSAGE, o.ORDERDATE, o.PRINTDATE);
+                    o.SEND_MAN, o.getSEND_Phone(), o.SEND_PROVINCE, o.SEND_CITY, o.SEND_COUNTY, o.SEND_ADDRESS, o.GoodInfo == null ? "" : o.PrintGoodsInfos(0), o.COLLECTION_MONEY, o.TOPAY_MONEY, o.BUYER_MESSAGE, o.ORDERDATE, o.PRINTDATE);
             }
             Directory.CreateDirectory(Helper.ConfigHelper.SaveFilePath);
             ExcelHelper.ExportExcelFromDataTable(dt, title + System.DateTime.Now.ToString("yyyyMMddHHmmss"), false, Helper.ConfigHelper.SaveFilePath);
