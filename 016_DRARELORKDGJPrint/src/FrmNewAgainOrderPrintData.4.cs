@@ -120,13 +120,13 @@ namespace DRARELOR.KDGJPrint
                             return;
                         }
                     }
-                    //FrmNewOrderDataCXDY frmCXDY = new FrmNewOrderDataCXDY(list, GetSelectOrderInfo(cbShop), GetSelectOrderSource(cbOrderSource), cbShopCode.EditValue.ToString());
-                    //frmCXDY.Owner = this;
-                    //if (frmCXDY.ShowDialog() == DialogResult.OK)
-                    //{
-                    //    QueryOrderListBill();
-                    //}
-                    //frmCXDY.Dispose();
+                    FrmNewOrderDataCXDY frmCXDY = new FrmNewOrderDataCXDY(list, GetSelectOrderInfo(cbShop), GetSelectOrderSource(cbOrderSource), cbShopCode.EditValue.ToString());
+                    frmCXDY.Owner = this;
+                    if (frmCXDY.ShowDialog() == DialogResult.OK)
+                    {
+                        QueryOrderListBill();
+                    }
+                    frmCXDY.Dispose();
                 }
                 else
                 {
