@@ -16,7 +16,8 @@ using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Common.Enums;
 using DRARELOR.Scan.ClientData.Models.PictureUpload;
 using DRARELOR.Scan.ClientData.Plugins;
-using DRARELOR.Scan.ClientData.Utilities.BarCodeVo;
+using static DRARELOR.Scan.ClientData.Utilities.BarCodeVo;
+using BarCodeService = DRARELOR.Scan.ClientData.AppServices.BarCodeService;
 using DRARELOR.Scan.Upload.Model;
 using DRARELOR.Scan.Upload.Utils;
 using MessageBox = HandyControl.Controls.MessageBox;
@@ -110,7 +111,7 @@ namespace ElbeZa.ViewModel
         {
             try
             {
-                pictureUploadProvider = new PictureUploadProvider();
+                pictureUploadProvider = new PictureUploadProvider(false);
             }
             catch (Exception ex)
             {
@@ -158,9 +159,9 @@ namespace ElbeZa.ViewModel
                     }
                     if (string.IsNullOrEmpty(MainModel.FileName))
                     {
-                        if (uploadSetting.UploadPath.IsNotNull() && Directory.Exists(uploadSetting.UploadPath))
+                        if (uploadSetting.ImgUploadPath.IsNotNull() && Directory.Exists(uploadSetting.ImgUploadPath))
                         {
-                            MainModel.FileName = uploadSetting.UploadPath;
+                            MainModel.FileName = uploadSetting.ImgUploadPath;
                         }
                     }
 
@@ -173,8 +174,8 @@ namespace ElbeZa.ViewModel
                     }
 
                     //2.再取出配置中的属性
-                    MainModel.MaxUploadDate = uploadSetting.MaxUploadDate;
-                    MainModel.ExpiredDate = uploadSetting.ExpiredDate;
+                    MainModel.MaxUploadDate = uploadSetting.MaxUploadPicDate;
+                    MainModel.ExpiredDate = uploadSetting.ScanClientExpiredDate;
                     MainModel.Tips = "挂素版本(" + uploadSetting.Version + ") " + setting.SiteCode + "@" + setting.DeviceKey;
                 }
                 catch (Exception ex)
@@ -337,7 +338,7 @@ namespace ElbeZa.ViewModel
                 }
                 else
                 {
-                    PictureUploadProvider.StopCompressImage = false;
+                    pictureUploadProvider.StopCompressImage = false;
                     ReloadWowrk();
                 }
             }
@@ -345,7 +346,7 @@ namespace ElbeZa.ViewModel
             {
                 // The provider's static flag is set and the button is reset right away, before the
                 // worker finishes.
-                PictureUploadProvider.StopCompressImage = true;
+                pictureUploadProvider.StopCompressImage = true;
                 MainModel.ActionType = MainModel.ActionConstantStart;
                 compressWorker.CancelAsync();
             }
@@ -435,7 +436,7 @@ namespace ElbeZa.ViewModel
                 }
                 // The chosen folder is saved again at the start of every pass.
                 pictureUploadProvider.SaveUploadSetting(path);
-                PictureUploadProvider.StopCompressImage = false;
+                pictureUploadProvider.StopCompressImage = false;
                 MainModel.ActionType = MainModel.ActionConstantStop;
                 MainModel.IsLoadingPicture = MainModel.ShowLoadPictureType;
                 compressWorker.WorkerSupportsCancellation = true;
@@ -447,11 +448,11 @@ namespace ElbeZa.ViewModel
                 {
                     compressWorker.DoWork += (object args, DoWorkEventArgs sender) =>
                     {
-                        XLogHelper.WriteLine("开始压缩图片", LogLevelEnum.Information);
+                        XLogHelper.WriteLine("开始压缩图片", LogLevelEnum.Info);
                         int uplaoded = 0;
                         //累计上传的总数（成功+失败）
-                        XLogHelper.WriteLine($"压缩图片：共有{MainModel.TotalCount}张图片需要上传", LogLevelEnum.Information);
-                        pictureUploadProvider.NeededUploadFiles(MainModel.FileName, (uploadCount) =>
+                        XLogHelper.WriteLine($"压缩图片：共有{MainModel.TotalCount}张图片需要上传", LogLevelEnum.Info);
+                        pictureUploadProvider.UploadFile(MainModel.FileName, (uploadCount) =>
                         {
                             //单个完成上传
                             MainModel.AlreadyUploadCount += uploadCount;
@@ -491,7 +492,7 @@ namespace ElbeZa.ViewModel
                 // The pattern is matched against the whole path, case-insensitive, and the first
                 // match wins. If the parent path itself contains DrarelorScan plus digits, every
                 // subfolder matches.
-                var existBarCodeConfig = demoDir.GetDirectories().Find(item => Regex.Match(item.FullName, @"DrarelorScan\d+", RegexOptions.IgnoreCase).Success);
+                var existBarCodeConfig = Array.Find(demoDir.GetDirectories(), item => Regex.Match(item.FullName, @"DrarelorScan\d+", RegexOptions.IgnoreCase).Success);
                 if (existBarCodeConfig != null)
                 {//只取第一分组
                     SystemVo xmlModel = BarCodeService.SystemService.GetFromXML(existBarCodeConfig.FullName);
@@ -502,7 +503,7 @@ namespace ElbeZa.ViewModel
             {
                 // Failures are only logged. The empty result lets SetDefaultValue fall through to
                 // the saved upload path.
-                XLogHelper.WriteLine($"获取图片路径失败：{ex}", LogLevelEnum.Information);
+                XLogHelper.WriteLine($"获取图片路径失败：{ex}", LogLevelEnum.Info);
             }
             return string.Empty;
 

@@ -824,6 +824,61 @@ namespace DRARELOR.Scan.ClientData.Plugins
         }
 
         /// <summary>
+        /// 保存登录账号（记住我）
+        /// </summary>
+        public void SaveUploadUserInfoSetting(string userName, bool rememberMe)
+        {
+            Models.PictureUpload.PictureUploadSetting uploadSetting = PictureUploadCDNService.UploadSetting;
+            if (Extensions.IsNotNull(uploadSetting))
+            {
+                uploadSetting.UserName = userName;
+                uploadSetting.RememberMe = rememberMe;
+                uploadSetting.Save();
+            }
+        }
+
+        /// <summary>
+        /// SSO 账号密码登录，令牌保存到上传配置
+        /// </summary>
+        public bool LoginSSO(string userName, string password)
+        {
+            Models.SSO.AccessTokenModel token = new Services.SSOService(GetChannel()).GetAccessToken(userName, password);
+            if (Extensions.IsNull(token) || Extensions.IsNull(token.access_token))
+            {
+                return false;
+            }
+            SaveToken(token.access_token, token.refresh_token);
+            return true;
+        }
+
+        /// <summary>
+        /// 用保存的刷新令牌换取新令牌
+        /// </summary>
+        public bool RefreshToken()
+        {
+            Models.PictureUpload.PictureUploadSetting uploadSetting = PictureUploadCDNService.UploadSetting;
+            if (Extensions.IsNull(uploadSetting) || Extensions.IsNull(uploadSetting.RefershToken))
+            {
+                return false;
+            }
+            Models.SSO.RefreshTokenModel token = new Services.SSOService(GetChannel()).GetRefreshToken(uploadSetting.RefershToken);
+            if (Extensions.IsNull(token) || Extensions.IsNull(token.access_token))
+            {
+                return false;
+            }
+            SaveToken(token.access_token, token.refresh_token);
+            return true;
+        }
+
+        private void SaveToken(string accessToken, string refreshToken)
+        {
+            Models.PictureUpload.PictureUploadSetting uploadSetting = PictureUploadCDNService.UploadSetting;
+            uploadSetting.AccessToken = accessToken;
+            uploadSetting.RefershToken = refreshToken;
+            uploadSetting.Save();
+        }
+
+        /// <summary>
         /// 重试时间保存
         /// </summary>
         /// <param name="timeTickRetry"></param>

@@ -105,6 +105,18 @@ namespace DRARELOR.Scan.ClientData.Models.PictureUpload
         /// <summary>失败重试间隔（毫秒）</summary>
         public string TimeTickRetry { get; set; }
 
+        /// <summary>记住的登录账号（ElbeZa 的登录窗）</summary>
+        public string UserName { get; set; }
+
+        /// <summary>是否记住账号</summary>
+        public bool RememberMe { get; set; }
+
+        /// <summary>登录令牌</summary>
+        public string AccessToken { get; set; }
+
+        /// <summary>刷新令牌</summary>
+        public string RefershToken { get; set; }
+
         /// <summary>获取程序集</summary>
         public static AssemblyX GetAssembly() => AssemblyX.Entry;
     }

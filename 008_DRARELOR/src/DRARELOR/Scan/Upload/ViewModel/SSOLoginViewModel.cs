@@ -7,7 +7,6 @@ using DRARELOR.Scan.Client;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.Plugins;
 using DRARELOR.Scan.Upload.Model;
-using DRARELOR.Scan.Upload.View;
 using ElbeZa.Utils;
 using MessageBox = HandyControl.Controls.MessageBox;
 namespace DRARELOR.Scan.Upload.ViewModel
@@ -63,7 +62,7 @@ namespace DRARELOR.Scan.Upload.ViewModel
 		{
 			try
 			{
-				pictureUploadProvider = new PictureUploadProvider();
+				pictureUploadProvider = new PictureUploadProvider(false);
 			}
 			catch (Exception ex)
 			{
