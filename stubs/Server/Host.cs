@@ -22,6 +22,8 @@ namespace StubServer
         private readonly HttpListener listener = new HttpListener();
         private readonly IRoute[] routes;
         public static string DataDir { get; private set; }
+        /// <summary>The body of the request being served on this thread, as sent (binary uploads).</summary>
+        [ThreadStatic] public static byte[] RawBody;
         public int Port { get; }
 
         public Host(int port, string dataDir)
@@ -58,7 +60,12 @@ namespace StubServer
             try
             {
                 string body;
-                using (var r = new StreamReader(ctx.Request.InputStream, ctx.Request.ContentEncoding ?? Encoding.UTF8)) body = r.ReadToEnd();
+                using (var raw = new MemoryStream())
+                {
+                    ctx.Request.InputStream.CopyTo(raw);
+                    RawBody = raw.ToArray();
+                }
+                using (var r = new StreamReader(new MemoryStream(RawBody), ctx.Request.ContentEncoding ?? Encoding.UTF8)) body = r.ReadToEnd();
                 Console.WriteLine(DateTime.Now.ToString("HH:mm:ss") + " " + ctx.Request.HttpMethod + " " + ctx.Request.RawUrl);
                 foreach (var route in routes)
                     if (route.Handle(ctx, body)) return;

@@ -128,7 +128,7 @@ namespace ScanClient.Tests
     public class ScanClientTests
     {
         // One back end and one set of services for the whole class, as the program has one of each.
-        private static readonly Lazy<ScanClientFixture> Shared = new Lazy<ScanClientFixture>(() =>
+        internal static readonly Lazy<ScanClientFixture> Shared = new Lazy<ScanClientFixture>(() =>
         {
             var fixture = new ScanClientFixture();
             AppDomain.CurrentDomain.DomainUnload += (s, e) => fixture.Dispose();

@@ -743,7 +743,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
             // The new name contains UploadFlag, which DeletedOrIgnoreImage checks, so the file is
             // not picked up again. A failed move is swallowed, and the file stays eligible for
             // upload.
-            string path = Path.Combine(file.Substring(0, file.LastIndexOf("\\")), fileName + UploadFlag + ".jpeg" + item.ext);
+            string path = Path.Combine(Path.GetDirectoryName(file), fileName + UploadFlag + ".jpeg" + item.ext);
             try
             {
                 if (File.Exists(item.orignalFileFullName))
@@ -998,7 +998,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
                         //超过设置时间的不再进行图片上传
                         if (Extensions.IsNull(pictureUploadSetting.IgnoreFilePath))
                         {
-                            String ignorePath = fileRootPath.Substring(0, fileRootPath.LastIndexOf("\\"));
+                            String ignorePath = Path.GetDirectoryName(fileRootPath);
                             if (ignorePath.Equals(rootPath))
                             {
                                 //根目录下不生成缓存
@@ -1033,7 +1033,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
                 string filePath = orignalFileInfo.FullName;
                 string fileName = Path.GetFileNameWithoutExtension(filePath);
                 string extension = Path.GetExtension(filePath);
-                string dir = filePath.Substring(0, filePath.LastIndexOf(@"\"));
+                string dir = Path.GetDirectoryName(filePath);
                 string newFileName = fileName + UploadPrefix;
                 string compressPath = Path.Combine(dir, newFileName);
                 //判断文件是否已经压缩并存储

@@ -1,0 +1,66 @@
+using System;
+using System.Configuration;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using DRARELOR.Scan.Client;
+using DRARELOR.Scan.ClientData.Plugins;
+using NewLife.Xml;
+using DRARELOR.Scan.Utilities;
+using Xunit;
+
+namespace ScanClient.Tests
+{
+    /// <summary>The picture upload of 008's ElbeZa, through the provider members its view model calls.</summary>
+    public class PictureUploadTests
+    {
+        private readonly ScanClientFixture f = ScanClientTests.Shared.Value;
+
+        [Fact]
+        public void PictureUpload_TheFolderElbeZaSetsIsUploadedToThePictureStore()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "elbeza-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var codes = new[] { "70012345671", "70012345672" }.Select(b => BillCodeRegexUtil.getValidateBillCode(b + "0")).ToArray();
+            foreach (var code in codes)
+                using (var picture = new Bitmap(64, 48))
+                    picture.Save(Path.Combine(folder, code + ".bmp"), ImageFormat.Bmp);
+
+            // The device ElbeZa uploads as: the scan client's settings after its device sign-up (Config/Client.config).
+            var setting = XmlConfig<Setting>.Current;
+            string key = setting.DeviceKey, site = setting.SiteCode, user = setting.UserCode;
+            setting.DeviceKey = "PDA-021001-1";
+            setting.SiteCode = "021001";
+            setting.UserCode = "021001001";
+            try
+            {
+                Upload(folder, codes);
+            }
+            finally
+            {
+                setting.DeviceKey = key;
+                setting.SiteCode = site;
+                setting.UserCode = user;
+            }
+        }
+
+        private void Upload(string folder, string[] codes)
+        {
+            // The test config's channel address (under Mono the in-process stand-in's first HttpUtility call empties appSettings).
+            if (ConfigurationManager.AppSettings["Server.local"] == null)
+                ConfigurationManager.AppSettings.Set("Server.local", "http://127.0.0.1:" + ScanClientFixture.Port + "/");
+            // As MainViewModel does: the provider, the chosen folder saved, a pass over it counting what was uploaded.
+            var provider = new PictureUploadProvider(false);
+            provider.SaveUploadSetting(folder);
+            provider.StopCompressImage = false;
+            int uploaded = 0;
+            provider.UploadFile(folder, n => uploaded += n);
+
+            Assert.Equal(2, uploaded);
+            var records = f.ServerFile("pictures.jsonl");
+            Assert.All(codes, code => Assert.Contains("\"billCode\":\"" + code + "\"", records));
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(f.DataDir, "ScanClient", "pictures")).Length);
+        }
+    }
+}
