@@ -33,9 +33,9 @@ namespace DRARELOR.Update.Helpers
             try
             {
                 Process p = new Process();
-                p.StartInfo.FileName = Application.StartupPath + "\\" + processName + ".exe";
+                p.StartInfo.FileName = Path.Combine(Application.StartupPath, processName + ".exe");
                 p.StartInfo.Arguments = args;
-                if (File.Exists(Application.StartupPath + "\\" + processName + ".exe"))
+                if (File.Exists(Path.Combine(Application.StartupPath, processName + ".exe")))
                 {
                     p.Start();
                 }
@@ -79,8 +79,8 @@ namespace DRARELOR.Update.Helpers
         public static void Start(string processName)
         {
             Process p = new Process();
-            p.StartInfo.FileName = Application.StartupPath + "\\" + processName + ".exe";
-            if (File.Exists(Application.StartupPath + "\\" + processName + ".exe"))
+            p.StartInfo.FileName = Path.Combine(Application.StartupPath, processName + ".exe");
+            if (File.Exists(Path.Combine(Application.StartupPath, processName + ".exe")))
             {
                 p.Start();
             }

@@ -864,17 +864,18 @@ namespace DRARELOR.Scan.Client
                             dds = new List<object>();
                             foreach (var ditem in dheaders)
                             {
-                                if (ditem.Value == "Goods" || ditem.Value == "Class" || ditem.Value == "Isv")
+                                // The column's property is named by the key; Filter and Repeat, which BillView lacks, write their value.
+                                if (ditem.Key == "Goods" || ditem.Key == "Class" || ditem.Key == "Isv")
                                 {
-                                    dds.Add("\t" + pdatas.Find(e => e.Name == ditem.Value).GetValue(item, null)?.ToString());
+                                    dds.Add("\t" + pdatas.Find(e => e.Name == ditem.Key).GetValue(item, null)?.ToString());
                                 }
-                                else if (ditem.Value == "Kind")
+                                else if (ditem.Key == "Kind")
                                 {
-                                    dds.Add(EnumHelper.GetDescription((ScanKinds)pdatas.Find(e => e.Name == ditem.Value).GetValue(item, null)));
+                                    dds.Add(EnumHelper.GetDescription((ScanKinds)pdatas.Find(e => e.Name == ditem.Key).GetValue(item, null)));
                                 }
                                 else
                                 {
-                                    dds.Add(pdatas.Find(e => e.Name == ditem.Value)?.GetValue(item, null));
+                                    dds.Add(pdatas.Find(e => e.Name == ditem.Key)?.GetValue(item, null) ?? ditem.Value);
                                 }
                             }
                             csv.WriteLine(dds);

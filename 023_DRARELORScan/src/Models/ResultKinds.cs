@@ -48,8 +48,9 @@ namespace DRARELOR.Scan.Models
         // 扫描界面（021）用到的取值
         // Aliases, where the code shows the member: the check's pass (PassType, 放行 in CommonCheckService.parse) is read
         // as OK, Success, 完成, NA and 放行单号 by the screens and is default(ResultKinds) for them (FrmScanReceiptNew's
-        // untouched result, FrmScanSiteFreezeReceip's "default"/"<= Warn"), Info's "成功"; the upload results Ok / Warning /
-        // Retry (ScanService) are the "成功" / "警告需要上传" / "需要重新上传" members; 警告 is Warn's "警告". The check's
+        // untouched result, FrmScanSiteFreezeReceip's "default"/"<= Warn"), Info's "成功"; the upload results Warning /
+        // Retry (ScanService) are the "警告需要上传" / "需要重新上传" members; 警告 is Warn's "警告". The upload's Ok is a
+        // value of its own, not 0: 导出 (MainFormNew) takes the open screen's rows whose Result isn't 0. The check's
         // refusals (BloodRedType from parse, Block set by FrmScanSiteFreezeReceip as "禁止操作") are what
         // BaseForm.GetResultValidation refuses.
         Block = Reject,
@@ -64,7 +65,8 @@ namespace DRARELOR.Scan.Models
         NA = PassType,
         OK = PassType,
         OfflineType = 111,
-        Ok = Info,
+        [Description("成功")]
+        Ok = 112,
         Pass = 113,
         PassType = Info,
         PreRoute = 115,

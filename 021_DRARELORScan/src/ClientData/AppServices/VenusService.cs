@@ -21,7 +21,8 @@ namespace DRARELOR.Scan.ClientData.AppServices
     /// </summary>
     public static class VenusService
     {
-        private static readonly string publicKey = "<RSAKeyValue><Modulus>RSA_PUBLIC_KEY_MODULUS_PLACEHOLDER</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
+        // The public key comes from the program's configuration (appSettings "VenusPublicKey"); the code's key is the default.
+        private static readonly string publicKey = System.Configuration.ConfigurationManager.AppSettings["VenusPublicKey"] ?? "<RSAKeyValue><Modulus>RSA_PUBLIC_KEY_MODULUS_PLACEHOLDER</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
         private static HttpClientHelp Client = new HttpClientHelp();
         private static HttpClientHelp WebClient;
 

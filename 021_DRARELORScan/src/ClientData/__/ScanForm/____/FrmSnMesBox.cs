@@ -40,6 +40,17 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
             SetMsg();
         }
 
+        /// <summary>非模态的提示框关闭时只隐藏：调用方留着它，下次再显示（FormShowed 时置 Visible）</summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (!Modal && e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
+
         /// <summary>显示当前消息</summary>
         public void SetMsg() => lblMsg.Text = Mesg;
     }
