@@ -1,7 +1,8 @@
 // Stand-in for the picture services of the scan client's picture upload (PictureUploadProvider, which 008's ElbeZa drives):
 // the CDN (/api/v1/uploadStream: the multipart file is kept in DataDir/ScanClient/pictures/ and its address answered),
 // the picture record (UploadImageInfoToWebV2: appended to DataDir/ScanClient/pictures.jsonl) and the upload heartbeat
-// (UploadFileStatusToWeb: appended to DataDir/ScanClient/picture-heartbeats.jsonl).
+// (UploadFileStatusToWeb: appended to DataDir/ScanClient/picture-heartbeats.jsonl); these two are Venus calls, whose token
+// must be VenusRoute's.
 using System;
 using System.IO;
 using System.Net;
@@ -27,6 +28,11 @@ namespace StubServer
             string log = path.EndsWith("/UploadImageInfoToWebV2", StringComparison.OrdinalIgnoreCase) ? "pictures.jsonl"
                 : path.EndsWith("/UploadFileStatusToWeb", StringComparison.OrdinalIgnoreCase) ? "picture-heartbeats.jsonl" : null;
             if (log == null) return false;
+            if (!VenusRoute.TokenValid(ctx.Request.Headers["token"]))
+            {
+                Host.Reply(ctx, new JObject { ["status"] = false, ["message"] = "权限认证失败" }.ToString(Formatting.None));
+                return true;
+            }
             var record = JObject.Parse(string.IsNullOrEmpty(body) ? "{}" : body);
             bool ok = log != "pictures.jsonl" || (!string.IsNullOrEmpty((string)record["billCode"]) && !string.IsNullOrEmpty((string)record["url"]));
             if (ok) Append(log, record);

@@ -64,7 +64,7 @@ namespace StubServer
         }
 
         /// <summary>The token is the sender's milliseconds (0-999), encrypted with the public key.</summary>
-        private static bool TokenValid(string token)
+        internal static bool TokenValid(string token)
         {
             try
             {

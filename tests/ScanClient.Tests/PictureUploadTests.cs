@@ -47,9 +47,11 @@ namespace ScanClient.Tests
 
         private void Upload(string folder, string[] codes)
         {
-            // The test config's channel address (under Mono the in-process stand-in's first HttpUtility call empties appSettings).
-            if (ConfigurationManager.AppSettings["Server.local"] == null)
-                ConfigurationManager.AppSettings.Set("Server.local", "http://127.0.0.1:" + ScanClientFixture.Port + "/");
+            // The test config's channel address and Venus key (under Mono the in-process stand-in's first HttpUtility call
+            // empties appSettings).
+            var config = ConfigurationManager.OpenExeConfiguration(typeof(PictureUploadTests).Assembly.Location).AppSettings.Settings;
+            foreach (string name in config.AllKeys)
+                if (ConfigurationManager.AppSettings[name] == null) ConfigurationManager.AppSettings.Set(name, config[name].Value);
             // As MainViewModel does: the provider, the chosen folder saved, a pass over it counting what was uploaded.
             var provider = new PictureUploadProvider(false);
             provider.SaveUploadSetting(folder);

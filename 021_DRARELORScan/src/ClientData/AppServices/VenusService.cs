@@ -22,7 +22,7 @@ namespace DRARELOR.Scan.ClientData.AppServices
     public static class VenusService
     {
         // The public key comes from the program's configuration (appSettings "VenusPublicKey"); the code's key is the default.
-        private static readonly string publicKey = System.Configuration.ConfigurationManager.AppSettings["VenusPublicKey"] ?? "<RSAKeyValue><Modulus>RSA_PUBLIC_KEY_MODULUS_PLACEHOLDER</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
+        private static string publicKey => System.Configuration.ConfigurationManager.AppSettings["VenusPublicKey"] ?? "<RSAKeyValue><Modulus>RSA_PUBLIC_KEY_MODULUS_PLACEHOLDER</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
         private static HttpClientHelp Client = new HttpClientHelp();
         private static HttpClientHelp WebClient;
 
@@ -900,7 +900,7 @@ namespace DRARELOR.Scan.ClientData.AppServices
             client.DefaultRequestHeaders.Clear();
             string sign = GetSign();
             StringContent content = new StringContent(reqData);
-            content.Headers.ContentType.MediaType = contentType;
+            content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse(contentType);
             content.Headers.Add("token", sign);
             HttpResponseMessage resMsg = Task.Run(() => client.PostForCostAsync(urlRes, content)).Result;
             resMsg.EnsureSuccessStatusCode();
@@ -918,7 +918,7 @@ namespace DRARELOR.Scan.ClientData.AppServices
             client.DefaultRequestHeaders.Clear();
             string sign = GetSign();
             StringContent content = new StringContent(reqData);
-            content.Headers.ContentType.MediaType = contentType;
+            content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse(contentType);
             content.Headers.Add("token", sign);
             HttpResponseMessage resMsg = Task.Run(() => client.PostForCostAsync(urlRes, content)).Result;
             resMsg.EnsureSuccessStatusCode();
