@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -76,6 +77,43 @@ namespace TelmeRen.Tests
                 MethodInfo checkPermission = typeof(FrmRibbonMain).GetMethod("CheckPermission", BindingFlags.Instance | BindingFlags.NonPublic);
                 Assert.True((bool)checkPermission.Invoke(form, new object[] { "OA", "OA", false }));
                 Assert.False((bool)checkPermission.Invoke(form, new object[] { "Search", "查件", false }));
+            }
+        }
+
+        [Fact]
+        public void ReceiptSyncAndTruckButtonsFollowTheModulesTheUserCentreGivesTheUser()
+        {
+            Directory.CreateDirectory(Path.Combine(Dir, "ServerData", "usercenter"));
+            File.WriteAllText(Path.Combine(Dir, "ServerData", "usercenter", "modules.json"), "{\"1001\":[" + string.Join(",",
+                new[] { "FrmReceiptEntry", "FrmSynchronous", "FrmTruckTare", "FrmTruckWeight", "FrmHuiPi" }.Select(f => "{\"PermissionItemCode\":\"" + f + "\",\"FormName\":\"" + f + "\"}")) + "]}");
+            // the receipt and weighing buttons also need their databases beside the program
+            string startup = Path.Combine(Dir, "startup");
+            Directory.CreateDirectory(Path.Combine(startup, "DataBase"));
+            File.WriteAllText(Path.Combine(startup, "DataBase", "DRARELOR.Sign.db"), "");
+            File.WriteAllText(Path.Combine(startup, "DataBase", "DRARELOR.TruckWeight.db"), "");
+            string oldStartup = BaseSystemInfo.StartupPath;
+            BaseUserInfo user = BaseSystemInfo.UserInfo;
+            BaseSystemInfo.StartupPath = startup;
+            try
+            {
+                using (var form = new FrmRibbonMain())
+                {
+                    Func<bool[]> check = () =>
+                    {
+                        typeof(FrmRibbonMain).GetMethod("RunMenuChecks", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                        form.AfterSynchronous();
+                        return new[] { "ribbonButton66", "ribbonButton03", "aboutItem", "helpItem", "refreshItem" }
+                            .Select(name => ((BarButtonItem)typeof(FrmRibbonMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Enabled).ToArray();
+                    };
+                    Assert.All(check(), Assert.True);
+                    BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1002", Code = "1002", CompanyId = "12345" };
+                    Assert.All(check(), Assert.False);
+                }
+            }
+            finally
+            {
+                BaseSystemInfo.StartupPath = oldStartup;
+                BaseSystemInfo.UserInfo = user;
             }
         }
 

@@ -1,12 +1,14 @@
 // Stand-in for DotNet.WinForm.ClientCache, written from this code's calls: the signed-in user's modules (menu
-// permissions), read from the user-centre database's BaseModule table. The permission service is a plain stand-in:
-// every module of the table is the user's (the code checks Enabled itself).
+// permissions), asked of the user centre's permission service (…/UserCenterV42/PermissionService.ashx, function
+// GetUserPermissionList), as the shells ask it their other user data (the code checks Enabled itself).
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using DotNet.Business;
+using System.Collections.Specialized;
+using System.Net;
+using System.Text;
 using DotNet.Model;
 using DotNet.Utilities;
+using Newtonsoft.Json;
 
 namespace DotNet.WinForm
 {
@@ -21,17 +23,21 @@ namespace DotNet.WinForm
 
         public List<BaseModuleEntity> UserPermissionList { get; private set; } = new List<BaseModuleEntity>();
 
-        /// <summary>Loads (and keeps) the user's modules; empty when the database has no BaseModule table.</summary>
+        /// <summary>Loads (and keeps) the user's modules from the user centre; empty when it can't be reached.</summary>
         public List<BaseModuleEntity> GetUserPermissionList(BaseUserInfo userInfo)
         {
             var list = new List<BaseModuleEntity>();
             try
             {
-                IDbHelper dbHelper = DbHelperFactory.GetHelper(BaseSystemInfo.UserCenterDbType, BaseSystemInfo.UserCenterDbConnection);
-                if (DbLogic.Exists(dbHelper, BaseModuleEntity.TableName))
+                var post = new NameValueCollection();
+                post.Add("function", "GetUserPermissionList");
+                post.Add("userId", userInfo.Id);
+                post.Add("systemCode", BaseSystemInfo.SystemCode);
+                post.Add("securityKey", BaseSystemInfo.SecurityKey);
+                using (var client = new WebClient())
                 {
-                    var manager = new BaseManager(dbHelper, userInfo, BaseModuleEntity.TableName);
-                    list = manager.GetList<BaseModuleEntity>(new List<KeyValuePair<string, object>>(), 0, BaseModuleEntity.FieldSortCode);
+                    byte[] result = client.UploadValues(BaseBusinessLogic.GetIPAddress() + "/UserCenterV42/PermissionService.ashx", post);
+                    list = JsonConvert.DeserializeObject<List<BaseModuleEntity>>(Encoding.UTF8.GetString(result)) ?? list;
                 }
             }
             catch (Exception exception)
