@@ -1,6 +1,7 @@
 -- Schema of DRARELOR.TruckWeight.db (StartupPath\DataBase): one table per entity of src/TruckWeight/Model (TableName and
 -- Field* names, typed from their comments), with the columns VersionUpgrade adds, and BaseParameter stamped at
--- VersionUpgrade's DBVersion 6.2017.10.23. The start command creates the database from this file where it is missing.
+-- VersionUpgrade's DBVersion 6.2017.10.23. Weighings and tares are keyed by the Guid their forms give them (Id TEXT).
+-- The start command creates the database from this file where it is missing.
 CREATE TABLE IF NOT EXISTS [DRARELOR_TRUCK] (
     [Id] INTEGER PRIMARY KEY,
     [OWNER_SITE] TEXT,
@@ -56,7 +57,7 @@ CREATE TABLE IF NOT EXISTS [DRARELOR_TRUCK_FEE] (
     [ARRIVE_AIR_WEIGHT] TEXT,
     [ARRIVE_AIR_FEE] TEXT);
 CREATE TABLE IF NOT EXISTS [DRARELOR_TRUCK_TARE] (
-    [Id] INTEGER PRIMARY KEY,
+    [Id] TEXT PRIMARY KEY,
     [OWNER_SITE] TEXT,
     [MODIFIED_ON] TEXT,
     [CREATE_ON] TEXT,
@@ -86,7 +87,7 @@ CREATE TABLE IF NOT EXISTS [DRARELOR_TRUCK_TARE] (
     [TRUCK_CAR_TYPE] NUMERIC,
     [IS_TRAILER] NUMERIC);
 CREATE TABLE IF NOT EXISTS [DRARELOR_TRUCK_WEIGHT] (
-    [Id] INTEGER PRIMARY KEY,
+    [Id] TEXT PRIMARY KEY,
     [CREATE_ON] TEXT,
     [CREATE_BY] TEXT,
     [TRUCK_BARCODE] TEXT,

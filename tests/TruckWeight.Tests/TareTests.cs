@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using DotNet.Utilities;
 using DRARELOR.TruckWeight.Model;
 using DRARELOR.TruckWeight.Utilities;
@@ -10,7 +11,7 @@ using Xunit;
 namespace TruckWeight.Tests
 {
     /// <summary>TruckWeight's tare save through LoadometerService, against the back-end stand-in on port 18794.</summary>
-    public class TareTests
+    public partial class TareTests
     {
         private const int Port = 18794;
         private static readonly string Dir = Path.Combine(Path.GetTempPath(), "truckweight-tests-" + Guid.NewGuid().ToString("N"));
@@ -34,9 +35,9 @@ namespace TruckWeight.Tests
             Assert.True(service.AddTare(tare));
             Assert.False(service.AddTare(new DrarelorTruckTareEntity { Id = Guid.NewGuid().ToString(), TruckNumber = "沪B99999", RecordDate = DateTime.Now }));
 
-            JArray tares = JArray.Parse(File.ReadAllText(Path.Combine(Dir, "loadometer", "tares.json")));
-            Assert.Equal("沪A12345", (string)tares[0]["truckNumber"]);
-            Assert.Equal(3.5M, (decimal)tares[0]["tareWeight"]);
+            JToken sent = JArray.Parse(File.ReadAllText(Path.Combine(Dir, "loadometer", "tares.json"))).Single(t => (string)t["id"] == tare.Id);
+            Assert.Equal("沪A12345", (string)sent["truckNumber"]);
+            Assert.Equal(3.5M, (decimal)sent["tareWeight"]);
         }
             [Fact]
         public void TareListPagesTheWeighingsOfTheWindow()
