@@ -48,6 +48,7 @@ namespace Shell.Tests
 
                 Click(form, "btnUpload");
                 Assert.Equal(5L, Convert.ToInt64(ShellFixture.Scalar(signDb, "SELECT DATA_STATE_CODE FROM DRARELOR_SIGN WHERE BILL_CODE = @p0", "778800112233")));
+                Assert.Equal("已上传", ShellFixture.Scalar(signDb, "SELECT DATA_STATE FROM DRARELOR_SIGN WHERE BILL_CODE = @p0", "778800112233"));
                 string stored = File.ReadAllText(Path.Combine(ShellFixture.Dir, "ServerData", "pda", "signs", "778800112233.txt"));
                 Assert.Contains("NA=本人", stored);
 

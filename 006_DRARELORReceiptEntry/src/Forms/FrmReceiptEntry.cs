@@ -20,11 +20,6 @@ namespace DRARELOR.ReceiptEntry
         /// </summary>
         private static readonly byte SignType = (byte)SIGN_TYPE.SIGN_MAN.GetHashCode();
 
-        /// <summary>
-        /// 上传成功后的数据状态（DRARELOR_SIGNManager.UpdateLocalSignsState）
-        /// </summary>
-        private const decimal Uploaded = 5;
-
         private DRARELOR_SIGNManager signManager;
 
         private string billRule;
@@ -108,7 +103,7 @@ namespace DRARELOR.ReceiptEntry
             int success = 0, fail = 0;
             foreach (DRARELOR_SIGNEntity entity in signManager.GetAllSignList(SignType))
             {
-                if (entity.DATA_STATE_CODE == Uploaded)
+                if (entity.DATA_STATE_CODE == EnumSignUpload_States.Uploaded)
                 {
                     continue;
                 }

@@ -23,11 +23,6 @@ namespace DRARELOR.ReceiptEntry
         /// </summary>
         private const byte SignType = EnumSign_Type.Scan;
 
-        /// <summary>
-        /// 上传成功后的数据状态（DRARELOR_SIGNManager.UpdateLocalSignsState）
-        /// </summary>
-        private const decimal Uploaded = 5;
-
         private static readonly string[] PictureExtensions = { ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff" };
 
         private DRARELOR_SIGNManager signManager;
@@ -127,7 +122,9 @@ namespace DRARELOR.ReceiptEntry
             int success = 0, fail = 0;
             foreach (DRARELOR_SIGNEntity entity in signManager.GetAllSignList(SignType))
             {
-                if (entity.DATA_STATE_CODE == Uploaded)
+                // A failed picture post is stored with code 5 too (EnumPictureUpload_States.PictureFailed): only the
+                // rows UpdateLocalSignsState marked 已上传 are skipped.
+                if (entity.DATA_STATE_CODE == EnumSignUpload_States.Uploaded && entity.DATA_STATE == EnumSignUpload_States.SignUpload_StatesShow(EnumSignUpload_States.Uploaded))
                 {
                     continue;
                 }

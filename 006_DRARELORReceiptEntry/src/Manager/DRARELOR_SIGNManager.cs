@@ -126,8 +126,8 @@ namespace DRARELOR.ReceiptEntry.Manager
             filters.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldBILL_CODE, billCodeArray));
             filters.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldSIGN_TYPE, signType));
             List<KeyValuePair<string, object>> properties = new List<KeyValuePair<string, object>>();
-            // Both branches write state code 5, so every successful batch upload gets the same
-            // code whatever the sign type.
+            // Both branches write state code 5 (EnumSignUpload_States.Uploaded), so every successful
+            // batch upload gets the same code whatever the sign type; the shown state follows it.
             if (signType == ((Byte)SIGN_TYPE.SIGN_MAN.GetHashCode()))
             {
                 properties.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldDATA_STATE_CODE, (Byte)5));
@@ -136,6 +136,7 @@ namespace DRARELOR.ReceiptEntry.Manager
             {
                 properties.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldDATA_STATE_CODE, (Byte)5));
             }
+            properties.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldDATA_STATE, EnumSignUpload_States.SignUpload_StatesShow(EnumSignUpload_States.Uploaded)));
             new BaseManager(new SqLiteHelper(DRARELORDataBaseUtil.DRARELORSignSqliteConnection), DRARELOR_SIGNEntity.TableName).SetProperty(filters, properties);
         }
 

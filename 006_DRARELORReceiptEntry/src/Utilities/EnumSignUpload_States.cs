@@ -16,7 +16,10 @@ namespace DRARELOR.ReceiptEntry.Utilities
 
         public const byte NoSignMan = 4;
 
-        public const byte UploadFailed = 5;
+        /// <summary>
+        /// 已上传：DRARELOR_SIGNManager.UpdateLocalSignsState 在上传成功后写入的状态
+        /// </summary>
+        public const byte Uploaded = 5;
 
         public const byte BillCodeError = 6;
 
@@ -57,8 +60,8 @@ namespace DRARELOR.ReceiptEntry.Utilities
                         return "签收检查失败";
                     case EnumSignUpload_States.NoSignMan:
                         return "待填写签收人";
-                    case EnumSignUpload_States.UploadFailed:
-                        return "签收数据上传失败";
+                    case EnumSignUpload_States.Uploaded:
+                        return "已上传";
                     case EnumSignUpload_States.BillCodeError:
                         return "警告：非法单号，请举报至010-55501234，有奖励，不举报会被处罚哦！";
                     case EnumSignUpload_States.BillCodeReturn:
@@ -100,8 +103,8 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 case "待填写签收人":
                     type = EnumSignUpload_States.NoSignMan;
                     break;
-                case "签收数据上传失败":
-                    type = EnumSignUpload_States.UploadFailed;
+                case "已上传":
+                    type = EnumSignUpload_States.Uploaded;
                     break;
                 case "警告：非法单号，请举报至010-55501234，有奖励，不举报会被处罚哦！":
                     type = EnumSignUpload_States.BillCodeError;
