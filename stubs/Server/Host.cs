@@ -33,6 +33,7 @@ namespace StubServer
             Directory.CreateDirectory(DataDir);
             routes = typeof(Host).Assembly.GetTypes()
                 .Where(t => typeof(IRoute).IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface)
+                .OrderBy(t => t.Name, StringComparer.Ordinal) // tried by name: a narrower route may come before the area it sits in
                 .Select(t => (IRoute)Activator.CreateInstance(t)).ToArray();
             // Any host name on this port: programs whose settings send their requests through this stand-in as a proxy
             // (absolute URI and the named service's Host header) reach the routes too.
