@@ -1166,7 +1166,7 @@ namespace DRARELOR.Scan.ClientData.Services.FrmServices
                     {
                         return;
                     }
-                    Process.Start(url);
+                    OpenUrl(url);
                 }
                 catch (Exception e)
                 {
@@ -1193,7 +1193,7 @@ namespace DRARELOR.Scan.ClientData.Services.FrmServices
                     {
                         return;
                     }
-                    Process.Start(url);
+                    OpenUrl(url);
                 }
                 catch (Exception e)
                 {
@@ -1221,7 +1221,7 @@ namespace DRARELOR.Scan.ClientData.Services.FrmServices
                     {
                         return;
                     }
-                    Process.Start(string.Format(url, url, setting.DeviceKey));
+                    OpenUrl(string.Format(url, url, setting.DeviceKey));
                 }
                 catch (Exception e)
                 {
@@ -1409,6 +1409,16 @@ namespace DRARELOR.Scan.ClientData.Services.FrmServices
                 PreviewCheckPassed = true;
                 callBack.Invoke();
             }
+        }
+
+        /// <summary>
+        /// 用默认浏览器打开地址。Mono 6 under Linux no longer hands Process.Start(url) to the desktop's opener ("Cannot find
+        /// the specified file"): there the address goes to xdg-open.
+        /// </summary>
+        private static void OpenUrl(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + url + "\"");
+            else Process.Start(url);
         }
 
         /// <summary>
