@@ -9,6 +9,7 @@ using NewLife.Xml;
 using DRARELOR.Scan.Client;
 using DRARELOR.Scan.Client.Services;
 using DRARELOR.Scan.Client.ScanForm;
+using DRARELOR.Scan.ClientData.AppServices;
 using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体;
 using DRARELOR.Scan.ClientData.Common.Core.Enums;
@@ -43,6 +44,7 @@ namespace ScanClient.Tests
             var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
             if (Directory.Exists(Path.Combine(data, "bill"))) Directory.Delete(Path.Combine(data, "bill"), true);
             File.Delete(Path.Combine(data, "AnyClient.db3"));
+            settings = new System.Collections.Specialized.NameValueCollection(System.Configuration.ConfigurationManager.AppSettings);
             Host = new StubServer.Host(Port, DataDir);
             Host.Start();
             // As Config/Client.config holds them after the first start (the entry assembly here is the test runner,
@@ -75,6 +77,18 @@ namespace ScanClient.Tests
             ObjectContainer.Current.AddSingleton<IZTCheckService>(new ZTCheckService(Factory));
             ObjectContainer.Current.AddSingleton<IScanService>(new ScanDBService(Factory));
             ObjectContainer.Current.AddSingleton(new DRARELOR.Scan.ClientData.Services.Truck.StarTruckService(Factory));
+        }
+
+        private readonly System.Collections.Specialized.NameValueCollection settings;
+
+        /// <summary>
+        /// Puts this test assembly's appSettings back (VenusService reads its key there): under Mono the System.Web
+        /// calls made in process swap the configuration system, after which appSettings read empty.
+        /// </summary>
+        public void RestoreSettings()
+        {
+            foreach (string key in settings.AllKeys)
+                if (System.Configuration.ConfigurationManager.AppSettings[key] == null) System.Configuration.ConfigurationManager.AppSettings.Set(key, settings[key]);
         }
 
         public string ServerFile(string name)
@@ -580,6 +594,84 @@ namespace ScanClient.Tests
                     item.GetType().GetMethod("cxFlatBtnCompltedTruckLoad_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null, EventArgs.Empty });
                 Assert.Contains(task, f.ServerFile("truck-tasks.jsonl"));
             }
+        }
+
+        /// <summary>
+        /// 导出 (nav bar) with two scans uploaded on the open 退件扫描 screen: both are written, with their kind, to the file
+        /// the user picks in the save dialog.
+        /// </summary>
+        [Fact]
+        public void Export_UploadedScansOfTheOpenScreenGoToThePickedFile()
+        {
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            Setting2.Current = new Setting2();
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+            var scan = new ScanDBService(f.Factory);
+            var file = Path.Combine(f.DataDir, "导出.csv");
+            var codes = new[] { ValidCode("70081818181"), ValidCode("70082828282") };
+            using (var main = new MainFormNew { Scan = scan })
+            using (var form = new FrmScanBack(scan) { Factory = f.Factory, User = user, Basic = new BasicDataService(f.Factory), MenuType = MenuEnum.ScanBack, MenuAttr = Extensions.GetAttr<MenuAttribute>(MenuEnum.ScanBack) })
+            {
+                // As MainUIUtil.LoadModuleTab puts the screen beside the home tab.
+                var tabs = Field<TabControl>(main, "MenuTabControl");
+                var page = new TabPage(form.MenuAttr.FrmTitle);
+                form.TopLevel = false;
+                page.Controls.Add(form);
+                tabs.TabPages.Add(page);
+                form.Show();
+                Application.DoEvents();
+                foreach (var code in codes) form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
+                scan.StartTimer();
+                for (var i = 0; i < 100 && form.DataService.GetView().Count(v => v.Result == ResultKinds.Ok) < 2; i++) { Thread.Sleep(200); Application.DoEvents(); }
+                Assert.Equal(2, form.DataService.GetView().Count(v => v.Result == ResultKinds.Ok));
+
+                // The user picks the file in the save dialog, then confirms the 导出成功 box.
+                var dialogs = new System.Windows.Forms.Timer { Interval = 200 };
+                dialogs.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.Modal && b != main).ToList())
+                    {
+                        var all = Descendants(box).ToList();
+                        var name = all.OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".csv"));
+                        if (name == null) { box.DialogResult = DialogResult.OK; continue; }
+                        name.Text = file;
+                        all.OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("保存")).PerformClick();
+                    }
+                };
+                dialogs.Start();
+                try { typeof(MainFormNew).GetMethod("NaviBarPro_Cus_ExportClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null); }
+                finally { dialogs.Stop(); dialogs.Dispose(); }
+            }
+            var rows = File.ReadAllLines(file).Skip(1).Select(l => l.Split(',')).ToArray();
+            Assert.Equal(codes.OrderBy(c => c), rows.Select(r => r.First(c => c.Trim().Length == 12).Trim()).OrderBy(c => c));
+            Assert.All(rows, r => Assert.Contains("退件", r));
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+
+        /// <summary>
+        /// The 工具 menu's addresses (客服电话, 软件下载, 外场验货) and the site's menus come from the back end's Venus
+        /// service, which takes the client's token (signed with the configured key): what the back office publishes there
+        /// is what the client reads.
+        /// </summary>
+        [Fact]
+        public void Venus_ToolAddressesAndSiteMenusComeFromTheBackEnd()
+        {
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            XmlConfig<Setting>.Current.SiteCode = user.Current.SiteCode;  // as the main window sets it after log-on
+            f.RestoreSettings();
+            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "venus-dict.json"),
+                "{\"TBL_EXTRACT_URL\":{\"dataCode\":\"1\",\"dataName\":\"外场验货\",\"remark\":\"http://127.0.0.1/check?device={1}\"}}");
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "venus-menus.json"), "{\"021001\":{\"发件补录\":\"发件补录\"}}");
+
+            Assert.Equal("http://127.0.0.1/check?device={1}", DictionaryInfoService.GetWithoutCache(DictionaryInfoService.TBL_EXTRACT_URL));
+            Assert.Null(DictionaryInfoService.GetWithoutCache(DictionaryInfoService.TBL_SEARCH_URL));
+            Assert.True(MainFormNewService.ExistSubMenu("发件补录"));
+            Assert.False(MainFormNewService.ExistSubMenu("取件扫描"));
         }
 
         [Fact]
