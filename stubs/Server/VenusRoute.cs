@@ -8,7 +8,12 @@
 //                     last one takes the device key as {1}); they point at this stand-in, which answers them with a page
 //   venus-menus.json  the menus each site may use (new_app/menu/system_menus/list?siteCode=): {site: {name: flag}};
 //                     seeded for the two seeded sites with every flag the client names
-// A key or site not in the store is answered {status:false, statusCode:"400"}.
+//   venus-special-config.json  the special settings switched on per site (jnoc/configure): {site: [checkType, …]}
+//   venus-orders.json  the order taken for a bill (org/checkOrderRec, 寄件员): {bill: {empCode, empName}}
+//   venus-real-names.json  the bills whose sender is real-name checked (mall/order/getOrderMessage): [bill, …]
+//   and ScanClientRoute's scans.jsonl, users.json, sites.json: a bill's picker (org/checkPickRec, 揽件员) is the user of
+//   its latest uploaded receipt scan; its destination (sort/getTargetSite) the EndCode of its latest scan naming one
+// A key, site or bill not in the store is answered {status:false, statusCode:"400"}.
 using System;
 using System.IO;
 using System.Linq;
@@ -48,19 +53,75 @@ namespace StubServer
                     + WebUtility.HtmlEncode(ctx.Request.Url.ToString()) + "</p></body></html>", "text/html");
                 return true;
             }
-            if (path != "api/v1/mobile/sys_dict_sel" && path != "api/v1/new_app/menu/system_menus/list") return false;
+            if (!path.StartsWith("api/v1/")) return false;
+            JObject req;
+            try { req = JObject.Parse(body); } catch (JsonException) { req = new JObject(); }
+            var bill = ((string)req["billCode"] ?? query["billCode"] ?? "").Trim();
+            Func<JToken> answer;
+            switch (path.Substring("api/v1/".Length))
+            {
+                case "mobile/sys_dict_sel":
+                    answer = () => Load("venus-dict.json", SeedDict)[query["dataKey"] ?? ""];
+                    break;
+                case "new_app/menu/system_menus/list":
+                    answer = () => Load("venus-menus.json", SeedMenus)[query["siteCode"] ?? ""] is JObject menus
+                        ? new JObject { ["menus"] = menus, ["siteCode"] = query["siteCode"] } : null;
+                    break;
+                case "mobile/jnoc/configure":
+                    answer = () => ((Load("venus-special-config.json", () => new JObject())[(string)req["siteCode"] ?? ""] as JArray)
+                        ?.Any(t => (int)t == (int?)req["checkType"]) == true).ToString().ToLowerInvariant();
+                    break;
+                case "mobile/org/checkpickrec":
+                    answer = () => Scans(bill).LastOrDefault(b => (int?)b["Kind"] == ReceiptKind && !string.IsNullOrEmpty((string)b["UserCode"])) is JToken rec
+                        ? new JObject { ["billCode"] = bill, ["disorsenManCode"] = rec["UserCode"], ["dispatchOrSendMan"] = Named("users.json", "UserCode", (string)rec["UserCode"], "Name"), ["isArrearage"] = false }
+                        : null;
+                    break;
+                case "mobile/org/checkorderrec":
+                    answer = () => Load("venus-orders.json", () => new JObject())[bill] is JObject order
+                        ? new JObject { ["billCode"] = bill, ["empCode"] = order["empCode"], ["empName"] = order["empName"], ["isArrearage"] = false } : null;
+                    break;
+                case "mobile/sort/gettargetsite":
+                    answer = () => Scans(bill).Select(b => ((string)b["EndCode"] ?? "").Trim()).LastOrDefault(c => c.Length > 0) is string end
+                        ? new JObject { ["siteCode"] = end, ["siteName"] = Named("sites.json", "Code", end, "Name") } : null;
+                    break;
+                case "mall/order/getordermessage":
+                    answer = () => bill.Length == 0 ? null
+                        : new JObject { ["billCode"] = bill, ["realName"] = Load("venus-real-names.json", () => new JArray()).Any(b => (string)b == bill) };
+                    break;
+                default:
+                    return false;
+            }
             if (!TokenValid(ctx.Request.Headers["token"]))
             {
                 Answer(ctx, false, "403", "权限认证失败", null);
                 return true;
             }
-            var found = path.EndsWith("sys_dict_sel")
-                ? Load("venus-dict.json", SeedDict)[query["dataKey"] ?? ""]
-                : Load("venus-menus.json", SeedMenus)[query["siteCode"] ?? ""] is JObject menus
-                    ? new JObject { ["menus"] = menus, ["siteCode"] = query["siteCode"] } : null;
+            var found = answer();
             if (found == null) Answer(ctx, false, "400", "没有数据", null);
             else Answer(ctx, true, "200", "请求成功", found);
             return true;
+        }
+
+        /// <summary>ScanKinds.Receipt.</summary>
+        private const int ReceiptKind = 1;
+
+        /// <summary>The bill's uploaded scans (ScanClientRoute's scans.jsonl), oldest first.</summary>
+        private static JToken[] Scans(string billCode)
+        {
+            var file = Path.Combine(Host.DataDir, "ScanClient", "scans.jsonl");
+            string[] lines;
+            lock (_lock) lines = File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+            return lines.Where(l => l.Trim().Length > 0).Select(l => JObject.Parse(l)["Bill"])
+                .Where(b => b != null && string.Equals(((string)b["Code"] ?? "").Trim(), billCode, StringComparison.OrdinalIgnoreCase)).ToArray();
+        }
+
+        /// <summary>A field of the record with the given code in one of ScanClientRoute's lists (users.json, sites.json).</summary>
+        private static string Named(string list, string key, string code, string field)
+        {
+            var file = Path.Combine(Host.DataDir, "ScanClient", list);
+            JToken items;
+            lock (_lock) items = File.Exists(file) ? JToken.Parse(File.ReadAllText(file)) : new JArray();
+            return (string)items.FirstOrDefault(i => string.Equals((string)i[key], code, StringComparison.OrdinalIgnoreCase))?[field] ?? code;
         }
 
         /// <summary>The token is the sender's milliseconds (0-999), encrypted with the public key.</summary>
