@@ -201,10 +201,12 @@ namespace DRARELOR.KDGJPrint
             this.labelControl2.Text = "创建时间";
             this.dateEdit1.Location = new System.Drawing.Point(276, 6);
             this.dateEdit1.Size = new System.Drawing.Size(110, 20);
+            this.dateEdit1.Properties.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.dateEdit_ParseEditValue);
             this.labelControl3.Location = new System.Drawing.Point(392, 10);
             this.labelControl3.Text = "至";
             this.dateEdit2.Location = new System.Drawing.Point(412, 6);
             this.dateEdit2.Size = new System.Drawing.Size(110, 20);
+            this.dateEdit2.Properties.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.dateEdit_ParseEditValue);
             this.labelControl4.Location = new System.Drawing.Point(216, 44);
             this.labelControl4.Text = "收件人";
             this.textEdit1.Location = new System.Drawing.Point(276, 40);

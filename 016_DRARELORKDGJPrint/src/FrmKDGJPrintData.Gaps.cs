@@ -28,6 +28,12 @@ namespace DRARELOR.KDGJPrint
             Load += btnClearData_Click;
         }
 
+        /// <summary>创建时间: the boxes hold the chosen date as text (yyyy-MM-dd), as 查询 reads them</summary>
+        private void dateEdit_ParseEditValue(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
+        {
+            if (e.Value is DateTime d) { e.Value = d.ToString("yyyy-MM-dd"); e.Handled = true; }
+        }
+
         /// <summary>
         /// 按默认模板打印运单(模板、字段、记录由 LoadTemplet 之外的默认模板、BindReportFields、FillReportData 完成)
         /// </summary>

@@ -244,9 +244,12 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (value is string s) value = ParseDate(s);
-                SetEditValue(value, true);
+                SetEditValue(Parsed(value), true);
             }
         }
+
+        /// <summary>A date read from text or the calendar, as the Properties' ParseEditValue handlers store it.</summary>
+        private object Parsed(object d) { return d == null ? null : Properties.RaiseParseEditValue(this, d); }
 
         private static object ParseDate(string s)
         {
@@ -268,14 +271,14 @@ namespace DevExpress.XtraEditors
             // typed text becomes the value once it reads as a date (or is emptied)
             if (string.IsNullOrWhiteSpace(text)) { SetEditValue(null, false); return; }
             var d = ParseDate(text);
-            if (d != null && inner != null && !inner.Focused) SetEditValue(d, false);
-            else if (d != null && text.Length >= Properties.DateFormat.Length) SetEditValue(d, false);
+            if (d != null && inner != null && !inner.Focused) SetEditValue(Parsed(d), false);
+            else if (d != null && text.Length >= Properties.DateFormat.Length) SetEditValue(Parsed(d), false);
         }
 
         protected override void OnInnerLeave()
         {
             var d = ParseDate(inner.Text);
-            if (d != null) SetEditValue(d, true); else if (string.IsNullOrWhiteSpace(inner.Text)) SetEditValue(null, true); else UpdateDisplay();
+            if (d != null) SetEditValue(Parsed(d), true); else if (string.IsNullOrWhiteSpace(inner.Text)) SetEditValue(null, true); else UpdateDisplay();
         }
 
         protected override Control CreatePopupControl()
@@ -287,7 +290,7 @@ namespace DevExpress.XtraEditors
             cal.DateSelected += (s, e) =>
             {
                 DateTime old = EditValue is DateTime o ? o : DateTime.MinValue;
-                SetEditValue(e.Start.Date + old.TimeOfDay, true);
+                SetEditValue(Parsed(e.Start.Date + old.TimeOfDay), true);
                 ChoiceMade();
             };
             cal.Size = cal.PreferredSize;
