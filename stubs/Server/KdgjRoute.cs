@@ -3,7 +3,8 @@
 // by default 13800138000:123456, and hands out a token that the other calls must carry.
 // The store is DataDir/kdgj: shops/<user>.json (the user's shops), orders/<user>.json (what the client uploads),
 // addressbook/<user>.json, neworders/<user>.json (the user's platform orders, kdgj.orderQueryInfo / kdgj.orderModifyInfo:
-// an order put in the recycle bin has enabled "1"), settings (*.txt) such as NewServerVersion.txt and LoginConfiguration.txt.
+// an order put in the recycle bin has enabled "1"), settings (*.txt) such as NewServerVersion.txt and LoginConfiguration.txt,
+// and the published base data: areas.json and templates/ (templates.json and the .grf files), seeded from ServerData/kdgj.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -75,6 +76,21 @@ namespace StubServer
                 case "ZTOKDGJ":
                     Host.Reply(ctx, Action(form));
                     return true;
+                case "GetBaseArea":
+                    // the area list the back office publishes (kdgj/areas.json): one row per province, city and district
+                    Host.Reply(ctx, Result(true, "", Published("areas.json")));
+                    return true;
+                case "GetBaseTemplate":
+                    {
+                        // the published print templates (kdgj/templates/templates.json), each with its file's text
+                        JArray templates = Published(Path.Combine("templates", "templates.json"));
+                        foreach (JObject template in templates.OfType<JObject>())
+                        {
+                            template["Content"] = File.ReadAllText(Path.Combine(Store, "templates", (string)template["FileName"]));
+                        }
+                        Host.Reply(ctx, Result(true, "", templates));
+                        return true;
+                    }
                 case "GetDRARELORBillMatch":
                     // the transfer bill-number match table, kept as text in BillMatch.txt
                     Host.Reply(ctx, Result(true, Setting("BillMatch", ""), null));
@@ -266,6 +282,12 @@ namespace StubServer
             result["PageSize"] = size;
             result["Count"] = found.Count;
             return result.ToString(Formatting.None);
+        }
+
+        private static JArray Published(string name)
+        {
+            string file = Path.Combine(Store, name);
+            return File.Exists(file) ? JArray.Parse(File.ReadAllText(file)) : new JArray();
         }
 
         internal static JArray Load(string area, string user)

@@ -1,4 +1,8 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
 using System.Reflection;
+using System.Threading;
 using DevExpress.XtraEditors;
 using DRARELOR.KDGJPrint;
 using Xunit;
@@ -11,6 +15,57 @@ namespace KDGJPrint.Tests
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Starts the program with the stand-in's published base data and logs on; gives the main window.</summary>
+        internal static string LogOn(KdgjStart start)
+        {
+            start.StartProgram();
+            foreach (string file in Directory.GetFiles(Path.Combine(KdgjStart.Bin, "ServerData", "kdgj"), "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(StubServer.Host.DataDir, file.Substring(KdgjStart.Bin.Length).TrimStart('/').Substring("ServerData/".Length));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target, true);
+            }
+            Assert.NotNull(KdgjStart.WaitForWindow("登 录", 60));
+            KdgjStart.Run("xdotool", "mousemove --window " + KdgjStart.WaitForWindow("账号", 5, true) + " 100 10 click 1");
+            KdgjStart.Run("xdotool", "type --delay 50 13800138000");
+            KdgjStart.Run("xdotool", "key Tab");
+            KdgjStart.Run("xdotool", "type --delay 50 123456");
+            KdgjStart.Run("xdotool", "key Return");
+            string main = KdgjStart.WaitForWindow("欢迎使用", 60);
+            Assert.NotNull(main);
+            return main;
+        }
+
+        internal static string Query(string sql)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(KdgjStart.Bin, "DataBase", "DRARELOR.KDGJBill.db")))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand(sql, connection))
+                    return Convert.ToString(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>基础数据同步 (run by the start after log-on) pulls the published areas, the express company and its
+        /// e-waybill template (file and row) from the stand-in.</summary>
+        [Fact]
+        public void BaseDataSyncPullsAreasExpressAndTemplates()
+        {
+            using (var start = new KdgjStart())
+            {
+                LogOn(start);
+                string template = null;
+                for (int i = 0; i < 30 && string.IsNullOrEmpty(template); i++)
+                {
+                    Thread.Sleep(1000);
+                    template = Query("SELECT t.FILEPATH FROM BaseTemplate t JOIN BaseExpress e ON t.EXPRESSID = e.ID WHERE e.NAME = '中通快递' AND t.LAYER = '电子面单'");
+                }
+                Assert.Equal("\\Template\\ZTOElecBill76x130.grf", template);
+                Assert.True(File.Exists(Path.Combine(KdgjStart.Bin, "Template", "ZTOElecBill76x130.grf")));
+                Assert.Equal("1", Query("SELECT COUNT(1) FROM BaseArea WHERE FullName = '玄武区' AND ParentId = '3201'"));
+            }
         }
 
         /// <summary>打印数据: a date typed or chosen in 创建时间 is held as the text 查询 reads.</summary>

@@ -150,14 +150,14 @@ namespace DRARELOR.KDGJPrint.Model
         public string Remark { get; set; }
 
         /// <summary>
-        /// 面单类型(如 电子面单)
+        /// 面单类型(如 电子面单)：即 Layer，打印对话框按 Layer 筛选电子面单模板
         /// </summary>
-        public string BillType { get; set; }
+        public string BillType { get { return Layer; } set { Layer = value; } }
 
         /// <summary>
-        /// 模板状态(如 有效)
+        /// 模板状态(如 有效)：存于 Width，打印对话框按 Width 取有效模板
         /// </summary>
-        public string Status { get; set; }
+        public string Status { get { return Width; } set { Width = value; } }
 
         /// <summary>
         /// 创建时间
