@@ -27,6 +27,11 @@ PY
     [ -e "$BIN/DataBase/DRARELOR.${n#*:}.db" ] || ln -s "DRARELOR.${n%%:*}.db" "$BIN/DataBase/DRARELOR.${n#*:}.db"
   done
 }
+printer() {  # a printer for the print dialogs: Debian's CUPS with a PDF queue (cups-pdf); the pages still go to PrintSpool/
+  command -v cupsd >/dev/null || return 0
+  lpstat -r 2>/dev/null | grep -q "^scheduler is running" || cupsd 2>/dev/null || return 0
+  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null || true
+}
 gui() {  # a window needs a display: use Xvfb where none is set
   if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono "$@"; else exec mono "$@"; fi
 }
@@ -34,15 +39,16 @@ name="${1:-}"; shift || true
 case "$name" in
   termination) cd "$BIN" && exec mono DRARELOR.Termination.exe "$@" ;;
   server)      cd "$BIN" && exec mono StubServer.exe "$@" ;;
+  printer)     printer; lpstat -p || true ;;
   osk)         cd "$BIN" && exec mono OpenOSKApp.exe "$@" ;;
   scan-client) server; cd "$BIN"; unset MONO_IOMAP; gui DRARELOR.Scan.Client.exe "$@" ;;  # its settings save (File.Replace) fails under MONO_IOMAP
   scan)        server; databases; cd "$BIN" && gui DRARELOR.Scan.exe "$@" ;;
-  kdgj)        server; databases; cd "$BIN" && gui DRARELOR.KDGJPrint.exe "$@" ;;
+  kdgj)        server; databases; printer; cd "$BIN" && gui DRARELOR.KDGJPrint.exe "$@" ;;
   waybill)     server; databases; cd "$BIN" && gui DRARELOR.WayBill.exe "$@" ;;
   shell)       server; databases; cd "$BIN" && gui DRARELOR.CyvaVik.exe "$@" ;;
   telmeren)    server; databases; cd "$BIN" && gui DRARELOR.TelmeRen.exe "$@" ;;
   cyvavik-update) server; cd "$BIN" && gui DRARELOR.CyvaVik.Update.exe "$@" ;;
   scan-update) server; inst="${SCAN_INSTALL:-/tmp/scan-install}"; mkdir -p "$inst/Update"
                cp "$BIN"/DRARELOR.Scan.Update.exe* "$BIN"/*.dll "$inst/Update/"; cd "$inst" && gui Update/DRARELOR.Scan.Update.exe "$@" ;;
-  *) echo "usage: ./run.sh termination|server|osk|scan|scan-client|kdgj|waybill|shell|telmeren|cyvavik-update|scan-update [args]"; exit 2 ;;
+  *) echo "usage: ./run.sh termination|server|printer|osk|scan|scan-client|kdgj|waybill|shell|telmeren|cyvavik-update|scan-update [args]"; exit 2 ;;
 esac

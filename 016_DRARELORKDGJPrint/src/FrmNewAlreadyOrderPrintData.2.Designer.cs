@@ -354,6 +354,7 @@ namespace DRARELOR.KDGJPrint
             // panelControl6
             // 
             this.panelControl6.Controls.Add(this.panelControl7);
+            this.panelControl6.Controls.Add(this.simpleButton1);
             this.panelControl6.Controls.Add(this.simpleButton2);
             this.panelControl6.Controls.Add(this.btnDeleteOrder);
             this.panelControl6.Controls.Add(this.btnSendOrder);
@@ -527,7 +528,6 @@ namespace DRARELOR.KDGJPrint
             this.panelControl4.Controls.Add(this.cbmOrderSource);
             this.panelControl4.Controls.Add(this.lblOrderState);
             this.panelControl4.Controls.Add(this.txtOrders);
-            this.panelControl4.Controls.Add(this.simpleButton1);
             this.panelControl4.Controls.Add(this.labelControl4);
             this.panelControl4.Controls.Add(this.txtStartData);
             this.panelControl4.Controls.Add(this.labelControl1);
@@ -727,9 +727,10 @@ namespace DRARELOR.KDGJPrint
             // 
             // simpleButton1
             // 
-            this.simpleButton1.Location = new System.Drawing.Point(1125, 8);
+            // 查询 stands in the button row, so it stays inside the window beside the query fields' last column
+            this.simpleButton1.Location = new System.Drawing.Point(545, 3);
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(91, 34);
+            this.simpleButton1.Size = new System.Drawing.Size(77, 25);
             this.simpleButton1.TabIndex = 16;
             this.simpleButton1.Text = "查询";
             this.simpleButton1.Click += new System.EventHandler(this.BtnSearch_Click);

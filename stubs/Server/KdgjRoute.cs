@@ -220,6 +220,20 @@ namespace StubServer
                             stored.Add(order);
                         }
                         Save("orders", user, stored);
+                        if (form["action"] == "kdgj.localPrintImportOrder")
+                        {
+                            // a printed local order (its jdpResponse) becomes one of the user's platform orders, as the order screens list them
+                            JArray platform = Load("neworders", user);
+                            foreach (JObject jdp in orders.Select(o => o["jdpResponse"]).OfType<JObject>())
+                            {
+                                var order = (JObject)jdp.DeepClone();
+                                order["id"] = Guid.NewGuid().ToString("N");
+                                order["enabled"] = "0";
+                                order["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                                platform.Add(order);
+                            }
+                            Save("neworders", user, platform);
+                        }
                         // the callers read msg as the upload's own result (status, message, failed/repeated orders)
                         var uploaded = new JObject { ["status"] = true, ["message"] = "上传成功" + orders.Count + "条", ["result"] = new JArray() };
                         return Result(true, uploaded.ToString(Formatting.None), null);
@@ -264,12 +278,14 @@ namespace StubServer
             return Result(false, "不支持的action:" + form["action"], null);
         }
 
-        /// <summary>The orders matching the query's enabled, shop (storeId, -1 for all), order source and creation time, one page of them.</summary>
+        /// <summary>The orders matching the query's enabled (none given: those in neither the recycle bin nor deleted), print status,
+        /// shop (storeId, -1 for all), order source and creation time, one page of them.</summary>
         private static string OrderQuery(JObject req, JArray orders)
         {
             Func<string, string> arg = name => ((string)req[name] ?? "").Trim();
             var found = orders.OfType<JObject>().Where(o =>
-                (arg("enabled") == "" || (string)o["enabled"] == arg("enabled"))
+                (arg("enabled") == "" ? (string)o["enabled"] != "1" && (string)o["enabled"] != "2" : (string)o["enabled"] == arg("enabled"))
+                && (arg("printStatus") == "" || (string)o["printStatus"] == arg("printStatus"))
                 && (arg("storeId") == "" || arg("storeId") == "-1" || (string)o["shopId"] == arg("storeId"))
                 && (arg("ordersource") == "" || (string)o["ordersource"] == arg("ordersource"))
                 && (arg("createDateFrom") == "" || string.CompareOrdinal((string)o["createDate"] ?? "", arg("createDateFrom")) >= 0)

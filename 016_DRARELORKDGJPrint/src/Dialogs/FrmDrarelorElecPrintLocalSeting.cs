@@ -2,10 +2,13 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 
 namespace DRARELOR.KDGJPrint
@@ -54,6 +57,13 @@ namespace DRARELOR.KDGJPrint
         {
             ManagerHelper.SaveMDPrinterName(cmbPrinter.Text, "DZMD");
             ManagerHelper.SaveMDDefaultPrintTemplate("\\Template\\" + cmbTemplate.Text, "DZMD");
+            // 订单打印按 "快递公司编号-模板名称" 取默认电子面单模板(设置 DZMD)
+            BaseTemplateEntity template = new BaseTemplateManager(DBConHelper.DbHelper).GetList<BaseTemplateEntity>(0, null)
+                .FirstOrDefault(t => t.BillType == "电子面单" && Path.GetFileName((t.FilePath ?? string.Empty).Replace('\\', '/')) == cmbTemplate.Text);
+            if (template != null)
+            {
+                UserConfigHelper.SetValue("DZMD", template.ExpressId + "-" + template.Name);
+            }
             XtraMessageBox.Show("保存成功", AppMessage.MSG0000);
             this.Close();
         }
