@@ -10,7 +10,7 @@ using DRARELOR.KDGJPrint.Utilities.Helper;
 namespace DRARELOR.KDGJPrint
 {
     /// <summary>
-    /// 新增/编辑地址簿联系人(寄件人或收件人)；Id 不为空时编辑该联系人
+    /// 新增/编辑地址簿联系人(发件人，联系人管理列出的类型 1)；Id 不为空时编辑该联系人
     /// </summary>
     public class FrmAddSendMan : AddBillForm.BaseForm
     {
@@ -29,7 +29,6 @@ namespace DRARELOR.KDGJPrint
         private TextEdit txtCompany;
         private TextEdit txtPostcode;
         private TextEdit txtRemark;
-        private RadioGroup rgType;
         private CheckEdit chkDefault;
         private SimpleButton btnSave;
         private SimpleButton btnCancel;
@@ -49,7 +48,6 @@ namespace DRARELOR.KDGJPrint
             this.txtCompany = new TextEdit();
             this.txtPostcode = new TextEdit();
             this.txtRemark = new TextEdit();
-            this.rgType = new RadioGroup();
             this.chkDefault = new CheckEdit();
             this.btnSave = new SimpleButton();
             this.btnCancel = new SimpleButton();
@@ -69,12 +67,6 @@ namespace DRARELOR.KDGJPrint
                 this.Controls.Add(edits[i]);
             }
             this.txtArea.Properties.NullValuePrompt = "格式：江苏省-苏州市-吴中区";
-            this.rgType.Name = "rgType";
-            this.rgType.Location = new Point(85, 252);
-            this.rgType.Size = new Size(200, 26);
-            this.rgType.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("1", "寄件人"));
-            this.rgType.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("0", "收件人"));
-            this.rgType.EditValue = "1";
             this.chkDefault.Name = "chkDefault";
             this.chkDefault.Text = "默认";
             this.chkDefault.Location = new Point(295, 255);
@@ -89,7 +81,6 @@ namespace DRARELOR.KDGJPrint
             this.btnCancel.Location = new Point(300, 290);
             this.btnCancel.Size = new Size(85, 27);
             this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.Controls.Add(this.rgType);
             this.Controls.Add(this.chkDefault);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnCancel);
@@ -120,7 +111,6 @@ namespace DRARELOR.KDGJPrint
             txtCompany.Text = entity.Company;
             txtPostcode.Text = entity.Postcode;
             txtRemark.Text = entity.Remark;
-            rgType.EditValue = entity.Issendorreceive == "1" ? "1" : "0";
             chkDefault.Checked = entity.IsDefault == "1";
         }
 
@@ -149,7 +139,8 @@ namespace DRARELOR.KDGJPrint
             entity.Company = txtCompany.Text.Trim();
             entity.Postcode = txtPostcode.Text.Trim();
             entity.Remark = txtRemark.Text.Trim();
-            entity.Issendorreceive = Convert.ToString(rgType.EditValue);
+            // 联系人管理 lists, and 下单/导入 look up the default sender among, the contacts of type 1
+            entity.Issendorreceive = "1";
             entity.IsDefault = chkDefault.Checked ? "1" : "0";
             if (string.IsNullOrEmpty(Id))
             {

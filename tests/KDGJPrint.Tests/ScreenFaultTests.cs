@@ -4,7 +4,9 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using DevExpress.XtraEditors;
+using DotNet.Utilities;
 using DRARELOR.KDGJPrint;
+using DRARELOR.KDGJPrint.Utilities.Helper;
 using Xunit;
 
 namespace KDGJPrint.Tests
@@ -36,6 +38,18 @@ namespace KDGJPrint.Tests
             string main = KdgjStart.WaitForWindow("欢迎使用", 60);
             Assert.NotNull(main);
             return main;
+        }
+
+        /// <summary>Points the program's database helper at a fresh bill database made from the shipped schema.</summary>
+        private static void UseFreshDatabase()
+        {
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+        }
+
+        private static void Invoke(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
 
         internal static string Query(string sql)
@@ -80,6 +94,23 @@ namespace KDGJPrint.Tests
                 begin.EditValue = new System.DateTime(2017, 5, 21);
                 Assert.Equal("2017-05-21", (string)begin.EditValue);
             }
+        }
+    
+        /// <summary>联系人管理 新增: a contact saved from the add dialog is one the address book lists.</summary>
+        [Fact]
+        public void AddedContactIsListedInTheAddressBook()
+        {
+            UseFreshDatabase();
+            BaseSystemInfo.CurrentUserName = "13800138000";
+            using (var form = new FrmAddSendMan())
+            {
+                Field<TextEdit>(form, "txtRealname").Text = "张三";
+                Field<TextEdit>(form, "txtMobile").Text = "13900000001";
+                Field<TextEdit>(form, "txtArea").Text = "浙江省-杭州市-西湖区";
+                Field<TextEdit>(form, "txtAddress").Text = "文三路1号";
+                Invoke(form, "btnSave_Click");
+            }
+            Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrForSendUserCouunt, " REALNAME = '张三' ", "13800138000")));
         }
     }
 }
