@@ -71,10 +71,21 @@ namespace DRARELOR.KDGJPrint
                 }
             }
             DrarelorPrintBillManager manager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
+            Business.DrarelorPrintBillCompleteManager completeManager = new Business.DrarelorPrintBillCompleteManager(DBConHelper.DbHelper);
             foreach (DrarelorPrintBillEntity bill in bills)
             {
                 manager.SetProperty(new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldId, bill.Id),
                     new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldPrintStatus, "打印完成"));
+                // 每打印一张记一条打印完成记录，如打印对话框(FrmPrintDataPTMD)所记
+                completeManager.Add(new DrarelorPrintBillCompleteEntity
+                {
+                    BillCode = bill.BillCode,
+                    OrderNumber = bill.OrderNumber,
+                    CreateOn = DateTime.Now,
+                    CreateUserName = BaseSystemInfo.CurrentNickName,
+                    Layer = "普通面单",
+                    Templatename = Path.GetFileNameWithoutExtension(reportContent.Replace('\\', '/'))
+                });
             }
             return true;
         }

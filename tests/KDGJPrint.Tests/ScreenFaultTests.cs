@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
@@ -6,6 +7,8 @@ using System.Threading;
 using DevExpress.XtraEditors;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using Xunit;
 
@@ -111,6 +114,25 @@ namespace KDGJPrint.Tests
                 Invoke(form, "btnSave_Click");
             }
             Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrForSendUserCouunt, " REALNAME = '张三' ", "13800138000")));
+        }
+    
+        /// <summary>标签打印次数查询 counts a bill printed once from 打印数据 as one print.</summary>
+        [Fact]
+        public void PrintMarkCountsABillPrintedOnce()
+        {
+            UseFreshDatabase();
+            var bill = new DrarelorPrintBillEntity { BillCode = "750000000001", OrderNumber = "DD1", ReceiveMan = "张三", CreateOn = DateTime.Now };
+            new DrarelorPrintBillManager(DBConHelper.DbHelper).Add(bill, true);
+            using (var data = new FrmKDGJPrintData())
+            {
+                data.GetType().GetMethod("PrintBills", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(data, new object[] { new List<DrarelorPrintBillEntity> { bill }, false });
+            }
+            using (var mark = new FrmDrarelorSearchPrintMark())
+            {
+                Field<TextEdit>(mark, "txtBillCode").Text = "750000000001";
+                Invoke(mark, "btnSearch_Click");
+                Assert.Equal("打印次数：1", Field<LabelControl>(mark, "lblResult").Text);
+            }
         }
     }
 }

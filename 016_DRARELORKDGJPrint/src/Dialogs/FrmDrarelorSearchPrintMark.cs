@@ -11,7 +11,7 @@ using DRARELOR.KDGJPrint.Utilities.Helper;
 namespace DRARELOR.KDGJPrint
 {
     /// <summary>
-    /// 标签打印次数查询：按运单号统计打印历史
+    /// 标签打印次数查询：按运单号统计打印完成记录
     /// </summary>
     public class FrmDrarelorSearchPrintMark : BaseForm
     {
@@ -28,8 +28,9 @@ namespace DRARELOR.KDGJPrint
         {
             try
             {
-                DrarelorPrintHistoryManager manager = new DrarelorPrintHistoryManager(DBConHelper.DbHelper);
-                int count = manager.GetDataTable(new KeyValuePair<string, object>(DrarelorPrintHistoryEntity.FieldBillCode, txtBillCode.Text.Trim())).Rows.Count;
+                // the prints the print code records (DRARELOR_PRINT_BILL_COMPLETE, one row a printed bill)
+                Business.DrarelorPrintBillCompleteManager manager = new Business.DrarelorPrintBillCompleteManager(DBConHelper.DbHelper);
+                int count = manager.GetDataTable(new KeyValuePair<string, object>(DrarelorPrintBillCompleteEntity.FieldBillCode, txtBillCode.Text.Trim())).Rows.Count;
                 lblResult.Text = "打印次数：" + count;
             }
             catch (Exception ex)
