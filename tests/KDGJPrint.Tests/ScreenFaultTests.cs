@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
@@ -9,6 +10,7 @@ using DotNet.Utilities;
 using DRARELOR.KDGJPrint;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.UserControl;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using Xunit;
 
@@ -132,6 +134,21 @@ namespace KDGJPrint.Tests
                 Field<TextEdit>(mark, "txtBillCode").Text = "750000000001";
                 Invoke(mark, "btnSearch_Click");
                 Assert.Equal("打印次数：1", Field<LabelControl>(mark, "lblResult").Text);
+            }
+        }
+    
+        /// <summary>报表查询 (FrmHarBorData) lists the ports the bill database ships, the default one marked 是.</summary>
+        [Fact]
+        public void ReportQueryListsTheShippedPorts()
+        {
+            UseFreshDatabase();
+            using (var form = new FrmHarBorData())
+            {
+                var control = Field<HarborControl>(form, "harborControl");
+                control.HarBorataBind();
+                var table = (DataTable)control.gcHarBor.DataSource;
+                Assert.Equal(4, table.Rows.Count);
+                Assert.Equal("是", table.Select("港口名称 = '宁波港'")[0]["默认口岸"]);
             }
         }
     }
