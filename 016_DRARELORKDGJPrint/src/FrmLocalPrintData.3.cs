@@ -15,6 +15,7 @@ using DotNet.Utilities;
 using Newtonsoft.Json;
 using DRARELOR.KDGJPrint.CommonModule.Print;
 using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.CommonModule.AddBillForm;
 using DRARELOR.KDGJPrint.Utilities;
 
 
@@ -97,7 +98,7 @@ namespace DRARELOR.KDGJPrint
                 ShowMessage("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Form f = new FrmAddDrarelorBillData();
+            Form f = new FrmAddDrarelorBillLocalData();
             SetFormOwner(f, this);
             if (ShowFormDialog(f) == DialogResult.OK)
             {

@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.CommonModule.AddBillForm;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
@@ -107,7 +108,7 @@ namespace DRARELOR.KDGJPrint
             }
             else
             {
-                FrmAddDrarelorBillData frmAddDrarelorBillLocalData = new FrmAddDrarelorBillData();
+                FrmAddDrarelorBillLocalData frmAddDrarelorBillLocalData = new FrmAddDrarelorBillLocalData();
                 frmAddDrarelorBillLocalData.Owner = this;
                 frmAddDrarelorBillLocalData.SelectedId = selectedId;
                 if (frmAddDrarelorBillLocalData.ShowDialog() == DialogResult.OK)

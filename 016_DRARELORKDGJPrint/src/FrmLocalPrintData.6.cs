@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DRARELOR.KDGJPrint.AddBillForm;
+using DRARELOR.KDGJPrint.CommonModule.AddBillForm;
 using DevExpress.XtraGrid.Columns;
 using DotNet.Utilities;
 using DevExpress.XtraEditors.Repository;
@@ -243,7 +244,7 @@ namespace DRARELOR.KDGJPrint
             else
             {
                 FrmAddDrarelorBillData frmAddBillOK = null;
-                FrmAddDrarelorBillData frmLocalBill = new FrmAddDrarelorBillData();
+                FrmAddDrarelorBillLocalData frmLocalBill = new FrmAddDrarelorBillLocalData();
                 frmLocalBill.Owner = this;
                 frmLocalBill.SelectedId = Ids_Arr[0];
                 // kQlPNJpTt runs only when the edit dialog returns OK, but rb is called on the
@@ -283,7 +284,7 @@ namespace DRARELOR.KDGJPrint
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            Form form = new FrmImportLocalExcel();
+            Form form = new FrmImportLocalRetailExcel();
             form.Owner = this;
             // kQlPNJpTt runs whether the import dialog returns OK or not. rb is called on the form
             // only on the non-OK path.

@@ -20,9 +20,37 @@ namespace DRARELOR.KDGJPrint
         private SimpleButton btnOK;
         private SimpleButton btnCancel;
 
+        /// <summary>
+        /// 识别出的地址(GetAddress 取)
+        /// </summary>
+        private DrarelorUserEntity recognized;
+
         public FrmRecognitionAddress()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 只识别收件人：隐藏寄件人选项
+        /// </summary>
+        public bool isHideSendBtn
+        {
+            set
+            {
+                if (value)
+                {
+                    rgType.EditValue = "0";
+                    rgType.Visible = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 最近一次识别出的地址(未识别时为 null)
+        /// </summary>
+        public object GetAddress()
+        {
+            return recognized;
         }
 
         private void InitializeComponent()
@@ -76,6 +104,7 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
             entity.FuncCode = Convert.ToString(rgType.EditValue);
+            recognized = entity;
             if (this.Owner != null)
             {
                 this.Owner.Tag = entity;

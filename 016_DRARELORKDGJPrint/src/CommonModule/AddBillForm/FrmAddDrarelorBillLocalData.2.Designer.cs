@@ -13,8 +13,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (vMLhHDndk != null)) {
-                vMLhHDndk.Dispose();
+            if (disposing && (components != null)) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -50,9 +50,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                         }
                         frmRecognition.Tag = null;
                     }
-                    ETZHaeRRq.Enabled = true;
+                    btnAction.Enabled = true;
                 }
-                ETZHaeRRq.Enabled = true;
+                btnAction.Enabled = true;
             }
         }
 
@@ -72,7 +72,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             }
             txtReceiveCompany.Text = userEntity.Company;
             txtRemark.Text = userEntity.Remark;
-            GJDiYRHaa(this, null);
+            txtReceiveAddress_Leave(this, null);
         }
     }
 }

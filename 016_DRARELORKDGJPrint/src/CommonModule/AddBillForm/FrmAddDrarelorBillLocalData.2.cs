@@ -23,53 +23,53 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         {
             // The button stays disabled while the address book is open and is enabled again on
             // cancel and on return.
-            onZDT1HvO.Enabled = false;
+            btnReceiveMan.Enabled = false;
             FrmAddressBook sendman = new FrmAddressBook();
             sendman.Chooses = "选择地址簿信息";
             if (sendman.ShowDialog() == DialogResult.Cancel)
             {
-                onZDT1HvO.Enabled = true;
+                btnReceiveMan.Enabled = true;
                 return;
             }
             if (!string.IsNullOrEmpty(sendman.ChooseId))
             {
                 DrarelorUserManager userManager = new DrarelorUserManager(DBConHelper.DbHelper);
-                DrarelorUserEntity userEntity = (DrarelorUserEntity)userManager.GetEntity(sendman.ChooseId);    //收件人信息
+                DrarelorUserEntity userEntity = userManager.GetObject(sendman.ChooseId);    //收件人信息
                 if (userEntity != null)
                 {
-                    txtReceiveMan.Text = userEntity.UserName;
-                    btnReceivePostcode.Text = userEntity.PostalCode;
+                    txtReceiveMan.Text = userEntity.Realname;
+                    btnReceivePostcode.Text = userEntity.Postcode;
                     txtReceiveCompany.Text = userEntity.Company;
                     // A telephone and a mobile number are joined as "telephone/mobile". When both
                     // are empty, the phone box keeps its earlier text.
-                    if (!string.IsNullOrEmpty(userEntity.MobilePhone) && !string.IsNullOrEmpty(userEntity.TelePhone))
+                    if (!string.IsNullOrEmpty(userEntity.Mobile) && !string.IsNullOrEmpty(userEntity.TelePhone))
                     {
-                        txtReceivePhone.Text = userEntity.TelePhone + "/" + userEntity.MobilePhone;
+                        txtReceivePhone.Text = userEntity.TelePhone + "/" + userEntity.Mobile;
                     }
                     else if (!string.IsNullOrEmpty(userEntity.TelePhone))
                     {
                         txtReceivePhone.Text = userEntity.TelePhone;
                     }
-                    else if (!string.IsNullOrEmpty(userEntity.MobilePhone))
+                    else if (!string.IsNullOrEmpty(userEntity.Mobile))
                     {
-                        txtReceivePhone.Text = userEntity.MobilePhone;
+                        txtReceivePhone.Text = userEntity.Mobile;
                     }
-                    txtReceiveAddress.Text = userEntity.FullAddress;
+                    txtReceiveAddress.Text = userEntity.Address;
                     // This gives "province-city-county"; a missing part leaves its slot empty, as
                     // in "--".
-                    dgvReceiveArea.Text = string.Format("{0}-{1}-{2}",userEntity.ProvinceName,userEntity.CityName,userEntity.CountyName);
+                    dgvReceiveArea.Text = string.Format("{0}-{1}-{2}",userEntity.Province,userEntity.City,userEntity.County);
                 }
                 // This runs whenever an id was chosen, even if no entity was found for it.
                 ManagerHelper.SetLoadDefaultSendMan(true);
                 txtReceiveMan.Focus();
                 txtReceiveMan.SelectAll();
             }
-            onZDT1HvO.Enabled = true;
+            btnReceiveMan.Enabled = true;
         }
         private void FrmAddressBill_FormClosing(object sender, FormClosingEventArgs e)
         {
             // When the flag is false, the form closes with OK and asks nothing.
-            if (!ZYjd1s71V)
+            if (!closeAfterSave)
             {
                 base.DialogResult = DialogResult.OK;
                 return;
@@ -97,7 +97,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         }
         private void clearReceive_Click(object sender, EventArgs e)
         {
-            if ("确定清空收件人信息？".xhDlg(null))
+            if (XtraMessageBox.Show("确定清空收件人信息？", AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 ClearReceiveInfo();
                 txtReceiveMan.Focus();
@@ -116,7 +116,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         }
         private void clearother_Click(object sender, EventArgs e)
         {
-            if ("确定清空其他信息？".xhDlg(null))
+            if (XtraMessageBox.Show("确定清空其他信息？", AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 ClearOtherInfo();
             }
@@ -130,7 +130,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         }
         private void OnDrarelorOutlineSaveData_Click(object sender, EventArgs e)
         {
-            if (K1Dv0nVgF())
+            if (CheckData())
             {
                 SaveData();
             }
@@ -138,7 +138,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         private void validate_Click(object sender, EventArgs e)
         {
             SBColse.Enabled = false;
-            if (!K1Dv0nVgF())
+            if (!CheckData())
             {
                 SBColse.Enabled = true;
                 MessageBox.Show("验证不通过，请按照提示格式进行录单！", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -146,13 +146,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             }
             // The flag is set before saving, so SaveData closes the form through FormClosing
             // instead of showing its own success message.
-            ZYjd1s71V = true;
+            closeAfterSave = true;
             SaveData();
             SBColse.Enabled = true;
         }
         private void SaveData()
         {
-            DrarelorPrintBillEntity entity = dwu();
+            DrarelorPrintBillEntity entity = GetPrintBillEntity();
             if (string.IsNullOrEmpty(PrintBillId))
             {
                 string BillNunber = "GJ";
@@ -162,11 +162,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 // random number zero-padded to 10 digits, 28 characters in all. For example, 42
                 // becomes "0000000042". Next never returns more than 9 digits, so the padded part
                 // always starts with 0.
-                entity.EletronicsBillNo = BillNunber + EwbDatetim + BillNoRandm.ToString().PadLeft(10, '0');
-                RJkW9C8ua.Add(entity, true, false);
+                entity.OrderNumber = BillNunber + EwbDatetim + BillNoRandm.ToString().PadLeft(10, '0');
+                drarelorPrintBillM.Add(entity, true, false);
                 // Close runs FormClosing, which asks the user to confirm in place of a success
                 // message.
-                if (ZYjd1s71V)
+                if (closeAfterSave)
                 {
                     Close();
                 }
@@ -177,9 +177,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 return;
             }
 
-            entity.PrintBillId = PrintBillId;
-            RJkW9C8ua.Update(entity);
-            if (ZYjd1s71V)
+            drarelorPrintBillM.Update(entity);
+            if (closeAfterSave)
             {
                 Close();
             }

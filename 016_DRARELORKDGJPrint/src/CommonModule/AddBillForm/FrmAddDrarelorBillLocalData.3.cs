@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities.Helper;
 
 namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 {
@@ -25,12 +26,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             var isEdit = !string.IsNullOrEmpty(PrintBillId);
             if (isEdit)
             {
-                entity = (DrarelorPrintBillEntity)RJkW9C8ua.GetEntity(PrintBillId);
+                entity = drarelorPrintBillM.GetObject(PrintBillId);
                 entity.ModifiedOn = DateTime.Now;
             }
             else
             {
-                entity.Id = Guid.NewGuid().ToString();
                 string code = "6";
                 // "6".PadLeft(6, '0') yields "000006".
                 entity.Surplus3 = code.PadLeft(6, '0');
@@ -56,7 +56,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             entity.TotalNumber = txtTotalNumber.Text.Trim();
             // Only the first checked option is applied. If none is checked, Surplus4 and both
             // amounts keep the values the entity already had.
-            if (QhbP0w3va.Checked)
+            if (rdoPayType0.Checked)
             {
                 entity.Surplus4 = "1|0";
                 var hasMoney = !string.IsNullOrEmpty(txtMoney.Text.ToString());
@@ -72,7 +72,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                     entity.GOODS_PAYMENT = 0;
                 }
             }
-            else if (p0vpcZu0y.Checked)
+            else if (rdoPayType1.Checked)
             {
                 entity.Surplus4 = "1|1";
                 var hasMoney = !string.IsNullOrEmpty(txtMoney.Text.ToString());
@@ -84,7 +84,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                     entity.TOPAYMENT = 0;
                 }
             }
-            else if (NbimfP8oO.Checked)
+            else if (rdoPayType3.Checked)
             {
                 entity.Surplus4 = "1|3";
                 var hasMoney = !string.IsNullOrEmpty(txtMoney.Text.ToString());
@@ -99,7 +99,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                     entity.GOODS_PAYMENT = 0;
                 }
             }
-            else if (dwq.Checked)
+            else if (rdoPayType4.Checked)
             {
                 entity.Surplus4 = "1|4";
                 var hasMoney = !string.IsNullOrEmpty(txtMoney.Text.ToString());
@@ -115,11 +115,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 }
             }
             entity.Remark = txtRemark.Text.Trim();
-            entity.Surplus2 = GetSelectOrderInfo(dwp).Id.ToString();
-            entity.StoreId = getStoreId().ToString();
-            entity.Surplus5 = GetSelectOrderInfo(dwp).ShopType.ToString();
+            entity.Surplus2 = getStoreId();
+            entity.Surplus5 = GetSelectOrderInfo(cmbShop).PaltformName;
             entity.PrintStatus = "0";
-            entity.GoodsRow = "1";
             entity.BillCode = null;
             entity.CreateOn = DateTime.Now;
             return entity;
@@ -133,7 +131,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         /// </summary>
         private void BuildAddressSummary(DrarelorPrintBillEntity c)
         {
-            var receiveParts = new List<string> { c.ReceiveProvince, dxr(c), c.ReceiveCounty };
+            var receiveParts = new List<string> { c.ReceiveProvince, c.ReceiveCity, c.ReceiveCounty };
             var sendParts = new List<string> { c.SendProvince, c.SendCity, c.SendCounty };
             string summary = string.Concat(string.Join(",", receiveParts), c.ReceiveAddress, string.Join(",", sendParts), c.SendAddress);
             var hasSummary = !string.IsNullOrEmpty(summary);
@@ -156,7 +154,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             {
                 simpleButton1.Enabled = false;
                 string printType = "0";
-                object shop = dwp.EditValue;
+                object shop = cmbShop.EditValue;
                 if (shop == null || string.IsNullOrWhiteSpace(shop.ToString()))
                 {
                     XtraMessageBox.Show("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -165,22 +163,22 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 }
                 // Both a default printer and a default template for "DZMD" must exist before any
                 // entity is built.
-                string printerName = PrinterHelper.GetDefaultPrinter("DZMD");
-                string templateName = PrinterHelper.GetDefaultTemplate("DZMD");
+                string printerName = ManagerHelper.GetMDDefaultPrinter("DZMD");
+                string templateName = ManagerHelper.GetMDDefaultTemplatePath("DZMD");
                 if (string.IsNullOrWhiteSpace(printerName) || string.IsNullOrWhiteSpace(templateName))
                 {
                     XtraMessageBox.Show("请先前往【其他】-【默认打印机】里面设置默认电子面单打印信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     simpleButton1.Enabled = true;
                     return;
                 }
-                if (K1Dv0nVgF())
+                if (CheckData())
                 {
                     bool isEdit;
                     DrarelorPrintBillEntity entity = GetPrintBillEntity();
                     if (!string.IsNullOrEmpty(PrintBillId))
                     {
                         isEdit = true;
-                        entity.Id = dxn(PrintBillId);
+                        entity.Id = Convert.ToDecimal(PrintBillId);
                     }
                     else
                     {
@@ -192,8 +190,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                     }
                     if (entity != null)
                     {
-                        var printForm = new FrmBgElecprintData(GetSelectOrderInfo(dwp), printType, entity, isEdit);
-                        dxs(printForm, this);
+                        var printForm = new FrmBgElecprintData(GetSelectOrderInfo(cmbShop), printType, entity, isEdit);
+                        printForm.Owner = this;
                         printForm.ShopInfos = ShopInfos;
                         // Only an OK result from the print dialog counts as printed.
                         if (printForm.ShowDialog() == DialogResult.OK)
@@ -223,8 +221,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 simpleButton1.Enabled = true;
                 if (!printed)
                 {
-                    t4FMk4bNV();
-                    AtA5Rs7SL();
+                    SBColse.Enabled = true;
                 }
                 // In edit mode the form always closes with OK, whether or not anything was
                 // printed.

@@ -17,7 +17,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         {
             // Runs on every text change, so the area list is refiltered as the user types,
             // matching the full name or simple spelling.
-            GridLookUpEditHelper.FilterLookup(sender, DotNet.Model.BaseAreaEntity.FieldFullName, DotNet.Model.BaseAreaEntity.FieldSimpleSpelling);
+            DGVAreaHelp.SearchAreaName(sender, DotNet.Model.BaseAreaEntity.FieldFullName, DotNet.Model.BaseAreaEntity.FieldSimpleSpelling);
         }
         #endregion
     }

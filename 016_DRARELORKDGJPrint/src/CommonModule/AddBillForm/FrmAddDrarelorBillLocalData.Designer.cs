@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Utilities;
+using DotNet.Utilities;
 
 namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 {
@@ -12,7 +13,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool CheckData()
 		{
-			if (string.IsNullOrWhiteSpace(this.dwp.SelectedItem.ToString()))
+			if (string.IsNullOrWhiteSpace(this.cmbShop.SelectedItem.ToString()))
 			{
 				this.P6URQTNJQ.Visible = true;
 				this.SBColse.Enabled = true;
@@ -20,14 +21,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 			}
 			this.P6URQTNJQ.Visible = false;
 
-			if (this.p0vpcZu0y.Checked && this.IsMoneyMissing())
+			if (this.rdoPayType1.Checked && this.IsMoneyMissing())
 			{
 				ShowFieldTip(this.txtMoney, "代收金额必填");
 				this.txtMoney.Focus();
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (this.NbimfP8oO.Checked && this.IsMoneyMissing())
+			if (this.rdoPayType3.Checked && this.IsMoneyMissing())
 			{
 				ShowFieldTip(this.txtMoney, "到付金额必填");
 				this.txtMoney.Focus();
@@ -62,56 +63,56 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (this.p0vpcZu0y.Checked && string.IsNullOrEmpty(this.txtMoney.Text))
+			if (this.rdoPayType1.Checked && string.IsNullOrEmpty(this.txtMoney.Text))
 			{
 				this.txtMoney.Focus();
 				ShowFieldTip(this.txtMoney, "代收金额必填");
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (!string.IsNullOrEmpty(this.txtReceiveMan.Text) && !CheckLength(this.txtReceiveMan.Text, 32, 0))
+			if (!string.IsNullOrEmpty(this.txtReceiveMan.Text) && !ValidateUtil.CheckLength(this.txtReceiveMan.Text, 32, 0))
 			{
 				this.txtReceiveMan.Focus();
 				ShowFieldTip(this.txtReceiveMan, "收件人姓名必长度最大为32位");
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (!string.IsNullOrEmpty(this.txtReceivePhone.Text) && !CheckLength(this.txtReceivePhone.Text, 32, 8))
+			if (!string.IsNullOrEmpty(this.txtReceivePhone.Text) && !ValidateUtil.CheckLength(this.txtReceivePhone.Text, 32, 8))
 			{
 				this.txtReceivePhone.Focus();
 				ShowFieldTip(this.txtReceivePhone, "收件电话必长度最大为32位,最小为8位");
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (!CheckLength(this.dgvReceiveArea.Text, 62, 0))
+			if (!ValidateUtil.CheckLength(this.dgvReceiveArea.Text, 62, 0))
 			{
 				this.dgvReceiveArea.Focus();
 				ShowFieldTip(this.dgvReceiveArea, "收件区域必长度最大为62位");
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (!CheckLength(this.txtReceiveAddress.Text, 256, 0))
+			if (!ValidateUtil.CheckLength(this.txtReceiveAddress.Text, 256, 0))
 			{
 				this.txtReceiveAddress.Focus();
 				ShowFieldTip(this.txtReceiveAddress, "收件街道地址必长度最大为256位");
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (!string.IsNullOrWhiteSpace(this.txtReceiveCompany.Text) && !CheckLength(this.txtReceiveCompany.Text, 64, 0))
+			if (!string.IsNullOrWhiteSpace(this.txtReceiveCompany.Text) && !ValidateUtil.CheckLength(this.txtReceiveCompany.Text, 64, 0))
 			{
 				this.txtReceiveCompany.Focus();
 				ShowFieldTip(this.txtReceiveCompany, "收件公司长度最大为64位");
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (!string.IsNullOrWhiteSpace(this.btnReceivePostcode.Text) && !CheckLength(this.btnReceivePostcode.Text, 32, 0))
+			if (!string.IsNullOrWhiteSpace(this.btnReceivePostcode.Text) && !ValidateUtil.CheckLength(this.btnReceivePostcode.Text, 32, 0))
 			{
 				this.btnReceivePostcode.Focus();
 				ShowFieldTip(this.btnReceivePostcode, "收件邮政编码长度最大为32位");
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			if (!string.IsNullOrWhiteSpace(this.txtRemark.Text) && !CheckLength(this.txtRemark.Text, 256, 0))
+			if (!string.IsNullOrWhiteSpace(this.txtRemark.Text) && !ValidateUtil.CheckLength(this.txtRemark.Text, 256, 0))
 			{
 				this.txtRemark.Focus();
 				ShowFieldTip(this.txtRemark, "备注长度最大为256位");

@@ -121,7 +121,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             var shopInfo = GetSelectOrderInfo(cmbShop);
             if (shopInfo != null)
             {
-                strStoreId = (string)shopInfo.ShopSerialID;
+                strStoreId = shopInfo.ShopId;
             }
 
             return strStoreId;
@@ -143,7 +143,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 var areaTable = AreaBiz.GetArea(true);
                 if (areaTable.Rows.Count > 0)
                 {
-                    dgvReceiveArea.InitDateForGridLookUpEdit(areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
+                    DGVAreaHelp.BindArea(dgvReceiveArea, areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
                     dgvReceiveArea.KeyUp += new KeyEventHandler(dgvReceiveArea_KeyUp);
                     dgvReceiveArea.EditValueChanging += new ChangingEventHandler(dgvReceiveArea_EditValueChanging);
                     dgvReceiveArea.Enter += new EventHandler(dgvReceiveArea_Enter);
@@ -151,7 +151,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             }
             catch (Exception ex)
             {
-                LogHelper.WriteError(ex);
+                LogHelper.WriteMyFile(Name, "BindReceiveAreaDataSource", ex);
             }
         }
 
@@ -170,19 +170,19 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         /// <param name="orderNumber"></param>
         private void LoadBillInfo(string serialID, string orderNumber)
         {
-            var drarelorPrintBillEntity = (DrarelorPrintBillEntity)this.drarelorPrintBillM.GetbillInformationById(serialID);
+            var drarelorPrintBillEntity = this.drarelorPrintBillM.GetObject(serialID);
 
-            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.ShopID.ToString()) && !string.IsNullOrEmpty(drarelorPrintBillEntity.STORE_ID.ToString()))
+            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.Surplus2))
             {
                 var flag = ShopInfos.Count > 0;
                 if (flag)
                 {
                     for (int i = 0; i < ShopInfos.Count; i++)
                     {
-                        bool bo = ShopInfos[i].ShopSerialID == drarelorPrintBillEntity.ShopID;
+                        bool bo = ShopInfos[i].ShopId == drarelorPrintBillEntity.Surplus2;
                         if (bo)
                         {
-                            cmbShop.EditValue = string.Concat(ShopInfos[i].SerialNumber, "_", ShopInfos[i].LeaseHold);
+                            cmbShop.EditValue = string.Concat(ShopInfos[i].PaltformName, "_", ShopInfos[i].ShopName);
                             cmbShop.SelectedIndex = i;
                             break;
                         }
@@ -190,32 +190,32 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 }
             }
 
-            txtReceiveMan.Text = drarelorPrintBillEntity.RECEIVE_PRINTERSNAME;
-            txtReceivePhone.Text = drarelorPrintBillEntity.RECEIVE_PHONE;
-            txtReceiveCompany.Text = drarelorPrintBillEntity.RECEIVE_COMPANY;
-            txtReceiveAddress.Text = drarelorPrintBillEntity.RECEIVE_ADDRESS;
-            dgvReceiveArea.Text = string.Format("{0}-{1}-{2}", drarelorPrintBillEntity.RECEIVE_Province, drarelorPrintBillEntity.RECEIVE_City, drarelorPrintBillEntity.RECEIVE_Area).Replace(" ", "");
-            btnReceivePostcode.Text = drarelorPrintBillEntity.RECEIVE_POSTCODE;
-            cmbGoodsName.Text = drarelorPrintBillEntity.PRODUCT_NAME;
-            txtTotalNumber.Text = drarelorPrintBillEntity.COUNT;
-            txtRemark.Text = drarelorPrintBillEntity.REMARK;
+            txtReceiveMan.Text = drarelorPrintBillEntity.ReceiveMan;
+            txtReceivePhone.Text = drarelorPrintBillEntity.ReceivePhone;
+            txtReceiveCompany.Text = drarelorPrintBillEntity.ReceiveCompany;
+            txtReceiveAddress.Text = drarelorPrintBillEntity.ReceiveAddress;
+            dgvReceiveArea.Text = string.Format("{0}-{1}-{2}", drarelorPrintBillEntity.ReceiveProvince, drarelorPrintBillEntity.ReceiveCity, drarelorPrintBillEntity.ReceiveCounty).Replace(" ", "");
+            btnReceivePostcode.Text = drarelorPrintBillEntity.ReceivePostcode;
+            cmbGoodsName.Text = drarelorPrintBillEntity.GoodsName;
+            txtTotalNumber.Text = drarelorPrintBillEntity.TotalNumber;
+            txtRemark.Text = drarelorPrintBillEntity.Remark;
 
-            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.PAYMEMT_TYPE) && drarelorPrintBillEntity.PAYMEMT_TYPE.Contains("|0"))
+            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.Surplus4) && drarelorPrintBillEntity.Surplus4.Contains("|0"))
             {
                 this.rdoPayType0.Checked = true;
                 txtMoney.Text = drarelorPrintBillEntity.TOPAYMENT.ToString();
             }
-            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.PAYMEMT_TYPE) && drarelorPrintBillEntity.PAYMEMT_TYPE.Contains("|3"))
+            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.Surplus4) && drarelorPrintBillEntity.Surplus4.Contains("|3"))
             {
                 this.rdoPayType3.Checked = true;
                 txtMoney.Text = drarelorPrintBillEntity.TOPAYMENT.ToString();
             }
-            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.PAYMEMT_TYPE) && drarelorPrintBillEntity.PAYMEMT_TYPE.Contains("|4"))
+            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.Surplus4) && drarelorPrintBillEntity.Surplus4.Contains("|4"))
             {
                 this.rdoPayType4.Checked = true;
                 txtMoney.Text = drarelorPrintBillEntity.TOPAYMENT.ToString();
             }
-            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.PAYMEMT_TYPE) && drarelorPrintBillEntity.PAYMEMT_TYPE.Contains("|1"))
+            if (!string.IsNullOrEmpty(drarelorPrintBillEntity.Surplus4) && drarelorPrintBillEntity.Surplus4.Contains("|1"))
             {
                 this.rdoPayType1.Checked = true;
                 txtMoney.Text = drarelorPrintBillEntity.GOODS_PAYMENT.ToString();
@@ -244,7 +244,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             }
             else
             {
-                GridLookUpEditHelper.FilterLookup(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
+                DGVAreaHelp.SearchAreaName(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
             }
         }
 
@@ -255,7 +255,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         {
             if (!string.IsNullOrEmpty(dgvReceiveArea.Text))
             {
-                this.Invoke(new MethodInvoker(() => GridLookUpEditHelper.FilterLookup(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling)));
+                this.Invoke(new MethodInvoker(() => DGVAreaHelp.SearchAreaName(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling)));
             }
         }
 
@@ -268,7 +268,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             {
                 return;
             }
-            DRARELOR.KDGJUtil.BaiduAddressEntity baiduAddressEntity = (DRARELOR.KDGJUtil.BaiduAddressEntity)DRARELOR.KDGJUtil.BaiduMapHelper.GetAddress(txtReceiveAddress.Text);
+            BaiduAddressEntity baiduAddressEntity = DRARELOR.KDGJPrint.Utilities.Helper.BaiduAddressApi.GetAddressInfo(txtReceiveAddress.Text);
             if (baiduAddressEntity != null)
             {
                 string areaName = string.Format("{0}-{1}-{2}", baiduAddressEntity.result.addressComponent.province.Trim(), baiduAddressEntity.result.addressComponent.city.Trim(), baiduAddressEntity.result.addressComponent.district.Trim());
@@ -289,7 +289,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 
         private void RefreshViewHandler(object sender, EventArgs e)
         {
-            this.Invoke(new MethodInvoker(RefreshView));
+            this.Invoke(new MethodInvoker(Refresh));
         }
     }
 }

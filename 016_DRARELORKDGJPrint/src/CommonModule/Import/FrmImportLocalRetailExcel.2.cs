@@ -291,17 +291,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
                         foreach (DrarelorPrintBillEntity item in currentPrintBillList)
                         {
-                            if ((string.IsNullOrEmpty(item.SenderAddress) || string.IsNullOrEmpty(item.SenderProvName) || String.IsNullOrEmpty(item.SenderCityName))
-                                && !string.IsNullOrEmpty(item.SenderAreaName))
+                            if ((string.IsNullOrEmpty(item.SendCounty) || string.IsNullOrEmpty(item.SendProvince) || String.IsNullOrEmpty(item.SendCity))
+                                && !string.IsNullOrEmpty(item.SendAddress))
                             {
                                 Thread.Sleep(20);
-                                BaiduAddressEntity baiduAddress = (BaiduAddressEntity)CacheUtil.GetCacheItem(item.SenderAreaName);
+                                BaiduAddressEntity baiduAddress = BaiduAddressApi.GetAddressInfo(item.SendAddress);
                                 if (baiduAddress != null)
                                 {
                                     try
                                     {
-                                        item.Longitude = baiduAddress.Longitude;
-                                        item.Latitude = baiduAddress.Latitude;
+                                        item.SendProvince = baiduAddress.result.addressComponent.province;
+                                        item.SendCity = baiduAddress.result.addressComponent.city;
+                                        item.SendCounty = baiduAddress.result.addressComponent.district;
                                         this.j0tcafRWf.BeginInvoke(new Action(() =>
                                             {
                                                 this.j0tcafRWf.EditValue = Convert.ToInt32(this.j0tcafRWf.EditValue) + 1;
@@ -314,17 +315,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                     }
                                 }
                             }
-                            if ((string.IsNullOrEmpty(item.ReceiverAddress) || string.IsNullOrEmpty(item.ReceiverProvName) || String.IsNullOrEmpty(item.ReceiverCityName))
-                            && !string.IsNullOrEmpty(item.ReceiverAreaName))
+                            if ((string.IsNullOrEmpty(item.ReceiveCounty) || string.IsNullOrEmpty(item.ReceiveProvince) || String.IsNullOrEmpty(item.ReceiveCity))
+                            && !string.IsNullOrEmpty(item.ReceiveAddress))
                             {
                                 Thread.Sleep(100);
-                                BaiduAddressEntity baiduAddress = (BaiduAddressEntity)CacheUtil.GetCacheItem(item.ReceiverAreaName);
+                                BaiduAddressEntity baiduAddress = BaiduAddressApi.GetAddressInfo(item.ReceiveAddress);
                                 if (baiduAddress != null)
                                 {
                                     try
                                     {
-                                        item.ReceiverLongitude = baiduAddress.Longitude;
-                                        item.ReceiverLatitude = baiduAddress.Latitude;
+                                        item.ReceiveProvince = baiduAddress.result.addressComponent.province;
+                                        item.ReceiveCity = baiduAddress.result.addressComponent.city;
+                                        item.ReceiveCounty = baiduAddress.result.addressComponent.district;
                                         this.j0tcafRWf.BeginInvoke(new Action(() =>
                                             {
                                                 this.j0tcafRWf.EditValue = Convert.ToInt32(this.j0tcafRWf.EditValue) + 1;

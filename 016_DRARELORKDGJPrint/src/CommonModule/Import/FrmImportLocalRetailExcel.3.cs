@@ -95,7 +95,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             }
 
             Thread.Sleep(500);
-            TimeSpan ts = HelperDateTime.TimeDiff(DateTime.Now, StartDt);
+            TimeSpan ts = DateTime.Now - StartDt;
             // Hours is the 0–23 part of the span, so whole days are dropped. For example, 1h 2m 3s
             // 45ms shows as " 耗时:1时2分3秒45毫秒". The 500 ms pause above is included in the time
             // shown.
@@ -126,9 +126,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             {
                 // Only threads in exactly these two states are aborted. The dictionary is cleared
                 // either way.
-                if (item.Thread.ThreadState == ThreadState.Running || item.Thread.ThreadState == ThreadState.WaitSleepJoin)
+                if (item.Looker.ThreadState == ThreadState.Running || item.Looker.ThreadState == ThreadState.WaitSleepJoin)
                 {
-                    item.Thread.Abort();
+                    item.Looker.Abort();
                 }
             }
             CheckBillManager.Clear();

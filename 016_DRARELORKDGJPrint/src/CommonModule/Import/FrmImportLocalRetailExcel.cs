@@ -66,36 +66,36 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     flag = false;
                     return flag;
                 }
-                head.BUSS_CODE = GetSelectOrderInfo(dut).Code.ToString();
-                head.STORE_ID = getStoreId();
-                head.FLAG = "1";
-                head.ORDER_TYPE = "2|" + orderType;
-                head.WEIGHT = "0";
-                head.BUSS_TYPE = GetSelectOrderInfo(dut).BussType.ToString();
+                head.Surplus1 = GetSelectOrderInfo(dut).ShopName;
+                head.Surplus2 = getStoreId();
+                head.BillType = "2|" + orderType;
+                head.Surplus4 = head.BillType;
+                head.Weight = "0";
+                head.Surplus5 = GetSelectOrderInfo(dut).PaltformName;
                 // Cells are read by position, so the template column order (0 to 18) must match
                 // these indexes. Convert.ToString turns an empty DBNull cell into "".
-                head.ORDER_NUMBER = Convert.ToString(dataRow[0]).Trim();
+                head.OrderNumber = Convert.ToString(dataRow[0]).Trim();
                 head.GOODS_PAYMENT = 0M;
                 // This has no fallback: a blank or non-numeric cell throws instead of giving a row
                 // error.
                 head.TOPAYMENT = decimal.Parse(dataRow[1].ToString().Trim());
-                head.SENDER_NAME = Convert.ToString(dataRow[2]).Trim();
-                head.SENDER_PHONE = Convert.ToString(dataRow[3]).Trim();
-                head.SENDER_PROVINCE = Convert.ToString(dataRow[4]).Trim();
-                head.SENDER_CITY = Convert.ToString(dataRow[5]).Trim();
-                head.SENDER_COUNTY = Convert.ToString(dataRow[6]).Trim();
-                head.SENDER_ADDRESS = Convert.ToString(dataRow[7]).Trim();
-                head.SENDER_COMPANY = Convert.ToString(dataRow[8]).Trim();
+                head.SendMan = Convert.ToString(dataRow[2]).Trim();
+                head.SendPhone = Convert.ToString(dataRow[3]).Trim();
+                head.SendProvince = Convert.ToString(dataRow[4]).Trim();
+                head.SendCity = Convert.ToString(dataRow[5]).Trim();
+                head.SendCounty = Convert.ToString(dataRow[6]).Trim();
+                head.SendAddress = Convert.ToString(dataRow[7]).Trim();
+                head.SendCompany = Convert.ToString(dataRow[8]).Trim();
 
                 string goodsName = Convert.ToString(dataRow[9]).Trim();
                 bool hasGoodsName = !string.IsNullOrEmpty(goodsName);
                 if (hasGoodsName)
                 {
-                    head.GOODS_NAME = goodsName;
+                    head.GoodsName = goodsName;
                 }
                 else
                 {
-                    head.GOODS_NAME = "物品";
+                    head.GoodsName = "物品";
                 }
 
                 // Empty cells become "0". int.TryParse accepts surrounding spaces, so " 3 " passes
@@ -109,7 +109,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     bool toInt32 = int.TryParse(goodsQuantity, out getGoods);
                     if (toInt32)
                     {
-                        head.GOODS_QUANTITY = goodsQuantity.Trim();
+                        head.TotalNumber = goodsQuantity.Trim();
                     }
                     else
                     {
@@ -126,29 +126,27 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 }
                 else
                 {
-                    head.GOODS_QUANTITY = "0";
+                    head.TotalNumber = "0";
                 }
 
-                head.RECEIVER_NAME = Convert.ToString(dataRow[11]).Trim();
-                head.RECEIVER_PHONE = Convert.ToString(dataRow[12]).Trim();
-                head.RECEIVER_PROVINCE = Convert.ToString(dataRow[13]).Trim();
-                head.RECEIVER_CITY = Convert.ToString(dataRow[14]).Trim();
-                head.RECEIVER_COUNTY = Convert.ToString(dataRow[15]).Trim();
-                head.RECEIVER_ADDRESS = Convert.ToString(dataRow[16]).Trim();
-                head.RECEIVER_COMPANY = Convert.ToString(dataRow[17]).Trim();
-                head.REMARK = Convert.ToString(dataRow[18]).Trim();
-                head.COURIER_NO = BaseInfo.UserName.Trim();
-                head.SERIAL_NO = "";
-                head.CREATEON = DateTime.Now;
+                head.ReceiveMan = Convert.ToString(dataRow[11]).Trim();
+                head.ReceivePhone = Convert.ToString(dataRow[12]).Trim();
+                head.ReceiveProvince = Convert.ToString(dataRow[13]).Trim();
+                head.ReceiveCity = Convert.ToString(dataRow[14]).Trim();
+                head.ReceiveCounty = Convert.ToString(dataRow[15]).Trim();
+                head.ReceiveAddress = Convert.ToString(dataRow[16]).Trim();
+                head.ReceiveCompany = Convert.ToString(dataRow[17]).Trim();
+                head.Remark = Convert.ToString(dataRow[18]).Trim();
+                head.CreateUserName = BaseSystemInfo.UserInfo.UserName;
+                head.CreateOn = DateTime.Now;
                 // The 1-based row number is padded to six digits, for example row 7 gives
                 // "000007". The 100000-row cap keeps it within six digits.
-                head.SERIAL_NO = sequence.ToString().PadLeft(6, '0');
-                head.MOTIF = "";
-                head.PAYMENT_TYPE = "现金";
-                head.PRINT_DATE = null;
+                head.Surplus3 = sequence.ToString().PadLeft(6, '0');
+                head.PaymentType = "现金";
+                head.BillCode = null;
 
                 // 模板没有填写订单号，则生成新的订单号
-                if (string.IsNullOrEmpty(head.ORDER_NUMBER))
+                if (string.IsNullOrEmpty(head.OrderNumber))
                 {
                     // Values are drawn from 1 to 999999999, and columnList keeps them unique
                     // within this import only. The order number is "GJ" plus a 16-digit timestamp
@@ -160,13 +158,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         randNumber = random.Next(1, 1000000000);
                     }
                     columnList.Add(randNumber);
-                    head.ORDER_NUMBER = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") +
+                    head.OrderNumber = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") +
                                         (randNumber.ToString().PadLeft(10, '0'));
                 }
 
                 // This runs after order-number generation, so a bad row still consumes a random
                 // number. The receiver is checked before the sender.
-                if (string.IsNullOrEmpty(head.RECEIVER_NAME.Trim()) || string.IsNullOrEmpty(head.RECEIVER_PHONE.Trim()) || string.IsNullOrEmpty(head.RECEIVER_ADDRESS.Trim()))
+                if (string.IsNullOrEmpty(head.ReceiveMan.Trim()) || string.IsNullOrEmpty(head.ReceivePhone.Trim()) || string.IsNullOrEmpty(head.ReceiveAddress.Trim()))
                 {
                     if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
                     {
@@ -178,7 +176,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     flag = false;
                     return flag;
                 }
-                if (string.IsNullOrEmpty(head.SENDER_NAME.Trim()) || string.IsNullOrEmpty(head.SENDER_PHONE.Trim()) || string.IsNullOrEmpty(head.SENDER_ADDRESS.Trim()))
+                if (string.IsNullOrEmpty(head.SendMan.Trim()) || string.IsNullOrEmpty(head.SendPhone.Trim()) || string.IsNullOrEmpty(head.SendAddress.Trim()))
                 {
                     if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
                     {
