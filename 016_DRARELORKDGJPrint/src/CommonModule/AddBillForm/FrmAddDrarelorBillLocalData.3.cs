@@ -31,9 +31,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             }
             else
             {
-                string code = "6";
-                // "6".PadLeft(6, '0') yields "000006".
-                entity.Surplus3 = code.PadLeft(6, '0');
+                // a new bill is kept locally, not yet uploaded (Surplus3 "1", upload sets "2"), under its creator:
+                // the bills 本地打印数据 lists
+                entity.Surplus3 = "1";
+                entity.CreateUserName = BaseSystemInfo.UserInfo.Code;
                 entity.CreateOn = DateTime.Now;
             }
             entity.ReceiveMan = txtReceiveMan.Text.Trim();
@@ -117,7 +118,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             entity.Remark = txtRemark.Text.Trim();
             entity.Surplus2 = getStoreId();
             entity.Surplus5 = GetSelectOrderInfo(cmbShop).PaltformName;
-            entity.PrintStatus = "0";
+            // not printed yet: 本地打印数据 lists the bills without a print status
+            entity.PrintStatus = null;
             entity.BillCode = null;
             entity.CreateOn = DateTime.Now;
             return entity;
