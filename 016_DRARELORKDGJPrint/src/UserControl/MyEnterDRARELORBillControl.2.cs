@@ -141,7 +141,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             this.btnSaveBill.Enabled = true;
         }
 
-        private DrarelorPrintBillEntity GetPrintBillEntity()
+        protected virtual DrarelorPrintBillEntity GetPrintBillEntity()
         {
             DrarelorPrintBillEntity drarelorPrintBillEntity = new DrarelorPrintBillEntity();
             bool flag = !this.PrintBillId.IsNullOrEmpty();
