@@ -319,7 +319,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
 
                 // A configured template path takes priority; otherwise Template\DRARELORBill.grf is
                 // loaded relative to the current working directory, not the executable folder.
-                string reportStr = (string)SettingUsualHelper.Instance().GetPrintTemplate();
+                string reportStr = ManagerHelper.GetDefaultTemplatePath();
                 if (!string.IsNullOrEmpty(reportStr))
                 {
                     report.LoadFromFile(reportStr);
