@@ -221,14 +221,14 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 entity = new DrarelorPrintBillEntity();
             }
             entity.SendMan = txtSendMan.Text.Trim();
-            entity.SendManPhone = txtSendPhone.Text.Trim();
-            entity.SendManAddress = txtSendAddress.Text.Trim();
+            entity.SendPhone = txtSendPhone.Text.Trim();
+            entity.SendAddress = txtSendAddress.Text.Trim();
             entity.SendCompany = txtSendCompany.Text.Trim();
             entity.SendPostcode = txtSendPostcode.Text.Trim();
             entity.SendDate = "";
             entity.ReceiveMan = txtReceiveMan.Text.Trim();
-            entity.ReceiveManPhone = txtReceivePhone.Text.Trim();
-            entity.ReceiveManAddress = txtReceiveAddress.Text.Trim();
+            entity.ReceivePhone = txtReceivePhone.Text.Trim();
+            entity.ReceiveAddress = txtReceiveAddress.Text.Trim();
             entity.ReceiveCompany = txtReceiveCompany.Text.Trim();
             entity.ReceivePostcode = txtReceivePostcode.Text.Trim();
             // Blank or whitespace-only weight becomes ""; otherwise the raw text is kept
@@ -238,7 +238,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             entity.GoodsName = string.IsNullOrEmpty(txtGoodsName.Text.Trim()) ? "" : txtGoodsName.Text;
             entity.BigPen = "";
             // The order id is stored exactly as typed, without trimming.
-            entity.OrderId = txtOrderId.Text;
+            entity.OrderNumber = txtOrderId.Text;
             if (chkToday.Checked)
             {
                 // Today's date uses the system-wide format, so it may differ from the text the
@@ -266,7 +266,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 entity.ReceiveCity = receiveArea[1];
                 entity.ReceiveCounty = receiveArea[2];
             }
-            entity.PackageDescription = memoPackageDescription.Text.Trim();
+            entity.GOODS_NAMES = memoPackageDescription.Text.Trim();
             return entity;
         }
     }

@@ -13,12 +13,10 @@ using DotNet.Common;
 using DotNet.Utilities;
 using DotNet.ScreenShot; //截图控件
 using System.Windows.Forms.VisualStyles;
-using DRARELOR.KDGJModel.YD;
 using System.Web;
 using Newtonsoft.Json;
 using Xilium.CefGlue;
 using System.Web.Script.Serialization;
-using DRARELOR.KDGJModel.Jobs;
 using DRARELOR.KDGJUtil;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Manager;
