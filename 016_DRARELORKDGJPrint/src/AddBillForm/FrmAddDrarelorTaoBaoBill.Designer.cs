@@ -233,7 +233,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             AddInput("发件日期:", this.dateTimeInput1, 155, 232, 120);
             AddInput("备注:", this.txtRemarkTemp, 360, 232, 250);
             this.chkReceiverIsCompany.Text = "单位";
-            this.chkReceiverIsCompany.Location = new Point(300, 72);
+            this.chkReceiverIsCompany.Location = new Point(690, 72);
             this.chkReceiverIsCompany.Size = new Size(60, 20);
             this.chkOpenAuto.Text = "保存后清空";
             this.chkOpenAuto.Checked = true;

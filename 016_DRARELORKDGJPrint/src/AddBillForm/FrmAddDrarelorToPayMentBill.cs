@@ -5,18 +5,14 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DotNet.Business;
 using DotNet.Utilities;
-using DRARELOR.KDGJPrint.BillForm;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJModel;
 using DevExpress.XtraEditors.Controls;
-using DRARELOR.KDGJModel.Models;
-using DRARELOR.KDGJModel.Manager;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DRARELOR.KDGJModel.Models.Base;
 using grproLib;
 
 namespace DRARELOR.KDGJPrint.AddBillForm

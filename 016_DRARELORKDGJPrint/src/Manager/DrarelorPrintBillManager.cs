@@ -341,9 +341,10 @@ namespace DRARELOR.KDGJPrint.Manager
             // overridden for this table.
             sqlBuilder.SetDBNow(DrarelorPrintBillEntity.FieldCreateOn);
             sqlBuilder.SetDBNow(DrarelorPrintBillEntity.FieldModifiedOn);
-            // Only on SQL Server and Access does EndInsert return the generated identity. On other
+            // On SQL Server, Access and SQLite (the local bill database) EndInsert's answer is returned:
+            // the generated identity, or on SQLite without ReturnId the rows written. On other
             // databases the earlier default stays.
-            if (this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.SqlServer || this.DbHelper.CurrentDbType == CurrentDbType.Access))
+            if (this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.SqlServer || this.DbHelper.CurrentDbType == CurrentDbType.Access || this.DbHelper.CurrentDbType == CurrentDbType.SQLite))
             {
                 sReturnValue = sqlBuilder.EndInsert().ToString();
             }
