@@ -9,6 +9,19 @@ namespace KDGJPrint.Tests
     /// <summary>The ribbon's bill-print buttons (快递单打印 group of the main window): each opens its add-bill screen (run under an X display).</summary>
     public class AddBillScreensTests
     {
+        private static void Execute(string db, string sql)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + db))
+            {
+                connection.Open();
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = sql;
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+
         private static string Query(string db, string sql)
         {
             using (var connection = new SQLiteConnection("Data Source=" + db))
@@ -23,7 +36,7 @@ namespace KDGJPrint.Tests
         }
 
         /// <summary>Logs on and clicks the ribbon button at x of the 快递管家 page; returns the main window.</summary>
-        private static string OpenScreen(KdgjStart start, int x)
+        private static string OpenScreen(KdgjStart start, int x, Action<string> setUp = null)
         {
             string spool = Path.Combine(KdgjStart.Bin, "PrintSpool");
             if (Directory.Exists(spool))
@@ -31,6 +44,7 @@ namespace KDGJPrint.Tests
                 Directory.Delete(spool, true);
             }
             start.StartProgram();
+            setUp?.Invoke(Path.Combine(KdgjStart.Bin, "DataBase", "DRARELOR.KDGJBill.db"));
             Assert.NotNull(KdgjStart.WaitForWindow("登 录", 60));
             Thread.Sleep(2000);
             KdgjStart.Run("xdotool", "type --delay 50 13800138000");
@@ -114,6 +128,47 @@ namespace KDGJPrint.Tests
                 Click(main, 457, 406);                                   // 保存
                 KdgjStart.Run("xdotool", "key Return");
                 Assert.Equal("zhangsan|lisi|DD0001", Query(db, "SELECT SEND_MAN||'|'||RECEIVE_MAN||'|'||ORDER_NUMBER FROM DRARELOR_PRINT_BILL"));
+            }
+        }
+
+        /// <summary>
+        /// 货到付款打印: the default sender is filled in, the receiver taken from the address book, the goods payment
+        /// entered; 保存并打印 gets an e-waybill number from the user's account, stores the bill with it and the payment,
+        /// and prints one page with both.
+        /// </summary>
+        [Fact]
+        public void CashOnDeliveryBillGetsWaybillNumberAndPrints()
+        {
+            using (var start = new KdgjStart())
+            {
+                string db = Path.Combine(KdgjStart.Bin, "DataBase", "DRARELOR.KDGJBill.db");
+                string main = OpenScreen(start, 291, d =>
+                {
+                    string data = Path.Combine(StubServer.Host.DataDir, "kdgj");
+                    Directory.CreateDirectory(Path.Combine(data, "shops"));
+                    Directory.CreateDirectory(Path.Combine(data, "electronic"));
+                    File.WriteAllText(Path.Combine(data, "shops", "13800138000.json"), "[{\"PaltformId\":\"1\",\"PaltformName\":\"本地\",\"ShopId\":\"S001\",\"ShopName\":\"测试店铺\"}]");
+                    File.WriteAllText(Path.Combine(data, "electronic", "13800138000.json"),
+                        "[{\"Id\":\"1\",\"CompanyId\":\"K001\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
+                    const string parameter = "INSERT INTO BaseParameter (ID,CATEGORYCODE,PARAMETERID,PARAMETERCODE,PARAMETERCONTENT,ENABLED,DELETIONSTATECODE) VALUES ";
+                    const string contact = "INSERT INTO DRARELOR_USER (REALNAME,PROVINCE,CITY,COUNTY,ADDRESS,COMPANY,TELEPHONE,MOBILE,ISSENDORRECEIVE,ISDEFAULT,CREATEUSERNAME) VALUES ";
+                    Execute(d, parameter + "('p1','System','System','DZMDDefaultPrinter','热敏打印机','1','0');"
+                             + parameter + "('p2','System','System','DZMDDefaultPrintTemplate','\\Template\\DRARELORBill.grf','1','0');"
+                             + contact + "('张三','上海市','上海市','浦东新区','世纪大道1号','','','13800138000','1','1','13800138000');"
+                             + contact + "('王五','浙江省','杭州市','西湖区','文三路1号','','','13900139000','1','0','13800138000');");
+                });
+                Thread.Sleep(2000);
+                Click(main, 738, 176);                                   // 收件人: 选择地址簿信息
+                Click(main, 80, 150);                                    // 王五
+                Click(main, 713, 40);                                    // 确定
+                Type(main, 136, 575, "88.5");                            // 代收货款
+                Click(main, 741, 509);                                   // 保存并打印
+                Thread.Sleep(12000);
+
+                Assert.Equal("张三|王五|730000000001|88.5", Query(db, "SELECT SEND_MAN||'|'||RECEIVE_MAN||'|'||BILL_CODE||'|'||GOODS_PAYMENT FROM DRARELOR_PRINT_BILL"));
+                string page = File.ReadAllText(Directory.GetFiles(Path.Combine(KdgjStart.Bin, "PrintSpool"), "print-热敏打印机-*")[0]);
+                Assert.Contains("运单号=730000000001", page);
+                Assert.Contains("代收货款=88.5元", page);
             }
         }
     }
