@@ -28,6 +28,12 @@ namespace DRARELOR.KDGJPrint
             Load += btnClearData_Click;
         }
 
+        /// <summary>创建时间: the boxes hold the chosen date as text (yyyy-MM-dd), as 查询 reads them</summary>
+        private void dateEdit_ParseEditValue(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
+        {
+            if (e.Value is DateTime d) { e.Value = d.ToString("yyyy-MM-dd"); e.Handled = true; }
+        }
+
         /// <summary>
         /// 按默认模板打印运单(模板、字段、记录由 LoadTemplet 之外的默认模板、BindReportFields、FillReportData 完成)
         /// </summary>
@@ -65,10 +71,21 @@ namespace DRARELOR.KDGJPrint
                 }
             }
             DrarelorPrintBillManager manager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
+            Business.DrarelorPrintBillCompleteManager completeManager = new Business.DrarelorPrintBillCompleteManager(DBConHelper.DbHelper);
             foreach (DrarelorPrintBillEntity bill in bills)
             {
                 manager.SetProperty(new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldId, bill.Id),
                     new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldPrintStatus, "打印完成"));
+                // 每打印一张记一条打印完成记录，如打印对话框(FrmPrintDataPTMD)所记
+                completeManager.Add(new DrarelorPrintBillCompleteEntity
+                {
+                    BillCode = bill.BillCode,
+                    OrderNumber = bill.OrderNumber,
+                    CreateOn = DateTime.Now,
+                    CreateUserName = BaseSystemInfo.CurrentNickName,
+                    Layer = "普通面单",
+                    Templatename = Path.GetFileNameWithoutExtension(reportContent.Replace('\\', '/'))
+                });
             }
             return true;
         }

@@ -3,7 +3,8 @@
 // by default 13800138000:123456, and hands out a token that the other calls must carry.
 // The store is DataDir/kdgj: shops/<user>.json (the user's shops), orders/<user>.json (what the client uploads),
 // addressbook/<user>.json, neworders/<user>.json (the user's platform orders, kdgj.orderQueryInfo / kdgj.orderModifyInfo:
-// an order put in the recycle bin has enabled "1"), settings (*.txt) such as NewServerVersion.txt and LoginConfiguration.txt.
+// an order put in the recycle bin has enabled "1"), settings (*.txt) such as NewServerVersion.txt and LoginConfiguration.txt,
+// and the published base data: areas.json and templates/ (templates.json and the .grf files), seeded from ServerData/kdgj.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -75,6 +76,21 @@ namespace StubServer
                 case "ZTOKDGJ":
                     Host.Reply(ctx, Action(form));
                     return true;
+                case "GetBaseArea":
+                    // the area list the back office publishes (kdgj/areas.json): one row per province, city and district
+                    Host.Reply(ctx, Result(true, "", Published("areas.json")));
+                    return true;
+                case "GetBaseTemplate":
+                    {
+                        // the published print templates (kdgj/templates/templates.json), each with its file's text
+                        JArray templates = Published(Path.Combine("templates", "templates.json"));
+                        foreach (JObject template in templates.OfType<JObject>())
+                        {
+                            template["Content"] = File.ReadAllText(Path.Combine(Store, "templates", (string)template["FileName"]));
+                        }
+                        Host.Reply(ctx, Result(true, "", templates));
+                        return true;
+                    }
                 case "GetDRARELORBillMatch":
                     // the transfer bill-number match table, kept as text in BillMatch.txt
                     Host.Reply(ctx, Result(true, Setting("BillMatch", ""), null));
@@ -204,6 +220,20 @@ namespace StubServer
                             stored.Add(order);
                         }
                         Save("orders", user, stored);
+                        if (form["action"] == "kdgj.localPrintImportOrder")
+                        {
+                            // a printed local order (its jdpResponse) becomes one of the user's platform orders, as the order screens list them
+                            JArray platform = Load("neworders", user);
+                            foreach (JObject jdp in orders.Select(o => o["jdpResponse"]).OfType<JObject>())
+                            {
+                                var order = (JObject)jdp.DeepClone();
+                                order["id"] = Guid.NewGuid().ToString("N");
+                                order["enabled"] = "0";
+                                order["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                                platform.Add(order);
+                            }
+                            Save("neworders", user, platform);
+                        }
                         // the callers read msg as the upload's own result (status, message, failed/repeated orders)
                         var uploaded = new JObject { ["status"] = true, ["message"] = "上传成功" + orders.Count + "条", ["result"] = new JArray() };
                         return Result(true, uploaded.ToString(Formatting.None), null);
@@ -248,12 +278,14 @@ namespace StubServer
             return Result(false, "不支持的action:" + form["action"], null);
         }
 
-        /// <summary>The orders matching the query's enabled, shop (storeId, -1 for all), order source and creation time, one page of them.</summary>
+        /// <summary>The orders matching the query's enabled (none given: those in neither the recycle bin nor deleted), print status,
+        /// shop (storeId, -1 for all), order source and creation time, one page of them.</summary>
         private static string OrderQuery(JObject req, JArray orders)
         {
             Func<string, string> arg = name => ((string)req[name] ?? "").Trim();
             var found = orders.OfType<JObject>().Where(o =>
-                (arg("enabled") == "" || (string)o["enabled"] == arg("enabled"))
+                (arg("enabled") == "" ? (string)o["enabled"] != "1" && (string)o["enabled"] != "2" : (string)o["enabled"] == arg("enabled"))
+                && (arg("printStatus") == "" || (string)o["printStatus"] == arg("printStatus"))
                 && (arg("storeId") == "" || arg("storeId") == "-1" || (string)o["shopId"] == arg("storeId"))
                 && (arg("ordersource") == "" || (string)o["ordersource"] == arg("ordersource"))
                 && (arg("createDateFrom") == "" || string.CompareOrdinal((string)o["createDate"] ?? "", arg("createDateFrom")) >= 0)
@@ -266,6 +298,12 @@ namespace StubServer
             result["PageSize"] = size;
             result["Count"] = found.Count;
             return result.ToString(Formatting.None);
+        }
+
+        private static JArray Published(string name)
+        {
+            string file = Path.Combine(Store, name);
+            return File.Exists(file) ? JArray.Parse(File.ReadAllText(file)) : new JArray();
         }
 
         internal static JArray Load(string area, string user)

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using DevExpress.XtraEditors;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.UserControl;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+using Xunit;
+
+namespace KDGJPrint.Tests
+{
+    /// <summary>Faults met by use in the built screens, each through the screen's own classes.</summary>
+    public class ScreenFaultTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Starts the program with the stand-in's published base data and logs on; gives the main window.</summary>
+        internal static string LogOn(KdgjStart start)
+        {
+            start.StartProgram();
+            foreach (string file in Directory.GetFiles(Path.Combine(KdgjStart.Bin, "ServerData", "kdgj"), "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(StubServer.Host.DataDir, file.Substring(KdgjStart.Bin.Length).TrimStart('/').Substring("ServerData/".Length));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target, true);
+            }
+            Assert.NotNull(KdgjStart.WaitForWindow("登 录", 60));
+            KdgjStart.Run("xdotool", "mousemove --window " + KdgjStart.WaitForWindow("账号", 5, true) + " 100 10 click 1");
+            KdgjStart.Run("xdotool", "type --delay 50 13800138000");
+            KdgjStart.Run("xdotool", "key Tab");
+            KdgjStart.Run("xdotool", "type --delay 50 123456");
+            KdgjStart.Run("xdotool", "key Return");
+            string main = KdgjStart.WaitForWindow("欢迎使用", 60);
+            Assert.NotNull(main);
+            return main;
+        }
+
+        /// <summary>Points the program's database helper at a fresh bill database made from the shipped schema.</summary>
+        private static void UseFreshDatabase()
+        {
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+        }
+
+        private static void Invoke(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        internal static string Query(string sql)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(KdgjStart.Bin, "DataBase", "DRARELOR.KDGJBill.db")))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand(sql, connection))
+                    return Convert.ToString(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>基础数据同步 (run by the start after log-on) pulls the published areas, the express company and its
+        /// e-waybill template (file and row) from the stand-in.</summary>
+        [Fact]
+        public void BaseDataSyncPullsAreasExpressAndTemplates()
+        {
+            using (var start = new KdgjStart())
+            {
+                LogOn(start);
+                string template = null;
+                for (int i = 0; i < 30 && string.IsNullOrEmpty(template); i++)
+                {
+                    Thread.Sleep(1000);
+                    template = Query("SELECT t.FILEPATH FROM BaseTemplate t JOIN BaseExpress e ON t.EXPRESSID = e.ID WHERE e.NAME = '中通快递' AND t.LAYER = '电子面单'");
+                }
+                Assert.Equal("\\Template\\ZTOElecBill76x130.grf", template);
+                Assert.True(File.Exists(Path.Combine(KdgjStart.Bin, "Template", "ZTOElecBill76x130.grf")));
+                Assert.Equal("1", Query("SELECT COUNT(1) FROM BaseArea WHERE FullName = '玄武区' AND ParentId = '3201'"));
+            }
+        }
+
+        /// <summary>打印数据: a date typed or chosen in 创建时间 is held as the text 查询 reads.</summary>
+        [Fact]
+        public void PrintDataDateBoxesHoldTheDateAsText()
+        {
+            using (var form = new FrmKDGJPrintData())
+            {
+                var begin = Field<DateEdit>(form, "dateEdit1");
+                begin.Text = "2017-05-01";
+                Assert.Equal("2017-05-01", (string)begin.EditValue);
+                begin.EditValue = new System.DateTime(2017, 5, 21);
+                Assert.Equal("2017-05-21", (string)begin.EditValue);
+            }
+        }
+    
+        /// <summary>联系人管理 新增: a contact saved from the add dialog is one the address book lists.</summary>
+        [Fact]
+        public void AddedContactIsListedInTheAddressBook()
+        {
+            UseFreshDatabase();
+            BaseSystemInfo.CurrentUserName = "13800138000";
+            using (var form = new FrmAddSendMan())
+            {
+                Field<TextEdit>(form, "txtRealname").Text = "张三";
+                Field<TextEdit>(form, "txtMobile").Text = "13900000001";
+                Field<TextEdit>(form, "txtArea").Text = "浙江省-杭州市-西湖区";
+                Field<TextEdit>(form, "txtAddress").Text = "文三路1号";
+                Invoke(form, "btnSave_Click");
+            }
+            Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrForSendUserCouunt, " REALNAME = '张三' ", "13800138000")));
+        }
+    
+        /// <summary>标签打印次数查询 counts a bill printed once from 打印数据 as one print.</summary>
+        [Fact]
+        public void PrintMarkCountsABillPrintedOnce()
+        {
+            UseFreshDatabase();
+            var bill = new DrarelorPrintBillEntity { BillCode = "750000000001", OrderNumber = "DD1", ReceiveMan = "张三", CreateOn = DateTime.Now };
+            new DrarelorPrintBillManager(DBConHelper.DbHelper).Add(bill, true);
+            using (var data = new FrmKDGJPrintData())
+            {
+                data.GetType().GetMethod("PrintBills", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(data, new object[] { new List<DrarelorPrintBillEntity> { bill }, false });
+            }
+            using (var mark = new FrmDrarelorSearchPrintMark())
+            {
+                Field<TextEdit>(mark, "txtBillCode").Text = "750000000001";
+                Invoke(mark, "btnSearch_Click");
+                Assert.Equal("打印次数：1", Field<LabelControl>(mark, "lblResult").Text);
+            }
+        }
+    
+        /// <summary>报表查询 (FrmHarBorData) lists the ports the bill database ships, the default one marked 是.</summary>
+        [Fact]
+        public void ReportQueryListsTheShippedPorts()
+        {
+            UseFreshDatabase();
+            using (var form = new FrmHarBorData())
+            {
+                var control = Field<HarborControl>(form, "harborControl");
+                control.HarBorataBind();
+                var table = (DataTable)control.gcHarBor.DataSource;
+                Assert.Equal(4, table.Rows.Count);
+                Assert.Equal("是", table.Select("港口名称 = '宁波港'")[0]["默认口岸"]);
+            }
+        }
+    }
+}
