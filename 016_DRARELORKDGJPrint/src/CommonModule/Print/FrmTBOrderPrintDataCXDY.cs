@@ -322,7 +322,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 XtraMessageBox.Show("系统RpcSs或则Spooler两个打印服务未启动", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
-            string result = PrinterHelperExtend.Printer.GetPrinterStatus(m_GridPPReport.Printer.PrinterName);
+            string result = KDGJPrint.Utilities.PrinterHelperExtend.Printer.GetPrinterStatus(m_GridPPReport.Printer.PrinterName);
             alertControl1.Show(this, AppMessage.MSG0000, m_GridPPReport.Printer.PrinterName + "打印机状态：" + result);
 
             PrinterHelper.OpenPrinterStatusWindow(m_GridPPReport.Printer.PrinterName);

@@ -223,7 +223,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             {
                 XtraMessageBox.Show("系统RpcSs或则Spooler两个打印服务未启动", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            string printerStatus = Utilities.PrinterHelperExtend.Printer.GetPrinterStatus(_rpt.Printer.PrinterName);
+            string printerStatus = KDGJPrint.Utilities.PrinterHelperExtend.Printer.GetPrinterStatus(_rpt.Printer.PrinterName);
             string statusMessage = _rpt.Printer.PrinterName + "打印机状态：" + printerStatus;
             _alertControl.Show(this, AppMessage.MSG0000, statusMessage);
             PrinterHelper.OpenPrinterStatusWindow(_rpt.Printer.PrinterName);
