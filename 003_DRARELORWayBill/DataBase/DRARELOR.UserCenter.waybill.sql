@@ -89,3 +89,15 @@ CREATE TABLE IF NOT EXISTS [BaseOrganize] (
     [DeletionStateCode] NUMBER(1) DEFAULT 0,
     [SortCode] INTEGER
 );
+-- The currency rates (港币 to 人民币) the print-data import converts Hong Kong amounts with (FrmImportDataByDRARELORPrint).
+CREATE TABLE IF NOT EXISTS [ItemsDrarelorCurrencyTransfer] (
+    [Id] decimal(22,0) NOT NULL,
+    [ItemCode] TEXT(20),
+    [ItemName] TEXT(30) NOT NULL,
+    [ItemValue] TEXT(20),
+    [Enabled] INTEGER NOT NULL,
+    [DeletionStateCode] INTEGER,
+    [SortCode] decimal(22,0),
+    [Description] TEXT(800),
+    [ModifiedOn] date,
+    CONSTRAINT [] PRIMARY KEY ([Id]) ON CONFLICT REPLACE);

@@ -51,7 +51,8 @@ namespace WayBill.Tests
                     helper.ExecuteNonQuery("INSERT INTO BaseArea (Id,ParentId,FullName,SimpleSpelling,SortCode,AllowGoodsPay) VALUES"
                         + " ('31',NULL,'上海','sh',1,1),('3101','31','上海市','shs',1,1),('310104','3101','徐汇区','xhq',1,1),"
                         + " ('11',NULL,'北京','bj',2,1),('1101','11','北京市','bjs',1,1),('110108','1101','海淀区','hdq',1,1);"
-                        + " INSERT INTO SystemParameter (Id,CategoryCode,ParameterId,ParameterCode,ParameterContent) VALUES ('1','System','DRARELOR','AllBillRule','^7\\d{11}$');");
+                        + " INSERT INTO SystemParameter (Id,CategoryCode,ParameterId,ParameterCode,ParameterContent) VALUES ('1','System','DRARELOR','AllBillRule','^7\\d{11}$'),"
+                        + " ('2','System','DRARELOR','ElecBill','^E\\d{11}$'), ('3','System','DRARELOR','GoodsPay','^H\\d{9}$');");
                 }
                 BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "001", UserName = "tester", NickName = "tester", RealName = "测试", CompanyId = "21", CompanyCode = "021", CompanyName = "上海网点", OpenId = "open" };
                 ready = true;
@@ -362,6 +363,93 @@ namespace WayBill.Tests
             }
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2"));
             Assert.True(BillHelper.DeleteBills(new[] { "790000000001" }));
+        }
+        /// <summary>A workbook (.xls) with the given header row (row 1) and rows starting at the given row.</summary>
+        private static string Workbook(string name, string[] header, int firstRow, params string[][] rows)
+        {
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = book.CreateSheet("Sheet1");
+            var all = new List<string[]> { header };
+            for (int i = 1; i < firstRow; i++) all.Add(new string[0]);
+            all.AddRange(rows);
+            for (int r = 0; r < all.Count; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (int c = 0; c < all[r].Length; c++) row.CreateCell(c).SetCellValue(all[r][c]);
+            }
+            string file = Path.Combine(Dir, name + ".xls");
+            using (var stream = File.Create(file)) book.Write(stream);
+            return file;
+        }
+
+        /// <summary>下载导入模板: the shipped Template/ImportBill.xls has the 25 columns 导入运单 checks, and a copy filled from
+        /// its fourth row is read (.xls) and imported as bills.</summary>
+        [Fact]
+        public void ImportTemplate_FilledTemplateIsReadAndImported()
+        {
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "ImportBill.xls");
+            DataTable header = ExcelHelper.ExcelToDataTableSheetIndex(template, 0, 0);
+            Assert.Equal(25, header.Columns.Count);
+            Assert.Equal("运单编号", header.Columns[0].Caption);
+            Assert.Equal("短信状态（填写“是”或者“否”）", header.Columns[24].Caption);
+            string filled = Workbook("filled", header.Columns.Cast<DataColumn>().Select(c => c.Caption).ToArray(), 3,
+                new[] { "760000000001", "", "1", "王五", "13700000000", "上海", "上海市", "徐汇区", "漕溪路200号", "赵六", "13600000000", "北京", "北京市", "海淀区", "中关村大街2号", "文件", "1", "10" });
+            DataTable rows = ExcelHelper.ExcelToDataTable(filled, 28, 0, 3);
+            Assert.Equal(1, rows.Rows.Count);
+            var imported = new List<DRARELOR_BILLEntityExtend>();
+            var errors = new List<ApplicationErrorInfo>();
+            using (var form = new FrmImportData())
+            {
+                Assert.True(form.ImportToLocal(rows, ref imported, ref errors));
+            }
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '760000000001' AND TRAN_FEE = 10"));
+            Assert.True(BillHelper.DeleteBills(new[] { "760000000001" }));
+        }
+
+        /// <summary>导入打印数据: a workbook with the header the import lists is read with those column names and its row
+        /// imported as a bill.</summary>
+        [Fact]
+        public void PrintDataImport_WorkbookWithTheListedHeaderIsImported()
+        {
+            string[] header =
+            {
+                "收件人姓名", "收件电话", "收件省份", "收件城市", "收件区县", "收件人详细地址", "大头笔", "单号", "订单号", "到付款", "代收货款", "收件人单位",
+                "目的地", "收件人邮编", "发件人姓名", "发件电话", "始发地", "发件省份", "发件城市", "发件区县", "发件详细地址", "发件日期", "发件网点", "发件单位", "发件部门", "发件邮编", "创建时间",
+                "物品类型", "长", "宽", "高", "重量", "付款方式", "运费", "数量", "电子面单类型", "打印状态1", "打印状态", "备注"
+            };
+            string file = Workbook("print", header, 1,
+                new[] { "赵六", "13600000000", "北京", "北京市", "海淀区", "中关村大街2号", "", "780000000031", "", "", "", "", "", "", "王五", "13700000000", "", "上海", "上海市", "徐汇区", "漕溪路200号",
+                        "", "", "", "", "", "", "文件", "", "", "", "1", "", "10" });
+            DataTable rows = ExcelHelper.ExcelToDataTable(file, 36, 0, 1);
+            Assert.Equal(header, rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            var imported = new List<DRARELOR_BILLEntityExtend>();
+            var errors = new List<ApplicationErrorInfo>();
+            using (var form = new FrmImportDataByDRARELORPrint())
+            {
+                form.ImportToLocal(rows, ref imported, ref errors);
+            }
+            Assert.Empty(errors.Select(e => e.ErrorInfo));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '780000000031' AND RECEIVE_MAN = '赵六'"));
+            Assert.True(BillHelper.DeleteBills(new[] { "780000000031" }));
+        }
+
+        /// <summary>打印 in the print view: the bills it shows are printed, a page into PrintSpool/.</summary>
+        [Fact]
+        public void BillPrintViewPrintsItsBillsToTheSpool()
+        {
+            var bills = new DataTable();
+            bills.Columns.Add("BILL_CODE"); bills.Columns.Add("RECEIVE_MAN");
+            bills.Rows.Add("710000000021", "李四"); bills.Rows.Add("710000000022", "赵六");
+            string spool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrintSpool");
+            var before = Directory.Exists(spool) ? Directory.GetFiles(spool) : new string[0];
+            using (var form = new DRARELOR.BillPrint.FrmBillPrintView(bills, false))
+            {
+                form.Show();
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "PrintButton")).PerformClick();
+            }
+            string page = File.ReadAllText(Directory.GetFiles(spool).Except(before).Single());
+            Assert.Contains("710000000021", page);
+            Assert.Contains("710000000022", page);
         }
     }
 }

@@ -59,8 +59,8 @@ namespace DRARELOR.WayBill.Utilities
         public static string GetBillRule() { return GetParameter("AllBillRule", true); }
         public static string GetReturnBillRule() { return GetParameter("ReturnBillRule", true); }
         public static string GetToBillRule() { return GetParameter("ToBillRule", true); }
-        public static string GetGoodsPayBillRule() { return GetParameter("GoodsPayBillRule", true); }
-        public static string GetElecBillRule() { return GetParameter("ElecBillRule", true); }
+        public static string GetGoodsPayBillRule() { return GetParameter("GoodsPay", true); }
+        public static string GetElecBillRule() { return GetParameter("ElecBill", true); }
         public static string GetDangDangBillRule() { return GetParameter("DangDangBillRule", true); }
         public static string GetJalvoVoBillRule() { return GetParameter("JalvoVoBillRule", true); }
         public static string GetMobileRule() { return GetParameter("MobilePhoneRule", false); }
@@ -76,7 +76,7 @@ namespace DRARELOR.WayBill.Utilities
         public static bool IsDangDangBillCode(string billCode) { return CommonValidate.IsBillRule(billCode, GetDangDangBillRule()); }
         public static bool IsBagBill(string billCode) { return CommonValidate.IsBillRule(billCode, GetParameter("BagBillRule", true)); }
 
-        /// <summary>Electronic (e-waybill) code by the ElecBillRule.</summary>
+        /// <summary>Electronic (e-waybill) code by the published ElecBill rule.</summary>
         public static bool IsElecBill(string billCode) { return CommonValidate.IsBillRule(billCode, GetElecBillRule()); }
         public static bool IsElectronicBillCode(string billCode) { return IsElecBill(billCode); }
 

@@ -26,164 +26,59 @@ namespace DRARELOR.WayBill.Utilities
         /// <returns></returns>
         public static DataTable ExcelToDataTable(string strFileName, int columnCount = 10, int sheetIndex = 0, int crossRow = 0)
         {
-            // Reads the first sheet-like table of a spreadsheet for the path's extension; only
-            // ".xls" and ".xlsx" (exact case) are parsed, and any other extension returns an empty
-            // table with no columns.
+            // The imports of this client read a sheet this way: row 0 is the header, and each column
+            // is named by its header text (FrmImportDataByDRARELORPrint compares those names); there
+            // are at least columnCount columns, since the imports read cells by position; data
+            // rows start at crossRow (0: the row after the header). Only ".xls" and ".xlsx" are
+            // parsed; any other extension returns an empty table.
             DataTable dtTable = new DataTable();
-            try
+            IWorkbook workbook = null;
+            string fileType = System.IO.Path.GetExtension(strFileName);
+            // FileShare.ReadWrite lets the file be read while another program, such as Excel,
+            // still holds it open.
+            using (FileStream fs = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))//FileShare.ReadWrite允许其他程序读取或写入
             {
-                HSSFWorkbook hssfworkbook = null;
-                XSSFWorkbook xssfworkbook = null;
-
-                string fileType = System.IO.Path.GetExtension(strFileName);
-                // FileShare.ReadWrite lets the file be read while another program, such as Excel,
-                // still holds it open.
-                using (FileStream fs = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))//FileShare.ReadWrite允许其他程序读取或写入
+                if (fileType == ".xls")
                 {
-                    if (fileType == ".xls")
-                    {
-                        hssfworkbook = new HSSFWorkbook(fs);
-                    }
-                    else if (fileType == ".xlsx")
-                    {
-                        xssfworkbook = new XSSFWorkbook(fs);
-                    }
+                    workbook = new HSSFWorkbook(fs);
                 }
-
-
-                // Neither workbook is set for an unknown extension, so both branches are skipped
-                // and the empty table is returned.
-                if (hssfworkbook != null)
+                else if (fileType == ".xlsx")
                 {
-                    HSSFSheet sheet = (HSSFSheet)hssfworkbook.GetSheetAt(sheetIndex);
-
-
-                    if (sheet != null)
-                    {
-                        //标题栏数据
-                        HSSFRow HeadRow = null;
-                        // With crossRow of 1 or more, the header is the row just above the first
-                        // data row; with 0 it is row 0 and data starts after the sheet's first
-                        // row.
-                        if (crossRow >= 1)
-                        {
-                            HeadRow = (HSSFRow)sheet.GetRow(crossRow - 1);
-                        }
-                        else
-                        {
-                            HeadRow = (HSSFRow)sheet.GetRow(crossRow);
-                        }
-                        // LastCellNum is one past the last cell index, so a header filled from A
-                        // to AE gives 31.
-                        int cellCount = HeadRow.LastCellNum;
-                        // This overload accepts only a header of exactly 31 cells, whatever
-                        // columnCount is passed; any other width yields a table with no columns
-                        // and no rows.
-                        if (cellCount != 31)
-                        {
-                            return dtTable;
-                        }
-                        for (int j = 0; j < columnCount; j++)
-                        {
-                            dtTable.Columns.Add(j.ToString());
-                        }
-
-                        // Example: crossRow 3 takes row 2 as the header and reads data from row 3
-                        // on; crossRow 0 reads from FirstRowNum + 1.
-                        int rowCount = crossRow == 0 ? sheet.FirstRowNum + 1 : crossRow;
-                        //正文内容数据
-                        for (int i = rowCount; i <= sheet.LastRowNum; i++)
-                        {
-                            HSSFRow row = (HSSFRow)sheet.GetRow(i);
-                            // Rows never written in the file come back as null and are skipped
-                            // instead of added as blank rows.
-                            if (row == null)
-                            {
-                                continue;
-                            }
-                            // Rows whose cells are all empty text are dropped so trailing blank
-                            // lines do not become records.
-                            if (IsEmptyRow(row, null)) continue;
-                            DataRow dataRow = dtTable.NewRow();
-                            // Cells are placed by their sheet index, so a value in column C always
-                            // lands in column "2" even when earlier cells are missing.
-                            for (int j = row.FirstCellNum; j < cellCount; j++)
-                            {
-                                if (row.GetCell(j) != null)
-                                {
-                                    // Numeric cells use the raw double, so dates stored as numbers
-                                    // come out as serial numbers rather than formatted text.
-                                    if (row.GetCell(j).CellType == CellType.Numeric)
-                                    {
-                                        dataRow[j] = row.GetCell(j).NumericCellValue.ToString();
-                                    }
-                                    else
-                                    {
-                                        // All spaces are removed, not only the outer ones, so "AB
-                                        // 12" is stored as "AB12".
-                                        dataRow[j] = row.GetCell(j).ToString().Trim().Replace(" ", "");
-                                    }
-                                }
-                            }
-                            dtTable.Rows.Add(dataRow);
-                        }
-                    }
+                    workbook = new XSSFWorkbook(fs);
                 }
-                else if (xssfworkbook != null)
-                {
-                    // The .xlsx branch always takes row 0 as the header, ignores crossRow for that
-                    // purpose, and builds one column per header cell rather than columnCount
-                    // columns.
-                    XSSFSheet sheet = (XSSFSheet)xssfworkbook.GetSheetAt(sheetIndex);
-                    if (sheet != null)
-                    {
-                        //标题栏数据
-                        XSSFRow HeadRow = (XSSFRow)sheet.GetRow(0);
-                        int cellCount = HeadRow.LastCellNum;
-                        for (int j = 0; j < cellCount; j++)
-                        {
-                            dtTable.Columns.Add(j.ToString());
-                        }
-
-                        int rowCount = crossRow == 0 ? sheet.FirstRowNum + 1 : crossRow;
-                        //正文内容数据
-                        for (int i = rowCount; i <= sheet.LastRowNum; i++)
-                        {
-                            XSSFRow row = (XSSFRow)sheet.GetRow(i);
-                            if (row == null)
-                            {
-                                continue;
-                            }
-                            if (IsEmptyRow(null, row)) continue;
-                            DataRow dataRow = dtTable.NewRow();
-                            for (int j = row.FirstCellNum; j < cellCount; j++)
-                            {
-                                if (row.GetCell(j) != null)
-                                {
-
-                                    if (row.GetCell(j).CellType == CellType.Numeric)
-                                    {
-                                        dataRow[j] = row.GetCell(j).NumericCellValue.ToString();
-                                    }
-                                    else
-                                    {
-                                        dataRow[j] = row.GetCell(j).ToString().Trim().Replace(" ", "");
-                                    }
-                                }
-                            }
-                            dtTable.Rows.Add(dataRow);
-                        }
-
-
-                    }
-                }
+            }
+            ISheet sheet = workbook == null ? null : workbook.GetSheetAt(sheetIndex);
+            IRow headRow = sheet == null ? null : sheet.GetRow(0);
+            if (headRow == null)
+            {
                 return dtTable;
             }
-            catch (Exception ex)
+            //标题栏数据
+            int cellCount = Math.Max((int)headRow.LastCellNum, columnCount);
+            for (int j = 0; j < cellCount; j++)
             {
-                // Rethrowing with "throw ex" resets the stack trace to this method.
-                throw ex;
+                string name = headRow.GetCell(j) == null ? "" : headRow.GetCell(j).ToString().Trim();
+                // A blank or repeated header gets the cell index as its name, since column names
+                // must be unique.
+                dtTable.Columns.Add(name.Length == 0 || dtTable.Columns.Contains(name) ? j.ToString() : name);
             }
+            //正文内容数据
+            for (int i = crossRow == 0 ? 1 : crossRow; i <= sheet.LastRowNum; i++)
+            {
+                IRow row = sheet.GetRow(i);
+                // Rows never written, and rows whose cells are all empty text, are not records.
+                if (row == null || IsEmptyRow(row as HSSFRow, row as XSSFRow)) continue;
+                DataRow dataRow = dtTable.NewRow();
+                for (int j = Math.Max((int)row.FirstCellNum, 0); j < Math.Min((int)row.LastCellNum, cellCount); j++)
+                {
+                    ICell cell = row.GetCell(j);
+                    if (cell == null) continue;
+                    // Numeric cells use the raw double; all spaces are removed from text.
+                    dataRow[j] = cell.CellType == CellType.Numeric ? cell.NumericCellValue.ToString() : cell.ToString().Trim().Replace(" ", "");
+                }
+                dtTable.Rows.Add(dataRow);
+            }
+            return dtTable;
         }
 
         /// <summary>

@@ -110,7 +110,14 @@ namespace DevExpress.XtraGrid
 
         public void ShowPrintPreview() { }
         public void ShowRibbonPrintPreview() { }
-        public void Print() { }
+        /// <summary>Prints the view's rows: a text page (caption line, then one tab-separated line per row) into the
+        /// PrintSpool folder beside the program, one file per job, as the grproLib stand-in prints.</summary>
+        public void Print()
+        {
+            string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrintSpool");
+            System.IO.Directory.CreateDirectory(folder);
+            GridExport.Write(mainView as ColumnView, System.IO.Path.Combine(folder, string.Format("print-grid-{0:yyyyMMddHHmmssfff}-{1}.txt", DateTime.Now, Guid.NewGuid().ToString("N").Substring(0, 6))));
+        }
         public bool IsPrintingAvailable { get { return false; } }
 
         public void ExportToXls(string filePath) { GridExport.Write(mainView as ColumnView, filePath); }

@@ -89,7 +89,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void ExportToRtf(string filePath) { gridControl?.ExportToText(filePath); }
         public virtual void ExportToMht(string filePath) { gridControl?.ExportToHtml(filePath); }
         public void ShowPrintPreview() { }
-        public void Print() { }
+        public void Print() { gridControl?.Print(); }
         public void SaveLayoutToXml(string path) { }
         public void RestoreLayoutFromXml(string path) { }
 
