@@ -44,7 +44,7 @@ namespace DRARELOR.WayBill
 		/// Backing field for the public ErrorList property.
 		/// </summary>
 		private List<ApplicationErrorInfo> errorList;
-        private static readonly string branchRegion;
+        private static readonly string branchRegion = CommonValidate.GetCurrentSiteArea(null); // the site's 省-市-区
         //处理导入错误单号
         private readonly List<ApplicationErrorInfo> importErrors = new List<ApplicationErrorInfo>();
 

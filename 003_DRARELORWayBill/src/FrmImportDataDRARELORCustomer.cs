@@ -28,7 +28,7 @@ namespace DRARELOR.WayBill
     public partial class FrmImportDataDRARELORCustomer : BaseForm
     {
         private List<ApplicationErrorInfo> errorList;
-        private static readonly string branchRegion;
+        private static readonly string branchRegion = CommonValidate.GetCurrentSiteArea(null); // the site's 省-市-区
         private readonly List<ApplicationErrorInfo> ApplicationErrors = new List<ApplicationErrorInfo>();
         public static object Obj;
         public Hashtable CheckBillManager = new Hashtable();
@@ -80,7 +80,6 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraBars.BarButtonItem helpBarItem;
         private BandedGridColumn colRowNo;
         private System.Windows.Forms.Label infoLabel;
-        private LabelControl countValueLabel;
         private LabelControl countLabel;
         private SimpleButton closeButton;
         private CheckEdit autoCloseCheck;
@@ -180,7 +179,7 @@ namespace DRARELOR.WayBill
             this.Text = String.Format("导入快递管家运单Excel（{0}）", branchRegion);
             bandedGridView.Columns[DRARELOR_BILLEntity.FieldBILL_CODE].Summary.Add(DevExpress.Data.SummaryItemType.Count, "BILL_CODE", "总计:{0}条");
             filePathEdit.Text = ResolveDefaultExcelPath();
-            countValueLabel.Text = GetSharedCount().ToString(CultureInfo.InvariantCulture);
+            smsBalanceLabel.Text = GetSharedCount().ToString(CultureInfo.InvariantCulture);
             MessageBox.Show("1.寄件省份必须是网点所在省份，否则无法导入，当前网点所在区域为：" + branchRegion + "。\r\n\r\n2.使用快递管家导出的运单模板，不要随意编辑一个Excel就导入。", AppMessage.MSG0000);
             TooltipHelper.ShowTip(checkButton, "支持文件拖拽到窗体进行导入", ToolTipLocation.BottomLeft, ToolTipType.Standard,
                             3000, true, ToolTipIconType.None, null, 0);
@@ -201,7 +200,7 @@ namespace DRARELOR.WayBill
                     filePathEdit.Text = dialog.FileName;
                     int count = 0;
                     string Warning = "是否立刻开始导入？";
-                    if (int.TryParse(countValueLabel.Text, out count))
+                    if (int.TryParse(smsBalanceLabel.Text, out count))
                     {
                         if (count <= 0)
                         {

@@ -64,7 +64,6 @@ namespace DRARELOR.WayBill
         private DevExpress.XtraRichEdit.UI.HeaderFooterBar headerFooterBar;
         private DevExpress.XtraRichEdit.UI.IllustrationsBar illustrationsBar;
         private DevExpress.XtraEditors.SplitContainerControl mainSplitter;
-        private DevExpress.XtraEditors.MemoEdit txtBillCode;
         private DevExpress.XtraGrid.GridControl billGrid;
         private BandedGridView billGridView;
         private BandedGridColumn waybillNoColumn;
@@ -155,7 +154,7 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            List<string> billCodeList = SplitMobileNumbers(this.txtBillCode.Text, false, true).ToList();
+            List<string> billCodeList = SplitMobileNumbers(this.billsMemo.Text, false, true).ToList();
             // If splitting yields no codes, or none are left after ValidateBillCodes, the run ends
             // silently with no state changed.
             if (!billCodeList.Any())
@@ -233,10 +232,10 @@ namespace DRARELOR.WayBill
         {
             // Only a null or empty memo is rejected. Text made only of spaces or separators passes
             // and is left to the splitting step.
-            if (string.IsNullOrEmpty(this.txtBillCode.Text))
+            if (string.IsNullOrEmpty(this.billsMemo.Text))
             {
                 ShowMessageBox("请输入运单号码。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.txtBillCode.Focus();
+                this.billsMemo.Focus();
                 return false;
             }
             return true;
