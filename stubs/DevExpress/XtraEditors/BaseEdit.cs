@@ -183,6 +183,13 @@ namespace DevExpress.XtraEditors
             inner.SetBounds(r.X, r.Y, Math.Max(0, r.Width), Math.Max(0, r.Height));
         }
 
+        /// <summary>A layout done while a parent was hidden skipped the buttons (Visible is false there): lay out again once shown.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) PerformLayout();
+        }
+
         protected void RaiseInvalidValue(InvalidValueExceptionEventArgs e) { InvalidValue?.Invoke(this, e); }
     }
 
