@@ -197,6 +197,78 @@ namespace DRARELOR.Scan
             }
         }
 
+        #region 网点/收件员、目的网点
+        /// <summary>
+        /// Ctrl+1：网点（上一站），Ctrl+2：收件员；运单发放记录取哪一个，以及“…”选哪一个
+        /// </summary>
+        private void FrmSiteFeeScan_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.D1 || e.KeyCode == Keys.NumPad1))
+            {
+                shortcutKey = "Ctrl+1";
+            }
+            else if (e.Control && (e.KeyCode == Keys.D2 || e.KeyCode == Keys.NumPad2))
+            {
+                shortcutKey = "Ctrl+2";
+            }
+        }
+
+        /// <summary>
+        /// 选择上一站点（到件），Ctrl+2 时选择本网点的收件员（收件）
+        /// </summary>
+        private void btnEditUpSiteORrecMan_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            if (shortcutKey == "Ctrl+2")
+            {
+                if (UCHelper.ShowUserSelect(null, UserInfo.CompanyId, null) == DialogResult.OK)
+                {
+                    receiveManId = UCHelper.SelectedId;
+                    receiveManCode = UCHelper.SelectedUserCode;
+                    receiveMan = UCHelper.SelectedFullName;
+                    upperSiteId = string.Empty;
+                    upperSiteCode = string.Empty;
+                    upperSite = string.Empty;
+                    btnEditUpSiteORrecMan.Text = receiveMan;
+                    currentlyScanType = ScanTypeHelper.EnumScanType.称重收件扫描.ToString().Substring(2, 2);
+                    isGetUpSiteInfoORrecManInfo = true;
+                    isInputNewReceiveMan = true;
+                    isInputNewUpperSite = false;
+                }
+            }
+            else if (UCHelper.ShowSiteSelect() == DialogResult.OK)
+            {
+                upperSiteId = UCHelper.SelectedSiteId;
+                upperSiteCode = UCHelper.SelectedSiteCode;
+                upperSite = UCHelper.SelectedFullSite;
+                receiveManId = string.Empty;
+                receiveManCode = string.Empty;
+                receiveMan = string.Empty;
+                btnEditUpSiteORrecMan.Text = upperSite;
+                currentlyScanType = ScanTypeHelper.EnumScanType.称重到件扫描.ToString().Substring(2, 2);
+                isGetUpSiteInfoORrecManInfo = true;
+                isInputNewUpperSite = true;
+                isInputNewReceiveMan = false;
+            }
+            txtBillCode.Focus();
+        }
+
+        /// <summary>
+        /// 选择目的网点
+        /// </summary>
+        private void btnEditDispatchSite_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            if (UCHelper.ShowSiteSelect() == DialogResult.OK)
+            {
+                dispatchSiteId = UCHelper.SelectedSiteId;
+                dispatchSiteCode = UCHelper.SelectedSiteCode;
+                dispatchSite = UCHelper.SelectedFullSite;
+                btnEditDispatchSite.Text = dispatchSite;
+                isGetDispatchSiteInfo = true;
+            }
+            txtBillCode.Focus();
+        }
+        #endregion
+
         #region 多线程
         private void InvokeEarliestUpSiteInfo_1()
         {

@@ -381,6 +381,10 @@ namespace DRARELOR.Scan
             this.Load += new System.EventHandler(this.FrmSiteFeeScan_Load);
             this.Enter += new System.EventHandler(this.FrmSiteFeeScan_Enter);
             this.Leave += new System.EventHandler(this.FrmSiteFeeScan_Leave);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmSiteFeeScan_KeyDown);
+            this.btnEditUpSiteORrecMan.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnEditUpSiteORrecMan_ButtonClick);
+            this.btnEditDispatchSite.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnEditDispatchSite_ButtonClick);
             this.txtBillCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBillCode_KeyPress);
             this.txtBillCode.TextChanged += new System.EventHandler(this.txtBillCode_TextChanged);
             this.chkVoicePlay.CheckedChanged += new System.EventHandler(this.chkVoicePlay_CheckedChanged);

@@ -24,33 +24,33 @@ namespace DRARELOR.Scan.Business
 
         public string GetUpSiteInfo(string billCode)
         {
-            return Query("UPSITE", "<s>" + Escape(billCode) + "</s>");
+            return Query("A006", "<s>" + Escape(billCode) + "</s>");
         }
 
         public string CheckBillGrantSite(string billCode)
         {
-            return Query("GRANTSITE", "<s>" + Escape(billCode) + "</s>");
+            return Query("A007", "<s>" + Escape(billCode) + "</s>");
         }
 
         public string GetSiteResidualAmount(string companyCode, string companyName, string upperSiteCode, string upperSite, string transferCenter)
         {
-            return Query("SITEAMOUNT", "<sitecode>" + Escape(companyCode) + "</sitecode><site>" + Escape(companyName) + "</site><upsitecode>" + Escape(upperSiteCode)
+            return Query("A023", "<sitecode>" + Escape(companyCode) + "</sitecode><site>" + Escape(companyName) + "</site><upsitecode>" + Escape(upperSiteCode)
                 + "</upsitecode><upsite>" + Escape(upperSite) + "</upsite><center>" + Escape(transferCenter) + "</center>");
         }
 
         public string GetUpSiteAndSiteResidualAmount(string billCode, string transferCenter)
         {
-            return Query("UPSITEAMOUNT", "<s>" + Escape(billCode) + "</s><center>" + Escape(transferCenter) + "</center>");
+            return Query("A037", "<s>" + Escape(billCode) + "</s><center>" + Escape(transferCenter) + "</center>");
         }
 
         public string GetRecManAndRecManResidualAmount(string billCode)
         {
-            return Query("RECMANAMOUNT", "<s>" + Escape(billCode) + "</s>");
+            return Query("A038", "<s>" + Escape(billCode) + "</s>");
         }
 
         public string GetCustomerFromGrantRecords(string billCode)
         {
-            return Query("GRANTCUSTOMER", "<s>" + Escape(billCode) + "</s>");
+            return Query("A011", "<s>" + Escape(billCode) + "</s>");
         }
 
         private string Query(string opType, string data)
