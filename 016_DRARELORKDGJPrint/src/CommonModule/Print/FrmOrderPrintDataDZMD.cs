@@ -152,7 +152,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                     if (!list.Any())
                     {
                         XtraMessageBox.Show("系统未绑定默认发件人和商家ID，请进行绑定", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        FrmPrintSetting frm = new FrmPrintSetting();
+                        FrmDrarelorElecPrintLocalSeting frm = new FrmDrarelorElecPrintLocalSeting();
                         frm.ShowDialog();
                         frm.Dispose();
                     }
@@ -247,7 +247,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
             // A non-empty paramsOut means the type query failed. In that case a single fallback
             // type with TypeId "1" is used so the combo box is never empty.
-            _list_type = DrarelorElecBillHelper.GetDrarelorOrderType("1", info, ref paramsOut);
+            _list_type = DrarelorElecBillOrderHelper.GetDrarelorOrderType("1", info, ref paramsOut);
 
             if (string.IsNullOrEmpty(paramsOut))
             {
@@ -495,7 +495,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 XtraMessageBox.Show("系统RpcSs或则Spooler两个打印服务未启动", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
-            string printerStatus = PrinterHelperExtend.Printer.GetPrinterStatus(_Report.Printer.PrinterName);
+            string printerStatus = KDGJPrint.Utilities.PrinterHelperExtend.Printer.GetPrinterStatus(_Report.Printer.PrinterName);
             alertControl1.Show(this, AppMessage.MSG0000, _Report.Printer.PrinterName + "打印机状态：" + printerStatus);
             PrinterHelper.OpenPrinterStatusWindow(_Report.Printer.PrinterName);
         }
@@ -606,7 +606,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             }
 
             //可用电子面单数量
-            string countInfo = DrarelorElecBillHelper.GetElecBillCountNew(userInfo, itemTemp.TypeId, itemTemp.TypeName);
+            string countInfo = DrarelorElecBillOrderHelper.GetElecBillCountNew(userInfo, itemTemp.TypeId, itemTemp.TypeName);
             int usableCount;
             // The helper returns the remaining quota as text. Anything that does not parse as an
             // integer is shown to the user as the error message and stops printing.

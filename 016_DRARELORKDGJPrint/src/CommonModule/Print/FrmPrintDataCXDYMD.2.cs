@@ -20,7 +20,6 @@ using Newtonsoft.Json;
 using DRARELOR.KDGJUtil;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJModel;
-using DRARELOR.KDGJPrint.FastBill;
 
 namespace DRARELOR.KDGJPrint.CommonModule.Print
 {

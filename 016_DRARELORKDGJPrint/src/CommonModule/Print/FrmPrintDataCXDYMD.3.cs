@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DotNet.Business;
 using DotNet.Utilities;
 using DRARELOR.KDGJModel;
-using DRARELOR.KDGJModel.APIObject;
 using DRARELOR.KDGJUtil;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.AddBillForm;

@@ -11,7 +11,6 @@ using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Business;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.Utilities.Extensions;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using DRARELOR.KDGJUtil;
 
