@@ -137,11 +137,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 head.ReceiveAddress = Convert.ToString(dataRow[16]).Trim();
                 head.ReceiveCompany = Convert.ToString(dataRow[17]).Trim();
                 head.Remark = Convert.ToString(dataRow[18]).Trim();
-                head.CreateUserName = BaseSystemInfo.UserInfo.UserName;
+                head.CreateUserName = BaseSystemInfo.UserInfo.Code;
                 head.CreateOn = DateTime.Now;
-                // The 1-based row number is padded to six digits, for example row 7 gives
-                // "000007". The 100000-row cap keeps it within six digits.
-                head.Surplus3 = sequence.ToString().PadLeft(6, '0');
+                // kept locally, not yet uploaded (Surplus3 "1"): the bills 本地打印数据 lists
+                head.Surplus3 = "1";
                 head.PaymentType = "现金";
                 head.BillCode = null;
 
