@@ -16,7 +16,7 @@ using grproLib;
 namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 {
     /// <summary>
-    /// 本地录单的电子面单打印(本地录单的“打印”打开)：按默认电子面单打印机与模板(DZMD)，
+    /// 本地录单的电子面单打印(本地录单的“打印”打开)：按默认电子面单打印机与模板(DZMD)，寄件人为地址簿的默认发件人，
     /// 取电子面单账号，向服务器申请运单号，保存本地订单并打印面单；打印成功时返回 OK。
     /// </summary>
     public class FrmBgElecprintData : DRARELOR.KDGJPrint.AddBillForm.BaseForm
@@ -78,6 +78,24 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             }
             report.LoadFromFile(Application.StartupPath + templatePath);
             report.Printer.PrinterName = printerName;
+            // 本地录单只填收件人：寄件人取地址簿的默认发件人(订单打印窗体同样按它查账户绑定)
+            if (string.IsNullOrEmpty(entity.SendMan))
+            {
+                DrarelorUserEntity defaultSender = new DrarelorUserManager(DBConHelper.DbHelper).GetList<DrarelorUserEntity>(
+                    new KeyValuePair<string, object>(DrarelorUserEntity.FieldIsDefault, 1),
+                    new KeyValuePair<string, object>(DrarelorUserEntity.FieldIssendorreceive, 1)).FirstOrDefault();
+                if (defaultSender != null)
+                {
+                    entity.SendMan = defaultSender.Realname;
+                    entity.SendPhone = string.IsNullOrEmpty(defaultSender.Mobile) ? defaultSender.TelePhone : defaultSender.Mobile;
+                    entity.SendProvince = defaultSender.Province;
+                    entity.SendCity = defaultSender.City;
+                    entity.SendCounty = defaultSender.County;
+                    entity.SendAddress = defaultSender.Address;
+                    entity.SendCompany = defaultSender.Company;
+                    entity.SendPostcode = defaultSender.Postcode;
+                }
+            }
             var result = DRARELOR.KDGJPrint.Utilities.YCH.NewOnLineClientHelp.NewOnLineElectronicInfo(expressCode);
             if (result.success == false || result.data == null)
             {
