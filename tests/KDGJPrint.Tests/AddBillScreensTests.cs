@@ -148,8 +148,9 @@ namespace KDGJPrint.Tests
                     Directory.CreateDirectory(Path.Combine(data, "shops"));
                     Directory.CreateDirectory(Path.Combine(data, "electronic"));
                     File.WriteAllText(Path.Combine(data, "shops", "13800138000.json"), "[{\"PaltformId\":\"1\",\"PaltformName\":\"本地\",\"ShopId\":\"S001\",\"ShopName\":\"测试店铺\"}]");
+                    // an e-waybill account of its own: the stand-in counts the numbers it gives out per account
                     File.WriteAllText(Path.Combine(data, "electronic", "13800138000.json"),
-                        "[{\"Id\":\"1\",\"CompanyId\":\"K001\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
+                        "[{\"Id\":\"1\",\"CompanyId\":\"K002\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
                     const string parameter = "INSERT INTO BaseParameter (ID,CATEGORYCODE,PARAMETERID,PARAMETERCODE,PARAMETERCONTENT,ENABLED,DELETIONSTATECODE) VALUES ";
                     const string contact = "INSERT INTO DRARELOR_USER (REALNAME,PROVINCE,CITY,COUNTY,ADDRESS,COMPANY,TELEPHONE,MOBILE,ISSENDORRECEIVE,ISDEFAULT,CREATEUSERNAME) VALUES ";
                     Execute(d, parameter + "('p1','System','System','DZMDDefaultPrinter','热敏打印机','1','0');"
