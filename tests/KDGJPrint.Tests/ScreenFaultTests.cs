@@ -3,11 +3,20 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Collections.Specialized;
 using System.Reflection;
 using System.Threading;
 using DevExpress.XtraEditors;
 using DotNet.Utilities;
+using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint;
+using DRARELOR.KDGJPrint.CommonModule.Print;
+using DRARELOR.KDGJPrint.Utilities;
+using DRARELOR.KDGJPrint.Utilities.YCH;
+using Newtonsoft.Json.Linq;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.UserControl;
@@ -49,6 +58,8 @@ namespace KDGJPrint.Tests
         private static void UseFreshDatabase()
         {
             string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
             typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
         }
 
@@ -179,6 +190,108 @@ namespace KDGJPrint.Tests
                     listed = Query(string.Format(SqlStrHelper.CmdStrCountLocalDrarelorBillPrinter, " RECEIVE_MAN = 'ZhangSan' ", PubConstant.BillSourceNameZL));
                 }
                 Assert.Equal("1", listed);
+            }
+        }
+    
+        /// <summary>已打印订单's query: the printed orders only (not the unprinted, recycled or deleted ones), with an order
+        /// printed from 下单 (uploaded as printed) among them.</summary>
+        [Fact]
+        public void PrintedOrdersQueryListsThePrintedOnesOnly()
+        {
+            KdgjStart.StartServer();
+            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
+            using (var client = new WebClient())
+            {
+                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
+                {
+                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
+                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
+                });
+                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
+            }
+            BaseSystemInfo.WebApiUrl = url;
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            var orders = new JArray();
+            foreach (var o in new[] { new[] { "Q1", "3", "0" }, new[] { "Q2", "1", "0" }, new[] { "Q3", "3", "1" }, new[] { "Q4", "3", "2" } })
+            {
+                orders.Add(new JObject { ["id"] = o[0], ["tid"] = o[0], ["printStatus"] = o[1], ["enabled"] = o[2], ["shopId"] = "S1", ["createDate"] = now });
+            }
+            string dir = Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "13800138000.json"), orders.ToString());
+            var bill = new DrarelorPrintBillEntity { OrderNumber = "GJ1", BillCode = "75300000009", Surplus2 = "S1", Surplus4 = "1|0", CreateOn = DateTime.Now, ReceiveMan = "张三" };
+            DRARELORBillLocalPrintUpload.PtrintUpLoadState(bill, "中通快递", "ZTO", "", "");
+
+            var query = new DrarelorQueryInfo { storeId = "S1", printStatus = "3", createDateFrom = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"), createDateTo = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss"), pageNumber = "1", pageSize = "50" };
+            var found = NewOnLineClientHelp.NewOrderQueryInfo(query).data;
+            Assert.Equal("GJ1|Q1", string.Join("|", found.Select(o => o.TID).OrderBy(t => t)));
+        }
+    
+        /// <summary>订单补打 → 打印 after the start's base-data sync and 平台设置 (printer PDF, the synced e-waybill template):
+        /// the ticked orders print on that template with their e-waybill numbers and are marked printed.</summary>
+        [Fact]
+        public void AgainOrderPrintsOnTheSyncedTemplate()
+        {
+            using (var start = new KdgjStart())
+            {
+                string main = LogOn(start);
+                string kdgj = Path.Combine(StubServer.Host.DataDir, "kdgj");
+                Directory.CreateDirectory(Path.Combine(kdgj, "shops"));
+                Directory.CreateDirectory(Path.Combine(kdgj, "neworders"));
+                File.WriteAllText(Path.Combine(kdgj, "shops", "13800138000.json"), "[{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S1\",\"ShopName\":\"测试店\"}]");
+                var orders = new JArray();
+                foreach (string n in new[] { "1", "2" })
+                {
+                    orders.Add(new JObject
+                    {
+                        ["id"] = "O" + n, ["tid"] = "T" + n, ["enabled"] = "0", ["billCode"] = "73000000001" + n, ["printStatus"] = "2", ["shopId"] = "S1",
+                        ["ordersource"] = "1", ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+                    });
+                }
+                string store = Path.Combine(kdgj, "neworders", "13800138000.json");
+                File.WriteAllText(store, orders.ToString());
+                string spool = Path.Combine(KdgjStart.Bin, "PrintSpool");
+                if (Directory.Exists(spool)) Directory.Delete(spool, true);
+                Thread.Sleep(8000);
+                // 平台管理 → 平台设置: printer and template typed, 保存 and its notice; 快递管家 → 配载, 查询, 全部选中 (grid menu), 打印
+                foreach (string step in new[] { "86 30", "737 54", "546 312:PDF", "546 349:ZTOElecBill76x130.grf", "625 391:", "48 30", "25 81", "944 169", "273 435 click 3", "337 440", "48 237" })
+                {
+                    string[] parts = step.Split(':');
+                    KdgjStart.Run("xdotool", "mousemove --window " + main + " " + parts[0] + (parts[0].Contains("click") ? "" : " click 1"));
+                    Thread.Sleep(step == "25 81" ? 6000 : 2000);
+                    if (parts.Length > 1 && parts[1] != "") KdgjStart.Run("xdotool", "key ctrl+a type --delay 30 " + parts[1]);
+                    if (parts.Length > 1 && parts[1] == "") KdgjStart.Run("xdotool", "key Return");
+                }
+                string[] pages = null;
+                for (int i = 0; i < 15 && (pages == null || pages.Length == 0); i++)
+                {
+                    Thread.Sleep(1000);
+                    pages = Directory.Exists(spool) ? Directory.GetFiles(spool, "print-PDF-*") : new string[0];
+                }
+                Assert.Single(pages);
+                string job = File.ReadAllText(pages[0]);
+                Assert.Contains("template=ZTOElecBill76x130.grf", job);
+                Assert.Contains("运单号=730000000011", job);
+                Thread.Sleep(3000);
+                Assert.Equal("3|3", string.Join("|", JArray.Parse(File.ReadAllText(store)).Select(o => (string)o["printStatus"])));
+            }
+        }
+    
+        /// <summary>补打面单's dialog offers the machine's printer (the PDF queue) and an e-waybill template stored as the
+        /// base-data sync stores it (电子面单, 有效, tied to its express company).</summary>
+        [Fact]
+        public void ReprintDialogOffersAPrinterAndTheSyncedTemplate()
+        {
+            UseFreshDatabase();
+            new BaseExpressManager(DBConHelper.DbHelper).Add(new BaseExpressEntity { Name = "中通快递", ShortName = "ZTO" }, true);
+            new BaseTemplateManager(DBConHelper.DbHelper).Add(new BaseTemplateEntity
+            { Name = "中通电子面单76^130", BillType = "电子面单", Status = "有效", FilePath = "\\Template\\ZTOElecBill76x130.grf", ExpressId = "1" });
+            using (var dialog = new FrmNewOrderDataCXDY(new List<DrarelorNewOrderPrintBillEntity>(), null, "1", ""))
+            {
+                dialog.Show();
+                Assert.NotEmpty(Field<ComboBoxEdit>(dialog, "comboBoxEdit1").Properties.Items);
+                Assert.Equal(new object[] { "中通快递-中通电子面单76^130" }, Field<ComboBoxEdit>(dialog, "comboBoxEdit2").Properties.Items.Cast<object>());
+                dialog.Hide();
             }
         }
     }
