@@ -1024,6 +1024,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             grid.StandardTab = !OptionsNavigation.UseTabKey;
             ApplyAppearance(grid.DefaultCellStyle, Appearance.Row);
+            // rows are as high as their font needs unless RowHeight says otherwise (Mono draws no text in a cell too low for it)
+            grid.RowTemplate.Height = RowHeight > 0 ? RowHeight : Math.Max(22, (grid.DefaultCellStyle.Font ?? grid.Font).Height + 9);
             ApplyAppearance(grid.ColumnHeadersDefaultCellStyle, Appearance.HeaderPanel);
             if (OptionsView.EnableAppearanceEvenRow || OptionsView.EnableAppearanceOddRow)
                 ApplyAppearance(grid.AlternatingRowsDefaultCellStyle, OptionsView.EnableAppearanceOddRow ? Appearance.OddRow : Appearance.EvenRow);
