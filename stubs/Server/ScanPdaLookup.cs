@@ -3,7 +3,10 @@
 // (biggoods/accounts.json, kept by WayBillSiteAccountRoute, keyed by site code):
 //   A006 earliest scanning site of a bill <s>: its first scan by another site than the asking one;
 //   A037 previous station of a bill and that station's balance: its latest scan by another site;
-//   A023 balance of a station <upsitecode>: c = balance, d = 1 when the station has an open account, else 0.
+//   A023 balance of a station <upsitecode>: c = balance, d = 1 when the station has an open account, else 0;
+//   A038 courier a bill was handed out to, with the courier's balance (courier accounts of ScanThrallRoute), and
+//   A011 customer it was handed out to: from the bill-code hand-out records in pda/grants.json
+//   ([{"billCode","userId","userCode","userName","customerId","customerCode","customerName"}]).
 // Answers are <Success><d><p><a>id</a><b>code</b><c>name|balance</c><d>balance|open</d></p></d></Success>, or
 // <error><reason>…</reason></error> (无数据 where nothing is known).
 using System;
@@ -49,6 +52,14 @@ namespace StubServer
         protected static string Error(string reason) => "<error><reason>" + SecurityElement.Escape(reason) + "</reason></error>";
 
         protected static string Site(JObject scan, string field) => (string)scan[field] ?? "";
+
+        /// <summary>The hand-out record of the bill asked for (null when it has none).</summary>
+        protected static JObject Grant(PdaRequest request)
+        {
+            string billCode = (PdaRequest.Value(request.Data, "s") ?? "").Trim();
+            string file = Path.Combine(Host.DataDir, "pda", "grants.json");
+            return (File.Exists(file) ? JArray.Parse(File.ReadAllText(file)) : new JArray()).OfType<JObject>().FirstOrDefault(g => (string)g["billCode"] == billCode);
+        }
     }
 
     public class ScanPdaA006 : ScanPdaLookup
@@ -87,6 +98,36 @@ namespace StubServer
             bool open = account != null && (bool?)account["IsOpen"] == true;
             string name = (PdaRequest.Value(request.Data, "upsite") ?? "").Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&amp;", "&");
             return Success(code, name, Balance(account).ToString(CultureInfo.InvariantCulture), open ? "1" : "0");
+        }
+    }
+
+    public class ScanPdaA038 : ScanPdaLookup
+    {
+        public override string OpType => "A038";
+
+        public override string Handle(PdaRequest request)
+        {
+            JObject grant = Grant(request);
+            if (grant == null) return Error("无数据");
+            string file = Path.Combine(Host.DataDir, "thrall", "accounts.json");
+            var account = (File.Exists(file) ? JArray.Parse(File.ReadAllText(file)) : new JArray()).OfType<JObject>()
+                .FirstOrDefault(a => (string)a["userCode"] == (string)grant["userCode"]);
+            decimal balance = account == null ? 0m : ((decimal?)account["balanceMoney"] ?? 0m) - ((decimal?)account["guardMoney"] ?? 0m);
+            return Success((string)grant["userId"], (string)grant["userCode"], (string)grant["userName"], balance.ToString(CultureInfo.InvariantCulture));
+        }
+    }
+
+    public class ScanPdaA011 : ScanPdaLookup
+    {
+        public override string OpType => "A011";
+
+        /// <summary>The customer is answered in l, m, n (name, code, id), where the forms read it.</summary>
+        public override string Handle(PdaRequest request)
+        {
+            JObject grant = Grant(request);
+            if (grant == null || string.IsNullOrEmpty((string)grant["customerId"])) return Error("无数据");
+            return "<Success><d><p><l>" + SecurityElement.Escape((string)grant["customerName"] ?? "") + "</l><m>" + SecurityElement.Escape((string)grant["customerCode"] ?? "")
+                + "</m><n>" + SecurityElement.Escape((string)grant["customerId"]) + "</n></p></d></Success>";
         }
     }
 }
