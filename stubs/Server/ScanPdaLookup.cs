@@ -4,9 +4,9 @@
 //   A006 earliest scanning site of a bill <s>: its first scan by another site than the asking one;
 //   A037 previous station of a bill and that station's balance: its latest scan by another site;
 //   A023 balance of a station <upsitecode>: c = balance, d = 1 when the station has an open account, else 0;
-//   A038 courier a bill was handed out to, with the courier's balance (courier accounts of ScanThrallRoute), and
-//   A011 customer it was handed out to: from the bill-code hand-out records in pda/grants.json
-//   ([{"billCode","userId","userCode","userName","customerId","customerCode","customerName"}]).
+//   A007 site a bill was handed out to, A038 courier it was handed out to, with the courier's balance (courier
+//   accounts of ScanThrallRoute), and A011 customer it was handed out to: from the bill-code hand-out records in
+//   pda/grants.json ([{"billCode","siteId","siteCode","siteName","userId","userCode","userName","customerId","customerCode","customerName"}]).
 // Answers are <Success><d><p><a>id</a><b>code</b><c>name|balance</c><d>balance|open</d></p></d></Success>, or
 // <error><reason>…</reason></error> (无数据 where nothing is known).
 using System;
@@ -98,6 +98,18 @@ namespace StubServer
             bool open = account != null && (bool?)account["IsOpen"] == true;
             string name = (PdaRequest.Value(request.Data, "upsite") ?? "").Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&amp;", "&");
             return Success(code, name, Balance(account).ToString(CultureInfo.InvariantCulture), open ? "1" : "0");
+        }
+    }
+
+    public class ScanPdaA007 : ScanPdaLookup
+    {
+        public override string OpType => "A007";
+
+        public override string Handle(PdaRequest request)
+        {
+            JObject grant = Grant(request);
+            if (grant == null || string.IsNullOrEmpty((string)grant["siteCode"])) return Error("无数据");
+            return Success((string)grant["siteId"], (string)grant["siteCode"], (string)grant["siteName"]);
         }
     }
 

@@ -10,7 +10,7 @@ using Newtonsoft.Json.Linq;
 namespace DRARELOR.Scan.Business
 {
     /// <summary>
-    /// 扫描时的接口查询：上一站、网点余额、发放网点、收件员（PDA接口 pdaUrl，返回接口的回复文本，调用失败返回空），
+    /// 扫描时的接口查询：上一站、网点余额、发放网点、收件员（PDA接口 pdaUrl，返回接口的回复文本，调用失败时返回 &lt;error&gt;&lt;reason&gt;原因&lt;/reason&gt;&lt;/error&gt;），
     /// 以及巴枪开关、中心欠费、白名单（EnvConfig 中的地址，JSON）
     /// </summary>
     public class SurfaceInvoke
@@ -64,8 +64,9 @@ namespace DRARELOR.Scan.Business
             }
             catch (Exception ex)
             {
+                // the forms wait until a reply is there: a failed call answers as the interface's error reply does
                 LogUtil.WriteException(ex);
-                return string.Empty;
+                return "<error><reason>" + Escape(ex.Message) + "</reason></error>";
             }
         }
 
