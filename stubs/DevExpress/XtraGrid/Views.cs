@@ -589,7 +589,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (item is DataRowView rv)
             {
                 if (rv.Row.RowState == DataRowState.Deleted || rv.Row.RowState == DataRowState.Detached && rv.Row.Table.Rows.Contains(rv.Row)) return null;
-                if (!string.IsNullOrEmpty(field) && rv.Row.Table.Columns.Contains(field)) return rv[field];
+                // A value just typed or ticked in the focused row is held as the row's proposed value until the row is
+                // left; the grid reads it as it shows it.
+                if (!string.IsNullOrEmpty(field) && rv.Row.Table.Columns.Contains(field)) return rv.Row.HasVersion(DataRowVersion.Proposed) ? rv.Row[field, DataRowVersion.Proposed] : rv[field];
             }
             else if (!string.IsNullOrEmpty(field))
             {
