@@ -50,12 +50,12 @@ namespace DRARELOR.WayBill
             {
                 string sourceName = IsChecked(selectAllCheck) ? "淘宝" : "";
                 splashManager.SetWaitFormCaption(string.Format("当前:{0}/{1}--错误:{2}", ++i, chooseDt.Rows.Count, errorList.Count));
-                if (chooseValue[""] == DBNull.Value || string.IsNullOrEmpty(chooseValue[""].ToString()))
+                if (chooseValue["运单号"] == DBNull.Value || string.IsNullOrEmpty(chooseValue["运单号"].ToString()))
                 {
                     AddImportError(errorList, "空运单号", "请填写运单号，Excel运单数据无效");
                     continue;
                 }
-                string tempBillCode = chooseValue[""].ToString().Replace("\t", "").Trim();
+                string tempBillCode = chooseValue["运单号"].ToString().Replace("\t", "").Trim();
                 if (IsRegexMatch(tempBillCode, elecBillRule))
                 {
                     if (!IsElecBill(tempBillCode))
@@ -83,18 +83,18 @@ namespace DRARELOR.WayBill
                 DRARELOR_BILLEntityExtend model = new DRARELOR_BILLEntityExtend();
                 SetBillCode(model, tempBillCode);
                 string billCode = ((string)GetBillCode(model)).Trim();
-                if (chooseValue[""] == DBNull.Value)
+                if (chooseValue["收件人详细地址"] == DBNull.Value)
                 {
                     AddImportError(errorList, tempBillCode, string.Format("{0}运单号，收件人详细地址未填写", billCode));
                     continue;
                 }
-                string receiveAddress = (string)FilterCharSpace(chooseValue[""].ToString().Trim());
+                string receiveAddress = (string)FilterCharSpace(chooseValue["收件人详细地址"].ToString().Trim());
                 SetLoadDestination(model, receiveAddress.Length > 50 ? receiveAddress.Substring(0, 50) : receiveAddress);
 
                 //寄件人信息
-                SetSendMan(model, chooseValue[""] == DBNull.Value ? "" : chooseValue[""].ToString().Trim());
-                SetSendPhone(model, chooseValue[""] == DBNull.Value ? "" : chooseValue[""].ToString().Trim());
-                SetSendProvince(model, chooseValue[""] == DBNull.Value ? "" : DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue[""].ToString().Trim(), null));
+                SetSendMan(model, chooseValue["发件人姓名"] == DBNull.Value ? "" : chooseValue["发件人姓名"].ToString().Trim());
+                SetSendPhone(model, chooseValue["发件电话"] == DBNull.Value ? "" : chooseValue["发件电话"].ToString().Trim());
+                SetSendProvince(model, chooseValue["发件省份"] == DBNull.Value ? "" : DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["发件省份"].ToString().Trim(), null));
                 if (!IsNullOrEmptyString(branchRegion))
                 {
                     string[] regions = (string[])SplitString(branchRegion, new char[] { '-' });
@@ -104,17 +104,17 @@ namespace DRARELOR.WayBill
                         continue;
                     }
                 }
-                SetSendCity(model, chooseValue[""] != DBNull.Value
-                    ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue[""].ToString(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetSendProvince(model), null).ToString())
+                SetSendCity(model, chooseValue["发件城市"] != DBNull.Value
+                    ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["发件城市"].ToString(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetSendProvince(model), null).ToString())
                     : "");
-                SetSendCounty(model, chooseValue[""] != DBNull.Value
-                    ? (!AreStringsEqual(chooseValue[""].ToString(), chooseValue[""].ToString().Trim())
-                        ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue[""].ToString().Trim(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetSendCity(model), null).ToString().Trim())
+                SetSendCounty(model, chooseValue["发件区县"] != DBNull.Value
+                    ? (!AreStringsEqual(chooseValue["发件城市"].ToString(), chooseValue["发件区县"].ToString().Trim())
+                        ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["发件区县"].ToString().Trim(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetSendCity(model), null).ToString().Trim())
                         : ((string)GetSendCity(model)).Trim())
                     : "");
-                if (chooseValue[""] != DBNull.Value)
+                if (chooseValue["发件详细地址"] != DBNull.Value)
                 {
-                    string sendAddress = (string)FilterCharSpace(chooseValue[""].ToString().Trim());
+                    string sendAddress = (string)FilterCharSpace(chooseValue["发件详细地址"].ToString().Trim());
                     SetLoadDeparture(model, sendAddress.Length > 50 ? sendAddress.Substring(0, 50) : sendAddress);
                 }
                 else
@@ -124,22 +124,22 @@ namespace DRARELOR.WayBill
                 SetSendAddress(model, ConcatStrings(TrimString(GetSendProvince(model)), TrimString(GetSendCity(model)), TrimString(GetSendCounty(model)), TrimString(GetLoadDeparture(model))));
 
                 //收件人信息
-                SetReceiveMan(model, chooseValue[""] == DBNull.Value ? "" : chooseValue[""].ToString().Trim());
-                SetReceivePhone(model, chooseValue[""] == DBNull.Value ? "" : chooseValue[""].ToString().Trim());
-                SetReceiveProvince(model, chooseValue[""] == DBNull.Value ? "" : DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue[""].ToString().Trim(), null));
-                SetReceiveCity(model, chooseValue[""] != DBNull.Value
-                    ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue[""].ToString().Trim(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId(((string)GetReceiveProvince(model)).Trim(), null).ToString().Trim())
+                SetReceiveMan(model, chooseValue["收件人姓名"] == DBNull.Value ? "" : chooseValue["收件人姓名"].ToString().Trim());
+                SetReceivePhone(model, chooseValue["收件电话"] == DBNull.Value ? "" : chooseValue["收件电话"].ToString().Trim());
+                SetReceiveProvince(model, chooseValue["收件省份"] == DBNull.Value ? "" : DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["收件省份"].ToString().Trim(), null));
+                SetReceiveCity(model, chooseValue["收件城市"] != DBNull.Value
+                    ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["收件城市"].ToString().Trim(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId(((string)GetReceiveProvince(model)).Trim(), null).ToString().Trim())
                     : "");
-                SetReceiveCounty(model, chooseValue[""] != DBNull.Value
-                    ? (!AreStringsEqual(chooseValue[""].ToString().Trim(), chooseValue[""].ToString().Trim())
-                        ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue[""].ToString().Trim(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetReceiveCity(model), null).ToString().Trim())
+                SetReceiveCounty(model, chooseValue["收件区县"] != DBNull.Value
+                    ? (!AreStringsEqual(chooseValue["收件城市"].ToString().Trim(), chooseValue["收件区县"].ToString().Trim())
+                        ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["收件区县"].ToString().Trim(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetReceiveCity(model), null).ToString().Trim())
                         : ((string)GetReceiveCity(model)).Trim())
                     : "");
                 SetReceiveAddress(model, ConcatStrings(TrimString(GetReceiveProvince(model)), TrimString(GetReceiveCity(model)), TrimString(GetReceiveCounty(model)), TrimString(GetLoadDestination(model))));
 
-                SetGoodsName(model, chooseValue[""].ToString().Trim() == "" ? "物品" : chooseValue[""].ToString().Trim());
+                SetGoodsName(model, chooseValue["商品信息"].ToString().Trim() == "" ? "物品" : chooseValue["商品信息"].ToString().Trim());
                 model.FEE_WEIGHT = 0;
-                string orderType = chooseValue[""].ToString();
+                string orderType = chooseValue["订单类型"].ToString();
                 if (ContainsText(orderType, orderTypeDefalut) || orderType == "" || !ContainsText(orderType, orderTypeGood))
                 {
                     model.ORDER_TYPE = 1;
@@ -272,7 +272,7 @@ namespace DRARELOR.WayBill
                 if (IsRegexMatch(tempBillCode, elecBillRule) || IsRegexMatch(tempBillCode, dangDangBillRule))
                 {
                     //电子面单，到付和代收只能录入一个
-                    if (chooseValue[""] == DBNull.Value && string.IsNullOrEmpty(chooseValue[""].ToString()))
+                    if (chooseValue["代收金额"] == DBNull.Value && string.IsNullOrEmpty(chooseValue["代收金额"].ToString()))
                     {
                         model.TOPAYMENT = 0;
                         model.GOODS_PAYMENT = 0;
@@ -281,17 +281,17 @@ namespace DRARELOR.WayBill
                     {
                         decimal goodsPayment = 0;
                         decimal toPayment = 0;
-                        if (chooseValue[""] != DBNull.Value && !string.IsNullOrEmpty(chooseValue[""].ToString()))
+                        if (chooseValue["到付金额"] != DBNull.Value && !string.IsNullOrEmpty(chooseValue["到付金额"].ToString()))
                         {
-                            decimal.TryParse(chooseValue[""].ToString(), out toPayment);
+                            decimal.TryParse(chooseValue["到付金额"].ToString(), out toPayment);
                         }
-                        if (chooseValue[""] != DBNull.Value && !string.IsNullOrEmpty(chooseValue[""].ToString()))
+                        if (chooseValue["代收金额"] != DBNull.Value && !string.IsNullOrEmpty(chooseValue["代收金额"].ToString()))
                         {
-                            decimal.TryParse(chooseValue[""].ToString(), out goodsPayment);
+                            decimal.TryParse(chooseValue["代收金额"].ToString(), out goodsPayment);
                         }
-                        if (chooseValue[""] != DBNull.Value && !string.IsNullOrEmpty(chooseValue[""].ToString()))
+                        if (chooseValue["代收金额"] != DBNull.Value && !string.IsNullOrEmpty(chooseValue["代收金额"].ToString()))
                         {
-                            decimal.TryParse(chooseValue[""].ToString(), out goodsPayment);
+                            decimal.TryParse(chooseValue["代收金额"].ToString(), out goodsPayment);
                         }
                         if (goodsPayment < 0 && toPayment < 0)
                         {
@@ -325,7 +325,7 @@ namespace DRARELOR.WayBill
                         {
                             if (toPayment > 5000)
                             {
-                                AddImportError(errorList, chooseValue[""].ToString().Trim(), string.Format("{0}电子面单到付金额只能录入0-5000元，请重新填写", billCode));
+                                AddImportError(errorList, chooseValue["运单号"].ToString().Trim(), string.Format("{0}电子面单到付金额只能录入0-5000元，请重新填写", billCode));
                                 continue;
                             }
                             model.TOPAYMENT = Math.Round(toPayment, 2);
@@ -343,13 +343,13 @@ namespace DRARELOR.WayBill
                     if (IsRegexMatch(tempBillCode, goodsPayBillRule) || IsRegexMatch(tempBillCode, dangDangBillRule))
                     {
                         model.ORDER_TYPE = 1;
-                        if (chooseValue[""] == DBNull.Value || string.IsNullOrEmpty(chooseValue[""].ToString()))
+                        if (chooseValue["代收金额"] == DBNull.Value || string.IsNullOrEmpty(chooseValue["代收金额"].ToString()))
                         {
                             AddImportError(errorList, tempBillCode, string.Format("{0}代收面单代收金额必填,且必须大于0，请重新输入", billCode));
                             continue;
                         }
                         decimal hh;
-                        if (!decimal.TryParse(chooseValue[""].ToString(), out hh))
+                        if (!decimal.TryParse(chooseValue["代收金额"].ToString(), out hh))
                         {
                             AddImportError(errorList, tempBillCode, string.Format("{0}运单号代收货款不能填写非法数字", billCode));
                             continue;
@@ -379,15 +379,15 @@ namespace DRARELOR.WayBill
                     if (IsRegexMatch(tempBillCode, toBillRule))
                     {
                         model.ORDER_TYPE = 1;
-                        if (chooseValue[""] == DBNull.Value || string.IsNullOrEmpty(chooseValue[""].ToString()))
+                        if (chooseValue["到付金额"] == DBNull.Value || string.IsNullOrEmpty(chooseValue["到付金额"].ToString()))
                         {
-                            AddImportError(errorList, chooseValue[""].ToString().Trim(), string.Format("{0}到付面单到付金额必填,且必须大于0，请重新输入", billCode));
+                            AddImportError(errorList, chooseValue["运单号"].ToString().Trim(), string.Format("{0}到付面单到付金额必填,且必须大于0，请重新输入", billCode));
                             continue;
                         }
                         decimal tempECC;
-                        if (!decimal.TryParse(chooseValue[""].ToString(), out tempECC))
+                        if (!decimal.TryParse(chooseValue["到付金额"].ToString(), out tempECC))
                         {
-                            AddImportError(errorList, chooseValue[""].ToString().Trim(), string.Format("{0}运单号到付款不能填写非法数字", billCode));
+                            AddImportError(errorList, chooseValue["运单号"].ToString().Trim(), string.Format("{0}运单号到付款不能填写非法数字", billCode));
                             continue;
                         }
                         if (tempECC <= 0)
@@ -403,7 +403,7 @@ namespace DRARELOR.WayBill
                         }
                         if (tempECC > lengthLimit)
                         {
-                            AddImportError(errorList, chooseValue[""].ToString().Trim(), string.Format("{0}{2}运单号到付款输入有误，必须大于0，小于等于{1}", billCode, lengthLimit, sourceName));
+                            AddImportError(errorList, chooseValue["运单号"].ToString().Trim(), string.Format("{0}{2}运单号到付款输入有误，必须大于0，小于等于{1}", billCode, lengthLimit, sourceName));
                             continue;
                         }
                         model.TOPAYMENT = Math.Round(tempECC, 2);
@@ -442,7 +442,7 @@ namespace DRARELOR.WayBill
                 SetTakeMan(model, "");
                 model.INER_NUM = 1;
                 string znRemark = "来自快递管家导入，" + GetCurrentTime().ToString(BaseSystemInfo.DateTimeFormat);
-                SetRemark(model, chooseValue[""] == DBNull.Value ? znRemark : chooseValue[""].ToString().Trim() + znRemark);
+                SetRemark(model, chooseValue["买家备注"] == DBNull.Value ? znRemark : chooseValue["买家备注"].ToString().Trim() + znRemark);
                 SetCreateUserName(model, TrimString(GetUserName(GetUserInfo())));
                 SetCreateSite(model, TrimString(GetCompanyCode(GetUserInfo())));
                 SetCreateOn(model, GetCurrentTime());

@@ -83,13 +83,10 @@ namespace DRARELOR.WayBill
             return string.Concat((string[])values);
         }
 
-        /// <summary>
-        /// Throws InvalidCastException when a is not an DrarelorBillStatus, and
-        /// NullReferenceException when a is null.
-        /// </summary>
+        /// <summary>The bill code of a bill (ImportToLocal's entity).</summary>
         internal static dynamic GetBillCode(object a)
         {
-            return ((DrarelorBillStatus)a).BillCode;
+            return ((DRARELOR_BILLEntity)a).BILL_CODE;
         }
 
         internal static dynamic GetCompanyCode(object userInfo)
@@ -295,7 +292,7 @@ namespace DRARELOR.WayBill
             CommonValidate.SaveDefaultExcelPath((string)path);
         }
 
-        internal static void SetBillCode(object a, object b) => ((DRARELOR_BILL_PICTUREEntity)a).BILL_CODE = (string)b;
+        internal static void SetBillCode(object a, object b) => ((DRARELOR_BILLEntity)a).BILL_CODE = (string)b;
 
         /// <summary>
         /// The creation time is typed DateTime, so the caller chooses which clock and time kind is

@@ -451,5 +451,26 @@ namespace WayBill.Tests
             Assert.Contains("710000000021", page);
             Assert.Contains("710000000022", page);
         }
+        /// <summary>导入客户运单: a workbook of the template its 帮助 writes (the columns the import reads by name) is imported
+        /// as bills.</summary>
+        [Fact]
+        public void CustomerImport_WorkbookOfItsTemplateIsImported()
+        {
+            string file = Path.Combine(Dir, "customer.xls");
+            DRARELOR.WayBill.Manager.RefBillManageApplication.GenerateImportBillExcelTemplate("ImportBill", file);
+            string[] header = ExcelHelper.ExcelToDataTableSheetIndex(file, 0, 0).Columns.Cast<DataColumn>().Select(c => c.Caption).ToArray();
+            file = Workbook("customer", header, 1,
+                new[] { "780000000041", "普通订单", "王五", "13700000000", "上海", "上海市", "徐汇区", "漕溪路200号", "赵六", "13600000000", "北京", "北京市", "海淀区", "中关村大街2号", "文件" });
+            DataTable rows = ExcelHelper.ExcelToDataTable(file, 30, 0, 1);
+            var imported = new List<DRARELOR_BILLEntityExtend>();
+            var errors = new List<ApplicationErrorInfo>();
+            using (var form = new FrmImportDataDRARELORCustomer())
+            {
+                form.ImportToLocal(rows, ref imported, ref errors);
+            }
+            Assert.Empty(errors.Select(e => e.ErrorInfo));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '780000000041' AND RECEIVE_CITY = '北京市' AND GOODS_NAME = '文件'"));
+            Assert.True(BillHelper.DeleteBills(new[] { "780000000041" }));
+        }
     }
 }

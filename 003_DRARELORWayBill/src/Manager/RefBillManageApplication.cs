@@ -14,7 +14,7 @@ namespace DRARELOR.WayBill.Manager
         private static readonly string[] ImportBillColumns =
         {
             "运单号", "订单类型", "发件人姓名", "发件电话", "发件省份", "发件城市", "发件区县", "发件详细地址",
-            "收件人姓名", "收件电话", "收件省份", "收件城市", "收件区县", "收件人详细地址", "物品", "代收金额", "到付金额", "买家备注"
+            "收件人姓名", "收件电话", "收件省份", "收件城市", "收件区县", "收件人详细地址", "商品信息", "代收金额", "到付金额", "买家备注"
         };
 
         /// <summary>Writes the template named templateName ("ImportBill") where the user chooses; returns the file or null.</summary>
