@@ -589,9 +589,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (item is DataRowView rv)
             {
                 if (rv.Row.RowState == DataRowState.Deleted || rv.Row.RowState == DataRowState.Detached && rv.Row.Table.Rows.Contains(rv.Row)) return null;
-                // A value just typed or ticked in the focused row is held as the row's proposed value until the row is
-                // left; the grid reads it as it shows it.
-                if (!string.IsNullOrEmpty(field) && rv.Row.Table.Columns.Contains(field)) return rv.Row.HasVersion(DataRowVersion.Proposed) ? rv.Row[field, DataRowVersion.Proposed] : rv[field];
+                // A box just ticked in the focused cell reads as it shows, before the row is left.
+                var cc = Grid.CurrentCell as DataGridViewCheckBoxCell;
+                if (cc != null && Grid.IsCurrentCellInEditMode && cc.RowIndex == rowHandle && column?.GridColumnControl != null && cc.ColumnIndex == column.GridColumnControl.Index) return cc.EditedFormattedValue;
+                if (!string.IsNullOrEmpty(field) && rv.Row.Table.Columns.Contains(field)) return rv[field];
             }
             else if (!string.IsNullOrEmpty(field))
             {
