@@ -317,6 +317,9 @@ namespace DevExpress.XtraEditors
         public SplitCollapsePanel CollapsePanel { get; set; }
         public bool ShowCaption { get; set; }
 
+        /// <summary>Lays the panels out once created: a designer's ResumeLayout(false) leaves them unarranged under Mono.</summary>
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
+
         private void Arrange()
         {
             Panel1.Dock = horizontal ? DockStyle.Left : DockStyle.Top;
