@@ -29,6 +29,7 @@ namespace DRARELOR.WayBill
             SetBarVisible(StatusBar, true);
             SetControlTag(StatusLabel, 1);
 
+            CachedValue = (string)ResolveCurrentSiteArea(null);
             string macAddress = (string)GetMachineMacAddress(true);
             // If the machine MAC comes back empty, the network adapter MAC is shown instead.
             string alertText = (string)FormatString("用户名:{0}\r\n网点:{1}\r\n所在地区:{2}\r\nMac:{3}", new object[] { GetUserName(GetSystemUserInfo()), GetUserCompanyName(GetSystemUserInfo()), CachedValue, IsEmptyString(macAddress) ? GetNetworkMacAddress() : macAddress });

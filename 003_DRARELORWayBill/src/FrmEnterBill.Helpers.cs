@@ -547,8 +547,8 @@ namespace DRARELOR.WayBill
         private static List<Dictionary<string, bool>> CheckDefaults = new List<Dictionary<string, bool>>();
         /// <summary>True while a bill code is being copied into the code box by the code itself.</summary>
         private static bool EnterBillCodeText;
-        /// <summary>The site's own area, 省-市-区 (the notice box and the area boxes show it).</summary>
-        private string CachedValue = (string)ResolveCurrentSiteArea(null);
+        /// <summary>The site's own area, 省-市-区 (the notice box and the area boxes show it; read as the window loads).</summary>
+        private string CachedValue = string.Empty;
         private string BillCode = string.Empty;
         private string BillNoText = string.Empty;
         private string LastScanCode = string.Empty;

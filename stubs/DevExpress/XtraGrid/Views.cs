@@ -582,6 +582,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) { return GetRowCellValue(GetRowHandle(listSourceRowIndex), fieldName); }
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) { return GetRowCellValue(GetRowHandle(listSourceRowIndex), column); }
 
+        private DataGridViewCell tickedCell;   // the check box the user last ticked, while its edit lasts
+
         private object GetRowCellValueCore(int rowHandle, string field, GridColumn column)
         {
             object item = GetRow(rowHandle);
@@ -589,9 +591,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (item is DataRowView rv)
             {
                 if (rv.Row.RowState == DataRowState.Deleted || rv.Row.RowState == DataRowState.Detached && rv.Row.Table.Rows.Contains(rv.Row)) return null;
-                // A box just ticked in the focused cell reads as it shows, before the row is left.
-                var cc = Grid.CurrentCell as DataGridViewCheckBoxCell;
-                if (cc != null && Grid.IsCurrentCellInEditMode && cc.RowIndex == rowHandle && column?.GridColumnControl != null && cc.ColumnIndex == column.GridColumnControl.Index) return cc.EditedFormattedValue;
+                // A box the user just ticked in the focused cell reads as it shows, before the row is left.
+                if (tickedCell != null && tickedCell == Grid.CurrentCell && Grid.IsCurrentCellInEditMode && tickedCell.RowIndex == rowHandle && column?.GridColumnControl != null && tickedCell.ColumnIndex == column.GridColumnControl.Index) return tickedCell.EditedFormattedValue;
                 if (!string.IsNullOrEmpty(field) && rv.Row.Table.Columns.Contains(field)) return rv[field];
             }
             else if (!string.IsNullOrEmpty(field))
@@ -611,6 +612,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void SetRowCellValueCore(int rowHandle, string field, GridColumn column, object value)
         {
+            tickedCell = null;
             object item = GetRow(rowHandle);
             if (item == null) return;
             bool done = false;
@@ -855,6 +857,7 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             grid.EditingControlShowing += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
             grid.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+            grid.CellContentClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) tickedCell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell; };
             grid.CellValidating += (s, e) =>
             {
                 if (Grid != grid || !grid.IsCurrentCellInEditMode || ValidatingEditor == null) return;
