@@ -14,6 +14,9 @@ namespace StubServer
     {
         public abstract string OpType { get; }
 
+        /// <summary>The record's field that holds the bill code.</summary>
+        protected virtual string BillCodeField => "BILL_CODE";
+
         public string Handle(PdaRequest request)
         {
             string a = Unescape(string.Concat(PdaRequest.Values(request.Data, "a")));
@@ -22,7 +25,7 @@ namespace StubServer
             foreach (string line in a.Split(new[] { "\r\n", "\n" }, System.StringSplitOptions.RemoveEmptyEntries))
             {
                 var record = PdaRequest.ParseRecord(line);
-                record.TryGetValue("BILL_CODE", out string billCode);
+                record.TryGetValue(BillCodeField, out string billCode);
                 record.TryGetValue("WEIGHT", out string weight);
                 if (string.IsNullOrWhiteSpace(billCode))
                 {

@@ -38,6 +38,49 @@ namespace DRARELOR.Scan.AttachUpload
             return Upload(list, url, "HASEECOME", e => e.BILL_CODE, MachineInfo.GetMacAddress(true), out failed);
         }
 
+        /// <summary>
+        /// 有线巴枪扫描（到件、收件、发件、派件、集包、问题件、留仓件）和退件扫描：optype 同表名后缀
+        /// </summary>
+        public static List<DRARELOR_SCAN_COMEEntity> UploadScanCome(List<DRARELOR_SCAN_COMEEntity> list, string url, out Dictionary<string, string> failed)
+        {
+            return Upload(list, url, "COME", e => e.BILL_CODE, MachineInfo.GetMacAddress(true), out failed);
+        }
+
+        public static List<DRARELOR_SCAN_RECEntity> UploadScanRec(List<DRARELOR_SCAN_RECEntity> list, string url, out Dictionary<string, string> failed)
+        {
+            return Upload(list, url, "REC", e => e.BILL_CODE, MachineInfo.GetMacAddress(true), out failed);
+        }
+
+        public static List<DRARELOR_SCAN_SENDEntity> UploadScanSend(List<DRARELOR_SCAN_SENDEntity> list, string url, out Dictionary<string, string> failed)
+        {
+            return Upload(list, url, "SEND", e => e.BILL_CODE, MachineInfo.GetMacAddress(true), out failed);
+        }
+
+        public static List<DRARELOR_SCAN_DISPEntity> UploadScanDisp(List<DRARELOR_SCAN_DISPEntity> list, string url, out Dictionary<string, string> failed)
+        {
+            return Upload(list, url, "DISP", e => e.BILL_CODE, MachineInfo.GetMacAddress(true), out failed);
+        }
+
+        public static List<DRARELOR_SCAN_BAGEntity> UploadScanBag(List<DRARELOR_SCAN_BAGEntity> list, string url, out Dictionary<string, string> failed)
+        {
+            return Upload(list, url, "BAG", e => e.BILL_CODE, MachineInfo.GetMacAddress(true), out failed);
+        }
+
+        public static List<DRARELOR_SCAN_PROBLEMEntity> UploadScanProblem(List<DRARELOR_SCAN_PROBLEMEntity> list, string url, out Dictionary<string, string> failed)
+        {
+            return Upload(list, url, "PROBLEM", e => e.BILL_CODE, MachineInfo.GetMacAddress(true), out failed);
+        }
+
+        public static List<DRARELOR_SCAN_REMAINEntity> UploadScanRemain(List<DRARELOR_SCAN_REMAINEntity> list, string url, out Dictionary<string, string> failed)
+        {
+            return Upload(list, url, "REMAIN", e => e.BILL_CODE, MachineInfo.GetMacAddress(true), out failed);
+        }
+
+        public static List<DRARELOR_SCAN_RETURNEntity> UploadScanReturn(List<DRARELOR_SCAN_RETURNEntity> list, string url, out Dictionary<string, string> failed)
+        {
+            return Upload(list, url, "RETURN", e => e.BillCode, MachineInfo.GetMacAddress(true), out failed);
+        }
+
         private static List<T> Upload<T>(List<T> list, string url, string opType, Func<T, string> billCode, string macAddress, out Dictionary<string, string> failed)
         {
             failed = null;

@@ -45,5 +45,30 @@ namespace DRARELOR.GatewayAgent
             return result;
         }
 
+        /// <summary>
+        /// 收集问题件扫描操作日志（有线巴枪扫描的问题件页签打开时）
+        /// </summary>
+        public NetGatewayResponse CollectWTJScanOperationLog()
+        {
+            return CollectScanOperationLog("WTJScan");
+        }
+
+        /// <summary>
+        /// 收集留仓件扫描操作日志（有线巴枪扫描的留仓件页签打开时）
+        /// </summary>
+        public NetGatewayResponse CollectLCScanOperationLog()
+        {
+            return CollectScanOperationLog("LCScan");
+        }
+
+        private NetGatewayResponse CollectScanOperationLog(string opeType)
+        {
+            return new DrarelorApiClient(GatewayAccount.AppId, GatewayAccount.AppKey).ConnectApi<NetGatewayResponse>(new ZtSiteOperationLogRequest()
+            {
+                SiteId = Convert.ToInt64(BaseSystemInfo.UserInfo.CompanyId),
+                SiteName = BaseSystemInfo.UserInfo.CompanyName,
+                OpeType = opeType
+            });
+        }
     }
 }

@@ -118,16 +118,16 @@ namespace DRARELOR.Scan.AttachUpload.Task
         }
 
         /// <summary>
-        /// 窗体的处理者：FrmXxx 对应 Observers 下的 ObXxx
+        /// 窗体的处理者：FrmXxx 对应 Observers 下的 ObXxx，窗体上的扫描控件 UCXxx 对应 ObUCXxx
         /// </summary>
         private static BaseObserver GetObserver(string frmName, string childFrmName)
         {
             string name = string.IsNullOrEmpty(childFrmName) ? frmName : childFrmName;
-            if (string.IsNullOrEmpty(name) || !name.StartsWith("Frm"))
+            if (string.IsNullOrEmpty(name) || !(name.StartsWith("Frm") || name.StartsWith("UC")))
             {
                 return null;
             }
-            Type type = typeof(BaseObserver).Assembly.GetType(typeof(BaseObserver).Namespace + ".Observers.Ob" + name.Substring(3));
+            Type type = typeof(BaseObserver).Assembly.GetType(typeof(BaseObserver).Namespace + ".Observers.Ob" + (name.StartsWith("Frm") ? name.Substring(3) : name));
             return type == null ? null : (BaseObserver)Activator.CreateInstance(type);
         }
     }
