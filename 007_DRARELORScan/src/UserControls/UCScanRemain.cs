@@ -154,14 +154,14 @@ namespace DRARELOR.Scan.UserControls
         public void GridDataBind()
         {
             dt = dbHelperForDrarelorScan.Fill(cmdStr);
-            // The grid is bound on the thread that owns the control. EndInvoke waits until the
-            // bind and MoveLast have run, so dt and the grid agree when this returns.
-            IAsyncResult Result =this.BeginInvoke(new EventHandler(delegate(object _sender, EventArgs _e)
+            // The grid is bound on the thread that owns the control. Invoke waits until the
+            // bind and MoveLast have run, so dt and the grid agree when this returns (under Mono,
+            // BeginInvoke + EndInvoke on the control's own thread never returns).
+            this.Invoke(new EventHandler(delegate(object _sender, EventArgs _e)
             {
                 gridControlScanRemain.DataSource= dt;
                 gridViewScanRemain.MoveLast();
             }));
-            this.EndInvoke(Result);
         }
 
         /// <summary>
