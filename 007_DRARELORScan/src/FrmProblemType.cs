@@ -261,22 +261,22 @@ namespace DRARELOR.Scan
                 ucScanProb.problemReason = string.Empty;
                 // The values are read by column position in dt, so they follow the column order
                 // set in GridDataBind, including the Check column inserted at ordinal 0.
-                ucScanProb.problemTypeCode = dr[0].ToString();
-                ucScanProb.problemTypeName = dr[1].ToString();
-                ucScanProb.problemReason = dr[2].ToString();
+                ucScanProb.problemTypeCode = dr[1].ToString();
+                ucScanProb.problemTypeName = dr[2].ToString();
+                ucScanProb.problemReason = dr[3].ToString();
                 // The caller's button text is set as well as its fields, so the selection is
                 // visible on the scan screen at once.
-                ucScanProb.btnEditProbReason.Text = dr[1].ToString();
+                ucScanProb.btnEditProbReason.Text = dr[2].ToString();
             }
             if (ucScanRemain != null)
             {
                 ucScanRemain.remainTypeCode = string.Empty;
                 ucScanRemain.remainTypeName = string.Empty;
                 ucScanRemain.remainReason = string.Empty;
-                ucScanRemain.remainTypeCode = dr[0].ToString();
-                ucScanRemain.remainTypeName = dr[1].ToString();
-                ucScanRemain.remainReason = dr[2].ToString();
-                ucScanRemain.btnEditRemainReason.Text = dr[1].ToString();
+                ucScanRemain.remainTypeCode = dr[1].ToString();
+                ucScanRemain.remainTypeName = dr[2].ToString();
+                ucScanRemain.remainReason = dr[3].ToString();
+                ucScanRemain.btnEditRemainReason.Text = dr[2].ToString();
             }
             this.Close();
         }
