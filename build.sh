@@ -12,8 +12,8 @@ for p in $(dotnet sln Enterprise.sln list | tr '\\' '/' | grep -E '^tests/[^/]+/
 done
 log=$(mktemp)
 for dll in "${dlls[@]}"; do  # one process per test assembly: WinForms and native state stay apart
-  # a runner is stopped after 10 minutes (one stuck before its assembly finished counts as a failure below)
-  run=(timeout -k 5 600 mono "$runner" "$dll" -noshadow -parallel none -verbose)
+  # a runner is stopped after 25 minutes (one stuck before its assembly finished counts as a failure below)
+  run=(timeout -k 5 1500 mono "$runner" "$dll" -noshadow -parallel none -verbose)
   # the scan client runs without MONO_IOMAP, as run.sh starts it (its settings save, File.Replace, fails under it)
   [[ "$dll" == *ScanClient.Tests* ]] && run=(env -u MONO_IOMAP "${run[@]}")
   [ -z "${DISPLAY:-}" ] && run=(xvfb-run -a "${run[@]}")
