@@ -29,7 +29,7 @@ PY
 }
 printer() {  # a printer for the print dialogs: Debian's CUPS with a PDF queue (cups-pdf); the pages still go to PrintSpool/
   command -v cupsd >/dev/null || return 0
-  lpstat -r 2>/dev/null | grep -q "^scheduler is running" || cupsd 2>/dev/null || return 0
+  lpstat -r 2>/dev/null | grep -q "^scheduler is running" || cupsd </dev/null >/dev/null 2>&1 || return 0
   lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null || true
 }
 gui() {  # a window needs a display: use Xvfb where none is set
