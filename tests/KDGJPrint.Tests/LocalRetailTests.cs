@@ -116,7 +116,7 @@ namespace KDGJPrint.Tests
                 KdgjStart.Run("xdotool", "type --delay 20 " + xls);
                 KdgjStart.Run("xdotool", "mousemove --window " + dialog + " 57 145 click 1");
                 Assert.Equal("吴二", WaitFor("SELECT RECEIVE_MAN FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'LS4001'", "吴二"));
-                Assert.Equal("周一|杭州市|2|12.5|2|0|1", Query("SELECT SEND_MAN || '|' || RECEIVE_CITY || '|' || TOTAL_NUMBER || '|' || TOPAYMENT || '|' || BILL_TYPE || '|' || SURPLUS3 FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'LS4001'"));
+                Assert.Equal("周一|杭州市|2|12.5|2|0|1|NULL", Query("SELECT SEND_MAN || '|' || RECEIVE_CITY || '|' || TOTAL_NUMBER || '|' || TOPAYMENT || '|' || BILL_TYPE || '|' || SURPLUS3 || '|' || quote(PRINT_STATUS) FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'LS4001'"));
             }
         }
     }

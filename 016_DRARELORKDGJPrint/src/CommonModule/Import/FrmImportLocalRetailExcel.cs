@@ -142,7 +142,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 // kept locally, not yet uploaded (Surplus3 "1"): the bills 本地打印数据 lists
                 head.Surplus3 = "1";
                 head.PaymentType = "现金";
-                head.BillCode = null;
+                head.PrintStatus = null;
 
                 // 模板没有填写订单号，则生成新的订单号
                 if (string.IsNullOrEmpty(head.OrderNumber))
