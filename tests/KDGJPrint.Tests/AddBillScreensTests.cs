@@ -150,11 +150,11 @@ namespace KDGJPrint.Tests
                     File.WriteAllText(Path.Combine(data, "shops", "13800138000.json"), "[{\"PaltformId\":\"1\",\"PaltformName\":\"本地\",\"ShopId\":\"S001\",\"ShopName\":\"测试店铺\"}]");
                     // an e-waybill account of its own: the stand-in counts the numbers it gives out per account
                     File.WriteAllText(Path.Combine(data, "electronic", "13800138000.json"),
-                        "[{\"Id\":\"1\",\"CompanyId\":\"K002\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
+                        "[{\"Id\":\"1\",\"CompanyId\":\"K002\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"ExpressNo\":\"ZTO\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
                     const string parameter = "INSERT INTO BaseParameter (ID,CATEGORYCODE,PARAMETERID,PARAMETERCODE,PARAMETERCONTENT,ENABLED,DELETIONSTATECODE) VALUES ";
                     const string contact = "INSERT INTO DRARELOR_USER (REALNAME,PROVINCE,CITY,COUNTY,ADDRESS,COMPANY,TELEPHONE,MOBILE,ISSENDORRECEIVE,ISDEFAULT,CREATEUSERNAME) VALUES ";
                     Execute(d, parameter + "('p1','System','System','DZMDDefaultPrinter','热敏打印机','1','0');"
-                             + parameter + "('p2','System','System','DZMDDefaultPrintTemplate','\\Template\\DRARELORBill.grf','1','0');"
+                             + parameter + "('p2','System','System','DZMDDefaultPrintTemplate','中通快递-中通电子面单76^130','1','0');"
                              + contact + "('张三','上海市','上海市','浦东新区','世纪大道1号','','','13800138000','1','1','13800138000');"
                              + contact + "('王五','浙江省','杭州市','西湖区','文三路1号','','','13900139000','1','0','13800138000');");
                 });

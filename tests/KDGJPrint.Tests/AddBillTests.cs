@@ -113,11 +113,11 @@ namespace KDGJPrint.Tests
                 string addBill = OrderContact(start, db);
                 const string parameter = "INSERT INTO BaseParameter (ID,CATEGORYCODE,PARAMETERID,PARAMETERCODE,PARAMETERCONTENT,ENABLED,DELETIONSTATECODE) VALUES ";
                 Execute(db, parameter + "('p1','System','System','DZMDDefaultPrinter','热敏打印机','1','0');"
-                          + parameter + "('p2','System','System','DZMDDefaultPrintTemplate','\\Template\\DRARELORBill.grf','1','0');");
+                          + parameter + "('p2','System','System','DZMDDefaultPrintTemplate','中通快递-中通电子面单76^130','1','0');");
                 string accounts = Path.Combine(StubServer.Host.DataDir, "kdgj", "electronic");
                 Directory.CreateDirectory(accounts);
                 File.WriteAllText(Path.Combine(accounts, "13800138000.json"),
-                    "[{\"Id\":\"1\",\"CompanyId\":\"K001\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
+                    "[{\"Id\":\"1\",\"CompanyId\":\"K001\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"ExpressNo\":\"ZTO\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
 
                 KdgjStart.Run("xdotool", "mousemove --window " + addBill + " 741 380 click 1"); // 保存并打印
                 Thread.Sleep(15000);

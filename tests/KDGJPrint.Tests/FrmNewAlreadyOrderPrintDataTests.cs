@@ -9,6 +9,8 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Utilities;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -179,6 +181,30 @@ namespace KDGJPrint.Tests
             Assert.NotNull(job);
             JObject order = JArray.Parse(File.ReadAllText(Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders", "13800138000.json"))).OfType<JObject>().Single(o => (string)o["tid"] == "T11");
             Assert.False(string.IsNullOrEmpty((string)order["printDate"] ?? (string)order["printdate"]));
+        }
+
+        /// <summary>平台设置 saves the default e-waybill template in the form 已打印订单's 根据历史订单生成新订单并打印 reads it
+        /// (快递名称-模板名称): the screen finds the synced template and its express (the account is taken by its short name).</summary>
+        [Fact]
+        public void TemplateSetOnPlatformSettingsIsFoundByAlreadyPrintedOrders()
+        {
+            SignInWithPrintedOrders();
+            new BaseExpressManager().Add(new BaseExpressEntity { Name = "中通快递", ShortName = "ZTO" }, true);
+            new BaseTemplateManager().Add(new BaseTemplateEntity { Name = "中通电子面单76^130",
+                BillType = "电子面单", Status = "有效", FilePath = "\\Template\\ZTOElecBill76x130.grf",
+                ExpressId = Convert.ToString(new BaseExpressManager().GetList<BaseExpressEntity>(0, null).Single().Id) });
+            object[] found = null;
+            WithScreen((screen, view) =>
+            {
+                Form setting = new DRARELOR.KDGJPrint.FrmDrarelorElecPrintLocalSeting();
+                setting.Show();
+                Func<string, object> control = name => setting.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(setting);
+                ((DevExpress.XtraEditors.ComboBoxEdit)control("cmbTemplate")).SelectedItem = "中通快递-中通电子面单76^130";
+                AnsweringMessageBoxes(() => Click(control("btnSave"))); // 保存
+                found = new object[] { DRARELOR.KDGJPrint.Utilities.Helper.ManagerHelper.GetMDDefaultTemplatePath("DZMD"), "", "", "", "" };
+                AnsweringMessageBoxes(() => screen.GetType().GetMethod("LoadBusinessTemplate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, found));
+            });
+            Assert.Equal("中通快递|ZTO|中通电子面单76^130", found[1] + "|" + found[2] + "|" + found[3]);
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -41,25 +41,27 @@ namespace DRARELOR.KDGJPrint
             {
                 cmbPrinter.Properties.Items.Add(printer);
             }
-            string folder = Path.Combine(Application.StartupPath, "Template");
-            if (Directory.Exists(folder))
+            // 电子面单模板按 "快递名称-模板名称" 列出并保存(补打窗体、已打印订单按此形式读取)
+            List<BaseTemplateEntity> templates = new BaseTemplateManager(DBConHelper.DbHelper).GetList<BaseTemplateEntity>(0, null);
+            foreach (BaseExpressEntity express in new BaseExpressManager(DBConHelper.DbHelper).GetList<BaseExpressEntity>(0, null))
             {
-                foreach (string file in Directory.GetFiles(folder, "*.grf"))
+                foreach (BaseTemplateEntity template in templates.FindAll(t => t.ExpressId == Convert.ToString(express.Id) && t.BillType == "电子面单" && t.Status == "有效"))
                 {
-                    cmbTemplate.Properties.Items.Add(Path.GetFileName(file));
+                    cmbTemplate.Properties.Items.Add(express.Name + "-" + template.Name);
                 }
             }
             cmbPrinter.Text = ManagerHelper.GetMDDefaultPrinter("DZMD");
-            cmbTemplate.Text = Path.GetFileName(ManagerHelper.GetMDDefaultTemplatePath("DZMD") ?? string.Empty);
+            cmbTemplate.Text = ManagerHelper.GetMDDefaultTemplatePath("DZMD");
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
             ManagerHelper.SaveMDPrinterName(cmbPrinter.Text, "DZMD");
-            ManagerHelper.SaveMDDefaultPrintTemplate("\\Template\\" + cmbTemplate.Text, "DZMD");
+            ManagerHelper.SaveMDDefaultPrintTemplate(cmbTemplate.Text, "DZMD");
             // 订单打印按 "快递公司编号-模板名称" 取默认电子面单模板(设置 DZMD)
+            List<BaseExpressEntity> expresses = new BaseExpressManager(DBConHelper.DbHelper).GetList<BaseExpressEntity>(0, null);
             BaseTemplateEntity template = new BaseTemplateManager(DBConHelper.DbHelper).GetList<BaseTemplateEntity>(0, null)
-                .FirstOrDefault(t => t.BillType == "电子面单" && Path.GetFileName((t.FilePath ?? string.Empty).Replace('\\', '/')) == cmbTemplate.Text);
+                .FirstOrDefault(t => t.BillType == "电子面单" && expresses.Any(x => Convert.ToString(x.Id) == t.ExpressId && x.Name + "-" + t.Name == cmbTemplate.Text));
             if (template != null)
             {
                 UserConfigHelper.SetValue("DZMD", template.ExpressId + "-" + template.Name);

@@ -74,26 +74,26 @@ namespace DRARELOR.KDGJPrint.UserControl
 
         /// <summary>
         /// 默认电子面单模板的快递信息：expressName = 快递名称, expressCode = 快递简称(电子面单账号按它取),
-        /// templateName / templateId = 模板；模板不在基础资料中时为空(打印上传时按中通快递)。报表加载该模板。
+        /// templateName / templateId = 模板；templatePath 为 "快递名称-模板名称"，模板不在基础资料中时为空(打印上传时按中通快递)，报表加载该模板(否则系统默认模板)。
         /// </summary>
         private void GetPrintAreaInfo(string templatePath, ref string expressName, ref string expressCode, ref string templateName, ref string templateId)
         {
-            string fileName = System.IO.Path.GetFileName((templatePath ?? string.Empty).Replace('\\', '/'));
+            List<BaseExpressEntity> expresses = _be.GetList<BaseExpressEntity>(0, null);
             BaseTemplateEntity template = _templateManager.GetList<BaseTemplateEntity>(0, null)
-                .FirstOrDefault(t => t.BillType == "电子面单" && System.IO.Path.GetFileName((t.FilePath ?? string.Empty).Replace('\\', '/')) == fileName);
+                .FirstOrDefault(t => t.BillType == "电子面单" && expresses.Any(x => Convert.ToString(x.Id) == t.ExpressId && x.Name + "-" + t.Name == templatePath));
             if (template != null)
             {
                 templateName = template.Name;
                 templateId = Convert.ToString(template.Id);
-                BaseExpressEntity express = _be.GetList<BaseExpressEntity>(0, null).FirstOrDefault(x => Convert.ToString(x.Id) == template.ExpressId);
+                BaseExpressEntity express = expresses.FirstOrDefault(x => Convert.ToString(x.Id) == template.ExpressId);
                 if (express != null)
                 {
                     expressName = express.Name;
                     expressCode = express.ShortName;
                 }
             }
-            _grdReport.LoadFromFile(System.Windows.Forms.Application.StartupPath + templatePath);
-            EDcRKa6hA = templatePath;
+            EDcRKa6hA = System.Windows.Forms.Application.StartupPath + (template == null ? "\\Template\\DRARELORBill.grf" : template.FilePath);
+            _grdReport.LoadFromFile(EDcRKa6hA);
         }
 
         /// <summary>

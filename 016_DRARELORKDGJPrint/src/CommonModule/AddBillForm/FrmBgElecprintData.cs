@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -60,23 +59,23 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             btnPrint.Enabled = false;
             string printerName = ManagerHelper.GetMDDefaultPrinter("DZMD");
             string templatePath = ManagerHelper.GetMDDefaultTemplatePath("DZMD");
-            // 模板所属快递：快递名称、简称(电子面单账号按它取)、模板名称与编号
-            string fileName = Path.GetFileName((templatePath ?? string.Empty).Replace('\\', '/'));
+            // 默认模板 "快递名称-模板名称" 所属快递：快递名称、简称(电子面单账号按它取)、模板名称与编号
+            List<BaseExpressEntity> expresses = new BaseExpressManager().GetList<BaseExpressEntity>(0, null);
             BaseTemplateEntity template = new BaseTemplateManager().GetList<BaseTemplateEntity>(0, null)
-                .FirstOrDefault(t => t.BillType == "电子面单" && Path.GetFileName((t.FilePath ?? string.Empty).Replace('\\', '/')) == fileName);
+                .FirstOrDefault(t => t.BillType == "电子面单" && expresses.Any(x => Convert.ToString(x.Id) == t.ExpressId && x.Name + "-" + t.Name == templatePath));
             string expressName = "", expressCode = "", templateName = "", templateId = "";
             if (template != null)
             {
                 templateName = template.Name;
                 templateId = Convert.ToString(template.Id);
-                BaseExpressEntity express = new BaseExpressManager().GetList<BaseExpressEntity>(0, null).FirstOrDefault(x => Convert.ToString(x.Id) == template.ExpressId);
+                BaseExpressEntity express = expresses.FirstOrDefault(x => Convert.ToString(x.Id) == template.ExpressId);
                 if (express != null)
                 {
                     expressName = express.Name;
                     expressCode = express.ShortName;
                 }
             }
-            report.LoadFromFile(Application.StartupPath + templatePath);
+            report.LoadFromFile(Application.StartupPath + (template == null ? "\\Template\\DRARELORBill.grf" : template.FilePath));
             report.Printer.PrinterName = printerName;
             // 本地录单只填收件人：寄件人取地址簿的默认发件人(订单打印窗体同样按它查账户绑定)
             if (string.IsNullOrEmpty(entity.SendMan))
