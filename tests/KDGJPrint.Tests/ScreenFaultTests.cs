@@ -253,13 +253,13 @@ namespace KDGJPrint.Tests
                 string spool = Path.Combine(KdgjStart.Bin, "PrintSpool");
                 if (Directory.Exists(spool)) Directory.Delete(spool, true);
                 Thread.Sleep(8000);
-                // 平台管理 → 平台设置: printer and template typed, 保存 and its notice; 快递管家 → 配载, 查询, 全部选中 (grid menu), 打印
-                foreach (string step in new[] { "86 30", "737 54", "546 312:PDF", "546 349:ZTOElecBill76x130.grf", "625 391:", "48 30", "25 81", "944 169", "273 435 click 3", "337 440", "48 237" })
+                // 平台管理 → 平台设置: printer typed, the template picked from its list, 保存 and its notice; 快递管家 → 配载, 查询, 全部选中 (grid menu), 打印
+                foreach (string step in new[] { "86 30", "737 54", "546 312:PDF", "546 349:Down", "625 391:", "48 30", "25 81", "944 169", "273 435 click 3", "337 440", "48 237" })
                 {
                     string[] parts = step.Split(':');
                     KdgjStart.Run("xdotool", "mousemove --window " + main + " " + parts[0] + (parts[0].Contains("click") ? "" : " click 1"));
                     Thread.Sleep(step == "25 81" ? 6000 : 2000);
-                    if (parts.Length > 1 && parts[1] != "") KdgjStart.Run("xdotool", "key ctrl+a type --delay 30 " + parts[1]);
+                    if (parts.Length > 1 && parts[1] != "") KdgjStart.Run("xdotool", parts[1] == "Down" ? "key Down Return" : "key ctrl+a type --delay 30 " + parts[1]);
                     if (parts.Length > 1 && parts[1] == "") KdgjStart.Run("xdotool", "key Return");
                 }
                 string[] pages = null;
