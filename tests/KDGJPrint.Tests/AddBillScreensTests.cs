@@ -51,9 +51,9 @@ namespace KDGJPrint.Tests
             KdgjStart.Run("xdotool", "key Tab");
             KdgjStart.Run("xdotool", "type --delay 50 123456");
             KdgjStart.Run("xdotool", "key Return");
-            string main = KdgjStart.WaitForWindow("欢迎使用", 60);
+            string main = KdgjStart.WaitForWindow("欢迎使用", 90);
             Assert.NotNull(main);
-            Thread.Sleep(3000);
+            Thread.Sleep(8000);  // the start's base-data sync (5 s after log-on) fills the templates the screens look up
             KdgjStart.Run("xdotool", "mousemove --window " + main + " " + x + " 54 click 1");
             Thread.Sleep(4000);
             return main;
