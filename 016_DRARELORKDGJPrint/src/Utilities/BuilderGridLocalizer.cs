@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using DevExpress.XtraGrid.Localization;
+using DevExpress.XtraGrid.Views.Grid;
+
 namespace DRARELOR.KDGJPrint.Utilities
 {
     /// <summary>
@@ -5,7 +9,13 @@ namespace DRARELOR.KDGJPrint.Utilities
     /// </summary>
     public static class BuilderGridLocalizer
     {
-        public static void SetGridLocalizer()
+        public static Dictionary<GridStringId, string> SetGridLocalizer()
+        {
+            return new Dictionary<GridStringId, string>();
+        }
+
+        /// <summary>表格按钮的文字：the stand-in grid has no such buttons.</summary>
+        public static void CustomButtonText(GridView view, Dictionary<GridStringId, string> texts)
         {
         }
     }

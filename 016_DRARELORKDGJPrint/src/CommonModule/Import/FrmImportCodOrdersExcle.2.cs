@@ -25,22 +25,22 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             list = new List<DrarelorPrintBillEntity>();
             if (chooseDt != null && chooseDt.Rows.Count > 100000)
             {
-                if (grh != null && grh.IsSplashFormVisible)
+                if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                 {
-                    grh.CloseWaitForm();
+                    splashScreenManager.CloseWaitForm();
                 }
                 MessageBox.Show("请一次上传不超过10万条数据", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                grf.Visible = true;
+                btnImport.Visible = true;
                 return false;
             }
             if (chooseDt == null || chooseDt.Rows.Count <= 0)
             {
-                if (grh != null && grh.IsSplashFormVisible)
+                if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                 {
-                    grh.CloseWaitForm();
+                    splashScreenManager.CloseWaitForm();
                 }
                 MessageBox.Show("模板没有填写任何数据，导入失败", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                grf.Visible = true;
+                btnImport.Visible = true;
                 return false;
             }
             int rowIndex = 0;
@@ -50,87 +50,83 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             {
                 rowIndex++;
                 DrarelorPrintBillEntity stasToAdd = new DrarelorPrintBillEntity();
-                if (string.IsNullOrEmpty(QMehnKdck.EditValue.ToString()))
+                if (string.IsNullOrEmpty(cmbStore.EditValue.ToString()))
                 {
-                    kgHDfSeWi.Visible = true;
-                    kgHDfSeWi.Text = grv();
+                    lblStoreTip.Visible = true;
+                    lblStoreTip.Text = grv();
                     return false;
                 }
-                stasToAdd.EXPRESS_TYPE_ID = GetSelectOrderInfo(QMehnKdck).Key.ToString();
-                stasToAdd.SHOP_ID = getStoreId();
-                stasToAdd.CONSIGNEE_TYPE = "1";
-                stasToAdd.SORTATION_CODE = "2|" + orderType;
-                stasToAdd.TAG_PRINTER = "0";
-                stasToAdd.EXPRESS_TYPE = GetSelectOrderInfo(QMehnKdck).Value.ToString();
-                stasToAdd.SEND_ORDERID = item[0].ToString().Trim();
+                stasToAdd.Surplus1 = GetSelectOrderInfo(cmbStore).ShopName;
+                stasToAdd.Surplus2 = getStoreId();
+                stasToAdd.Surplus3 = "1";
+                stasToAdd.BillType = "2|" + orderType;
+                stasToAdd.Surplus5 = GetSelectOrderInfo(cmbStore).PaltformName;
+                stasToAdd.OrderNumber = item[0].ToString().Trim();
 
                 object codValue = item[1];
                 if (codValue == null)
                 {
-                    if (grh != null && grh.IsSplashFormVisible)
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                     {
-                        grh.CloseWaitForm();
+                        splashScreenManager.CloseWaitForm();
                     }
                     MessageBox.Show(string.Format("第{0}行{1} 代收金额不能为空，导入失败", rowIndex, codValue), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    grf.Visible = true;
+                    btnImport.Visible = true;
                     return false;
                 }
                 decimal goodsPayment = default(decimal);
                 if (!decimal.TryParse(codValue.ToString(), out goodsPayment))
                 {
-                    if (grh != null && grh.IsSplashFormVisible)
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                     {
-                        grh.CloseWaitForm();
+                        splashScreenManager.CloseWaitForm();
                     }
                     MessageBox.Show(string.Format("第{0}行{1} 代收金额  格式不正确，导入失败", rowIndex, codValue), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    grf.Visible = true;
+                    btnImport.Visible = true;
                     return false;
                 }
                 stasToAdd.GOODS_PAYMENT = goodsPayment;
                 stasToAdd.TOPAYMENT = decimal.Zero;
 
-                stasToAdd.RECEIVE_MAN = item[2].ToString().Trim();
-                stasToAdd.RECEIVE_PHONE = item[3].ToString().Trim();
-                stasToAdd.RECEIVE_PROVINCE = item[4].ToString().Trim();
-                stasToAdd.RECEIVE_CITY = item[5].ToString().Trim();
-                stasToAdd.RECEIVE_COUNTY = item[6].ToString().Trim();
-                stasToAdd.RECEIVE_ADDRESS = item[7].ToString().Trim();
-                stasToAdd.RECEIVE_MOBILE = item[8].ToString();
+                stasToAdd.ReceiveMan = item[2].ToString().Trim();
+                stasToAdd.ReceivePhone = item[3].ToString().Trim();
+                stasToAdd.ReceiveProvince = item[4].ToString().Trim();
+                stasToAdd.ReceiveCity = item[5].ToString().Trim();
+                stasToAdd.ReceiveCounty = item[6].ToString().Trim();
+                stasToAdd.ReceiveAddress = item[7].ToString().Trim();
 
                 string goodsName = item[9].ToString().Trim();
-                stasToAdd.GOODS_NAME = string.IsNullOrEmpty(goodsName) ? "" : goodsName;
+                stasToAdd.GoodsName = string.IsNullOrEmpty(goodsName) ? "" : goodsName;
 
                 string goodsNumber = item[10].ToString();
                 if (string.IsNullOrEmpty(goodsNumber))
                 {
-                    stasToAdd.GOODS_NUMBER = "0";
+                    stasToAdd.TotalNumber = "0";
                 }
                 else
                 {
                     int number = 0;
                     if (!int.TryParse(goodsNumber, out number))
                     {
-                        if (grh != null && grh.IsSplashFormVisible)
+                        if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                         {
-                            grh.CloseWaitForm();
+                            splashScreenManager.CloseWaitForm();
                         }
                         MessageBox.Show(string.Format("第{0}行{1}数据数量格式不正确,如果没有 请给0，导入失败", rowIndex, ""), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        grf.Visible = true;
+                        btnImport.Visible = true;
                         return false;
                     }
-                    stasToAdd.GOODS_NUMBER = goodsNumber.Trim();
+                    stasToAdd.TotalNumber = goodsNumber.Trim();
                 }
 
-                stasToAdd.REMARK = item[11].ToString().Trim();
-                stasToAdd.CREATE_USER_NAME = BaseSystemInfo.UserInfo.RealName.Trim();
-                stasToAdd.SERIAL_NO = "";
-                stasToAdd.BILL_SEND_DATE = DateTime.Now;
-                stasToAdd.SERIAL_NO = rowIndex.ToString().PadLeft(6, '0');
-                stasToAdd.WAYBILL_NO = "";
-                stasToAdd.PAYMENT_TYPE = "现金";
-                stasToAdd.PRINT_DATE = null;
+                stasToAdd.Remark = item[11].ToString().Trim();
+                stasToAdd.CreateUserName = BaseSystemInfo.UserInfo.RealName.Trim();
+                stasToAdd.CreateOn = DateTime.Now;
+                stasToAdd.BillCode = "";
+                stasToAdd.PaymentType = "现金";
+                stasToAdd.PrintStatus = null;
 
-                if (string.IsNullOrEmpty(stasToAdd.SEND_ORDERID))
+                if (string.IsNullOrEmpty(stasToAdd.OrderNumber))
                 {
                     int randomNumber = random.Next(1, 1000000000);
                     while (uniqueRandomList.Contains(randomNumber))
@@ -138,21 +134,21 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         randomNumber = random.Next(1, 1000000000);
                     }
                     uniqueRandomList.Add(randomNumber);
-                    stasToAdd.SEND_ORDERID = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + randomNumber.ToString().PadLeft(10, '0');
+                    stasToAdd.OrderNumber = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + randomNumber.ToString().PadLeft(10, '0');
                 }
 
-                if (string.IsNullOrEmpty(stasToAdd.RECEIVE_MAN.Trim())
-                    || string.IsNullOrEmpty(stasToAdd.RECEIVE_PHONE.Trim())
-                    || string.IsNullOrEmpty(stasToAdd.RECEIVE_ADDRESS.Trim())
+                if (string.IsNullOrEmpty(stasToAdd.ReceiveMan.Trim())
+                    || string.IsNullOrEmpty(stasToAdd.ReceivePhone.Trim())
+                    || string.IsNullOrEmpty(stasToAdd.ReceiveAddress.Trim())
                     || string.IsNullOrEmpty(stasToAdd.GOODS_PAYMENT.ToString().Trim())
                     || Convert.ToDecimal(stasToAdd.GOODS_PAYMENT.ToString()) == decimal.Zero)
                 {
-                    if (grh != null && grh.IsSplashFormVisible)
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                     {
-                        grh.CloseWaitForm();
+                        splashScreenManager.CloseWaitForm();
                     }
                     MessageBox.Show(string.Format("第{0}行数据有问题(请检查收件人姓名，电话，详细地址，代收货款是否均有值)，导入失败", rowIndex), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    grf.Visible = true;
+                    btnImport.Visible = true;
                     return false;
                 }
                 list.Add(stasToAdd);

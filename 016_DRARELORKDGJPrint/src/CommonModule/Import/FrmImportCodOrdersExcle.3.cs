@@ -40,26 +40,26 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             try
             {
                 #region 检查数据
-                if (string.IsNullOrWhiteSpace(yJT9PVJrq.Text.Trim()))
+                if (string.IsNullOrWhiteSpace(txtFilePath.Text.Trim()))
                 {
                     MessageBoxEx.Show("请选择录单模板", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    btn_SelectFile_Click(this, null);
-                    this.grf.Enabled = true;
+                    btnSelectFile_Click(this, null);
+                    this.btnImport.Enabled = true;
                     return false;
                 }
                 else
                 {
-                    if (File.Exists(yJT9PVJrq.Text) == false)
+                    if (File.Exists(txtFilePath.Text) == false)
                     {
                         MessageBoxEx.Show("选中文件不存在，请重新选择导入Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        btn_SelectFile_Click(this, null);
-                        this.grf.Enabled = true;
+                        btnSelectFile_Click(this, null);
+                        this.btnImport.Enabled = true;
                         return false;
                     }
                 }
                 #endregion
                 isAddressAnalyze = "0";
-                if (p1giypvCq.Checked)
+                if (chkSelectAll.Checked)
                 {
                     isAddressAnalyze = "0";
                 }
@@ -67,34 +67,34 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 StartDt = startDate;
                 // Show the wait form only once, because Import can be entered while it is already
                 // up.
-                if (!this.grh.IsSplashFormVisible)
+                if (!this.splashScreenManager.IsSplashFormVisible)
                 {
-                    this.grh.ShowWaitForm();
+                    this.splashScreenManager.ShowWaitForm();
                 }
                 // Lets the wait form paint before the blocking Excel read.
                 Application.DoEvents();
 
-                DataTable excelTable = ExcelHelper.ExcelToDataTablelocal(yJT9PVJrq.Text.Trim(), 12, 0, 1);
+                DataTable excelTable = ExcelHelper.ExcelToDataTablelocal(txtFilePath.Text.Trim(), 12, 0, 1);
                 // The template must have exactly 12 columns. Any other layout is rejected before
                 // rows are checked.
                 if (excelTable.Columns.Count != 12)
                 {
-                    if (this.grh != null && this.grh.IsSplashFormVisible)
+                    if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                     {
-                        this.grh.CloseWaitForm();
+                        this.splashScreenManager.CloseWaitForm();
                     }
                     MessageBoxEx.Show("您导入的模板格式有误，请确认模板再次操作!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    this.grf.Enabled = true;
+                    this.btnImport.Enabled = true;
                     return false;
                 }
                 if (excelTable.Rows.Count <= 0)
                 {
-                    if (this.grh != null && this.grh.IsSplashFormVisible)
+                    if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                     {
-                        this.grh.CloseWaitForm();
+                        this.splashScreenManager.CloseWaitForm();
                     }
                     MessageBoxEx.Show("您导入数据为空，请确认模板再次操作!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    this.grf.Enabled = true;
+                    this.btnImport.Enabled = true;
                     return false;
                 }
 
@@ -123,7 +123,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                 errorCount++;
                                 MessageBoxEx.Show(string.Format("第{0}行数据 有问题 订单号{1}已经存在，导入失败", rowCount, etyBill.OrderNumber), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 dbHelper.RollbackTransaction();
-                                this.grf.Enabled = true;
+                                this.btnImport.Enabled = true;
                                 return false;
                             }
                             printBillManager.Add(etyBill, true, false);
@@ -134,38 +134,38 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             //成功执行 
                             dbHelper.CommitTransaction();
 
-                            this.grh.SetWaitFormDescription(string.Format("正在导入Excel数据：{0}/{1}", rowCount, excelTable.Rows.Count));
+                            this.splashScreenManager.SetWaitFormDescription(string.Format("正在导入Excel数据：{0}/{1}", rowCount, excelTable.Rows.Count));
                         }
                     }
 
                     // Without address matching, bills go straight to the completed list and the
                     // grid is bound below.
-                    if (!HJWRjFKjO.Checked)
+                    if (!checkEdit2.Checked)
                     {
                         listComplete.AddRange(billList);
                     }
-                    if (HJWRjFKjO.Checked) //要进行省市区匹配
+                    if (checkEdit2.Checked) //要进行省市区匹配
                     {
-                        this.grh.SetWaitFormDescription("正在联网只能获取省市区信息，请稍后......");
+                        this.splashScreenManager.SetWaitFormDescription("正在联网只能获取省市区信息，请稍后......");
                         // This only starts worker threads and returns at once. The finally block
                         // then closes the wait form while the lookups are still running.
                         UpdatePrintBillFrmOrder(billList);
-                        this.grf.Enabled = true;
+                        this.btnImport.Enabled = true;
                         return true;
                     }
 
-                    BindGridData();
+                    FormatGridColumns();
                     TimeSpan ex = DateTime.Now - startDate;
 
-                    NX2VrGEnB.Text = string.Format("耗时:{0}时{1}分{2}秒{3}毫秒", ex.Hours, ex.Minutes, ex.Seconds, ex.Milliseconds);
-                    this.grh.SetWaitFormCaption("导入成功！");
-                    if (this.grh != null && this.grh.IsSplashFormVisible)
+                    label3.Text = string.Format("耗时:{0}时{1}分{2}秒{3}毫秒", ex.Hours, ex.Minutes, ex.Seconds, ex.Milliseconds);
+                    this.splashScreenManager.SetWaitFormCaption("导入成功！");
+                    if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                     {
-                        this.grh.CloseWaitForm();
-                        this.grf.Enabled = true;
+                        this.splashScreenManager.CloseWaitForm();
+                        this.btnImport.Enabled = true;
                     }
                     MessageBoxEx.Show(string.Format("总计{0}行数据 导入成功！", rowCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    this.grf.Enabled = true;
+                    this.btnImport.Enabled = true;
                     // The form closes only on the path without address matching.
                     this.Close();
                 }
@@ -181,14 +181,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             }
             finally
             {
-                // Every exit path closes the wait form and re-enables grf, including early returns
+                // Every exit path closes the wait form and re-enables btnImport, including early returns
                 // and exceptions.
-                if (this.grh != null && this.grh.IsSplashFormVisible)
+                if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                 {
-                    this.grh.CloseWaitForm();
-                    this.grf.Enabled = true;
+                    this.splashScreenManager.CloseWaitForm();
+                    this.btnImport.Enabled = true;
                 }
-                this.grf.Enabled = true;
+                this.btnImport.Enabled = true;
             }
             return true;
         }
@@ -203,7 +203,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             if (!billCodeList.Any())
                 return;
 
-            this.eQLfNLaUi.Properties.Stopped = false;
+            this.marqueeProgressBarControl.Properties.Stopped = false;
             //切割订单，对解析进行限流
             PrintSourceBillList.Clear();
             PrintSourceBillList = billCodeList;
@@ -231,7 +231,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             int deviCount = billCodeList.Count / deviTimes;                
 
             ///开始 订单解析前 将线程取消全局标识置空
-            InitJudgeCancel();
+            StopCheckThreads();
 
             for (int i = 1; i < deviTimes + 1; i++)
             {
@@ -310,27 +310,27 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             // Only orders missing province, city or district, and having an
                             // address, go to the lookup. A successful result overwrites all three
                             // fields.
-                            if (string.IsNullOrWhiteSpace(item.CollSenderProvince) ||
-                            string.IsNullOrWhiteSpace(item.CollSenderCity) ||
-                            string.IsNullOrWhiteSpace(item.CollSenderCounty))
+                            if (string.IsNullOrWhiteSpace(item.ReceiveProvince) ||
+                            string.IsNullOrWhiteSpace(item.ReceiveCity) ||
+                            string.IsNullOrWhiteSpace(item.ReceiveCounty))
                             {
-                                if (!string.IsNullOrWhiteSpace(item.CollSenderAddress))
+                                if (!string.IsNullOrWhiteSpace(item.ReceiveAddress))
                                 {
                                     //暂停20毫秒，避免并发量过高
                                     Thread.Sleep(20);
 
                                     // The 20 ms pause before each request limits how fast each
                                     // thread calls the address service.
-                                    BaiduAddressEntity addressinfo = AddressAnalyzeHelper.RefreshBillAddressInfo(item.CollSenderAddress);
+                                    BaiduAddressEntity addressinfo = BaiduAddressApi.GetAddressInfo(item.ReceiveAddress);
                                     if (addressinfo != null)
                                     {
-                                        item.CollSenderProvince = addressinfo.result.addressComponent.province;
-                                        item.CollSenderCity = addressinfo.result.addressComponent.city;
-                                        item.CollSenderCounty = addressinfo.result.addressComponent.district;
+                                        item.ReceiveProvince = addressinfo.result.addressComponent.province;
+                                        item.ReceiveCity = addressinfo.result.addressComponent.city;
+                                        item.ReceiveCounty = addressinfo.result.addressComponent.district;
                                         // Copied to a local so the lambda gets this iteration's
                                         // order rather than the loop variable.
                                         DrarelorPrintBillEntity entity = item;
-                                        this.eQLfNLaUi.Invoke(new Action(() => UpdateBillTo(entity)));
+                                        this.marqueeProgressBarControl.Invoke(new Action(() => UpdateBillTo(entity)));
                                     }
                                 }
                             }
@@ -341,7 +341,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                 PrintBillEntities.Add(item);//添加到准备打印数据列   
                             }
                             DrarelorPrintBillEntity billEntity = item;
-                            this.eQLfNLaUi.Invoke(new Action(() => UpdateBillTo(billEntity)));
+                            this.marqueeProgressBarControl.Invoke(new Action(() => UpdateBillTo(billEntity)));
                         }
 
                         // Interlocked is needed because every slice thread adds to the shared
@@ -357,7 +357,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             catch (Exception ex)
             {
                 ProcessException(ex);
-                this.grf.Enabled = true;
+                this.btnImport.Enabled = true;
             }            
         }
     }

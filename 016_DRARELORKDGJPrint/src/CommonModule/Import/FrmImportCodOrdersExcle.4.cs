@@ -26,9 +26,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         /// </summary>
         private void CheckBill(object o)
         {
-            if (!grh.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                grh.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
 
             // Only the call whose BillCodeIndex has reached BillCodeCount goes on to save the
@@ -38,12 +38,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 return;
             }
 
-            XmFhcHbw3nkNxRJprFII(Qg9sOybwHrr3NKAaUbdw(eQLfNLaUi), true);
-            eQLfNLaUi.BeginInvoke(new Action(evetcjUVs));
+            XmFhcHbw3nkNxRJprFII(Qg9sOybwHrr3NKAaUbdw(marqueeProgressBarControl), true);
+            marqueeProgressBarControl.BeginInvoke(new Action(evetcjUVs));
 
-            if (!grh.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                grh.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
 
             qwj8jAbXGe9f3IbcGV0m();
@@ -93,17 +93,17 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             Thread.Sleep(1500);
             TimeSpan elapsed = DateTime.Now - StartDt;
             // Days are dropped, e.g. 0:02:05.300 shows as " 耗时:0时2分5秒300毫秒".
-            NX2VrGEnB.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒",
+            label3.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒",
                 new object[] { elapsed.Hours, elapsed.Minutes, elapsed.Seconds, elapsed.Milliseconds });
 
-            if (grh != null && grh.IsSplashFormVisible)
+            if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
             {
-                grh.CloseWaitForm();
-                grf.Enabled = true;
+                splashScreenManager.CloseWaitForm();
+                btnImport.Enabled = true;
             }
 
             xEUoyxbXp93dYKIlnxOM(this);
-            grf.Enabled = true;
+            btnImport.Enabled = true;
         }
 
         private void StopCheckThreads()
@@ -117,16 +117,16 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             foreach (object thread in CheckBillManager.Values)
             {
                 var loadPrintMarkEntity = (LoadPrintMarkEntity) thread;
-                if (loadPrintMarkEntity.Thread.ThreadState == System.Threading.ThreadState.WaitSleepJoin)
+                if (loadPrintMarkEntity.Looker.ThreadState == System.Threading.ThreadState.WaitSleepJoin)
                 {
-                    loadPrintMarkEntity.Thread.Join();
+                    loadPrintMarkEntity.Looker.Join();
                 }
-                else if (loadPrintMarkEntity.Thread.ThreadState == System.Threading.ThreadState.Running)
+                else if (loadPrintMarkEntity.Looker.ThreadState == System.Threading.ThreadState.Running)
                 {
-                    loadPrintMarkEntity.Thread.Join();
+                    loadPrintMarkEntity.Looker.Join();
                 }
 
-                loadPrintMarkEntity.Thread.Abort();
+                loadPrintMarkEntity.Looker.Abort();
             }
 
             CheckBillManager.Clear();
@@ -138,39 +138,39 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             {
                 // The button stays disabled while importing and is re-enabled on every exit,
                 // including an exception.
-                qfcjpxXGK.Enabled = false;
+                simpleButton1.Enabled = false;
                 // Checked in order: template, path, then file existence.
-                if (string.IsNullOrEmpty(gsf(yJT9PVJrq.Text)))
+                if (string.IsNullOrEmpty(gsf(txtFilePath.Text)))
                 {
                     MessageBox.Show("请选择录单模板", AppMessage.MSG0000, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
-                    qfcjpxXGK.Enabled = true;
+                    simpleButton1.Enabled = true;
                     return;
                 }
 
-                if (string.IsNullOrEmpty(yJT9PVJrq.Text))
+                if (string.IsNullOrEmpty(txtFilePath.Text))
                 {
                     MessageBox.Show("请选择Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
-                    qfcjpxXGK.Enabled = true;
+                    simpleButton1.Enabled = true;
                     return;
                 }
 
-                if (!File.Exists(yJT9PVJrq.Text))
+                if (!File.Exists(txtFilePath.Text))
                 {
                     MessageBox.Show("选中文件不存在，请重新选择导入Excel文件", AppMessage.MSG0000,
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    qfcjpxXGK.Enabled = true;
+                    simpleButton1.Enabled = true;
                     return;
                 }
 
-                gB9xPabwvDwAoxwdavgJ(yJT9PVJrq.Text);
-                qfcjpxXGK.Enabled = true;
+                gB9xPabwvDwAoxwdavgJ(txtFilePath.Text);
+                simpleButton1.Enabled = true;
             }
             catch (Exception ex)
             {
                 ProcessException(ex);
-                qfcjpxXGK.Enabled = true;
+                simpleButton1.Enabled = true;
             }
         }
 
@@ -181,9 +181,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && md5O28sED != null)
+            if (disposing && components != null)
             {
-                md5O28sED.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

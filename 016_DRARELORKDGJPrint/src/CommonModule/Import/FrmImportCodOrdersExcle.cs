@@ -83,7 +83,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         {
             // When this permission check succeeds, the grid is left as it was and nothing is
             // bound.
-            if (CheckAuth.HasAuthentication(3652))
+            if (DotNet.Common.CommonMethod.CommonJudgeState(3652))
             {
                 return;
             }
@@ -94,24 +94,24 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                  // hidden below.
                                  Id = c.Id,
                                  Check = false,
-                                 订单号 = c.MailNo,
-                                 渠道来源 = CommonClass.GetPartnerName(c.PartnerId),
-                                 收件人姓名 = c.SendUser.Length > 4 ? c.SendUser.Substring(0, 4) + "..." : c.SendUser,
-                                 收件省份 = CommonClass.GetProvinceName(c.Province),
-                                 收件城市 = CommonClass.GetCityName(c.City),
-                                 收件区县 = CommonClass.GetRegionName(c.County),
-                                 收件人详细地址 = c.Address,
-                                 收件电话 = CommonClass.GetCustomerPhone(c.AccNo, c.Telephone),
-                                 收件人单位 = c.Company,
+                                 订单号 = c.OrderNumber,
+                                 渠道来源 = c.Surplus5,
+                                 收件人姓名 = c.ReceiveMan.Length > 4 ? c.ReceiveMan.Substring(0, 4) + "..." : c.ReceiveMan,
+                                 收件省份 = c.ReceiveProvince,
+                                 收件城市 = c.ReceiveCity,
+                                 收件区县 = c.ReceiveCounty,
+                                 收件人详细地址 = c.ReceiveAddress,
+                                 收件电话 = c.ReceivePhone,
+                                 收件人单位 = c.ReceiveCompany,
                                  品名 = c.GoodsName,
-                                 重量 = c.GoodsWeight,
-                                 数量 = c.SumNum,
-                                 代收货款 = c.HasInPrice,
-                                 到付款 = c.GoodsPrice + c.ServiceFee,
+                                 重量 = c.Weight,
+                                 数量 = c.TotalNumber,
+                                 代收货款 = c.GOODS_PAYMENT,
+                                 到付款 = c.TOPAYMENT,
                                  备注 = c.Remark,
-                                 创建时间 = DateTime.Parse(c.CreateDate.ToString()),
-                                 创建人 = c.Op,
-                                 店铺 = c.ShopName
+                                 创建时间 = DateTime.Parse(c.CreateOn.ToString()),
+                                 创建人 = c.CreateUserName,
+                                 店铺 = c.Surplus1
                              };
             this.gridViewImportExcel.Appearance.HeaderPanel.Font = new Font("Tahoma", 9f);
             this.gridViewImportExcel.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
@@ -205,7 +205,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         private void btnImport_Click(object sender, EventArgs e)
         {
             // Without this permission the click does nothing and shows no message.
-            if (CheckAuth.HasAuthentication(3656))
+            if (DotNet.Common.CommonMethod.CommonJudgeState(3656))
             {
                 try
                 {
@@ -213,13 +213,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     // The first line of the server reply is split on double quotes and empty
                     // pieces are dropped. A quoted value therefore comes back as the text between
                     // the quotes. If nothing is left, First throws and the catch below handles it.
-                    string time = (from p in HttpHelper.GetData(BaseSystemInfo.WebApiUrl + "api/KDGJ/GetServerDateTime")[0].Split(new char[]
+                    string time = (from p in UrlUtilities.GetConnectionFile("api/KDGJ/", "GetServerDateTime").Split(new char[]
                     {
                         '\"'
                     })
                                    where p != ""
                                    select p).First<string>().Replace("\"", "");
-                    DateTime nowDate = CurrentDateTime;
+                    DateTime nowDate = DateTime.Now;
                     // If the server text is empty or does not parse as a date, the import stops
                     // with the server-connection message.
                     bool flag = !string.IsNullOrEmpty(time) && DateTime.TryParse(time, out DateTime serverDate);

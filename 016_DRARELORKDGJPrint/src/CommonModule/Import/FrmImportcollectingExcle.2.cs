@@ -37,9 +37,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             }
             if (chooseDt.Rows.Count > 100000)
             {
-                if (p1giypvCq != null && p1giypvCq.IsSplashFormVisible)
+                if (splash != null && splash.IsSplashFormVisible)
                 {
-                    p1giypvCq.CloseWaitForm();
+                    splash.CloseWaitForm();
                 }
                 XtraMessageBox.Show("请一次上传不超过10万条数据", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -56,25 +56,24 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     DataRow dr = (System.Data.DataRow)en.Current;
                     rowIndex++;
                     DrarelorPrintBillEntity model = new DrarelorPrintBillEntity();
-                    if (string.IsNullOrEmpty(NX2VrGEnB.Text))
+                    if (string.IsNullOrEmpty(cmbOrderInfo.Text))
                     {
-                        Cvt84sTcC.Visible = true;
-                        Cvt84sTcC.ForeColor = Color.Red;
+                        JtpNote.Visible = true;
+                        JtpNote.ForeColor = Color.Red;
                         return false;
                     }
-                    model.PORT_CODE = GetSelectOrderInfo(NX2VrGEnB).PortCode.ToString();
-                    model.YJSP_CELE_COD_REAL = getStoreId();
-                    model.CLIENT_ID = "1";
-                    model.PAYMENT_TYPE = "3";
-                    model.DELETED = "0";
-                    model.ORDER_TYPE = GetSelectOrderInfo(NX2VrGEnB).OrderType.ToString();
-                    model.CUST_BILL_NO = dr[0].ToString();
+                    model.Surplus1 = GetSelectOrderInfo(cmbOrderInfo).ShopName;
+                    model.Surplus2 = getStoreId();
+                    model.Surplus3 = "1";
+                    model.PaymentType = "3";
+                    model.Surplus5 = GetSelectOrderInfo(cmbOrderInfo).PaltformName;
+                    model.OrderNumber = dr[0].ToString();
                     var aa = dr[1];
                     if (aa == null)
                     {
-                        if (p1giypvCq != null && p1giypvCq.IsSplashFormVisible)
+                        if (splash != null && splash.IsSplashFormVisible)
                         {
-                            p1giypvCq.CloseWaitForm();
+                            splash.CloseWaitForm();
                         }
                         XtraMessageBox.Show(string.Format("第{0}行{1} 代收金额不能为空，导入失败", rowIndex, aa), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
@@ -86,66 +85,62 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     }
                     else
                     {
-                        if (p1giypvCq != null && p1giypvCq.IsSplashFormVisible)
+                        if (splash != null && splash.IsSplashFormVisible)
                         {
-                            p1giypvCq.CloseWaitForm();
+                            splash.CloseWaitForm();
                         }
                         XtraMessageBox.Show(string.Format("第{0}行{1} 代收金额  格式不正确，导入失败", rowIndex, aa), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                     model.TOPAYMENT = decimal.Zero;
-                    model.YJSP_RECV_NAME = dr[2].ToString(); //收货人姓名
-                    model.YJSP_RECV_MOBILE = dr[3].ToString();
-                    model.YJSP_RECV_PHONE = dr[4].ToString();  //收货人电话
-                    model.YJSP_RECV_PROV_NAME = dr[5].ToString(); //收货人联系地址省
-                    model.YJSP_RECV_CITY_NAME = dr[6].ToString(); //收货人联系地址市
-                    model.YJSP_RECV_COUNTY_NAME = dr[7].ToString(); //收货人联系地址区
-                    model.YJSP_RECV_TOWN_NAME = dr[8].ToString(); //收货人联系地址镇
+                    model.ReceiveMan = dr[2].ToString(); //收货人姓名
+                    model.ReceivePhone = dr[4].ToString();  //收货人电话
+                    model.ReceiveProvince = dr[5].ToString(); //收货人联系地址省
+                    model.ReceiveCity = dr[6].ToString(); //收货人联系地址市
+                    model.ReceiveCounty = dr[7].ToString(); //收货人联系地址区
                     string goodName = dr[9].ToString(); //物品名称
                     if (string.IsNullOrEmpty(goodName))
                     {
-                        model.GOODS_TYPE = "物品"; // 托寄物
+                        model.GoodsName = "物品"; // 托寄物
                     }
                     else
                     {
-                        model.GOODS_TYPE = goodName;
+                        model.GoodsName = goodName;
                     }
                     string value = dr[10].ToString();  //数量
                     if (string.IsNullOrEmpty(value))
                     {
-                        model.YJSP_EXP_PIECE = "0";
+                        model.TotalNumber = "0";
                     }
                     else
                     {
                         int val = 0;
                         if (int.TryParse(value, out val))
                         {
-                            model.YJSP_EXP_PIECE = value;
+                            model.TotalNumber = value;
                         }
                         else
                         {
-                            if (p1giypvCq != null && p1giypvCq.IsSplashFormVisible)
+                            if (splash != null && splash.IsSplashFormVisible)
                             {
-                                p1giypvCq.CloseWaitForm();
+                                splash.CloseWaitForm();
                             }
                             XtraMessageBox.Show(string.Format("第{0}行{1}数据数量格式不正确 ,如果没有 请给0，导入失败", rowIndex, ""),
                            AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return false;
                         }
                     }
-                    model.YJSP_RECV_ADDRESS = dr[11].ToString(); //收货人详细地址
-                    model.YJSP_SEND_NAME = dr[12].ToString(); //发件人姓名
-                    model.YJSP_SEND_PROV_NAME = dr[13].ToString(); //发件人联系地址省
-                    model.YJSP_SEND_CITY_NAME = dr[14].ToString(); //发件人联系地址市
-                    model.YJSP_SEND_COUNTY_NAME = dr[15].ToString(); // 发件人联系地址区
-                    model.YJSP_SEND_TOWN_NAME = dr[16].ToString(); // 发件人联系地址镇
-                    model.APP_MOBILE = dr[17].ToString(); //app_mobile
-                    model.YJSP_SEND_ADDRESS = dr[18].ToString(); // 发件人详细地址
-                    model.USER_ID = BaseSystemInfo.UserInfo.UserCode;
-                    model.CREATE_TIME = DateTime.Now;
-                    model.ORDERNO = rowIndex.ToString().PadLeft(6, '0');
+                    model.ReceiveAddress = dr[11].ToString(); //收货人详细地址
+                    model.SendMan = dr[12].ToString(); //发件人姓名
+                    model.SendProvince = dr[13].ToString(); //发件人联系地址省
+                    model.SendCity = dr[14].ToString(); //发件人联系地址市
+                    model.SendCounty = dr[15].ToString(); // 发件人联系地址区
+                    model.SendPhone = dr[17].ToString(); //app_mobile
+                    model.SendAddress = dr[18].ToString(); // 发件人详细地址
+                    model.CreateUserName = BaseSystemInfo.UserInfo.UserCode;
+                    model.CreateOn = DateTime.Now;
 
-                    if (string.IsNullOrEmpty(model.CUST_BILL_NO))
+                    if (string.IsNullOrEmpty(model.OrderNumber))
                     {
                         int billIndex = rd.Next(1, 1000000000);
                         while (xlist.Contains(billIndex))
@@ -153,32 +148,32 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             billIndex = rd.Next(1, 1000000000);
                         }
                         xlist.Add(billIndex);
-                        model.CUST_BILL_NO = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + billIndex.ToString().PadLeft(10, '0');
+                        model.OrderNumber = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + billIndex.ToString().PadLeft(10, '0');
                     }
 
-                    if (string.IsNullOrEmpty(TypeConvert.ToString(model.YJSP_RECV_NAME)) || string.IsNullOrEmpty(TypeConvert.ToString(model.YJSP_RECV_PHONE)) || string.IsNullOrEmpty(TypeConvert.ToString(model.YJSP_RECV_ADDRESS)))
+                    if (string.IsNullOrEmpty(Convert.ToString(model.ReceiveMan)) || string.IsNullOrEmpty(Convert.ToString(model.ReceivePhone)) || string.IsNullOrEmpty(Convert.ToString(model.ReceiveAddress)))
                     {
-                        if (p1giypvCq != null && p1giypvCq.IsSplashFormVisible)
+                        if (splash != null && splash.IsSplashFormVisible)
                         {
-                            p1giypvCq.CloseWaitForm();
+                            splash.CloseWaitForm();
                         }
                         XtraMessageBox.Show(string.Format("第{0}行数据有问题(请检查收件人姓名，电话，详细地址是否均有值)，导入失败", rowIndex), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    if (string.IsNullOrEmpty(TypeConvert.ToString(model.YJSP_SEND_NAME)) || string.IsNullOrEmpty(TypeConvert.ToString(model.APP_MOBILE)) || string.IsNullOrEmpty(TypeConvert.ToString(model.YJSP_SEND_ADDRESS)))
+                    if (string.IsNullOrEmpty(Convert.ToString(model.SendMan)) || string.IsNullOrEmpty(Convert.ToString(model.SendPhone)) || string.IsNullOrEmpty(Convert.ToString(model.SendAddress)))
                     {
-                        if (p1giypvCq != null && p1giypvCq.IsSplashFormVisible)
+                        if (splash != null && splash.IsSplashFormVisible)
                         {
-                            p1giypvCq.CloseWaitForm();
+                            splash.CloseWaitForm();
                         }
                         XtraMessageBox.Show(string.Format("第{0}行数据有问题(请检查发件人姓名，电话，详细地址是否均有值)，导入失败", rowIndex), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                     if (string.IsNullOrEmpty(model.GOODS_PAYMENT.ToString()) || Convert.ToDecimal(model.GOODS_PAYMENT).Equals(decimal.Zero))
                     {
-                        if (p1giypvCq != null && p1giypvCq.IsSplashFormVisible)
+                        if (splash != null && splash.IsSplashFormVisible)
                         {
-                            p1giypvCq.CloseWaitForm();
+                            splash.CloseWaitForm();
                         }
                         XtraMessageBox.Show(string.Format("第{0}行数据有问题(请检查代收货款是否有值)，导入失败", rowIndex), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
@@ -209,7 +204,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             BillCodeCount = billCodeList.Count;
             if (billCodeList.Any())
             {
-                this.eQLfNLaUi.Properties.Stopped = false;//开始加载环
+                this.marqueeProgressBar.Properties.Stopped = false;//开始加载环
                 PrintSourceBillList.Clear();
                 PrintSourceBillList = billCodeList;
                 int workerCount = billCodeList.Count > 100 ? Convert.ToInt32(Math.Ceiling(billCodeList.Count / 100.0)) : 1;
@@ -229,7 +224,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     }
                 }
                 int num = billCodeList.Count / workerCount;
-                goy();
+                StopCheckBill();
                 for (int i = 1; i < workerCount + 1; i++)
                 {
                     List<DrarelorPrintBillEntity> zj;

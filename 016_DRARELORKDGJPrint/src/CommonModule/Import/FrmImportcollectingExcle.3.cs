@@ -87,21 +87,21 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
                                     // A lookup is made only when a part is missing and there is an
                                     // address to parse. A null result leaves the row unchanged.
-                                    BaiduAddressEntity ydResult = HttpWebHelper.AddressNormalization(itemBillEntity.ReceiveAddress);
+                                    BaiduAddressEntity ydResult = BaiduAddressApi.GetAddressInfo(itemBillEntity.ReceiveAddress);
                                     if (ydResult != null)
                                     {
                                         try
                                         {
                                             FrmImportcollectingExcle.hg receiveLocals = new hg();
                                             receiveLocals.gqt = billLocals;
-                                            itemBillEntity.ReceiveProvince = ydResult.normalize_addresses.province;
-                                            itemBillEntity.ReceiveCity = ydResult.normalize_addresses.city;
-                                            itemBillEntity.ReceiveCounty = ydResult.normalize_addresses.county;
+                                            itemBillEntity.ReceiveProvince = ydResult.result.addressComponent.province;
+                                            itemBillEntity.ReceiveCity = ydResult.result.addressComponent.city;
+                                            itemBillEntity.ReceiveCounty = ydResult.result.addressComponent.district;
                                             receiveLocals.entity = itemBillEntity;
                                             // Invoke blocks this worker until the UI thread has
                                             // run the update, so the grid never reads the row
                                             // while it is being changed.
-                                            eQLfNLaUi.Invoke(new Action(receiveLocals.gqu));
+                                            marqueeProgressBar.Invoke(new Action(receiveLocals.gqu));
                                         }
                                         catch (Exception ex)
                                         {
@@ -117,18 +117,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                 {
                                     Thread.Sleep(100);
 
-                                    BaiduAddressEntity ydResult = HttpWebHelper.AddressNormalization(itemBillEntity.SendAddress);
+                                    BaiduAddressEntity ydResult = BaiduAddressApi.GetAddressInfo(itemBillEntity.SendAddress);
                                     if (ydResult != null)
                                     {
                                         try
                                         {
                                             FrmImportcollectingExcle.hh sendLocals = new hh();
                                             sendLocals.gqw = billLocals;
-                                            itemBillEntity.SendProvince = ydResult.normalize_addresses.province;
-                                            itemBillEntity.SendCity = ydResult.normalize_addresses.city;
-                                            itemBillEntity.SendCounty = ydResult.normalize_addresses.county;
+                                            itemBillEntity.SendProvince = ydResult.result.addressComponent.province;
+                                            itemBillEntity.SendCity = ydResult.result.addressComponent.city;
+                                            itemBillEntity.SendCounty = ydResult.result.addressComponent.district;
                                             sendLocals.entity = itemBillEntity;
-                                            eQLfNLaUi.Invoke(new Action(sendLocals.gqx));
+                                            marqueeProgressBar.Invoke(new Action(sendLocals.gqx));
                                         }
                                         catch (Exception ex)
                                         {
@@ -144,7 +144,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
                             billLocals.entity_ = itemBillEntity;
 
-                            eQLfNLaUi.Invoke(new Action(billLocals.grb));
+                            marqueeProgressBar.Invoke(new Action(billLocals.grb));
                         }
 
                         // BillCodeIndex is compared with BillCodeCount in CheckBillMethod. Every
@@ -171,9 +171,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         ///<param name="updateBillItem"></param>
         private void CheckBillMethod(object updateBillItem)
         {
-            if (!p1giypvCq.IsSplashFormVisible)
+            if (!splash.IsSplashFormVisible)
             {
-                p1giypvCq.ShowWaitForm();
+                splash.ShowWaitForm();
             }
             // Early groups only keep the wait form up. Stopping the progress control, saving and
             // timing happen once, when every bill has been counted.
@@ -181,11 +181,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             {
                 return;
             }
-            eQLfNLaUi.Properties.Stopped = true;
-            eQLfNLaUi.Invoke(new Action(evetcjUVs));
-            if (!p1giypvCq.IsSplashFormVisible)
+            marqueeProgressBar.Properties.Stopped = true;
+            marqueeProgressBar.Invoke(new Action(SetMarqueeProgressBarText));
+            if (!splash.IsSplashFormVisible)
             {
-                p1giypvCq.ShowWaitForm();
+                splash.ShowWaitForm();
             }
             // Lets the wait form paint before the save loop blocks the UI thread.
             Application.DoEvents();
@@ -225,7 +225,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 }
 
                 listComplete.AddRange(PrintBillEntities);
-                yDqIRvNaE();
+                InitImportExeclInfo();
             }
 
             // This pause is counted in the elapsed time shown below.
@@ -233,10 +233,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             TimeSpan elapsed = DateTime.Now - StartDt;
             // Only the Hours component is shown, so whole days are dropped. For example, 1 min 5.2
             // s shows as "0时1分5秒200毫秒".
-            QMehnKdck.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", elapsed.Hours, elapsed.Minutes, elapsed.Seconds, elapsed.Milliseconds);
-            if (p1giypvCq != null && p1giypvCq.IsSplashFormVisible)
+            lblElapsedTime.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", elapsed.Hours, elapsed.Minutes, elapsed.Seconds, elapsed.Milliseconds);
+            if (splash != null && splash.IsSplashFormVisible)
             {
-                p1giypvCq.CloseWaitForm();
+                splash.CloseWaitForm();
             }
             this.Refresh();
         }
@@ -248,22 +248,22 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             try
             {
                 // A path made only of spaces counts as no template chosen.
-                if (string.IsNullOrEmpty(this.kgHDfSeWi.Text.Trim()))
+                if (string.IsNullOrEmpty(this.txtFilePath.Text.Trim()))
                 {
                     XtraMessageBox.Show("请选择录单模板", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                if (!File.Exists(this.kgHDfSeWi.Text))
+                if (!File.Exists(this.txtFilePath.Text))
                 {
                     XtraMessageBox.Show("选中文件不存在，请重新选择导入Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                if (string.IsNullOrEmpty(this.kgHDfSeWi.Text))
+                if (string.IsNullOrEmpty(this.txtFilePath.Text))
                 {
                     XtraMessageBox.Show("请选择Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                ProcessImportBill(this.kgHDfSeWi.Text);
+                ProcessImportBill(this.txtFilePath.Text);
             }
             catch (Exception ex)
             {
@@ -287,11 +287,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             {
                 // Interrupt wakes a thread that is sleeping or blocked so the abort can take
                 // effect. Abort is then called on every thread regardless of its state.
-                if (itemLoadPrintMark.BarCodeThread.ThreadState == System.Threading.ThreadState.WaitSleepJoin || itemLoadPrintMark.BarCodeThread.ThreadState == System.Threading.ThreadState.Running)
+                if (itemLoadPrintMark.Looker.ThreadState == System.Threading.ThreadState.WaitSleepJoin || itemLoadPrintMark.Looker.ThreadState == System.Threading.ThreadState.Running)
                 {
-                    itemLoadPrintMark.BarCodeThread.Interrupt();
+                    itemLoadPrintMark.Looker.Interrupt();
                 }
-                itemLoadPrintMark.BarCodeThread.Abort();
+                itemLoadPrintMark.Looker.Abort();
             }
             //清空台账数据
             CheckBillManager.Clear();
@@ -299,9 +299,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (md5O28sED != null))
+            if (disposing && (components != null))
             {
-                md5O28sED.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -17,7 +17,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
     {
         private void SetMarqueeProgressBarText()
         {
-            this.eQLfNLaUi.Text = "marqueeProgressBarControl1";
+            this.marqueeProgressBar.Text = "marqueeProgressBarControl1";
         }
     }
 }

@@ -82,7 +82,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             var selectOrder = this.GetSelectOrderInfo(cmbOrderInfo);
             if (selectOrder != null)
             {
-                storeid = selectOrder.shopPromise;
+                storeid = selectOrder.ShopId;
             }
             else
             {
@@ -220,7 +220,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
                     // Every row goes into the local SQLite waybill database through this one
                     // helper and its single transaction.
-                    using (DotNet.Utilities.IDbHelper DbHelper = DotNet.Utilities.DataProvider.GetInstance(DotNet.Utilities.CurrentDbType.SQLite, DRARELOR.KDGJPrint.Utilities.Helper.ConStrHelper.BillPrintConnectionString))
+                    using (DotNet.Utilities.IDbHelper DbHelper = DotNet.Utilities.DbHelperFactory.GetHelper(DotNet.Utilities.CurrentDbType.SQLite, DRARELOR.KDGJPrint.Utilities.Helper.ConStrHelper.BillPrintConnectionString))
                     {
                         // Either all rows of the file are stored or none are. A single duplicate
                         // rolls back everything added earlier in the loop.
@@ -245,7 +245,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                 MessageBox.Show(string.Format("第{0}行数据 有问题 订单号{1}已经存在，导入失败", count, EntityImport.OrderNumber), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 // Discards every row added so far, so a failed file leaves the
                                 // database unchanged.
-                                DbHelper.Rollback();
+                                DbHelper.RollbackTransaction();
                                 return false;
 
                             }
@@ -255,7 +255,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         // row was added and the commit always happens.
                         if (repeatCount == 0)
                         {
-                            DbHelper.Commit();
+                            DbHelper.CommitTransaction();
                             splash.SetWaitFormDescription(string.Format("正在导入Excel数据：{0}/{1}", count, dtExcel.Rows.Count));
                         }
 
@@ -272,7 +272,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     if (chkOnlineArea.Checked)
                     {
                         splash.SetWaitFormDescription("正在联网只能获取省市区信息，请稍后......");
-                        UpdateReceiverArea(result);
+                        CheckBillCode(result);
                         return true;
                     }
                     InitImportExeclInfo();
@@ -429,20 +429,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 重量 = Convert.ToDecimal(p.Weight),
                 Check = false,
                 Id = Convert.ToString(p.Id),
-                收件人姓名 = p.ReceiverName,
-                店铺 = p.ShopName,
-                品名 = Convert.ToString(p.ItemName),
-                数量 = Convert.ToString(p.Qty),
-                收件省份 = p.ReceiverProvince,
-                收件城市 = p.ReceiverCity,
-                收件区县 = p.ReceiverCounty,
-                收件人详细地址 = p.ReceiverAddress,
-                收件人单位 = Convert.ToString(p.ReceiverCompany),
-                收件电话 = Convert.ToString(p.ReceiverMobile),
-                渠道来源 = Convert.ToString(p.ShopChannel),
+                收件人姓名 = p.ReceiveMan,
+                店铺 = p.Surplus1,
+                品名 = Convert.ToString(p.GoodsName),
+                数量 = Convert.ToString(p.TotalNumber),
+                收件省份 = p.ReceiveProvince,
+                收件城市 = p.ReceiveCity,
+                收件区县 = p.ReceiveCounty,
+                收件人详细地址 = p.ReceiveAddress,
+                收件人单位 = Convert.ToString(p.ReceiveCompany),
+                收件电话 = Convert.ToString(p.ReceivePhone),
+                渠道来源 = Convert.ToString(p.Surplus5),
                 订单号 = p.OrderNumber,
-                创建人 = p.CreateUser,
-                创建时间 = Convert.ToDateTime(p.CreateTime),
+                创建人 = p.CreateUserName,
+                创建时间 = Convert.ToDateTime(p.CreateOn),
                 备注 = p.Remark
             });
 
