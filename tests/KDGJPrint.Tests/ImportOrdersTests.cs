@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Specialized;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint.CommonModule.Import;
+using Newtonsoft.Json.Linq;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace KDGJPrint.Tests
+{
+    /// <summary>The 代收货款 Excel imports (FrmImportCodOrdersExcle, FrmImportcollectingExcle) store a workbook's rows as bills (run under an X display).</summary>
+    public class ImportOrdersTests
+    {
+        private static string db;
+
+        /// <summary>Signs in at the stand-in, gives the user a shop and a fresh bill database.</summary>
+        private static void SignIn()
+        {
+            KdgjStart.StartServer();
+            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
+            using (var client = new WebClient())
+            {
+                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
+                {
+                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
+                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
+                });
+                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
+            }
+            BaseSystemInfo.WebApiUrl = url;
+            BaseSystemInfo.UserInfo = new BaseUserInfo { Code = "13800138000", RealName = "测试员" };
+            string shops = Path.Combine(StubServer.Host.DataDir, "kdgj", "shops");
+            Directory.CreateDirectory(shops);
+            File.WriteAllText(Path.Combine(shops, "13800138000.json"), "[{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S7\",\"ShopName\":\"代收店\"}]");
+            db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            // the imports open the database beside the program (Application.StartupPath, here the runner's)
+            FieldInfo connection = typeof(DRARELOR.KDGJPrint.Utilities.Helper.ConStrHelper).GetField("BillPrintConnectionString");
+            connection.GetValue(null);
+            connection.SetValue(null, "Data Source=" + db);
+        }
+
+        private static string Workbook(params string[][] rows)
+        {
+            string xls = Path.Combine(Path.GetTempPath(), "kdgj-cod-" + Guid.NewGuid().ToString("N") + ".xls");
+            IWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("订单");
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (var file = File.Create(xls)) book.Write(file);
+            return xls;
+        }
+
+        private static string Query(string sql)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + db))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand(sql, connection))
+                    return Convert.ToString(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>Shows the form (its Load lists the user's shops), puts the workbook in its path box and runs its Import, answering its message boxes.</summary>
+        private static bool Import(Form form, string pathBox, string xls, Func<bool> import)
+        {
+            bool done = false;
+            var answerer = new Thread(() =>
+            {
+                while (!done)
+                {
+                    Thread.Sleep(700);
+                    foreach (string id in KdgjStart.Run("xdotool", "search --name ^OK$").Split('\n').Where(i => i.Trim().Length > 0))
+                        KdgjStart.Run("xdotool", "mousemove --window " + id.Trim() + " 5 5 click 1");
+                }
+            }) { IsBackground = true };
+            answerer.Start();
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                ((TextEdit)form.GetType().GetField(pathBox, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = xls;
+                return import();
+            }
+            finally
+            {
+                done = true;
+                if (!form.IsDisposed) form.Dispose();
+            }
+        }
+
+        /// <summary>代收货款订单导入: a 12-column workbook (订单号, 代收金额, receiver, goods, count, remark) is stored as bills of the chosen shop.</summary>
+        [Fact]
+        public void CodOrdersWorkbookIsStored()
+        {
+            SignIn();
+            string xls = Workbook(
+                new[] { "订单号", "代收金额", "收件人", "收件电话", "省", "市", "区", "地址", "手机", "物品", "数量", "备注" },
+                new[] { "COD5001", "35.5", "钱七", "13900000051", "浙江省", "杭州市", "西湖区", "文三路5号", "13900000052", "书", "2", "代收" });
+            var form = new FrmImportCodOrdersExcle();
+            Assert.True(Import(form, "txtFilePath", xls, form.Import));
+            Assert.Equal("钱七|杭州市|35.5|0|2|S7|2|0|代收",
+                Query("SELECT RECEIVE_MAN || '|' || RECEIVE_CITY || '|' || GOODS_PAYMENT || '|' || TOPAYMENT || '|' || TOTAL_NUMBER || '|' || SURPLUS2 || '|' || BILL_TYPE || '|' || REMARK FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'COD5001'"));
+        }
+
+        /// <summary>代收货款导入 (collecting): a 19-column workbook (订单号, 代收金额, receiver, goods, sender) is stored as bills of the chosen shop.</summary>
+        [Fact]
+        public void CollectingWorkbookIsStored()
+        {
+            SignIn();
+            string xls = Workbook(
+                new[] { "订单号", "代收金额", "收件人", "手机", "电话", "省", "市", "区", "镇", "物品", "数量", "地址", "寄件人", "省", "市", "区", "镇", "寄件电话", "寄件地址" },
+                new[] { "CL6001", "48", "孙九", "13900000061", "057100000061", "浙江省", "杭州市", "拱墅区", "", "茶叶", "3", "湖墅路6号",
+                        "周十", "江苏省", "苏州市", "吴中区", "", "13800000062", "东吴路6号" });
+            var form = new FrmImportcollectingExcle();
+            Assert.True(Import(form, "txtFilePath", xls, form.Import));
+            Assert.Equal("孙九|057100000061|拱墅区|48|3|周十|13800000062|苏州市|S7",
+                Query("SELECT RECEIVE_MAN || '|' || RECEIVE_PHONE || '|' || RECEIVE_COUNTY || '|' || GOODS_PAYMENT || '|' || TOTAL_NUMBER || '|' || SEND_MAN || '|' || SEND_PHONE || '|' || SEND_CITY || '|' || SURPLUS2 FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'CL6001'"));
+        }
+    }
+}
