@@ -18,7 +18,8 @@ using Xunit;
 
 namespace KDGJPrint.Tests
 {
-    /// <summary>The 代收货款 Excel imports (FrmImportCodOrdersExcle, FrmImportcollectingExcle) store a workbook's rows as bills (run under an X display).</summary>
+    /// <summary>The 代收货款 Excel imports (FrmImportCodOrdersExcle, FrmImportcollectingExcle) store a workbook's rows as bills;
+    /// the add-bill screen FrmAddTianTianBill stores the bill entered (run under an X display).</summary>
     public class ImportOrdersTests
     {
         private static string db;
@@ -76,6 +77,16 @@ namespace KDGJPrint.Tests
         /// <summary>Shows the form (its Load lists the user's shops), puts the workbook in its path box and runs its Import, answering its message boxes.</summary>
         private static bool Import(Form form, string pathBox, string xls, Func<bool> import)
         {
+            return Answering(form, () =>
+            {
+                ((TextEdit)form.GetType().GetField(pathBox, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = xls;
+                return import();
+            });
+        }
+
+        /// <summary>Shows the form and runs the step, clicking OK on each message box it shows.</summary>
+        private static bool Answering(Form form, Func<bool> step)
+        {
             bool done = false;
             var answerer = new Thread(() =>
             {
@@ -91,8 +102,7 @@ namespace KDGJPrint.Tests
             {
                 form.Show();
                 Application.DoEvents();
-                ((TextEdit)form.GetType().GetField(pathBox, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = xls;
-                return import();
+                return step();
             }
             finally
             {
@@ -128,6 +138,31 @@ namespace KDGJPrint.Tests
             Assert.True(Import(form, "txtFilePath", xls, form.Import));
             Assert.Equal("孙九|057100000061|拱墅区|48|3|周十|13800000062|苏州市|S7",
                 Query("SELECT RECEIVE_MAN || '|' || RECEIVE_PHONE || '|' || RECEIVE_COUNTY || '|' || GOODS_PAYMENT || '|' || TOTAL_NUMBER || '|' || SEND_MAN || '|' || SEND_PHONE || '|' || SEND_CITY || '|' || SURPLUS2 FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'CL6001'"));
+        }
+   
+        /// <summary>新增快递单 (FrmAddTianTianBill): 保存 stores the bill entered, its area split into province/city/county, the mobiles in their own columns.</summary>
+        [Fact]
+        public void TianTianBillIsStored()
+        {
+            SignIn();
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            var form = new DRARELOR.KDGJPrint.AddBillForm.FrmAddTianTianBill();
+            Func<string, Control> field = name => (Control)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Answering(form, () =>
+            {
+                foreach (string[] value in new[] { new[] { "txt_zdh", "TT7001" }, new[] { "txt_fsr", "郑一" }, new[] { "txt_fsrdh", "057100000071" },
+                    new[] { "txt_fsrsj", "13800000071" }, new[] { "luRecipient", "江苏省-苏州市-吴中区" }, new[] { "txt_fsrdz", "东吴路7号" },
+                    new[] { "txt_mxscr", "王二" }, new[] { "txt_kh", "057100000072" }, new[] { "txt_jf", "13900000072" },
+                    new[] { "luSender", "浙江省-杭州市-西湖区" }, new[] { "txt_mdd", "文三路7号" }, new[] { "txt_MemoEdit1", "书" }, new[] { "txt_fth", "1" } })
+                {
+                    field(value[0]).Text = value[1];
+                }
+                ((Button)field("btnImport")).PerformClick();
+                return true;
+            });
+            Assert.Equal("郑一|13800000071|苏州市|王二|13900000072|杭州市|西湖区|1",
+                Query("SELECT SEND_MAN || '|' || SEND_MOBILE || '|' || SEND_CITY || '|' || RECEIVE_MAN || '|' || RECEIVE_MOBILE || '|' || RECEIVE_CITY || '|' || RECEIVE_COUNTY || '|' || TOTAL_NUMBER FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'TT7001'"));
         }
     }
 }

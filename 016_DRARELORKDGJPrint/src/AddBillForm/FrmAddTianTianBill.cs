@@ -19,7 +19,6 @@ using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 using DevExpress.XtraRichEdit.Utils;
 using DRARELOR.KDGJModel;
-using BarcodeLib;
 using DRARELOR.KDGJPrint.Manager;
 
 namespace DRARELOR.KDGJPrint.AddBillForm
@@ -235,7 +234,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             {
                 // Loading the stored bill keeps the fields this form never sets. If no bill is
                 // found, the save goes ahead as a new one.
-                billEntity = (DrarelorPrintBillEntity)_manager.GetEntity(SelectedId);
+                billEntity = (DrarelorPrintBillEntity)_manager.GetObject(SelectedId);
             }
             if (billEntity == null)//表示新增
             {

@@ -428,6 +428,8 @@ namespace DRARELOR.KDGJPrint.Manager
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldReceiveAddress, entity.ReceiveAddress);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldReceivePostcode, entity.ReceivePostcode);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldReceivePhone, entity.ReceivePhone);
+            sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldSendMobile, entity.SendMobile);
+            sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldReceiveMobile, entity.ReceiveMobile);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldSendDate, entity.SendDate);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldSendProvince, entity.SendProvince);
             sqlBuilder.SetValue(DrarelorPrintBillEntity.FieldSurplus2, entity.Surplus2);

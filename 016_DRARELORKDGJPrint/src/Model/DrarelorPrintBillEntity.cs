@@ -19,6 +19,7 @@ namespace DRARELOR.KDGJPrint.Model
             PrintStatus = string.Empty;
             SendMan = string.Empty;
             SendPhone = string.Empty;
+            SendMobile = string.Empty;
             SendProvince = string.Empty;
             SendCity = string.Empty;
             SendCounty = string.Empty;
@@ -31,6 +32,7 @@ namespace DRARELOR.KDGJPrint.Model
             SendDate = string.Empty;
             ReceiveMan = string.Empty;
             ReceivePhone = string.Empty;
+            ReceiveMobile = string.Empty;
             ReceiveProvince = string.Empty;
             ReceiveCity = string.Empty;
             ReceiveCounty = string.Empty;
@@ -108,6 +110,11 @@ namespace DRARELOR.KDGJPrint.Model
         public static string FieldSendPhone = "SEND_PHONE";
 
         /// <summary>
+        /// 寄件手机
+        /// </summary>
+        public static string FieldSendMobile = "SEND_MOBILE";
+
+        /// <summary>
         /// 寄件省份
         /// </summary>
         public static string FieldSendProvince = "SEND_PROVINCE";
@@ -166,6 +173,11 @@ namespace DRARELOR.KDGJPrint.Model
         /// 收件人电话
         /// </summary>
         public static string FieldReceivePhone = "RECEIVE_PHONE";
+
+        /// <summary>
+        /// 收件手机
+        /// </summary>
+        public static string FieldReceiveMobile = "RECEIVE_MOBILE";
 
         /// <summary>
         /// 收件省份
@@ -376,6 +388,12 @@ namespace DRARELOR.KDGJPrint.Model
         public string SendPhone { get; set; }
 
         /// <summary>
+        /// 寄件手机
+        /// </summary>
+        [FieldDescription("寄件手机", true)]
+        public string SendMobile { get; set; }
+
+        /// <summary>
         /// 寄件省份
         /// </summary>
         [FieldDescription("寄件省份", true)]
@@ -446,6 +464,12 @@ namespace DRARELOR.KDGJPrint.Model
         /// </summary>
         [FieldDescription("收件人电话", true)]
         public string ReceivePhone { get; set; }
+
+        /// <summary>
+        /// 收件手机
+        /// </summary>
+        [FieldDescription("收件手机", true)]
+        public string ReceiveMobile { get; set; }
 
         /// <summary>
         /// 收件省份
@@ -703,6 +727,10 @@ namespace DRARELOR.KDGJPrint.Model
             {
                 SendPhone = BaseBusinessLogic.ConvertToString(dr[FieldSendPhone]);
             }
+            if (dr.ContainsColumn(FieldSendMobile))
+            {
+                SendMobile = BaseBusinessLogic.ConvertToString(dr[FieldSendMobile]);
+            }
             if (dr.ContainsColumn(FieldSendProvince))
             {
                 SendProvince = BaseBusinessLogic.ConvertToString(dr[FieldSendProvince]);
@@ -750,6 +778,10 @@ namespace DRARELOR.KDGJPrint.Model
             if (dr.ContainsColumn(FieldReceivePhone))
             {
                 ReceivePhone = BaseBusinessLogic.ConvertToString(dr[FieldReceivePhone]);
+            }
+            if (dr.ContainsColumn(FieldReceiveMobile))
+            {
+                ReceiveMobile = BaseBusinessLogic.ConvertToString(dr[FieldReceiveMobile]);
             }
             if (dr.ContainsColumn(FieldReceiveProvince))
             {

@@ -94,6 +94,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 stasToAdd.ReceiveCity = item[5].ToString().Trim();
                 stasToAdd.ReceiveCounty = item[6].ToString().Trim();
                 stasToAdd.ReceiveAddress = item[7].ToString().Trim();
+                stasToAdd.ReceiveMobile = item[8].ToString();
 
                 string goodsName = item[9].ToString().Trim();
                 stasToAdd.GoodsName = string.IsNullOrEmpty(goodsName) ? "" : goodsName;

@@ -96,6 +96,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     // the bill keeps its weight as text: none given is "0", which the list sums
                     model.Weight = "0";
                     model.ReceiveMan = dr[2].ToString(); //收货人姓名
+                    model.ReceiveMobile = dr[3].ToString();
                     model.ReceivePhone = dr[4].ToString();  //收货人电话
                     model.ReceiveProvince = dr[5].ToString(); //收货人联系地址省
                     model.ReceiveCity = dr[6].ToString(); //收货人联系地址市
