@@ -121,8 +121,8 @@ namespace KDGJPrint.Tests
                 new[] { "COD5001", "35.5", "钱七", "13900000051", "浙江省", "杭州市", "西湖区", "文三路5号", "13900000052", "书", "2", "代收" });
             var form = new FrmImportCodOrdersExcle();
             Assert.True(Import(form, "txtFilePath", xls, form.Import));
-            Assert.Equal("钱七|杭州市|35.5|0|2|S7|2|0|代收",
-                Query("SELECT RECEIVE_MAN || '|' || RECEIVE_CITY || '|' || GOODS_PAYMENT || '|' || TOPAYMENT || '|' || TOTAL_NUMBER || '|' || SURPLUS2 || '|' || BILL_TYPE || '|' || REMARK FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'COD5001'"));
+            Assert.Equal("钱七|杭州市|13900000052|35.5|0|2|S7|2|0|代收",
+                Query("SELECT RECEIVE_MAN || '|' || RECEIVE_CITY || '|' || RECEIVE_MOBILE || '|' || GOODS_PAYMENT || '|' || TOPAYMENT || '|' || TOTAL_NUMBER || '|' || SURPLUS2 || '|' || BILL_TYPE || '|' || REMARK FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'COD5001'"));
         }
 
         /// <summary>代收货款导入 (collecting): a 19-column workbook (订单号, 代收金额, receiver, goods, sender) is stored as bills of the chosen shop.</summary>
@@ -136,8 +136,8 @@ namespace KDGJPrint.Tests
                         "周十", "江苏省", "苏州市", "吴中区", "", "13800000062", "东吴路6号" });
             var form = new FrmImportcollectingExcle();
             Assert.True(Import(form, "txtFilePath", xls, form.Import));
-            Assert.Equal("孙九|057100000061|拱墅区|48|3|周十|13800000062|苏州市|S7",
-                Query("SELECT RECEIVE_MAN || '|' || RECEIVE_PHONE || '|' || RECEIVE_COUNTY || '|' || GOODS_PAYMENT || '|' || TOTAL_NUMBER || '|' || SEND_MAN || '|' || SEND_PHONE || '|' || SEND_CITY || '|' || SURPLUS2 FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'CL6001'"));
+            Assert.Equal("孙九|13900000061|057100000061|拱墅区|48|3|周十|13800000062|苏州市|S7",
+                Query("SELECT RECEIVE_MAN || '|' || RECEIVE_MOBILE || '|' || RECEIVE_PHONE || '|' || RECEIVE_COUNTY || '|' || GOODS_PAYMENT || '|' || TOTAL_NUMBER || '|' || SEND_MAN || '|' || SEND_PHONE || '|' || SEND_CITY || '|' || SURPLUS2 FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'CL6001'"));
         }
    
         /// <summary>新增快递单 (FrmAddTianTianBill): 保存 stores the bill entered, its area split into province/city/county, the mobiles in their own columns.</summary>

@@ -142,7 +142,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             // 
             this.AutoScaleDimensions = new SizeF(7F, 17F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(640, 340);
+            this.ClientSize = new Size(700, 340);
             this.Controls.Add(this.pnlBailMentDetail);
             this.MaximizeBox = false;
             this.Name = "FrmAddTianTianBill";
