@@ -135,7 +135,12 @@ namespace KDGJPrint.Tests
                 new[] { "CL6001", "48", "孙九", "13900000061", "057100000061", "浙江省", "杭州市", "拱墅区", "", "茶叶", "3", "湖墅路6号",
                         "周十", "江苏省", "苏州市", "吴中区", "", "13800000062", "东吴路6号" });
             var form = new FrmImportcollectingExcle();
-            Assert.True(Import(form, "txtFilePath", xls, form.Import));
+            // 导入: the server time (checked against the local clock), then the import
+            Import(form, "txtFilePath", xls, () =>
+            {
+                ((IButtonControl)form.GetType().GetField("btnImport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                return true;
+            });
             Assert.Equal("孙九|13900000061|057100000061|拱墅区|48|3|周十|13800000062|苏州市|S7",
                 Query("SELECT RECEIVE_MAN || '|' || RECEIVE_MOBILE || '|' || RECEIVE_PHONE || '|' || RECEIVE_COUNTY || '|' || GOODS_PAYMENT || '|' || TOTAL_NUMBER || '|' || SEND_MAN || '|' || SEND_PHONE || '|' || SEND_CITY || '|' || SURPLUS2 FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'CL6001'"));
         }
