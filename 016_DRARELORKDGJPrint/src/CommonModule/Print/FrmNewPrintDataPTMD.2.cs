@@ -18,7 +18,6 @@ using DRARELOR.KDGJBSModel.CS;
 using DotNet.Business;
 using DevExpress.XtraBars;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.Client.Action.Sys;
 using DotNet.Model;
 
 

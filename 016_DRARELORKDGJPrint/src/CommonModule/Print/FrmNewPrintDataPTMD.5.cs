@@ -9,7 +9,6 @@ using DRARELOR.KDGJBSModel.CS;
 using System.Threading.Tasks;
 using DotNet.Utilities;
 
-using DRARELOR.KDGJBSModel.Enum;
 
 
 namespace DRARELOR.KDGJPrint.CommonModule.Print
