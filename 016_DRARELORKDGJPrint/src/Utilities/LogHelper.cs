@@ -12,5 +12,10 @@ namespace DRARELOR.KDGJPrint.Utilities
         {
             LogUtil.Error(formName + "." + methodName + ": " + ex);
         }
+
+        public static void LogError(string message)
+        {
+            LogUtil.Error(message);
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             dbk.ValueMember = "Id";
         }
 
-        private void cbProvince_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbxRecProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -61,7 +61,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             }
         }
 
-        private void cbCity_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbxRecCity_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -82,7 +82,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             }
         }
 
-        private void cbProvinceSender_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbxSendProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -104,7 +104,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             }
         }
 
-        private void cbCitySender_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbxSendCity_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -129,7 +129,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         /// The button stays disabled while validation and saving run, so a second click can't save
         /// the same order twice.
         /// </summary>
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btoSave_Click(object sender, EventArgs e)
         {
             IUWtidfe3.Enabled = false;
 

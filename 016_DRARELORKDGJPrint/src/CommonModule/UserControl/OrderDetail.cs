@@ -38,8 +38,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         private XtraTabPage xtraTabPage3;
         private XtraTabControl xtraTabControl1;
         private PanelControl panelControl1;
-        private SimpleButton btnSearch;
-        private SimpleButton btnShow;
+        private SimpleButton btoSave;
+        private SimpleButton btoShowOrHide;
         private LabelControl labelControl1;
         private LabelControl labelControl2;
         private TextEdit textEdit1;
@@ -164,15 +164,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         /// Changing either caption string without changing the comparisons here, in Hide and in
         /// Show would break the toggle.
         /// </summary>
-        private void btnShow_Click(object sender, EventArgs e)
+        private void btoShowOrHide_Click(object sender, EventArgs e)
         {
             // Compared by exact string, so the arrows and the space in "收起 ↓↓" have to match
             // character for character.
-            bool isShowCollect = ("显示↑↑" == btnShow.Text);
+            bool isShowCollect = ("显示↑↑" == btoShowOrHide.Text);
             if (isShowCollect)
             {
-                btnShow.Text = "收起 ↓↓";
-                btnSearch.Enabled = true;
+                btoShowOrHide.Text = "收起 ↓↓";
+                btoSave.Enabled = true;
                 // At 200 the detail area is visible. At 27 only the button row remains.
                 this.Height = 200;
                 if (CurrentAutoSize != null)
@@ -185,8 +185,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             }
             else
             {
-                btnShow.Text = "显示↑↑";
-                btnSearch.Enabled = false;
+                btoShowOrHide.Text = "显示↑↑";
+                btoSave.Enabled = false;
                 this.Height = 27;
                 if (CurrentAutoSize != null)
                 {
@@ -202,13 +202,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         /// </summary>
         public void Hide()
         {
-            bool isShowCollect = "显示↑↑" == btnShow.Text.ToString();
+            bool isShowCollect = "显示↑↑" == btoShowOrHide.Text.ToString();
             // Does nothing if the panel is already collapsed, so the host gets no extra
             // CurrentAutoSize notification.
             if (!isShowCollect)
             {
-                btnShow.Text = "显示↑↑";
-                btnSearch.Enabled = false;
+                btoShowOrHide.Text = "显示↑↑";
+                btoSave.Enabled = false;
                 this.Height = 27;
                 if (CurrentAutoSize != null)
                 {
@@ -223,11 +223,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         /// </summary>
         public void Show()
         {
-            bool isShowExpand = "收起 ↓↓" == btnShow.Text.ToString();
+            bool isShowExpand = "收起 ↓↓" == btoShowOrHide.Text.ToString();
             if (!isShowExpand)
             {
-                btnShow.Text = "收起 ↓↓";
-                btnSearch.Enabled = true;
+                btoShowOrHide.Text = "收起 ↓↓";
+                btoSave.Enabled = true;
                 // Sets the height to 202, while the toggle button sets 200, so the expanded height
                 // depends on which path opened the panel.
                 this.Height = 202;
