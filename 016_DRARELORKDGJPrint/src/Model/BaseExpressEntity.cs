@@ -186,6 +186,16 @@ namespace DRARELOR.KDGJPrint.Model
         public string Remark { get; set; }
 
         /// <summary>
+        /// 快递公司名称(普通面单打印的模板列表用)：即 Name
+        /// </summary>
+        public string BingCode { get { return Name; } set { Name = value; } }
+
+        /// <summary>
+        /// 运单号规则(正则)：基础数据里没有，空时不限
+        /// </summary>
+        public string ExpressRegex { get; set; }
+
+        /// <summary>
         /// 创建时间
         /// </summary>
         [FieldDescription("创建时间", true)]

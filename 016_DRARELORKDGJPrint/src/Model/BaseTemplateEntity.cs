@@ -160,6 +160,13 @@ namespace DRARELOR.KDGJPrint.Model
         public string Status { get { return Width; } set { Width = value; } }
 
         /// <summary>
+        /// 模板用途(普通面单打印按它取模板)：即 Layer；状态即 Width；模板文件即 FilePath
+        /// </summary>
+        public string TemplateUse { get { return Layer; } set { Layer = value; } }
+        public string State { get { return Width; } set { Width = value; } }
+        public string References { get { return FilePath; } set { FilePath = value; } }
+
+        /// <summary>
         /// 创建时间
         /// </summary>
         [FieldDescription("创建时间", true)]

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace DRARELOR.KDGJBSModel.CS
 {
-    public class DrarelorShopAddressInfo
+    public partial class DrarelorShopAddressInfo
     {
         public string SenderProvince { get; set; }
 

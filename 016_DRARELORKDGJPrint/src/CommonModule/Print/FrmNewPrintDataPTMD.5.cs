@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DRARELOR.KDGJBSModel.CS;
 using System.Threading.Tasks;
 using DotNet.Utilities;
+using DRARELOR.KDGJPrint.Utilities;
 
 
 
