@@ -112,9 +112,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
         private string KUWKpwprVOsibFBL1IdR() { return Application.StartupPath; }
 
-        /// <summary>所选快递公司的运单号规则</summary>
-        private object JlMyWNprI1ljDGc9tb6y() { return Fusbbkr0L; }
-        private object L8ZeIPprWkyOecsxJZO9() { return Fusbbkr0L; }
+        /// <summary>所选快递公司的运单号规则(没有时为空，不限)</summary>
+        private object JlMyWNprI1ljDGc9tb6y() { return Fusbbkr0L ?? string.Empty; }
+        private object L8ZeIPprWkyOecsxJZO9() { return Fusbbkr0L ?? string.Empty; }
 
         private string dje(string text) { return text.Trim(); }
         private void djf(string printerName, string mdType) { ManagerHelper.SaveMDPrinterName(printerName, mdType); }

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DotNet.Utilities;
+using DRARELOR.KDGJBSModel.CS;
+using DRARELOR.KDGJPrint.CommonModule.Print;
+using DRARELOR.KDGJPrint.CommonModule.UserControl;
+using DRARELOR.KDGJPrint.Model;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace KDGJPrint.Tests
+{
+    /// <summary>
+    /// 海外购订单打印's print dialogs (e-waybill FrmNewPrintDataDZMD, plain waybill FrmNewPrintDataPTMD) and its order detail
+    /// (OrderDetail), built as the screen builds them over the user's orders at the web API stand-in (run under an X display).
+    /// </summary>
+    public class OnlinePrintDialogTests
+    {
+        private static readonly DrarelorShopInfo Shop = new DrarelorShopInfo { PaltformId = "1", ShopId = "S1", ShopName = "测试店" };
+
+        /// <summary>Signs in at the stand-in, gives the user the orders and returns them as the screen holds them.</summary>
+        private static List<DrarelorNewOrderPrintBillEntity> SignInWithOrders(JArray orders)
+        {
+            KdgjStart.StartServer();
+            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
+            using (var client = new WebClient())
+            {
+                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
+                {
+                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
+                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
+                });
+                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
+            }
+            BaseSystemInfo.WebApiUrl = url;
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            string neworders = Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders");
+            Directory.CreateDirectory(neworders);
+            File.WriteAllText(Path.Combine(neworders, "13800138000.json"), orders.ToString());
+            Directory.CreateDirectory(grproLib.GridppReport.SpoolFolder);
+            return JsonConvert.DeserializeObject<List<DrarelorNewOrderPrintBillEntity>>(orders.ToString());
+        }
+
+        private static JObject StoredOrder(string tid)
+        {
+            return JArray.Parse(File.ReadAllText(Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders", "13800138000.json"))).OfType<JObject>().Single(o => (string)o["tid"] == tid);
+        }
+
+        private static string PrintedPage(DateTime since, string text)
+        {
+            return Directory.GetFiles(grproLib.GridppReport.SpoolFolder).Where(f => File.GetLastWriteTime(f) >= since).Select(File.ReadAllText).FirstOrDefault(t => t.Contains(text));
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Click(object button)
+        {
+            button.GetType().GetMethod("PerformClick").Invoke(button, null);
+        }
+
+        /// <summary>Answers OK to each message box shown while the step runs (clicks its OK button).</summary>
+        private static void AnsweringMessageBoxes(Action step)
+        {
+            bool done = false;
+            var answerer = new Thread(() =>
+            {
+                while (!done)
+                {
+                    Thread.Sleep(700);
+                    foreach (string id in KdgjStart.Run("xdotool", "search --name ^OK$").Split('\n').Where(i => i.Trim().Length > 0))
+                    {
+                        KdgjStart.Run("xdotool", "mousemove --window " + id.Trim() + " 5 5 click 1");
+                    }
+                }
+            }) { IsBackground = true };
+            answerer.Start();
+            try { step(); } finally { done = true; }
+        }
+
+        /// <summary>Shows the dialog from a main window as the order screen does (ShowDialog), runs the step in it, then closes it.</summary>
+        private static void WithDialog(Form dialog, Action step)
+        {
+            var main = new Form { Width = 800, Height = 600 };
+            Exception failure = null;
+            main.Shown += (s, e) =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 2000 };
+                timer.Tick += (a, b) =>
+                {
+                    timer.Stop();
+                    try { step(); }
+                    catch (Exception ex) { failure = ex; }
+                    if (dialog.Visible) AnsweringMessageBoxes(dialog.Close);
+                };
+                timer.Start();
+                dialog.ShowDialog(main);
+                main.Close();
+            };
+            Application.Run(main);
+            if (failure != null) throw new Exception("dialog step failed", failure);
+        }
+
+        /// <summary>A printer and a template chosen (no printer is installed under the test display).</summary>
+        private static void ChoosePrinterAndTemplate(Form dialog, string printerBox, string templateBox, string template)
+        {
+            var printers = (ComboBoxEdit)Field(dialog, printerBox);
+            var templates = (ComboBoxEdit)Field(dialog, templateBox);
+            printers.Properties.Items.Add("测试打印机");
+            printers.SelectedItem = "测试打印机";
+            templates.Properties.Items.Add(template);
+            templates.SelectedItem = template;
+        }
+
+        /// <summary>电子面单打印: the ticked order, which has its e-waybill number, is marked printed at the stand-in and its page
+        /// (with that number) goes to the printer.</summary>
+        [Fact]
+        public void ElecBillDialogPrintsTheTickedOrder()
+        {
+            var orders = SignInWithOrders(new JArray(new JObject
+            {
+                ["id"] = "P20", ["tid"] = "T20", ["recMan"] = "王五", ["billCode"] = "75300000020", ["bigpen"] = "上海 001", ["printStatus"] = "2",
+                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "1", ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+            }));
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            var dialog = new FrmNewPrintDataDZMD(orders, Shop, "1", "0");
+            WithDialog(dialog, () =>
+            {
+                ChoosePrinterAndTemplate(dialog, "comboBoxEdit1", "comboBoxEdit2", "中通快递-默认");
+                AnsweringMessageBoxes(() => Click(Field(dialog, "simpleButton1"))); // 打印
+                Application.DoEvents();
+            });
+            Assert.NotNull(PrintedPage(started, "运单号=75300000020"));
+            Assert.Equal("3", (string)StoredOrder("T20")["printStatus"]);
+        }
+
+        /// <summary>普通面单打印: the ticked order gets the next number from the start number, is printed with the chosen
+        /// sender (the order asks for the shop's address) and the stand-in records its number and printed state.</summary>
+        [Fact]
+        public void PlainBillDialogNumbersAndPrintsTheTickedOrder()
+        {
+            var orders = SignInWithOrders(new JArray(new JObject
+            {
+                ["id"] = "P30", ["tid"] = "T30", ["recMan"] = "赵六", ["sendMan"] = "原寄件人", ["printStatus"] = "1", ["useShopAddress"] = "1",
+                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "1", ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+            }));
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            var dialog = new FrmNewPrintDataPTMD(orders, Shop, "1", "0");
+            WithDialog(dialog, () =>
+            {
+                ChoosePrinterAndTemplate(dialog, "cmbPrinter", "cmbTemplate", "中通快递-默认");
+                var senders = (ComboBoxEdit)Field(dialog, "comboBoxEdit1");
+                senders.Properties.Items.Add(new DrarelorShopAddressInfo { SenderName = "店铺发货人", SenderMobilePhone = "13900000000", SenderProvince = "上海", SenderCity = "上海市", SenderCountry = "青浦区", SenderAddr = "华新镇1号" });
+                senders.SelectedIndex = 0;
+                ((TextEdit)Field(dialog, "txtPrintStart")).Text = "880000001";
+                AnsweringMessageBoxes(() =>
+                {
+                    Click(Field(dialog, "simpleButton1")); // 打印, then OK to 是否立刻打印 and to 打印任务成功提交
+                    for (int i = 0; i < 20 && dialog.Visible; i++) { Thread.Sleep(300); Application.DoEvents(); }
+                });
+            });
+            string page = PrintedPage(started, "运单号=880000001");
+            Assert.NotNull(page);
+            Assert.Contains("寄件人姓名=店铺发货人", page);
+            JObject stored = StoredOrder("T30");
+            Assert.Equal("880000001", (string)stored["billCode"]);
+            Assert.Equal("3", (string)stored["printStatus"]);
+        }
+
+        /// <summary>订单详情: the clicked order is shown (order number, receiver, goods) and 保存修改 sends the edited receiver to
+        /// the stand-in.</summary>
+        [Fact]
+        public void OrderDetailShowsTheOrderAndSavesAnEdit()
+        {
+            var orders = SignInWithOrders(new JArray(new JObject
+            {
+                ["id"] = "P40", ["tid"] = "T40", ["recMan"] = "孙七", ["recMobile"] = "13700000000", ["printStatus"] = "0", ["ordertype"] = "0",
+                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "1", ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "2" }),
+            }));
+            var form = new Form { Width = 1400, Height = 400 };
+            var detail = new OrderDetail(0) { Dock = DockStyle.Fill };
+            form.Controls.Add(detail);
+            Exception failure = null;
+            form.Shown += (s, e) =>
+            {
+                try
+                {
+                    detail.BindData(orders[0], "T40");
+                    detail.Show();
+                    Assert.Equal("T40", ((Label)Field(detail, "label5")).Text);
+                    var receiver = (TextEdit)Field(detail, "txtRecMan");
+                    Assert.Equal("孙七", receiver.Text);
+                    Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Field(detail, "gridView1")).RowCount);
+                    receiver.Text = "孙七七";
+                    AnsweringMessageBoxes(() => Click(Field(detail, "btoSave"))); // 保存修改, then OK
+                }
+                catch (Exception ex) { failure = ex; }
+                form.Close();
+            };
+            Application.Run(form);
+            if (failure != null) throw new Exception("order detail step failed", failure);
+            Assert.Equal("孙七七", (string)StoredOrder("T40")["recMan"]);
+        }
+    }
+}
