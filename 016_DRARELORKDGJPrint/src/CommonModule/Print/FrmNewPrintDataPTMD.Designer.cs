@@ -137,9 +137,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             // 
             // SendInfo
             // 
-            this.SendInfo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.SendInfo.Location = new System.Drawing.Point(6, 18);
             this.SendInfo.Name = "SendInfo";
             this.SendInfo.Properties.ReadOnly = true;
+            this.SendInfo.Size = new System.Drawing.Size(393, 56);
             this.SendInfo.TabIndex = 0;
             // 
             // checkEdit1
