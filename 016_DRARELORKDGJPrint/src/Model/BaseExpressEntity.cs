@@ -188,11 +188,13 @@ namespace DRARELOR.KDGJPrint.Model
         /// <summary>
         /// 快递公司名称(普通面单打印的模板列表用)：即 Name
         /// </summary>
+        [FieldDescription("快递公司名称", false)]
         public string BingCode { get { return Name; } set { Name = value; } }
 
         /// <summary>
         /// 运单号规则(正则)：基础数据里没有，空时不限
         /// </summary>
+        [FieldDescription("运单号规则", false)]
         public string ExpressRegex { get; set; }
 
         /// <summary>

@@ -162,8 +162,11 @@ namespace DRARELOR.KDGJPrint.Model
         /// <summary>
         /// 模板用途(普通面单打印按它取模板)：即 Layer；状态即 Width；模板文件即 FilePath
         /// </summary>
+        [FieldDescription("模板用途", false)]
         public string TemplateUse { get { return Layer; } set { Layer = value; } }
+        [FieldDescription("状态", false)]
         public string State { get { return Width; } set { Width = value; } }
+        [FieldDescription("模板文件", false)]
         public string References { get { return FilePath; } set { FilePath = value; } }
 
         /// <summary>
