@@ -22,7 +22,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         /// <param name="e"></param>
         private void btnSearchAddress_Click(object sender, EventArgs e)
         {
-            if (!Util.DefaultSetting.HasParameter(2764))
+            if (!DotNet.Common.CommonMethod.CommonJudgeState(2764))
             {
                 return;
             }
@@ -32,18 +32,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 return;
             }
 
-            DRARELOR.KDGJUtil.BaiduAddressEntity oAddress = null;
-            oAddress = txtReceiveAddress.Text.GetPositionByAddress();
+            BaiduAddressEntity oAddress = null;
+            oAddress = BaiduAddressApi.GetAddressInfo(txtReceiveAddress.Text);
 
             if (oAddress != null)
             {
-                dgvReceiveArea.SetText(oAddress.Province + "-" + oAddress.City + "-" + oAddress.District);
+                dgvReceiveArea.SetText(oAddress.result.addressComponent.province + "-" + oAddress.result.addressComponent.city + "-" + oAddress.result.addressComponent.district);
 
                 if (string.IsNullOrEmpty(dgvReceiveArea.Text))
                 {
                     BaseAreaManager baseAreaManager = new BaseAreaManager(DBConHelper.DbHelper);
 
-                    BaseAreaEntity lastModel = baseAreaManager.GetList<BaseAreaEntity>(new KeyValuePair<string, object>(BaseAreaEntity.FieldFullName, oAddress.District), 0, null).FirstOrDefault();
+                    BaseAreaEntity lastModel = baseAreaManager.GetList<BaseAreaEntity>(new KeyValuePair<string, object>(BaseAreaEntity.FieldFullName, oAddress.result.addressComponent.district), 0, null).FirstOrDefault();
 
                     if (lastModel != null)
                     {
@@ -56,11 +56,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         }
 
 
+#if POSTCODE_LOOKUP // nothing wires this handler, and the postcode lookup FrmGetPostCode (city and district to postcode) is held by no file
         private void btnReceivePostcode_Click(object sender, System.EventArgs e)
         {
             MethodInvoker methodInvoker = new MethodInvoker(FrmGetPostCode);
             Invoke(methodInvoker);
         }
+#endif
 
         private void OnIgnoredEvent(object sender, EventArgs e)
         {
@@ -139,7 +141,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         private void btnSaveBill_Click(object sender, EventArgs e)
         {
             btnSaveBill.Enabled = false;
-            if (CheckInputData())
+            if (ValidateReceiveData())
             {
                 PrintBarCode();
             }
@@ -153,92 +155,85 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
         private void PrintBarCode()
         {
-            if (Util.DefaultSetting.HasParameter(2768))
+            if (DotNet.Common.CommonMethod.CommonJudgeState(2768))
             {
                 return;
             }
 
-            FrmNewOnlineOrderPrintData FrmNewOnlineOrderPryinDate = new FrmNewOnlineOrderPrintData();
-            FrmNewOnlineOrderPryinDate.Owner = this;
             DrarelorNewOrderPrintBillEntity model = new DrarelorNewOrderPrintBillEntity();
             DrarelorNewGoodsInfoEntity goodsinfo = new DrarelorNewGoodsInfoEntity();
             List<DrarelorNewGoodsInfoEntity> goodsinfolist = new List<DrarelorNewGoodsInfoEntity>();
 
-            model.waybillNo = entity.waybillNo;
-            model.orderType = entity.orderType;
-            model.goodsType = entity.goodsType;
-            model.senderName = entity.senderName;
+            model.BILL_CODE = entity.BILL_CODE;
+            model.ORDERTYPE = entity.ORDERTYPE;
+            model.ID = entity.ID;
+            model.TID = entity.TID;
+            model.BIGPEN = entity.BIGPEN;
 
-            model.sendid = SettingHelper.SendID;
-            model.sendDate = DateTime.Now.ToString();
+            model.MODIFY_USERNAME = DotNet.Utilities.BaseSystemInfo.CurrentUserName;
+            model.MODIFY_DATE = DateTime.Now.ToString();
 
-            model.receiverName = txtReceiveMan.Text.Trim();
-            model.receiverMobile = txtReceivePhone.Text.Trim();
-            model.receiverCompany = txtReceiveCompany.Text.Trim();
-            model.receiverAddress = txtReceiveAddress.Text.Trim();
-            model.receiverPostcode = btnReceivePostcode.Text.Trim();
+            model.REC_MAN = txtReceiveMan.Text.Trim();
+            model.REC_MOBILE = txtReceivePhone.Text.Trim();
+            model.REC_COMPANY = txtReceiveCompany.Text.Trim();
+            model.REC_ADDRESS = txtReceiveAddress.Text.Trim();
+            model.REC_ZIP = btnReceivePostcode.Text.Trim();
 
             if (!string.IsNullOrEmpty(dgvReceiveArea.Text.Trim()))
             {
                 string[] arrArea = dgvReceiveArea.Text.Split('-');
-                model.receiverProvince = arrArea[0].Trim();
-                model.receiverCity = arrArea[1].Trim();
-                model.receiverCounty = arrArea[2].Trim();
+                model.REC_PROVINCE = arrArea[0].Trim();
+                model.REC_CITY = arrArea[1].Trim();
+                model.REC_COUNTY = arrArea[2].Trim();
             }
 
             if (string.IsNullOrEmpty(txtRemark.Text))
             {
-                model.orderMemo = "";
+                model.REMARK = "";
             }
             else
             {
-                model.orderMemo = txtRemark.Text.Trim();
+                model.REMARK = txtRemark.Text.Trim();
             }
 
             if (string.IsNullOrEmpty(cmbGoodsName.Text))
             {
-                goodsinfo.goodName = "物品";
+                goodsinfo.TITLE = "物品";
             }
             else
             {
-                goodsinfo.goodName = cmbGoodsName.Text.Trim();
+                goodsinfo.TITLE = cmbGoodsName.Text.Trim();
             }
 
-            goodsinfo.goodCount = string.IsNullOrEmpty(txtTotalNumber.Text) ? "1" : txtTotalNumber.Text.Trim();
+            goodsinfo.NUM = string.IsNullOrEmpty(txtTotalNumber.Text) ? "1" : txtTotalNumber.Text.Trim();
 
-            if (OiVGXLA3l.Checked)
+            if (radioButton1.Checked)
             {
-                model.isReturnGoods = "0";
-                model.totalMoney = string.IsNullOrEmpty(txtMoney.Text) ? "0" : txtMoney.Text.Trim();
-                model.collectMoney = "0";
+                model.ORDERTYPE = "0";
+                model.TOPAY_MONEY = string.IsNullOrEmpty(txtMoney.Text) ? "0" : txtMoney.Text.Trim();
+                model.COLLECTION_MONEY = "0";
             }
-            else if (NrKe9eqCe.Checked)
+            else if (radioButton2.Checked)
             {
-                model.isReturnGoods = "1";
+                model.ORDERTYPE = "1";
                 if (!string.IsNullOrEmpty(txtMoney.Text))
                 {
-                    model.collectMoney = txtMoney.Text.Trim();
-                    model.totalMoney = "0";
+                    model.COLLECTION_MONEY = txtMoney.Text.Trim();
+                    model.TOPAY_MONEY = "0";
                 }
             }
 
             if (entity.GoodInfo != null && entity.GoodInfo.FirstOrDefault() != null)
             {
-                goodsinfo.goodName = entity.GoodInfo.FirstOrDefault().goodName;
+                goodsinfo.ID = entity.GoodInfo.FirstOrDefault().ID;
             }
-
-            model.customerNumber = "0";
 
             goodsinfolist.Add(goodsinfo);
             model.GoodInfo = goodsinfolist;
 
-            model.storeId = getStoreId();
+            model.SHOP_ID = getStoreId();
 
-            FrmNewOnlineOrderPryinDate.ztoshopinfo = GetSelectOrderInfo(RJkW9C8ua);
-
-            string printType = model.orderType == "2" ? model.orderType : "1";
-            FrmNewOnlineOrderPryinDate.FrmPrintBarCode(model, printType);
-
+            SaveOrderData(model, GetSelectOrderInfo(comboBoxEdit4));
         }
 
     }

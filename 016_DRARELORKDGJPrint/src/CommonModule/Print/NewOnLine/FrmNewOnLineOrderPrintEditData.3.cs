@@ -10,27 +10,13 @@ using DotNet.Business;
 using DevExpress.XtraEditors.DXErrorProvider;
 using NPOI.HPSF;
 using NPOI.HSSF.UserModel;
-using DRARELOR.KDGJPrint.PrintOrder;
 using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Utilities;
 using System.Web;
-using DRARELOR.KDGJPrint.Class;
 using Newtonsoft.Json;
-using DRARELOR.KDGJModel.VideoLibrary;
-using DRARELOR.KDGJPrint.ResendPlateform;
-using DRARELOR.KDGJPrint.StampPrint;
 using System.Collections.Concurrent;
-using DRARELOR.KDGJPrint.OrderSign;
-using DRARELOR.KDGJPrint.OrderSign.City;
-using DRARELOR.KDGJPrint.Function.ShieldingTelephone.TelephoneBusiness.YZ;
 using DevExpress.XtraWizard.Views;
-using DRARELOR.KDGJPrint.Class.GlobalClass;
-using DRARELOR.KDGJPrint.Print.Models;
-using DRARELOR.KDGJPrint.CommonModule.Buid;
-using DRARELOR.KDGJPrint.CommonModule.Class;
-using DRARELOR.KDGJPrint.Function.TreasureChest.Models;
 using DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine;
-using DRARELOR.KDGJPrint.Print.BillPrint;
 
 
 
@@ -114,7 +100,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
       this.SBColse.Size = new System.Drawing.Size(121, 31);
       this.SBColse.TabIndex = 217;
       this.SBColse.Text = "关闭";
-      this.SBColse.Click += new System.EventHandler(this.SBColse_Click);
+      this.SBColse.Click += new System.EventHandler(this.btnClose_Click);
       // 
       // btnSaveBill
       // 
@@ -157,7 +143,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
       this.btnClearBillCodeAndOrderNumber.Size = new System.Drawing.Size(97, 27);
       this.btnClearBillCodeAndOrderNumber.TabIndex = 32;
       this.btnClearBillCodeAndOrderNumber.Text = "清空其他";
-      this.btnClearBillCodeAndOrderNumber.Click += new System.EventHandler(this.btnClearBillCodeAndOrderNumber_Click);
+      this.btnClearBillCodeAndOrderNumber.Click += new System.EventHandler(this.btnClearOtherInfo_Click);
       // 
       // radioButton2
       // 
@@ -380,10 +366,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
       this.dgvReceiveArea.Properties.View = this.gridView6;
       this.dgvReceiveArea.Size = new System.Drawing.Size(433, 20);
       this.dgvReceiveArea.TabIndex = 5;
-      this.dgvReceiveArea.EditValueChanged += new System.EventHandler(this.dgvReceiveArea_EditValueChanged);
-      this.dgvReceiveArea.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.dgvReceiveArea_EditValueChanging);
-      this.dgvReceiveArea.Enter += new System.EventHandler(this.dgvReceiveArea_Enter);
-      this.dgvReceiveArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvReceiveArea_KeyDown);
+            this.dgvReceiveArea.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.dgvReceiveArea_EditValueChanging);
+      this.dgvReceiveArea.Enter += new System.EventHandler(this.dgvReceiveArea_GotFocus);
+      this.dgvReceiveArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InputPostcode);
       // 
       // gridView6
       // 
@@ -432,7 +417,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
       this.txtReceiveAddress.Properties.NullValuePromptShowForEmptyValue = true;
       this.txtReceiveAddress.Size = new System.Drawing.Size(433, 20);
       this.txtReceiveAddress.TabIndex = 7;
-      this.txtReceiveAddress.Leave += new System.EventHandler(this.txtReceiveAddress_Leave);
+      this.txtReceiveAddress.Leave += new System.EventHandler(this.btnSearchAddress_Click);
       // 
       // lblReceiveAddress
       // 
@@ -560,7 +545,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
       this.MinimizeBox = false;
       this.Name = "FrmNewOnLineOrderPrintEditData";
       this.Text = "待打印订单编辑";
-      this.Load += new System.EventHandler(this.FrmNewOnLineOrderPrintEditData_Load);
+      this.Load += new System.EventHandler(this.QueryOrderInfo);
       ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
       this.groupControl1.ResumeLayout(false);
       this.groupControl1.PerformLayout();

@@ -13,7 +13,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.GlobalData;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
@@ -58,7 +57,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         private System.ComponentModel.IContainer components;
         private Label label1;
         private Label label2;
-        private ComboBoxEdit cmbShop;
+        private ComboBoxEdit comboBoxEdit4;
         private Label label3;
         public GroupControl groupReceiveMan;
         public ButtonEdit btnReceivePostcode;
@@ -67,22 +66,28 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         public TextEdit txtReceiveCompany;
         private LabelControl labelControl2;
         public GridLookUpEdit dgvReceiveArea;
-        private GridView gridView1;
-        private GridColumn gridColumn1;
-        private GridColumn gridColumn2;
-        private GridColumn gridColumn3;
+        private GridView gridView6;
+        private GridColumn colFullName;
+        private GridColumn colSimpleSpelling;
+        private GridColumn colId;
         public TextEdit txtReceiveAddress;
         public LabelControl lblReceiveAddress;
         public LabelControl lblReceiveArea;
         public TextEdit txtReceivePhone;
         private LabelControl labelControl3;
+        private LabelControl lblReceivePhone;
+        private LabelControl lblGoodsType;
+        private LabelControl lblToPayMent;
+        private LabelControl lblRemark;
+        private SimpleButton simpleButton5;
+        private Label lbstors;
         public TextEdit txtReceiveMan;
         public LabelControl lblReceiveMan;
         private SimpleButton simpleButton1;
         private GroupControl groupControl1;
         public SimpleButton btnClearBillCodeAndOrderNumber;
-        private RadioButton rbInsureMoney;
-        private RadioButton rbCollectMoney;
+        private RadioButton radioButton1;
+        private RadioButton radioButton2;
         public TextEdit txtTotalNumber;
         private LabelControl labelControl4;
         public MemoEdit txtRemark;
@@ -119,7 +124,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 // picker gets no data source and typing in it never opens the list or searches.
                 if (receiveAreaDt.Rows.Count > 0)
                 {
-                    GlobalVariable.LoadService(dgvReceiveArea, receiveAreaDt, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
+                    DGVAreaHelp.BindArea(dgvReceiveArea, receiveAreaDt, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
                     dgvReceiveArea.KeyDown += new KeyEventHandler(InputPostcode);
                     dgvReceiveArea.EditValueChanging += new ChangingEventHandler(dgvReceiveArea_EditValueChanging);
                     dgvReceiveArea.GotFocus += new EventHandler(dgvReceiveArea_GotFocus);
@@ -127,7 +132,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             }
             catch (Exception ex)
             {
-                BaseLogUtils.WriteLog(ex);
+                LogUtil.WriteException(ex);
             }
         }
 
@@ -146,7 +151,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 // filled, because the picker text and the shop selection set below both depend on
                 // those data sources.
                 FrmNewOnLineOrderPrintEditData_Load();
-                GetDrarelorOrderInfos(cmbShop);
+                GetDrarelorOrderInfos(comboBoxEdit4);
                 OrderFieldAssignmentNew(entity);
             }
         }
@@ -154,7 +159,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         public string getStoreId()
         {
             string storeId = "";
-            DrarelorShopInfo sourceShopInfo = GetSelectOrderInfo(cmbShop);
+            DrarelorShopInfo sourceShopInfo = GetSelectOrderInfo(comboBoxEdit4);
             if (sourceShopInfo != null)
             {
                 storeId = sourceShopInfo.ShopId;
@@ -169,18 +174,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         {
             //设置服务商
             string d = "";
-            if (!string.IsNullOrEmpty(entityTemp.ShopId) && ShopInfos != null)
+            if (!string.IsNullOrEmpty(entityTemp.SHOP_ID) && ShopInfos != null)
             {
                 for (int i = 0; i < ShopInfos.Count(); i++)
                 {
                     // The shop is matched by ShopId and selected by index i, which assumes
-                    // ShopInfos is in the same order as the items loaded into cmbShop; if no shop
+                    // ShopInfos is in the same order as the items loaded into comboBoxEdit4; if no shop
                     // matches, the combo keeps its previous selection.
-                    if (ShopInfos[i].ShopId == entityTemp.ShopId)
+                    if (ShopInfos[i].ShopId == entityTemp.SHOP_ID)
                     {
-                        d = ShopInfos[i].PlatformName + "_" + ShopInfos[i].ShopName;
-                        cmbShop.EditValue = d;
-                        cmbShop.SelectedIndex = i;
+                        d = ShopInfos[i].PaltformName + "_" + ShopInfos[i].ShopName;
+                        comboBoxEdit4.EditValue = d;
+                        comboBoxEdit4.SelectedIndex = i;
                         break;
                     }
                 }
@@ -202,7 +207,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             {
                 // Only the first goods entry fills the name and quantity, so an order with several
                 // goods shows just the first one.
-                cmbGoodsName.Text = entityTemp.GoodsInfos().FirstOrDefault().GoodsName;
+                cmbGoodsName.Text = entityTemp.GoodsInfos().FirstOrDefault().Title;
             }
             else
             {
@@ -211,39 +216,39 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
             if (entityTemp.GoodInfo != null && entityTemp.GoodInfo.Count > 0)
             {
-                txtTotalNumber.Text = entityTemp.GoodsInfos().FirstOrDefault().Quantity;
+                txtTotalNumber.Text = entityTemp.GoodsInfos().FirstOrDefault().Num;
             }
             else
             {
                 txtTotalNumber.Text = "1";
             }
 
-            if (!string.IsNullOrEmpty(entityTemp.Remark))
+            if (!string.IsNullOrEmpty(entityTemp.REMARK))
             {
-                txtRemark.Text = entityTemp.Remark;
+                txtRemark.Text = entityTemp.REMARK;
             }
             else
             {
                 txtRemark.Text = "备注";
             }
 
-            // MoneyType "0" means collect-on-delivery and "1" means insured value; for any other
-            // value neither radio button is changed and the block below uses whichever one is
-            // already checked.
-            if (!string.IsNullOrEmpty(entityTemp.MoneyType) && entityTemp.MoneyType == "0")
+            // ORDERTYPE "1" means collect-on-delivery (代收货款) and "0" an ordinary order with its
+            // to-pay amount; for any other value neither radio button is changed and the block
+            // below uses whichever one is already checked.
+            if (!string.IsNullOrEmpty(entityTemp.ORDERTYPE) && entityTemp.ORDERTYPE == "1")
             {
-                rbCollectMoney.Checked = true;
+                radioButton2.Checked = true;
                 txtMoney.Text = entityTemp.CollectMoney.ToString();
             }
-            if (!string.IsNullOrEmpty(entityTemp.MoneyType) && entityTemp.MoneyType == "1")
+            if (!string.IsNullOrEmpty(entityTemp.ORDERTYPE) && entityTemp.ORDERTYPE == "0")
             {
-                rbInsureMoney.Checked = true;
-                txtMoney.Text = entityTemp.InsureMoney.ToString();
+                radioButton1.Checked = true;
+                txtMoney.Text = entityTemp.TOPAY_MONEY.ToString();
             }
 
-            // This block overrides the amount set above, and it turns an empty collect or insure
+            // This block overrides the amount set above, and it turns an empty collect or to-pay
             // amount into "0" rather than leaving the box blank.
-            if (rbCollectMoney.Checked)
+            if (radioButton2.Checked)
             {
                 if (!string.IsNullOrEmpty(entityTemp.CollectMoney))
                 {
@@ -254,11 +259,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                     txtMoney.Text = "0";
                 }
             }
-            else if (rbInsureMoney.Checked)
+            else if (radioButton1.Checked)
             {
-                if (!string.IsNullOrEmpty(entityTemp.InsureMoney))
+                if (!string.IsNullOrEmpty(entityTemp.TOPAY_MONEY))
                 {
-                    txtMoney.Text = entityTemp.InsureMoney.ToString();
+                    txtMoney.Text = entityTemp.TOPAY_MONEY.ToString();
                 }
                 else
                 {
@@ -280,7 +285,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             }
             else
             {
-                GlobalClass.CMB_SearchAutoComplete(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
+                DGVAreaHelp.SearchAreaName(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
             }
         }
 
@@ -305,7 +310,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 // applied the change, when Text holds the new input instead of the old value.
                 BeginInvoke(new MethodInvoker(() =>
                 {
-                    GlobalClass.CMB_SearchAutoComplete(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
+                    DGVAreaHelp.SearchAreaName(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
                 }));
             }
         }

@@ -195,7 +195,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             this.btnClearBillCodeAndOrderNumber.Size = new System.Drawing.Size(122, 28);
             this.btnClearBillCodeAndOrderNumber.TabIndex = 32;
             this.btnClearBillCodeAndOrderNumber.Text = "清空其他";
-            this.btnClearBillCodeAndOrderNumber.Click += new System.EventHandler(this.btnClearBillCodeAndOrderNumber_Click);
+            this.btnClearBillCodeAndOrderNumber.Click += new System.EventHandler(this.lblOtherClear_Click);
             // 
             // groupOther
             // 
@@ -330,7 +330,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             this.btnSmartAddress.Size = new System.Drawing.Size(136, 30);
             this.btnSmartAddress.TabIndex = 216;
             this.btnSmartAddress.Text = "智能识别地址";
-            this.btnSmartAddress.Click += new System.EventHandler(this.btnSmartAddress_Click);
+            this.btnSmartAddress.Click += new System.EventHandler(this.btnRecognitionAddress_Click);
             // 
             // simpleButton2
             // 
@@ -342,7 +342,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             this.simpleButton2.Size = new System.Drawing.Size(122, 28);
             this.simpleButton2.TabIndex = 215;
             this.simpleButton2.Text = "关闭";
-            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.simpleButton2.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnSaveBill
             // 
@@ -419,7 +419,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             this.btnClearReceiveMan.Size = new System.Drawing.Size(98, 30);
             this.btnClearReceiveMan.TabIndex = 31;
             this.btnClearReceiveMan.Text = "清空收件人";
-            this.btnClearReceiveMan.Click += new System.EventHandler(this.btnClearReceiveMan_Click);
+            this.btnClearReceiveMan.Click += new System.EventHandler(this.lblReceiveManClear_Click);
             // 
             // txtReceiveCompany
             // 
@@ -462,8 +462,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             this.dgvReceiveArea.TabIndex = 5;
             this.dgvReceiveArea.EditValueChanged += new System.EventHandler(this.dgvReceiveArea_EditValueChanged);
             this.dgvReceiveArea.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.dgvReceiveArea_EditValueChanging);
-            this.dgvReceiveArea.Enter += new System.EventHandler(this.dgvReceiveArea_Enter);
-            this.dgvReceiveArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvReceiveArea_KeyDown);
+            this.dgvReceiveArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvReceiveArea_KeyUp);
             // 
             // gridViewReceiveArea
             // 
@@ -586,7 +585,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             this.simpleButton1.Size = new System.Drawing.Size(98, 30);
             this.simpleButton1.TabIndex = 34;
             this.simpleButton1.Text = "清空发件人";
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.simpleButton1.Click += new System.EventHandler(this.lblSendManClear_Click);
             // 
             // btnSendPostcode
             // 
@@ -644,10 +643,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             this.dgvSendArea.Properties.View = this.gridViewSendArea;
             this.dgvSendArea.Size = new System.Drawing.Size(371, 20);
             this.dgvSendArea.TabIndex = 5;
-            this.dgvSendArea.EditValueChanged += new System.EventHandler(this.dgvSendArea_EditValueChanged);
             this.dgvSendArea.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.dgvSendArea_EditValueChanging);
-            this.dgvSendArea.Enter += new System.EventHandler(this.dgvSendArea_Enter);
-            this.dgvSendArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvSendArea_KeyDown);
+            this.dgvSendArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvSendArea_KeyUp);
             // 
             // gridViewSendArea
             // 

@@ -21,15 +21,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
     {
         #region 窗体初始化
 
+#if OTHER_VERSION // another version's Load (posts LoadFormData, which no file holds); the build takes FrmNewOnLineOrderPrintTouristEditData.cs's
         private void FrmNewOnLineOrderPrintTouristEditData_Load(object sender, EventArgs e)
         {
             // Loading is posted to run after the Load handler returns, so the form finishes its
             // own setup before the data fill starts.
             this.BeginInvoke(new MethodInvoker(LoadFormData));
         }
+#endif
 
         #region 百度地址SuggestBuilder输入提示
 
+#if BAIDU_SUGGESTION // nothing wires this handler, and LoadAreaInfo (the address suggestion list) is held by no file
         private void dgvReceiveArea_ChangingSuggestionText(object sender, ChangingEventArgs e)
         {
             // The sender is captured in an anonymous object so the posted delegate works on the
@@ -50,6 +53,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 LoadAreaInfo(key.sender);
             }));
         }
+#endif
 
         /// <summary>
         /// 根据收件地址识别并设置收件地区
@@ -61,7 +65,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             {
                 return;
             }
-            BaiduAddressEntity address = BaiduMapHelper.GetBaiduAddress(this.txtReceiveAddress.Text);
+            BaiduAddressEntity address = BaiduAddressApi.GetAddressInfo(this.txtReceiveAddress.Text);
             // A null result means the map lookup gave nothing usable, and the area is left empty.
             if (address == null)
             {
@@ -101,7 +105,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             {
                 return;
             }
-            BaiduAddressEntity address = BaiduMapHelper.GetBaiduAddress(this.txtSendAddress.Text);
+            BaiduAddressEntity address = BaiduAddressApi.GetAddressInfo(this.txtSendAddress.Text);
             if (address == null)
             {
                 return;
@@ -159,7 +163,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             {
                 // Filters on both full name and simple spelling, so typing either form narrows the
                 // list.
-                GridLookUpEditHelper.FilterLookup(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
+                DGVAreaHelp.SearchAreaName(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
             }
         }
 
@@ -171,7 +175,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             }
             else
             {
-                GridLookUpEditHelper.FilterLookup(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
+                DGVAreaHelp.SearchAreaName(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
             }
         }
 
@@ -264,7 +268,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         {
             // The control is disabled while the modal dialog is open and re-enabled after it
             // closes, whatever the dialog result.
-            this.cTYJTm5sT.Enabled = false;
+            this.btnSmartAddress.Enabled = false;
             using (var frmRecognitionAddress = new FrmRecognitionAddress())
             {
                 frmRecognitionAddress.Owner = this.ParentForm;
@@ -280,20 +284,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                         {
                             // Only "1" marks a receiver; any other value, null included, fills the
                             // sender.
-                            if (user.IsReceiver == "1")
+                            if (user.Issendorreceive == "1")
                             {
-                                SetReceiveManInfo(user);
+                                ShowReceiveUser(user);
                             }
                             else
                             {
-                                SetSendManInfo(user);
+                                ShowSendUser(user);
                             }
                             form.Tag = null;
                         }
                     }
                 }
             }
-            this.cTYJTm5sT.Enabled = true;
+            this.btnSmartAddress.Enabled = true;
         }
         #endregion
     }

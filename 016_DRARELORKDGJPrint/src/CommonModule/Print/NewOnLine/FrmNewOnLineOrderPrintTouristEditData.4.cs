@@ -39,7 +39,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 txtReceivePhone.Text = c.TelePhone;
             txtSendCompany.Text = c.Company;
             txtRemark.Text = c.Remark;
-            AtA5Rs7SL(this, null);
+            dgvReceiveArea_EditValueChanged(this, null);
         }
 
         /// <summary>
@@ -48,9 +48,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (kfrCCdEFa != null))
+            if (disposing && (components != null))
             {
-                kfrCCdEFa.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -12,11 +12,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         {
             if (string.IsNullOrEmpty(cbmShop.SelectedItem.ToString()))
             {
-                OiVGXLA3l.Visible = true;
+                lblShopTip.Visible = true;
                 btnSaveBill.Enabled = true;
                 return false;
             }
-            OiVGXLA3l.Visible = false;
+            lblShopTip.Visible = false;
             if (string.IsNullOrWhiteSpace(txtSendMan.Text))
             {
                 TooltipHelper.ShowTip(txtSendMan, "发件人姓名必填", DevExpress.Utils.ToolTipLocation.BottomLeft, DevExpress.Utils.ToolTipType.Standard, 2000);
@@ -173,6 +173,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             return length <= maxLength && length >= minLength;
         }
 
+#if OTHER_VERSION // nothing wires these two; they post ZYjd1s71V and a nested class es that no file holds
         void  OnEditValueChanged(object  c,System.EventArgs  d)
         {
             this.Invoke(new MethodInvoker(ZYjd1s71V));
@@ -187,6 +188,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             es  e=new es ();e.sender=c;
             this.Invoke(new MethodInvoker(e.dtb));
         }
+#endif
     }
 }
 

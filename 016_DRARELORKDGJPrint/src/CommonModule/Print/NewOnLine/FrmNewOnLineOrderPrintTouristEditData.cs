@@ -121,11 +121,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 if (dtArea.Rows.Count > 0)
                 {
                     // 绑定数据源
-                    BindGridLookUpEdit(dgvSendArea, dtArea,
+                    DGVAreaHelp.BindArea(dgvSendArea, dtArea,
                         DotNet.Model.BaseAreaEntity.FieldFullName,
                         DotNet.Model.BaseAreaEntity.FieldFullName);
 
-                    BindGridLookUpEdit(dgvReceiveArea, dtArea,
+                    DGVAreaHelp.BindArea(dgvReceiveArea, dtArea,
                         DotNet.Model.BaseAreaEntity.FieldFullName,
                         DotNet.Model.BaseAreaEntity.FieldFullName);
 
@@ -133,11 +133,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                     // after the pickers hold the area list.
                     dgvSendArea.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.dgvSendArea_EditValueChanging);
 
-                    dgvSendArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvSendArea_KeyDown);
+                    dgvSendArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvSendArea_KeyUp);
 
                     dgvSendArea.Leave += new System.EventHandler(this.dgvSendArea_Leave);
 
-                    dgvReceiveArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvReceiveArea_KeyDown);
+                    dgvReceiveArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvReceiveArea_KeyUp);
 
                     dgvReceiveArea.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.dgvReceiveArea_EditValueChanging);
 
@@ -176,14 +176,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         /// <returns></returns>
         public string getStoreId()
         {
-            // Returns the StoreId of the shop picked in cbmShop, or an empty string when no shop
+            // Returns the ShopId of the shop picked in cbmShop, or an empty string when no shop
             // is selected.
             string storeId;
             DrarelorShopInfo model = this.GetSelectOrderInfo(this.cbmShop);
 
             if (model != null)
             {
-                storeId = model.StoreId;
+                storeId = model.ShopId;
             }
             else
             {
@@ -201,15 +201,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         {
             string shopText = "";
 
-            // The shop is matched by StoreId. With no StoreId or no shop list, or with no match,
+            // The shop is matched by ShopId. With no ShopId or no shop list, or with no match,
             // the shop box is left as it was.
-            if (!string.IsNullOrEmpty(entity.StoreId) && ShopInfos != null)
+            if (!string.IsNullOrEmpty(entity.SHOP_ID) && ShopInfos != null)
             {
                 for (int i = 0; i < ShopInfos.Count(); i++)
                 {
-                    if (ShopInfos[i].StoreId == entity.StoreId)
+                    if (ShopInfos[i].ShopId == entity.SHOP_ID)
                     {
-                        shopText = ShopInfos[i].ShopCode + "_" + ShopInfos[i].ShopName;
+                        shopText = ShopInfos[i].PaltformName + "_" + ShopInfos[i].ShopName;
                         this.cbmShop.EditValue = shopText;
                         // SelectedIndex is set from the ShopInfos position, which assumes the
                         // combo items are in the same order as ShopInfos.
@@ -223,7 +223,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
             // The mobile number is preferred. The landline is used only when the mobile is null,
             // so an empty-string mobile still wins over the landline.
-            this.txtSendPhone.Text = entity.SendPhone == null ? entity.SendTel : entity.SendPhone;
+            this.txtSendPhone.Text = entity.SendMobile == null ? entity.SendPhone : entity.SendMobile;
 
             this.txtSendCompany.Text = entity.SendCompany;
 
@@ -238,7 +238,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
             this.txtReceiveMan.Text = entity.ReceiveMan;
 
-            this.txtReceivePhone.Text = entity.ReceivePhone == null ? entity.ReceiveTel : entity.ReceivePhone;
+            this.txtReceivePhone.Text = entity.ReceiveMobile == null ? entity.ReceivePhone : entity.ReceiveMobile;
 
             this.txtReceiveCompany.Text = entity.ReceiveCompany;
 
@@ -252,7 +252,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             {
                 // Only the first goods entry is shown. Its name and count fill the single goods
                 // fields.
-                this.cmbGoodsName.Text = entity.GoodsInfos().FirstOrDefault().Name;
+                this.cmbGoodsName.Text = entity.GoodsInfos().FirstOrDefault().Title;
             }
             else
             {
@@ -262,16 +262,16 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
             if (entity.GoodInfo != null && entity.GoodInfo.Count > 0)
             {
-                this.txtTotalNumber.Text = entity.GoodsInfos().FirstOrDefault().Number;
+                this.txtTotalNumber.Text = entity.GoodsInfos().FirstOrDefault().Num;
             }
             else
             {
                 this.txtTotalNumber.Text = "1";
             }
 
-            if (!string.IsNullOrEmpty(entity.Remark))
+            if (!string.IsNullOrEmpty(entity.REMARK))
             {
-                this.txtRemark.Text = entity.Remark;
+                this.txtRemark.Text = entity.REMARK;
             }
             else
             {
@@ -280,7 +280,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 this.txtRemark.Text = "备注";
             }
 
-            this.txtGoodsPayment.Text = entity.GoodsPayment.ToString();
+            this.txtGoodsPayment.Text = entity.TOPAY_MONEY.ToString();
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
             if (flag)
             {
-                SaveBill();
+                drg();
                 btnSaveBill.Enabled = true;
             }
 

@@ -14,18 +14,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         private bool ValidateReceiveData()
         {
             // EditValue.ToString() throws if EditValue is null. Only an empty string reaches the
-            // wmf8cArkV branch, and that branch shows no tooltip and moves no focus.
-            if (string.IsNullOrEmpty(this.RJkW9C8ua.EditValue.ToString()))
+            // lbstors branch, and that branch shows no tooltip and moves no focus.
+            if (string.IsNullOrEmpty(this.comboBoxEdit4.EditValue.ToString()))
             {
-                this.wmf8cArkV.Visible = true;
+                this.lbstors.Visible = true;
                 this.btnSaveBill.Enabled = true;
                 return false;
             }
             // The label is hidden again once this value is present, so a hint left from an earlier
             // attempt disappears.
-            this.wmf8cArkV.Visible = false;
+            this.lbstors.Visible = false;
 
-            if (this.NrKe9eqCe.Checked)
+            if (this.radioButton2.Checked)
             {
                 // Convert.ToDecimal throws FormatException on non-numeric text such as "abc"
                 // rather than marking the amount invalid. Zero and negative amounts, for example
@@ -73,9 +73,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 return false;
             }
 
-            // When NrKe9eqCe is checked, blank money has already failed the check at the top. This
+            // When radioButton2 is checked, blank money has already failed the check at the top. This
             // branch can only be reached when that earlier check passed.
-            if (this.NrKe9eqCe.Checked && string.IsNullOrWhiteSpace(this.txtMoney.Text.ToString()))
+            if (this.radioButton2.Checked && string.IsNullOrWhiteSpace(this.txtMoney.Text.ToString()))
             {
                 this.txtMoney.Focus();
                 DRARELOR.KDGJPrint.Utilities.TooltipHelper.ShowTip(this.txtMoney, "代收金额必填", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, (ImageList)null, 0);
@@ -160,11 +160,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
         protected override void Dispose(bool disposing)
         {
-            // dpj is released only on an explicit dispose, and only if it was created.
+            // components is released only on an explicit dispose, and only if it was created.
             // base.Dispose runs last and in either case.
-            if (disposing && this.dpj != null)
+            if (disposing && this.components != null)
             {
-                this.dpj.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
