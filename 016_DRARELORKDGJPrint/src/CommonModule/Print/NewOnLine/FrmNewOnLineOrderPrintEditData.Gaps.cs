@@ -16,6 +16,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
     /// </summary>
     public partial class FrmNewOnLineOrderPrintEditData
     {
+        public FrmNewOnLineOrderPrintEditData()
+        {
+            InitializeComponent();
+        }
+
         private void SaveOrderData(DrarelorNewOrderPrintBillEntity order, DrarelorShopInfo shop)
         {
             List<object> errorList = new List<object>();
@@ -61,6 +66,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
     /// </summary>
     public partial class FrmNewOnLineOrderPrintTouristEditData
     {
+        public FrmNewOnLineOrderPrintTouristEditData()
+        {
+            InitializeComponent();
+        }
+
         private Label lblShop;
         private Label lblShopTip;
         private LabelControl lblSendMan;
