@@ -330,6 +330,11 @@ namespace DotNet.Business
             return BaseEntity.GetList<T>(GetDataTable(parameters));
         }
 
+        public List<T> GetList<T>(KeyValuePair<string, object>[] parameters) where T : BaseEntity, new()
+        {
+            return BaseEntity.GetList<T>(GetDataTable(parameters));
+        }
+
         public List<T> GetList<T>(List<KeyValuePair<string, object>> parameters, int topLimit, string order) where T : BaseEntity, new()
         {
             return BaseEntity.GetList<T>(GetDataTable(parameters, topLimit, order));

@@ -667,7 +667,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                     if (!users.Any())
                     {
                         XtraMessageBox.Show("系统未绑定默认发件人和商家ID，请进行绑定", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        FrmPrintSetting frmPrintSetting = new FrmPrintSetting();
+                        FrmDrarelorElecPrintLocalSeting frmPrintSetting = new FrmDrarelorElecPrintLocalSeting();
                         frmPrintSetting.ShowDialog();
                         frmPrintSetting.Dispose();
                     }
