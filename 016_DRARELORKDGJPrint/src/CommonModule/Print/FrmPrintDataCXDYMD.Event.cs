@@ -17,29 +17,29 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
     {
         private void OnPrintSubmitted()
         {
-            Task task = new Task(InViCmwWe);
+            Task task = new Task(BuildBillImage);
             task.Start();
-            task.ContinueWith(fvc);
-            if (string.Equals(j6Y3TJNufb.EditValue.ToString(), "再次打印"))
+            task.ContinueWith(BuildBillImageCompleted);
+            if (string.Equals(cmbPrintMode.EditValue.ToString(), "再次打印"))
             {
-                XtraMessageBox.Show(string.Format("打印任务成功提交给打印机，可以在历史记录中查询打印数据，已经再次打印{0}条记录。", bnTcgFZh3.Count), MSG0000, MessageBoxButtons.OK);
+                XtraMessageBox.Show(string.Format("打印任务成功提交给打印机，可以在历史记录中查询打印数据，已经再次打印{0}条记录。", PrintdataList.Count), MSG0000, MessageBoxButtons.OK);
             }
-            else if (E5l3s7ZwOo.Checked)
+            else if (ckProvinceOrCompany.Checked)
             {
                 DrarelorPrintBillManager manager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
-                int addedCount = manager.PrintBillAddDataComplete(bnTcgFZh3, ELlWKmVQu);
+                int addedCount = manager.PrintBillAddDataComplete(PrintdataList, ztoprintinglist);
                 if (addedCount > 0)
                 {
                     XtraMessageBox.Show(string.Format("打印任务成功提交给打印机，可以在已打印记录中查询打印数据，新增{0}条打印记录。", addedCount), MSG0000, MessageBoxButtons.OK);
                 }
                 else
                 {
-                    XtraMessageBox.Show(string.Format("打印任务成功提交给打印机，{0}条单号已经打印过了，单号重复打印不存入已打印记录。", bnTcgFZh3.Count), MSG0000, MessageBoxButtons.OK);
+                    XtraMessageBox.Show(string.Format("打印任务成功提交给打印机，{0}条单号已经打印过了，单号重复打印不存入已打印记录。", PrintdataList.Count), MSG0000, MessageBoxButtons.OK);
                 }
             }
-            else if (dti3oDm5Vl.Checked)
+            else if (ckElectronic.Checked)
             {
-                int orderCount = bnTcgFZh3.Count();
+                int orderCount = PrintdataList.Count();
                 if (orderCount > 0)
                 {
                     XtraMessageBox.Show(string.Format("打印任务成功提交给打印机，可以在已打印订单中查询打印数据，新增{0}条打印记录。", orderCount), MSG0000, MessageBoxButtons.OK);
@@ -61,89 +61,89 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            if (!fuz())
+            if (!IsNull())
             {
                 return;
             }
-            if (bnTcgFZh3 == null || bnTcgFZh3.Count == 0)
+            if (PrintdataList == null || PrintdataList.Count == 0)
             {
                 XtraMessageBox.Show("请至少选中一条订单记录", MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             StringBuilder builder = new StringBuilder();
-            PTIRxvNOi();
-            SbKfu5X5l.Printer.PrinterName = fuw.EditValue.ToString();
-            SbKfu5X5l.Printer.PaperSize = 256;
-            SbKfu5X5l.Printer.PaperWidth = Width;
-            SbKfu5X5l.Printer.PaperLength = Height;
+            InitReport();
+            grpt.Printer.PrinterName = cmbPrinter.EditValue.ToString();
+            grpt.Printer.PaperSize = 256;
+            grpt.Printer.PaperWidth = Width;
+            grpt.Printer.PaperLength = Height;
             Application.DoEvents();
-            if (string.Equals(j6Y3TJNufb.EditValue.ToString(), "再次打印"))
+            if (string.Equals(cmbPrintMode.EditValue.ToString(), "再次打印"))
             {
-                KeyValuePair<string, string> template = vkZ4im6Zu.FirstOrDefault();
+                KeyValuePair<string, string> template = currentInfo.FirstOrDefault();
                 if (string.IsNullOrEmpty(template.Key))
                 {
-                    SbKfu5X5l.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
-                    fve(builder, "");
+                    grpt.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
+                    builder.Append("");
                 }
                 else
                 {
-                    SbKfu5X5l.LoadFromFile(template.Value.Split('|')[1]);
+                    grpt.LoadFromFile(template.Value.Split('|')[1]);
                 }
             }
-            else if (E5l3s7ZwOo.Checked)
+            else if (ckProvinceOrCompany.Checked)
             {
-                if (fuy.EditValue != null)
+                if (cmbTemplate.EditValue != null)
                 {
-                    KeyValuePair<string, string> template = vkZ4im6Zu.FirstOrDefault(icqClHNBS);
+                    KeyValuePair<string, string> template = currentInfo.FirstOrDefault(v => v.Key == cmbTemplate.EditValue.ToString());
                     if (string.IsNullOrEmpty(template.Key))
                     {
-                        SbKfu5X5l.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
-                        fve(builder, "");
+                        grpt.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
+                        builder.Append("");
                     }
                     else
                     {
-                        SbKfu5X5l.LoadFromFile(template.Value.Split('|')[1]);
+                        grpt.LoadFromFile(template.Value.Split('|')[1]);
                     }
                 }
             }
-            else if (dti3oDm5Vl.Checked)
+            else if (ckElectronic.Checked)
             {
-                if (hYM3KnULpT.EditValue != null)
+                if (cmbElecTemplate.EditValue != null)
                 {
-                    KeyValuePair<string, string> template = vkZ4im6Zu.FirstOrDefault(fvd);
+                    KeyValuePair<string, string> template = currentInfo.FirstOrDefault(v => v.Key == cmbElecTemplate.EditValue.ToString());
                     if (string.IsNullOrEmpty(template.Key))
                     {
-                        SbKfu5X5l.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
-                        fve(builder, "");
+                        grpt.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
+                        builder.Append("");
                     }
                     else
                     {
-                        SbKfu5X5l.LoadFromFile(template.Value.Split('|')[1]);
+                        grpt.LoadFromFile(template.Value.Split('|')[1]);
                     }
                 }
             }
-            SbKfu5X5l.PrintPreview(true);
+            grpt.PrintPreview(true);
         }
 
         private void chkPrintOrder_CheckedChanged(object sender, EventArgs e)
         {
-            lhH3wW2Oyy.Visible = dti3oDm5Vl.Checked;
-            Tfm3ffRdR1.Visible = !dti3oDm5Vl.Checked;
+            panelControl2.Visible = ckElectronic.Checked;
+            panelControl1.Visible = !ckElectronic.Checked;
         }
 
         private void chkPrintBill_CheckedChanged(object sender, EventArgs e)
         {
-            lhH3wW2Oyy.Visible = !E5l3s7ZwOo.Checked;
-            Tfm3ffRdR1.Visible = E5l3s7ZwOo.Checked;
+            panelControl2.Visible = !ckProvinceOrCompany.Checked;
+            panelControl1.Visible = ckProvinceOrCompany.Checked;
         }
 
         private void btnElecBillCount_Click(object sender, EventArgs e)
         {
             try
             {
-                if (MyOJPRqwH != null)
+                if (electronicuserinfo != null)
                 {
-                    GetDrarelorElecBillCount(MyOJPRqwH);
+                    GetDrarelorElecBillCount(electronicuserinfo);
                 }
                 else
                 {
@@ -172,7 +172,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
         private void cmbPrintType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (j6Y3TJNufb.EditValue != (object)"再次打印")
+            if (cmbPrintMode.EditValue != (object)"再次打印")
             {
                 SetPrintOptionVisible(true);
             }
@@ -184,18 +184,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
         private void SetPrintOptionVisible(bool visible)
         {
-            GlU3jk3nrU.Visible = visible;
-            dti3oDm5Vl.Visible = visible;
-            E5l3s7ZwOo.Visible = visible;
-            Tfm3ffRdR1.Visible = visible;
-            lhH3wW2Oyy.Visible = visible;
+            labelControl5.Visible = visible;
+            ckElectronic.Visible = visible;
+            ckProvinceOrCompany.Visible = visible;
+            panelControl1.Visible = visible;
+            panelControl2.Visible = visible;
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && jFb3nj62bg != null)
+            if (disposing && components != null)
             {
-                jFb3nj62bg.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -27,11 +27,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
         List<DrarelorPrintBillCompleteEntity> ztoprintinglist;
         DrarelorPrintBillCompleteEntity ztoprintinginfo;
-        readonly BaseExpressManager kDGJExpressManager = new BaseExpressManager(Utilities.Helper.DBConHelper.DbHelper);
+        readonly BaseExpressManager kDGJExpressManager = new BaseExpressManager(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper.DbHelper);
 
-        readonly BaseTemplateManager kDGJTemplateManager = new BaseTemplateManager(Utilities.Helper.DBConHelper.DbHelper);
+        readonly BaseTemplateManager kDGJTemplateManager = new BaseTemplateManager(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper.DbHelper);
         readonly DrarelorPrintBillCompleteManager drarelorPrintBillCompleteManager =
-            new DrarelorPrintBillCompleteManager(Utilities.Helper.DBConHelper.DbHelper);
+            new DrarelorPrintBillCompleteManager(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper.DbHelper);
 
         public List<DrarelorOrderTypeItem> _list_type = new List<DrarelorOrderTypeItem>();
         DrarelorElecUserInfoEntity electronicuserinfo;
