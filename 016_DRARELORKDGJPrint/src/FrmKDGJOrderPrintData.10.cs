@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Utilities;
+using DRARELOR.KDGJPrint.CommonModule.Print;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -26,7 +27,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void StepProgress()
         {
-            lE7IUKPpKD.Value = lE7IUKPpKD.Value + 1;
+            progressBar1.Value = progressBar1.Value + 1;
         }
 
         /// <summary>

@@ -11,22 +11,15 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DRARELOR.KDGJModel;
-using DRARELOR.KDGJModel.CS.ControlParms;
-using DRARELOR.KDGJModel.CS.Enums;
 using DRARELOR.KDGJModel.CS.Search;
 using DRARELOR.KDGJModel.Search;
 using DRARELOR.KDGJPrint.AddBillForm;
-using DRARELOR.KDGJPrint.CommonForm;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Utilities.Helper;
-using DRARELOR.KDGJPrint.Utilities.JsonModels;
 using DRARELOR.KDGJUtil;
-using DRARELOR.KDGJUtil.CSDKService;
-using DRARELOR.KDGJUtil.CSDKService.Model.Input;
-using DRARELOR.KDGJUtil.CSDKService.Model.Return;
-using DRARELOR.KDGJUtil.Model;
+using DotNetBarMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -91,21 +84,21 @@ namespace DRARELOR.KDGJPrint
             }
             // Hit-testing uses the cursor's screen position converted to grid-client coordinates,
             // so the result matches what sits under the pointer at the time of the press.
-            Point point = cO431WxLye.GridControl.PointToClient(Cursor.Position);
-            GridHitInfo hInfo = (GridHitInfo)cO431WxLye.CalcHitInfo(point);
+            Point point = gridViewBills.GridControl.PointToClient(Cursor.Position);
+            GridHitInfo hInfo = (GridHitInfo)gridViewBills.CalcHitInfo(point);
             if (hInfo.InColumn && hInfo.Column.FieldName == "Check")
             {
                 // A header click checks every row unless all are already checked, in which case it
                 // clears them all. With 5 rows and 3 checked, all 5 become checked; with 5 of 5
                 // checked, all are cleared. On an empty grid both counts are 0, so the clear
                 // branch runs and does nothing.
-                if (GetCheckedCount(cO431WxLye) != cO431WxLye.RowCount)
+                if (GetCheckedCount(gridViewBills) != gridViewBills.RowCount)
                 {
-                    SelectAllGridColumn(cO431WxLye);
+                    SelectAllGridColumn(gridViewBills);
                 }
                 else
                 {
-                    CancelAllGridColumn(cO431WxLye);
+                    CancelAllGridColumn(gridViewBills);
                 }
             }
 
@@ -113,13 +106,13 @@ namespace DRARELOR.KDGJPrint
             // cell of the Check column and flips the focused row's current value.
             if (hInfo.InRow && hInfo.InRowCell && hInfo.Column.FieldName == "Check")
             {
-                if (Convert.ToBoolean(cO431WxLye.GetFocusedRowCellValue("Check")))
+                if (Convert.ToBoolean(gridViewBills.GetFocusedRowCellValue("Check")))
                 {
-                    CancelFocusedRow(cO431WxLye);
+                    CancelFocusedRow(gridViewBills);
                 }
                 else
                 {
-                    SelectFocusedRow(cO431WxLye);
+                    SelectFocusedRow(gridViewBills);
                 }
             }
         }
@@ -175,12 +168,12 @@ namespace DRARELOR.KDGJPrint
             // These view-wide appearance settings are reapplied on every cell paint. The values
             // never change, so repeating them has no further effect. FromArgb(255, 250, 205) is
             // the same colour as LemonChiffon, so focused and selected rows share one background.
-            cO431WxLye.Appearance.SelectedRow.BackColor = Color.LemonChiffon;
-            cO431WxLye.OptionsSelection.EnableAppearanceHideSelection = true;
-            cO431WxLye.Appearance.FocusedRow.BackColor = Color.FromArgb(255, 250, 205);
-            cO431WxLye.OptionsSelection.EnableAppearanceFocusedRow = true;
+            gridViewBills.Appearance.SelectedRow.BackColor = Color.LemonChiffon;
+            gridViewBills.OptionsSelection.EnableAppearanceHideSelection = true;
+            gridViewBills.Appearance.FocusedRow.BackColor = Color.FromArgb(255, 250, 205);
+            gridViewBills.OptionsSelection.EnableAppearanceFocusedRow = true;
             //行焦点颜色
-            if (e.RowHandle == cO431WxLye.FocusedRowHandle)
+            if (e.RowHandle == gridViewBills.FocusedRowHandle)
             {
                 // The focused row and checked rows get the same bold red font, so the focus branch
                 // is tested first and checked rows only use the else branch.
@@ -188,7 +181,7 @@ namespace DRARELOR.KDGJPrint
                 e.Appearance.ForeColor = Color.Red;
             }
             //被选择行颜色
-            else if (cO431WxLye.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
+            else if (gridViewBills.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
                 e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Red;
@@ -209,16 +202,16 @@ namespace DRARELOR.KDGJPrint
 
             foreach (var item in StoreInfoResultModelList)
             {
-                if (sD3I1xdExo.EditValue == null)
+                if (cmbStoreName.EditValue == null)
                 {
                     continue;
                 }
                 // The editor value is matched against "SourcePlatformName_ProviderCustomerCode".
                 // If several entries match, the last one wins. With no match or no selection, the
                 // result is an empty string.
-                if (this.sD3I1xdExo.EditValue.ToString() == item.SourcePlatformName + "_" + item.ProviderCustomerCode)
+                if (this.cmbStoreName.EditValue.ToString() == item.PlatformName + "_" + item.Id)
                 {
-                    str = item.ProviderCustomerCode;
+                    str = item.Id;
                 }
             }
 
@@ -235,13 +228,13 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void ToolStripButtonSend_Click(object sender, ItemClickEventArgs e)
         {
-            if (Convert.ToInt32(this.cO431WxLye.RowCount) <= 0)
+            if (Convert.ToInt32(this.gridViewBills.RowCount) <= 0)
             {
                 DotNetBarMessageBox.Show("请添加运单信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
-            var platformCode = this.sD3I1xdExo.EditValue;
+            var platformCode = this.cmbStoreName.EditValue;
             if (platformCode == null || string.IsNullOrEmpty(platformCode.ToString()))
             {
                 DotNetBarMessageBox.Show("请选择授权平台", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -256,9 +249,9 @@ namespace DRARELOR.KDGJPrint
                 // block, even if a lookup throws.
                 dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, ConStrHelper.BillPrintConnectionString);
                 DrarelorOrderPrintBillManager manager = new DrarelorOrderPrintBillManager(dbHelper);
-                for (int i = 0; i < this.cO431WxLye.RowCount; i++)
+                for (int i = 0; i < this.gridViewBills.RowCount; i++)
                 {
-                    object checkValue = this.cO431WxLye.GetRowCellValue(i, this.cO431WxLye.Columns["Check"]);
+                    object checkValue = this.gridViewBills.GetRowCellValue(i, this.gridViewBills.Columns["Check"]);
                     if (checkValue == null)
                     {
                         continue;
@@ -271,15 +264,15 @@ namespace DRARELOR.KDGJPrint
                     {
                         continue;
                     }
-                    string obj = this.cO431WxLye.GetRowCellValue(i, "Id").ToString();
+                    string obj = this.gridViewBills.GetRowCellValue(i, "Id").ToString();
 
-                    DrarelorOrderPrintBillEntity entity = manager.GetObjectById(obj.ToString());
+                    DrarelorOrderPrintBillEntity entity = manager.GetObject(obj.ToString());
 
                     list.Add(new OrderSendModel()
                     {
-                        Id = entity.Id,
-                        CustomerPassword = this.GetSourcePlatformName(),
-                        PlatformCode = platformCode.ToString()
+                        // This program's send model holds no platform code.
+                        OrderId = entity.Id.ToString(),
+                        StoreId = this.GetSourcePlatformName()
                     });
                 }
             }
@@ -307,29 +300,29 @@ namespace DRARELOR.KDGJPrint
             string url = BaseSystemInfo.WebApiUrl + "api/KDGJ/ZTOKDGJ";
             // The sign is computed over this Base64 string, so "data" and "sign" must both come
             // from the same value.
-            string data = Base64Helper.EncodeBase64("UTF-8", JsonHelper.ToJson(list));
+            string data = SecretUtil.EncodeBase64("UTF-8", JsonHelper.ToJson(list));
 
             var requestParms = new[]
             {
                 new KeyValuePair<string, string>("action","UpdateOrderSend"),
                 new KeyValuePair<string, string>("token",BaseSystemInfo.Token),
                 new KeyValuePair<string,string>("data", data),
-                new KeyValuePair<string,string>("timeStamp",new DateCheck().GetUnixTime(0).ToString()),
-                new KeyValuePair<string,string>("sign",OpenSSLHelper.CreateMd5Sign(data)),
+                new KeyValuePair<string,string>("timeStamp",new DateCheck().GenerateTimeStamp(0).ToString()),
+                new KeyValuePair<string,string>("sign",BaseSystemInfo.TokenDataSign(data)),
                 new KeyValuePair<string,string>("version","1.0"),
             };
             // The post is synchronous, so the form waits for the web service before returning.
             StandardResult result = httpUtil.HttpPostStringSync<StandardResult>(url, requestParms.ToList());
-            if (result.Status)
+            if (result.status)
             {
-                DotNetBarMessageBox.Show(result.Data.ToString(), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DotNetBarMessageBox.Show(result.msg, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // After a successful send the list is reloaded, so the grid shows the state after
                 // shipping.
-                Search();//重新搜索
+                FromNetWork();//重新搜索
             }
             else
             {
-                DotNetBarMessageBox.Show(String.Format("发货失败,失败原因:" + result.Data.ToString(), list.Count), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                DotNetBarMessageBox.Show(String.Format("发货失败,失败原因:" + result.msg, list.Count), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         #endregion
@@ -342,7 +335,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void xls_Click(object sender, ItemClickEventArgs e)
         {   
-            ExportHelper.Export(ExportEnum.Xls, gridViewBillsConstrl, cO431WxLye, "");
+            ExportHelper.Export(ExportEnum.Xls, gridViewBillsConstrl, gridViewBills, "");
         }
 
         /// <summary>
@@ -352,12 +345,12 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void xlsx_Click(object sender, ItemClickEventArgs e)
         {
-            if (this.cO431WxLye.RowCount == 0)
+            if (this.gridViewBills.RowCount == 0)
             {
                 DotNetBarMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            ExportHelper.Export(ExportEnum.Xlsx, gridViewBillsConstrl, cO431WxLye, "");
+            ExportHelper.Export(ExportEnum.Xlsx, gridViewBillsConstrl, gridViewBills, "");
         }
 
         /// <summary>
@@ -367,12 +360,12 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void CVS_Click(object sender, ItemClickEventArgs e)
         {
-            if (this.cO431WxLye.RowCount == 0)
+            if (this.gridViewBills.RowCount == 0)
             {
                 DotNetBarMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            ExportHelper.Export(ExportEnum.Csv, gridViewBillsConstrl, cO431WxLye, "");
+            ExportHelper.Export(ExportEnum.Csv, gridViewBillsConstrl, gridViewBills, "");
 
         }
         #endregion

@@ -15,6 +15,8 @@ using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Utilities.Helper;
+using ConfigHelper = DRARELOR.KDGJPrint.Utilities.Helper.ConfigHelper;
+using FrmBindDrarelorElecUserInfo = DRARELOR.KDGJPrint.FrmDrarelorElecPrintLocalSeting;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -24,8 +26,8 @@ namespace DRARELOR.KDGJPrint
 
         private void miCopyCellValue_Click(object sender, EventArgs e)
         {
-            if (cO431WxLye.FocusedColumn == null) return;
-            string text = cO431WxLye.GetFocusedRowCellValue(cO431WxLye.FocusedColumn.FieldName).ToString();
+            if (gridViewBills.FocusedColumn == null) return;
+            string text = gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName).ToString();
             if (string.IsNullOrEmpty(text)) return;
             // Clipboard.SetText needs a single-threaded apartment thread, so the copy runs on its
             // own thread set to STA. SetApartmentState must be called before Start.
@@ -40,17 +42,17 @@ namespace DRARELOR.KDGJPrint
 
         private void miExportToHTML_Click(object sender, ItemClickEventArgs e)
         {
-            ExportHelper.Export(ExportEnum.Html, gridViewBillsConstrl, cO431WxLye, "");
+            ExportHelper.Export(ExportEnum.Html, gridViewBillsConstrl, gridViewBills, "");
         }
 
         private void itemExportToWord_Click(object sender, ItemClickEventArgs e)
         {
-            ExportHelper.Export(ExportEnum.Word, gridViewBillsConstrl, cO431WxLye, "");
+            ExportHelper.Export(ExportEnum.Word, gridViewBillsConstrl, gridViewBills, "");
         }
 
         private void itemExportToPdf_Click(object sender, ItemClickEventArgs e)
         {
-            ExportHelper.Export(ExportEnum.Pdf, gridViewBillsConstrl, cO431WxLye, "");
+            ExportHelper.Export(ExportEnum.Pdf, gridViewBillsConstrl, gridViewBills, "");
         }
         /// <summary>
         /// 获得Check为True的记录。
@@ -133,12 +135,12 @@ namespace DRARELOR.KDGJPrint
 
         private void btnCheckAll_Click(object sender, EventArgs e)
         {
-            lhPCLnUke(cO431WxLye);
+            SelectAllGridColumn(gridViewBills);
         }
 
         private void btnUnCheckAll_Click(object sender, EventArgs e)
         {
-            Dy1ut4Ife(cO431WxLye);
+            CancelAllGridColumn(gridViewBills);
         }
 
         private void btnNotePad_Click(object sender, EventArgs e)
@@ -186,7 +188,7 @@ namespace DRARELOR.KDGJPrint
             if (fontDialog.ShowDialog() == DialogResult.OK)
             {
 
-                SetGridFont(cO431WxLye, fontDialog.Font);
+                SetGridFont(gridViewBills, fontDialog.Font);
 
             }
         }
@@ -237,8 +239,8 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void gridView1_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
-            Dy1ut4Ife(cO431WxLye);
-            GridCell[] cells = cO431WxLye.GetSelectedCells();
+            CancelAllGridColumn(gridViewBills);
+            GridCell[] cells = gridViewBills.GetSelectedCells();
 
             int gridRowCount = 0;
 
@@ -248,7 +250,7 @@ namespace DRARELOR.KDGJPrint
                 // unticked. A row with several selected cells is simply ticked again.
                 if (gridRowCount > cells.Length - 1) break;
                 GridCell cell = cells[gridRowCount];
-                cO431WxLye.SetRowCellValue(cell.RowHandle, cO431WxLye.Columns["Check"], true);
+                gridViewBills.SetRowCellValue(cell.RowHandle, gridViewBills.Columns["Check"], true);
 
                 gridRowCount++;
                 continue;
@@ -274,13 +276,13 @@ namespace DRARELOR.KDGJPrint
 
         private void btnFilterBigPen_Click(object sender, EventArgs e)
         {
-            ColumnView view = cO431WxLye;
+            ColumnView view = gridViewBills;
             // The filter keeps only rows whose 大头笔 is empty. RowCount and the row handles below
             // then refer to those filtered rows only.
             view.ActiveFilter.Add(view.Columns["大头笔"], new ColumnFilterInfo("[大头笔] = ''", ""));
 
             // If no row lacks a 大头笔, the filter is removed and nothing is ticked or reported.
-            if (cO431WxLye.RowCount <= 0)
+            if (gridViewBills.RowCount <= 0)
             {
                 view.ClearColumnsFilter();
                 return;
@@ -289,19 +291,19 @@ namespace DRARELOR.KDGJPrint
             // count is the number of rows ticked. The filter stays on after the message, so the
             // user sees just those rows.
             int count = 0;
-            for (int i = 0; i < cO431WxLye.RowCount; i++)
+            for (int i = 0; i < gridViewBills.RowCount; i++)
             {
                 // Rows that do have a 大头笔 are unticked, so only rows still missing one remain
                 // ticked.
-                if (!String.IsNullOrEmpty(cO431WxLye.GetRowCellValue(i, "大头笔").ToString()))
+                if (!String.IsNullOrEmpty(gridViewBills.GetRowCellValue(i, "大头笔").ToString()))
                 {
-                    cO431WxLye.SetRowCellValue(i, cO431WxLye.Columns["Check"], false);
+                    gridViewBills.SetRowCellValue(i, gridViewBills.Columns["Check"], false);
                     continue;
                 }
-                cO431WxLye.SetRowCellValue(i, cO431WxLye.Columns["Check"], true);
+                gridViewBills.SetRowCellValue(i, gridViewBills.Columns["Check"], true);
                 count++;
             }
-            MsgBox.ShowError(string.Format("选中{0}条记录，建议获取大头笔后打印。", count), AppMessage.MSG0000);
+            XtraMessageBox.Show(string.Format("选中{0}条记录，建议获取大头笔后打印。", count), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         #endregion
     }

@@ -9,22 +9,14 @@ using DevExpress.XtraGrid.Scrolling;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Utilities;
-using DRARELOR.KDGJModel.Print;
-using DRARELOR.KDGJPrint.CommonModule.Order;
 using DRARELOR.KDGJPrint.CommonModule.Print;
-using DRARELOR.KDGJPrint.CommonModule.SendLetter;
-using DRARELOR.KDGJPrint.Manager.SendLetter;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using DotNet.Model;
 using DRARELOR.KDGJModel.Search;
-using DRARELOR.KDGJModel.UploadOrder;
 using DRARELOR.KDGJPrint;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Manager;
-using DRARELOR.KDGJPrint.PrintStretegyFactory;
-using DRARELOR.KDGJPrint.Utilities.HttpInvoker;
-using DRARELOR.KDGJPrint.Utilities.Other;
 using System.Threading.Tasks;
 
 
@@ -48,10 +40,10 @@ namespace DRARELOR.KDGJPrint
 
                 List<OrderBigPenModel> printOrderSendlist = new List<OrderBigPenModel>();
                 DrarelorOrderPrintBillManager printBillManager = new DrarelorOrderPrintBillManager(DBConHelper.DbHelper);
-                int count = cO431WxLye.RowCount;
+                int count = gridViewBills.RowCount;
                 if (count > 0)
                 {
-                    avr = GetCheckedRecord(cO431WxLye);
+                    avr = GetCheckedRecord(gridViewBills);
                     if (avr == null || avr.Count == 0)
                     {
                         XtraMessageBox.Show("请至少选中一条订单记录", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -59,17 +51,17 @@ namespace DRARELOR.KDGJPrint
                     }
                     // The progress bar's range is the number of checked records, and it restarts
                     // at zero on every submission.
-                    lE7IUKPpKD.Maximum = avr.Count;
-                    lE7IUKPpKD.Value = 0;
+                    progressBar1.Maximum = avr.Count;
+                    progressBar1.Value = 0;
 
-                    // dowork runs on a thread-pool thread, so this try/catch covers only the
-                    // setup. Exceptions thrown inside dowork land on the task and never reach
+                    // ShowExportOrderBillImage runs on a thread-pool thread, so this try/catch covers only the
+                    // setup. Exceptions thrown inside it land on the task and never reach
                     // ProcessException.
-                    Task task = new Task(dowork);
+                    Task task = new Task(ShowExportOrderBillImage);
                     task.Start();
-                    // ContinueWith is given no scheduler, so aww runs off the UI thread once
-                    // dowork ends, whether dowork succeeded or failed.
-                    task.ContinueWith(aww);
+                    // ContinueWith is given no scheduler, so HandleFaultedTask runs off the UI thread once
+                    // the export ends, whether it succeeded or failed.
+                    task.ContinueWith(HandleFaultedTask);
                 }
                 else
                 {
@@ -87,30 +79,30 @@ namespace DRARELOR.KDGJPrint
         private void gridView1_ColumnFilterChanged(object sender, System.EventArgs e)
         {
             int topRow = default;
-            oqoIYtmesy.Visible = false;
+            simpleButton2.Visible = false;
             // With ten rows or fewer the scroll button stays hidden.
-            if (cO431WxLye.RowCount <= 10)
+            if (gridViewBills.RowCount <= 10)
             {
                 return;
             }
-            topRow = cO431WxLye.RowCount / 2;
-            Type type = cO431WxLye.GetType();
+            topRow = gridViewBills.RowCount / 2;
+            Type type = gridViewBills.GetType();
             type.GetField("fViewInfo", BindingFlags.Instance | BindingFlags.NonPublic);
             // The grid's scroll position is read from its private scrollInfo field by reflection.
             // If that read gives null, the button stays hidden.
-            ScrollInfo scrollInfo = type.GetField("scrollInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cO431WxLye) as ScrollInfo;
+            ScrollInfo scrollInfo = type.GetField("scrollInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gridViewBills) as ScrollInfo;
             if (scrollInfo == null) return;
             // Past the halfway row the button offers a jump to the top, otherwise a jump to the
             // bottom. With 40 rows the threshold is 20, so position 25 shows "返回顶部".
             if (scrollInfo.VScrollPosition > topRow)
             {
-                oqoIYtmesy.Visible = true;
-                oqoIYtmesy.Text = "返回顶部";
+                simpleButton2.Visible = true;
+                simpleButton2.Text = "返回顶部";
             }
             else
             {
-                oqoIYtmesy.Visible = true;
-                oqoIYtmesy.Text = "返回底部";
+                simpleButton2.Visible = true;
+                simpleButton2.Text = "返回底部";
             }
         }
 
@@ -128,28 +120,28 @@ namespace DRARELOR.KDGJPrint
 
         private void btnRoll_Click(object sender, System.EventArgs e)
         {
-            int topRow = cO431WxLye.TopRowIndex;
+            int topRow = gridViewBills.TopRowIndex;
             // The button caption doubles as its mode, so these strings must exactly match the ones
             // set in gridView1_ColumnFilterChanged.
-            if (oqoIYtmesy.Text == "返回顶部")
+            if (simpleButton2.Text == "返回顶部")
             {
                 if (topRow == 0)
                 {
-                    cO431WxLye.TopRowIndex = cO431WxLye.RowCount - 1;
+                    gridViewBills.TopRowIndex = gridViewBills.RowCount - 1;
                 }
-                cO431WxLye.TopRowIndex = 0;
+                gridViewBills.TopRowIndex = 0;
                 // This ticks the Check cell of the row that was at the top before the jump, not
                 // the row now shown.
-                cO431WxLye.SetRowCellValue(topRow, cO431WxLye.Columns["Check"], true);
+                gridViewBills.SetRowCellValue(topRow, gridViewBills.Columns["Check"], true);
             }
-            else if (oqoIYtmesy.Text == "返回底部")
+            else if (simpleButton2.Text == "返回底部")
             {
-                if (topRow == cO431WxLye.RowCount - 1)
+                if (topRow == gridViewBills.RowCount - 1)
                 {
-                    cO431WxLye.TopRowIndex = 0;
+                    gridViewBills.TopRowIndex = 0;
                 }
-                cO431WxLye.TopRowIndex = cO431WxLye.RowCount - 1;
-                cO431WxLye.SetRowCellValue(topRow, cO431WxLye.Columns["Check"], true);
+                gridViewBills.TopRowIndex = gridViewBills.RowCount - 1;
+                gridViewBills.SetRowCellValue(topRow, gridViewBills.Columns["Check"], true);
             }
         }
         #endregion
@@ -157,24 +149,24 @@ namespace DRARELOR.KDGJPrint
         #region 查询时计算查询日期 清空查询条件
         private void btnClearOrderNumber_Click(object sender, System.EventArgs e)
         {
-            oj4ImV1Bu4.Text = "";
-            oj4ImV1Bu4.Focus();
+            memoEdit1.Text = "";
+            memoEdit1.Focus();
         }
 
         private void clearQueryCondition(object sender, System.EventArgs e)
         {
-            EJtIPio7r4.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
-            awi.Text = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd");
-            oj4ImV1Bu4.Text = "";
-            EJtIPio7r4.Text = "";
-            awi.Text = "";
-            EU8IVUjgQp.Text = "";
-            ayNITEPvFy.Text = "";
+            dateEdit1.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
+            dateEdit2.Text = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd");
+            memoEdit1.Text = "";
+            dateEdit1.Text = "";
+            dateEdit2.Text = "";
+            textEdit2.Text = "";
+            textEdit1.Text = "";
             // The stored filter is reset to an always-true condition with no parameters, so no
             // earlier filter is carried over.
             cmdStr = " 1=1 ";
             dbParameters = null;
-            Tae0kPbml();
+            FromNetWork();
         }
         #endregion
         /// <summary>
@@ -187,18 +179,18 @@ namespace DRARELOR.KDGJPrint
             int max = 500;
             // Order numbers may be separated by newlines or commas, and empty entries are dropped,
             // so "A1\nA2,,A3" gives three numbers.
-            var mailNos = oj4ImV1Bu4.Text.Replace("\n", ",").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            var mailNos = memoEdit1.Text.Replace("\n", ",").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             // Date range, print status and platform are required only when no order numbers are
             // entered. When numbers are entered, only the 500 limit applies.
-            if (string.IsNullOrWhiteSpace(oj4ImV1Bu4.Text))
+            if (string.IsNullOrWhiteSpace(memoEdit1.Text))
             {
-                string orderStartTime = EJtIPio7r4.Text;
+                string orderStartTime = dateEdit1.Text;
                 if (string.IsNullOrEmpty(orderStartTime))
                 {
                     XtraMessageBox.Show("请选择下单开始时间", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                string orderEndTime = awi.Text;
+                string orderEndTime = dateEdit2.Text;
                 if (string.IsNullOrEmpty(orderEndTime))
                 {
                     XtraMessageBox.Show("请选择下单结束时间", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -213,13 +205,13 @@ namespace DRARELOR.KDGJPrint
                     XtraMessageBox.Show("最多选择查询7天数据", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                object printStatus = VKNIaQfrij.EditValue;
+                object printStatus = comboBoxEdit1.EditValue;
                 if (printStatus == null || string.IsNullOrEmpty(printStatus.ToString()))
                 {
                     XtraMessageBox.Show("请选择打印状态", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                object shopId = sD3I1xdExo.EditValue;
+                object shopId = cmbStoreName.EditValue;
                 if (shopId == null || string.IsNullOrEmpty(shopId.ToString()))
                 {
                     XtraMessageBox.Show("请选择授权平台", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -234,14 +226,14 @@ namespace DRARELOR.KDGJPrint
             ///获取订单
             if (avs)
             {
-                fmALBw1xV();
+                FromNetWork1();
             }
             else
             {
-                awm();
+                LoadDefaultReceivingUser();
                 // The sender dialog is only offered. The list below is reloaded whether or not the
                 // user maintains a sender.
-                if (fNw3Cb5AsR == null)
+                if (defaultReceiving_user == null)
                 {
                     if (XtraMessageBox.Show("未填写默认发件人,请维护发件人后获取订单 是否维护默认发件人？", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                     {
@@ -251,7 +243,7 @@ namespace DRARELOR.KDGJPrint
                     }
                 }
             }
-            Tae0kPbml();
+            FromNetWork();
         }
 
         #region 打印订单
@@ -262,7 +254,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void barPrintOrder_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (cO431WxLye.RowCount <= 0)
+            if (gridViewBills.RowCount <= 0)
             {
                 XtraMessageBox.Show("请添加运单信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -275,9 +267,9 @@ namespace DRARELOR.KDGJPrint
             {
                 DrarelorOrderPrintBillManager printBillManager = new DrarelorOrderPrintBillManager(dbHelper);
                 int emptyBigPenCount = 0;
-                for (int i = 0; i < cO431WxLye.RowCount; i++)
+                for (int i = 0; i < gridViewBills.RowCount; i++)
                 {
-                    object check = cO431WxLye.GetRowCellValue(i, cO431WxLye.Columns["Check"]);
+                    object check = gridViewBills.GetRowCellValue(i, gridViewBills.Columns["Check"]);
                     if (check != null)
                     {
                         bool isChecked;
@@ -286,8 +278,8 @@ namespace DRARELOR.KDGJPrint
                         bool.TryParse(check.ToString(), out isChecked);
                         if (isChecked)
                         {
-                            object id = cO431WxLye.GetRowCellValue(i, "Id");
-                            object bigPen = cO431WxLye.GetRowCellValue(i, "大头笔");
+                            object id = gridViewBills.GetRowCellValue(i, "Id");
+                            object bigPen = gridViewBills.GetRowCellValue(i, "大头笔");
                             if (bigPen == null || string.IsNullOrWhiteSpace(bigPen.ToString()))
                             {
                                 emptyBigPenCount++;
@@ -322,7 +314,7 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
             OrderPrintOrSendModel printOrSendModel = new OrderPrintOrSendModel();
-            printOrSendModel.ShopId = MwYNrJjrp();
+            printOrSendModel.StoreId = GetSourcePlatformName();
             FrmOrderPrintDataPTMD frmPrint = new FrmOrderPrintDataPTMD(printBills, printOrSendModel);
             frmPrint.Owner = this;
             // Only an OK result refreshes the list, and the refresh follows the same avs switch as
@@ -331,11 +323,11 @@ namespace DRARELOR.KDGJPrint
             {
                 if (avs)
                 {
-                    wF7QUjg9y();
+                    FromNetWork1();
                 }
                 else
                 {
-                    NfXsm1uO2();
+                    BindListData();
                 }
             }
             // A form shown with ShowDialog is not disposed when it closes, so it is disposed here.

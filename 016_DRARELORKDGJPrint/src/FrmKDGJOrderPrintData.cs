@@ -255,10 +255,10 @@ namespace DRARELOR.KDGJPrint
                 task.Start();
                 // The continuation receives the finished task. Exceptions thrown inside
                 // InvokeUpdateControlText end up on that task, not in the catch below, so
-                // OnControlTextUpdated is the only place that sees them. Attaching the
+                // HandleFaultedTask2 is the only place that sees them. Attaching the
                 // continuation after Start is still fine, because it also runs if the task has
                 // already completed.
-                task.ContinueWith(OnControlTextUpdated);
+                task.ContinueWith(HandleFaultedTask2);
                 // The alert is shown straight away, without waiting for the captions to refresh.
                 alertControl1.Show(this, new DevExpress.XtraBars.Alerter.AlertInfo(AppMessage.MSG0000,
                     "填写默认发件人有利于提取远达大头笔",
@@ -304,7 +304,7 @@ namespace DRARELOR.KDGJPrint
             {
                 foreach (var item in result)
                 {
-                    this.comboDrarelorOrderType.Properties.Items.Add(item.print_model_desc);
+                    this.comboDrarelorOrderType.Properties.Items.Add(item.TypeName);
                 }
 
                 // The default item is appended after all fetched types, so it is always the last
@@ -333,7 +333,7 @@ namespace DRARELOR.KDGJPrint
                     // result, which is stored in StoreInfoResultModelList below. Combo index i
                     // therefore matches list element i, as long as the combo starts empty and
                     // nothing is sorted or inserted.
-                    string leftStr = item.platform_name + "_" + item.store_name;
+                    string leftStr = item.PlatformName + "_" + item.StoreName;
                     this.cmbStoreName.Properties.Items.Add(leftStr);
                     // This is set on every pass, so the first store always ends up selected. With
                     // no stores, nothing is selected.
@@ -389,7 +389,7 @@ namespace DRARELOR.KDGJPrint
             comboLink.Properties.Items.Add("");
             foreach (var item in result)
             {
-                comboLink.Properties.Items.Add(item.linkname);
+                comboLink.Properties.Items.Add(item.Name);
             }
         }
         #endregion
