@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
+using DotNet.Utilities;
 using DRARELOR.KDGJModel.CS.Search;
 using DRARELOR.KDGJPrint.Manager;
 using DRARELOR.KDGJPrint.Model;
@@ -49,10 +50,11 @@ namespace DRARELOR.KDGJPrint
         }
 
         /// <summary>
-        /// 刷新页面控件的文本信息：默认发件人、转单动作，查询时间为近 7 天
+        /// 刷新页面控件的文本信息：授权平台、默认发件人、转单动作，查询时间为近 7 天(同淘宝订单打印)
         /// </summary>
         protected void UpdateControlText()
         {
+            LoadPlatformStores(BaseSystemInfo.UserBigName);
             LoadDefaultReceivingUser();
             LoadExpressLinks();
             dateEdit1.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");

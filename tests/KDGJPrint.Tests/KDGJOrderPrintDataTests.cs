@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Specialized;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace KDGJPrint.Tests
+{
+    /// <summary>订单打印 (FrmKDGJOrderPrintData; nothing built opens it) over the user's platform orders at the web API stand-in (run under an X display).</summary>
+    public class KDGJOrderPrintDataTests
+    {
+        private static object Field(Form form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>查询 by order numbers fetches them from the stand-in into the local order table and lists them; an order in the
+        /// recycle bin is not listed.</summary>
+        [Fact]
+        public void QueryListsTheStandInsOrders()
+        {
+            KdgjStart.StartServer();
+            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
+            using (var client = new WebClient())
+            {
+                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
+                {
+                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
+                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
+                });
+                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
+            }
+            BaseSystemInfo.WebApiUrl = url;
+            BaseSystemInfo.CurrentUserName = "13800138000";
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            using (var connection = new SQLiteConnection("Data Source=" + db))
+            {
+                connection.Open();
+                // the default sender, so 查询 does not ask for one
+                new SQLiteCommand("INSERT INTO DRARELOR_USER (REALNAME, ADDRESS, MOBILE, ISSENDORRECEIVE, ISDEFAULT) VALUES ('王五', '文三路1号', '13900000000', '1', '1')", connection).ExecuteNonQuery();
+            }
+            string orders = Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders", "13800138000.json");
+            Directory.CreateDirectory(Path.GetDirectoryName(orders));
+            var list = new JArray();
+            foreach (var o in new[] { new[] { "T21", "0", "1" }, new[] { "T22", "0", "3" }, new[] { "T23", "1", "1" } })
+            {
+                list.Add(new JObject
+                {
+                    ["id"] = "O" + o[0], ["tid"] = o[0], ["enabled"] = o[1], ["printStatus"] = o[2], ["recMan"] = "张三", ["shopId"] = "S1",
+                    ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+                });
+            }
+            File.WriteAllText(orders, list.ToString());
+
+            string[] listed = null;
+            Exception failure = null;
+            var screen = new FrmKDGJOrderPrintData();
+            screen.Shown += (s, e) =>
+            {
+                var timer = new Timer { Interval = 3000 };
+                timer.Tick += (a, b) =>
+                {
+                    timer.Stop();
+                    try
+                    {
+                        ((Control)Field(screen, "memoEdit1")).Text = "T21\r\nT22\r\nT23";
+                        ((DevExpress.XtraEditors.SimpleButton)Field(screen, "simpleButton1")).PerformClick(); // 查询
+                        var view = (GridView)Field(screen, "gridViewBills");
+                        listed = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "订单号").ToString()).OrderBy(t => t).ToArray();
+                    }
+                    catch (Exception ex) { failure = ex; }
+                    screen.Close();
+                };
+                timer.Start();
+            };
+            Application.Run(screen);
+            if (failure != null) throw new Exception("订单打印 query failed", failure);
+            Assert.Equal(new[] { "T21", "T22" }, listed);
+        }
+    }
+}
