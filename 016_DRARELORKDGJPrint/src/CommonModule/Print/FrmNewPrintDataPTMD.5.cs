@@ -8,8 +8,8 @@ using DevExpress.XtraEditors;
 using DRARELOR.KDGJBSModel.CS;
 using System.Threading.Tasks;
 using DotNet.Utilities;
+using DRARELOR.KDGJPrint.Utilities;
 
-using DRARELOR.KDGJBSModel.Enum;
 
 
 namespace DRARELOR.KDGJPrint.CommonModule.Print
