@@ -17,13 +17,13 @@ namespace DRARELOR.KDGJPrint
     using System.Linq;
     using System.Threading;
     using System.Windows.Forms;
-    using DRARELOR.KDGJModel.CS.Enum;
     using DRARELOR.KDGJModel.CS.Search;
     using DRARELOR.KDGJModel.Search;
     using DRARELOR.KDGJPrint.AddBillForm;
     using DRARELOR.KDGJPrint.Model;
     using DRARELOR.KDGJPrint.Utilities;
     using DRARELOR.KDGJPrint.Utilities.YCH;
+    using DRARELOR.KDGJUtil;
 
     public partial class FrmKDGJTBOrderPrintData : BaseForm
     {
@@ -37,7 +37,7 @@ namespace DRARELOR.KDGJPrint
                 e.Painter.DrawObject(e.Info);
                 // The header box is drawn ticked only when the ticked count equals the row count.
                 // With no rows, 0 equals 0, so it shows as ticked.
-                base.DrawCheckBox(e.Graphics, e.Bounds, this.GetCheckedCount(this.tIv3g7VBuK) == this.tIv3g7VBuK.RowCount);
+                this.DrawCheckBox(e.Graphics, e.Bounds, this.GetCheckedCount(this.gridViewBills) == this.gridViewBills.RowCount);
                 e.Handled = true;
             }
         }
@@ -89,31 +89,31 @@ namespace DRARELOR.KDGJPrint
             {
                 return;
             }
-            Point point = this.tIv3g7VBuK.GridControl.PointToClient(Control.MousePosition);
-            GridHitInfo info = this.tIv3g7VBuK.CalcHitInfo(point);
+            Point point = this.gridViewBills.GridControl.PointToClient(Control.MousePosition);
+            GridHitInfo info = this.gridViewBills.CalcHitInfo(point);
             // A click on the "Check" header toggles every row. If all rows are ticked they are all
             // cleared, otherwise they are all ticked.
             if (info.InColumn && (info.Column.FieldName == "Check"))
             {
-                if (this.GetCheckedCount(this.tIv3g7VBuK) == this.tIv3g7VBuK.RowCount)
+                if (this.GetCheckedCount(this.gridViewBills) == this.gridViewBills.RowCount)
                 {
-                    this.SetSingleUnCheckModeAll(this.tIv3g7VBuK);
+                    this.SetSingleUnCheckModeAll(this.gridViewBills);
                 }
                 else
                 {
-                    this.SetSingleCheckModeAll(this.tIv3g7VBuK);
+                    this.SetSingleCheckModeAll(this.gridViewBills);
                 }
             }
             // A click in a "Check" cell flips the value of the focused row handle.
             if ((info.InRow && info.InRowCell) && (info.Column.FieldName == "Check"))
             {
-                if (Convert.ToBoolean(this.tIv3g7VBuK.GetFocusedRowCellValue("Check")))
+                if (Convert.ToBoolean(this.gridViewBills.GetFocusedRowCellValue("Check")))
                 {
-                    this.SetSingleUnCheckMode(this.tIv3g7VBuK);
+                    this.SetSingleUnCheckMode(this.gridViewBills);
                 }
                 else
                 {
-                    this.SetSingleCheckMode(this.tIv3g7VBuK);
+                    this.SetSingleCheckMode(this.gridViewBills);
                 }
             }
         }
@@ -147,18 +147,18 @@ namespace DRARELOR.KDGJPrint
         private void gridView4_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // These view settings are applied again on every cell style event.
-            this.tIv3g7VBuK.Appearance.FocusedCell.BackColor = ColorSchemeConstants.FocusedRowBackColor;
-            this.tIv3g7VBuK.OptionsSelection.EnableAppearanceFocusedRow = true;
-            this.tIv3g7VBuK.Appearance.FocusedRow.BackColor = Color.FromArgb(255, 250, 205);
-            this.tIv3g7VBuK.OptionsSelection.EnableAppearanceFocusedCell = true;
+            this.gridViewBills.Appearance.FocusedCell.BackColor = ColorSchemeConstants.FocusedRowBackColor;
+            this.gridViewBills.OptionsSelection.EnableAppearanceFocusedRow = true;
+            this.gridViewBills.Appearance.FocusedRow.BackColor = Color.FromArgb(255, 250, 205);
+            this.gridViewBills.OptionsSelection.EnableAppearanceFocusedCell = true;
             // The focused row and the ticked rows are drawn in bold black. All other rows keep the
             // default look.
-            if (e.RowHandle == this.tIv3g7VBuK.FocusedRowHandle)
+            if (e.RowHandle == this.gridViewBills.FocusedRowHandle)
             {
                 e.Appearance.Font = new Font("宋体", 9f, FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Black;
             }
-            else if (this.tIv3g7VBuK.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
+            else if (this.gridViewBills.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
                 e.Appearance.Font = new Font("宋体", 9f, FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Black;
@@ -173,9 +173,9 @@ namespace DRARELOR.KDGJPrint
             // string, and if several match the last one wins.
             foreach (StoreInfoResultModel model in this.StoreInfoResultModelList)
             {
-                if ((this.qQC36JV8rv.EditValue != null) && (this.qQC36JV8rv.EditValue.ToString() == (model.UserCode + "_" + model.WDNameOld)))
+                if ((this.cbmShop.EditValue != null) && (this.cbmShop.EditValue.ToString() == (model.PlatformName + "_" + model.StoreName)))
                 {
-                    appKey = model.AppKey;
+                    appKey = model.Id;
                 }
             }
             return appKey;
@@ -186,23 +186,23 @@ namespace DRARELOR.KDGJPrint
             List<OrderSendModel> _OrderSendModelList;
             List<DrarelorTBOrderPrintBillEntity> checkedRecord;
 
-            if (this.tIv3g7VBuK.DataRowCount <= 0)
+            if (this.gridViewBills.DataRowCount <= 0)
             {
-                FlatMessageBox.Show("请添加订单信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show("请添加订单信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             this.GetSendAddressInfo();
-            object objectValue = this.qQC36JV8rv.EditValue;
+            object objectValue = this.cbmShop.EditValue;
             if ((objectValue == null) || string.IsNullOrEmpty(objectValue.ToString()))
             {
-                FlatMessageBox.Show("请选择授权平台", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show("请选择授权平台", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             _OrderSendModelList = new List<OrderSendModel>();
-            checkedRecord = this.GetCheckedRecord(this.tIv3g7VBuK);
+            checkedRecord = this.GetCheckedRecord(this.gridViewBills);
             if ((checkedRecord == null) || (checkedRecord.Count == 0))
             {
-                FlatMessageBox.Show("请至少选中一条订单记录", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show("请至少选中一条订单记录", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // Every ticked order must pass all three checks before anything is sent. The first
@@ -210,46 +210,44 @@ namespace DRARELOR.KDGJPrint
             // partially.
             foreach (DrarelorTBOrderPrintBillEntity entity in checkedRecord)
             {
-                if (entity.print_status == "未打印")
+                if (entity.PRINT_STATUS == "未打印")
                 {
-                    FlatMessageBox.Show("订单号{0} 未打印,清先打印后再发货。".FormatWith(new object[] { entity.bill_code }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show("订单号{0} 未打印,清先打印后再发货。".FormatWith(new object[] { entity.ORDER_NUMBER }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                if (entity.stdtype == "")
+                if (entity.BILLCODE == "")
                 {
-                    FlatMessageBox.Show("订单号{0} 未打印,清先打印后再发货。".FormatWith(new object[] { entity.bill_code }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show("订单号{0} 未打印,清先打印后再发货。".FormatWith(new object[] { entity.ORDER_NUMBER }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 // Only orders whose status is "买家已付款" (buyer has paid) or "卖家部分发货" (seller partly
                 // shipped) may be marked as shipped.
-                if (!entity.trade_status.Equals("买家已付款") && !entity.trade_status.Equals("卖家部分发货"))
+                if (!entity.ORDER_STATUS.Equals("买家已付款") && !entity.ORDER_STATUS.Equals("卖家部分发货"))
                 {
-                    FlatMessageBox.Show("订单号{0} 已发货交易成功或已关闭".FormatWith(new object[] { entity.bill_code }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show("订单号{0} 已发货交易成功或已关闭".FormatWith(new object[] { entity.ORDER_NUMBER }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 // WDName carries the chosen shop's AppKey. OperateType and TradeOrderCode both
                 // carry the user ID, and the trade type is fixed to "TaoBao".
                 OrderSendModel item = new OrderSendModel
                 {
-                    ShopID = entity.tid,
-                    SourceCode = entity.bill_code,
-                    WDName = this.GetGoodsNM(),
-                    OperateType = UserInfo.UserID,
-                    ModifiedUserName = UserInfo.UserName,
-                    Token = BaseSystemInfo.Ati,
+                    OrderId = entity.ID,
+                    OrderCode = entity.ORDER_NUMBER,
+                    StoreId = this.GetGoodsNM(),
+                    DeliveryUserId = BaseSystemInfo.UserInfo.Id,
+                    Ati = BaseSystemInfo.Ati,
                     UserIp = BaseSystemInfo.UserIp,
-                    StdTradeType = "TaoBao",
-                    TradeOrderCode = UserInfo.UserID
+                    Platform = "TaoBao"
                 };
                 _OrderSendModelList.Add(item);
             }
             if (!_OrderSendModelList.Any())
             {
-                FlatMessageBox.Show("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // Choosing Cancel returns before anything is reported.
-            if (DialogResult.Cancel == FlatMessageBox.Show("确定发货选中的{0}条记录吗(请确保面单都已经打出)？".FormatWith(new object[] { _OrderSendModelList.Count }), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
+            if (DialogResult.Cancel == XtraMessageBox.Show("确定发货选中的{0}条记录吗(请确保面单都已经打出)？".FormatWith(new object[] { _OrderSendModelList.Count }), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
                 return;
             }
@@ -258,17 +256,17 @@ namespace DRARELOR.KDGJPrint
             // shown as-is, and only then does bco() run.
             if (!TBClientHelp.UpdateTBOrderSend(_OrderSendModelList, "", out result))
             {
-                FlatMessageBox.Show(("发货失败,失败原因:" + result).FormatWith(new object[] { _OrderSendModelList.Count }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(("发货失败,失败原因:" + result).FormatWith(new object[] { _OrderSendModelList.Count }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            FlatMessageBox.Show(result, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            this.bco();
+            XtraMessageBox.Show(result, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            this.bindData();
         }
 
         private void exportOrder_Click(object sender, ItemClickEventArgs e)
         {
             // Exports the grid to an Xls file.
-            ExportHelper.Export(ExportEnum.Xls, this.cbOrderState, this.tIv3g7VBuK, "");
+            ExportHelper.Export(ExportEnum.Xls, this.cbOrderState, this.gridViewBills, "");
         }
     }
 }

@@ -19,18 +19,15 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using DevExpress.XtraGrid.Views.Grid.Handler;
 using DRARELOR.KDGJModel.Search;
-using DRARELOR.KDGJPrint.LocalServers.Model;
 using DRARELOR.KDGJUtil;
 using DotNet.Utilities;
 using DotNet.Business;
 using System.IO;
 using System.Diagnostics;
-using DRARELOR.KDGJPrint.Utilities.Helper;
 using DevExpress.Utils;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Utilities.YCH;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DRARELOR.KDGJPrint.YCH;
 using DotNet.Model;
 using DRARELOR.KDGJModel;
 
@@ -46,31 +43,31 @@ namespace DRARELOR.KDGJPrint
         {
 
             // Exporting an empty grid is refused up front with a notice.
-            if (tIv3g7VBuK.RowCount == 0)
+            if (gridViewBills.RowCount == 0)
             {
                 XtraMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            ExportHelper.Export(ExportEnum.Xlsx, cbOrderState, tIv3g7VBuK, "");
+            ExportHelper.Export(ExportEnum.Xlsx, cbOrderState, gridViewBills, "");
         }
         //导出CSV数据
         private void btnExportCSV_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (tIv3g7VBuK.RowCount == 0)
+            if (gridViewBills.RowCount == 0)
             {
                 XtraMessageBox.Show("本地暂无数据，请添加", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            ExportHelper.Export(ExportEnum.Csv, cbOrderState, tIv3g7VBuK, "");
+            ExportHelper.Export(ExportEnum.Csv, cbOrderState, gridViewBills, "");
         }
         //复制单元格内容
         private void tsmCopyCell_Click(object sender, EventArgs e)
         {
-            if (tIv3g7VBuK.GetFocusedDataRow() == null)
+            if (gridViewBills.GetFocusedDataRow() == null)
             {
                 return;
             }
-            string text = tIv3g7VBuK.GetFocusedRowCellValue(tIv3g7VBuK.FocusedColumn.FieldName).ToString();
+            string text = gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName).ToString();
             if (string.IsNullOrEmpty(text))
             {
                 return;
@@ -114,12 +111,12 @@ namespace DRARELOR.KDGJPrint
         //全选
         private void tsmCheckAll_Click(object sender, EventArgs e)
         {
-            CheckAll(tIv3g7VBuK);
+            CheckAll(gridViewBills);
         }
         //取消全选
         private void tsmUnCheckAll_Click(object sender, EventArgs e)
         {
-            UnCheckAll(tIv3g7VBuK);
+            UnCheckAll(gridViewBills);
         }
         //打开记事本
         private void tsmNotePad_Click(object sender, EventArgs e)
@@ -141,7 +138,7 @@ namespace DRARELOR.KDGJPrint
             fontDialog.Font = ConfigHelper.PrintGridFont;
             if (fontDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                SetGridFont(tIv3g7VBuK, (Font)fontDialog.Font);
+                SetGridFont(gridViewBills, (Font)fontDialog.Font);
             }
         }
         // 打开文件保存目录
@@ -176,12 +173,12 @@ namespace DRARELOR.KDGJPrint
             // Keeps Check in step with the selection. All rows are unchecked first, then every row
             // that owns a selected cell is checked. Several selected cells in one row just set the
             // same value again.
-            UnCheckAll(tIv3g7VBuK);
-            GridCell[] cells = tIv3g7VBuK.GetSelectedCells();
+            UnCheckAll(gridViewBills);
+            GridCell[] cells = gridViewBills.GetSelectedCells();
             for (int i = 0; i < cells.Length; i++)
             {
                 GridCell cell = cells[i];
-                tIv3g7VBuK.SetRowCellValue(cell.RowHandle, tIv3g7VBuK.Columns["Check"], true);
+                gridViewBills.SetRowCellValue(cell.RowHandle, gridViewBills.Columns["Check"], true);
             }
         }
         //运单生成二维码、打印
@@ -201,25 +198,25 @@ namespace DRARELOR.KDGJPrint
         //筛选并选中无大头笔的记录
         private void barBtnPrintNew_Click(object sender, EventArgs e)
         {
-            GridView gridView = tIv3g7VBuK;
+            GridView gridView = gridViewBills;
             // Narrows the view to rows whose 大头笔 value is empty. RowCount and the row indexes
             // below then refer only to the rows that pass this filter.
             DevExpress.XtraGrid.Columns.ColumnFilterInfo criteriaExpr = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("[大头笔] = ''", "");
             gridView.ActiveFilter.Add(gridView.Columns["大头笔"], criteriaExpr);
-            if (tIv3g7VBuK.RowCount > 0)
+            if (gridViewBills.RowCount > 0)
             {
                 int iUnCheckCount = 0;
-                for (int i = 0; i < tIv3g7VBuK.RowCount; i++)
+                for (int i = 0; i < gridViewBills.RowCount; i++)
                 {
-                    string bigPen = tIv3g7VBuK.GetRowCellValue(i, "大头笔").ToString();
+                    string bigPen = gridViewBills.GetRowCellValue(i, "大头笔").ToString();
                     if (string.IsNullOrEmpty(bigPen))
                     {
-                        tIv3g7VBuK.SetRowCellValue(i, tIv3g7VBuK.Columns["Check"], true);
+                        gridViewBills.SetRowCellValue(i, gridViewBills.Columns["Check"], true);
                         iUnCheckCount++;
                     }
                     else
                     {
-                        tIv3g7VBuK.SetRowCellValue(i, tIv3g7VBuK.Columns["Check"], false);
+                        gridViewBills.SetRowCellValue(i, gridViewBills.Columns["Check"], false);
                     }
                 }
                 XtraMessageBox.Show(string.Format("选中{0}条记录，建议获取大头笔后打印。", iUnCheckCount), AppMessage.MSG0000);
@@ -236,7 +233,7 @@ namespace DRARELOR.KDGJPrint
         private void repositoryItemButtonEdit2_Click(object sender, EventArgs e)
         {
 
-            System.Data.DataRow row = tIv3g7VBuK.GetFocusedDataRow();
+            System.Data.DataRow row = gridViewBills.GetFocusedDataRow();
             if (row != null)
             {
                 string number = row["订单号"].ToString();
@@ -249,24 +246,24 @@ namespace DRARELOR.KDGJPrint
                 // current user, company and client details.
                 DRARELOR.KDGJModel.Search.TBOrderDetailModel tbOrderinfodetailmodel = new DRARELOR.KDGJModel.Search.TBOrderDetailModel()
                 {
-                    orderCode = number,
+                    OrderCode = number,
                     Ati = BaseSystemInfo.Ati,
-                    userIp = BaseSystemInfo.UserIp,
-                    UserId = BaseCurrentInfo.UserID,
-                    orderSource = "TaoBao",
-                    CompanyId =BaseCurrentInfo.CompanyID
+                    UserIp = BaseSystemInfo.UserIp,
+                    CrmId = BaseSystemInfo.CUSTOMERID,
+                    Platform = "TaoBao",
+                    StoreId = GetGoodsNM()
                 };
                 StandardResultData<DrarelorTBOrderPrintBillEntity> drarelorTBOrderInfo = TBClientHelp.GetTaoBaoOrderInfoDetail(tbOrderinfodetailmodel, "");
                 // On a failure the message goes to an alert rather than a dialog. A successful
                 // reply with null data shows nothing at all.
-                if (drarelorTBOrderInfo.success == false)
+                if (drarelorTBOrderInfo.status == false)
                 {
-                    bcg.Show(this, new AlertInfo(AppMessage.MSG0000, "获取远程订单异常:" +drarelorTBOrderInfo.message));
+                    alertControl1.Show(this, new AlertInfo(AppMessage.MSG0000, "获取远程订单异常:" +drarelorTBOrderInfo.msg));
                 }
                 else if (drarelorTBOrderInfo.data != null)
                 {
                     FrmTBOrderInfo frm = new FrmTBOrderInfo(drarelorTBOrderInfo.data);
-                    frm.MdiParent = this;
+                    frm.MdiParent = this.MdiParent;
                     frm.Show();
                     // The window is maximized only after Show, once it has been placed inside this
                     // MDI parent.
@@ -283,18 +280,18 @@ namespace DRARELOR.KDGJPrint
         private void btnClearWaybillNumber_Click(object sender, EventArgs e)
         {
             // With the box empty, the next search falls back to the date range and state filters.
-            GJk3kp1T23.Text = "";
-            GJk3kp1T23.Focus();
+            txtOrders.Text = "";
+            txtOrders.Focus();
         }
         private void btnSearch_Click(object sender, EventArgs e)
         {
             int number = 500;
             // Newlines become commas and empty pieces are dropped. For example, "A,B\nC,," yields
             // three numbers: A, B and C.
-            string[] strWaybillNumbers = GJk3kp1T23.Text.Replace("\n", ",").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] strWaybillNumbers = txtOrders.Text.Replace("\n", ",").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             // Any text in the order-number box takes precedence. The date range and both state
             // pickers are then not checked.
-            if (!string.IsNullOrEmpty(GJk3kp1T23.Text))
+            if (!string.IsNullOrEmpty(txtOrders.Text))
             {
                 // At most 500 numbers per search: 500 passes, 501 is rejected.
                 if (strWaybillNumbers.Count() > number)
@@ -305,13 +302,13 @@ namespace DRARELOR.KDGJPrint
                 QueryOrder();
                 return;
             }
-            string startTime = QLi3xABeXc.Text;
+            string startTime = txtStartData.Text;
             if (string.IsNullOrWhiteSpace(startTime))
             {
                 XtraMessageBox.Show("请选择下单开始时间", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            string endTime = mok3FhmM75.Text;
+            string endTime = txtEndData.Text;
             if (string.IsNullOrWhiteSpace(endTime))
             {
                 XtraMessageBox.Show("请选择下单结束时间", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -325,13 +322,13 @@ namespace DRARELOR.KDGJPrint
                 XtraMessageBox.Show("最多选择查询7天数据", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            object printState = yaU3LQyw92.EditValue;
+            object printState = cbmPrintState.EditValue;
             if (printState == null || string.IsNullOrWhiteSpace(printState.ToString()))
             {
                 XtraMessageBox.Show("请选择打印状态", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            object orderState = v713GO9fR9.EditValue;
+            object orderState = cbmOrderState.EditValue;
             if (orderState == null || string.IsNullOrWhiteSpace(orderState.ToString()))
             {
                 XtraMessageBox.Show("请选择订单状态", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -2,25 +2,18 @@ using DevExpress.XtraBars;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DRARELOR.KDGJBSModel.CS.TaobaoGift;
 using DRARELOR.KDGJBSModel.CS.TBOrder;
 using DRARELOR.KDGJModel.Search;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.CommonModule.Print;
-using DRARELOR.KDGJPrint.CommonModule.TBOrder;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.Model.APIModel;
 using DRARELOR.KDGJPrint.Utilities;
 using DRARELOR.KDGJPrint.Utilities.YCH;
-using DRARELOR.KDGJPrint.Utilities.YCH.TBOrder;
 using DotNet.Utilities;
 using DRARELOR.KDGJUtil;
 using System.Windows.Forms;
-using DRARELOR.KDGJPrint.Utilities.AutoMapping;
 using System.Threading.Tasks;
 using System.Web;
-using DRARELOR.KDGJPrint.Utilities.AppLog;
-using DRARELOR.KDGJUtil.Utilities.AppLog;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -44,7 +37,7 @@ namespace DRARELOR.KDGJPrint
                     // shows a tip when it fails, so the steps below still run with the previous
                     // value of fmALBw1xV.
                     GetSendAddressInfo();
-                    if (tIv3g7VBuK.RowCount <= 0)
+                    if (gridViewBills.RowCount <= 0)
                     {
                         AppMsg.ShowTipForm("请添加订单数据。", MessageBoxIcon.Asterisk);
                         return;
@@ -52,7 +45,7 @@ namespace DRARELOR.KDGJPrint
 
                     // The checked rows are kept in a field rather than a local, unlike the other
                     // print handlers.
-                    g3WaTuKfX = GetCheckedRecord(tIv3g7VBuK); 
+                    g3WaTuKfX = GetCheckedRecord(gridViewBills); 
                     if (g3WaTuKfX == null || g3WaTuKfX.Count == 0)
                     {
                         AppMsg.ShowTipForm("请至少选中一条订单记录", MessageBoxIcon.Asterisk);
@@ -64,9 +57,9 @@ namespace DRARELOR.KDGJPrint
                         // An order is blocked only when its TradeStatus contains both phrases.
                         // TradeStatus must not be null here. The first match stops the whole
                         // batch, so no order is printed.
-                        if (item.TradeStatus.Contains("买家已付款") && item.TradeStatus.Contains("卖家部分发货"))
+                        if (item.ORDER_STATUS.Contains("买家已付款") && item.ORDER_STATUS.Contains("卖家部分发货"))
                         {
-                            AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭",item.tid),
+                            AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭",item.ORDER_NUMBER),
                                 MessageBoxIcon.Asterisk);
                             return;
                         }
@@ -75,8 +68,8 @@ namespace DRARELOR.KDGJPrint
                     var tempCount = 0;
                     // The progress maximum equals the number of checked orders, so each order
                     // should advance it by one.
-                    bcd.Maximum = g3WaTuKfX.Count;
-                    bcd.Value = 0;
+                    prbMessage.Maximum = g3WaTuKfX.Count;
+                    prbMessage.Value = 0;
                     // Printing runs on a worker thread. An exception thrown inside it never
                     // reaches the catch below, which covers only this setup.
                     Task task = new Task(() => PrintCheckedOrders(printOrderSendlist, ref tempCount));
@@ -99,7 +92,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="d"></param>
         private void mBinBtnPrintDizhimiandan_ItemClick(object c, ItemClickEventArgs d)
         {
-            if (tIv3g7VBuK.RowCount <= 0)
+            if (gridViewBills.RowCount <= 0)
             {
                 AppMsg.ShowTipForm("请添加订单信息。", MessageBoxIcon.Asterisk);
                 return;
@@ -107,7 +100,7 @@ namespace DRARELOR.KDGJPrint
 
             GetSendAddressInfo();
 
-            List<DrarelorTBOrderPrintBillEntity> checkedRecord = GetCheckedRecord(tIv3g7VBuK);
+            List<DrarelorTBOrderPrintBillEntity> checkedRecord = GetCheckedRecord(gridViewBills);
             if (checkedRecord.Count == 0)
             {
                 AppMsg.ShowTipForm("请至少选中一条订单记录。", MessageBoxIcon.Asterisk);
@@ -115,17 +108,17 @@ namespace DRARELOR.KDGJPrint
             }
             foreach (var item in checkedRecord)
             {
-                if (item.TradeStatus.Contains("买家已付款") && item.TradeStatus.Contains("卖家部分发货"))
+                if (item.ORDER_STATUS.Contains("买家已付款") && item.ORDER_STATUS.Contains("卖家部分发货"))
                 {
-                    AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭", item.tid),
+                    AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭", item.ORDER_NUMBER),
                         MessageBoxIcon.Asterisk);
                     return;
                 }
             }
 
             OrderPrintOrSendModel taobaoEntity = new OrderPrintOrSendModel();
-            taobaoEntity.PrinterName = GetPrinterName();
-            FrmTBOrderPrintDataDZMD frmPrintTBData = new FrmTBOrderPrintDataDZMD(checkedRecord, taobaoEntity, fmALBw1xV, false);
+            taobaoEntity.StoreId = GetGoodsNM();
+            FrmOrderPrintDataDZMD frmPrintTBData = new FrmOrderPrintDataDZMD(ToOrderPrintBills(checkedRecord), taobaoEntity, false);
             frmPrintTBData.Owner = this;
             // The grid is reloaded only when the dialog returns OK.
             if (frmPrintTBData.ShowDialog() == DialogResult.OK)
@@ -144,7 +137,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="d"></param>
         private void mBinBtnPrintAgain_ItemClick(object c, ItemClickEventArgs d)
         {
-            if (tIv3g7VBuK.RowCount <= 0)
+            if (gridViewBills.RowCount <= 0)
             {
                 AppMsg.ShowTipForm("请添加订单信息。", MessageBoxIcon.Asterisk);
                 return;
@@ -152,7 +145,7 @@ namespace DRARELOR.KDGJPrint
 
             GetSendAddressInfo();
 
-            List<DrarelorTBOrderPrintBillEntity> checkedRecord = GetCheckedRecord(tIv3g7VBuK);
+            List<DrarelorTBOrderPrintBillEntity> checkedRecord = GetCheckedRecord(gridViewBills);
             // Reprint accepts exactly one checked order. Both zero and several checked orders fall
             // to the else branch.
             if (checkedRecord.Count == 1)
@@ -161,9 +154,9 @@ namespace DRARELOR.KDGJPrint
                 {
                     // An order counts as unprinted if its status says so or its BillCode equals
                     // the empty string.
-                    if (item.PrintStatus == "未打印" || item.BillCode == "")
+                    if (item.PRINT_STATUS == "未打印" || item.BILLCODE == "")
                     {
-                        AppMsg.ShowTipForm(string.Format("订单号{0} 未打印,清先打印后再发货。", item.tid),
+                        AppMsg.ShowTipForm(string.Format("订单号{0} 未打印,清先打印后再发货。", item.ORDER_NUMBER),
                             MessageBoxIcon.Asterisk);
                         return;
                     }
@@ -192,7 +185,7 @@ namespace DRARELOR.KDGJPrint
         {
             if (LicenseUtil.HasAddInItem(DRARELORAddIn.BS_API_TAOBAO_ORDER))
             {
-                if (tIv3g7VBuK.RowCount <= 0)
+                if (gridViewBills.RowCount <= 0)
                 {
                     AppMsg.ShowTipForm("请添加订单信息。", MessageBoxIcon.Asterisk);
                     return;
@@ -200,7 +193,7 @@ namespace DRARELOR.KDGJPrint
 
                 GetSendAddressInfo();
 
-                List<DrarelorTBOrderPrintBillEntity> checkedRecord = GetCheckedRecord(tIv3g7VBuK);
+                List<DrarelorTBOrderPrintBillEntity> checkedRecord = GetCheckedRecord(gridViewBills);
                 if (checkedRecord.Count == 0)
                 {
                     AppMsg.ShowTipForm("请至少选中一条订单记录。", MessageBoxIcon.Asterisk);
@@ -209,17 +202,17 @@ namespace DRARELOR.KDGJPrint
 
                 foreach (var item in checkedRecord)
                 {
-                    if (item.TradeStatus.Contains("买家已付款") && item.TradeStatus.Contains("卖家部分发货"))
+                    if (item.ORDER_STATUS.Contains("买家已付款") && item.ORDER_STATUS.Contains("卖家部分发货"))
                     {
-                        AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭", item.tid),
+                        AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭", item.ORDER_NUMBER),
                             MessageBoxIcon.Asterisk);
                         return;
                     }
                 }
 
                 OrderPrintOrSendModel taobaoEntity = new OrderPrintOrSendModel();
-                taobaoEntity.PrinterName = GetPrinterName();
-                FrmTBOrderPrintDataPTMD frmPrintTBData = new FrmTBOrderPrintDataPTMD(checkedRecord, taobaoEntity, fmALBw1xV);
+                taobaoEntity.StoreId = GetGoodsNM();
+                FrmTBOrderPrintDataPTMD frmPrintTBData = new FrmTBOrderPrintDataPTMD(checkedRecord, taobaoEntity);
                 frmPrintTBData.Owner = this;
                 if (frmPrintTBData.ShowDialog() == DialogResult.OK)
                 {
@@ -253,34 +246,34 @@ namespace DRARELOR.KDGJPrint
             }
             else
             {
-                shopName = cobxTBShopName.Text;
+                shopName = cbmShop.Text;
                 if (string.IsNullOrEmpty(shopName))
                 {
                     AppMsg.ShowTipForm("请至少选中一个店铺 如果没有店铺 清先授权", MessageBoxIcon.Asterisk);
                     return;
                 }
             }
-            var infoModel = new TBRequestInfo()
+            var infoModel = new TBAdressInfo()
             {
-                OnlineType = RequestDataType.TaoBao,
-                PrintType = "TaoBaoGift"
+                Platform = "TaoBao",
+                StoreId = GetGoodsNM()
             };
             StandardResultData<ZpaAddressLibraryResult> addressResult = TBClientHelp.TBSendAddressInfo(shopName,
                 infoModel);
-            if (addressResult == null || !addressResult.result)
+            if (addressResult == null || !addressResult.status)
             {
-                AppMsg.ShowTipForm("获取当先发件人信息有误:" + Result.toDes(addressResult),
+                AppMsg.ShowTipForm("获取当先发件人信息有误:" + (addressResult == null ? "" : addressResult.msg),
                     MessageBoxIcon.Asterisk);
                 return;
             }
             fmALBw1xV = addressResult.data;
-            PdAII9kYDq.Visible = true;
+            labelControl6.Visible = true;
             // A print_type of "0" or "1" is shown as offline. Any other value, including null, is
             // shown as online.
-            PdAII9kYDq.Text = "当前发件人:" + fmALBw1xV.sender_name + " " + fmALBw1xV.sender_mobile + " " +
-                                  fmALBw1xV.sender_prov + " " + fmALBw1xV.sender_city + " " +
-                                  fmALBw1xV.sender_address + " 打印模式:" +
-                                  (fmALBw1xV.print_type == "0" || fmALBw1xV.print_type == "1"
+            labelControl6.Text = "当前发件人:" + fmALBw1xV.SenderName + " " + fmALBw1xV.SenderMobilePhone + " " +
+                                  fmALBw1xV.SenderProvince + " " + fmALBw1xV.SenderCity + " " +
+                                  fmALBw1xV.SenderAddr + " 打印模式:" +
+                                  (fmALBw1xV.SingleSource == "0" || fmALBw1xV.SingleSource == "1"
                                       ? "线下"
                                       : "线上");
         }
@@ -298,10 +291,10 @@ namespace DRARELOR.KDGJPrint
             {
                 // Even in cloud print mode, where the lookup uses SpeedSearchKey, the settings
                 // page opens only when the combo box holds a shop.
-                if (string.IsNullOrEmpty(cobxTBShopName.Text))
+                if (string.IsNullOrEmpty(cbmShop.Text))
                 {
                     GetSendAddressInfo();
-                    if (string.IsNullOrEmpty(cobxTBShopName.Text))
+                    if (string.IsNullOrEmpty(cbmShop.Text))
                     {
                         AppMsg.ShowTipForm("未登录用户,不允许操作淘宝订单", MessageBoxIcon.Hand);
                         return;
@@ -311,7 +304,7 @@ namespace DRARELOR.KDGJPrint
                 // The token goes into a query string, so it is URL-encoded. Otherwise characters
                 // such as '+', '/' or '=' would change in transit.
                 string _whValue = HttpUtility.UrlEncode(BaseSystemInfo.Token);
-                ChildFormManagementHelper.Navigate(this.GetFirstOwner(), BaseSystemInfo.AuthorizeApiUrl+ "ElectronicSet/AddressSetList?checkCode=" + _whValue, "设置淘宝发件人",
+                ChildFormManagementHelper.Navigate((this.MdiParent ?? this), BaseSystemInfo.AuthorizeApiUrl+ "ElectronicSet/AddressSetList?checkCode=" + _whValue, "设置淘宝发件人",
                     "BrowserForm", "DRARELOR.KDGJPrint", false);
             }
         }
@@ -324,13 +317,13 @@ namespace DRARELOR.KDGJPrint
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            // bbw is released only on explicit disposal, not from a finalizer. The base call stays
+            // components is released only on explicit disposal, not from a finalizer. The base call stays
             // last.
             if (disposing)
             {
-                if (bbw != null)
+                if (components != null)
                 {
-                    bbw.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -37,13 +37,13 @@ namespace DRARELOR.KDGJPrint
 
         /// <summary>
         /// Every member in this file is marked NoInlining, so each keeps its own frame in stack
-        /// traces instead of being merged into its caller. This one moves the bar held in bcd one
+        /// traces instead of being merged into its caller. This one moves the bar held in prbMessage one
         /// step, for example from 41 to 42.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void IncrementProgress()
         {
-            ProgressBar c = bcd;
+            ProgressBar c = prbMessage;
             // The read and the write are two separate calls, so two callers at once can read the
             // same value and the bar then moves only one step.
             SetProgressBarValue(c, GetProgressBarValue(c) + 1);

@@ -82,7 +82,7 @@ namespace DRARELOR.KDGJPrint
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.txtRecName = new DevExpress.XtraEditors.TextEdit();
             this.txtRecPhone = new DevExpress.XtraEditors.TextEdit();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DRARELOR.KDGJPrint.FrmProgress), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(DevExpress.XtraWaitForm.WaitForm), true, true);
             this.alertControl1 = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
             this.btnRefreshBill = new DevExpress.XtraBars.BarButtonItem();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
@@ -149,7 +149,7 @@ namespace DRARELOR.KDGJPrint
             this.btnExport2003Excel.Id = 19;
             this.btnExport2003Excel.Name = "btnExport2003Excel";
             this.btnExport2003Excel.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.btnExport2003Excel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnExport2003Excel_ItemClick);
+            this.btnExport2003Excel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.exportOrder_Click);
             // 
             // btnExport2007Excel
             // 
@@ -157,7 +157,7 @@ namespace DRARELOR.KDGJPrint
             this.btnExport2007Excel.Glyph = ((global::System.Drawing.Image)(resources.GetObject("btnExport2007Excel.Glyph")));
             this.btnExport2007Excel.Id = 20;
             this.btnExport2007Excel.Name = "btnExport2007Excel";
-            this.btnExport2007Excel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnExport2007Excel_ItemClick);
+            this.btnExport2007Excel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnExport_ItemClick);
             // 
             // btnExportCSV
             // 
@@ -182,7 +182,7 @@ namespace DRARELOR.KDGJPrint
             this.brtnPrintPTMD.Glyph = ((global::System.Drawing.Image)(resources.GetObject("brtnPrintPTMD.Glyph")));
             this.brtnPrintPTMD.Id = 44;
             this.brtnPrintPTMD.Name = "brtnPrintPTMD";
-            this.brtnPrintPTMD.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.brtnPrintPTMD_ItemClick);
+            this.brtnPrintPTMD.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mBinBtnPrintStockInDaiNao_ItemClick);
             // 
             // brtnPrintDZMD
             // 
@@ -190,7 +190,7 @@ namespace DRARELOR.KDGJPrint
             this.brtnPrintDZMD.Glyph = ((global::System.Drawing.Image)(resources.GetObject("brtnPrintDZMD.Glyph")));
             this.brtnPrintDZMD.Id = 45;
             this.brtnPrintDZMD.Name = "brtnPrintDZMD";
-            this.brtnPrintDZMD.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.brtnPrintDZMD_ItemClick);
+            this.brtnPrintDZMD.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mBinBtnPrintDizhimiandan_ItemClick);
             // 
             // brtn_CXDY
             // 
@@ -204,7 +204,7 @@ namespace DRARELOR.KDGJPrint
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
             this.brtn_CXDY.SuperTip = superToolTip1;
-            this.brtn_CXDY.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.brtn_CXDY_ItemClick);
+            this.brtn_CXDY.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mBinBtnPrintAgain_ItemClick);
             // 
             // btnUpdateDrarelorPrintMark
             // 
@@ -214,21 +214,21 @@ namespace DRARELOR.KDGJPrint
             toolTipItem2.Text = "提示信息/根据当前店铺对应的发件人信息更新大头笔和发件人信息";
             superToolTip2.Items.Add(toolTipItem2);
             this.btnUpdateDrarelorPrintMark.SuperTip = superToolTip2;
-            this.btnUpdateDrarelorPrintMark.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnUpdateDrarelorPrintMark_ItemClick);
+            this.btnUpdateDrarelorPrintMark.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mBinBtnPrintDaiNao_ItemClick);
             // 
             // btnDeleteBill
             // 
             this.btnDeleteBill.Caption = "发货";
             this.btnDeleteBill.Id = 2;
             this.btnDeleteBill.Name = "btnDeleteBill";
-            this.btnDeleteBill.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnDeleteBill_ItemClick);
+            this.btnDeleteBill.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.openOrder_Click);
             // 
             // btnSetSenderInfo
             // 
             this.btnSetSenderInfo.Caption = "设置发件人信息";
             this.btnSetSenderInfo.Id = 53;
             this.btnSetSenderInfo.Name = "btnSetSenderInfo";
-            this.btnSetSenderInfo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSetSenderInfo_ItemClick);
+            this.btnSetSenderInfo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mBinBtnSetting_ItemClick);
             // 
             // btnImport
             // 
@@ -376,7 +376,7 @@ namespace DRARELOR.KDGJPrint
             this.tspCopyCellText.Name = "tspCopyCellText";
             this.tspCopyCellText.Size = new global::System.Drawing.Size(232, 22);
             this.tspCopyCellText.Text = "复制单元格内容";
-            this.tspCopyCellText.Click += new global::System.EventHandler(this.tspCopyCellText_Click);
+            this.tspCopyCellText.Click += new global::System.EventHandler(this.tsmCopyCell_Click);
             // 
             // tspSelectAll
             // 
@@ -384,14 +384,14 @@ namespace DRARELOR.KDGJPrint
             this.tspSelectAll.Name = "tspSelectAll";
             this.tspSelectAll.Size = new global::System.Drawing.Size(232, 22);
             this.tspSelectAll.Text = "全选";
-            this.tspSelectAll.Click += new global::System.EventHandler(this.tspSelectAll_Click);
+            this.tspSelectAll.Click += new global::System.EventHandler(this.tsmCheckAll_Click);
             // 
             // tspChooseUnBillCodeRecord
             // 
             this.tspChooseUnBillCodeRecord.Name = "tspChooseUnBillCodeRecord";
             this.tspChooseUnBillCodeRecord.Size = new global::System.Drawing.Size(232, 22);
             this.tspChooseUnBillCodeRecord.Text = "选中未获取大头笔的记录";
-            this.tspChooseUnBillCodeRecord.Click += new global::System.EventHandler(this.tspChooseUnBillCodeRecord_Click);
+            this.tspChooseUnBillCodeRecord.Click += new global::System.EventHandler(this.barBtnPrintNew_Click);
             // 
             // tspUnSelectAll
             // 
@@ -399,7 +399,7 @@ namespace DRARELOR.KDGJPrint
             this.tspUnSelectAll.Name = "tspUnSelectAll";
             this.tspUnSelectAll.Size = new global::System.Drawing.Size(232, 22);
             this.tspUnSelectAll.Text = "反选";
-            this.tspUnSelectAll.Click += new global::System.EventHandler(this.tspUnSelectAll_Click);
+            this.tspUnSelectAll.Click += new global::System.EventHandler(this.tsmUnCheckAll_Click);
             // 
             // toolStripSeparator4
             // 
@@ -417,7 +417,7 @@ namespace DRARELOR.KDGJPrint
             this.tspOpenElecFolder.Name = "tspOpenElecFolder";
             this.tspOpenElecFolder.Size = new global::System.Drawing.Size(232, 22);
             this.tspOpenElecFolder.Text = "打开保存电子面单底单文件夹";
-            this.tspOpenElecFolder.Click += new global::System.EventHandler(this.tspOpenElecFolder_Click);
+            this.tspOpenElecFolder.Click += new global::System.EventHandler(this.tsmOpenSaveFilePath_Click);
             // 
             // toolStripSeparator1
             // 
@@ -430,7 +430,7 @@ namespace DRARELOR.KDGJPrint
             this.tspNotePad.Name = "tspNotePad";
             this.tspNotePad.Size = new global::System.Drawing.Size(232, 22);
             this.tspNotePad.Text = "Windows记事本";
-            this.tspNotePad.Click += new global::System.EventHandler(this.tspNotePad_Click);
+            this.tspNotePad.Click += new global::System.EventHandler(this.tsmNotePad_Click);
             // 
             // tspCalculator
             // 
@@ -438,7 +438,7 @@ namespace DRARELOR.KDGJPrint
             this.tspCalculator.Name = "tspCalculator";
             this.tspCalculator.Size = new global::System.Drawing.Size(232, 22);
             this.tspCalculator.Text = "Windows计算器";
-            this.tspCalculator.Click += new global::System.EventHandler(this.tspCalculator_Click);
+            this.tspCalculator.Click += new global::System.EventHandler(this.tsmCalculator_Click);
             // 
             // tspbtnSetFont
             // 
@@ -446,7 +446,7 @@ namespace DRARELOR.KDGJPrint
             this.tspbtnSetFont.Name = "tspbtnSetFont";
             this.tspbtnSetFont.Size = new global::System.Drawing.Size(232, 22);
             this.tspbtnSetFont.Text = "设置表格字体";
-            this.tspbtnSetFont.Click += new global::System.EventHandler(this.tspbtnSetFont_Click);
+            this.tspbtnSetFont.Click += new global::System.EventHandler(this.tsmPrintfontName_Click);
             // 
             // tspCheckNetWork
             // 
@@ -454,7 +454,7 @@ namespace DRARELOR.KDGJPrint
             this.tspCheckNetWork.Name = "tspCheckNetWork";
             this.tspCheckNetWork.Size = new global::System.Drawing.Size(232, 22);
             this.tspCheckNetWork.Text = "检查网络";
-            this.tspCheckNetWork.Click += new global::System.EventHandler(this.tspCheckNetWork_Click);
+            this.tspCheckNetWork.Click += new global::System.EventHandler(this.TspCheckNetWorkClick);
             // 
             // toolStripSeparator2
             // 
@@ -467,7 +467,7 @@ namespace DRARELOR.KDGJPrint
             this.tspBuyPrinterFromJD.Name = "tspBuyPrinterFromJD";
             this.tspBuyPrinterFromJD.Size = new global::System.Drawing.Size(232, 22);
             this.tspBuyPrinterFromJD.Text = "从京东购买热敏打印机";
-            this.tspBuyPrinterFromJD.Click += new global::System.EventHandler(this.tspBuyPrinterFromJD_Click);
+            this.tspBuyPrinterFromJD.Click += new global::System.EventHandler(this.tsbJd_Click);
             // 
             // tspBuyPrinterFromTaoBao
             // 
@@ -475,21 +475,21 @@ namespace DRARELOR.KDGJPrint
             this.tspBuyPrinterFromTaoBao.Name = "tspBuyPrinterFromTaoBao";
             this.tspBuyPrinterFromTaoBao.Size = new global::System.Drawing.Size(232, 22);
             this.tspBuyPrinterFromTaoBao.Text = "从淘宝购买热敏打印机";
-            this.tspBuyPrinterFromTaoBao.Click += new global::System.EventHandler(this.tspBuyPrinterFromTaoBao_Click);
+            this.tspBuyPrinterFromTaoBao.Click += new global::System.EventHandler(this.tsbTaoBao_Click);
             // 
             // tspBuyPrinterFromBrateLix
             // 
             this.tspBuyPrinterFromBrateLix.Name = "tspBuyPrinterFromBrateLix";
             this.tspBuyPrinterFromBrateLix.Size = new global::System.Drawing.Size(232, 22);
             this.tspBuyPrinterFromBrateLix.Text = "从优品商城购买热敏打印机";
-            this.tspBuyPrinterFromBrateLix.Click += new global::System.EventHandler(this.tspBuyPrinterFromBrateLix_Click);
+            this.tspBuyPrinterFromBrateLix.Click += new global::System.EventHandler(this.tsbShop_Click);
             // 
             // tspBuildBarCode
             // 
             this.tspBuildBarCode.Name = "tspBuildBarCode";
             this.tspBuildBarCode.Size = new global::System.Drawing.Size(232, 22);
             this.tspBuildBarCode.Text = "生成条形码";
-            this.tspBuildBarCode.Click += new global::System.EventHandler(this.tspBuildBarCode_Click);
+            this.tspBuildBarCode.Click += new global::System.EventHandler(this.btnQRCode_ItemClick_1);
             // 
             // gridViewBills
             // 
@@ -504,13 +504,13 @@ namespace DRARELOR.KDGJPrint
             this.gridViewBills.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             this.gridViewBills.OptionsView.EnableAppearanceEvenRow = true;
             this.gridViewBills.OptionsView.ShowGroupPanel = false;
-            this.gridViewBills.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridViewBills_CustomDrawColumnHeader);
-            this.gridViewBills.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridViewBills_CustomDrawRowIndicator);
-            this.gridViewBills.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridViewBills_RowCellStyle);
-            this.gridViewBills.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gridViewBills_SelectionChanged);
-            this.gridViewBills.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridViewBills_CustomColumnDisplayText);
-            this.gridViewBills.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.gridViewBills_MouseDown);
-            this.gridViewBills.DoubleClick += new global::System.EventHandler(this.gridViewBills_DoubleClick);
+            this.gridViewBills.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this._gridView_CustomDrawColumnHeader);
+            this.gridViewBills.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView1_CustomDrawRowIndicator);
+            this.gridViewBills.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView4_RowCellStyle);
+            this.gridViewBills.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gvDataMaint_SelectionChanged);
+            this.gridViewBills.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gvDataMaint_CustomColumnDisplayText);
+            this.gridViewBills.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.gridView4_MouseDown);
+            this.gridViewBills.DoubleClick += new global::System.EventHandler(this.repositoryItemButtonEdit2_Click);
             // 
             // panelControl1
             // 
@@ -559,10 +559,9 @@ namespace DRARELOR.KDGJPrint
             this.pageCtrl1.Name = "pageCtrl1";
             this.pageCtrl1.PageIndex = 1;
             this.pageCtrl1.PageSize = 100;
-            this.pageCtrl1.PageCount = 0;
             this.pageCtrl1.Size = new global::System.Drawing.Size(1346, 24);
             this.pageCtrl1.TabIndex = 7;
-            this.pageCtrl1.PageChanged += new global::System.EventHandler(this.pageCtrl1_PageChanged);
+            this.pageCtrl1.CurrentPageChange += new global::System.EventHandler(this.bindData);
             // 
             // panelControl4
             // 
@@ -708,7 +707,7 @@ namespace DRARELOR.KDGJPrint
             this.labelControl2.TabIndex = 2;
             this.labelControl2.Text = "清空订单单号";
             this.labelControl2.Visible = false;
-            this.labelControl2.Click += new global::System.EventHandler(this.labelControl2_Click);
+            this.labelControl2.Click += new global::System.EventHandler(this.btnClearWaybillNumber_Click);
             // 
             // txtOrders
             // 
@@ -727,7 +726,7 @@ namespace DRARELOR.KDGJPrint
             this.simpleButton1.Size = new global::System.Drawing.Size(91, 34);
             this.simpleButton1.TabIndex = 16;
             this.simpleButton1.Text = "查询";
-            this.simpleButton1.Click += new global::System.EventHandler(this.simpleButton1_Click);
+            this.simpleButton1.Click += new global::System.EventHandler(this.btnSearch_Click);
             // 
             // labelControl4
             // 
