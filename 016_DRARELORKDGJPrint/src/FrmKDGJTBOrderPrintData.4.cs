@@ -256,9 +256,9 @@ namespace DRARELOR.KDGJPrint
                 StandardResultData<DrarelorTBOrderPrintBillEntity> drarelorTBOrderInfo = TBClientHelp.GetTaoBaoOrderInfoDetail(tbOrderinfodetailmodel, "");
                 // On a failure the message goes to an alert rather than a dialog. A successful
                 // reply with null data shows nothing at all.
-                if (drarelorTBOrderInfo.status == false)
+                if (drarelorTBOrderInfo.success == false)
                 {
-                    alertControl1.Show(this, new AlertInfo(AppMessage.MSG0000, "获取远程订单异常:" +drarelorTBOrderInfo.msg));
+                    alertControl1.Show(this, new AlertInfo(AppMessage.MSG0000, "获取远程订单异常:" +drarelorTBOrderInfo.message));
                 }
                 else if (drarelorTBOrderInfo.data != null)
                 {

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using DevExpress.XtraGrid.Views.Grid;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace KDGJPrint.Tests
+{
+    /// <summary>淘宝订单打印 (FrmKDGJTBOrderPrintData; nothing built opens it) over the user's Taobao orders at the stand-in.</summary>
+    public class KDGJTBOrderPrintDataTests
+    {
+        /// <summary>
+        /// 查询 with the screen's defaults (the first shop, 未打印, 买家已付款, the last 7 days) lists the shop's unprinted paid
+        /// orders of those days only, with the default sender filled in where the order has none.
+        /// </summary>
+        [Fact]
+        public void QueryListsTheShopsUnprintedPaidOrdersOfTheLastWeek()
+        {
+            KdgjStart.StartServer();
+            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
+            using (var client = new WebClient())
+            {
+                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
+                {
+                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
+                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
+                });
+                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
+            }
+            BaseSystemInfo.WebApiUrl = url;
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            new DrarelorUserManager(DBConHelper.DbHelper).Add(new DrarelorUserEntity { Realname = "王五", IsDefault = "1", Issendorreceive = "1" }, true);
+
+            string kdgj = Path.Combine(StubServer.Host.DataDir, "kdgj");
+            Directory.CreateDirectory(Path.Combine(kdgj, "shops"));
+            Directory.CreateDirectory(Path.Combine(kdgj, "tborders"));
+            File.WriteAllText(Path.Combine(kdgj, "shops", "13800138000.json"),
+                "[{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S1\",\"ShopName\":\"测试店\"},{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S2\",\"ShopName\":\"别的店\"}]");
+            var orders = new JArray();
+            foreach (var o in new[] { new[] { "TB1", "S1", "1", "0" }, new[] { "TB2", "S1", "2", "0" }, new[] { "TB3", "S1", "1", "10" }, new[] { "TB4", "S2", "1", "0" } })
+            {
+                orders.Add(new JObject
+                {
+                    ["ID"] = "ID" + o[0], ["ORDER_NUMBER"] = o[0], ["StoreId"] = o[1], ["PRINT_STATUS"] = o[2], ["ORDER_STATUS"] = "WAIT_SELLER_SEND_GOODS",
+                    ["ORDER_DATE"] = DateTime.Now.AddDays(-int.Parse(o[3])).ToString("yyyy-MM-dd HH:mm:ss"), ["RECEIVE_MAN"] = "张三", ["SEND_MAN"] = o[0] == "TB1" ? "" : "李四",
+                });
+            }
+            File.WriteAllText(Path.Combine(kdgj, "tborders", "13800138000.json"), orders.ToString());
+
+            using (var form = new FrmKDGJTBOrderPrintData())
+            {
+                form.Show();
+                form.GetType().GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                var view = (GridView)form.GetType().GetField("gridViewBills", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal("TB1", view.GetRowCellValue(0, "订单号"));
+                Assert.Equal("未打印", view.GetRowCellValue(0, "打印状态"));
+                Assert.Equal("买家已付款", view.GetRowCellValue(0, "订单状态"));
+                Assert.Equal("王五", view.GetRowCellValue(0, "发件人姓名"));
+                form.Hide();
+            }
+        }
+    }
+}
