@@ -23,6 +23,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
         {
             this.dic_TempFile = new Dictionary<string, string>();
             this._curentElecEntity = ManagerHelper.GetElecUserInfoEntity();
+            this.textEdit1.Text = this._curentElecEntity == null ? "" : this._curentElecEntity.Kehuid;
             this.GetPrintForm();
             this.GetTemplates();
             this.InitPrintInfoControl();

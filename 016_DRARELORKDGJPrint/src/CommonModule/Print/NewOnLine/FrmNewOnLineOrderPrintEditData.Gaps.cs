@@ -32,7 +32,6 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 XtraMessageBox.Show("更新订单信息失败,请重新操作！", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            entity = order;
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -108,7 +107,6 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 XtraMessageBox.Show("更新订单信息失败,请重新操作！", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            entity = order;
             DialogResult = DialogResult.OK;
             Close();
         }
