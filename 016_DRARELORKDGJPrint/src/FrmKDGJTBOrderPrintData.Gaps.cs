@@ -402,10 +402,11 @@ namespace DRARELOR.KDGJPrint
             {
                 throw new Exception("获取大头笔失败,失败原因:" + result.msg);
             }
+            AppMsg.ShowTipForm(result.msg, MessageBoxIcon.Asterisk);
         }
 
         /// <summary>
-        /// 更新大头笔结束：出错时报出，否则重新查询
+        /// 更新大头笔结束：出错时报出，否则重新查询(服务器的答复已在后台线程提示)
         /// </summary>
         private void OnPrintTaskCompleted(Task task)
         {
@@ -416,7 +417,6 @@ namespace DRARELOR.KDGJPrint
                     CheckTask(task);
                     return;
                 }
-                AppMsg.ShowTipForm("大头笔和发件人已更新。", MessageBoxIcon.Asterisk);
                 bindData();
             }));
         }
