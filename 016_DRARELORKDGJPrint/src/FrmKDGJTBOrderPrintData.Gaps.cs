@@ -141,7 +141,6 @@ namespace DRARELOR.KDGJPrint
                 }).ToList();
                 LoadExpressNames();
                 LoadSenderCustomers();
-                checkEdit1.Checked = true;
                 txtStartData.DateTime = GetNow().Date.AddDays(-7);
                 txtEndData.DateTime = GetNow().Date;
                 SetPageCtrlPageSize(pageCtrl1, 100);
