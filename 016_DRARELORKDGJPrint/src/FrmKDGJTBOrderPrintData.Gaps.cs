@@ -141,7 +141,6 @@ namespace DRARELOR.KDGJPrint
                 }).ToList();
                 LoadExpressNames();
                 LoadSenderCustomers();
-                checkEdit1.Checked = true;
                 txtStartData.DateTime = GetNow().Date.AddDays(-7);
                 txtEndData.DateTime = GetNow().Date;
                 SetPageCtrlPageSize(pageCtrl1, 100);
@@ -402,10 +401,11 @@ namespace DRARELOR.KDGJPrint
             {
                 throw new Exception("获取大头笔失败,失败原因:" + result.msg);
             }
+            AppMsg.ShowTipForm(result.msg, MessageBoxIcon.Asterisk);
         }
 
         /// <summary>
-        /// 更新大头笔结束：出错时报出，否则重新查询
+        /// 更新大头笔结束：出错时报出，否则重新查询(服务器的答复已在后台线程提示)
         /// </summary>
         private void OnPrintTaskCompleted(Task task)
         {
@@ -416,7 +416,6 @@ namespace DRARELOR.KDGJPrint
                     CheckTask(task);
                     return;
                 }
-                AppMsg.ShowTipForm("大头笔和发件人已更新。", MessageBoxIcon.Asterisk);
                 bindData();
             }));
         }
