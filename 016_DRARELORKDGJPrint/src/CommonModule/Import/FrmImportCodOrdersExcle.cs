@@ -83,7 +83,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         {
             // When this permission check succeeds, the grid is left as it was and nothing is
             // bound.
-            if (DotNet.Common.CommonMethod.CommonJudgeState(3652))
+            if (CheckAuth.HasAuthentication(3652))
             {
                 return;
             }
@@ -205,7 +205,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         private void btnImport_Click(object sender, EventArgs e)
         {
             // Without this permission the click does nothing and shows no message.
-            if (DotNet.Common.CommonMethod.CommonJudgeState(3656))
+            if (CheckAuth.HasAuthentication(3656))
             {
                 try
                 {
