@@ -48,7 +48,7 @@ namespace DRARELOR.KDGJPrint
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             this.btnNo = new DevExpress.XtraEditors.SimpleButton();
             this._validationProvider = new DevExpress.XtraEditors.DXErrorProvider.ValidationProvider(this.components);
-            this.txtDistrict = new DevExpress.XtraEditors.TextEdit();
+            this.txtDistrict = new DevExpress.XtraEditors.ButtonEdit();
             this.checkEdit1 = new DevExpress.XtraEditors.CheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCompany.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtName.Properties)).BeginInit();
@@ -309,7 +309,8 @@ namespace DRARELOR.KDGJPrint
         private DevExpress.XtraEditors.SimpleButton btnSave;
         private DevExpress.XtraEditors.SimpleButton btnNo;
         private DevExpress.XtraEditors.DXErrorProvider.ValidationProvider _validationProvider;
-        private DevExpress.XtraEditors.TextEdit txtDistrict;
+        private DevExpress.XtraEditors.ButtonEdit txtDistrict;
         private DevExpress.XtraEditors.CheckEdit checkEdit1;  
+        private DevExpress.Utils.Menu.IDXMenuManager delayLookAndFeel;
     }
 }

@@ -9,6 +9,8 @@ using DotNet.Model;
 using DotNet.Business;
 using DRARELOR.KDGJUtil;
 using DRARELOR.KDGJPrint.Common;
+using BaseForm = DRARELOR.KDGJPrint.AddBillForm.BaseForm;
+using MessageBoxEx = DotNet.Utilities.MessageBoxEx;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -312,7 +314,7 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
             // The values are appended to the query string as typed.
-            Common.Utilities.OpenOutUrl(DRARELOR.KDGJUtil.Helper._Config["CxSearchDistricUrl"] + "?province=" + this.cmbProvince.Text + "&city=" + this.cmbCity.Text + "&county=" + this.cmbCounty.Text + "&address=" + this.txtAddress.Text + "&searchType=big-pen");
+            ShowUrl(DRARELOR.KDGJUtil.Helper._Config["CxSearchDistricUrl"] + "?province=" + this.cmbProvince.Text + "&city=" + this.cmbCity.Text + "&county=" + this.cmbCounty.Text + "&address=" + this.txtAddress.Text + "&searchType=big-pen");
         }
 
         //设置大头笔
