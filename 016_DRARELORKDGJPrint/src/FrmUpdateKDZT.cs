@@ -9,6 +9,7 @@ using DRARELOR.KDGJPrint.Common;
 using DRARELOR.KDGJUtil;
 using DotNet.Utilities;
 using DRARELOR.KDGJModel;
+using BaseForm = DRARELOR.KDGJPrint.AddBillForm.BaseForm;
 
 namespace DRARELOR.KDGJPrint
 {

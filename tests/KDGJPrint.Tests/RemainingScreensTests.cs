@@ -53,5 +53,23 @@ namespace KDGJPrint.Tests
                 Assert.Same(Print.senderList[0], owner.CurrentSender);
             }
         }
+
+        /// <summary>更改快递主版本号 (FrmUpdateKDZT) for an order of business type 0: only the B2C order kind is offered and the
+        /// main version is locked at the second choice.</summary>
+        [Fact]
+        public void UpdateKDZTLocksTheChoicesOfBusinessTypeZero()
+        {
+            using (var form = new FrmUpdateKDZT(new DRARELOR.KDGJModel.Row { businessType = "0", billCode = "7000001", serverType = "1" }))
+            {
+                form.Show();
+                Application.DoEvents();
+                var kind = (DevExpress.XtraEditors.ComboBoxEdit)form.Controls["cmbKindType"];
+                var server = (DevExpress.XtraEditors.ComboBoxEdit)form.Controls["cmbServerType"];
+                Assert.Equal(1, kind.Properties.Items.Count);
+                Assert.EndsWith(",eshoporder", Convert.ToString(kind.EditValue));
+                Assert.Equal(1, server.SelectedIndex);
+                Assert.False(server.Enabled);
+            }
+        }
     }
 }

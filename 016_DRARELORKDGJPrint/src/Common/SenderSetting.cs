@@ -21,7 +21,7 @@ namespace DRARELOR.KDGJModel
     /// <summary>
     /// 发件人(打印设置的发件人，存为 XML)
     /// </summary>
-    public class Sender
+    public partial class Sender
     {
         public string Company { get; set; }
         public string Name { get; set; }
@@ -73,7 +73,7 @@ namespace DRARELOR.KDGJPrint.Common
         }
     }
 
-    public static class Serialization
+    public static partial class Serialization
     {
         /// <summary>保存为程序目录下的 类型名.xml</summary>
         public static void SaveXMLMsg<T>(T obj)
@@ -86,7 +86,7 @@ namespace DRARELOR.KDGJPrint.Common
         }
     }
 
-    public static class SystemManage
+    public static partial class SystemManage
     {
         public static string NowSystemUserId { get; set; }
     }
@@ -128,7 +128,7 @@ namespace DRARELOR.KDGJPrint.Common
     /// <summary>
     /// 省市区下拉框(可输入)
     /// </summary>
-    public class ComAutoComplete : ComboBoxEdit
+    public partial class ComAutoComplete : ComboBoxEdit
     {
     }
 
