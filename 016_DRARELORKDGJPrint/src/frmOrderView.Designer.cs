@@ -48,6 +48,7 @@ namespace DRARELOR.KDGJPrint
             ((System.ComponentModel.ISupportInitialize)(this.txtDestinationPackage.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtSourcePackage.Properties)).BeginInit();
             this.SuspendLayout();
+            this.InitializeOrderFields();
             // 
             // gridControl1
             // 

@@ -12,6 +12,8 @@ using DRARELOR.KDGJPrint.Common;
 using DRARELOR.KDGJUtil;
 using DotNet.Utilities;
 using Newtonsoft.Json;
+using BaseForm = DRARELOR.KDGJPrint.AddBillForm.BaseForm;
+using Log4NetHelper = DotNet.Utilities.LogUtil;
 
 
 namespace DRARELOR.KDGJPrint

@@ -71,5 +71,29 @@ namespace KDGJPrint.Tests
                 Assert.False(server.Enabled);
             }
         }
+
+        /// <summary>订单查看 (frmOrderView) opened on an order row shows the row: receiver, the sender's sorting mark (the row's
+        /// own, not the receiver's district), the goods text with 、 and, for a 13-character code, search type 1.</summary>
+        [Fact]
+        public void OrderViewShowsTheRow()
+        {
+            var row = new DRARELOR.KDGJModel.Row
+            {
+                billCode = "7000000000001", recName = "李四", recPhone = "13800000002", RecDistrict = "收件区", Distric = "杭州西湖",
+                cargoSecInfo = "衣服-鞋", city = "杭州市", SendAddress = "文三路1号"
+            };
+            // the form is internal to the program
+            Type view = typeof(FrmPrintESetting).Assembly.GetType("DRARELOR.KDGJPrint.frmOrderView");
+            using (var form = (Form)Activator.CreateInstance(view, row))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("李四", form.Controls["txtReceiverName"].Text);
+                Assert.Equal("杭州西湖", form.Controls["txtSendDistrict"].Text);
+                Assert.Equal("衣服、鞋", form.Controls["txtSeci"].Text);
+                Assert.Equal("杭州市文三路1号", form.Controls["txtAddress"].Text);
+                Assert.Equal(1, ((DevExpress.XtraEditors.RadioGroup)form.Controls["rgSearchType"]).SelectedIndex);
+            }
+        }
     }
 }

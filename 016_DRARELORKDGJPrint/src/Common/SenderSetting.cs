@@ -55,7 +55,7 @@ namespace DRARELOR.KDGJPrint
     /// <summary>
     /// 打印设置的发件人：senderList[0] 为当前发件人
     /// </summary>
-    public static class Print
+    public static partial class Print
     {
         public static Sender[] senderList = new Sender[1];
     }
@@ -64,7 +64,7 @@ namespace DRARELOR.KDGJPrint
 
 namespace DRARELOR.KDGJPrint.Common
 {
-    public static class CommonAppSetting
+    public static partial class CommonAppSetting
     {
         /// <summary>是否在线打印(appSettings 的 PrintOnline 为 1)</summary>
         public static bool getPrintOnline()
@@ -154,7 +154,7 @@ namespace DRARELOR.KDGJPrint.Common
         }
     }
 
-    public static class CommonHelp
+    public static partial class CommonHelp
     {
         private static readonly char[] invalidChars = { '\'', '"', '<', '>', '\\', '|' };
 

@@ -13,7 +13,7 @@ using Newtonsoft.Json.Serialization;
 namespace DRARELOR.KDGJModel
 {
     /// <summary>订单列表的一行</summary>
-    public class Row
+    public partial class Row
     {
         public string billCode { get; set; }
         public string businessType { get; set; }
@@ -88,7 +88,7 @@ namespace DRARELOR.KDGJPrint.Common
         }
     }
 
-    public static class ModelHelper
+    public static partial class ModelHelper
     {
         public static List<KeyValue> GetServerType()
         {
@@ -138,7 +138,7 @@ namespace DRARELOR.KDGJPrint.Common
         }
     }
 
-    public class DRARELOROrderManage
+    public partial class DRARELOROrderManage
     {
         public static DRARELOROrderManage CreateInstance()
         {
@@ -152,7 +152,7 @@ namespace DRARELOR.KDGJPrint.Common
         }
     }
 
-    public class OrderUploadManage
+    public partial class OrderUploadManage
     {
         public static OrderUploadManage CreateInstance()
         {
