@@ -12,29 +12,27 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DotNet.Business;
 using DotNet.Model;
 using DotNet.Utilities;
-using DRARELOR.KDGJModel.Model;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Business;
 using DRARELOR.KDGJPrint.CommonModule;
-using DRARELOR.KDGJPrint.CommonModule.Enum;
 using DRARELOR.KDGJPrint.CommonModule.UserControl;
 using DRARELOR.KDGJPrint.Model;
-using DRARELOR.KDGJPrint.Print;
 using DRARELOR.KDGJPrint.Utilities;
+using DRARELOR.KDGJPrint.Utilities.Helper;
 
 namespace DRARELOR.KDGJPrint
 {
     public partial class FrmNewOnlineOrderPrintData : BaseForm
     {
-        private void chkScanPrint_CheckedChanged(object sender, EventArgs e)
+        private void chkScanning_CheckedChanged(object sender, EventArgs e)
         {
-            if (!MbBqYM0K0c.Checked)
+            if (!chkScanning.Checked)
             {
                 return;
             }
             XtraMessageBox.Show("勾选后可批量扫描打印订单", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            string printSetting = Publics.GetAppConfig("DZMD");
-            string templateSetting = BillPrintHelper.GetDefaultTemplate("DZMD");
+            string printSetting = ManagerHelper.GetMDDefaultPrinter("DZMD");
+            string templateSetting = ManagerHelper.GetMDDefaultTemplatePath("DZMD");
             if (string.IsNullOrEmpty(printSetting) || string.IsNullOrEmpty(templateSetting))
             {
                 XtraMessageBox.Show("请先前往【基础设置】-【打印设置】里面设置默认电子面单打印信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -43,19 +41,19 @@ namespace DRARELOR.KDGJPrint
             }
         }
 
-        private void lbtnUp_Click(object sender, EventArgs e)
+        private void labelControl2_Click(object sender, EventArgs e)
         {
-            if (LyFqkxioTv.Text == "↓↓↓")
+            if (labelControl2.Text == "↓↓↓")
             {
-                c4G6BObyTk.Visible = true;
-                LyFqkxioTv.Text = "↑↑↑";
+                panelControl4.Visible = true;
+                labelControl2.Text = "↑↑↑";
                 cbOrderState.Height = cbOrderState.Height - 80;
                 cbOrderState.Location = new Point(cbOrderState.Location.X, cbOrderState.Location.Y + 80);
             }
             else
             {
-                c4G6BObyTk.Visible = false;
-                LyFqkxioTv.Text = "↓↓↓";
+                panelControl4.Visible = false;
+                labelControl2.Text = "↓↓↓";
                 cbOrderState.Height = cbOrderState.Height + 80;
                 cbOrderState.Location = new Point(cbOrderState.Location.X, cbOrderState.Location.Y - 80);
             }
@@ -67,69 +65,60 @@ namespace DRARELOR.KDGJPrint
             if (show)
             {
                 cbOrderState.Height = cbOrderState.Height + 173;
-                yc.Height = yc.Height - 173;
-                yc.Location = new Point(yc.Location.X, yc.Location.Y + 173);
+                panelControl1.Height = panelControl1.Height - 173;
+                panelControl1.Location = new Point(panelControl1.Location.X, panelControl1.Location.Y + 173);
             }
             else
             {
                 cbOrderState.Height = cbOrderState.Height - 173;
-                yc.Height = yc.Height + 173;
-                yc.Location = new Point(yc.Location.X, yc.Location.Y - 173);
+                panelControl1.Height = panelControl1.Height + 173;
+                panelControl1.Location = new Point(panelControl1.Location.X, panelControl1.Location.Y - 173);
             }
         }
 
         private void gridView_Click(object sender, EventArgs e)
         {
-            DataRow drv = dN96GTVJSf.GetFocusedDataRow();
+            DataRow drv = gridViewBills.GetFocusedDataRow();
             if (drv != null)
             {
-                string ddbm = drv["FNumber"].ToString();
+                string ddbm = drv["订单号"].ToString();
                 if (!string.IsNullOrEmpty(ddbm))
                 {
-                    DrarelorNewOrderPrintBillEntity ordersP = cRe5sdPUL.FirstOrDefault(c => c.Ddbm == ddbm);
-                    NXuqNeRMuS.BindData(ordersP, ddbm);
+                    DrarelorNewOrderPrintBillEntity ordersP = printBillList.FirstOrDefault(c => c.TID == ddbm);
+                    orderDetail1.BindData(ordersP, ddbm);
                 }
             }
         }
 
-        private void gridView_DoubleClick(object sender, EventArgs e)
+        private void gridViewBills_DoubleClick(object sender, EventArgs e)
         {
-            DataRow drv = dN96GTVJSf.GetFocusedDataRow();
+            DataRow drv = gridViewBills.GetFocusedDataRow();
             if (drv != null)
             {
-                string ddbm = drv["FNumber"].ToString();
+                string ddbm = drv["订单号"].ToString();
                 if (!string.IsNullOrEmpty(ddbm))
                 {
-                    DrarelorNewOrderPrintBillEntity ordersP = cRe5sdPUL.FirstOrDefault(c => c.Ddbm == ddbm);
-                    NXuqNeRMuS.BindData(ordersP, ddbm);
-                    NXuqNeRMuS.Show();
+                    DrarelorNewOrderPrintBillEntity ordersP = printBillList.FirstOrDefault(c => c.TID == ddbm);
+                    orderDetail1.BindData(ordersP, ddbm);
+                    orderDetail1.Show();
                 }
             }
         }
 
-        private void cbOrderState_EditValueChanged(object sender, EventArgs e)
+        private void cbmbusinessType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (StXqJAbmUY.EditValue.ToString().Contains("散客"))
+            if (cbmbusinessType.EditValue.ToString().Contains("散客"))
             {
-                mLVq0DI2rC.Enabled = false;
+                cbmOrderType.Enabled = false;
             }
-            else if (StXqJAbmUY.EditValue.ToString().Contains("普通"))
+            else if (cbmbusinessType.EditValue.ToString().Contains("普通"))
             {
-                mLVq0DI2rC.Enabled = true;
+                cbmOrderType.Enabled = true;
             }
         }
 
         private void Control_Click(object sender, EventArgs e)
         {
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && LZM6JopcaX != null)
-            {
-                LZM6JopcaX.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -40,54 +40,54 @@ namespace DRARELOR.KDGJPrint
             #region valid
             if (hasSerch == "0")
             {
-                objShopinfoId = this.eit6vaYH9J.EditValue;
+                objShopinfoId = this.cbmShop.EditValue;
                 if (objShopinfoId == null || string.IsNullOrEmpty(objShopinfoId.ToString()))
                 {
                     XtraMessageBox.Show("请选择店铺,如果没有请先维护店铺信息!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
 
-                if (!this.aP0qXYtxCV.IsSplashFormVisible)
+                if (!this.splashScreenManager1.IsSplashFormVisible)
                 {
-                    this.aP0qXYtxCV.ShowWaitForm();
+                    this.splashScreenManager1.ShowWaitForm();
                 }
-                this.aP0qXYtxCV.SetWaitFormCaption("正在查询,请稍后...");
-                this.aP0qXYtxCV.SetWaitFormDescription("(若数据多建议缩小时间范围)");
+                this.splashScreenManager1.SetWaitFormCaption("正在查询,请稍后...");
+                this.splashScreenManager1.SetWaitFormDescription("(若数据多建议缩小时间范围)");
             }
             #endregion
 
             try
             {
                 #region Checked
-                OrderSource = this.GetSelectOrderSource(bHu6C6RPOO);
+                OrderSource = this.GetSelectOrderSource(cbmOrderSource);
 
                 // If no label matches, OrderType stays empty. A null EditValue throws here and
                 // ends up in the alert below.
-                if (Util.IsEqual(this.mLVq0DI2rC.EditValue.ToString(), "普通"))
+                if (string.Equals(this.cbmOrderType.EditValue.ToString(), "普通"))
                 {
                     OrderType = "0";
                 }
-                else if (Util.IsEqual(this.mLVq0DI2rC.EditValue.ToString(), "代收货款"))
+                else if (string.Equals(this.cbmOrderType.EditValue.ToString(), "代收货款"))
                 {
                     OrderType = "1";
                 }
-                else if (Util.IsEqual(this.mLVq0DI2rC.EditValue.ToString(), "到付"))
+                else if (string.Equals(this.cbmOrderType.EditValue.ToString(), "到付"))
                 {
                     OrderType = "3";
                 }
-                else if (Util.IsEqual(this.mLVq0DI2rC.EditValue.ToString(), "优鲜送"))
+                else if (string.Equals(this.cbmOrderType.EditValue.ToString(), "优鲜送"))
                 {
                     OrderType = "4";
                 }
 
-                if (Util.IsEqual(this.StXqJAbmUY.EditValue.ToString(), "散客"))
+                if (string.Equals(this.cbmbusinessType.EditValue.ToString(), "散客"))
                 {
                     OrderXgType = "2";
                     // This must stay after the order type mapping: "散客" overrides any order type
                     // chosen above with "0".
                     OrderType = "0";
                 }
-                else if (Util.IsEqual(this.StXqJAbmUY.EditValue.ToString(), "普通"))
+                else if (string.Equals(this.cbmbusinessType.EditValue.ToString(), "普通"))
                 {
                     OrderXgType = "1";
                 }
@@ -96,76 +96,76 @@ namespace DRARELOR.KDGJPrint
                 // dates stay empty.
                 if (this.txtStartData.Text != "")
                 {
-                    dTime = this.txtStartData.Text.ToDateTime();
+                    dTime = Convert.ToDateTime(this.txtStartData.Text);
                     OrderCodeBeginDate = dTime.ToString("yyyy-MM-dd HH:mm:ss");
-                    dTime = this.Pty6413NKq.Text.ToDateTime();
+                    dTime = Convert.ToDateTime(this.txtEndData.Text);
                     OrderCodeEndDate = dTime.ToString("yyyy-MM-dd HH:mm:ss");
                 }
 
                 // A code left from an earlier call takes precedence over the text box.
                 if (string.IsNullOrEmpty(Ordercode))
                 {
-                    Ordercode = this.puM6ccUegC.Text;
+                    Ordercode = this.txtOrders.Text;
                 }
 
                 BillInfo = new DrarelorQueryInfo();
                 // The same code can go to both fields or to neither, depending on the two check
                 // boxes.
-                BillInfo.customerwaybillcode = GLd679Ab9u.Checked ? this.Ordercode : "";
-                BillInfo.tradeno = xx.Checked ? this.Ordercode : "";
-                BillInfo.Source = this.ufdrZaBkF();
-                BillInfo.ordertype = string.Equals(cbmPrintState.EditValue.ToString(), "已打印") ? "3" : (string.Equals(cbmPrintState.EditValue.ToString(), "未打印") ? "1" : (string.Equals(cbmPrintState.EditValue.ToString(), "待打印") ? "2" : "12")); ///待打印:2,已打印:3,未打印1,合计:12
+                BillInfo.billCode = checkEdit2.Checked ? this.Ordercode : "";
+                BillInfo.tid = checkEdit1.Checked ? this.Ordercode : "";
+                BillInfo.storeId = this.ufdrZaBkF();
+                BillInfo.printStatus = string.Equals(cbmPrintState.EditValue.ToString(), "已打印") ? "3" : (string.Equals(cbmPrintState.EditValue.ToString(), "未打印") ? "1" : (string.Equals(cbmPrintState.EditValue.ToString(), "待打印") ? "2" : "12")); ///待打印:2,已打印:3,未打印1,合计:12
                 BillInfo.sorttype = "2";
-                BillInfo.startdate = OrderCodeBeginDate;
+                BillInfo.createDateFrom = OrderCodeBeginDate;
                 BillInfo.sortcolumn = "0";
-                BillInfo.enddate = OrderCodeEndDate;
-                BillInfo.SenderName = this.C3U6x9Dgpo.Text.Trim();
-                BillInfo.SenderMobile = this.NvC6FpyIq6.Text.Trim();
-                BillInfo.OrderType = OrderType;
-                BillInfo.OrderXgType = OrderXgType;
+                BillInfo.createDateTo = OrderCodeEndDate;
+                BillInfo.recMan = this.txtRecName.Text.Trim();
+                BillInfo.recPhone = this.txtRecPhone.Text.Trim();
+                BillInfo.ordertype = OrderType;
+                BillInfo.businessType = OrderXgType;
                 BillInfo.other = "";
                 BillInfo.ordersource = OrderSource;
-                BillInfo.pageindex = pRN6ALyn2a.PageIndex.ToString();
-                BillInfo.pagesize = pRN6ALyn2a.PageSize.ToString();
+                BillInfo.pageNumber = pageCtrl1.PageIndex.ToString();
+                BillInfo.pageSize = pageCtrl1.PageSize.ToString();
 
-                onLineClient = this.GetSelectOrderInfo(eit6vaYH9J);
+                onLineClient = this.GetSelectOrderInfo(cbmShop);
                 objResult = NewOnLineClientHelp.NewOrderQueryInfo(BillInfo, onLineClient, OrderSource);
                 if (objResult.success && objResult.data != null)
                 {
                     // The code is cleared only after a successful query, so a failed query keeps
                     // it for the next call.
                     this.Ordercode = "";
-                    this.cRe5sdPUL = objResult.data;
+                    this.printBillList = objResult.data;
 
-                    pRN6ALyn2a.LoadData(pRN6ALyn2a.PageIndex, objResult.total, 500);
+                    pageCtrl1.SetPageCtrl(pageCtrl1.PageIndex, objResult.Count, 500);
                 }
                 else
                 {
-                    xt.Show(this, new AlertInfo(AppMessage.MSG0000, "获取订单异常,请重新操作！:" + objResult.error));
+                    alertControl1.Show(this, new AlertInfo(AppMessage.MSG0000, "获取订单异常,请重新操作！:" + objResult.msg));
                 }
 
                 // The log is sent whether or not the query succeeded, but not when an exception
                 // was thrown before this point.
-                if (onLineClient != null && onLineClient.ShopType == "TaoBao")
+                if (onLineClient != null && onLineClient.PaltformId == "TaoBao")
                 {
                     YchLogHelper.SendLog(BaseSystemInfo.topAppKey, "read Taobao Data");
                 }
 
-                this.kQlPNJpTt();
+                this.InitializeControlValue();
                 #endregion
 
             }
             catch (Exception ex)
             {
-                xt.Show(this, new AlertInfo(AppMessage.MSG0000, "获取订单异常,请重新操作！:" + ex.Message));
+                alertControl1.Show(this, new AlertInfo(AppMessage.MSG0000, "获取订单异常,请重新操作！:" + ex.Message));
             }
 
             // This runs after the catch, so the wait form also closes when the query throws.
             if (hasSerch == "0")
             {
-                if (this.aP0qXYtxCV != null && this.aP0qXYtxCV.IsSplashFormVisible)
+                if (this.splashScreenManager1 != null && this.splashScreenManager1.IsSplashFormVisible)
                 {
-                    this.aP0qXYtxCV.CloseWaitForm();
+                    this.splashScreenManager1.CloseWaitForm();
                 }
             }
         }

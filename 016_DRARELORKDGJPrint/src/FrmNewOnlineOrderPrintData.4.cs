@@ -6,9 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DRARELOR.KDGJPrint.Utilities;
-using DRARELOR.KDGJModel.DataAccessModel;
 using DotNet.Model;
-using DRARELOR.KDGJBSModel.BS;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DRARELOR.KDGJModel;
 using DevExpress.XtraGrid.Views.Grid;
@@ -20,11 +18,9 @@ using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DotNet.Utilities;
 using DevExpress.XtraGrid.Views.Printing;
-using DRARELOR.KDGJPrint.Utilities.Common;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting.Export.Pdf;
-using DRARELOR.KDGJModel.BS;
 using Newtonsoft.Json;
 using DevExpress.XtraGrid.Registrator;
 
@@ -32,7 +28,7 @@ namespace DRARELOR.KDGJPrint
 {    
     public partial class FrmNewOnlineOrderPrintData : BaseForm
     {
-        private void gridViewBill_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
+        private void gridViewBills_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
         {
             GridView gridView = sender as GridView;
             if (gridView != null && e.Column == gridView.Columns["Check"])
@@ -43,7 +39,7 @@ namespace DRARELOR.KDGJPrint
                 e.Info.Appearance.ForeColor = Color.Red;
                 e.Painter.DrawObject(e.Info);
                 // With no rows, 0 equals RowCount, so an empty grid shows the header box ticked.
-                DrawCheckBox(e.Graphics, e.Bounds, this.GetCheckedCount(gridViewBill) == gridViewBill.RowCount);
+                DrawCheckBox(e.Graphics, e.Bounds, this.GetCheckedCount(gridViewBills) == gridViewBills.RowCount);
                 e.Handled=true;
             }
         }
@@ -71,14 +67,14 @@ namespace DRARELOR.KDGJPrint
             }
         }
 
-        public int GetCheckedCount(DevExpress.XtraGrid.Views.Grid.GridView gridViewBill)
+        public int GetCheckedCount(DevExpress.XtraGrid.Views.Grid.GridView gridViewBills)
         {
             int num = 0;
-            for (int i = 0; i < gridViewBill.RowCount; i++)
+            for (int i = 0; i < gridViewBills.RowCount; i++)
             {
                 // Expects every Check cell to hold a boxed bool, because the cast does not accept
                 // null or text. GetCheckedRecord reads the same column more loosely.
-                if ((bool)gridViewBill.GetRowCellValue(i, gridViewBill.Columns["Check"]))
+                if ((bool)gridViewBills.GetRowCellValue(i, gridViewBills.Columns["Check"]))
                 {
                     num++;
                 }
@@ -86,7 +82,7 @@ namespace DRARELOR.KDGJPrint
             return num;
         }
 
-        private void gridViewBill_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
+        private void gridViewBills_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
         {
             int num = e.RowHandle + 1;
             e.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
@@ -105,40 +101,40 @@ namespace DRARELOR.KDGJPrint
             }
         }
 
-        private void gridViewBill_MouseDown(object sender, MouseEventArgs e)
+        private void gridViewBills_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Clicks == 1 && e.Button == MouseButtons.Left)
             {
                 // The hit test uses the current cursor position converted to grid coordinates, not
                 // e.Location.
-                Point pt = gridViewBill.GridControl.PointToClient(Control.MousePosition);
-                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = gridViewBill.CalcHitInfo(pt);
+                Point pt = gridViewBills.GridControl.PointToClient(Control.MousePosition);
+                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = gridViewBills.CalcHitInfo(pt);
                 if (info.InColumn && info.Column.FieldName == "Check")
                 {
                     // Clicking the header clears every row only when all are ticked; a partial
                     // selection ticks all. With no rows, both counts are 0, so this takes the
                     // clear branch over nothing.
-                    bool enable = GetCheckedCount(gridViewBill) == gridViewBill.RowCount;
+                    bool enable = GetCheckedCount(gridViewBills) == gridViewBills.RowCount;
                     if (enable)
                     {
-                        UnSelectAll(gridViewBill);
+                        UnSelectAll(gridViewBills);
                     }
                     else
                     {
-                        this.SelectAll(gridViewBill);
+                        this.SelectAll(gridViewBills);
                     }
                 }
                 if (info.InRow && info.InRowCell && info.Column.FieldName == "Check")
                 {
                     // This holds the new state: the inverse of the focused row's current value.
-                    bool isChecked = !Convert.ToBoolean(gridViewBill.GetFocusedRowCellValue("Check"));
+                    bool isChecked = !Convert.ToBoolean(gridViewBills.GetFocusedRowCellValue("Check"));
                     if (isChecked)
                     {
-                        SelectRow(gridViewBill);
+                        SelectRow(gridViewBills);
                     }
                     else
                     {
-                        UnSelectRow(gridViewBill);
+                        UnSelectRow(gridViewBills);
                     }
                 }
             }
@@ -172,20 +168,20 @@ namespace DRARELOR.KDGJPrint
             gridView.SetRowCellValue(row, "Check", false);
         }
 
-        private void gridViewBill_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
+        private void gridViewBills_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
             // Even and odd row colours are reapplied on every cell paint.
-            gridViewBill.Appearance.EvenRow.BackColor = Color.White;
-            gridViewBill.OptionsView.EnableAppearanceEvenRow = true;
-            gridViewBill.Appearance.OddRow.BackColor = Color.FromArgb(255, 250, 205);
-            gridViewBill.OptionsView.EnableAppearanceOddRow = true;
+            gridViewBills.Appearance.EvenRow.BackColor = Color.White;
+            gridViewBills.OptionsView.EnableAppearanceEvenRow = true;
+            gridViewBills.Appearance.OddRow.BackColor = Color.FromArgb(255, 250, 205);
+            gridViewBills.OptionsView.EnableAppearanceOddRow = true;
             // The focused row and every ticked row get the same bold red 9pt font.
-            if (e.RowHandle == gridViewBill.FocusedRowHandle)
+            if (e.RowHandle == gridViewBills.FocusedRowHandle)
             {
                 e.Appearance.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Red;
             }
-            else if (gridViewBill.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
+            else if (gridViewBills.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
                 e.Appearance.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
                 e.Appearance.ForeColor = Color.Red;
@@ -194,14 +190,14 @@ namespace DRARELOR.KDGJPrint
 
         private void cmbPrintModel_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (gridViewBill.GetFocusedRow() == null)
+            if (gridViewBills.GetFocusedRow() == null)
             {
                 return;
             }
             // The template is taken from whichever column is focused. An empty value leaves the
             // printer unchanged.
-            string template = gridViewBill.GetFocusedRowCellValue(gridViewBill.FocusedColumn.FieldName).ToString();
-            bool isHaveBackNo = !Utils.IsEmpty(template);          
+            string template = gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName).ToString();
+            bool isHaveBackNo = !string.IsNullOrEmpty(template);          
             if (!isHaveBackNo)
             {
                 return;
@@ -236,7 +232,7 @@ namespace DRARELOR.KDGJPrint
                         string ORDER_NUMBER = gridView.GetRowCellValue(i, "订单号").ToString();
                         // Rows are matched to printBillList by the 订单号 cell. The first entry with
                         // that ORDER_NUMBER wins, and a row with no match adds null to the list.
-                        DrarelorNewOrderPrintBillEntity entity = printBillList.FirstOrDefault(p => p.ORDER_NUMBER == ORDER_NUMBER);
+                        DrarelorNewOrderPrintBillEntity entity = printBillList.FirstOrDefault(p => p.TID == ORDER_NUMBER);
                         list.Add(entity);
                     }
                 }
@@ -246,12 +242,12 @@ namespace DRARELOR.KDGJPrint
 
         private void btnSelectAll_Click(object sender, System.EventArgs e)
         {
-            SelectAll(gridViewBill);
+            SelectAll(gridViewBills);
         }
 
         private void btnUnSelectAll_Click(object sender, System.EventArgs e)
         {
-            UnSelectAll(gridViewBill);
+            UnSelectAll(gridViewBills);
         }
 
         private string GetTemplateName()

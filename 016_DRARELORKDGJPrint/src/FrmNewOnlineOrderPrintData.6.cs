@@ -31,14 +31,14 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtnPrintElecBill_Click(object sender, System.EventArgs e)
+        private void brtnPrintDZMD_Click(object sender, System.EventArgs e)
         {
             if (r6fMvUJFqPUuONQxrj.lODl1RDF65dSJbW8P9.HhN6wrolJ(484))
             {
                 return;
             }
             // A missing or blank shop stops the action before any order is looked at.
-            if (eh4U7YLiAWm63rQZsc1(eit6vaYH9J) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(eit6vaYH9J).ToString()))
+            if (eh4U7YLiAWm63rQZsc1(cbmShop) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(cbmShop).ToString()))
             {
                 yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -46,11 +46,11 @@ namespace DRARELOR.KDGJPrint
 
             // This counts the orders in the grid, not the checked ones, so an empty grid and an
             // empty selection give different messages.
-            var OrderCount = djfUtIy5yRROnJQh5ID(dN96GTVJSf);
+            var OrderCount = djfUtIy5yRROnJQh5ID(gridViewBills);
             if (OrderCount > 0)
             {
 
-                var models = GetCheckedRecord(dN96GTVJSf);
+                var models = GetCheckedRecord(gridViewBills);
                 foreach (var model in models)
                 {
                     // Each checked order is checked before the dialog opens, and the first one
@@ -73,15 +73,15 @@ namespace DRARELOR.KDGJPrint
                     var searchModel = new OrderPrintOrSendModel();
                     fR24sHyraEjUOWb2fI6(searchModel, ufdrZaBkF());
                     //获取所在的订单数据源
-                    var sordersource = GetSelectOrderSource(bHu6C6RPOO);
-                    var sordertype = GetSelectOrderInfo(eit6vaYH9J);
-                    FrmNewPrintDataDZMD frm = new FrmNewPrintDataDZMD(models, sordertype, sordersource, eh4U7YLiAWm63rQZsc1(StXqJAbmUY).ToString());
+                    var sordersource = GetSelectOrderSource(cbmOrderSource);
+                    var sordertype = GetSelectOrderInfo(cbmShop);
+                    FrmNewPrintDataDZMD frm = new FrmNewPrintDataDZMD(models, sordertype, sordersource, eh4U7YLiAWm63rQZsc1(cbmbusinessType).ToString());
                     zw(frm, this);
                     // The list is reloaded, as the refresh button does, only when the dialog
                     // returns OK; on cancel the grid is left as it was.
                     if (E4yUKry1gAUZgEXEKe1(frm) == System.Windows.Forms.DialogResult.OK)
                     {
-                        PtGSQJuuf("0");
+                        BindData("0");
                     }
                     I3eDyeyMtZA7W70Uo5O(frm);
                 }
@@ -101,7 +101,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtnPrintWayBill_Click(object sender, System.EventArgs e)
+        private void brtnPrintPTMD_Click(object sender, System.EventArgs e)
         {
             if (!r6fMvUJFqPUuONQxrj.lODl1RDF65dSJbW8P9.HhN6wrolJ(480))
             {
@@ -111,21 +111,21 @@ namespace DRARELOR.KDGJPrint
             // Stays false unless the user cancels the warning below, so printing goes ahead when
             // no checked order has a number.
             var isExisitWayBill = default(bool);
-            var OrderCount = djfUtIy5yRROnJQh5ID(dN96GTVJSf);
+            var OrderCount = djfUtIy5yRROnJQh5ID(gridViewBills);
             if (OrderCount > 0)
             {
-                if (eh4U7YLiAWm63rQZsc1(eit6vaYH9J) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(eit6vaYH9J).ToString()))
+                if (eh4U7YLiAWm63rQZsc1(cbmShop) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(cbmShop).ToString()))
                 {
                     yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                var models = GetCheckedRecord(dN96GTVJSf);
+                var models = GetCheckedRecord(gridViewBills);
                 int waybillCount = 0;
                 foreach (var model in models)
                 {
                     // Every checked order is scanned so that a single prompt reports the total,
                     // e.g. 3 of 10 checked orders with numbers gives one warning naming 3.
-                    bool ishaswaybill = !string.IsNullOrWhiteSpace(model.MainWayBill);
+                    bool ishaswaybill = !string.IsNullOrWhiteSpace(model.BILL_CODE);
                     if (ishaswaybill)
                     {
                         waybillCount += 1;
@@ -146,11 +146,11 @@ namespace DRARELOR.KDGJPrint
                 }
                 if (models.Any())
                 {
-                    FrmNewPrintDataPTMD frm = new FrmNewPrintDataPTMD(models, GetSelectOrderInfo(eit6vaYH9J), GetSelectOrderSource(bHu6C6RPOO), eh4U7YLiAWm63rQZsc1(StXqJAbmUY).ToString());
+                    FrmNewPrintDataPTMD frm = new FrmNewPrintDataPTMD(models, GetSelectOrderInfo(cbmShop), GetSelectOrderSource(cbmOrderSource), eh4U7YLiAWm63rQZsc1(cbmbusinessType).ToString());
                     zw(frm, this);
                     if (E4yUKry1gAUZgEXEKe1(frm) == System.Windows.Forms.DialogResult.OK)
                     {
-                        PtGSQJuuf("0");
+                        BindData("0");
                     }
                     I3eDyeyMtZA7W70Uo5O(frm);
                 }
@@ -168,7 +168,7 @@ namespace DRARELOR.KDGJPrint
 
         private void BtnRefresh_Click(object sender, System.EventArgs e)
         {
-            PtGSQJuuf("0");
+            BindData("0");
         }
 
         public override void tspBuyPrinterFromJD_Click(object sender, EventArgs e)
@@ -209,7 +209,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 删除选中订单
         /// </summary>
-        private void BtnDeleteOrder_Click(object sender, System.EventArgs e)
+        private void btnDeleteOrder_Click(object sender, System.EventArgs e)
         {
             #region 删除选中订单
 
@@ -218,22 +218,22 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
             // Every validation or cancel exit below repeats this call with true before returning.
-            KW3vLLy36rGBgLEk1Wf(oo1qlh9Cwg, false);
+            KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, false);
             List<DrarelorNewOrderPrintBillEntity> list = null;
-            var OrderCount = djfUtIy5yRROnJQh5ID(dN96GTVJSf);
+            var OrderCount = djfUtIy5yRROnJQh5ID(gridViewBills);
             if (OrderCount > 0)
             {
-                if (eh4U7YLiAWm63rQZsc1(eit6vaYH9J) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(eit6vaYH9J).ToString()))
+                if (eh4U7YLiAWm63rQZsc1(cbmShop) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(cbmShop).ToString()))
                 {
-                    KW3vLLy36rGBgLEk1Wf(oo1qlh9Cwg, true);
+                    KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, true);
                     yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 bool isCancel = default(bool);
-                var models = GetCheckedRecord(dN96GTVJSf);
+                var models = GetCheckedRecord(gridViewBills);
                 if (models == null || o6jfxUyhS9Pg5n53a78(models) == 0)
                 {
-                    KW3vLLy36rGBgLEk1Wf(oo1qlh9Cwg, true);
+                    KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, true);
                     yn("请至少选中一条订单", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
@@ -257,18 +257,18 @@ namespace DRARELOR.KDGJPrint
                 isCancel = yn(vLQ78jy75IfFCYLNqdo("确定删除选中的{0}条订单吗？", o6jfxUyhS9Pg5n53a78(list)), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel;
                 if (isCancel)
                 {
-                    KW3vLLy36rGBgLEk1Wf(oo1qlh9Cwg, true);
+                    KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, true);
                     return;
                 }
-                if (!yo(aP0qXYtxCV))
+                if (!yo(splashScreenManager1))
                 {
-                    JmWcOlL5EJgfkbphO5l(aP0qXYtxCV);
+                    JmWcOlL5EJgfkbphO5l(splashScreenManager1);
                 }
             }
             // The progress text is set before the update starts, so it is already visible while
             // the call runs.
-            IfyL3LLhAsa0O0V5aG2(aP0qXYtxCV, "正在处理,请稍后...");
-            Kw50LULjiwwYFMNF0NE(aP0qXYtxCV, "(若数据多建议缩小时间范围)");
+            IfyL3LLhAsa0O0V5aG2(splashScreenManager1, "正在处理,请稍后...");
+            Kw50LULjiwwYFMNF0NE(splashScreenManager1, "(若数据多建议缩小时间范围)");
             // Callback receives the processed entities and the orders that failed once the update
             // finishes.
             NewOnLineClientHelp.UpdateBillState(list, new Action<List<DrarelorNewOrderPrintBillEntity>, List<object>>(Callback), _shopSelect, _sordersource, "3", "3", "删除");

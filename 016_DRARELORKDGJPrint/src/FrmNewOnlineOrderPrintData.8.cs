@@ -11,9 +11,9 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 点击订单号输入框
         /// </summary>
-        private void OrderNoMemo_MouseClick(object sender, MouseEventArgs e)
+        private void txtOrders_MouseDown(object sender, MouseEventArgs e)
         {
-            puM6ccUegC.SelectAll();
+            txtOrders.SelectAll();
         }
     }
 }

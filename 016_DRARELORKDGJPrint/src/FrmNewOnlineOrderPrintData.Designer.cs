@@ -121,7 +121,7 @@ namespace DRARELOR.KDGJPrint
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.txtRecName = new DevExpress.XtraEditors.TextEdit();
             this.txtRecPhone = new DevExpress.XtraEditors.TextEdit();
-            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(WaitForm), true, true);
+            this.splashScreenManager1 = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(DevExpress.XtraWaitForm.WaitForm), true, true);
             this.alertControl1 = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
             this.btnRefreshBill = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
@@ -544,7 +544,7 @@ namespace DRARELOR.KDGJPrint
             this.pageCtrl1.RecordCount = 0;
             this.pageCtrl1.Size = new System.Drawing.Size(1123, 22);
             this.pageCtrl1.TabIndex = 7;
-            this.pageCtrl1.OnToggleStatus += new System.EventHandler(this.pageCtrl1_OnToggleStatus);
+            this.pageCtrl1.CurrentPageChange += new System.EventHandler(this.pageCtrl1_OnToggleStatus);
             // 
             // orderDetail1
             // 

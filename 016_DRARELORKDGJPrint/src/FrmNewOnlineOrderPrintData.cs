@@ -9,13 +9,10 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using DRARELOR.KDGJPrint.AddBillForm;
 using DRARELOR.KDGJPrint.Utilities;
-using DRARELOR.KDGJPrint.BLLService;
 using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Manager;
 using DevExpress.XtraGrid.Columns;
-using DRARELOR.KDGJPrint.XtraForm;
 using DevExpress.XtraEditors.Repository;
-using DRARELOR.KDGJPrint.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Newtonsoft.Json;
@@ -23,15 +20,10 @@ using DotNet.Utilities;
 using System.Data.OleDb;
 using grproLib;
 using DevExpress.XtraGrid.Views.Grid;
-using DRARELOR.KDGJPrint.XtraForm.NewOnlineOrder;
-using DRARELOR.KDGJPrint.Service;
 using DevExpress.XtraExport.Helpers;
 using DevExpress.XtraPrinting;
 using System.Collections.Concurrent;
 using DRARELOR.KDGJBSModel.CS;
-using DRARELOR.KDGJBSBLL.CS;
-using DRARELOR.KDGJBSModel.CS.Request;
-using DRARELOR.KDGJPrint.DeviceModel;
 
 namespace DRARELOR.KDGJPrint
 {
@@ -94,74 +86,37 @@ namespace DRARELOR.KDGJPrint
         private IGRField reportField24;
         private IGRField reportField25;
 
-        private IContainer components;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
-        private DevExpress.XtraBars.BarManager barManager1;
-        private DevExpress.XtraBars.BarDockControl barDockControlTop;
-        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
-        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
-        private DevExpress.XtraBars.BarDockControl barDockControlRight;
-        public DevExpress.XtraGrid.GridControl cbOrderState;
         private GridView gridView1;
-        private PanelControl panelControl1;
-        private DevExpress.XtraBars.Alerter.AlertControl alertControl1;
         private MemoEdit memoEdit1;
-        private LabelControl labelControl1;
         private TextEdit textEdit1;
-        private LabelControl labelControl2;
-        private LabelControl labelControl3;
-        private DateEdit txtEndData;
-        private LabelControl labelControl4;
         private TextEdit textEdit2;
         private SimpleButton btnQuery;
         private PanelControl panelQuery;
-        private PanelControl panelControl2;
         private DevExpress.XtraBars.BarButtonItem barButtonItem2;
-        private LabelControl labelControl5;
         private ComboBoxEdit comboBoxEdit1;
-        private LabelControl labelControl6;
-        private CheckEdit checkEdit1;
-        private CheckEdit checkEdit2;
         private ComboBoxEdit cmbOrderState;
         private LabelControl labelControl7;
-        private RepositoryItemCheckEdit repositoryItemCheckEdit1;
-        private CommonModule.UserControl.PageCtrl pageCtrl1;
-        private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem toolStripMenuItem1;
         private ToolStripMenuItem toolStripMenuItem2;
         private ToolStripMenuItem toolStripMenuItem3;
         private ToolStripMenuItem toolStripMenuItem4;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem toolStripMenuItem5;
-        private ToolStripSeparator toolStripSeparator3;
         private ToolStripMenuItem toolStripMenuItem6;
         private ToolStripMenuItem toolStripMenuItem7;
         private ToolStripMenuItem toolStripMenuItem8;
         private ToolStripMenuItem toolStripMenuItem9;
-        private ToolStripSeparator toolStripSeparator4;
         private ToolStripMenuItem toolStripMenuItem10;
         private ToolStripMenuItem toolStripMenuItem11;
         private ToolStripMenuItem toolStripMenuItem12;
         private LabelControl labelControl8;
         private CheckEdit checkEdit3;
-        private DevExpress.XtraBars.BarEditItem barEditItem1;
-        private RepositoryItemPictureEdit repositoryItemPictureEdit1;
-        private CommonModule.UserControl.OrderDetail orderDetail1;
-        private PanelControl panelControl3;
-        private PanelControl panelControl4;
-        private PanelControl panelControl5;
-        private SimpleButton simpleButton1;
         private SimpleButton simpleButton2;
         private SimpleButton simpleButton3;
         private LabelControl labelControl9;
         private ComboBoxEdit comboBoxEdit2;
         private LabelControl labelControl10;
         private ComboBoxEdit comboBoxEdit3;
-        public DateEdit txtStartData;
-        public SimpleButton brtnPrintDZMD;
-        public ComboBoxEdit cbmPrintState;
-        private DevExpress.XtraSplashScreen.SplashScreenManager splashScreenManager1;
 
         /// <summary>
         /// This sets the default query range and reloads the order-state list, replacing any dates
@@ -173,8 +128,8 @@ namespace DRARELOR.KDGJPrint
             // eight calendar days, including today.
             txtStartData.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + " 00:00";
             txtEndData.Text = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd") + " 23:59";
-            // This fills the order-state choices after the dates are set.
-            GetDrarelorOrderInfos(cmbOrderState);
+            // This fills the shop choices after the dates are set.
+            GetDrarelorOrderInfos(cbmShop);
         }
 
         /// <summary>
@@ -222,10 +177,10 @@ namespace DRARELOR.KDGJPrint
                 {
                     // Templates are queried once per courier, filtered by that courier's
                     // ExpressId.
-                    List<BaseTemplateEntity> templates = templateManager.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldExpressId, c.ExpressId), 0, null);
+                    List<BaseTemplateEntity> templates = templateManager.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldExpressId, c.Id), 0, null);
                     // Only templates whose type is exactly "电子面单" and whose state is exactly "有效"
                     // are kept. A null TypeName or StateName throws NullReferenceException here.
-                    templates = templates.FindAll((BaseTemplateEntity f) => f.TypeName.Equals("电子面单") && f.StateName.Equals("有效"));
+                    templates = templates.FindAll((BaseTemplateEntity f) => f.Layer.Equals("电子面单") && f.Status.Equals("有效"));
                     if (Enumerable.Any<BaseTemplateEntity>(templates))
                     {
                         templates.ForEach(delegate(BaseTemplateEntity f)
@@ -236,7 +191,7 @@ namespace DRARELOR.KDGJPrint
                             // ArgumentException if two couriers yield the same company and
                             // template name, or if this runs again without tempslist being
                             // cleared.
-                            tempslist.Add(c.ExpressCompany + "-" + f.Name, c.ExpressRemark + "|" + f.Downloadfile + "|" + c.ExpressId);
+                            tempslist.Add(c.Name + "-" + f.Name, c.ShortName + "|" + f.FilePath + "|" + c.Id);
                         });
                     }
                 });

@@ -12,7 +12,7 @@ using DRARELOR.KDGJPrint.Utilities;
 
 namespace DRARELOR.KDGJPrint.CommonModule.Print
 {
-	public class FrmElecBign : BaseForm
+	public partial class FrmElecBign : BaseForm
 	{
 
 		#region 订单集合

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraSplashScreen;
+using DRARELOR.KDGJBSModel.CS;
+using DRARELOR.KDGJModel.Search;
+using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities.Helper;
+
+namespace DRARELOR.KDGJPrint
+{
+    /// <summary>
+    /// 海外购订单打印：设计器和各部分调用、但没有文件写出的成员，按调用处写
+    /// </summary>
+    public partial class FrmNewOnlineOrderPrintData
+    {
+        /// <summary>
+        /// 打印模板下拉框(.4 的 cmbPrintModel_SelectedIndexChanged、GetTemplateName 用；设计器里没有它的位置)
+        /// </summary>
+        private ComboBoxEdit cmbPrintModel;
+
+        public FrmNewOnlineOrderPrintData()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmNewOnlineOrderPrintData_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                UpdateControlText();
+                GetMiniModle(_isMini);
+            }
+            catch (Exception ex)
+            {
+                this.ProcessException(ex);
+            }
+        }
+
+        private void pageCtrl1_OnToggleStatus(object sender, EventArgs e)
+        {
+            BindData("0");
+        }
+
+        private void tspCopyCellText_Click(object sender, EventArgs e)
+        {
+            if (gridViewBills.GetFocusedDataRow() == null)
+                return;
+            Clipboard.SetText(gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName).ToString());
+        }
+
+        private void tspSelectAll_Click(object sender, EventArgs e)
+        {
+            SelectAll(gridViewBills);
+        }
+
+        private void tspUnSelectAll_Click(object sender, EventArgs e)
+        {
+            UnSelectAll(gridViewBills);
+        }
+
+        private void gridViewBills_ColumnFilterChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cbmOrderSource_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 订单号框的回车(扫描打印)：.7 的 wdVHQ9l45 回车时调用的扫描打印 geqInhoys 没有文件写出，这里不做事
+        /// </summary>
+        private void txtOrders_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void SetGridFont(GridView view, Font font)
+        {
+            view.Appearance.Row.Font = font;
+            view.Appearance.HeaderPanel.Font = font;
+        }
+
+        /// <summary>
+        /// 选中店铺的编号(查询的 storeId)；未选店铺时为空
+        /// </summary>
+        private string ufdrZaBkF()
+        {
+            DrarelorShopInfo shop = GetSelectOrderInfo(cbmShop);
+            return shop == null ? "" : shop.ShopId;
+        }
+
+        /// <summary>
+        /// 记下所选模板的默认打印机
+        /// </summary>
+        private void ProductDefaultPrinter(string printerName)
+        {
+            ManagerHelper.SaveDefaultPrinterName(printerName);
+        }
+
+        #region 调用代理(.6 调用的改名包装)
+        internal static DialogResult yn(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return XtraMessageBox.Show((string)text, (string)caption, buttons, icon);
+        }
+
+        internal static DialogResult yn(object text)
+        {
+            return XtraMessageBox.Show((string)text);
+        }
+
+        internal static object eh4U7YLiAWm63rQZsc1(object edit)
+        {
+            return ((BaseEdit)edit).EditValue;
+        }
+
+        internal static int djfUtIy5yRROnJQh5ID(object view)
+        {
+            return ((GridView)view).RowCount;
+        }
+
+        internal static bool ym(object left, object right)
+        {
+            return (string)left == (string)right;
+        }
+
+        internal static object rcS61byjFZ8L4ohpU6k(object order)
+        {
+            return ((DrarelorNewOrderPrintBillEntity)order).PRINT_STATUS;
+        }
+
+        internal static string vLQ78jy75IfFCYLNqdo(object format, object arg)
+        {
+            return string.Format((string)format, arg);
+        }
+
+        internal static object dtjGVxoxDfswy4KRiAh(object order)
+        {
+            return ((DrarelorNewOrderPrintBillEntity)order).TID;
+        }
+
+        internal static bool o8a0F6LYTpIXPD6RSDi(object text)
+        {
+            return string.IsNullOrEmpty((string)text);
+        }
+
+        internal static object mCJE9Uo7HwJ5EEmiFu3(object order)
+        {
+            return ((DrarelorNewOrderPrintBillEntity)order).BILL_CODE;
+        }
+
+        internal static void fR24sHyraEjUOWb2fI6(object model, object storeId)
+        {
+            ((OrderPrintOrSendModel)model).StoreId = (string)storeId;
+        }
+
+        internal static void zw(object form, object owner)
+        {
+            ((Form)form).Owner = (Form)owner;
+        }
+
+        internal static DialogResult E4yUKry1gAUZgEXEKe1(object form)
+        {
+            return ((Form)form).ShowDialog();
+        }
+
+        internal static void I3eDyeyMtZA7W70Uo5O(object form)
+        {
+            ((Form)form).Dispose();
+        }
+
+        internal static void KW3vLLy36rGBgLEk1Wf(object control, bool enabled)
+        {
+            ((Control)control).Enabled = enabled;
+        }
+
+        internal static int o6jfxUyhS9Pg5n53a78(object list)
+        {
+            return ((List<DrarelorNewOrderPrintBillEntity>)list).Count;
+        }
+
+        internal static void Tp0hNQyYqU9KoNIrUia(object order, object id)
+        {
+            ((DrarelorNewOrderPrintBillEntity)order).ID = (string)id;
+        }
+
+        internal static object rPm6gGoFY6JWFFnaOkx(object order)
+        {
+            return ((DrarelorNewOrderPrintBillEntity)order).ID;
+        }
+
+        internal static void rwV2qMyXm2sS86QKrvb(object order, object enabled)
+        {
+            ((DrarelorNewOrderPrintBillEntity)order).ENABLED = (string)enabled;
+        }
+
+        internal static bool yo(object splash)
+        {
+            return ((SplashScreenManager)splash).IsSplashFormVisible;
+        }
+
+        internal static void JmWcOlL5EJgfkbphO5l(object splash)
+        {
+            ((SplashScreenManager)splash).ShowWaitForm();
+        }
+
+        internal static void IfyL3LLhAsa0O0V5aG2(object splash, object caption)
+        {
+            ((SplashScreenManager)splash).SetWaitFormCaption((string)caption);
+        }
+
+        internal static void Kw50LULjiwwYFMNF0NE(object splash, object description)
+        {
+            ((SplashScreenManager)splash).SetWaitFormDescription((string)description);
+        }
+        #endregion
+    }
+}
