@@ -25,6 +25,8 @@ namespace DRARELOR.KDGJPrint
         public FrmNewOnlineOrderPrintData()
         {
             InitializeComponent();
+            // 订单详情展开/收起时，表格与详情面板让出/收回高度(.10 的 ResizeDetailPanel)
+            orderDetail1.CurrentAutoSize += ResizeDetailPanel;
         }
 
         private void FrmNewOnlineOrderPrintData_Load(object sender, EventArgs e)
@@ -60,6 +62,10 @@ namespace DRARELOR.KDGJPrint
         private void tspUnSelectAll_Click(object sender, EventArgs e)
         {
             UnSelectAll(gridViewBills);
+        }
+
+        private void orderDetail1_SelectionChanged(object sender, EventArgs e)
+        {
         }
 
         private void gridViewBills_ColumnFilterChanged(object sender, EventArgs e)
