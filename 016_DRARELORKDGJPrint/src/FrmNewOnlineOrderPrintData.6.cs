@@ -281,6 +281,12 @@ namespace DRARELOR.KDGJPrint
             // the form's thread with BeginInvoke before they are shown.
             BeginInvoke(new EventHandler(delegate
             {
+                // The wait form and the disabled 删除 button from btnDeleteOrder_Click end here.
+                if (splashScreenManager1 != null && yo(splashScreenManager1))
+                {
+                    splashScreenManager1.CloseWaitForm();
+                }
+                KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, true);
 
                 // With no failures only the success count is shown, e.g. "成功处理的记录5条".
                 if (callback_errorlist.Count == 0)
@@ -304,6 +310,8 @@ namespace DRARELOR.KDGJPrint
                     yn(dataerr.ToString(), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     yn(dataerr.ToString());
                 }
+                // The list is queried again without the orders just handled.
+                BindData("0");
             }));
         }
 
