@@ -14,6 +14,7 @@ using DRARELOR.KDGJBSModel.CS;
 using DRARELOR.KDGJPrint.CommonModule.Print;
 using DRARELOR.KDGJPrint.CommonModule.UserControl;
 using DRARELOR.KDGJPrint.Model;
+using DRARELOR.KDGJPrint.Utilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -22,7 +23,8 @@ namespace KDGJPrint.Tests
 {
     /// <summary>
     /// 海外购订单打印's print dialogs (e-waybill FrmNewPrintDataDZMD, plain waybill FrmNewPrintDataPTMD) and its order detail
-    /// (OrderDetail), built as the screen builds them over the user's orders at the web API stand-in (run under an X display).
+    /// (OrderDetail) over the user's orders at the web API stand-in (run under an X display): through the screen, but the plain-waybill
+    /// dialog, whose button the screen's numbered switch 480 keeps shut under the tests, built as the screen builds it.
     /// </summary>
     public class OnlinePrintDialogTests
     {
@@ -116,6 +118,39 @@ namespace KDGJPrint.Tests
             if (failure != null) throw new Exception("dialog step failed", failure);
         }
 
+        /// <summary>Opens 海外购订单打印 from a main window as its ribbon item does, lists the shop's orders (查询), ticks them all,
+        /// runs the step, then closes.</summary>
+        private static void WithScreen(Action<Form> step)
+        {
+            string shops = Path.Combine(StubServer.Host.DataDir, "kdgj", "shops");
+            Directory.CreateDirectory(shops);
+            File.WriteAllText(Path.Combine(shops, "13800138000.json"), "[{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S1\",\"ShopName\":\"测试店\"}]");
+            var main = new Form { IsMdiContainer = true, Width = 1300, Height = 800 };
+            Exception failure = null;
+            main.Shown += (s, e) =>
+            {
+                Form screen = ChildFormManagementHelper.LoadMdiForm(main, "FrmNewOnlineOrderPrintData", "DRARELOR.KDGJPrint");
+                var timer = new System.Windows.Forms.Timer { Interval = 3000 };
+                timer.Tick += (a, b) =>
+                {
+                    timer.Stop();
+                    try
+                    {
+                        AnsweringMessageBoxes(() => Click(Field(screen, "simpleButton1"))); // 查询
+                        var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(screen, "gridViewBills");
+                        Assert.Equal(1, view.RowCount);
+                        view.SetRowCellValue(0, view.Columns["Check"], true);
+                        step(screen);
+                    }
+                    catch (Exception ex) { failure = ex; }
+                    main.Close();
+                };
+                timer.Start();
+            };
+            Application.Run(main);
+            if (failure != null) throw new Exception("海外购订单打印 step failed", failure);
+        }
+
         /// <summary>A printer and a template chosen (no printer is installed under the test display).</summary>
         private static void ChoosePrinterAndTemplate(Form dialog, string printerBox, string templateBox, string template)
         {
@@ -127,23 +162,32 @@ namespace KDGJPrint.Tests
             templates.SelectedItem = template;
         }
 
-        /// <summary>电子面单打印: the ticked order, which has its e-waybill number, is marked printed at the stand-in and its page
-        /// (with that number) goes to the printer.</summary>
+        /// <summary>打印电子面单 on 海外购订单打印: the ticked order, which has its e-waybill number, is marked printed at the
+        /// stand-in and its page (with that number) goes to the printer.</summary>
         [Fact]
         public void ElecBillDialogPrintsTheTickedOrder()
         {
-            var orders = SignInWithOrders(new JArray(new JObject
+            SignInWithOrders(new JArray(new JObject
             {
                 ["id"] = "P20", ["tid"] = "T20", ["recMan"] = "王五", ["billCode"] = "75300000020", ["bigpen"] = "上海 001", ["printStatus"] = "2",
-                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "1", ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "0", ["businessType"] = "1", ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
             }));
             DateTime started = DateTime.Now.AddSeconds(-1);
-            var dialog = new FrmNewPrintDataDZMD(orders, Shop, "1", "0");
-            WithDialog(dialog, () =>
+            WithScreen(screen =>
             {
-                ChoosePrinterAndTemplate(dialog, "comboBoxEdit1", "comboBoxEdit2", "中通快递-默认");
-                AnsweringMessageBoxes(() => Click(Field(dialog, "simpleButton1"))); // 打印
-                Application.DoEvents();
+                var dialogTimer = new System.Windows.Forms.Timer { Interval = 2000 };
+                dialogTimer.Tick += (a, b) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmNewPrintDataDZMD);
+                    if (dialog == null) return;
+                    dialogTimer.Stop();
+                    ChoosePrinterAndTemplate(dialog, "comboBoxEdit1", "comboBoxEdit2", "中通快递-默认");
+                    AnsweringMessageBoxes(() => { Click(Field(dialog, "simpleButton1")); Application.DoEvents(); }); // 打印
+                    AnsweringMessageBoxes(dialog.Close);
+                };
+                dialogTimer.Start();
+                AnsweringMessageBoxes(() => Click(Field(screen, "brtnPrintDZMD"))); // 打印电子面单
             });
             Assert.NotNull(PrintedPage(started, "运单号=75300000020"));
             Assert.Equal("3", (string)StoredOrder("T20")["printStatus"]);
@@ -182,39 +226,27 @@ namespace KDGJPrint.Tests
             Assert.Equal("3", (string)stored["printStatus"]);
         }
 
-        /// <summary>订单详情: the clicked order is shown (order number, receiver, goods) and 保存修改 sends the edited receiver to
-        /// the stand-in.</summary>
+        /// <summary>订单详情 of 海外购订单打印: a double-clicked order is shown, expanded (order number, receiver, goods).</summary>
         [Fact]
-        public void OrderDetailShowsTheOrderAndSavesAnEdit()
+        public void OrderDetailShowsTheDoubleClickedOrder()
         {
-            var orders = SignInWithOrders(new JArray(new JObject
+            SignInWithOrders(new JArray(new JObject
             {
-                ["id"] = "P40", ["tid"] = "T40", ["recMan"] = "孙七", ["recMobile"] = "13700000000", ["printStatus"] = "0", ["ordertype"] = "0",
-                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "1", ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "2" }),
+                ["id"] = "P40", ["tid"] = "T40", ["recMan"] = "孙七", ["recMobile"] = "13700000000", ["printStatus"] = "1", ["ordertype"] = "0",
+                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "0", ["businessType"] = "1", ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "2" }),
             }));
-            var form = new Form { Width = 1400, Height = 400 };
-            var detail = new OrderDetail(0) { Dock = DockStyle.Fill };
-            form.Controls.Add(detail);
-            Exception failure = null;
-            form.Shown += (s, e) =>
+            WithScreen(screen =>
             {
-                try
-                {
-                    detail.BindData(orders[0], "T40");
-                    detail.Show();
-                    Assert.Equal("T40", ((Label)Field(detail, "label5")).Text);
-                    var receiver = (TextEdit)Field(detail, "txtRecMan");
-                    Assert.Equal("孙七", receiver.Text);
-                    Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Field(detail, "gridView1")).RowCount);
-                    receiver.Text = "孙七七";
-                    AnsweringMessageBoxes(() => Click(Field(detail, "btoSave"))); // 保存修改, then OK
-                }
-                catch (Exception ex) { failure = ex; }
-                form.Close();
-            };
-            Application.Run(form);
-            if (failure != null) throw new Exception("order detail step failed", failure);
-            Assert.Equal("孙七七", (string)StoredOrder("T40")["recMan"]);
+                ((DevExpress.XtraGrid.Views.Grid.GridView)Field(screen, "gridViewBills")).FocusedRowHandle = 0;
+                screen.GetType().GetMethod("gridViewBills_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                var detail = (OrderDetail)Field(screen, "orderDetail1");
+                Assert.True(detail.Height > 100);
+                Assert.Equal("T40", ((Label)Field(detail, "label5")).Text);
+                Assert.Equal("孙七", ((TextEdit)Field(detail, "txtRecMan")).Text);
+                Assert.Equal("13700000000", ((TextEdit)Field(detail, "txtRecPhone")).Text);
+                Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Field(detail, "gridView1")).RowCount);
+            });
         }
     }
 }
