@@ -23,12 +23,10 @@ namespace KDGJPrint.Tests
 {
     /// <summary>
     /// 海外购订单打印's print dialogs (e-waybill FrmNewPrintDataDZMD, plain waybill FrmNewPrintDataPTMD) and its order detail
-    /// (OrderDetail) over the user's orders at the web API stand-in (run under an X display): through the screen, but the plain-waybill
-    /// dialog, whose button the screen's numbered switch 480 keeps shut under the tests, built as the screen builds it.
+    /// (OrderDetail), driven through the screen over the user's orders at the web API stand-in (run under an X display).
     /// </summary>
     public class OnlinePrintDialogTests
     {
-        private static readonly DrarelorShopInfo Shop = new DrarelorShopInfo { PaltformId = "1", ShopId = "S1", ShopName = "测试店" };
 
         /// <summary>Signs in at the stand-in, gives the user the orders and returns them as the screen holds them.</summary>
         private static List<DrarelorNewOrderPrintBillEntity> SignInWithOrders(JArray orders)
@@ -93,29 +91,6 @@ namespace KDGJPrint.Tests
             }) { IsBackground = true };
             answerer.Start();
             try { step(); } finally { done = true; }
-        }
-
-        /// <summary>Shows the dialog from a main window as the order screen does (ShowDialog), runs the step in it, then closes it.</summary>
-        private static void WithDialog(Form dialog, Action step)
-        {
-            var main = new Form { Width = 800, Height = 600 };
-            Exception failure = null;
-            main.Shown += (s, e) =>
-            {
-                var timer = new System.Windows.Forms.Timer { Interval = 2000 };
-                timer.Tick += (a, b) =>
-                {
-                    timer.Stop();
-                    try { step(); }
-                    catch (Exception ex) { failure = ex; }
-                    if (dialog.Visible) AnsweringMessageBoxes(dialog.Close);
-                };
-                timer.Start();
-                dialog.ShowDialog(main);
-                main.Close();
-            };
-            Application.Run(main);
-            if (failure != null) throw new Exception("dialog step failed", failure);
         }
 
         /// <summary>Opens 海外购订单打印 from a main window as its ribbon item does, lists the shop's orders (查询), ticks them all,
@@ -193,31 +168,53 @@ namespace KDGJPrint.Tests
             Assert.Equal("3", (string)StoredOrder("T20")["printStatus"]);
         }
 
-        /// <summary>普通面单打印: the ticked order gets the next number from the start number, is printed with the chosen
-        /// sender (the order asks for the shop's address) and the stand-in records its number and printed state.</summary>
+        /// <summary>打印普通面单 on 海外购订单打印: the ticked order gets the start number, is printed with the shop's sender (the
+        /// order asks for the shop's address) and the stand-in records its number and printed state.</summary>
         [Fact]
         public void PlainBillDialogNumbersAndPrintsTheTickedOrder()
         {
-            var orders = SignInWithOrders(new JArray(new JObject
+            SignInWithOrders(new JArray(new JObject
             {
                 ["id"] = "P30", ["tid"] = "T30", ["recMan"] = "赵六", ["sendMan"] = "原寄件人", ["printStatus"] = "1", ["useShopAddress"] = "1",
-                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "1", ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+                ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "0", ["businessType"] = "1", ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
             }));
+            string senders = Path.Combine(StubServer.Host.DataDir, "kdgj", "shopaddress");
+            Directory.CreateDirectory(senders);
+            File.WriteAllText(Path.Combine(senders, "13800138000.json"), "[{\"SenderName\":\"店铺发货人\",\"SenderMobilePhone\":\"13900000000\",\"SenderProvince\":\"上海\",\"SenderCity\":\"上海市\",\"SenderCountry\":\"青浦区\",\"SenderAddr\":\"华新镇1号\"}]");
             DateTime started = DateTime.Now.AddSeconds(-1);
-            var dialog = new FrmNewPrintDataPTMD(orders, Shop, "1", "0");
-            WithDialog(dialog, () =>
+            // the program's App.config turns the button's numbered switch 480 on; the test runner reads no config
+            var settings = System.Configuration.ConfigurationManager.AppSettings;
+            PropertyInfo readOnly = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+            readOnly.SetValue(settings, false);
+            settings["CommonJudgeStates"] = "480";
+            try
             {
-                ChoosePrinterAndTemplate(dialog, "cmbPrinter", "cmbTemplate", "中通快递-默认");
-                var senders = (ComboBoxEdit)Field(dialog, "comboBoxEdit1");
-                senders.Properties.Items.Add(new DrarelorShopAddressInfo { SenderName = "店铺发货人", SenderMobilePhone = "13900000000", SenderProvince = "上海", SenderCity = "上海市", SenderCountry = "青浦区", SenderAddr = "华新镇1号" });
-                senders.SelectedIndex = 0;
-                ((TextEdit)Field(dialog, "txtPrintStart")).Text = "880000001";
-                AnsweringMessageBoxes(() =>
+                WithScreen(screen =>
                 {
-                    Click(Field(dialog, "simpleButton1")); // 打印, then OK to 是否立刻打印 and to 打印任务成功提交
-                    for (int i = 0; i < 20 && dialog.Visible; i++) { Thread.Sleep(300); Application.DoEvents(); }
+                    var dialogTimer = new System.Windows.Forms.Timer { Interval = 2000 };
+                    dialogTimer.Tick += (a, b) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmNewPrintDataPTMD);
+                        if (dialog == null) return;
+                        dialogTimer.Stop();
+                        ChoosePrinterAndTemplate(dialog, "cmbPrinter", "cmbTemplate", "中通快递-默认");
+                        ((TextEdit)Field(dialog, "txtPrintStart")).Text = "880000001";
+                        AnsweringMessageBoxes(() =>
+                        {
+                            Click(Field(dialog, "simpleButton1")); // 打印, then OK to 是否立刻打印 and to 打印任务成功提交
+                            for (int i = 0; i < 20 && dialog.Visible; i++) { Thread.Sleep(300); Application.DoEvents(); }
+                        });
+                    };
+                    dialogTimer.Start();
+                    AnsweringMessageBoxes(() => Click(Field(screen, "brtnPrintPTMD"))); // 打印普通面单
                 });
-            });
+            }
+            finally
+            {
+                settings.Remove("CommonJudgeStates");
+                readOnly.SetValue(settings, true);
+            }
             string page = PrintedPage(started, "运单号=880000001");
             Assert.NotNull(page);
             Assert.Contains("寄件人姓名=店铺发货人", page);
