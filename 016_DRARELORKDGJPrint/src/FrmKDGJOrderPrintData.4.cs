@@ -272,6 +272,8 @@ namespace DRARELOR.KDGJPrint
                     {
                         // This program's send model holds no platform code.
                         OrderId = entity.Id.ToString(),
+                        // the local row id means nothing to the server: the order number names the order
+                        OrderCode = entity.OrderNumber,
                         StoreId = this.GetSourcePlatformName()
                     });
                 }

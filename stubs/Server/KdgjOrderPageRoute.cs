@@ -4,11 +4,15 @@
 // 2/3 已打印; SearchType 0 by conditions, 1 by order numbers, 2 by waybill numbers in MailNo; StartTime, EndTime, StoreId,
 // RecName, RecPhone, PageIndex, PageSize). It answers one page of the user's platform orders (the store of KdgjRoute,
 // kdgj/neworders/<user>.json, those in neither the recycle bin nor deleted) as the client's order-print entity, with
-// PrintStatus "1" (未打印) or "4" (已打印) and the user as creator. Every other action of that address is left to the other routes.
+// PrintStatus "1" (未打印), "4" (已打印) or "3" (已打印,已发货: shipped, then Status 3 finds it and 2 no longer) and the user as creator;
+// action=UpdateOrderSend (发货): data is the Base64 JSON list of the client's OrderSendModel; each order named by OrderCode (tid),
+// else OrderId (id), gets sendStatus "1" and sendDate; it answers status and msg "发货成功N条". Every other action of that
+// address is left to the other routes.
 using System;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -17,6 +21,8 @@ namespace StubServer
 {
     public class KdgjOrderPageRoute : IRoute
     {
+        private static readonly object SendLock = new object();
+
         public bool Handle(HttpListenerContext ctx, string body)
         {
             if (!ctx.Request.Url.AbsolutePath.Equals("/api/KDGJ/ZTOKDGJ", StringComparison.OrdinalIgnoreCase))
@@ -28,7 +34,7 @@ namespace StubServer
             {
                 form.Add(HttpUtility.ParseQueryString(body));
             }
-            if (form["action"] != "GetDrarelorOrderPageList" && form["action"] != "GetDrarelorOrdePlatForm")
+            if (form["action"] != "GetDrarelorOrderPageList" && form["action"] != "GetDrarelorOrdePlatForm" && form["action"] != "UpdateOrderSend")
             {
                 return false;
             }
@@ -45,9 +51,39 @@ namespace StubServer
                 Host.Reply(ctx, Answer(true, "", new JArray(platforms), 0));
                 return true;
             }
+            if (form["action"] == "UpdateOrderSend")
+            {
+                Host.Reply(ctx, Send(form["data"], user));
+                return true;
+            }
             JObject req = JObject.Parse(HttpUtility.UrlDecode(form["data"] ?? "{}"));
             Host.Reply(ctx, Page(req, KdgjRoute.Load("neworders", user), user));
             return true;
+        }
+
+        /// <summary>发货: marks the named orders of the user shipped.</summary>
+        private static string Send(string data, string user)
+        {
+            JArray items = JArray.Parse(string.IsNullOrEmpty(data) ? "[]" : Encoding.UTF8.GetString(Convert.FromBase64String(data)));
+            lock (SendLock)
+            {
+                JArray orders = KdgjRoute.Load("neworders", user);
+                int count = 0;
+                foreach (JObject item in items.OfType<JObject>())
+                {
+                    string code = (string)item["OrderCode"], id = (string)item["OrderId"];
+                    JObject order = orders.OfType<JObject>().Where(o => (string)o["enabled"] != "1" && (string)o["enabled"] != "2")
+                        .FirstOrDefault(o => !string.IsNullOrEmpty(code) ? (string)o["tid"] == code : (string)o["id"] == id);
+                    if (order != null)
+                    {
+                        order["sendStatus"] = "1";
+                        order["sendDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                        count++;
+                    }
+                }
+                KdgjRoute.Save("neworders", user, orders);
+                return Answer(count > 0, count > 0 ? "发货成功" + count + "条" : "没有可发货的订单", new JArray(), count);
+            }
         }
 
         private static string Page(JObject req, JArray orders, string user)
@@ -59,6 +95,7 @@ namespace StubServer
                 arg("SearchType") == "1" ? numbers.Contains((string)o["tid"])
                 : arg("SearchType") == "2" ? numbers.Contains((string)o["billCode"])
                 : ((string)o["printStatus"] == "3") == printed
+                  && (arg("Status") != "2" || (string)o["sendStatus"] != "1") && (arg("Status") != "3" || (string)o["sendStatus"] == "1")
                   && (arg("StoreId") == "" || (string)o["shopId"] == arg("StoreId"))
                   && (arg("StartTime") == "" || string.CompareOrdinal((string)o["createDate"] ?? "", arg("StartTime")) >= 0)
                   && (arg("EndTime") == "" || string.CompareOrdinal((string)o["createDate"] ?? "", arg("EndTime")) <= 0)
@@ -79,7 +116,7 @@ namespace StubServer
             return new JObject
             {
                 ["OrderNumber"] = f("tid"), ["BillCode"] = f("billCode"), ["BigPen"] = f("bigPen"),
-                ["PrintStatus"] = f("printStatus") == "3" ? "4" : "1",
+                ["PrintStatus"] = f("printStatus") != "3" ? "1" : f("sendStatus") == "1" ? "3" : "4",
                 ["SendMan"] = f("sendMan"), ["SendPhone"] = (string)o["sendMobile"] ?? f("sendPhone"), ["SendProvince"] = f("sendProvince"),
                 ["SendCity"] = f("sendCity"), ["SendCounty"] = f("sendCounty"), ["SendAddress"] = f("sendAddress"),
                 ["ReceiveMan"] = f("recMan"), ["ReceivePhone"] = (string)o["recMobile"] ?? f("recPhone"), ["ReceiveProvince"] = f("recProvince"),

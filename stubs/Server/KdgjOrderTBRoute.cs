@@ -5,7 +5,9 @@
 // printed, ORDER_STATUS as the marketplace's code, RECEIVE_*, SEND_*, ORDER_DATE, EXPRESS_NAME …) and the shop's id
 // StoreId; the sender of the Taobao shops is kdgj/tbsenders/<user>.json (one object, the client's ZpaAddressLibraryResult).
 // Actions: GetDrarelorTBOrderPageList (the query, paged), GetTaoBaoOrderInfoDetail, TBGetAdressInfo, UpdateTBOrderSend,
-// UpdateTBOrderBigPen, UpdateTBLineOrderPrint. Every other action of that address is left to KdgjRoute.
+// UpdateTBOrderBigPen, UpdateTBLineOrderPrint, and UpdateOrderPrint (the e-waybill dialog's 打印, OrderId = ORDER_NUMBER) where
+// it names a Taobao order of the user (else left to the other routes, as for the other order screens). Every other action
+// of that address is left to KdgjRoute.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -34,17 +36,21 @@ namespace StubServer
             }
             NameValueCollection form = KdgjRoute.ReadForm(ctx, body);
             string action = form["action"];
-            if (!Actions.Contains(action))
+            if (!Actions.Contains(action) && action != "UpdateOrderPrint")
             {
                 return false;
             }
             string user = KdgjRoute.UserOf(form);
+            JToken req = JToken.Parse(string.IsNullOrEmpty(form["data"]) ? "{}" : Encoding.UTF8.GetString(Convert.FromBase64String(form["data"])));
+            if (action == "UpdateOrderPrint" && (user == null || !Items(req).Any(i => Find(KdgjRoute.Load("tborders", user), (string)i["OrderId"]) != null)))
+            {
+                return false;
+            }
             if (user == null)
             {
                 Host.Reply(ctx, KdgjRoute.Result(false, "token过期,请重新登录", null));
                 return true;
             }
-            JToken req = JToken.Parse(string.IsNullOrEmpty(form["data"]) ? "{}" : Encoding.UTF8.GetString(Convert.FromBase64String(form["data"])));
             lock (Lock)
             {
                 Host.Reply(ctx, Answer(action, user, req));
@@ -89,9 +95,9 @@ namespace StubServer
                         KdgjRoute.Save("tborders", user, orders);
                         return KdgjRoute.Result(count > 0, "更新大头笔" + count + "条", null);
                     }
-                default: // UpdateTBLineOrderPrint
+                default: // UpdateTBLineOrderPrint, UpdateOrderPrint
                     {
-                        int count = Update(orders, req, "OrderCode", (order, item) =>
+                        int count = Update(orders, req, action == "UpdateOrderPrint" ? "OrderId" : "OrderCode", (order, item) =>
                         {
                             order["PRINT_STATUS"] = "2";
                             if (!string.IsNullOrEmpty((string)item["BillCode"]))
@@ -158,10 +164,15 @@ namespace StubServer
             return orders.FirstOrDefault(o => (string)o["ORDER_NUMBER"] == orderCode);
         }
 
+        private static JArray Items(JToken req)
+        {
+            return req as JArray ?? new JArray(req);
+        }
+
         private static int Update(JArray orders, JToken req, string key, Action<JToken, JToken> change)
         {
             int count = 0;
-            foreach (JToken item in req as JArray ?? new JArray(req))
+            foreach (JToken item in Items(req))
             {
                 JToken order = Find(orders, (string)item[key]);
                 if (order != null)

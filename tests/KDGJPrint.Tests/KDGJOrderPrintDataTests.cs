@@ -23,8 +23,27 @@ namespace KDGJPrint.Tests
             return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        /// <summary>Answers OK to each message box shown while the step runs (clicks its OK button).</summary>
+        private static void AnsweringMessageBoxes(Action step)
+        {
+            bool done = false;
+            var answerer = new System.Threading.Thread(() =>
+            {
+                while (!done)
+                {
+                    System.Threading.Thread.Sleep(700);
+                    foreach (string id in KdgjStart.Run("xdotool", "search --name ^OK$").Split('\n').Where(i => i.Trim().Length > 0))
+                    {
+                        KdgjStart.Run("xdotool", "mousemove --window " + id.Trim() + " 5 5 click 1");
+                    }
+                }
+            }) { IsBackground = true };
+            answerer.Start();
+            try { step(); } finally { done = true; }
+        }
+
         /// <summary>查询 by order numbers fetches them from the stand-in into the local order table and lists them; an order in the
-        /// recycle bin is not listed.</summary>
+        /// recycle bin is not listed. 发货 of a ticked order marks it shipped at the stand-in.</summary>
         [Fact]
         public void QueryListsTheStandInsOrders()
         {
@@ -45,6 +64,10 @@ namespace KDGJPrint.Tests
             string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
             BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
             typeof(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            // 发货 opens the database beside the program (Application.StartupPath, here the runner's)
+            FieldInfo billPrint = typeof(DRARELOR.KDGJPrint.Utilities.Helper.ConStrHelper).GetField("BillPrintConnectionString");
+            billPrint.GetValue(null);
+            billPrint.SetValue(null, "Data Source=" + db);
             using (var connection = new SQLiteConnection("Data Source=" + db))
             {
                 connection.Open();
@@ -79,6 +102,12 @@ namespace KDGJPrint.Tests
                         ((DevExpress.XtraEditors.SimpleButton)Field(screen, "simpleButton1")).PerformClick(); // 查询
                         var view = (GridView)Field(screen, "gridViewBills");
                         listed = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "订单号").ToString()).OrderBy(t => t).ToArray();
+                        for (int i = 0; i < view.RowCount; i++)
+                        {
+                            view.SetRowCellValue(i, "Check", view.GetRowCellValue(i, "订单号").ToString() == "T22");
+                        }
+                        ((DevExpress.XtraEditors.ComboBoxEdit)Field(screen, "cmbStoreName")).EditValue = "淘宝_S1";
+                        AnsweringMessageBoxes(() => screen.GetType().GetMethod("ToolStripButtonSend_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, null })); // 发货, OK
                     }
                     catch (Exception ex) { failure = ex; }
                     screen.Close();
@@ -88,6 +117,7 @@ namespace KDGJPrint.Tests
             Application.Run(screen);
             if (failure != null) throw new Exception("订单打印 query failed", failure);
             Assert.Equal(new[] { "T21", "T22" }, listed);
+            Assert.Equal(new[] { "T22" }, JArray.Parse(File.ReadAllText(orders)).Where(o => (string)o["sendStatus"] == "1").Select(o => (string)o["tid"]).ToArray());
         }
     }
 }

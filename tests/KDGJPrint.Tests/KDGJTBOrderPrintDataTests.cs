@@ -20,7 +20,8 @@ namespace KDGJPrint.Tests
     {
         /// <summary>
         /// 查询 with the screen's defaults (the first shop, 未打印, 买家已付款, the last 7 days) lists the shop's unprinted paid
-        /// orders of those days only, with the default sender filled in where the order has none.
+        /// orders of those days only, with the default sender filled in where the order has none. The e-waybill dialog's
+        /// print (FrmOrderPrintDataDZMD.UpdateOrderPrintState) marks the Taobao order printed at the stand-in.
         /// </summary>
         [Fact]
         public void QueryListsTheShopsUnprintedPaidOrdersOfTheLastWeek()
@@ -71,6 +72,9 @@ namespace KDGJPrint.Tests
                 Assert.Equal("王五", view.GetRowCellValue(0, "发件人姓名"));
                 form.Hide();
             }
+            string msg;
+            Assert.True(DRARELOR.KDGJPrint.CommonModule.Print.FrmOrderPrintDataDZMD.UpdateOrderPrintState(new System.Collections.Generic.List<DrarelorOrderPrintBillEntity> { new DrarelorOrderPrintBillEntity { OrderNumber = "TB1", BillCode = "75300000091" } }, "S1", out msg));
+            Assert.Equal("2", (string)JArray.Parse(File.ReadAllText(Path.Combine(kdgj, "tborders", "13800138000.json")))[0]["PRINT_STATUS"]);
         }
     }
 }
