@@ -47,6 +47,7 @@ namespace KDGJPrint.Tests
             setUp?.Invoke(Path.Combine(KdgjStart.Bin, "DataBase", "DRARELOR.KDGJBill.db"));
             Assert.NotNull(KdgjStart.WaitForWindow("登 录", 60));
             Thread.Sleep(2000);
+            KdgjStart.Run("xdotool", "mousemove --window " + KdgjStart.WaitForWindow("账号", 5, true) + " 100 10 click 1"); // focus: an earlier test's window may hold it
             KdgjStart.Run("xdotool", "type --delay 50 13800138000");
             KdgjStart.Run("xdotool", "key Tab");
             KdgjStart.Run("xdotool", "type --delay 50 123456");
