@@ -35,8 +35,7 @@ namespace KDGJPrint.Tests
             File.WriteAllText(Path.Combine(kdgj, "shopaddress", "13800138000.json"),
                 "[{\"SenderName\":\"张三\",\"SenderMobilePhone\":\"13800138000\",\"SenderProvince\":\"上海市\",\"SenderCity\":\"上海市\",\"SenderCountry\":\"浦东新区\",\"SenderAddr\":\"世纪大道1号\",\"SingleSource\":\"0\"}]");
             File.WriteAllText(Path.Combine(kdgj, "electronic", "13800138000.json"),
-                "[{\"Id\":\"1\",\"CompanyId\":\"K001\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"ExpressNo\":\"DRARELOR\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
-            File.Delete(Path.Combine(kdgj, "elecbills", "K001.json")); // numbers given out by earlier tests
+                "[{\"Id\":\"1\",\"CompanyId\":\"K003\",\"InterSecret\":\"secret\",\"OrderType\":\"1\",\"ExpressNo\":\"DRARELOR\",\"SiteCode\":\"02100\",\"SiteName\":\"上海网点\"}]");
             string orders = Path.Combine(kdgj, "neworders", "13800138000.json");
             var list = new JArray();
             foreach (var o in new[] { new[] { "H1", "1", "", "0" }, new[] { "H2", "2", "730000000021", "0" }, new[] { "H3", "3", "730000000022", "0" }, new[] { "H4", "1", "", "1" } })
