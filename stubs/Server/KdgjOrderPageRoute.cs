@@ -6,8 +6,10 @@
 // kdgj/neworders/<user>.json, those in neither the recycle bin nor deleted) as the client's order-print entity, with
 // PrintStatus "1" (未打印), "4" (已打印) or "3" (已打印,已发货: shipped, then Status 3 finds it and 2 no longer) and the user as creator;
 // action=UpdateOrderSend (发货): data is the Base64 JSON list of the client's OrderSendModel; each order named by OrderCode (tid),
-// else OrderId (id), gets sendStatus "1" and sendDate; it answers status and msg "发货成功N条". Every other action of that
-// address is left to the other routes.
+// else OrderId (id), gets sendStatus "1" and sendDate; it answers status and msg "发货成功N条";
+// action=UpdateOrderPrint (the print dialogs FrmOrderPrintDataPTMD/DZMD): data is the Base64 JSON list of the client's
+// OrderPrintModel; where OrderId names a platform order (tid) of the user, that order gets printStatus "3" and the BillCode
+// (else the call is left to the Taobao orders' route). Every other action of that address is left to the other routes.
 using System;
 using System.Collections.Specialized;
 using System.Linq;
@@ -34,11 +36,20 @@ namespace StubServer
             {
                 form.Add(HttpUtility.ParseQueryString(body));
             }
-            if (form["action"] != "GetDrarelorOrderPageList" && form["action"] != "GetDrarelorOrdePlatForm" && form["action"] != "UpdateOrderSend")
+            if (form["action"] != "GetDrarelorOrderPageList" && form["action"] != "GetDrarelorOrdePlatForm" && form["action"] != "UpdateOrderSend" && form["action"] != "UpdateOrderPrint")
             {
                 return false;
             }
             string user = KdgjRoute.UserOf(form);
+            if (form["action"] == "UpdateOrderPrint")
+            {
+                string printed = user == null ? null : Print(form["data"], user);
+                if (printed != null)
+                {
+                    Host.Reply(ctx, printed);
+                }
+                return printed != null;
+            }
             if (user == null)
             {
                 Host.Reply(ctx, Answer(false, "token过期,请重新登录", new JArray(), 0));
@@ -83,6 +94,33 @@ namespace StubServer
                 }
                 KdgjRoute.Save("neworders", user, orders);
                 return Answer(count > 0, count > 0 ? "发货成功" + count + "条" : "没有可发货的订单", new JArray(), count);
+            }
+        }
+
+        /// <summary>打印: marks the named platform orders of the user printed with their waybill numbers; null where none is the user's.</summary>
+        private static string Print(string data, string user)
+        {
+            JArray items = JArray.Parse(string.IsNullOrEmpty(data) ? "[]" : Encoding.UTF8.GetString(Convert.FromBase64String(data)));
+            lock (SendLock)
+            {
+                JArray orders = KdgjRoute.Load("neworders", user);
+                int count = 0;
+                foreach (JObject item in items.OfType<JObject>())
+                {
+                    JObject order = orders.OfType<JObject>().FirstOrDefault(o => (string)o["tid"] == (string)item["OrderId"] && (string)o["enabled"] != "1" && (string)o["enabled"] != "2");
+                    if (order != null)
+                    {
+                        order["printStatus"] = "3";
+                        order["billCode"] = (string)item["BillCode"];
+                        count++;
+                    }
+                }
+                if (count == 0)
+                {
+                    return null;
+                }
+                KdgjRoute.Save("neworders", user, orders);
+                return Answer(true, "打印成功" + count + "条", new JArray(), count);
             }
         }
 

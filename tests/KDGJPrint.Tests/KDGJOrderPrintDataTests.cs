@@ -43,7 +43,8 @@ namespace KDGJPrint.Tests
         }
 
         /// <summary>查询 by order numbers fetches them from the stand-in into the local order table and lists them; an order in the
-        /// recycle bin is not listed. 发货 of a ticked order marks it shipped at the stand-in.</summary>
+        /// recycle bin is not listed. 发货 of a ticked order marks it shipped at the stand-in; the print dialog's report of a printed
+        /// order marks it printed there, with its waybill number.</summary>
         [Fact]
         public void QueryListsTheStandInsOrders()
         {
@@ -118,6 +119,11 @@ namespace KDGJPrint.Tests
             if (failure != null) throw new Exception("订单打印 query failed", failure);
             Assert.Equal(new[] { "T21", "T22" }, listed);
             Assert.Equal(new[] { "T22" }, JArray.Parse(File.ReadAllText(orders)).Where(o => (string)o["sendStatus"] == "1").Select(o => (string)o["tid"]).ToArray());
+            string msg;
+            Assert.True(DRARELOR.KDGJPrint.CommonModule.Print.FrmOrderPrintDataPTMD.UpdateOrderPrintState(
+                new System.Collections.Generic.List<DRARELOR.KDGJPrint.Model.DrarelorOrderPrintBillEntity> { new DRARELOR.KDGJPrint.Model.DrarelorOrderPrintBillEntity { OrderNumber = "T21", BillCode = "75300000021" } }, "S1", out msg));
+            JToken printed = JArray.Parse(File.ReadAllText(orders)).First(o => (string)o["tid"] == "T21");
+            Assert.Equal("3 75300000021", printed["printStatus"] + " " + printed["billCode"]);
         }
     }
 }
