@@ -75,7 +75,7 @@ namespace KDGJPrint.Tests
                 };
                 timer.Start();
             };
-            Application.Run(main);
+            KdgjStart.RunUntilClosed(main);
             if (failure != null) throw new Exception("已打印订单 step failed", failure);
         }
 

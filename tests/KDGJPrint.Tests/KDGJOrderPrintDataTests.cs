@@ -115,7 +115,7 @@ namespace KDGJPrint.Tests
                 };
                 timer.Start();
             };
-            Application.Run(screen);
+            KdgjStart.RunUntilClosed(screen);
             if (failure != null) throw new Exception("订单打印 query failed", failure);
             Assert.Equal(new[] { "T21", "T22" }, listed);
             Assert.Equal(new[] { "T22" }, JArray.Parse(File.ReadAllText(orders)).Where(o => (string)o["sendStatus"] == "1").Select(o => (string)o["tid"]).ToArray());

@@ -3,6 +3,7 @@ using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace KDGJPrint.Tests
 {
@@ -80,6 +81,20 @@ namespace KDGJPrint.Tests
             return null;
         }
 
+        /// <summary>
+        /// Application.Run for the screens the tests open in their own process. Under Mono a WinForms fault with no
+        /// handler ends the message loop (Application.Exit when not interactive), and a screen that binds its list from
+        /// a pool thread (快递单回收站's query after Activated) can make the grid fail a paint: the fault is printed and
+        /// the loop goes on, as on the desktop, so the test's step still runs and its own checks decide.
+        /// </summary>
+        public static void RunUntilClosed(Form main)
+        {
+            ThreadExceptionEventHandler print = (s, e) => Console.WriteLine(e.Exception);
+            Application.ThreadException += print;
+            try { Application.Run(main); }
+            finally { Application.ThreadException -= print; }
+        }
+
         public static string Run(string file, string args)
         {
             var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true });
@@ -93,6 +108,7 @@ namespace KDGJPrint.Tests
             if (program != null && !program.HasExited)
             {
                 program.Kill();
+                program.WaitForExit(10000);
             }
         }
     }

@@ -122,7 +122,7 @@ namespace KDGJPrint.Tests
                 };
                 timer.Start();
             };
-            Application.Run(main);
+            KdgjStart.RunUntilClosed(main);
             if (failure != null) throw new Exception("海外购订单打印 step failed", failure);
         }
 

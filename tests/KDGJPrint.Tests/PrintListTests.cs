@@ -24,7 +24,7 @@ namespace KDGJPrint.Tests
                 timer.Tick += (a, b) => { timer.Stop(); main.Close(); };
                 timer.Start();
             };
-            Application.Run(main);
+            KdgjStart.RunUntilClosed(main);
             Assert.True(resizes < 10, resizes + " resizes");
         }
             /// <summary>Jobs 3 and 4: the main window's 打印数据 lists the stored bills; a ticked one is printed

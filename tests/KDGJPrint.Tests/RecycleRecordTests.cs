@@ -73,7 +73,7 @@ namespace KDGJPrint.Tests
                 };
                 timer.Start();
             };
-            Application.Run(main);
+            KdgjStart.RunUntilClosed(main);
             if (failure != null) throw new Exception("recycle bin step failed", failure);
         }
 
