@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Threading;
+using DRARELOR.KDGJPrint.Utilities.Helper;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
@@ -53,7 +54,7 @@ namespace KDGJPrint.Tests
             return value;
         }
 
-        /// <summary>新增本地订单: the receiver typed in and 保存并关闭 store a bill of the chosen shop, its area split into province/city/county.</summary>
+        /// <summary>新增本地订单: the receiver typed in and 保存并关闭 store a bill of the chosen shop, its area split into province/city/county, which 本地打印数据 lists.</summary>
         [Fact]
         public void AddLocalBillIsStored()
         {
@@ -77,6 +78,7 @@ namespace KDGJPrint.Tests
                 KdgjStart.Run("xdotool", "mousemove --window " + dialog + " 310 420 click 1");
                 Assert.Equal("HZ", WaitFor("SELECT RECEIVE_CITY FROM DRARELOR_PRINT_BILL WHERE RECEIVE_MAN = 'Wang5'", "HZ"));
                 Assert.Equal("S001", Query("SELECT SURPLUS2 FROM DRARELOR_PRINT_BILL WHERE RECEIVE_MAN = 'Wang5'"));
+                Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrCountLocalDrarelorBillPrinter, " RECEIVE_MAN = 'Wang5' ", PubConstant.BillSourceNameZL))); // listed there
                 KdgjStart.Run("xdotool", "key Return");
             }
         }

@@ -163,36 +163,6 @@ namespace KDGJPrint.Tests
             }
         }
     
-        /// <summary>本地打印数据: a bill added with 新增本地订单 (FrmAddDrarelorBillLocalData) is one the screen lists.</summary>
-        [Fact]
-        public void LocalBillAddedIsListed()
-        {
-            using (var start = new KdgjStart())
-            {
-                string main = LogOn(start);
-                string shops = Path.Combine(StubServer.Host.DataDir, "kdgj", "shops");
-                Directory.CreateDirectory(shops);
-                File.WriteAllText(Path.Combine(shops, "13800138000.json"), "[{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S1\",\"ShopName\":\"测试店\"}]");
-                Thread.Sleep(8000);
-                // 本地打印数据, 新增本地订单; name, phone, address, the area from its list; 保存并关闭, then the closing question
-                foreach (string step in new[] { "780 54", "118 222", "379 95:ZhangSan", "614 95:13900000001", "510 151:Wensan Road 1", "705 123", "353 300", "533 436" })
-                {
-                    string[] parts = step.Split(':');
-                    KdgjStart.Run("xdotool", "mousemove --window " + main + " " + parts[0] + " click 1");
-                    Thread.Sleep(step == "780 54" || step == "118 222" ? 5000 : 1500);
-                    if (parts.Length > 1) KdgjStart.Run("xdotool", "type --delay 30 \"" + parts[1] + "\"");
-                }
-                KdgjStart.Run("xdotool", "key Return");
-                string listed = null;
-                for (int i = 0; i < 10 && listed != "1"; i++)
-                {
-                    Thread.Sleep(1000);
-                    listed = Query(string.Format(SqlStrHelper.CmdStrCountLocalDrarelorBillPrinter, " RECEIVE_MAN = 'ZhangSan' ", PubConstant.BillSourceNameZL));
-                }
-                Assert.Equal("1", listed);
-            }
-        }
-    
         /// <summary>已打印订单's query: the printed orders only (not the unprinted, recycled or deleted ones), with an order
         /// printed from 下单 (uploaded as printed) among them.</summary>
         [Fact]
