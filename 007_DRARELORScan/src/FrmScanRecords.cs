@@ -69,6 +69,9 @@ namespace DRARELOR.Scan
             {
                 LogUtil.WriteException(ex);
             }
+            //每种扫描的列不同：先去掉上一次查询的列，再按本次的表生成
+            gridControlScanRecords.DataSource = null;
+            gridViewScanRecords.Columns.Clear();
             gridControlScanRecords.DataSource = dt;
             gridViewScanRecords.Columns["运单编号"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
             gridViewScanRecords.Columns["运单编号"].SummaryItem.DisplayFormat = "总计：{0}";

@@ -136,10 +136,10 @@ namespace DRARELOR.Scan.Client.ScanForm
                     ScanSiteID = model.ScanSiteID,
                     UserCode = courier?.Item1,
                     Weight = weight,
-                    Status = (int)BillStatus.Unknown,
+                    Status = (int)BillStatus.Ready,
                     Id = ScanService.CreateId(),
                 };
-                view = new BillView { UserName = courier?.Item2 ?? "", Result = ResultKinds.放行单号, Status = BillStatus.Unknown };
+                view = new BillView { UserName = courier?.Item2 ?? "", Result = ResultKinds.放行单号, Status = BillStatus.Ready };
                 view.Copy(bill);
                 DataService.Add(view);
                 ScanService.AddToQueue(bill);

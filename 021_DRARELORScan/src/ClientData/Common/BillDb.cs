@@ -593,7 +593,8 @@ namespace DRARELOR.Scan.ClientData.Common
                                         Object v = null;
                                         try
                                         {
-                                            v = ss[i].ChangeType(pi.PropertyType);
+                                            // CsvFile writes a long number with a tab before it (so a spreadsheet keeps it text)
+                                            v = ss[i].TrimStart('\t').ChangeType(pi.PropertyType);
                                         }
                                         catch (Exception ex)
                                         {

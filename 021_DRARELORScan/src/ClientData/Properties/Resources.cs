@@ -3,7 +3,7 @@ using System.Drawing;
 namespace DRARELOR.Scan.ClientData.Properties
 {
     /// <summary>
-    /// 界面图片资源。原图没有随代码提供：每个都是空白占位图。
+    /// 界面图片资源。原图没有随代码提供：每个都是空白占位图，展开导航栏的 expand_right 是画出的 “>>”。
     /// </summary>
     public static class Resources
     {
@@ -25,7 +25,17 @@ namespace DRARELOR.Scan.ClientData.Properties
 
         public static Bitmap dispatch => Blank();
 
-        public static Bitmap expand_right => Blank();
+        public static Bitmap expand_right
+        {
+            get
+            {
+                var b = new Bitmap(32, 32);
+                using (var g = Graphics.FromImage(b))
+                using (var pen = new Pen(Color.White, 3))
+                    foreach (var x in new[] { 8, 16 }) g.DrawLines(pen, new[] { new Point(x, 8), new Point(x + 8, 16), new Point(x, 24) });
+                return b;
+            }
+        }
 
         public static Bitmap image_close => Blank();
 
