@@ -231,6 +231,7 @@ namespace grproLib
             }
             string file = Path.Combine(SpoolFolder, string.Format("{0}-{1}-{2:yyyyMMddHHmmssfff}-{3}.txt", kind, printerName, DateTime.Now, Guid.NewGuid().ToString("N").Substring(0, 6)));
             File.WriteAllText(file, job.ToString(), Encoding.UTF8);
+            records.Clear();
         }
     }
 }

@@ -95,7 +95,7 @@ namespace KDGJPrint.Tests
 
         /// <summary>Opens 海外购订单打印 from a main window as its ribbon item does, lists the shop's orders (查询), ticks them all,
         /// runs the step, then closes.</summary>
-        private static void WithScreen(Action<Form> step)
+        private static void WithScreen(Action<Form> step, int rows = 1)
         {
             string shops = Path.Combine(StubServer.Host.DataDir, "kdgj", "shops");
             Directory.CreateDirectory(shops);
@@ -113,8 +113,8 @@ namespace KDGJPrint.Tests
                     {
                         AnsweringMessageBoxes(() => Click(Field(screen, "simpleButton1"))); // 查询
                         var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(screen, "gridViewBills");
-                        Assert.Equal(1, view.RowCount);
-                        view.SetRowCellValue(0, view.Columns["Check"], true);
+                        Assert.Equal(rows, view.RowCount);
+                        for (int i = 0; i < rows; i++) view.SetRowCellValue(i, view.Columns["Check"], true);
                         step(screen);
                     }
                     catch (Exception ex) { failure = ex; }
@@ -137,17 +137,17 @@ namespace KDGJPrint.Tests
             templates.SelectedItem = template;
         }
 
-        /// <summary>打印电子面单 on 海外购订单打印: the ticked order, which has its e-waybill number, is marked printed at the
-        /// stand-in and its page (with that number) goes to the printer.</summary>
+        /// <summary>打印电子面单 on 海外购订单打印: the ticked orders, which have their e-waybill numbers, are marked printed at the
+        /// stand-in and each order's page (with its number) goes to the printer as a job of its own.</summary>
         [Fact]
         public void ElecBillDialogPrintsTheTickedOrder()
         {
-            SignInWithOrders(new JArray(new JObject
+            SignInWithOrders(new JArray(new[] { "20", "21" }.Select(n => new JObject
             {
-                ["id"] = "P20", ["tid"] = "T20", ["recMan"] = "王五", ["billCode"] = "75300000020", ["bigpen"] = "上海 001", ["printStatus"] = "2",
+                ["id"] = "P" + n, ["tid"] = "T" + n, ["recMan"] = "王五", ["billCode"] = "753000000" + n, ["bigpen"] = "上海 001", ["printStatus"] = "2",
                 ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "0", ["businessType"] = "1", ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
                 ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
-            }));
+            })));
             DateTime started = DateTime.Now.AddSeconds(-1);
             WithScreen(screen =>
             {
@@ -163,8 +163,8 @@ namespace KDGJPrint.Tests
                 };
                 dialogTimer.Start();
                 AnsweringMessageBoxes(() => Click(Field(screen, "brtnPrintDZMD"))); // 打印电子面单
-            });
-            Assert.NotNull(PrintedPage(started, "运单号=75300000020"));
+            }, 2);
+            Assert.All(new[] { "75300000020", "75300000021" }, n => Assert.Single(PrintedPage(started, "运单号=" + n).Split(new[] { "运单号=" }, StringSplitOptions.None).Skip(1)));
             Assert.Equal("3", (string)StoredOrder("T20")["printStatus"]);
         }
 

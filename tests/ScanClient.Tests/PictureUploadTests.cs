@@ -23,9 +23,10 @@ namespace ScanClient.Tests
             var folder = Path.Combine(Path.GetTempPath(), "elbeza-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             var codes = new[] { "70012345671", "70012345672" }.Select(b => BillCodeRegexUtil.getValidateBillCode(b + "0")).ToArray();
-            foreach (var code in codes)
+            // a .bmp and a .jpg (a .jpg goes through the native picture decrypter first)
+            for (int i = 0; i < codes.Length; i++)
                 using (var picture = new Bitmap(64, 48))
-                    picture.Save(Path.Combine(folder, code + ".bmp"), ImageFormat.Bmp);
+                    picture.Save(Path.Combine(folder, codes[i] + (i == 0 ? ".bmp" : ".jpg")), i == 0 ? ImageFormat.Bmp : ImageFormat.Jpeg);
 
             // The device ElbeZa uploads as: the scan client's settings after its device sign-up (Config/Client.config).
             var setting = XmlConfig<Setting>.Current;
