@@ -31,8 +31,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             }
             else
             {
-                // a new bill is kept locally, not yet uploaded (Surplus3 "1", upload sets "2"), under its creator:
-                // the bills 本地打印数据 lists
+                // a new bill is kept locally, not yet uploaded (Surplus3 "1", upload sets "2"), with the user's code as
+                // creator (the log-on sets none, so it stays empty)
                 entity.Surplus3 = "1";
                 entity.CreateUserName = BaseSystemInfo.UserInfo.Code;
                 entity.CreateOn = DateTime.Now;
