@@ -272,6 +272,7 @@ namespace DRARELOR.WayBill
                 bill.CREATESITEID = bill.SEND_SITE_ID;
                 bill.CREATEUSERNAME = user.RealName;
                 bill.CREATEUSERNAMEID = decimal.TryParse(user.Id, out id) ? id : 0;
+                bill.CreateOn = DateTime.Now;
                 bill.SEND_PROVI_ID = CommonValidate.GetAreaId(bill.SEND_PROVINCE, null);
                 bill.SEND_CITY_ID = CommonValidate.GetAreaId(bill.SEND_CITY, null);
                 bill.SEND_COU_ID = CommonValidate.GetAreaId(bill.SEND_COUNTY, null);

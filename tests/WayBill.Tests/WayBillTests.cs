@@ -179,7 +179,8 @@ namespace WayBill.Tests
             }
             Assert.Equal(new[] { "750000000001" }, imported.Select(b => b.BILL_CODE));
             Assert.Equal(new[] { "123" }, errors.Select(e => e.BillCode));
-            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '750000000001' AND TRAN_FEE = 10"));
+            // stored with the creation time a typed bill gets (删除 reads its date)
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '750000000001' AND TRAN_FEE = 10 AND date(CREATEON) = date('now','localtime')"));
             Assert.True(BillHelper.DeleteBills(new[] { "750000000001" }));
         }
 
@@ -406,6 +407,34 @@ namespace WayBill.Tests
             Assert.True(BillHelper.DeleteBills(new[] { "760000000001" }));
         }
 
+        /// <summary>导入运单 (保存数据): of a filled template, the good row is stored and the row whose bill code breaks the rule is
+        /// listed in the error window (错误信息) once the codes have been checked.</summary>
+        [Fact]
+        public void ImportTemplate_RejectedRowIsListedInTheErrorWindow()
+        {
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "ImportBill.xls");
+            string[] header = ExcelHelper.ExcelToDataTableSheetIndex(template, 0, 0).Columns.Cast<DataColumn>().Select(c => c.Caption).ToArray();
+            string[] row = { "", "", "1", "王五", "13700000000", "上海", "上海市", "徐汇区", "漕溪路200号", "赵六", "13600000000", "北京", "北京市", "海淀区", "中关村大街2号", "文件", "1", "10" };
+            string file = Workbook("errors", header, 3, new[] { "760000000002" }.Concat(row.Skip(1)).ToArray(), new[] { "12AB" }.Concat(row.Skip(1)).ToArray());
+            FrmImportError shown = null;
+            using (var form = new FrmImportData())
+            {
+                IntPtr handle = form.Handle;
+                ((System.Windows.Forms.Control)Field(form, "filePathEdit")).Text = file;
+                Click(form, "OnImportClick");
+                for (DateTime until = DateTime.Now.AddSeconds(30); shown == null && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    shown = System.Windows.Forms.Application.OpenForms.OfType<FrmImportError>().FirstOrDefault();
+                }
+                Assert.NotNull(shown);
+                Assert.True(shown.Visible);
+                Assert.Equal(new[] { "12AB" }, shown.ErrorList.Select(e => e.BillCode));
+                shown.Close();
+            }
+            Assert.True(BillHelper.DeleteBills(new[] { "760000000002" }));
+        }
+
         /// <summary>导入打印数据: a workbook with the header the import lists is read with those column names and its row
         /// imported as a bill.</summary>
         [Fact]
@@ -451,17 +480,23 @@ namespace WayBill.Tests
             Assert.Contains("710000000021", page);
             Assert.Contains("710000000022", page);
         }
-        /// <summary>导入客户运单: a workbook of the template its 帮助 writes (the columns the import reads by name) is imported
-        /// as bills.</summary>
+        /// <summary>导入客户运单: the order workbook 快递管家 exports (订单补打's 导出: an .xlsx workbook under an .xls name), which
+        /// the import's opening notice asks for, is read and imported by its column names.</summary>
         [Fact]
-        public void CustomerImport_WorkbookOfItsTemplateIsImported()
+        public void CustomerImport_OrdersExportedByKdgjAreImported()
         {
-            string file = Path.Combine(Dir, "customer.xls");
-            DRARELOR.WayBill.Manager.RefBillManageApplication.GenerateImportBillExcelTemplate("ImportBill", file);
-            string[] header = ExcelHelper.ExcelToDataTableSheetIndex(file, 0, 0).Columns.Cast<DataColumn>().Select(c => c.Caption).ToArray();
-            file = Workbook("customer", header, 1,
-                new[] { "780000000041", "普通订单", "王五", "13700000000", "上海", "上海市", "徐汇区", "漕溪路200号", "赵六", "13600000000", "北京", "北京市", "海淀区", "中关村大街2号", "文件" });
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            var order = new DRARELOR.KDGJPrint.Model.DrarelorNewOrderPrintBillEntity
+            {
+                TID = "T41", BILL_CODE = "780000000041", SEND_MAN = "王五", SEND_MOBILE = "13700000000", SEND_PROVINCE = "上海", SEND_CITY = "上海市",
+                SEND_COUNTY = "徐汇区", SEND_ADDRESS = "漕溪路200号", REC_MAN = "赵六", REC_MOBILE = "13600000000", REC_PROVINCE = "北京", REC_CITY = "北京市",
+                REC_COUNTY = "海淀区", REC_ADDRESS = "中关村大街2号"
+            };
+            DRARELOR.KDGJPrint.Utilities.ExcelHlHepers.getSelectServiceTable("客户运单", null, -1, null, null, new List<DRARELOR.KDGJPrint.Model.DrarelorNewOrderPrintBillEntity> { order });
+            string file = Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ZTOKHPrint"), "客户运单*", SearchOption.AllDirectories)
+                .Single(f => File.GetLastWriteTime(f) >= started);
             DataTable rows = ExcelHelper.ExcelToDataTable(file, 30, 0, 1);
+            File.Delete(file);
             var imported = new List<DRARELOR_BILLEntityExtend>();
             var errors = new List<ApplicationErrorInfo>();
             using (var form = new FrmImportDataDRARELORCustomer())
@@ -469,7 +504,7 @@ namespace WayBill.Tests
                 form.ImportToLocal(rows, ref imported, ref errors);
             }
             Assert.Empty(errors.Select(e => e.ErrorInfo));
-            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '780000000041' AND RECEIVE_CITY = '北京市' AND GOODS_NAME = '文件'"));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '780000000041' AND RECEIVE_CITY = '北京市' AND SEND_MAN = '王五'"));
             Assert.True(BillHelper.DeleteBills(new[] { "780000000041" }));
         }
     }

@@ -19,9 +19,7 @@ namespace DRARELOR.WayBill.Utilities
             IWorkbook workbook;
             using (var fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                workbook = Path.GetExtension(fileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase)
-                    ? (IWorkbook)new XSSFWorkbook(fs)
-                    : new HSSFWorkbook(fs);
+                workbook = WorkbookFactory.Create(fs);
             }
             ISheet sheet = workbook.GetSheetAt(sheetIndex);
             IRow header = sheet == null ? null : sheet.GetRow(headerRowIndex);

@@ -38,13 +38,10 @@ namespace DRARELOR.WayBill.Utilities
             // still holds it open.
             using (FileStream fs = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))//FileShare.ReadWrite允许其他程序读取或写入
             {
-                if (fileType == ".xls")
+                // Opened by content: 快递管家's export writes an .xlsx workbook under an .xls name.
+                if (fileType == ".xls" || fileType == ".xlsx")
                 {
-                    workbook = new HSSFWorkbook(fs);
-                }
-                else if (fileType == ".xlsx")
-                {
-                    workbook = new XSSFWorkbook(fs);
+                    workbook = WorkbookFactory.Create(fs);
                 }
             }
             ISheet sheet = workbook == null ? null : workbook.GetSheetAt(sheetIndex);
