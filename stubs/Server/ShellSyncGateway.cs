@@ -16,7 +16,7 @@ namespace StubServer
         private const string Prefix = "cyvavik.synchronous.";
 
         /// <summary>The tables Synchronous counts (its name without "_") and the method that pulls each.</summary>
-        private static readonly Dictionary<string, string> TableMethods = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        internal static readonly Dictionary<string, string> TableMethods = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "ItemsFastType", "itemsfasttype" }, { "ItemsGoodsType", "itemsgoodstype" }, { "ItemsDrarelorArea", "itemsztoarea" },
             { "ItemsDrarelorClass", "itemsztoclass" }, { "ItemsProblemType", "itemsproblemtype" }, { "ItemsScanType", "itemsscantype" },

@@ -1,7 +1,8 @@
 // Stand-in for the back-end pages that the web-subsystem shell (002) and TruckWeight (024) call:
 // - WebAPIV42/API/Synchronous/GetTopLimitTable: the next rows (at most topLimit, by MODIFIEDON) of a table kept in the
-//   store as DataDir/sync/<tablename in lower case>.json (a JSON array of rows, as ShellSyncGateway keeps them), modified
-//   after modifiedOn (a row without MODIFIEDON is in every pull, as in ShellSyncGateway);
+//   store as DataDir/sync/<tablename in lower case>.json (a JSON array of rows, as ShellSyncGateway keeps them; where that
+//   file is missing, the file ShellSyncGateway serves the table from), modified after modifiedOn (a row without
+//   MODIFIEDON is in every pull, as in ShellSyncGateway);
 // - UserCenterV42/PermissionService.ashx IsAuthorizedByUser: true ("denied") when DataDir/permissions.json
 //   ({"<user id>": [codes]}) gives the user the asked permission code (e.g. "OA.Deny"), else false.
 using System;
@@ -38,7 +39,10 @@ namespace StubServer
 
         private static JArray TopLimitTable(string tableName, string modifiedOn, string topLimit)
         {
-            string file = Path.Combine(Host.DataDir, "sync", Path.GetFileName(tableName ?? "").ToLowerInvariant() + ".json");
+            string name = Path.GetFileName(tableName ?? "").ToLowerInvariant();
+            string file = Path.Combine(Host.DataDir, "sync", name + ".json");
+            // a table published for the shells' gateway sync under its method name (ItemsDrarelorClass: itemsztoclass) is served from that file
+            if (!File.Exists(file) && ShellSyncGateway.TableMethods.TryGetValue(name.Replace("_", ""), out string method)) file = Path.Combine(Host.DataDir, "sync", method + ".json");
             if (!File.Exists(file)) return new JArray();
             DateTime? after = DateTime.TryParse(modifiedOn, out DateTime t) ? t : (DateTime?)null;
             int limit = int.TryParse(topLimit, out int n) && n > 0 ? n : 200;

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DotNet.Utilities;
@@ -66,6 +68,42 @@ namespace TelmeRen.Tests
 
             Assert.Equal(1, rows);
             Assert.Equal("沪A00002", Scalar(truckDb, "SELECT TRUCK_NUMBER FROM DRARELOR_TRUCK"));
+        }
+
+        [Fact]
+        public void SyncFillsTheShiftTableFromThePublishedShifts()
+        {
+            string userCenter = CreateDb("DRARELOR.UserCenter");
+            string sync = Path.Combine(Dir, "ServerData", "sync");
+            Directory.CreateDirectory(sync);
+            File.WriteAllText(Path.Combine(sync, "itemsztoclass.json"), "[{\"ID\":1,\"ITEMCODE\":\"1\",\"ITEMNAME\":\"一班\",\"ITEMVALUE\":\"1\",\"ENABLED\":1}]");
+
+            Synchronous.SynchronousTable(BaseSystemInfo.WebHost + "WebAPIV42/API/Synchronous/GetTopLimitTable", "UserCenter", "ItemsDrarelorClass",
+                new[] { "Id" }, new DateTime(2014, 1, 1), CurrentDbType.SQLite, userCenter, "ItemsDrarelorClass", 200, true);
+
+            Assert.Equal("一班", Scalar(userCenter, "SELECT ITEMNAME FROM ItemsDrarelorClass"));
+        }
+
+        [Fact]
+        public void MenuChecksChangeTheRibbonOnTheWindowsThread()
+        {
+            var threads = new List<int>();
+            using (var form = new FrmRibbonMain())
+            {
+                form.Show();
+                Action<Control> hook = null;
+                hook = c =>
+                {
+                    if (c is ToolStrip strip)
+                        foreach (ToolStripItem item in strip.Items) item.EnabledChanged += (s, e) => { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                    foreach (Control child in c.Controls) hook(child);
+                };
+                hook(form);
+                form.CheckMenu();
+                for (DateTime end = DateTime.Now.AddSeconds(3); DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
+            }
+            Assert.NotEmpty(threads);
+            Assert.All(threads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
         }
 
         [Fact]

@@ -133,7 +133,16 @@ namespace DevExpress.XtraBars
             if (v is ToolStripMenuItem mi && !string.IsNullOrEmpty(ShortcutKeyDisplayString)) mi.ShortcutKeyDisplayString = ShortcutKeyDisplayString;
         }
 
-        protected void UpdateViews() { foreach (var v in Views.ToArray()) ApplyTo(v); }
+        /// <summary>Shows the item's state on its views, each on its bar's thread (a change may come from another thread).</summary>
+        protected void UpdateViews()
+        {
+            foreach (var v in Views.ToArray())
+            {
+                Control bar = v.Owner;
+                if (bar != null && bar.IsHandleCreated && bar.InvokeRequired) bar.BeginInvoke((Action)(() => ApplyTo(v)));
+                else ApplyTo(v);
+            }
+        }
     }
 
     public class BarItemImageOptions

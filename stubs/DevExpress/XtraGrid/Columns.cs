@@ -200,7 +200,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value < -1 ? -1 : value; OnChanged(); } }
-        public int Width { get { return GridColumnControl?.Width ?? width; } set { width = value; if (GridColumnControl != null && value > 0) GridColumnControl.Width = value; } }
+        public int Width { get { return GridColumnControl?.Width ?? width; } set { width = value; if (GridColumnControl != null && value > 0) GridColumnControl.Width = Math.Max(value, GridColumnControl.MinimumWidth); } }
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
         public int VisibleWidth { get { return Width; } }
