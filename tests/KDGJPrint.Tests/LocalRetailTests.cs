@@ -78,7 +78,8 @@ namespace KDGJPrint.Tests
                 KdgjStart.Run("xdotool", "mousemove --window " + dialog + " 310 420 click 1");
                 Assert.Equal("HZ", WaitFor("SELECT RECEIVE_CITY FROM DRARELOR_PRINT_BILL WHERE RECEIVE_MAN = 'Wang5'", "HZ"));
                 Assert.Equal("S001", Query("SELECT SURPLUS2 FROM DRARELOR_PRINT_BILL WHERE RECEIVE_MAN = 'Wang5'"));
-                Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrCountLocalDrarelorBillPrinter, " RECEIVE_MAN = 'Wang5' ", PubConstant.BillSourceNameZL))); // listed there
+                // listed there: under the program's user code, which its log-on leaves empty (not this process's BaseSystemInfo, which other tests set)
+                Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrCountLocalDrarelorBillPrinter, " RECEIVE_MAN = 'Wang5' ", "")));
                 KdgjStart.Run("xdotool", "key Return");
             }
         }
