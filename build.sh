@@ -24,7 +24,7 @@ for dll in "${dlls[@]}"; do  # one process per test assembly: WinForms and nativ
     kill -0 $pid 2>/dev/null || break; sleep 1
   done
   kill -0 $pid 2>/dev/null && pkill -KILL -s $pid
-  wait $pid; rc=$?
+  wait $pid
   # its summary then comes from the tests it reported finished and failed
   if ! grep -qE '^ +[^ ].*Total: +[0-9]+' "$log.one" && grep -qE '^  Finished: ' "$log.one"; then
     n=$(grep -c '\[FINISHED\]' "$log.one"); f=$(grep -c '\[FAIL\]' "$log.one"); s=$(grep -c '\[SKIP\]' "$log.one")
@@ -32,7 +32,7 @@ for dll in "${dlls[@]}"; do  # one process per test assembly: WinForms and nativ
   fi
   cat "$log.one"; cat "$log.one" >> "$log"
   # a runner that died before its summary counts as one failure
-  grep -qE '^ +[^ ].*Total: +[0-9]+' "$log.one" || { [ $rc -ne 0 ] && echo "   $(basename "$dll" .dll)  Total: 1, Errors: 1, Failed: 0, Skipped: 0" >> "$log"; }
+  grep -qE '^ +[^ ].*Total: +[0-9]+' "$log.one" || { echo "   $(basename "$dll" .dll)  Total: 1, Errors: 1, Failed: 0, Skipped: 0" >> "$log"; }
 done
 total=0; failed=0; skipped=0
 while read -r t f e s; do total=$((total+t)); failed=$((failed+f+e)); skipped=$((skipped+s)); done < <(

@@ -626,7 +626,9 @@ namespace ScanClient.Tests
                 for (var i = 0; i < 100 && form.DataService.GetView().Count(v => v.Result == ResultKinds.Ok) < 2; i++) { Thread.Sleep(200); Application.DoEvents(); }
                 Assert.Equal(2, form.DataService.GetView().Count(v => v.Result == ResultKinds.Ok));
 
-                // The user picks the file in the save dialog, then confirms the 导出成功 box.
+                // The user picks the file in the save dialog (Mono's opens on the user's Desktop and refuses to save while that
+                // folder is missing, as it is on a bare test machine), then confirms the 导出成功 box.
+                Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Desktop"));
                 var dialogs = new System.Windows.Forms.Timer { Interval = 200 };
                 dialogs.Tick += (s, e) =>
                 {
