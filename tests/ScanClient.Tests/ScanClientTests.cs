@@ -598,7 +598,7 @@ namespace ScanClient.Tests
 
         /// <summary>
         /// 导出 (nav bar) with two scans uploaded on the open 退件扫描 screen: both are written, with their kind, to the file
-        /// the user picks in the save dialog.
+        /// the user picks in the save dialog, each value under its header.
         /// </summary>
         [Fact]
         public void Export_UploadedScansOfTheOpenScreenGoToThePickedFile()
@@ -645,8 +645,10 @@ namespace ScanClient.Tests
                 try { typeof(MainFormNew).GetMethod("NaviBarPro_Cus_ExportClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null); }
                 finally { dialogs.Stop(); dialogs.Dispose(); }
             }
-            var rows = File.ReadAllLines(file).Skip(1).Select(l => l.Split(',')).ToArray();
-            Assert.Equal(codes.OrderBy(c => c), rows.Select(r => r.First(c => c.Trim().Length == 12).Trim()).OrderBy(c => c));
+            var lines = File.ReadAllLines(file).Select(l => l.Split(',')).ToArray();
+            var rows = lines.Skip(1).ToArray();
+            Assert.All(rows, r => Assert.Equal(lines[0].Length, r.Length));
+            Assert.Equal(codes.OrderBy(c => c), rows.Select(r => r[Array.IndexOf(lines[0], "运单号")].Trim()).OrderBy(c => c));
             Assert.All(rows, r => Assert.Contains("退件", r));
         }
 

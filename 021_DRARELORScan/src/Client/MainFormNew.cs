@@ -799,7 +799,7 @@ namespace DRARELOR.Scan.Client
                     path = save.FileName;
 
                     // Encoding.Default on .NET Framework is the system ANSI code page, not UTF-8.
-                    using (var csv = new CsvFile(path, true) { Encoding = Encoding.Default })
+                    using (var csv = new ExportCsvFile(path) { Encoding = Encoding.Default })
                     {
 
                         var dheaders = new Dictionary<string, string>();
@@ -895,6 +895,13 @@ namespace DRARELOR.Scan.Client
                 }
             }
 
+        }
+
+        /// <summary>CsvFile leaves out the separators of a line's leading empty fields (the export's blank Filter and Repeat).</summary>
+        private class ExportCsvFile : CsvFile
+        {
+            public ExportCsvFile(string file) : base(file, true) { }
+            protected override string BuildLine(IEnumerable<object> line) => new string(Separator, line.TakeWhile(v => v + "" == "").Count()) + base.BuildLine(line.SkipWhile(v => v + "" == ""));
         }
 
         private void ucNaviBarPro1_Cus_FeedbackClick()
