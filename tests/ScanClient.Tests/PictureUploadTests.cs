@@ -48,11 +48,13 @@ namespace ScanClient.Tests
 
         private void Upload(string folder, string[] codes)
         {
-            // The test config's channel address and Venus key (under Mono the in-process stand-in's first HttpUtility call
-            // empties appSettings).
-            var config = ConfigurationManager.OpenExeConfiguration(typeof(PictureUploadTests).Assembly.Location).AppSettings.Settings;
-            foreach (string name in config.AllKeys)
-                if (ConfigurationManager.AppSettings[name] == null) ConfigurationManager.AppSettings.Set(name, config[name].Value);
+            // ElbeZa's own settings (its ElbeZa.exe.config, copied here): the Venus key, and the channel address moved to the
+            // stand-in's port here. (Under Mono, once System.Web's HttpRuntime is touched in the runner's own AppDomain, as
+            // NewLife does, appSettings read empty.)
+            var file = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ElbeZa.exe.config") };
+            var config = ConfigurationManager.OpenMappedExeConfiguration(file, ConfigurationUserLevel.None).AppSettings.Settings;
+            ConfigurationManager.AppSettings.Set("VenusPublicKey", config["VenusPublicKey"]?.Value);
+            ConfigurationManager.AppSettings.Set("Server.local", config["Server.local"]?.Value.Replace(":8765/", ":" + ScanClientFixture.Port + "/"));
             // As MainViewModel does: the provider, the chosen folder saved, a pass over it counting what was uploaded.
             var provider = new PictureUploadProvider(false);
             provider.SaveUploadSetting(folder);
