@@ -906,7 +906,7 @@ namespace DRARELOR.WayBill
             this.SaveButton.Size = new System.Drawing.Size(94, 22);
             this.SaveButton.TabIndex = 857;
             this.SaveButton.TabStop = false;
-            this.SaveButton.Text = "";
+            this.SaveButton.Text = "保存本地(&S)";
             this.SaveButton.Click += new System.EventHandler(this.SaveBigGoods);
             // 
             // freightLabel
@@ -916,7 +916,7 @@ namespace DRARELOR.WayBill
             this.freightLabel.Name = "lblSaveInfo";
             this.freightLabel.Size = new System.Drawing.Size(117, 14);
             this.freightLabel.TabIndex = 856;
-            this.freightLabel.Text = "";
+            this.freightLabel.Text = "Ctrl + S 快速保存本地";
             // 
             // countLabel
             // 
@@ -924,7 +924,7 @@ namespace DRARELOR.WayBill
             this.countLabel.Name = "lblRemark";
             this.countLabel.Size = new System.Drawing.Size(28, 14);
             this.countLabel.TabIndex = 853;
-            this.countLabel.Text = "";
+            this.countLabel.Text = "备注:";
             // 
             // CustomerButtonEdit
             // 
@@ -943,7 +943,7 @@ namespace DRARELOR.WayBill
             this.phoneLabel.Name = "lblCM";
             this.phoneLabel.Size = new System.Drawing.Size(16, 14);
             this.phoneLabel.TabIndex = 852;
-            this.phoneLabel.Text = "";
+            this.phoneLabel.Text = "CM";
             // 
             // phoneLabel2
             // 
@@ -951,7 +951,7 @@ namespace DRARELOR.WayBill
             this.phoneLabel2.Name = "lblHeight";
             this.phoneLabel2.Size = new System.Drawing.Size(16, 14);
             this.phoneLabel2.TabIndex = 850;
-            this.phoneLabel2.Text = "";
+            this.phoneLabel2.Text = "高:";
             // 
             // HeightEdit
             // 
@@ -974,7 +974,7 @@ namespace DRARELOR.WayBill
             this.contactLabel.Name = "lblBreadth";
             this.contactLabel.Size = new System.Drawing.Size(16, 14);
             this.contactLabel.TabIndex = 848;
-            this.contactLabel.Text = "";
+            this.contactLabel.Text = "宽:";
             // 
             // ConsigneeEdit
             // 
@@ -997,7 +997,7 @@ namespace DRARELOR.WayBill
             this.noteLabel.Name = "lblLength";
             this.noteLabel.Size = new System.Drawing.Size(16, 14);
             this.noteLabel.TabIndex = 846;
-            this.noteLabel.Text = "";
+            this.noteLabel.Text = "长:";
             // 
             // LengthEdit
             // 
@@ -1033,7 +1033,7 @@ namespace DRARELOR.WayBill
             this.addressLabel.Name = "lblLoadAddr";
             this.addressLabel.Size = new System.Drawing.Size(52, 14);
             this.addressLabel.TabIndex = 844;
-            this.addressLabel.Text = "";
+            this.addressLabel.Text = "派件地址:";
             // 
             // AreaLookUpEdit
             // 
@@ -1089,7 +1089,7 @@ namespace DRARELOR.WayBill
             this.companyLabel.Name = "lblDispArea";
             this.companyLabel.Size = new System.Drawing.Size(52, 14);
             this.companyLabel.TabIndex = 842;
-            this.companyLabel.Text = "";
+            this.companyLabel.Text = "派件区域:";
             // 
             // weightHintLabel
             // 
@@ -1098,7 +1098,7 @@ namespace DRARELOR.WayBill
             this.weightHintLabel.Name = "lblCaution";
             this.weightHintLabel.Size = new System.Drawing.Size(48, 14);
             this.weightHintLabel.TabIndex = 841;
-            this.weightHintLabel.Text = "";
+            this.weightHintLabel.Text = "注意信息";
             // 
             // senderLabel
             // 
@@ -1106,7 +1106,7 @@ namespace DRARELOR.WayBill
             this.senderLabel.Name = "lblKG";
             this.senderLabel.Size = new System.Drawing.Size(15, 14);
             this.senderLabel.TabIndex = 840;
-            this.senderLabel.Text = "";
+            this.senderLabel.Text = "KG";
             // 
             // billCodeLabel
             // 
@@ -1114,7 +1114,7 @@ namespace DRARELOR.WayBill
             this.billCodeLabel.Name = "lblGoodsNum";
             this.billCodeLabel.Size = new System.Drawing.Size(28, 14);
             this.billCodeLabel.TabIndex = 836;
-            this.billCodeLabel.Text = "";
+            this.billCodeLabel.Text = "件数:";
             // 
             // CodeButtonEdit
             // 
@@ -1140,7 +1140,7 @@ namespace DRARELOR.WayBill
             this.dateLabel.Name = "labelControl28";
             this.dateLabel.Size = new System.Drawing.Size(7, 14);
             this.dateLabel.TabIndex = 833;
-            this.dateLabel.Text = "";
+            this.dateLabel.Text = "*";
             // 
             // BillDateEdit
             // 
@@ -1184,7 +1184,7 @@ namespace DRARELOR.WayBill
             this.volumeLabel.Name = "lblBillCode";
             this.volumeLabel.Size = new System.Drawing.Size(52, 14);
             this.volumeLabel.TabIndex = 831;
-            this.volumeLabel.Text = "";
+            this.volumeLabel.Text = "运单编号:";
             // 
             // weightLabel
             // 
@@ -1192,7 +1192,7 @@ namespace DRARELOR.WayBill
             this.weightLabel.Name = "lblSendDate";
             this.weightLabel.Size = new System.Drawing.Size(52, 14);
             this.weightLabel.TabIndex = 834;
-            this.weightLabel.Text = "";
+            this.weightLabel.Text = "寄件日期:";
             // 
             // receiverLabel
             // 
@@ -1200,7 +1200,7 @@ namespace DRARELOR.WayBill
             this.receiverLabel.Name = "lblWeight";
             this.receiverLabel.Size = new System.Drawing.Size(52, 14);
             this.receiverLabel.TabIndex = 838;
-            this.receiverLabel.Text = "";
+            this.receiverLabel.Text = "实际重量:";
             // 
             // WeightEdit
             // 
@@ -1242,7 +1242,7 @@ namespace DRARELOR.WayBill
             this.sourceGroup.Name = "grpMoneyInfo";
             this.sourceGroup.Size = new System.Drawing.Size(186, 161);
             this.sourceGroup.TabIndex = 1;
-            this.sourceGroup.Text = "";
+            this.sourceGroup.Text = "开户信息";
             // 
             // TotalFeeLabel
             // 
@@ -1251,7 +1251,7 @@ namespace DRARELOR.WayBill
             this.TotalFeeLabel.Name = "lblAvailableBalanceText";
             this.TotalFeeLabel.Size = new System.Drawing.Size(7, 14);
             this.TotalFeeLabel.TabIndex = 869;
-            this.TotalFeeLabel.Text = "";
+            this.TotalFeeLabel.Text = "0";
             // 
             // availableBalanceLabel
             // 
@@ -1260,7 +1260,7 @@ namespace DRARELOR.WayBill
             this.availableBalanceLabel.Name = "lblAvailableBalance";
             this.availableBalanceLabel.Size = new System.Drawing.Size(60, 14);
             this.availableBalanceLabel.TabIndex = 868;
-            this.availableBalanceLabel.Text = "";
+            this.availableBalanceLabel.Text = "可用余额：";
             // 
             // countTitleLabel
             // 
@@ -1269,7 +1269,7 @@ namespace DRARELOR.WayBill
             this.countTitleLabel.Name = "lblSiteText";
             this.countTitleLabel.Size = new System.Drawing.Size(24, 14);
             this.countTitleLabel.TabIndex = 867;
-            this.countTitleLabel.Text = "";
+            this.countTitleLabel.Text = "上海";
             // 
             // sourcePhoneLabel
             // 
@@ -1278,7 +1278,7 @@ namespace DRARELOR.WayBill
             this.sourcePhoneLabel.Name = "lbl";
             this.sourcePhoneLabel.Size = new System.Drawing.Size(36, 14);
             this.sourcePhoneLabel.TabIndex = 866;
-            this.sourcePhoneLabel.Text = "";
+            this.sourcePhoneLabel.Text = "网点：";
             // 
             // lblBalance
             // 
@@ -1287,7 +1287,7 @@ namespace DRARELOR.WayBill
             this.lblBalance.Name = "lblBalanceMoneyText";
             this.lblBalance.Size = new System.Drawing.Size(7, 14);
             this.lblBalance.TabIndex = 865;
-            this.lblBalance.Text = "";
+            this.lblBalance.Text = "0";
             // 
             // lblArrears
             // 
@@ -1296,7 +1296,7 @@ namespace DRARELOR.WayBill
             this.lblArrears.Name = "lblWatchMoneyText";
             this.lblArrears.Size = new System.Drawing.Size(7, 14);
             this.lblArrears.TabIndex = 864;
-            this.lblArrears.Text = "";
+            this.lblArrears.Text = "0";
             // 
             // lblOpened
             // 
@@ -1305,7 +1305,7 @@ namespace DRARELOR.WayBill
             this.lblOpened.Name = "lblIsOpenSite";
             this.lblOpened.Size = new System.Drawing.Size(12, 14);
             this.lblOpened.TabIndex = 863;
-            this.lblOpened.Text = "";
+            this.lblOpened.Text = "否";
             // 
             // sourceLabel
             // 
@@ -1314,7 +1314,7 @@ namespace DRARELOR.WayBill
             this.sourceLabel.Name = "labelControl1";
             this.sourceLabel.Size = new System.Drawing.Size(36, 14);
             this.sourceLabel.TabIndex = 862;
-            this.sourceLabel.Text = "";
+            this.sourceLabel.Text = "开户：";
             // 
             // statusLabel
             // 
@@ -1323,7 +1323,7 @@ namespace DRARELOR.WayBill
             this.statusLabel.Name = "lblWatchMoeny";
             this.statusLabel.Size = new System.Drawing.Size(60, 14);
             this.statusLabel.TabIndex = 861;
-            this.statusLabel.Text = "";
+            this.statusLabel.Text = "警戒金额：";
             // 
             // cancelReasonLabel
             // 
@@ -1332,7 +1332,7 @@ namespace DRARELOR.WayBill
             this.cancelReasonLabel.Name = "lblBalanceMoney";
             this.cancelReasonLabel.Size = new System.Drawing.Size(60, 14);
             this.cancelReasonLabel.TabIndex = 860;
-            this.cancelReasonLabel.Text = "";
+            this.cancelReasonLabel.Text = "开户余额：";
             // 
             // groupCountInfo
             // 
@@ -1346,7 +1346,7 @@ namespace DRARELOR.WayBill
             this.groupCountInfo.Name = "grpSubBill";
             this.groupCountInfo.Size = new System.Drawing.Size(287, 161);
             this.groupCountInfo.TabIndex = 0;
-            this.groupCountInfo.Text = "";
+            this.groupCountInfo.Text = "子单号";
             // 
             // GoodsNamesMemo
             // 
@@ -1388,7 +1388,7 @@ namespace DRARELOR.WayBill
             this.Controls.Add(this.topDockControl);
             this.Name = "FrmBigGoods";
             this.ShowInTaskbar = true;
-            this.Text = "";
+            this.Text = "大货录单";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);

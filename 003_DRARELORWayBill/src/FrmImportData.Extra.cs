@@ -264,6 +264,7 @@ namespace DRARELOR.WayBill
                 bill.BL_MESSAGE = Cell(row, 24) == "是" ? 1 : 0;
                 bill.BL_STORE_PRICE = bill.STORE_PRICE > 0 ? 1 : 0;
                 bill.BL_RETURN_BILL = bill.RETURN_BILL_CODE.Length > 0 ? 1 : 0;
+                bill.INER_NUM = 1;
                 bill.SEND_DATE = DateTime.Now;
                 bill.SEND_SITE = user.CompanyName;
                 decimal id;
@@ -286,6 +287,8 @@ namespace DRARELOR.WayBill
             {
                 return false;
             }
+            // AddMultiLocalBill stores each message with its bill code only: its SMS types get 0, as a typed bill's unticked boxes.
+            accepted.ForEach(b => CommonValidate.UpdateBillMessage(new DRARELOR_BILL_MESSAGEEntity { BILL_CODE = b.BILL_CODE, SEND_SIGN_TYPE = 0, DISP_RECEIVE_TYPE = 0, DISP_DISPA_TYPE = 0 }));
             list = accepted;
             billGrid.DataSource = accepted;
             billBandedView.MoveLast();

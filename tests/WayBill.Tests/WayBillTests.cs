@@ -181,6 +181,15 @@ namespace WayBill.Tests
             Assert.Equal(new[] { "123" }, errors.Select(e => e.BillCode));
             // stored with the creation time a typed bill gets (删除 reads its date)
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '750000000001' AND TRAN_FEE = 10 AND date(CREATEON) = date('now','localtime')"));
+            // 取消 with it focused reloads it into the entry form as a typed bill
+            using (var entry = new FrmEnterBill())
+            {
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(entry, "BillGridView");
+                ((DevExpress.XtraGrid.GridControl)Field(entry, "BillGrid")).DataSource = ((DataSet)FrmEnterBill.GetSessionInfo()).Tables["table1Name"];
+                view.FocusedRowHandle = view.LocateByValue(DRARELOR_BILLEntity.FieldBILL_CODE, "750000000001");
+                entry.GetType().GetMethod("LoadBillFromGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(entry, null);
+                Assert.Equal("1", ((System.Windows.Forms.Control)Field(entry, "CustomerCodeEdit")).Text);
+            }
             Assert.True(BillHelper.DeleteBills(new[] { "750000000001" }));
         }
 
@@ -243,6 +252,18 @@ namespace WayBill.Tests
             Assert.Single(FrmBigGoods.BigGoodsListCopier.Copy(new List<DrarelorBigGoodsEntity> { goods }));
             Assert.True(File.Exists(Path.Combine(ServerDir, "pda", "bills", "770000000009.txt")));
             Assert.True(CommonValidate.ExistServerBigGoods("770000000009"));
+        }
+
+        /// <summary>大货录单 shows its title and captions (the labels beside the fields, the save button).</summary>
+        [Fact]
+        public void Job6_BigGoodsFormShowsItsCaptions()
+        {
+            using (var form = new FrmBigGoods())
+            {
+                Assert.Equal("大货录单", form.Text);
+                Assert.Equal("运单编号:", ((System.Windows.Forms.Control)Field(form, "volumeLabel")).Text);
+                Assert.Equal("保存本地(&S)", ((System.Windows.Forms.Control)Field(form, "SaveButton")).Text);
+            }
         }
 
         [Fact]
