@@ -52,7 +52,9 @@ namespace WayBill.Tests
                         + " ('31',NULL,'上海','sh',1,1),('3101','31','上海市','shs',1,1),('310104','3101','徐汇区','xhq',1,1),"
                         + " ('11',NULL,'北京','bj',2,1),('1101','11','北京市','bjs',1,1),('110108','1101','海淀区','hdq',1,1);"
                         + " INSERT INTO SystemParameter (Id,CategoryCode,ParameterId,ParameterCode,ParameterContent) VALUES ('1','System','DRARELOR','AllBillRule','^7\\d{11}$'),"
-                        + " ('2','System','DRARELOR','ElecBill','^E\\d{11}$'), ('3','System','DRARELOR','GoodsPay','^H\\d{9}$');");
+                        + " ('2','System','DRARELOR','ElecBill','^73\\d{10}$'), ('3','System','DRARELOR','GoodsPay','^H\\d{9}$'), ('4','System','DRARELOR','ElecBillRange',@range);",
+                        // the e-waybill range as the stand-in publishes it
+                        new[] { helper.MakeParameter("range", (string)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerData", "sync", "systemparameter.json"))).FirstOrDefault(p => (string)p["ID"] == "ElecBillRange")?["PARAMETERCONTENT"]) });
                 }
                 BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "001", UserName = "tester", NickName = "tester", RealName = "测试", CompanyId = "21", CompanyCode = "021", CompanyName = "上海网点", OpenId = "open" };
                 ready = true;
@@ -481,14 +483,14 @@ namespace WayBill.Tests
             Assert.Contains("710000000022", page);
         }
         /// <summary>导入客户运单: the order workbook 快递管家 exports (订单补打's 导出: an .xlsx workbook under an .xls name), which
-        /// the import's opening notice asks for, is read and imported by its column names.</summary>
+        /// the import's opening notice asks for, is read and imported by its column names (an e-waybill number passes by the range the stand-in publishes).</summary>
         [Fact]
         public void CustomerImport_OrdersExportedByKdgjAreImported()
         {
             DateTime started = DateTime.Now.AddSeconds(-1);
             var order = new DRARELOR.KDGJPrint.Model.DrarelorNewOrderPrintBillEntity
             {
-                TID = "T41", BILL_CODE = "780000000041", SEND_MAN = "王五", SEND_MOBILE = "13700000000", SEND_PROVINCE = "上海", SEND_CITY = "上海市",
+                TID = "T41", BILL_CODE = "730000000041", SEND_MAN = "王五", SEND_MOBILE = "13700000000", SEND_PROVINCE = "上海", SEND_CITY = "上海市",
                 SEND_COUNTY = "徐汇区", SEND_ADDRESS = "漕溪路200号", REC_MAN = "赵六", REC_MOBILE = "13600000000", REC_PROVINCE = "北京", REC_CITY = "北京市",
                 REC_COUNTY = "海淀区", REC_ADDRESS = "中关村大街2号"
             };
@@ -504,8 +506,8 @@ namespace WayBill.Tests
                 form.ImportToLocal(rows, ref imported, ref errors);
             }
             Assert.Empty(errors.Select(e => e.ErrorInfo));
-            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '780000000041' AND RECEIVE_CITY = '北京市' AND SEND_MAN = '王五'"));
-            Assert.True(BillHelper.DeleteBills(new[] { "780000000041" }));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '730000000041' AND RECEIVE_CITY = '北京市' AND SEND_MAN = '王五'"));
+            Assert.True(BillHelper.DeleteBills(new[] { "730000000041" }));
         }
     }
 }
