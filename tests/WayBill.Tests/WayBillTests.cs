@@ -52,7 +52,9 @@ namespace WayBill.Tests
                         + " ('31',NULL,'上海','sh',1,1),('3101','31','上海市','shs',1,1),('310104','3101','徐汇区','xhq',1,1),"
                         + " ('11',NULL,'北京','bj',2,1),('1101','11','北京市','bjs',1,1),('110108','1101','海淀区','hdq',1,1);"
                         + " INSERT INTO SystemParameter (Id,CategoryCode,ParameterId,ParameterCode,ParameterContent) VALUES ('1','System','DRARELOR','AllBillRule','^7\\d{11}$'),"
-                        + " ('2','System','DRARELOR','ElecBill','^E\\d{11}$'), ('3','System','DRARELOR','GoodsPay','^H\\d{9}$');");
+                        + " ('2','System','DRARELOR','ElecBill','^73\\d{10}$'), ('3','System','DRARELOR','GoodsPay','^H\\d{9}$'), ('4','System','DRARELOR','ElecBillRange',@range);",
+                        // the e-waybill range as the stand-in publishes it
+                        new[] { helper.MakeParameter("range", (string)Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerData", "sync", "systemparameter.json"))).FirstOrDefault(p => (string)p["ID"] == "ElecBillRange")?["PARAMETERCONTENT"]) });
                 }
                 BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "1", Code = "001", UserName = "tester", NickName = "tester", RealName = "测试", CompanyId = "21", CompanyCode = "021", CompanyName = "上海网点", OpenId = "open" };
                 ready = true;
@@ -181,6 +183,15 @@ namespace WayBill.Tests
             Assert.Equal(new[] { "123" }, errors.Select(e => e.BillCode));
             // stored with the creation time a typed bill gets (删除 reads its date)
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '750000000001' AND TRAN_FEE = 10 AND date(CREATEON) = date('now','localtime')"));
+            // 取消 with it focused reloads it into the entry form as a typed bill
+            using (var entry = new FrmEnterBill())
+            {
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(entry, "BillGridView");
+                ((DevExpress.XtraGrid.GridControl)Field(entry, "BillGrid")).DataSource = ((DataSet)FrmEnterBill.GetSessionInfo()).Tables["table1Name"];
+                view.FocusedRowHandle = view.LocateByValue(DRARELOR_BILLEntity.FieldBILL_CODE, "750000000001");
+                entry.GetType().GetMethod("LoadBillFromGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(entry, null);
+                Assert.Equal("1", ((System.Windows.Forms.Control)Field(entry, "CustomerCodeEdit")).Text);
+            }
             Assert.True(BillHelper.DeleteBills(new[] { "750000000001" }));
         }
 
@@ -243,6 +254,18 @@ namespace WayBill.Tests
             Assert.Single(FrmBigGoods.BigGoodsListCopier.Copy(new List<DrarelorBigGoodsEntity> { goods }));
             Assert.True(File.Exists(Path.Combine(ServerDir, "pda", "bills", "770000000009.txt")));
             Assert.True(CommonValidate.ExistServerBigGoods("770000000009"));
+        }
+
+        /// <summary>大货录单 shows its title and captions (the labels beside the fields, the save button).</summary>
+        [Fact]
+        public void Job6_BigGoodsFormShowsItsCaptions()
+        {
+            using (var form = new FrmBigGoods())
+            {
+                Assert.Equal("大货录单", form.Text);
+                Assert.Equal("运单编号:", ((System.Windows.Forms.Control)Field(form, "volumeLabel")).Text);
+                Assert.Equal("保存本地(&S)", ((System.Windows.Forms.Control)Field(form, "SaveButton")).Text);
+            }
         }
 
         [Fact]
@@ -481,14 +504,14 @@ namespace WayBill.Tests
             Assert.Contains("710000000022", page);
         }
         /// <summary>导入客户运单: the order workbook 快递管家 exports (订单补打's 导出: an .xlsx workbook under an .xls name), which
-        /// the import's opening notice asks for, is read and imported by its column names.</summary>
+        /// the import's opening notice asks for, is read and imported by its column names (an e-waybill number passes by the range the stand-in publishes).</summary>
         [Fact]
         public void CustomerImport_OrdersExportedByKdgjAreImported()
         {
             DateTime started = DateTime.Now.AddSeconds(-1);
             var order = new DRARELOR.KDGJPrint.Model.DrarelorNewOrderPrintBillEntity
             {
-                TID = "T41", BILL_CODE = "780000000041", SEND_MAN = "王五", SEND_MOBILE = "13700000000", SEND_PROVINCE = "上海", SEND_CITY = "上海市",
+                TID = "T41", BILL_CODE = "730000000041", SEND_MAN = "王五", SEND_MOBILE = "13700000000", SEND_PROVINCE = "上海", SEND_CITY = "上海市",
                 SEND_COUNTY = "徐汇区", SEND_ADDRESS = "漕溪路200号", REC_MAN = "赵六", REC_MOBILE = "13600000000", REC_PROVINCE = "北京", REC_CITY = "北京市",
                 REC_COUNTY = "海淀区", REC_ADDRESS = "中关村大街2号"
             };
@@ -504,8 +527,8 @@ namespace WayBill.Tests
                 form.ImportToLocal(rows, ref imported, ref errors);
             }
             Assert.Empty(errors.Select(e => e.ErrorInfo));
-            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '780000000041' AND RECEIVE_CITY = '北京市' AND SEND_MAN = '王五'"));
-            Assert.True(BillHelper.DeleteBills(new[] { "780000000041" }));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '730000000041' AND RECEIVE_CITY = '北京市' AND SEND_MAN = '王五'"));
+            Assert.True(BillHelper.DeleteBills(new[] { "730000000041" }));
         }
     }
 }
