@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -22,8 +23,8 @@ using Xunit;
 namespace KDGJPrint.Tests
 {
     /// <summary>
-    /// 海外购订单打印's print dialogs (e-waybill FrmNewPrintDataDZMD, plain waybill FrmNewPrintDataPTMD) and its order detail
-    /// (OrderDetail), driven through the screen over the user's orders at the web API stand-in (run under an X display).
+    /// 海外购订单打印's print dialogs (e-waybill FrmNewPrintDataDZMD, plain waybill FrmNewPrintDataPTMD), its tick boxes and its
+    /// order detail (OrderDetail), driven through the screen over the user's orders at the web API stand-in (run under an X display).
     /// </summary>
     public class OnlinePrintDialogTests
     {
@@ -221,6 +222,29 @@ namespace KDGJPrint.Tests
             JObject stored = StoredOrder("T30");
             Assert.Equal("880000001", (string)stored["billCode"]);
             Assert.Equal("3", (string)stored["printStatus"]);
+        }
+
+        /// <summary>A click on an unticked order's tick box ticks that order, as selecting it does (the grid raises its MouseDown,
+        /// whose handler flips the focused row, before the click moves the focus and selection).</summary>
+        [Fact]
+        public void ClickOnTickBoxTicksTheOrder()
+        {
+            SignInWithOrders(new JArray(new[] { "50", "51" }.Select(n => new JObject
+            {
+                ["id"] = "P" + n, ["tid"] = "T" + n, ["printStatus"] = "1", ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "0",
+                ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+            })));
+            WithScreen(screen =>
+            {
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(screen, "gridViewBills");
+                view.SetRowCellValue(1, view.Columns["Check"], false);
+                DataGridView grid = view.GridControl.Grid;
+                Rectangle box = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Check").Index, 1, false);
+                Point at = grid.PointToScreen(new Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+                KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " click 1");
+                for (int i = 0; i < 20; i++) { Thread.Sleep(100); Application.DoEvents(); }
+                Assert.True(Convert.ToBoolean(view.GetRowCellValue(1, "Check")));
+            }, 2);
         }
 
         /// <summary>订单详情 of 海外购订单打印: a double-clicked order is shown, expanded (order number, receiver, goods).</summary>

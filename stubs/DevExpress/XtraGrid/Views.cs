@@ -872,13 +872,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.Scroll += (s, e) => { GridControl?.Footer.Invalidate(); TopRowChanged?.Invoke(this, EventArgs.Empty); };
             grid.Click += (s, e) => RaiseClick(e);
             grid.DoubleClick += (s, e) => RaiseDoubleClick(e);
-            grid.MouseDown += (s, e) =>
-            {
-                // a left click on a row cell focuses that row before the view's MouseDown is raised (handlers read the focused row)
-                var ht = e.Button == MouseButtons.Left ? grid.HitTest(e.X, e.Y) : null;
-                if (ht != null && ht.Type == DataGridViewHitTestType.Cell && ht.RowIndex >= 0 && FocusedRowHandle != ht.RowIndex) FocusedRowHandle = ht.RowIndex;
-                RaiseMouseDown(ToControl(grid, e));
-            };
+            grid.MouseDown += (s, e) => RaiseMouseDown(ToControl(grid, e));   // before the click moves focus and selection to its cell, as in DevExpress
             grid.MouseUp += (s, e) => { var m = ToControl(grid, e); RaiseMouseUp(m); if (e.Button == MouseButtons.Right) OnRightClick(m); };
             grid.MouseMove += (s, e) => RaiseMouseMove(ToControl(grid, e));
             grid.MouseEnter += (s, e) => RaiseMouseEnter(e);
