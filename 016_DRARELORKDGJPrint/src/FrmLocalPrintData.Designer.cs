@@ -243,8 +243,11 @@ namespace DRARELOR.KDGJPrint
             this.txtSendName.ContextMenuStrip = this.gridMenu;
             this.txtSendName.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.C3U6x9Dgpo });
             this.C3U6x9Dgpo.GridControl = this.txtSendName;
-            // 勾选列由 gridViewBill_MouseDown 切换，表格本身不编辑
+            // 勾选随选中：gridViewBill_MouseDown 先切换原焦点行，gridView_SelectionChanged 再只勾选中单元格所在的行；表格本身不编辑
             this.C3U6x9Dgpo.OptionsBehavior.Editable = false;
+            this.C3U6x9Dgpo.OptionsSelection.MultiSelect = true;
+            this.C3U6x9Dgpo.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.C3U6x9Dgpo.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gridView_SelectionChanged);
             this.C3U6x9Dgpo.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView_RowCellStyle);
             this.C3U6x9Dgpo.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridView_CustomDrawColumnHeader);
             this.C3U6x9Dgpo.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);

@@ -19,8 +19,8 @@ namespace KDGJPrint.Tests
             }
         }
 
-        /// <summary>Only the bill kept locally (Surplus3 '1', not printed) is listed; ticked and deleted, it leaves the database
-        /// while the other bill stays.</summary>
+        /// <summary>Only the bills kept locally (Surplus3 '1', not printed) are listed; the first, ticked by a click on its tick box
+        /// (the last is focused after listing), and deleted, leaves the database while the other bills stay.</summary>
         [Fact]
         public void LocalBillIsListedAndDeleted()
         {
@@ -35,7 +35,8 @@ namespace KDGJPrint.Tests
                     {
                         command.CommandText = "INSERT INTO DRARELOR_PRINT_BILL(ID, ORDER_NUMBER, RECEIVE_MAN, RECEIVE_PHONE, RECEIVE_ADDRESS, SURPLUS3, CREATEUSERNAME, CREATEON)"
                             + " VALUES (2000, 'GJ2000', '张三', '13900000001', '世纪大道1号', '', '', '2026-12-18 10:00:00'),"
-                            + " (2001, 'GJ2001', '李四', '13900000002', '中关村大街2号', '1', '', '2026-12-18 10:01:00')";
+                            + " (2001, 'GJ2001', '李四', '13900000002', '中关村大街2号', '1', '', '2026-12-18 10:01:00'),"
+                            + " (2002, 'GJ2002', '王五', '13900000003', '中关村大街3号', '1', '', '2026-12-18 10:02:00')";
                         command.ExecuteNonQuery();
                     }
                 }
@@ -67,7 +68,7 @@ namespace KDGJPrint.Tests
                     left = Query(db, "SELECT COUNT(1) FROM DRARELOR_PRINT_BILL WHERE ID = 2001");
                 }
                 Assert.Equal("0", left);
-                Assert.Equal("1", Query(db, "SELECT COUNT(1) FROM DRARELOR_PRINT_BILL WHERE ID = 2000"));
+                Assert.Equal("2", Query(db, "SELECT COUNT(1) FROM DRARELOR_PRINT_BILL WHERE ID IN (2000, 2002)"));
             }
         }
     }

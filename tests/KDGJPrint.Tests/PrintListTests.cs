@@ -27,7 +27,7 @@ namespace KDGJPrint.Tests
             KdgjStart.RunUntilClosed(main);
             Assert.True(resizes < 10, resizes + " resizes");
         }
-            /// <summary>Jobs 3 and 4: the main window's 打印数据 lists the stored bills; a ticked one is printed
+            /// <summary>Jobs 3 and 4: the main window's 打印数据 lists the stored bills; a ticked one, and only it, is printed
         /// (a page to the printing stand-in) and marked 打印完成.</summary>
         [Fact]
         public void StoredBillIsListedAndPrinted()
@@ -77,7 +77,7 @@ namespace KDGJPrint.Tests
                     }
                 }
                 Assert.Equal("打印完成", status);
-                Assert.Contains("DD1000", File.ReadAllText(Directory.GetFiles(spool)[0]));
+                Assert.Contains("DD1000", File.ReadAllText(Assert.Single(Directory.GetFiles(spool))));
             }
         }
     }

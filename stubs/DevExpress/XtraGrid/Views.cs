@@ -872,7 +872,14 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.Scroll += (s, e) => { GridControl?.Footer.Invalidate(); TopRowChanged?.Invoke(this, EventArgs.Empty); };
             grid.Click += (s, e) => RaiseClick(e);
             grid.DoubleClick += (s, e) => RaiseDoubleClick(e);
-            grid.MouseDown += (s, e) => RaiseMouseDown(ToControl(grid, e));   // before the click moves focus and selection to its cell, as in DevExpress
+            grid.MouseDown += (s, e) =>
+            {
+                // before the click moves focus and selection to its cell, as in DevExpress; only a click on an editable tick box (which the
+                // grid ticks itself) focuses its row first, as the stand-in always did, so handlers that flip the focused row's tick flip that row
+                var ht = e.Button == MouseButtons.Left && !grid.ReadOnly ? grid.HitTest(e.X, e.Y) : null;
+                if (ht != null && ht.Type == DataGridViewHitTestType.Cell && ht.RowIndex >= 0 && grid.Columns[ht.ColumnIndex] is DataGridViewCheckBoxColumn && !grid.Columns[ht.ColumnIndex].ReadOnly && FocusedRowHandle != ht.RowIndex) FocusedRowHandle = ht.RowIndex;
+                RaiseMouseDown(ToControl(grid, e));
+            };
             grid.MouseUp += (s, e) => { var m = ToControl(grid, e); RaiseMouseUp(m); if (e.Button == MouseButtons.Right) OnRightClick(m); };
             grid.MouseMove += (s, e) => RaiseMouseMove(ToControl(grid, e));
             grid.MouseEnter += (s, e) => RaiseMouseEnter(e);
