@@ -280,8 +280,6 @@ namespace DRARELOR.WayBill {
             if (BillGridView.RowCount > 0)
             {
                 EnterBillCodeText = true;
-                int rowHandle = GetFocusedRowIndex(BillGridView);
-                MoveViewBy(BillGridView, rowHandle);
                 LoadBillFromGrid();
                 EnterBillCodeText = false;
             }

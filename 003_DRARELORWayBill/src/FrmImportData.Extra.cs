@@ -287,8 +287,6 @@ namespace DRARELOR.WayBill
             {
                 return false;
             }
-            // AddMultiLocalBill stores each message with its bill code only: its SMS types get 0, as a typed bill's unticked boxes.
-            accepted.ForEach(b => CommonValidate.UpdateBillMessage(new DRARELOR_BILL_MESSAGEEntity { BILL_CODE = b.BILL_CODE, SEND_SIGN_TYPE = 0, DISP_RECEIVE_TYPE = 0, DISP_DISPA_TYPE = 0 }));
             list = accepted;
             billGrid.DataSource = accepted;
             billBandedView.MoveLast();

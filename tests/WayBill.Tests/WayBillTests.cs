@@ -195,6 +195,36 @@ namespace WayBill.Tests
             Assert.True(BillHelper.DeleteBills(new[] { "750000000001" }));
         }
 
+        /// <summary>导入客户运单 and 导入打印数据 store each bill's message from its code alone (AddMultiLocalBill): its three SMS types
+        /// read back 0, the schema's defaults, which the entry form's reload (取消) reads as numbers.</summary>
+        [Fact]
+        public void Job4_MessageOfAnImportedBillGetsTheDefaultSmsTypes()
+        {
+            Assert.True(CommonValidate.AddMultiLocalBill(new List<DRARELOR_BILLEntityExtend> { NewBill("770000000001") }));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL_MESSAGE WHERE BILL_CODE = '770000000001' AND SEND_SIGN_TYPE = '0' AND DISP_RECEIVE_TYPE = '0' AND DISP_DISPA_TYPE = '0'"));
+            Assert.True(BillHelper.DeleteBills(new[] { "770000000001" }));
+        }
+
+        /// <summary>取消 (新增, then 是) with the middle of three bills focused reloads that bill, not another.</summary>
+        [Fact]
+        public void Job1_CancelReloadsTheFocusedMiddleBill()
+        {
+            string[] codes = { "770000000011", "770000000012", "770000000013" };
+            Assert.True(CommonValidate.AddMultiLocalBill(codes.Select(c => { var b = NewBill(c); b.FEE_WEIGHT = 1; b.TRAN_FEE = 10; b.INER_NUM = 1; b.STORE_PRICE = 0; b.ORDER_TYPE = 0; return b; }).ToList()));
+            using (var entry = new FrmEnterBill())
+            using (new Scan.Tests.MessageBoxes(System.Windows.Forms.DialogResult.Yes))
+            {
+                entry.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(entry, "BillGridView");
+                ((DevExpress.XtraGrid.GridControl)Field(entry, "BillGrid")).DataSource = ((DataSet)FrmEnterBill.GetSessionInfo()).Tables["table1Name"];
+                view.FocusedRowHandle = view.LocateByValue(DRARELOR_BILLEntity.FieldBILL_CODE, codes[1]);
+                Click(entry, "OnToolbarItemClick"); // 新增
+                Click(entry, "OnCancelEditItemClick"); // 取消 → 是
+                Assert.Equal(codes[1], ((System.Windows.Forms.Control)Field(entry, "BillCodeEdit")).Text);
+            }
+            Assert.True(BillHelper.DeleteBills(codes));
+        }
+
         [Fact]
         public void Job8_BillPictureIsSentToThePdaInterface()
         {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DotNet.Business;
 using DotNet.Utilities;
 using DRARELOR.WayBill.Model;
@@ -38,7 +39,8 @@ namespace DRARELOR.WayBill.Business
             }
             SQLBuilder sb = new SQLBuilder(db);
             sb.BeginInsert(CurrentTableName, PrimaryKey);
-            EntityColumns.Set(sb, entity, "ID");
+            // Unset (null) values are left out, so the table's defaults apply to them.
+            EntityColumns.Set(sb, entity, EntityColumns.Values(entity).Where(c => c.Value == null).Select(c => c.Key).Concat(new[] { "ID" }).ToArray());
             return sb.EndInsert() == null ? 0 : 1;
         }
 
