@@ -118,6 +118,9 @@ namespace DRARELOR.KDGJPrint
             // messages for this window.
             HotKeyHelper.UnregisterAll();
             this.Close();
+            // The message loop runs on the log-on form, which only hides itself after log-on:
+            // closing it with the main window ends that loop, and so the program.
+            Application.OpenForms["FrmLogin"]?.Close();
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -62,6 +63,31 @@ namespace KDGJPrint.Tests
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             program = Process.Start(start);
         }
+
+        /// <summary>Whether the program has ended within the given seconds.</summary>
+        public bool WaitForExit(int seconds)
+        {
+            return program.WaitForExit(seconds * 1000);
+        }
+
+        /// <summary>Asks a window to close, as a window manager's close box does (WM_DELETE_WINDOW): Xvfb runs none.</summary>
+        public static void CloseWindow(string id)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            var message = new IntPtr[24]; // XClientMessageEvent: type, serial, send_event, display, window, message_type, format, data
+            message[0] = (IntPtr)33; // ClientMessage
+            message[4] = (IntPtr)long.Parse(id);
+            message[5] = XInternAtom(display, "WM_PROTOCOLS", false);
+            message[6] = (IntPtr)32;
+            message[7] = XInternAtom(display, "WM_DELETE_WINDOW", false);
+            XSendEvent(display, message[4], false, IntPtr.Zero, message);
+            XCloseDisplay(display);
+        }
+
+        [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11")] private static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, IntPtr[] message);
+        [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
 
         /// <summary>Waits for a window whose title holds (or is) the text; returns its id or null.</summary>
         public static string WaitForWindow(string title, int seconds, bool exact = false)

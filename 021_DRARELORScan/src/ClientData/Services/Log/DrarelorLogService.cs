@@ -111,12 +111,9 @@ namespace DRARELOR.Scan.ClientData.Services.Log
                         drarelorLogLevel = LogLevel.Info;
                         XTrace.WriteException(ex);
                     }
-                    finally
-                    {
-                        // Sleeping in finally means a failed read also waits one hour (1000 * 60 *
-                        // 60 = 3,600,000 ms) before the next try.
-                        Thread.Sleep(1000 * 60 * 60);
-                    }
+                    // The catch takes every exception, so a failed read also waits one hour (1000 *
+                    // 60 * 60 = 3,600,000 ms) before the next try.
+                    Thread.Sleep(1000 * 60 * 60);
                 }
             });
         }
