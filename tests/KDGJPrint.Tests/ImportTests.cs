@@ -48,7 +48,7 @@ namespace KDGJPrint.Tests
                 // 打印数据 on the ribbon, then 导入本地Excel on its toolbar
                 KdgjStart.Run("xdotool", "mousemove --window " + main + " 693 54 click 1");
                 Thread.Sleep(6000);
-                KdgjStart.Run("xdotool", "mousemove --window " + main + " 622 221 click 1");
+                KdgjStart.Run("xdotool", "mousemove --window " + main + " 622 144 click 1");
                 string dialog = KdgjStart.WaitForWindow("导入本地Excel", 20, true);
                 Assert.NotNull(dialog);
                 Thread.Sleep(2000);

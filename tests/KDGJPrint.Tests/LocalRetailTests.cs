@@ -61,7 +61,7 @@ namespace KDGJPrint.Tests
             using (var start = new KdgjStart())
             {
                 string main = OpenLocalPrintData(start);
-                KdgjStart.Run("xdotool", "mousemove --window " + main + " 97 221 click 1");
+                KdgjStart.Run("xdotool", "mousemove --window " + main + " 97 144 click 1");
                 string dialog = KdgjStart.WaitForWindow("新增", 20, true);
                 Assert.NotNull(dialog);
                 Thread.Sleep(2000);
@@ -109,9 +109,9 @@ namespace KDGJPrint.Tests
             {
                 string main = OpenLocalPrintData(start);
                 // 导入, then 导入零售订单 in its menu
-                KdgjStart.Run("xdotool", "mousemove --window " + main + " 534 221 click 1");
+                KdgjStart.Run("xdotool", "mousemove --window " + main + " 534 144 click 1");
                 Thread.Sleep(1500);
-                KdgjStart.Run("xdotool", "mousemove --window " + main + " 598 295 click 1");
+                KdgjStart.Run("xdotool", "mousemove --window " + main + " 598 218 click 1");
                 string dialog = KdgjStart.WaitForWindow("导入零售订单", 20, true);
                 Assert.NotNull(dialog);
                 Thread.Sleep(2000);

@@ -269,5 +269,24 @@ namespace KDGJPrint.Tests
                 Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Field(detail, "gridView1")).RowCount);
             });
         }
+
+        /// <summary>海外购订单打印's 打印状态 list at the form's 9 pt font: a row of its drop-down fits a whole line of its items' text
+        /// (Mono draws no text in a row that no whole line fits, and the list opened as blank rows).</summary>
+        [Fact]
+        public void PrintStateListRowsFitTheirItems()
+        {
+            SignInWithOrders(new JArray(new JObject
+            {
+                ["id"] = "P60", ["tid"] = "T60", ["printStatus"] = "1", ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "0",
+                ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+            }));
+            WithScreen(screen =>
+            {
+                ComboBox list = ((ComboBoxEdit)Field(screen, "cbmPrintState")).Controls.OfType<ComboBox>().Single();
+                Assert.Equal(9F, list.Font.SizeInPoints);
+                using (Graphics g = list.CreateGraphics())
+                    Assert.All(list.Items.Cast<object>(), item => Assert.True(list.ItemHeight >= g.MeasureString(list.GetItemText(item), list.Font).Height, list.GetItemText(item)));
+            });
+        }
     }
 }

@@ -60,7 +60,7 @@ namespace KDGJPrint.Tests
                 Assert.NotNull(main);
                 Thread.Sleep(3000);
                 // 打印数据 on the ribbon, then tick the first bill, leave the tick box (ends its edit) and 打印
-                foreach (string click in new[] { "693 54", "39 245", "578 267", "198 221" })
+                foreach (string click in new[] { "693 54", "39 270", "578 292", "198 144" })
                 {
                     KdgjStart.Run("xdotool", "mousemove --window " + main + " " + click + " click 1");
                     Thread.Sleep(click == "693 54" ? 6000 : 1000);

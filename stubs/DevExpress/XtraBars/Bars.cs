@@ -636,6 +636,9 @@ namespace DevExpress.XtraBars
             if (Dock == System.Windows.Forms.DockStyle.Left || Dock == System.Windows.Forms.DockStyle.Right) Width = Controls.Count == 0 ? 0 : Math.Max(24, w);
             else Height = h;
         }
+
+        /// <summary>A dock control docked after its manager built the bars takes the bars of its edge.</summary>
+        protected override void OnDockChanged(EventArgs e) { base.OnDockChanged(e); Manager?.ForceInitialize(); }
     }
 
     public class UserLookAndFeel2 : DevExpress.LookAndFeel.UserLookAndFeel { }

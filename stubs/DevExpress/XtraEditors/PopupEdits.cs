@@ -113,6 +113,7 @@ namespace DevExpress.XtraEditors
                 if (combo.SelectedIndex >= 0) SetEditValue(combo.SelectedItem, false);
             };
             combo.DropDown += (s, e) => Properties.RaisePopup(this);
+            combo.FontChanged += (s, e) => combo.ItemHeight = Math.Max(combo.Font.Height + 2, TextRenderer.MeasureText("中", combo.Font).Height); // rows a CJK line fits
             combo.KeyPress += (s, e) => { if (Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly) e.Handled = true; };
         }
 
