@@ -118,6 +118,9 @@ namespace DRARELOR.KDGJPrint
             this.gridControlBills.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewBills });
             this.gridViewBills.GridControl = this.gridControlBills;
             this.gridViewBills.OptionsView.ShowFooter = true;
+            this.gridViewBills.OptionsBehavior.Editable = false;
+            this.gridViewBills.OptionsSelection.MultiSelect = true;
+            this.gridViewBills.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             this.gridViewBills.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.GridView_CustomDrawColumnHeader);
             this.gridViewBills.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.GridView_CustomDrawRowIndicator);
             this.gridViewBills.MouseDown += new System.Windows.Forms.MouseEventHandler(this.GridView_MouseDown);

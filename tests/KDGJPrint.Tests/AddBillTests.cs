@@ -36,9 +36,9 @@ namespace KDGJPrint.Tests
         }
 
         /// <summary>
-        /// Logs on, opens 平台管理 / 联系人管理 and orders (下单) the first of two contacts; returns the add-bill window.
+        /// Logs on, opens 平台管理 / 联系人管理 and ticks the first (or the row-th) of two contacts by its box and orders it (下单); returns the add-bill window.
         /// </summary>
-        private static string OrderContact(KdgjStart start, string db)
+        private static string OrderContact(KdgjStart start, string db, int row = 0)
         {
             start.StartProgram();
             const string contact = "INSERT INTO DRARELOR_USER (REALNAME,PROVINCE,CITY,COUNTY,ADDRESS,COMPANY,TELEPHONE,MOBILE,ISSENDORRECEIVE,ISDEFAULT,CREATEUSERNAME) VALUES ";
@@ -63,7 +63,7 @@ namespace KDGJPrint.Tests
             Thread.Sleep(2000);
             KdgjStart.Run("xdotool", "mousemove --window " + main + " 563 54 click 1");  // 联系人管理
             Thread.Sleep(6000);
-            KdgjStart.Run("xdotool", "mousemove --window " + main + " 71 259 click 1");  // tick the first contact
+            KdgjStart.Run("xdotool", "mousemove --window " + main + " 71 " + (259 + 22 * row) + " click 1");  // tick the contact's box
             Thread.Sleep(2000);
             KdgjStart.Run("xdotool", "mousemove --window " + main + " 602 169 click 1"); // 下单
             string addBill = KdgjStart.WaitForWindow("新增散客订单", 30);
@@ -92,6 +92,21 @@ namespace KDGJPrint.Tests
                     Query(db, "SELECT RECEIVE_MAN||'|'||RECEIVE_PROVINCE||'|'||RECEIVE_CITY||'|'||RECEIVE_COUNTY||'|'||RECEIVE_ADDRESS||'|'||RECEIVE_PHONE FROM DRARELOR_PRINT_BILL"));
                 Assert.Equal("张三|2|0|S001", Query(db, "SELECT SEND_MAN||'|'||BILL_TYPE||'|'||SURPLUS2 FROM DRARELOR_PRINT_BILL"));
                 Assert.StartsWith("GJ", Query(db, "SELECT ORDER_NUMBER FROM DRARELOR_PRINT_BILL"));
+            }
+        }
+
+        /// <summary>A click on the second contact's tick box ticks that contact (not the first, focused one), and 下单 takes it.</summary>
+        [Fact]
+        public void ContactTickedByItsBoxIsOrdered()
+        {
+            using (var start = new KdgjStart())
+            {
+                string db = Path.Combine(KdgjStart.Bin, "DataBase", "DRARELOR.KDGJBill.db");
+                string addBill = OrderContact(start, db, 1);
+                KdgjStart.Run("xdotool", "mousemove --window " + addBill + " 198 380 click 1"); // 保存
+                Thread.Sleep(3000);
+                KdgjStart.Run("xdotool", "key Return");
+                Assert.Equal("张三", Query(db, "SELECT RECEIVE_MAN FROM DRARELOR_PRINT_BILL"));
             }
         }
 

@@ -247,6 +247,39 @@ namespace KDGJPrint.Tests
             }, 2);
         }
 
+        /// <summary>Ctrl+click on an order adds it to the ticked orders, and a second ctrl+click on it takes it out again, as
+        /// ctrl adds a cell to the selection and takes it out.</summary>
+        [Fact]
+        public void CtrlClickAddsTheOrderAndTakesItOut()
+        {
+            SignInWithOrders(new JArray(new[] { "60", "61" }.Select(n => new JObject
+            {
+                ["id"] = "P" + n, ["tid"] = "T" + n, ["printStatus"] = "1", ["enabled"] = "0", ["shopId"] = "S1", ["ordersource"] = "0",
+                ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+            })));
+            WithScreen(screen =>
+            {
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(screen, "gridViewBills");
+                DataGridView grid = view.GridControl.Grid;
+                Func<int, string[], string> ticksAfter = (row, steps) =>
+                {
+                    Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible && c.DataPropertyName != "Check").Index, row, false);
+                    Point at = grid.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y);
+                    foreach (string step in steps) // one at a time, each seen by the grid before the next
+                    {
+                        KdgjStart.Run("xdotool", step);
+                        for (int i = 0; i < 10; i++) { Thread.Sleep(100); Application.DoEvents(); }
+                    }
+                    return Convert.ToBoolean(view.GetRowCellValue(0, "Check")) + "|" + Convert.ToBoolean(view.GetRowCellValue(1, "Check"));
+                };
+                string[] ctrlClick = { "keydown ctrl", "click 1", "keyup ctrl" };
+                Assert.Equal("True|False", ticksAfter(0, new[] { "click 1" }));
+                Assert.Equal("True|True", ticksAfter(1, ctrlClick));
+                Assert.Equal("True|False", ticksAfter(1, ctrlClick));
+            }, 2);
+        }
+
         /// <summary>订单详情 of 海外购订单打印: a double-clicked order is shown, expanded (order number, receiver, goods).</summary>
         [Fact]
         public void OrderDetailShowsTheDoubleClickedOrder()

@@ -583,6 +583,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) { return GetRowCellValue(GetRowHandle(listSourceRowIndex), column); }
 
         private DataGridViewCell tickedCell;   // the check box the user last ticked, while its edit lasts
+        private DataGridViewCell[] ctrlSelection;   // the cells selected before a ctrl+click on multiple selected cells
 
         private object GetRowCellValueCore(int rowHandle, string field, GridColumn column)
         {
@@ -692,7 +693,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridCell[] GetSelectedCells()
         {
             var list = new List<GridCell>();
-            if (Grid == null) return list.ToArray();
+            // as in DevExpress, only multiple cell selection has selected cells
+            if (Grid == null || !OptionsSelection.MultiSelect || (OptionsSelection as GridOptionsSelection)?.MultiSelectMode != GridMultiSelectMode.CellSelect) return list.ToArray();
             foreach (DataGridViewCell c in Grid.SelectedCells) list.Add(new GridCell(c.RowIndex, Grid.Columns[c.ColumnIndex].Tag as GridColumn));
             list.Sort((a, b) => a.RowHandle.CompareTo(b.RowHandle));
             return list.ToArray();
@@ -879,7 +881,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 var ht = e.Button == MouseButtons.Left && !grid.ReadOnly ? grid.HitTest(e.X, e.Y) : null;
                 if (ht != null && ht.Type == DataGridViewHitTestType.Cell && ht.RowIndex >= 0 && grid.Columns[ht.ColumnIndex] is DataGridViewCheckBoxColumn && !grid.Columns[ht.ColumnIndex].ReadOnly && FocusedRowHandle != ht.RowIndex) FocusedRowHandle = ht.RowIndex;
                 RaiseMouseDown(ToControl(grid, e));
+                // Mono moves the current cell first, which leaves only that cell selected; the selection is given back before Mono
+                // toggles the ctrl-clicked cell, so the cell is added to it or taken out, as in DevExpress
+                ctrlSelection = null;
+                if ((Control.ModifierKeys & Keys.Control) != 0 && grid.MultiSelect && grid.SelectionMode == DataGridViewSelectionMode.RowHeaderSelect) grid.SelectedCells.CopyTo(ctrlSelection = new DataGridViewCell[grid.SelectedCells.Count], 0);
             };
+            grid.CellMouseDown += (s, e) => { if (ctrlSelection == null || Grid != grid) return; grid.ClearSelection(); foreach (var c in ctrlSelection) c.Selected = true; };
             grid.MouseUp += (s, e) => { var m = ToControl(grid, e); RaiseMouseUp(m); if (e.Button == MouseButtons.Right) OnRightClick(m); };
             grid.MouseMove += (s, e) => RaiseMouseMove(ToControl(grid, e));
             grid.MouseEnter += (s, e) => RaiseMouseEnter(e);
