@@ -110,8 +110,12 @@ namespace KDGJPrint.Tests
             {
                 connection.Open();
                 using (var command = new SQLiteCommand("INSERT INTO DRARELOR_PRINT_BILL(ID, ORDER_NUMBER, RECEIVE_MAN, SURPLUS3, CREATEUSERNAME, CREATEON) VALUES"
-                    + " (3000, 'GJ3000', '张三', '1', '', '2026-12-18 10:00:00'), (3001, 'GJ3001', '李四', '1', '', '2026-12-18 10:01:00')", connection))
+                    + " (3000, 'GJ3000', '张三', '1', $user, '2026-12-18 10:00:00'), (3001, 'GJ3001', '李四', '1', $user, '2026-12-18 10:01:00')", connection))
+                {
+                    // the screen lists the signed-in user's bills (an earlier test in this process may have signed one in)
+                    command.Parameters.AddWithValue("$user", BaseSystemInfo.UserInfo.Code ?? "");
                     command.ExecuteNonQuery();
+                }
             }
             var main = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             Exception failure = null;
