@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DRARELOR.WayBill;
+using DRARELOR.WayBill.Model;
+using DRARELOR.WayBill.Utilities;
+using Xunit;
+
+namespace WayBill.Tests
+{
+    /// <summary>网点录单 (FrmEnterBill): the jobs its layout hands to the grid, the entry fields' keys and the editors' buttons.</summary>
+    public class EnterBillHandlerTests
+    {
+        public EnterBillHandlerTests()
+        {
+            new WayBillTests(); // the stand-in, the databases and the signed-in user
+        }
+
+        private static Control Field(FrmEnterBill form, string name)
+        {
+            return (Control)typeof(FrmEnterBill).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>Raises a control's event as Windows does (OnKeyDown, OnKeyUp, OnLeave).</summary>
+        private static void Raise(Control control, string on, EventArgs e)
+        {
+            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        [Fact]
+        public void FocusOnAnotherRowLoadsThatBill()
+        {
+            string[] codes = { "780000000001", "780000000002", "780000000003" };
+            Assert.True(CommonValidate.AddMultiLocalBill(codes.Select(c => new DRARELOR_BILLEntityExtend
+            {
+                BILL_CODE = c, SEND_DATE = DateTime.Now, SEND_PROVINCE = "上海", SEND_CITY = "上海市", SEND_COUNTY = "徐汇区", SEND_MAN = "寄" + c,
+                RECEIVE_PROVINCE = "北京", RECEIVE_CITY = "北京市", RECEIVE_COUNTY = "海淀区", RECEIVE_MAN = "收" + c, GOODS_NAME = "文件",
+                FEE_WEIGHT = 1, TRAN_FEE = 10, INER_NUM = 1, STORE_PRICE = 0, ORDER_TYPE = 0, CreateOn = DateTime.Now, CREATEUSERNAME = "tester", CREATESITE = "021",
+                DrarelorBillMessage = new DRARELOR_BILL_MESSAGEEntity { BILL_CODE = c, CREATEUSERNAME = "tester", CREATESITE = "021", CreateOn = DateTime.Now }
+            }).ToList()));
+            using (var entry = new FrmEnterBill())
+            using (new Scan.Tests.MessageBoxes(DialogResult.OK))
+            {
+                entry.Show();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(FrmEnterBill).GetField("BillGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry);
+                ((DevExpress.XtraGrid.GridControl)Field(entry, "BillGrid")).DataSource = ((DataSet)FrmEnterBill.GetSessionInfo()).Tables["table1Name"];
+                view.FocusedRowHandle = view.LocateByValue(DRARELOR_BILLEntity.FieldBILL_CODE, codes[1]);
+                Assert.Equal(codes[1], Field(entry, "BillCodeEdit").Text);
+                Assert.Equal("收" + codes[1], Field(entry, "ConsigneeMobileText").Text);
+                view.MoveNext(); // the arrow key down
+                Assert.Equal(view.GetFocusedRowCellValue(DRARELOR_BILLEntity.FieldBILL_CODE).ToString(), Field(entry, "BillCodeEdit").Text);
+            }
+            Assert.True(BillHelper.DeleteBills(codes));
+        }
+
+        [Fact]
+        public void EntryFieldsRefuseBadValuesAsTheyAreTyped()
+        {
+            using (var entry = new FrmEnterBill())
+            {
+                var down = new KeyEventArgs(Keys.A);
+                Control freight = Field(entry, "PvZ9UmVIco"), cod = Field(entry, "GoodsPaymentText"), senderName = Field(entry, "ConsigneeNameText"),
+                    receiverName = Field(entry, "ConsigneeMobileText"), senderAddress = Field(entry, "AddressEdit"), remark = Field(entry, "ReceiverAddressEdit");
+                freight.Text = "005";
+                Raise(freight, "OnKeyDown", down);
+                Assert.Equal("0", freight.Text);
+                cod.Tag = 3000m;
+                cod.Text = "3500";
+                Raise(cod, "OnKeyDown", down);
+                Assert.Equal("3000", cod.Text);
+                senderName.Text = "张三#";
+                Raise(senderName, "OnKeyDown", down);
+                Assert.Equal("张三", senderName.Text);
+                receiverName.Text = "李四12";
+                Raise(receiverName, "OnKeyDown", down);
+                Assert.Equal("李四", receiverName.Text);
+                senderAddress.Text = "漕溪路#1号";
+                Raise(senderAddress, "OnKeyUp", down);
+                Assert.Equal("漕溪路", senderAddress.Text);
+                remark.Text = "轻放!";
+                Raise(remark, "OnKeyDown", down);
+                Assert.Equal("轻放", remark.Text);
+            }
+        }
+
+        [Fact]
+        public void EditorDeleteButtonsClearTheirFieldAndTheOrderTypeBoxesStayOpposite()
+        {
+            using (var entry = new FrmEnterBill())
+            {
+                foreach (string name in new[] { "CustomerButton", "ContactSelectEdit", "ServiceTypeCombo", "ReceiverAddressEdit", "CustomerCodeEdit" })
+                {
+                    var edit = (ButtonEdit)Field(entry, name);
+                    edit.Text = "x1";
+                    edit.PerformClick(edit.Properties.Buttons.First(b => "Delete".Equals(b.Tag)));
+                    Assert.True(edit.Text == "", name);
+                }
+                var taobao = (CheckEdit)Field(entry, "AgreeCheckEdit");
+                var plain = (CheckEdit)Field(entry, "ReceiverMarkCheck");
+                taobao.Checked = true;
+                Assert.False(plain.Checked);
+                plain.Checked = true;
+                Assert.False(taobao.Checked);
+            }
+        }
+    }
+}
