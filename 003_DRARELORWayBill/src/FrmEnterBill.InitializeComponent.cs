@@ -250,7 +250,7 @@ namespace DRARELOR.WayBill
             this.DetailsGroup = new GroupControl();
             this.DetailsGroup.Text = "运单信息";
             this.DetailsGroup.Dock = DockStyle.Top;
-            this.DetailsGroup.Height = 200;
+            this.DetailsGroup.Height = 224;
             this.BillCodeEdit = new TextEdit();
             this.BillCodeEdit.Location = new Point(90, 28);
             this.BillCodeEdit.Size = new Size(190, 22);

@@ -83,6 +83,18 @@ namespace WayBill.Tests
                 remark.Text = "轻放!";
                 Raise(remark, "OnKeyDown", down);
                 Assert.Equal("轻放", remark.Text);
+                // leaving the sender area with other than 省-市-区 while a bill is entered
+                ((DevExpress.XtraBars.BarItem)typeof(FrmEnterBill).GetField("SaveBarButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry)).Enabled = true;
+                Control area = Field(entry, "AreaLookUp");
+                area.Text = "上海";
+                using (var boxes = new Scan.Tests.MessageBoxes(DialogResult.OK))
+                {
+                    Raise(area, "OnLeave", EventArgs.Empty);
+                    Assert.Equal(1, boxes.Answered); // 寄件区域填写不正确
+                    area.Text = "上海-上海市-徐汇区";
+                    Raise(area, "OnLeave", EventArgs.Empty);
+                    Assert.Equal(1, boxes.Answered);
+                }
             }
         }
 
