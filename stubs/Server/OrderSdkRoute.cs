@@ -1,6 +1,6 @@
 // Stand-in for the company's JSON interfaces reached through OrderSDK's OrderRequest.Send (header msg_type):
 // bill lookup, traces, SMS subscriptions, record status and the big-goods code check, all answered from what the PDA
-// interface stored.
+// interface stored; the look-up of a person by phone finds none.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -42,6 +42,10 @@ namespace StubServer
                     return true;
                 case "SUB":
                     Host.Reply(ctx, Subscribe(request));
+                    return true;
+                case "QUERY_USER_INFO":
+                    // the entry window's look-up of a sender/receiver by phone: the stand-in keeps no such directory
+                    Host.Reply(ctx, JsonConvert.SerializeObject(new { status = false, statusCode = "NOT_FOUND_DATA", message = "未查到用户的信息" }));
                     return true;
             }
             return false; // another area's message type (e.g. the reminders' order count)
