@@ -162,6 +162,31 @@ namespace KDGJPrint.Tests
                 Assert.Equal("是", table.Select("港口名称 = '宁波港'")[0]["默认口岸"]);
             }
         }
+
+        /// <summary>报表查询: a click on a second port's tick box ticks it too (the single-selection grid raises no
+        /// SelectionChanged that unticks the first), and a further click unticks it.</summary>
+        [Fact]
+        public void ReportQueryTicksTwoPorts()
+        {
+            UseFreshDatabase();
+            using (var form = new FrmHarBorData())
+            {
+                form.Show();
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Field<HarborControl>(form, "harborControl"), "gvHarBor");
+                var grid = view.GridControl.Grid;
+                Func<int, string> ticksAfterClickOn = row =>
+                {
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.DataPropertyName == "Check").Index, row, false);
+                    System.Drawing.Point at = grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " click 1");
+                    for (int i = 0; i < 10; i++) { Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                    return string.Join("|", Enumerable.Range(0, 3).Select(i => Convert.ToBoolean(view.GetRowCellValue(i, "Check"))));
+                };
+                Assert.Equal("True|False|False", ticksAfterClickOn(0));
+                Assert.Equal("True|True|False", ticksAfterClickOn(1));
+                Assert.Equal("False|True|False", ticksAfterClickOn(0));
+            }
+        }
     
         /// <summary>已打印订单's query: the printed orders only (not the unprinted, recycled or deleted ones), with an order
         /// printed from 下单 (uploaded as printed) among them.</summary>

@@ -833,7 +833,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (hooked) return;
             hooked = true;
             grid.CurrentCellChanged += (s, e) => { if (!building && Grid == grid) CheckFocusChanged(); };
-            grid.SelectionChanged += (s, e) => { if (!building && Grid == grid) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); };
+            // only under multiple selection, as DevExpress before v21.1 (a single-selection grid's focus moves raise none)
+            grid.SelectionChanged += (s, e) => { if (!building && Grid == grid && OptionsSelection.MultiSelect) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); };
             grid.CellFormatting += (s, e) => { if (Grid == grid) OnCellFormatting(e); };
             grid.CellPainting += (s, e) => { if (Grid == grid) OnCellPainting(e); };
             grid.CellValueChanged += (s, e) =>
