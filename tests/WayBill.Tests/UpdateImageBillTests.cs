@@ -1,0 +1,124 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DRARELOR.WayBill;
+using Scan.Tests;
+using Xunit;
+
+namespace WayBill.Tests
+{
+    /// <summary>
+    /// The review window 图片运单审核 (FrmEnterUpdateImageBill, which nothing built opens): the first commit's handlers
+    /// that its written layout attaches, raised through its controls' events.
+    /// </summary>
+    public class UpdateImageBillTests
+    {
+        public UpdateImageBillTests() { new WayBillTests(); } // the stand-in, databases and signed-in user
+
+        private static T C<T>(object form, string name) where T : class
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>Raises a control's event as the control itself does (OnKeyUp, OnLeave …).</summary>
+        private static void Raise(Control control, string on, EventArgs e)
+        {
+            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>One bill under review (the checks do nothing without one).</summary>
+        private static FrmEnterUpdateImageBill Form()
+        {
+            var bills = new DataTable();
+            bills.Columns.Add("RN"); bills.Columns.Add("BILL_CODE"); bills.Columns.Add("DATA_STATE");
+            bills.Rows.Add("1", "790000000001", "");
+            typeof(FrmEnterUpdateImageBill).GetField("BillTable", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, bills);
+            return new FrmEnterUpdateImageBill();
+        }
+
+        [Fact]
+        public void KeyChecksCapAmountsAndRefuseABadReceiverPhone()
+        {
+            using (var form = Form())
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            {
+                var amount = C<TextEdit>(form, "amountEdit");
+                amount.Text = "250";
+                Raise(amount, "OnKeyUp", new KeyEventArgs(Keys.D0));
+                Assert.Equal("100", amount.Text);
+                var declared = C<TextEdit>(form, "declaredValueEdit");
+                declared.Text = "20000";
+                Raise(declared, "OnKeyUp", new KeyEventArgs(Keys.D0));
+                Assert.Equal("10000", declared.Text);
+
+                var phone = C<TextEdit>(form, "ReceiverEdit");
+                var dispatchSms = C<CheckEdit>(form, "ConfirmCheck");
+                phone.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$"; // mobile ~ landline, as the load sets it
+                phone.Text = "021-64000000";
+                Raise(phone, "OnValidated", EventArgs.Empty);
+                Assert.False(dispatchSms.Enabled); // a landline gets no SMS
+                phone.Text = "13900000000";
+                Raise(phone, "OnValidated", EventArgs.Empty);
+                Assert.True(dispatchSms.Enabled);
+                Assert.Equal(0, boxes.Answered);
+                phone.Text = "12345";
+                Raise(phone, "OnValidated", EventArgs.Empty);
+                Assert.Equal(1, boxes.Answered); // 请输入正确的收件电话
+            }
+        }
+
+        [Fact]
+        public void EditorButtonsPickTheUserAndClearFields()
+        {
+            using (var form = Form())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                string picker = null;
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()
+                    .ForEach(f => { picker += f.GetType().Name + ";"; f.DialogResult = DialogResult.Cancel; });
+                timer.Start();
+                var user = C<ButtonEdit>(form, "UserSelectEdit");
+                user.PerformClick(user.Properties.Buttons.First(b => "Select".Equals(b.Tag)));
+                Assert.StartsWith("FrmUserSelect", picker); // (the test's user centre has no BaseUser table: the picker says so)
+                user.Text = "王小明"; user.Tag = "S001.001";
+                user.PerformClick(user.Properties.Buttons.First(b => "Delete".Equals(b.Tag)));
+                Assert.Equal("", user.Text);
+                Assert.Null(user.Tag);
+
+                var subBills = C<ButtonEdit>(form, "deleteEdit");
+                subBills.Text = "3";
+                subBills.PerformClick(subBills.Properties.Buttons.First(b => "Delete".Equals(b.Tag)));
+                Assert.Equal("0", subBills.Text);
+                var goods = C<ComboBoxEdit>(form, "goodsTypeCombo");
+                goods.Text = "文件";
+                goods.PerformClick(goods.Properties.Buttons.First(b => "Delete".Equals(b.Tag)));
+                Assert.Equal("", goods.Text);
+            }
+        }
+
+        [Fact]
+        public void AreaChangeFiltersItsListAndLeavingTheDestinationChecksTheSenderArea()
+        {
+            using (var form = Form())
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            {
+                var sender = C<GridLookUpEdit>(form, "CustomerLookUp");
+                sender.EditValue = "徐汇";
+                Assert.Contains("徐汇", sender.Properties.View.ActiveFilterString);
+
+                var destination = C<GridLookUpEdit>(form, "DestinationLookUp");
+                var cod = C<TextEdit>(form, "collectOnDeliveryEdit");
+                sender.Text = "上海-上海市-徐汇区";
+                destination.Text = "北京-北京市-海淀区";
+                Raise(destination, "OnLeave", EventArgs.Empty);
+                Assert.False(cod.Enabled); // no goods payment between the two areas in the test's databases
+                sender.Text = "上海";
+                Raise(destination, "OnLeave", EventArgs.Empty);
+                Assert.Equal(1, boxes.Answered); // 发件区域填写不正确
+            }
+        }
+    }
+}
