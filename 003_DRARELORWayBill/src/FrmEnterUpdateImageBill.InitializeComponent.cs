@@ -230,9 +230,9 @@ namespace DRARELOR.WayBill
             this.CheckGroup.Controls.Add(this.autoLockCheck);
             this.keepSenderCheck.Location = new Point(230, 24);
             this.CheckGroup.Controls.Add(this.keepSenderCheck);
-            this.ConfirmCheck.Location = new Point(300, 24);
+            this.ConfirmCheck.Location = new Point(310, 24);
             this.CheckGroup.Controls.Add(this.ConfirmCheck);
-            this.AllowUpdateCheck.Location = new Point(380, 24);
+            this.AllowUpdateCheck.Location = new Point(390, 24);
             this.CheckGroup.Controls.Add(this.AllowUpdateCheck);
             fields.Controls.Add(this.CheckGroup);
             // The editors' buttons that the button handlers tell apart by their Tag.
