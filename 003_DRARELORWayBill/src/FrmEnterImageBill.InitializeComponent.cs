@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
@@ -14,7 +15,7 @@ namespace DRARELOR.WayBill
     {
         private BarManager imageBarManager;
         private Bar imageToolBar;
-        private TextEdit remarkEdit;
+        private ButtonEdit remarkEdit;
 
         /// <summary>
         /// Creates the controls FrmEnterImageBill.cs declares, in a plain layout: the toolbar items on a bar, the bill
@@ -60,7 +61,7 @@ namespace DRARELOR.WayBill
             this.billCodeEdit = new TextEdit();
             this.billNumberLabel = new LabelControl();
             this.remarkLabel = new LabelControl();
-            this.remarkEdit = new TextEdit();
+            this.remarkEdit = new ButtonEdit();
             this.includeSignCheck = new CheckEdit();
             this.customerCodeEdit = new ButtonEdit();
             this.customerNameLabel = new LabelControl();
@@ -114,42 +115,33 @@ namespace DRARELOR.WayBill
             this.queryButton = new SimpleButton();
             this.mainToolTip = new ToolTipController(this.components);
             this.barToolTip = new ToolTipController(this.components);
-            this.newBillItem = new BarButtonItem(this.imageBarManager, "newBillItem");
-            this.imageToolBar.AddItem(this.newBillItem);
-            this.saveBillItem = new BarButtonItem(this.imageBarManager, "saveBillItem");
-            this.imageToolBar.AddItem(this.saveBillItem);
-            this.deleteBillItem = new BarButtonItem(this.imageBarManager, "deleteBillItem");
-            this.imageToolBar.AddItem(this.deleteBillItem);
-            this.printBillItem = new BarButtonItem(this.imageBarManager, "printBillItem");
-            this.imageToolBar.AddItem(this.printBillItem);
-            this.previewBillItem = new BarButtonItem(this.imageBarManager, "previewBillItem");
-            this.imageToolBar.AddItem(this.previewBillItem);
-            this.importBillItem = new BarButtonItem(this.imageBarManager, "importBillItem");
-            this.imageToolBar.AddItem(this.importBillItem);
-            this.exportBillItem = new BarButtonItem(this.imageBarManager, "exportBillItem");
-            this.imageToolBar.AddItem(this.exportBillItem);
-            this.searchBillItem = new BarButtonItem(this.imageBarManager, "searchBillItem");
+            // Toolbar: each item carries the caption its name gives it; only the items a handler of the form's files
+            // serves (the query, the save of the typed bill, the close) are put on the bar.
+            this.newBillItem = new BarButtonItem(this.imageBarManager, "新增");
+            this.saveBillItem = new BarButtonItem(this.imageBarManager, "保存(Ctrl+S)");
+            this.saveBillItem.ItemClick += this.ResetForm;
+            this.deleteBillItem = new BarButtonItem(this.imageBarManager, "删除");
+            this.printBillItem = new BarButtonItem(this.imageBarManager, "打印");
+            this.previewBillItem = new BarButtonItem(this.imageBarManager, "预览");
+            this.importBillItem = new BarButtonItem(this.imageBarManager, "导入");
+            this.exportBillItem = new BarButtonItem(this.imageBarManager, "导出");
+            this.searchBillItem = new BarButtonItem(this.imageBarManager, "查询(Ctrl+E)");
+            this.searchBillItem.ItemClick += this.QueryBills;
             this.imageToolBar.AddItem(this.searchBillItem);
-            this.clearBillItem = new BarButtonItem(this.imageBarManager, "clearBillItem");
-            this.imageToolBar.AddItem(this.clearBillItem);
-            this.closeBillItem = new BarButtonItem(this.imageBarManager, "closeBillItem");
+            this.imageToolBar.AddItem(this.saveBillItem);
+            this.clearBillItem = new BarButtonItem(this.imageBarManager, "清空");
+            this.closeBillItem = new BarButtonItem(this.imageBarManager, "关闭");
+            this.closeBillItem.ItemClick += this.InitializeBillForm;
             this.imageToolBar.AddItem(this.closeBillItem);
-            this.helpBillItem = new BarButtonItem(this.imageBarManager, "helpBillItem");
-            this.imageToolBar.AddItem(this.helpBillItem);
-            this.settingsBillItem = new BarButtonItem(this.imageBarManager, "settingsBillItem");
-            this.imageToolBar.AddItem(this.settingsBillItem);
-            this.refreshBillItem = new BarButtonItem(this.imageBarManager, "refreshBillItem");
-            this.imageToolBar.AddItem(this.refreshBillItem);
-            this.copyBillItem = new BarButtonItem(this.imageBarManager, "copyBillItem");
-            this.imageToolBar.AddItem(this.copyBillItem);
-            this.pasteBillItem = new BarButtonItem(this.imageBarManager, "pasteBillItem");
-            this.imageToolBar.AddItem(this.pasteBillItem);
-            this.undoBillItem = new BarButtonItem(this.imageBarManager, "undoBillItem");
-            this.imageToolBar.AddItem(this.undoBillItem);
+            this.helpBillItem = new BarButtonItem(this.imageBarManager, "帮助");
+            this.settingsBillItem = new BarButtonItem(this.imageBarManager, "设置");
+            this.refreshBillItem = new BarButtonItem(this.imageBarManager, "刷新");
+            this.copyBillItem = new BarButtonItem(this.imageBarManager, "复制");
+            this.pasteBillItem = new BarButtonItem(this.imageBarManager, "粘贴");
+            this.undoBillItem = new BarButtonItem(this.imageBarManager, "撤销");
             this.barDockControl = new BarDockControl();
             this.imageBarManager.DockControls.Add(this.barDockControl);
-            this.batchBillItem = new BarButtonItem(this.imageBarManager, "batchBillItem");
-            this.imageToolBar.AddItem(this.batchBillItem);
+            this.batchBillItem = new BarButtonItem(this.imageBarManager, "批量");
             this.feeWeightEdit = new TextEdit();
             this.detailEdit = new TextEdit();
             this.codAmountEdit = new TextEdit();
@@ -180,107 +172,125 @@ namespace DRARELOR.WayBill
             this.billImage.Dock = DockStyle.Fill;
             this.mainSplitContainer.SplitterPosition = 640;
             this.mainSplitContainer.Panel1.Controls.Add(this.billImage);
+            // Captions: each label names the editor or counter it stands before, as the code that fills them reads
+            // them (billCodeEdit2/billCodeRangeEdit hold the phones, senderPhoneEdit the receiver, loadDestinationEdit
+            // the receiver's address, detailEdit the freight, billSearchButtonEdit the pieces, imageDateLabel the
+            // bills not yet entered, paymentTypeCombo the number of bills a query asks for).
+            this.dateRangeLabel.Text = "查询时间:";
+            this.searchLabel.Text = "条数:";
+            this.paymentTypeCombo.Properties.Items.AddRange(new object[] { "10", "20", "50" });
+            this.queryButton.Text = "查询(Ctrl+E)";
+            this.exitButton.Text = "提交(F2)";
+            this.hintLabel.Text = "上一单(Ctrl+←)";
+            this.hintLabel2.Text = "下一单(Ctrl+→)";
+            this.imageInfoLabel.Text = "已录:";
+            this.enteredCountLabel.Text = "0";
+            this.imageNameLabel.Text = "未录:";
+            this.imageDateLabel.Text = "0";
+            this.imageTypeLabel.Text = "进度:";
+            this.progressLabel.Text = "0/0";
+            this.totalCountCaption.Text = "今日已录:";
+            this.totalCountLabel.AutoSize = true;
+            this.zoomCaptionLabel.Text = "缩放:";
             // The query and paging controls stay in Panel1, which InitEnable leaves enabled while Panel2's entry
             // fields wait for a loaded picture.
             var queryPanel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 90, Padding = new Padding(0, 28, 0, 0) };
             this.mainSplitContainer.Panel1.Controls.Add(queryPanel);
-            queryPanel.Controls.Add(this.fromDateEdit);
-            queryPanel.Controls.Add(this.endDateEdit);
-            queryPanel.Controls.Add(this.paymentTypeCombo);
-            queryPanel.Controls.Add(this.queryButton);
-            queryPanel.Controls.Add(this.hintLabel);
-            queryPanel.Controls.Add(this.hintLabel2);
-            queryPanel.Controls.Add(this.enteredCountLabel);
-            queryPanel.Controls.Add(this.imageDateLabel);
-            queryPanel.Controls.Add(this.progressLabel);
-            queryPanel.Controls.Add(this.totalCountLabel);
-            queryPanel.Controls.Add(this.zoomTrackBar);
-            var entryPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
+            queryPanel.Controls.AddRange(new Control[] { this.dateRangeLabel, this.fromDateEdit, this.endDateEdit, this.searchLabel, this.paymentTypeCombo, this.queryButton, this.exitButton });
+            queryPanel.SetFlowBreak(this.exitButton, true);
+            queryPanel.Controls.AddRange(new Control[] { this.hintLabel, this.hintLabel2, this.imageInfoLabel, this.enteredCountLabel, this.imageNameLabel, this.imageDateLabel,
+                this.imageTypeLabel, this.progressLabel, this.totalCountCaption, this.totalCountLabel, this.zoomCaptionLabel, this.zoomTrackBar });
+            var entryPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
             this.mainSplitContainer.Panel2.Controls.Add(entryPanel);
-            entryPanel.Controls.Add(this.imagePanel);
-            entryPanel.Controls.Add(this.toolPanel);
-            entryPanel.Controls.Add(this.imageInfoLabel);
-            entryPanel.Controls.Add(this.imageNameLabel);
-            entryPanel.Controls.Add(this.imageTypeLabel);
-            entryPanel.Controls.Add(this.zoomPanel);
-            entryPanel.Controls.Add(this.zoomCaptionLabel);
-            entryPanel.Controls.Add(this.buttonPanel);
-            entryPanel.Controls.Add(this.statusLabel);
-            entryPanel.Controls.Add(this.checkGroup);
+            // One caption and its editor a cell, two cells a row.
+            FlowLayoutPanel Cells(Control parent)
+            {
+                var cells = parent is GroupControl ? new FlowLayoutPanel { Dock = DockStyle.Fill } : new FlowLayoutPanel { AutoSize = true, MaximumSize = new Size(540, 0) };
+                parent.Controls.Add(cells);
+                return cells;
+            }
+            void Field(FlowLayoutPanel cells, LabelControl label, string caption, Control editor)
+            {
+                label.Text = caption;
+                label.AutoSizeMode = LabelAutoSizeMode.None;
+                label.Size = new Size(70, 22);
+                editor.Size = new Size(180, 22);
+                cells.Controls.Add(label);
+                cells.Controls.Add(editor);
+            }
+            GroupControl Group(GroupControl group, string caption)
+            {
+                group.Text = caption;
+                group.Size = new Size(540, 88);
+                entryPanel.Controls.Add(group);
+                return group;
+            }
+            var billCells = Cells(entryPanel);
+            Field(billCells, this.billNumberLabel, "运单编号:", this.billCodeEdit);
+            Field(billCells, this.startDateLabel, "寄件日期:", this.sendDateEdit);
+            Field(billCells, this.customerNameLabel, "客户编号:", this.customerCodeEdit);
+            this.enableBatchCheck.Text = "保留寄件人";
+            this.enableBatchCheck.Width = 120;
+            billCells.Controls.Add(this.enableBatchCheck);
+            var senderCells = Cells(Group(this.senderGroup, "寄件人信息"));
+            Field(senderCells, this.senderNameLabel, "寄件人:", this.senderNameEdit);
+            Field(senderCells, this.senderPhoneLabel, "寄件电话:", this.billCodeEdit2);
+            Field(senderCells, this.senderCityLabel, "寄件区域:", this.areaLookUpEdit);
+            Field(senderCells, this.senderAddressLabel, "寄件地址:", this.addressEdit);
+            var receiverCells = Cells(Group(this.receiverGroup, "收件人信息"));
+            Field(receiverCells, this.receiverNameLabel, "收件人:", this.senderPhoneEdit);
+            Field(receiverCells, this.phoneLabel, "收件电话:", this.billCodeRangeEdit);
+            Field(receiverCells, this.cityLabel, "收件区域:", this.receiveRegionLookup);
+            Field(receiverCells, this.addressLabel, "收件地址:", this.loadDestinationEdit);
+            var goodsCells = Cells(entryPanel);
+            Field(goodsCells, this.serviceLabel, "物品类型:", this.goodsNameCombo);
+            this.includeSignCheck.Text = "淘宝物品";
+            this.includeSignCheck.Width = 120;
+            goodsCells.Controls.Add(this.includeSignCheck);
+            goodsCells.SetFlowBreak(this.includeSignCheck, true);
+            Field(goodsCells, this.weightLabel, "重量:", this.feeWeightEdit);
+            Field(goodsCells, this.freightLabel, "运费:", this.detailEdit);
+            Field(goodsCells, this.paymentLabel, "代收货款:", this.codAmountEdit);
+            Field(goodsCells, this.paymentTypeLabel, "到付款:", this.freightCollectEdit);
+            Field(goodsCells, this.declaredValueLabel, "保价金额:", this.amountEdit);
+            Field(goodsCells, this.billSearchLabel, "回单编号:", this.returnBillCodeEdit);
+            Field(goodsCells, this.receiverLabel, "收件员:", this.receiverButtonEdit);
+            Field(goodsCells, this.piecesLabel, "件数:", this.billSearchButtonEdit);
+            Field(goodsCells, this.remarkCaptionLabel, "备注:", this.remarkEdit);
+            // The SMS boxes: the form's files find them in checkGroup by name (ckAll ticks or clears the others).
+            var checkCells = Cells(Group(this.checkGroup, "短信"));
+            this.firstCheck.Text = "签收短信";
+            this.firstCheck.Name = "firstCheck";
+            this.ReceiverCheckEdit.Text = "派件短信";
+            this.ReceiverCheckEdit.Name = "ReceiverCheckEdit";
+            this.SenderCheckEdit.Text = "到件短信";
+            this.SenderCheckEdit.Name = "SenderCheckEdit";
+            this.autoSaveCheck.Text = "全选";
+            this.autoSaveCheck.Name = "ckAll";
+            this.cancelButton.Text = "保存默认(Ctrl+L)";
+            this.cancelButton.Width = 120;
+            checkCells.Controls.AddRange(new Control[] { this.firstCheck, this.ReceiverCheckEdit, this.SenderCheckEdit, this.autoSaveCheck, this.cancelButton });
+            this.saveButton.Text = "保存(Ctrl+S)";
+            this.saveButton.Width = 120;
             entryPanel.Controls.Add(this.saveButton);
-            entryPanel.Controls.Add(this.autoSaveCheck);
-            entryPanel.Controls.Add(this.cancelButton);
-            entryPanel.Controls.Add(this.firstCheck);
-            entryPanel.Controls.Add(this.SenderCheckEdit);
-            entryPanel.Controls.Add(this.ReceiverCheckEdit);
-            entryPanel.Controls.Add(this.dateRangeLabel);
-            entryPanel.Controls.Add(this.areaLabel);
-            entryPanel.Controls.Add(this.areaButtonEdit);
-            entryPanel.Controls.Add(this.sendDateEdit);
-            entryPanel.Controls.Add(this.startDateLabel);
-            entryPanel.Controls.Add(this.billCodeEdit);
-            entryPanel.Controls.Add(this.billNumberLabel);
-            entryPanel.Controls.Add(this.remarkLabel);
-            entryPanel.Controls.Add(this.remarkEdit);
-            entryPanel.Controls.Add(this.includeSignCheck);
-            entryPanel.Controls.Add(this.customerCodeEdit);
-            entryPanel.Controls.Add(this.customerNameLabel);
-            entryPanel.Controls.Add(this.receiverButtonEdit);
-            entryPanel.Controls.Add(this.receiverLabel);
-            entryPanel.Controls.Add(this.goodsNameCombo);
-            entryPanel.Controls.Add(this.returnBillCodeEdit);
-            entryPanel.Controls.Add(this.weightLabel);
-            entryPanel.Controls.Add(this.volumeLabel);
-            entryPanel.Controls.Add(this.piecesLabel);
-            entryPanel.Controls.Add(this.declaredValueLabel);
-            entryPanel.Controls.Add(this.freightLabel);
-            entryPanel.Controls.Add(this.paymentLabel);
-            entryPanel.Controls.Add(this.remarkCaptionLabel);
-            entryPanel.Controls.Add(this.receiverGroup);
-            entryPanel.Controls.Add(this.areaLookUpEdit);
-            entryPanel.Controls.Add(this.addressLabel);
-            entryPanel.Controls.Add(this.contactLabel);
-            entryPanel.Controls.Add(this.addressEdit);
-            entryPanel.Controls.Add(this.phoneLabel);
-            entryPanel.Controls.Add(this.mobileLabel);
-            entryPanel.Controls.Add(this.postcodeLabel);
-            entryPanel.Controls.Add(this.receiverNameLabel);
-            entryPanel.Controls.Add(this.senderNameEdit);
-            entryPanel.Controls.Add(this.cityLabel);
-            entryPanel.Controls.Add(this.receiverRemarkLabel);
-            entryPanel.Controls.Add(this.senderGroup);
-            entryPanel.Controls.Add(this.receiveRegionLookup);
-            entryPanel.Controls.Add(this.senderNameLabel);
-            entryPanel.Controls.Add(this.senderPhoneLabel);
-            entryPanel.Controls.Add(this.loadDestinationEdit);
-            entryPanel.Controls.Add(this.senderAddressLabel);
-            entryPanel.Controls.Add(this.senderMobileLabel);
-            entryPanel.Controls.Add(this.senderPostcodeLabel);
-            entryPanel.Controls.Add(this.senderCityLabel);
-            entryPanel.Controls.Add(this.senderPhoneEdit);
-            entryPanel.Controls.Add(this.senderRemarkLabel);
-            entryPanel.Controls.Add(this.senderContactLabel);
-            entryPanel.Controls.Add(this.bottomPanel);
-            entryPanel.Controls.Add(this.footerPanel);
-            entryPanel.Controls.Add(this.printButton);
-            entryPanel.Controls.Add(this.footerLabel);
-            entryPanel.Controls.Add(this.exitButton);
-            entryPanel.Controls.Add(this.serviceLabel);
-            entryPanel.Controls.Add(this.paymentTypeLabel);
-            entryPanel.Controls.Add(this.feeWeightEdit);
-            entryPanel.Controls.Add(this.detailEdit);
-            entryPanel.Controls.Add(this.codAmountEdit);
-            entryPanel.Controls.Add(this.freightCollectEdit);
-            entryPanel.Controls.Add(this.amountEdit);
-            entryPanel.Controls.Add(this.billSearchLabel);
-            entryPanel.Controls.Add(this.billSearchButtonEdit);
-            entryPanel.Controls.Add(this.searchButton);
-            entryPanel.Controls.Add(this.searchLabel);
-            entryPanel.Controls.Add(this.resetButton);
-            entryPanel.Controls.Add(this.totalCountCaption);
-            entryPanel.Controls.Add(this.enableBatchCheck);
-            entryPanel.Controls.Add(this.billCodeEdit2);
-            entryPanel.Controls.Add(this.billCodeRangeEdit);
+            // The editors' buttons, tagged as their handlers tell them apart.
+            this.customerCodeEdit.Properties.Buttons.Clear();
+            this.customerCodeEdit.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Ellipsis) { Tag = "Select" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
+            this.receiverButtonEdit.Properties.Buttons.Clear();
+            this.receiverButtonEdit.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Ellipsis) { Tag = "Select" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
+            this.goodsNameCombo.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Redo) { Tag = "Refresh" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
+            this.billSearchButtonEdit.Properties.Buttons.Clear();
+            this.billSearchButtonEdit.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" });
+            this.remarkEdit.Properties.Buttons.Clear();
+            this.remarkEdit.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" });
+            // Declared controls that nothing fills, reads or serves stay off the form.
+            foreach (Control unused in new Control[] { this.imagePanel, this.toolPanel, this.zoomPanel, this.buttonPanel, this.statusLabel, this.areaLabel, this.areaButtonEdit,
+                this.remarkLabel, this.volumeLabel, this.contactLabel, this.mobileLabel, this.postcodeLabel, this.receiverRemarkLabel, this.senderContactLabel, this.senderMobileLabel,
+                this.senderPostcodeLabel, this.senderRemarkLabel, this.bottomPanel, this.footerPanel, this.printButton, this.footerLabel, this.searchButton, this.resetButton })
+            {
+                unused.Visible = false;
+                entryPanel.Controls.Add(unused);
+            }
             this.Controls.Add(this.mainSplitContainer);
             this.barDockControl.Dock = DockStyle.Top;
             this.Controls.Add(this.barDockControl);
@@ -288,12 +298,44 @@ namespace DRARELOR.WayBill
             this.Name = "FrmEnterImageBill";
             this.Text = "图片录单";
             this.KeyPreview = true;
-            // The handlers the form's files hold for these controls: the query (Ctrl+E), the submit (F2), paging
-            // (hintLabel back, hintLabel2 on, as the shortcut keys gate them), the zoom bar and the closing check.
+            // The handlers the form's files hold for these controls: the query (Ctrl+E), the submit (F2: exitButton,
+            // which the submit disables against a second submit), the save of the typed bill (Ctrl+S), the SMS
+            // defaults (Ctrl+L: cancelButton, which their save disables), paging (hintLabel back, hintLabel2 on, as
+            // the shortcut keys gate them), the zoom bar and the closing check.
             this.KeyDown += new KeyEventHandler(this.HandleShortcutKeys);
             this.FormClosing += new FormClosingEventHandler(this.HandleFormClosing);
             this.queryButton.Click += new System.EventHandler(this.QueryBills);
-            this.saveButton.Click += new System.EventHandler(this.OnSubmitClick);
+            this.exitButton.Click += new System.EventHandler(this.OnSubmitClick);
+            this.saveButton.Click += new System.EventHandler(this.ResetForm);
+            this.cancelButton.Click += new System.EventHandler(this.SaveSmsDefaults);
+            this.billImage.DoubleClick += new System.EventHandler(this.RotatePicture);
+            this.billCodeEdit.KeyUp += new KeyEventHandler(this.OnBillKeyUp);
+            this.customerCodeEdit.KeyDown += new KeyEventHandler(this.OnCustomerCodeKeyDown);
+            this.customerCodeEdit.ButtonClick += new ButtonPressedEventHandler(this.OnCustomerButtonPressed);
+            this.senderNameEdit.KeyUp += new KeyEventHandler(this.FilterPhoneKeyUp);
+            this.addressEdit.KeyUp += new KeyEventHandler(this.FilterNameKeyUp);
+            this.areaLookUpEdit.ProcessNewValue += new ProcessNewValueEventHandler(this.ValidateNewAreaValue);
+            this.areaLookUpEdit.EditValueChanged += new System.EventHandler(this.LoadAreaDataSource);
+            this.senderPhoneEdit.KeyUp += new KeyEventHandler(this.FilterAddressKeyUp);
+            this.billCodeRangeEdit.Leave += new System.EventHandler(this.RestoreCheckStates);
+            this.receiveRegionLookup.ProcessNewValue += new ProcessNewValueEventHandler(this.OnAreaProcessNewValue);
+            this.receiveRegionLookup.EditValueChanged += new System.EventHandler(this.OnAreaValueChanged);
+            this.receiveRegionLookup.Leave += new System.EventHandler(this.ValidateAreaInputs);
+            this.loadDestinationEdit.KeyUp += new KeyEventHandler(this.FilterMobileKeyUp);
+            this.goodsNameCombo.KeyDown += new KeyEventHandler(this.OnSourceKeyDown);
+            this.goodsNameCombo.KeyUp += new KeyEventHandler(this.FilterTypeKeyUp);
+            this.goodsNameCombo.ButtonClick += new ButtonPressedEventHandler(this.OnGridButtonPressed);
+            this.feeWeightEdit.KeyUp += new KeyEventHandler(this.ValidateWeightKeyUp);
+            this.detailEdit.KeyUp += new KeyEventHandler(this.ValidateVolumeKeyUp);
+            this.amountEdit.KeyUp += new KeyEventHandler(this.ValidateAmountKeyUp);
+            this.receiverButtonEdit.KeyDown += new KeyEventHandler(this.HandleKeyDown);
+            this.receiverButtonEdit.KeyUp += new KeyEventHandler(this.FilterSenderKeyUp);
+            this.receiverButtonEdit.ButtonClick += new ButtonPressedEventHandler(this.OnUserGridButtonPressed);
+            this.billSearchButtonEdit.ButtonClick += new ButtonPressedEventHandler(this.HandleSubBillButtonPressed);
+            this.billSearchButtonEdit.Validating += new CancelEventHandler(this.ShowSubBillDialog);
+            this.remarkEdit.KeyUp += new KeyEventHandler(this.FilterBillNoKeyUp);
+            this.remarkEdit.ButtonClick += new ButtonPressedEventHandler(this.HandleBillNoButtonPressed);
+            this.autoSaveCheck.CheckedChanged += new System.EventHandler(this.cKEnter_CheckedChanged);
             this.hintLabel.Click += new System.EventHandler(this.GoToPreviousBill);
             this.hintLabel2.Click += new System.EventHandler(this.OnRefreshClick);
             this.zoomTrackBar.EditValueChanged += new System.EventHandler(this.OnZoomTrackChanged);
