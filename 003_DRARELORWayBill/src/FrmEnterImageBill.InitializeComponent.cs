@@ -257,8 +257,9 @@ namespace DRARELOR.WayBill
             Field(goodsCells, this.receiverLabel, "收件员:", this.receiverButtonEdit);
             Field(goodsCells, this.piecesLabel, "件数:", this.billSearchButtonEdit);
             Field(goodsCells, this.remarkCaptionLabel, "备注:", this.remarkEdit);
-            // The SMS boxes: the form's files find them in checkGroup by name (ckAll ticks or clears the others).
-            var checkCells = Cells(Group(this.checkGroup, "短信"));
+            // The SMS boxes: the form's files find them among checkGroup's own controls, by name (ckAll ticks or clears
+            // the others).
+            Group(this.checkGroup, "短信").Height = 56;
             this.firstCheck.Text = "签收短信";
             this.firstCheck.Name = "firstCheck";
             this.ReceiverCheckEdit.Text = "派件短信";
@@ -269,7 +270,13 @@ namespace DRARELOR.WayBill
             this.autoSaveCheck.Name = "ckAll";
             this.cancelButton.Text = "保存默认(Ctrl+L)";
             this.cancelButton.Width = 120;
-            checkCells.Controls.AddRange(new Control[] { this.firstCheck, this.ReceiverCheckEdit, this.SenderCheckEdit, this.autoSaveCheck, this.cancelButton });
+            int left = 8;
+            foreach (Control box in new Control[] { this.firstCheck, this.ReceiverCheckEdit, this.SenderCheckEdit, this.autoSaveCheck, this.cancelButton })
+            {
+                box.Location = new Point(left, 26);
+                left += box.Width + 10;
+                this.checkGroup.Controls.Add(box);
+            }
             this.saveButton.Text = "保存(Ctrl+S)";
             this.saveButton.Width = 120;
             entryPanel.Controls.Add(this.saveButton);
