@@ -134,9 +134,7 @@ namespace TelmeRen.Tests
                 Assert.True(Field<CheckEdit>(form, "SenderCheckEdit").Checked);
 
                 var picture = Field<PictureEdit>(form, "billImage");
-                var bitmap = new Bitmap(60, 40);
-                bitmap.SetResolution(96, 96);
-                picture.Image = bitmap;
+                picture.Image = new Bitmap(60, 40); // no dpi: libgdiplus reports 0
                 Raise(picture, "OnDoubleClick", EventArgs.Empty);
                 Assert.Equal(new Size(40, 60), picture.Image.Size);
             }

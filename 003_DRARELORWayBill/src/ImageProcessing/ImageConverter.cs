@@ -255,7 +255,9 @@ namespace ImageProcessing
                 offsetY = 0;
             }
             rotatedBmp = new Bitmap(newWidth, newHeight);
-            rotatedBmp.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            // under Mono, libgdiplus reports 0 dpi for a picture that carries none (GDI+ reports 96), which SetResolution refuses
+            if (source.HorizontalResolution > 0 && source.VerticalResolution > 0)
+                rotatedBmp.SetResolution(source.HorizontalResolution, source.VerticalResolution);
             Graphics trans_graph = Graphics.FromImage(rotatedBmp);
             // X and Y give the pivot in source coordinates. The offset shift keeps that pivot on
             // the same source pixel after the image is re-centred.
