@@ -46,6 +46,7 @@ namespace WayBill.Tests
             {
                 entry.Show();
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(FrmEnterBill).GetField("BillGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry);
+                Assert.Equal(view.GetFocusedRowCellValue(DRARELOR_BILLEntity.FieldBILL_CODE).ToString(), Field(entry, "BillCodeEdit").Text); // the row focused at opening
                 ((DevExpress.XtraGrid.GridControl)Field(entry, "BillGrid")).DataSource = ((DataSet)FrmEnterBill.GetSessionInfo()).Tables["table1Name"];
                 view.FocusedRowHandle = view.LocateByValue(DRARELOR_BILLEntity.FieldBILL_CODE, codes[1]);
                 Assert.Equal(codes[1], Field(entry, "BillCodeEdit").Text);

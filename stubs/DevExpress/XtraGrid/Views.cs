@@ -198,7 +198,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (var s in SortInfo) ApplySort(s.Column, s.SortOrder);
             }
             finally { building = false; }
-            lastFocused = FocusedRowHandle;
+            CheckFocusChanged(); // as in DevExpress, a bind that moves the focused row handle (from none to row 0, say) raises FocusedRowChanged
             UpdateSummaries();
             RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
