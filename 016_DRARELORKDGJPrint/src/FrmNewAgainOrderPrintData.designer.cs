@@ -221,6 +221,9 @@ namespace DRARELOR.KDGJPrint
             this.gridViewOrder.GridControl = this.cbOrderState;
             this.gridViewOrder.OptionsView.ShowFooter = true;
             this.gridViewOrder.OptionsView.ColumnAutoWidth = false;
+            this.gridViewOrder.OptionsBehavior.Editable = false;
+            this.gridViewOrder.OptionsSelection.MultiSelect = true;
+            this.gridViewOrder.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             this.gridViewOrder.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.GridViewCustomDrawColumnHeader);
             this.gridViewOrder.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);
             this.gridViewOrder.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView_RowCellStyle);
