@@ -1,9 +1,15 @@
 using System;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DRARELOR.KDGJPrint.Utilities;
 using Newtonsoft.Json.Linq;
+using NPOI.XSSF.UserModel;
 using Xunit;
 
 namespace KDGJPrint.Tests
@@ -126,6 +132,66 @@ namespace KDGJPrint.Tests
                 Assert.False(Directory.Exists(Path.Combine(KdgjStart.Bin, "PrintSpool")));
                 Assert.Equal("2|2|2", string.Join("|", JArray.Parse(File.ReadAllText(orders)).Select(o => (string)o["printStatus"])));
             }
+        }
+
+        /// <summary>
+        /// The ticks follow the selection, as in 海外购订单打印: a click on an order ticks it, shift+click on the next adds it, and
+        /// ctrl+click on the first takes it out; 导出选中 then exports exactly the ticked order (the screen opened in this process).
+        /// </summary>
+        [Fact]
+        public void ClicksTickOrdersAndExportSelectedTakesExactlyThem()
+        {
+            FrmNewAlreadyOrderPrintDataTests.SignInWithPrintedOrders();
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            Exception failure = null;
+            var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            main.Shown += (s, e) =>
+            {
+                Form screen = ChildFormManagementHelper.LoadMdiForm(main, "FrmNewAgainOrderPrintData", "DRARELOR.KDGJPrint");
+                Func<string, object> field = name => screen.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                Action<string> click = name => field(name).GetType().GetMethod("PerformClick").Invoke(field(name), null);
+                var timer = new System.Windows.Forms.Timer { Interval = 3000 };
+                timer.Tick += (a, b) =>
+                {
+                    timer.Stop();
+                    try
+                    {
+                        click("btnQuery"); // 查询
+                        var view = (GridView)field("gridViewOrder");
+                        string ticks = null;
+                        DataGridView grid = view.GridControl.Grid;
+                        Assert.Equal("T10|T11", view.GetRowCellValue(0, "订单号") + "|" + view.GetRowCellValue(1, "订单号"));
+                        foreach (var step in new[] { new[] { "0", "click 1" }, new[] { "1", "keydown shift", "click 1", "keyup shift" }, new[] { "0", "keydown ctrl", "click 1", "keyup ctrl" } })
+                        {
+                            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "订单号").Index, int.Parse(step[0]), false);
+                            Point at = grid.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                            KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y);
+                            foreach (string key in step.Skip(1)) // one at a time, each seen by the grid before the next
+                            {
+                                KdgjStart.Run("xdotool", key);
+                                for (int i = 0; i < 10; i++) { Thread.Sleep(100); Application.DoEvents(); }
+                            }
+                            ticks += " " + Convert.ToBoolean(view.GetRowCellValue(0, "Check")) + "|" + Convert.ToBoolean(view.GetRowCellValue(1, "Check"));
+                        }
+                        Assert.Equal(" True|False True|True False|True", ticks);
+                        click("simpleButton4"); // 导出选中
+                    }
+                    catch (Exception ex) { failure = ex; }
+                    main.Close();
+                };
+                timer.Start();
+            };
+            KdgjStart.RunUntilClosed(main);
+            if (failure != null) throw new Exception("订单补打 step failed", failure);
+            string saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ZTOKHPrint");
+            string file = Directory.GetFiles(saved, "订查询*", SearchOption.AllDirectories).Single(f => File.GetLastWriteTime(f) >= started);
+            using (var stream = File.OpenRead(file))
+            {
+                var sheet = new XSSFWorkbook(stream).GetSheetAt(0);
+                Assert.Equal(1, sheet.LastRowNum); // the header and the ticked order
+                Assert.Equal("T11", sheet.GetRow(1).GetCell(0).StringCellValue);
+            }
+            File.Delete(file);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace KDGJPrint.Tests
     public class FrmNewAlreadyOrderPrintDataTests
     {
         /// <summary>Signs in at the stand-in and gives the user a shop with two printed orders.</summary>
-        private static void SignInWithPrintedOrders()
+        internal static void SignInWithPrintedOrders()
         {
             KdgjStart.StartServer();
             string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
