@@ -259,6 +259,7 @@ namespace DRARELOR.KDGJPrint
             this.gridView.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView1_RowCellStyle);
             this.gridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView_PrintData_CustomColumnDisplayText);
             this.gridView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseDown);
+            this.gridView.TopRowChanged += new System.EventHandler(this.ShowReturnButton);
             // 
             // contextMenuStrip
             // 

@@ -112,6 +112,32 @@ namespace KDGJPrint.Tests
             }
         }
     
+        /// <summary>打印数据: scrolling a list of more than 10 bills shows 返回底部 in its upper half, which takes focus to the last bill.</summary>
+        [Fact]
+        public void ScrollingPrintDataOffersTheReturnButton()
+        {
+            UseFreshDatabase();
+            using (var form = new FrmKDGJPrintData())
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var table = new DataTable();
+                table.Columns.Add("Check", typeof(bool));
+                table.Columns.Add("运单号");
+                for (int i = 0; i < 100; i++) table.Rows.Add(false, "75000000" + i);
+                form.txtSendName.DataSource = table;
+                System.Windows.Forms.Application.DoEvents();
+                System.Drawing.Point at = form.txtSendName.Grid.PointToScreen(new System.Drawing.Point(60, 40));
+                KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " click --delay 5 --repeat 30 5"); // the mouse wheel down
+                for (int i = 0; i < 10; i++) { Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                var button = Field<SimpleButton>(form, "pvtqfP74GU");
+                Assert.True(button.Visible);
+                Assert.Equal("返回底部", button.Text);
+                button.PerformClick();
+                Assert.Equal(99, Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView").FocusedRowHandle);
+            }
+        }
+
         /// <summary>联系人管理 新增: a contact saved from the add dialog is one the address book lists.</summary>
         [Fact]
         public void AddedContactIsListedInTheAddressBook()

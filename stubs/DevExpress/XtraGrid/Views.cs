@@ -959,10 +959,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private int indicatorWidth = -1;
         private string groupPanelText = "";
+        // the scroll state that code reads by reflection (打印数据's 返回顶部/底部): its VScrollPosition is the top row shown
+        private readonly DevExpress.XtraGrid.Scrolling.ScrollInfo scrollInfo = new DevExpress.XtraGrid.Scrolling.ScrollInfo();
 
         public GridView()
         {
             OptionsView.Changed = ApplyOptions;
+            TopRowChanged += (s, e) => scrollInfo.VScrollPosition = TopRowIndex;
         }
 
         public GridView(GridControl grid) : this() { GridControl = grid; }
