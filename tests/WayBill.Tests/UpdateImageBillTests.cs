@@ -67,6 +67,15 @@ namespace WayBill.Tests
                 phone.Text = "12345";
                 Raise(phone, "OnValidated", EventArgs.Empty);
                 Assert.Equal(1, boxes.Answered); // 请输入正确的收件电话
+
+                DotNet.Utilities.BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(DotNet.Utilities.BaseSystemInfo.UserInfo); // as the sign-in leaves it
+                form.Show();
+                phone.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$";  // (the load reads the rules, which the test's databases lack)
+                phone.Text = "12345";
+                int before = boxes.Answered;
+                phone.Focus();
+                declared.Focus(); // leaving the box refuses the phone once
+                Assert.Equal(before + 1, boxes.Answered);
             }
         }
 

@@ -120,10 +120,12 @@ namespace DevExpress.XtraEditors
             c.MouseLeave += (s, e) => OnMouseLeave(e);
             c.GotFocus += (s, e) => OnGotFocus(e);
             c.LostFocus += (s, e) => OnLostFocus(e);
-            c.Validating += (s, e) => { OnValidating(e); properties.RaiseValidating(this, e); };
-            c.Validated += (s, e) => { OnValidated(e); properties.RaiseValidated(this); };
             c.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
         }
+
+        /// <summary>WinForms validates the editor itself when the focus leaves it (its inner control too): raised once per leave.</summary>
+        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
+        protected override void OnValidated(EventArgs e) { base.OnValidated(e); properties.RaiseValidated(this); }
 
         protected override void OnGotFocus(EventArgs e)
         {
