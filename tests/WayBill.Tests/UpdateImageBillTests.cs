@@ -70,7 +70,7 @@ namespace WayBill.Tests
 
                 DotNet.Utilities.BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(DotNet.Utilities.BaseSystemInfo.UserInfo); // as the sign-in leaves it
                 form.Show();
-                phone.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$";  // (the load reads the rules, which the test's databases lack)
+                phone.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$"; // (the load reads the rules, which the test's databases lack)
                 phone.Text = "12345";
                 int before = boxes.Answered;
                 phone.Focus();
