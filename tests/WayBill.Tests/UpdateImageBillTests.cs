@@ -76,6 +76,8 @@ namespace WayBill.Tests
                 phone.Focus();
                 declared.Focus(); // leaving the box refuses the phone once
                 Assert.Equal(before + 1, boxes.Answered);
+                Application.DoEvents();
+                Assert.True(phone.Focused); // and puts the focus back on it
             }
         }
 

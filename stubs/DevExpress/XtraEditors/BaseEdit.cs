@@ -125,7 +125,17 @@ namespace DevExpress.XtraEditors
 
         /// <summary>WinForms validates the editor itself when the focus leaves it (its inner control too): raised once per leave.</summary>
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
-        protected override void OnValidated(EventArgs e) { base.OnValidated(e); properties.RaiseValidated(this); }
+        protected override void OnValidated(EventArgs e)
+        {
+            validated = true; refocus = false;
+            try { base.OnValidated(e); properties.RaiseValidated(this); }
+            finally { validated = false; }
+            if (refocus && IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() => Focus()));
+        }
+
+        /// <summary>Set while the editor's Validated runs: Mono then goes on to focus the control left for, so a Focus() from a
+        /// Validated handler (to keep a refused value's box) takes effect once the leave is done, as it does under Windows.</summary>
+        private bool validated, refocus;
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -145,6 +155,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Gives the focus to the inner control (so the editor is entered once).</summary>
         public new bool Focus()
         {
+            if (validated) { refocus = true; return false; }
             if (inner != null && inner.CanFocus) return inner.Focus();
             return base.Focus();
         }
