@@ -151,9 +151,9 @@ namespace DRARELOR.WayBill
             this.ContinueLabel = new LabelControl();
             this.ContinueLabel.Text = "继续";
             this.NextLabel = new LabelControl();
-            this.NextLabel.Text = "下一单";
+            this.NextLabel.Text = "下一单(Ctrl+→)";
             this.NextPageLabel = new LabelControl();
-            this.NextPageLabel.Text = "下一页";
+            this.NextPageLabel.Text = "上一单(Ctrl+←)";
             this.RecordedCountLabel = new LabelControl();
             this.UnrecordedCountLabel = new LabelControl();
             this.countLabel = new LabelControl();
@@ -162,11 +162,11 @@ namespace DRARELOR.WayBill
             this.CheckGroup = new GroupControl();
             this.MainPanel = new PanelControl();
             this.SaveButton = new SimpleButton();
-            this.SaveButton.Text = "保存";
+            this.SaveButton.Text = "保存默认(Ctrl+L)";
             this.btnSubmit = new SimpleButton();
-            this.btnSubmit.Text = "提交";
+            this.btnSubmit.Text = "提交(F2)";
             this.queryButton = new SimpleButton();
-            this.queryButton.Text = "查询";
+            this.queryButton.Text = "查询(Ctrl+E)";
             this.picturePreview = new PictureEdit();
             this.zoomTrackBar = new ZoomTrackBarControl();
             this.picturePreview.Dock = DockStyle.Top;
@@ -238,6 +238,8 @@ namespace DRARELOR.WayBill
             // The editors' buttons that the button handlers tell apart by their Tag.
             this.UserSelectEdit.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Ellipsis) { Tag = "Select" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
+            this.CustomerButtonEdit.Properties.Buttons.AddRange(new EditorButton[] {
+                new EditorButton(ButtonPredefines.Ellipsis) { Tag = "Select" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
             this.deleteEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
             this.goodsTypeCombo.Properties.Buttons.AddRange(new EditorButton[] {
                 new EditorButton(ButtonPredefines.Combo), new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" }, new EditorButton(ButtonPredefines.Redo) { Tag = "Refresh" } });
@@ -264,6 +266,16 @@ namespace DRARELOR.WayBill
             this.declaredValueEdit.KeyUp += new KeyEventHandler(this.OnDeclaredValueKeyUp);
             this.senderAreaCodeEdit.KeyUp += new KeyEventHandler(this.OnSenderCodeKeyUp);
             this.KeyUp += new KeyEventHandler(this.HandleKeyUp);
+            this.KeyDown += new KeyEventHandler(this.HandleShortcutKeys);
+            this.FormClosing += new FormClosingEventHandler(this.HandleFormClosing);
+            this.queryButton.Click += new EventHandler(this.OnQueryClick);
+            this.btnSubmit.Click += new EventHandler(this.BtnSubmit_Click);
+            this.SaveButton.Click += new EventHandler(this.SaveSmsDefaults);
+            this.NextLabel.Click += new EventHandler(this.OnSearchClick);
+            this.NextPageLabel.Click += new EventHandler(this.RefreshPage);
+            this.zoomTrackBar.EditValueChanged += new EventHandler(this.OnZoomTrackChanged);
+            this.CustomerButtonEdit.ButtonClick += new ButtonPressedEventHandler(this.OnCustomerButtonPressed);
+            this.CustomerCodeEdit.KeyDown += new KeyEventHandler(this.HandleKeyDown);
             this.ClientSize = new Size(1000, 760);
             this.Controls.Add(this.MainPanel);
             this.Controls.Add(this.picturePreview);

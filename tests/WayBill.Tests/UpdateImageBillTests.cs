@@ -120,5 +120,45 @@ namespace WayBill.Tests
                 Assert.Equal(1, boxes.Answered); // 发件区域填写不正确
             }
         }
+
+        /// <summary>查询 hands out the stand-in's image bill (its picture can't come from the signed picture address: 图片加载失败); 提交 then refuses with nothing entered; the paging labels step and the track bar zooms.</summary>
+        [Fact]
+        public void QueryHandsOutImageBillsSubmitRefusesEmptyAndLabelsPage()
+        {
+            var picture = new DRARELOR.WayBill.Model.DRARELOR_BILL_PICTUREEntity { BILL_CODE = "780000000077", SCAN_DATE = DateTime.Now.AddDays(-3), PICTURE_PATH = "http://127.0.0.1/CloudStore/group1/b.jpg" };
+            OrderSDK.OrderRequest.Send(Newtonsoft.Json.JsonConvert.SerializeObject(picture), DRARELOR.WayBill.Utilities.DrarelorInterfaceUrlUtil.GetUploadFile, System.Text.Encoding.UTF8, true, "Test", "PictureUpload", "Test", null);
+            using (var form = Form())
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            {
+                C<DateEdit>(form, "startDateEdit").Text = DateTime.Now.AddDays(-4).ToString("yyyy-MM-dd HH:mm:ss");
+                C<DateEdit>(form, "endDateEdit").Text = DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm:ss");
+                C<ComboBoxEdit>(form, "payTypeCombo").Text = "10";
+                Raise(C<SimpleButton>(form, "queryButton"), "OnClick", EventArgs.Empty);
+                Assert.True(boxes.Answered > 0); // 图片加载失败，请重新查询
+                Assert.Equal("0/0", C<LabelControl>(form, "progressLabel").Text);
+            }
+            using (var form = Form())
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            {
+                C<LabelControl>(form, "RecordedCountLabel").Text = "0";
+                Raise(C<SimpleButton>(form, "btnSubmit"), "OnClick", EventArgs.Empty);
+                Assert.Equal(1, boxes.Answered); // 请至少录入一条运单信息
+                Assert.True(C<SimpleButton>(form, "btnSubmit").Enabled);
+            }
+            using (var form = Form())
+            using (new MessageBoxes(DialogResult.OK)) // 绑定数据失败 (no picture)
+            {
+                typeof(FrmEnterUpdateImageBill).GetField("currentIndex", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
+                var next = C<LabelControl>(form, "NextLabel");
+                Raise(next, "OnClick", EventArgs.Empty);
+                Assert.False(next.Enabled); // the only bill reached
+                Raise(C<LabelControl>(form, "NextPageLabel"), "OnClick", EventArgs.Empty);
+                Assert.Equal("1/1", C<LabelControl>(form, "progressLabel").Text);
+                var zoom = C<ZoomTrackBarControl>(form, "zoomTrackBar");
+                zoom.Value = 5;
+                typeof(TrackBar).GetMethod("OnValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(zoom, new object[] { EventArgs.Empty }); // (raised only once shown)
+                Assert.Equal(5, C<PictureEdit>(form, "picturePreview").Properties.ZoomPercent);
+            }
+        }
     }
 }
