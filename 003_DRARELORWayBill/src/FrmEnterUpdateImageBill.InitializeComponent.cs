@@ -274,6 +274,7 @@ namespace DRARELOR.WayBill
             this.NextLabel.Click += new EventHandler(this.OnSearchClick);
             this.NextPageLabel.Click += new EventHandler(this.RefreshPage);
             this.zoomTrackBar.EditValueChanged += new EventHandler(this.OnZoomTrackChanged);
+            this.picturePreview.DoubleClick += new EventHandler(this.ScaleBillImage);
             this.CustomerButtonEdit.ButtonClick += new ButtonPressedEventHandler(this.OnCustomerButtonPressed);
             this.CustomerCodeEdit.KeyDown += new KeyEventHandler(this.HandleKeyDown);
             this.ClientSize = new Size(1000, 760);

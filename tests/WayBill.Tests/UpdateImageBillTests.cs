@@ -121,7 +121,7 @@ namespace WayBill.Tests
             }
         }
 
-        /// <summary>查询 hands out the stand-in's image bill (its picture can't come from the signed picture address: 图片加载失败); 提交 then refuses with nothing entered; the paging labels step and the track bar zooms.</summary>
+        /// <summary>查询 hands out the stand-in's image bill (its picture can't come from the signed picture address: 图片加载失败); 提交 then refuses with nothing entered; the paging labels step, the track bar zooms and a double click turns the picture.</summary>
         [Fact]
         public void QueryHandsOutImageBillsSubmitRefusesEmptyAndLabelsPage()
         {
@@ -158,6 +158,10 @@ namespace WayBill.Tests
                 zoom.Value = 5;
                 typeof(TrackBar).GetMethod("OnValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(zoom, new object[] { EventArgs.Empty }); // (raised only once shown)
                 Assert.Equal(5, C<PictureEdit>(form, "picturePreview").Properties.ZoomPercent);
+                var preview = C<PictureEdit>(form, "picturePreview");
+                preview.Image = new System.Drawing.Bitmap(40, 20);
+                Raise(preview, "OnDoubleClick", EventArgs.Empty);
+                Assert.Equal(20, preview.Image.Width); // turned by 90°
             }
         }
     }
