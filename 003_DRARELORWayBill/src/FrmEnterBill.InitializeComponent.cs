@@ -280,6 +280,7 @@ namespace DRARELOR.WayBill
             this.DetailsGroup.Controls.Add(new LabelControl { Text = "寄件电话", Location = new Point(880, 31), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(76, 22) });
             this.ConsignerText.KeyDown += new KeyEventHandler(this.OnSenderPhoneKeyDown);
             this.ConsignerText.KeyDown += new KeyEventHandler(this.SenderInfoKeyDown);
+            this.ConsignerText.Leave += new EventHandler(this.ValidateSenderPhone);
             this.DetailsGroup.Controls.Add(this.ConsignerText);
             this.AreaLookUp = new GridLookUpEdit();
             this.AreaLookUp.Location = new Point(90, 56);
@@ -320,6 +321,7 @@ namespace DRARELOR.WayBill
             this.DetailsGroup.Controls.Add(new LabelControl { Text = "收件电话", Location = new Point(10, 87), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(76, 22) });
             this.ConsigneePhoneText.KeyDown += new KeyEventHandler(this.HandlekeyDown);
             this.ConsigneePhoneText.KeyDown += new KeyEventHandler(this.OnSenderKeyDown);
+            this.ConsigneePhoneText.Leave += new EventHandler(this.ValidateReceiverPhone);
             this.DetailsGroup.Controls.Add(this.ConsigneePhoneText);
             this.CompanyLookUp = new GridLookUpEdit();
             this.CompanyLookUp.Location = new Point(380, 84);

@@ -119,5 +119,27 @@ namespace WayBill.Tests
                 Assert.False(taobao.Checked);
             }
         }
+
+        /// <summary>Leaving the sender or the receiver phone checks it: a landline clears and locks its SMS options.</summary>
+        [Fact]
+        public void LeavingAPhoneBoxWithALandlineClearsItsSmsOptions()
+        {
+            using (var entry = new FrmEnterBill())
+            using (new Scan.Tests.MessageBoxes(DialogResult.OK))
+            {
+                ((DevExpress.XtraBars.BarItem)typeof(FrmEnterBill).GetField("SaveBarButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry)).Enabled = true; // while a bill is edited
+                var manual = (CheckEdit)Field(entry, "ManualCheck");
+                var dispatch = (CheckEdit)Field(entry, "DispatchCheck");
+                manual.Checked = dispatch.Checked = true;
+                foreach (var phone in new[] { Field(entry, "ConsignerText"), Field(entry, "ConsigneePhoneText") })
+                {
+                    phone.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$"; // mobile ~ landline
+                    phone.Text = "021-64000000";
+                    Raise(phone, "OnLeave", EventArgs.Empty);
+                }
+                Assert.False(manual.Checked); // the sender's
+                Assert.False(dispatch.Checked); // the receiver's
+            }
+        }
     }
 }
