@@ -551,6 +551,7 @@ namespace DRARELOR.WayBill
             this.selectAllCheck.Location = new Point(340, 24);
             this.selectAllCheck.Size = new Size(104, 20);
             this.checkGroup.Controls.Add(this.selectAllCheck);
+            this.selectAllCheck.CheckedChanged += new EventHandler(this.RefreshCheckStates);
             // bill grid
             this.BillGrid = new GridControl();
             this.BillGridView = new BandedGridView(this.BillGrid);

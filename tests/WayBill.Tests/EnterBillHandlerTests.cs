@@ -120,7 +120,7 @@ namespace WayBill.Tests
             }
         }
 
-        /// <summary>Leaving the sender or the receiver phone checks it: a landline clears and locks its SMS options.</summary>
+        /// <summary>Leaving the sender or the receiver phone checks it: a landline clears and locks its SMS options; 全选 ticks them all.</summary>
         [Fact]
         public void LeavingAPhoneBoxWithALandlineClearsItsSmsOptions()
         {
@@ -139,6 +139,9 @@ namespace WayBill.Tests
                 }
                 Assert.False(manual.Checked); // the sender's
                 Assert.False(dispatch.Checked); // the receiver's
+                ((DevExpress.XtraBars.BarItem)typeof(FrmEnterBill).GetField("SaveBarButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry)).Enabled = false;
+                ((CheckEdit)Field(entry, "selectAllCheck")).Checked = true; // 全选, no bill edited: every option follows it
+                Assert.True(manual.Checked && dispatch.Checked);
             }
         }
     }
