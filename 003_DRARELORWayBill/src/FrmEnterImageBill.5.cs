@@ -143,7 +143,7 @@ namespace DRARELOR.WayBill
                         }
                         if (temp.Length > 0)
                         {
-                            billSearchButtonEdit.Text = temp.Length.ToString(CultureInfo.InvariantCulture);
+                            billSearchButtonEdit.Text = (temp.Split('/').Length - 1).ToString(CultureInfo.InvariantCulture);
                             // The trailing slash is removed, so Tag keeps a slash-separated list
                             // and the tooltip shows one sub code per line.
                             temp = temp.Substring(0, temp.Length - 1);

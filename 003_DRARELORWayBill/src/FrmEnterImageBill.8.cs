@@ -90,16 +90,16 @@ namespace DRARELOR.WayBill
                 else
                 {
                     // Rows are split on RN against currentIndex. For example, with currentIndex 3
-                    // and RN values 1 to 5, RN 3, 4 and 5 go here and RN 1 and 2 go to
+                    // and RN values 1 to 5, RN 4 and 5 go here and RN 1 to 3 go to
                     // unlockContent.
                     string[] lockContent = ((IEnumerable)GetTableRows(billTable)).Cast<DataRow>()
-                        .Where(dataRow => BillFilterPredicates.ParseRnToInt(BillFilterPredicates.GetRowValue(dataRow, @"RN").ToString()) >= currentIndex)
+                        .Where(dataRow => BillFilterPredicates.ParseRnToInt(BillFilterPredicates.GetRowValue(dataRow, @"RN").ToString()) > currentIndex)
                         .Select(dataRow => BillFilterPredicates.GetRowValue(dataRow, @"BILL_CODE").ToString())
                         .ToArray();
                     // Despite the name, these are the bills already entered, the ones that get
                     // submitted below.
                     string[] unlockContent = ((IEnumerable)GetTableRows(billTable)).Cast<DataRow>()
-                        .Where(dataRow => BillFilterPredicates.ParseRnToInt(BillFilterPredicates.GetRowValue(dataRow, @"RN").ToString()) < currentIndex)
+                        .Where(dataRow => BillFilterPredicates.ParseRnToInt(BillFilterPredicates.GetRowValue(dataRow, @"RN").ToString()) <= currentIndex)
                         .Select(dataRow => BillFilterPredicates.GetRowValue(dataRow, @"BILL_CODE").ToString())
                         .ToArray();
 

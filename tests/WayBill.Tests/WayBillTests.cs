@@ -418,6 +418,45 @@ namespace WayBill.Tests
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2"));
             Assert.True(BillHelper.DeleteBills(new[] { "790000000001" }));
         }
+
+        /// <summary>Image-bill entry: 关闭 with two of three handed-out bills entered uploads those two and unlocks the third.</summary>
+        [Fact]
+        public void ImageBillCloseUploadsTheEnteredBillsAndUnlocksTheRest()
+        {
+            DateTime scanned = DateTime.Now.AddDays(-6);
+            string[] codes = { "780000000041", "780000000042", "780000000043" };
+            foreach (string code in codes)
+            {
+                var picture = new DRARELOR_BILL_PICTUREEntity { BILL_CODE = code, SCAN_DATE = scanned, PICTURE_PATH = "http://127.0.0.1/CloudStore/group1/c.jpg" };
+                OrderSDK.OrderRequest.Send(Newtonsoft.Json.JsonConvert.SerializeObject(picture), DrarelorInterfaceUrlUtil.GetUploadFile, System.Text.Encoding.UTF8, true, "Test", "PictureUpload", "Test", null);
+            }
+            DataTable bills = CommonValidate.GetBillByConditionsWithLock(10, scanned.AddMinutes(-1), scanned.AddMinutes(1));
+            string[] byRow = bills.Rows.Cast<DataRow>().OrderBy(r => Convert.ToInt32(r["RN"])).Select(r => r["BILL_CODE"].ToString()).ToArray();
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                foreach (string code in byRow.Take(2)) new DRARELOR_BILLManager(helper).Add(NewBill(code), false, false);
+            }
+            BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(BaseSystemInfo.UserInfo);
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var form = new FrmEnterImageBill())
+            using (new Scan.Tests.MessageBoxes(System.Windows.Forms.DialogResult.Yes))
+            {
+                typeof(FrmEnterImageBill).GetField("billTable", flags).SetValue(null, bills);
+                typeof(FrmEnterImageBill).GetField("currentIndex", flags).SetValue(null, 2); // rows 1 and 2 saved, as 保存 leaves it
+                ((System.Windows.Forms.Control)Field(form, "enteredCountLabel")).Text = "2";
+                ((System.Windows.Forms.Control)Field(form, "imageDateLabel")).Text = "1";
+                typeof(FrmEnterImageBill).GetMethod("HandleFormClosing", flags).Invoke(form, new object[] { form, new System.Windows.Forms.FormClosingEventArgs(System.Windows.Forms.CloseReason.UserClosing, false) });
+            }
+            // Another user's query now gets the unlocked third bill only: the two uploaded ones are received.
+            var me = BaseSystemInfo.UserInfo;
+            try
+            {
+                BaseSystemInfo.UserInfo = new BaseUserInfo { Id = "3", UserName = "third", NickName = "third", CompanyId = "21", CompanyCode = "021" };
+                DataTable left = CommonValidate.GetBillByConditionsWithLock(10, scanned.AddMinutes(-1), scanned.AddMinutes(1));
+                Assert.Equal(new[] { byRow[2] }, left.Rows.Cast<DataRow>().Select(r => r["BILL_CODE"].ToString()));
+            }
+            finally { BaseSystemInfo.UserInfo = me; }
+        }
         /// <summary>A workbook (.xls) with the given header row (row 1) and rows starting at the given row.</summary>
         private static string Workbook(string name, string[] header, int firstRow, params string[][] rows)
         {
