@@ -526,27 +526,31 @@ namespace DRARELOR.WayBill
             this.StatusLabel2.Location = new Point(1180, 44);
             this.StatusLabel2.Size = new Size(1, 1);
             this.DetailsGroup.Controls.Add(this.StatusLabel2);
-            // SMS subscription options
+            // SMS subscription options: the form's files find the boxes by name (ckAll is left out of the SMS options)
             this.checkGroup = new GroupControl();
             this.checkGroup.Text = "短信订阅";
             this.checkGroup.Dock = DockStyle.Top;
             this.checkGroup.Height = 50;
             this.ManualCheck = new CheckEdit();
+            this.ManualCheck.Name = "ManualCheck";
             this.ManualCheck.Text = "签收短信";
             this.ManualCheck.Location = new Point(10, 24);
             this.ManualCheck.Size = new Size(104, 20);
             this.checkGroup.Controls.Add(this.ManualCheck);
             this.ReceiveCheck = new CheckEdit();
+            this.ReceiveCheck.Name = "ReceiveCheck";
             this.ReceiveCheck.Text = "派件短信";
             this.ReceiveCheck.Location = new Point(120, 24);
             this.ReceiveCheck.Size = new Size(104, 20);
             this.checkGroup.Controls.Add(this.ReceiveCheck);
             this.DispatchCheck = new CheckEdit();
+            this.DispatchCheck.Name = "DispatchCheck";
             this.DispatchCheck.Text = "到件短信";
             this.DispatchCheck.Location = new Point(230, 24);
             this.DispatchCheck.Size = new Size(104, 20);
             this.checkGroup.Controls.Add(this.DispatchCheck);
             this.selectAllCheck = new CheckEdit();
+            this.selectAllCheck.Name = "ckAll";
             this.selectAllCheck.Text = "全选";
             this.selectAllCheck.Location = new Point(340, 24);
             this.selectAllCheck.Size = new Size(104, 20);

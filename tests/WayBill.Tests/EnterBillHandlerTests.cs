@@ -120,7 +120,8 @@ namespace WayBill.Tests
             }
         }
 
-        /// <summary>Leaving the sender or the receiver phone checks it: a landline clears and locks its SMS options; 全选 ticks them all.</summary>
+        /// <summary>Leaving the sender or the receiver phone checks it: a landline clears and locks its SMS options; 全选 ticks them all;
+        /// with no SMS balance the defaults lock the options but not 全选.</summary>
         [Fact]
         public void LeavingAPhoneBoxWithALandlineClearsItsSmsOptions()
         {
@@ -142,6 +143,8 @@ namespace WayBill.Tests
                 ((DevExpress.XtraBars.BarItem)typeof(FrmEnterBill).GetField("SaveBarButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry)).Enabled = false;
                 ((CheckEdit)Field(entry, "selectAllCheck")).Checked = true; // 全选, no bill edited: every option follows it
                 Assert.True(manual.Checked && dispatch.Checked);
+                typeof(FrmEnterBill).GetMethod("ApplySmsDefaults", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // no SMS balance shown
+                Assert.True(!manual.Enabled && Field(entry, "selectAllCheck").Enabled);
             }
         }
     }
