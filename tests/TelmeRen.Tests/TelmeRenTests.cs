@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -166,6 +167,24 @@ namespace TelmeRen.Tests
                 Assert.True(DRARELOR.WayBill.FrmEnterBill.IsOpen);
                 foreach (Form open in Application.OpenForms) if (open is DRARELOR.WayBill.FrmEnterBill) { open.Close(); break; }
             }
+        }
+
+        [Fact]
+        public void WebModuleHandsItsAddressWithTheUsersParametersToTheDesktopsOpener()
+        {
+            // xdg-open hands the address to $BROWSER where no desktop is running: here a script that records it
+            string browser = Path.Combine(Dir, "browser.sh"), opened = Path.Combine(Dir, "opened.txt");
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+            Process.Start("chmod", "+x " + browser).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(BaseSystemInfo.UserInfo); // as the sign-in leaves it
+            using (var form = new FrmRibbonMain())
+            {
+                ((BarButtonItem)typeof(FrmRibbonMain).GetField("ribbonButton70", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+            }
+            for (DateTime end = DateTime.Now.AddSeconds(10); !File.Exists(opened) && DateTime.Now < end; Thread.Sleep(100)) { }
+            Thread.Sleep(200);
+            Assert.Equal("http://bills.parcel.example/bill.aspx?OpenId=open-1001", File.ReadAllText(opened).Trim());
         }
 
         [Fact]

@@ -28,13 +28,15 @@ namespace DotNet.WinForm
 
     public static class BaseInterfaceLogic
     {
-        /// <summary>Opens the address in the system's browser.</summary>
+        /// <summary>Opens the address in the system's browser: on Unix through xdg-open (Mono 6 no longer hands a shell-executed
+        /// address to the desktop's opener: "Cannot find the specified file").</summary>
         public static void OpenBrowserUrl(string url)
         {
             if (string.IsNullOrEmpty(url)) return;
             try
             {
-                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + url + "\"");
+                else Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
             }
             catch (Exception exception)
             {
