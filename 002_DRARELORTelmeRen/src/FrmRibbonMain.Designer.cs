@@ -291,13 +291,13 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton18
             // 
-            this.ribbonButton18.Caption = "ribbonButton18";
+            this.ribbonButton18.Caption = "仲裁";
             this.ribbonButton18.Name = "ribbonButton18";
             this.ribbonButton18.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenZhongCaiSite);
             // 
             // ribbonButton19
             // 
-            this.ribbonButton19.Caption = "ribbonButton19";
+            this.ribbonButton19.Caption = "物料";
             this.ribbonButton19.Name = "ribbonButton19";
             this.ribbonButton19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenLogisticsSite);
             // 
@@ -353,7 +353,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton35
             // 
-            this.ribbonButton35.Caption = "ribbonButton35";
+            this.ribbonButton35.Caption = "汽运";
             this.ribbonButton35.Name = "ribbonButton35";
             this.ribbonButton35.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenQiYunSite);
             // 
@@ -370,7 +370,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton41
             // 
-            this.ribbonButton41.Caption = "ribbonButton41";
+            this.ribbonButton41.Caption = "区域管理";
             this.ribbonButton41.Name = "ribbonButton41";
             this.ribbonButton41.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenAreaManagement);
             // 
@@ -386,19 +386,19 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton45
             // 
-            this.ribbonButton45.Caption = "ribbonButton45";
+            this.ribbonButton45.Caption = "扫描";
             this.ribbonButton45.Name = "ribbonButton45";
             this.ribbonButton45.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenScanSite);
             // 
             // ribbonButton46
             // 
-            this.ribbonButton46.Caption = "ribbonButton46";
+            this.ribbonButton46.Caption = "地址系统";
             this.ribbonButton46.Name = "ribbonButton46";
             this.ribbonButton46.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenGisSite);
             // 
             // ribbonButton47
             // 
-            this.ribbonButton47.Caption = "ribbonButton47";
+            this.ribbonButton47.Caption = "订单管理";
             this.ribbonButton47.Name = "ribbonButton47";
             this.ribbonButton47.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenOrderManagement);
             // 
@@ -421,7 +421,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton51
             // 
-            this.ribbonButton51.Caption = "ribbonButton51";
+            this.ribbonButton51.Caption = "网点查询";
             this.ribbonButton51.Name = "ribbonButton51";
             this.ribbonButton51.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenSiteSearch);
             // 
@@ -457,7 +457,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton58
             // 
-            this.ribbonButton58.Caption = "ribbonButton58";
+            this.ribbonButton58.Caption = "问题件跟踪";
             this.ribbonButton58.Name = "ribbonButton58";
             this.ribbonButton58.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenProblemTracking);
             // 
@@ -469,7 +469,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton62
             // 
-            this.ribbonButton62.Caption = "ribbonButton62";
+            this.ribbonButton62.Caption = "出港";
             this.ribbonButton62.Name = "ribbonButton62";
             this.ribbonButton62.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItemOutBound_ItemClick);
             // 
@@ -480,7 +480,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton64
             // 
-            this.ribbonButton64.Caption = "ribbonButton64";
+            this.ribbonButton64.Caption = "扫描(备用)";
             this.ribbonButton64.Name = "ribbonButton64";
             this.ribbonButton64.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenScanSiteAlternate);
             // 
@@ -505,7 +505,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton70
             // 
-            this.ribbonButton70.Caption = "ribbonButton70";
+            this.ribbonButton70.Caption = "账单";
             this.ribbonButton70.Name = "ribbonButton70";
             this.ribbonButton70.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenAccountingBills);
             // 
@@ -516,7 +516,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton72
             // 
-            this.ribbonButton72.Caption = "ribbonButton72";
+            this.ribbonButton72.Caption = "报表";
             this.ribbonButton72.Name = "ribbonButton72";
             this.ribbonButton72.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenBaoBiaoReport);
             // 
@@ -527,7 +527,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton74
             // 
-            this.ribbonButton74.Caption = "ribbonButton74";
+            this.ribbonButton74.Caption = "官网";
             this.ribbonButton74.Name = "ribbonButton74";
             this.ribbonButton74.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenDrarelorWebsite);
             // 
@@ -538,7 +538,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton86
             // 
-            this.ribbonButton86.Caption = "ribbonButton86";
+            this.ribbonButton86.Caption = "PDA";
             this.ribbonButton86.Name = "ribbonButton86";
             this.ribbonButton86.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenItPdaSite);
             // 
@@ -554,7 +554,7 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton90
             // 
-            this.ribbonButton90.Caption = "ribbonButton90";
+            this.ribbonButton90.Caption = "报价管理";
             this.ribbonButton90.Name = "ribbonButton90";
             this.ribbonButton90.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenPricingSite);
             // 
@@ -566,37 +566,37 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton96
             // 
-            this.ribbonButton96.Caption = "ribbonButton96";
+            this.ribbonButton96.Caption = "班车称重";
             this.ribbonButton96.Name = "ribbonButton96";
             this.ribbonButton96.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenTruckWeighingSite);
             // 
             // ribbonButton97
             // 
-            this.ribbonButton97.Caption = "ribbonButton97";
+            this.ribbonButton97.Caption = "CRM";
             this.ribbonButton97.Name = "ribbonButton97";
             this.ribbonButton97.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenCrmSite);
             // 
             // ribbonButton98
             // 
-            this.ribbonButton98.Caption = "ribbonButton98";
+            this.ribbonButton98.Caption = "账单(CDN)";
             this.ribbonButton98.Name = "ribbonButton98";
             this.ribbonButton98.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenBillsCdnSite);
             // 
             // ribbonButton100
             // 
-            this.ribbonButton100.Caption = "ribbonButton100";
+            this.ribbonButton100.Caption = "快递管家";
             this.ribbonButton100.Name = "ribbonButton100";
             this.ribbonButton100.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenKdGjSite);
             // 
             // ribbonButton101
             // 
-            this.ribbonButton101.Caption = "ribbonButton101";
+            this.ribbonButton101.Caption = "合同";
             this.ribbonButton101.Name = "ribbonButton101";
             this.ribbonButton101.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barItemContract_ItemClick);
             // 
             // ribbonButton103
             // 
-            this.ribbonButton103.Caption = "ribbonButton103";
+            this.ribbonButton103.Caption = "账单管理";
             this.ribbonButton103.Name = "ribbonButton103";
             this.ribbonButton103.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenGdzdSite);
             // 
@@ -612,13 +612,13 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton117
             // 
-            this.ribbonButton117.Caption = "ribbonButton117";
+            this.ribbonButton117.Caption = "航空";
             this.ribbonButton117.Name = "ribbonButton117";
             this.ribbonButton117.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenFlySite);
             // 
             // ribbonButton118
             // 
-            this.ribbonButton118.Caption = "ribbonButton118";
+            this.ribbonButton118.Caption = "运营";
             this.ribbonButton118.Name = "ribbonButton118";
             this.ribbonButton118.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenOperationSite);
             // 
@@ -629,31 +629,31 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton122
             // 
-            this.ribbonButton122.Caption = "ribbonButton122";
+            this.ribbonButton122.Caption = "监察";
             this.ribbonButton122.Name = "ribbonButton122";
             this.ribbonButton122.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenSupervisionSite);
             // 
             // ribbonButton123
             // 
-            this.ribbonButton123.Caption = "ribbonButton123";
+            this.ribbonButton123.Caption = "失信";
             this.ribbonButton123.Name = "ribbonButton123";
             this.ribbonButton123.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenSecretarySite);
             // 
             // ribbonButton124
             // 
-            this.ribbonButton124.Caption = "ribbonButton124";
+            this.ribbonButton124.Caption = "合作网站";
             this.ribbonButton124.Name = "ribbonButton124";
             this.ribbonButton124.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenZtBestWebsite);
             // 
             // ribbonButton125
             // 
-            this.ribbonButton125.Caption = "ribbonButton125";
+            this.ribbonButton125.Caption = "中转";
             this.ribbonButton125.Name = "ribbonButton125";
             this.ribbonButton125.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenTransitSite);
             // 
             // ribbonButton126
             // 
-            this.ribbonButton126.Caption = "ribbonButton126";
+            this.ribbonButton126.Caption = "CCKPI";
             this.ribbonButton126.Name = "ribbonButton126";
             this.ribbonButton126.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenCckpiSite);
             // 
@@ -669,223 +669,223 @@ namespace DRARELOR.TelmeRen
             // 
             // ribbonButton133
             // 
-            this.ribbonButton133.Caption = "ribbonButton133";
+            this.ribbonButton133.Caption = "GK";
             this.ribbonButton133.Name = "ribbonButton133";
             this.ribbonButton133.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenGkSite);
             // 
             // ribbonButton135
             // 
-            this.ribbonButton135.Caption = "ribbonButton135";
+            this.ribbonButton135.Caption = "考勤系统";
             this.ribbonButton135.Name = "ribbonButton135";
             this.ribbonButton135.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenAttendanceSite);
             // 
             // ribbonButton136
             // 
-            this.ribbonButton136.Caption = "ribbonButton136";
+            this.ribbonButton136.Caption = "自动分拣";
             this.ribbonButton136.Name = "ribbonButton136";
             this.ribbonButton136.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenAutoSortSite);
             // 
             // AssetRegistryItem
             // 
-            this.AssetRegistryItem.Caption = "AssetRegistryItem";
+            this.AssetRegistryItem.Caption = "固定资产";
             this.AssetRegistryItem.Name = "AssetRegistryItem";
             this.AssetRegistryItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAssetRegistryItemClick);
             // 
             // BaseManagerItem
             // 
-            this.BaseManagerItem.Caption = "BaseManagerItem";
+            this.BaseManagerItem.Caption = "基础资料";
             this.BaseManagerItem.Name = "BaseManagerItem";
             this.BaseManagerItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBaseManagerItemClick);
             // 
             // CarRecordItem
             // 
-            this.CarRecordItem.Caption = "CarRecordItem";
+            this.CarRecordItem.Caption = "车辆用车";
             this.CarRecordItem.Name = "CarRecordItem";
             this.CarRecordItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCarRecordItemClick);
             // 
             // CdsItem
             // 
-            this.CdsItem.Caption = "CdsItem";
+            this.CdsItem.Caption = "CDS";
             this.CdsItem.Name = "CdsItem";
             this.CdsItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCdsItemClick);
             // 
             // ChatServiceItem
             // 
-            this.ChatServiceItem.Caption = "ChatServiceItem";
+            this.ChatServiceItem.Caption = "在线客服";
             this.ChatServiceItem.Name = "ChatServiceItem";
             this.ChatServiceItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnChatServiceItemClick);
             // 
             // CisItem
             // 
-            this.CisItem.Caption = "CisItem";
+            this.CisItem.Caption = "CIS";
             this.CisItem.Name = "CisItem";
             this.CisItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCisItemClick);
             // 
             // ComplaintItem
             // 
-            this.ComplaintItem.Caption = "ComplaintItem";
+            this.ComplaintItem.Caption = "投诉";
             this.ComplaintItem.Name = "ComplaintItem";
             this.ComplaintItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnComplaintItemClick);
             // 
             // ConferenceItem
             // 
-            this.ConferenceItem.Caption = "ConferenceItem";
+            this.ConferenceItem.Caption = "会议系统";
             this.ConferenceItem.Name = "ConferenceItem";
             this.ConferenceItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnConferenceItemClick);
             // 
             // ContactItem
             // 
-            this.ContactItem.Caption = "ContactItem";
+            this.ContactItem.Caption = "通讯录";
             this.ContactItem.Name = "ContactItem";
             this.ContactItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnContactItemClick);
             // 
             // CustomerItem
             // 
-            this.CustomerItem.Caption = "CustomerItem";
+            this.CustomerItem.Caption = "集团客户";
             this.CustomerItem.Name = "CustomerItem";
             this.CustomerItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCustomerItemClick);
             // 
             // DataAnalysisItem
             // 
-            this.DataAnalysisItem.Caption = "DataAnalysisItem";
+            this.DataAnalysisItem.Caption = "数据分析";
             this.DataAnalysisItem.Name = "DataAnalysisItem";
             this.DataAnalysisItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDataAnalysisItemClick);
             // 
             // DzbpItem
             // 
-            this.DzbpItem.Caption = "DzbpItem";
+            this.DzbpItem.Caption = "DZBP";
             this.DzbpItem.Name = "DzbpItem";
             this.DzbpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDzbpItemClick);
             // 
             // DzdItem
             // 
-            this.DzdItem.Caption = "DzdItem";
+            this.DzdItem.Caption = "对账单";
             this.DzdItem.Name = "DzdItem";
             this.DzdItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDzdItemClick);
             // 
             // FixedAssetsItem
             // 
-            this.FixedAssetsItem.Caption = "FixedAssetsItem";
+            this.FixedAssetsItem.Caption = "固定资产记录";
             this.FixedAssetsItem.Name = "FixedAssetsItem";
             this.FixedAssetsItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFixedAssetsItemClick);
             // 
             // ForumItem
             // 
-            this.ForumItem.Caption = "ForumItem";
+            this.ForumItem.Caption = "论坛";
             this.ForumItem.Name = "ForumItem";
             this.ForumItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnForumItemClick);
             // 
             // GoodsReceiveItem
             // 
-            this.GoodsReceiveItem.Caption = "GoodsReceiveItem";
+            this.GoodsReceiveItem.Caption = "物品领用";
             this.GoodsReceiveItem.Name = "GoodsReceiveItem";
             this.GoodsReceiveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnGoodsReceiveItemClick);
             // 
             // HrCheckInItem
             // 
-            this.HrCheckInItem.Caption = "HrCheckInItem";
+            this.HrCheckInItem.Caption = "HR签到";
             this.HrCheckInItem.Name = "HrCheckInItem";
             this.HrCheckInItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnHrCheckInItemClick);
             // 
             // IdentityItem
             // 
-            this.IdentityItem.Caption = "IdentityItem";
+            this.IdentityItem.Caption = "安全小工具箱";
             this.IdentityItem.Name = "IdentityItem";
             this.IdentityItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnIdentityItemClick);
             // 
             // InventoryItem
             // 
-            this.InventoryItem.Caption = "InventoryItem";
+            this.InventoryItem.Caption = "库存";
             this.InventoryItem.Name = "InventoryItem";
             this.InventoryItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnInventoryItemClick);
             // 
             // KpiItem
             // 
-            this.KpiItem.Caption = "KpiItem";
+            this.KpiItem.Caption = "网点绩效";
             this.KpiItem.Name = "KpiItem";
             this.KpiItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnKpiItemClick);
             // 
             // LeaveAskItem
             // 
-            this.LeaveAskItem.Caption = "LeaveAskItem";
+            this.LeaveAskItem.Caption = "请假申请";
             this.LeaveAskItem.Name = "LeaveAskItem";
             this.LeaveAskItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLeaveAskItemClick);
             // 
             // OvertimeItem
             // 
-            this.OvertimeItem.Caption = "OvertimeItem";
+            this.OvertimeItem.Caption = "加班";
             this.OvertimeItem.Name = "OvertimeItem";
             this.OvertimeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOvertimeItemClick);
             // 
             // QsglItem
             // 
-            this.QsglItem.Caption = "QsglItem";
+            this.QsglItem.Caption = "签收管理";
             this.QsglItem.Name = "QsglItem";
             this.QsglItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnQsglItemClick);
             // 
             // ReportItem
             // 
-            this.ReportItem.Caption = "ReportItem";
+            this.ReportItem.Caption = "GK报表";
             this.ReportItem.Name = "ReportItem";
             this.ReportItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnReportItemClick);
             // 
             // SecurityHomeItem
             // 
-            this.SecurityHomeItem.Caption = "SecurityHomeItem";
+            this.SecurityHomeItem.Caption = "安全管理平台";
             this.SecurityHomeItem.Name = "SecurityHomeItem";
             this.SecurityHomeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSecurityHomeItemClick);
             // 
             // SecurityLoginItem
             // 
-            this.SecurityLoginItem.Caption = "SecurityLoginItem";
+            this.SecurityLoginItem.Caption = "安全系统";
             this.SecurityLoginItem.Name = "SecurityLoginItem";
             this.SecurityLoginItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSecurityLoginItemClick);
             // 
             // SmsHelpItem
             // 
-            this.SmsHelpItem.Caption = "SmsHelpItem";
+            this.SmsHelpItem.Caption = "短信帮助";
             this.SmsHelpItem.Name = "SmsHelpItem";
             this.SmsHelpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSmsHelpItemClick);
             // 
             // SmsItem
             // 
-            this.SmsItem.Caption = "SmsItem";
+            this.SmsItem.Caption = "短信系统";
             this.SmsItem.Name = "SmsItem";
             this.SmsItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSmsItemClick);
             // 
             // TrainItem
             // 
-            this.TrainItem.Caption = "TrainItem";
+            this.TrainItem.Caption = "培训系统";
             this.TrainItem.Name = "TrainItem";
             this.TrainItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTrainItemClick);
             // 
             // UpdateLogItem
             // 
-            this.UpdateLogItem.Caption = "UpdateLogItem";
+            this.UpdateLogItem.Caption = "更新日志";
             this.UpdateLogItem.Name = "UpdateLogItem";
             this.UpdateLogItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnUpdateLogItemClick);
             // 
             // VideoItem
             // 
-            this.VideoItem.Caption = "VideoItem";
+            this.VideoItem.Caption = "视频";
             this.VideoItem.Name = "VideoItem";
             this.VideoItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnVideoItemClick);
             // 
             // VipCssItem
             // 
-            this.VipCssItem.Caption = "VipCssItem";
+            this.VipCssItem.Caption = "VIP客户";
             this.VipCssItem.Name = "VipCssItem";
             this.VipCssItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnVipCssItemClick);
             // 
             // WechatItem
             // 
-            this.WechatItem.Caption = "WechatItem";
+            this.WechatItem.Caption = "企业微信";
             this.WechatItem.Name = "WechatItem";
             this.WechatItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnWechatItemClick);
             // 
             // ZhongcaiItem
             // 
-            this.ZhongcaiItem.Caption = "ZhongcaiItem";
+            this.ZhongcaiItem.Caption = "新仲裁";
             this.ZhongcaiItem.Name = "ZhongcaiItem";
             this.ZhongcaiItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnZhongcaiItemClick);
             // 
@@ -958,56 +958,32 @@ namespace DRARELOR.TelmeRen
             this.mainPage.Name = "mainPage";
             this.mainPage.Text = "系统";
             this.mainPageGroup.Name = "mainPageGroup";
+            // Only the items a handler of the form's files serves are put on the group; the others (ribbonButton22–31, 38,
+            // 42, 43, 50, 52–57, 63, 69, 71, 73, 83, 87, 88, 104, 109, 121, 128, 130, billDbItem, dataItem, permissionItem1/2),
+            // which the menu checks still enable or disable, stay off the ribbon.
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton03);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton04);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton18);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton19);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton22);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton23);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton24);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton25);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton26);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton27);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton28);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton29);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton30);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton31);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton35);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton36);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton38);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton41);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton42);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton43);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton45);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton46);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton47);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton48);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton49);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton50);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton51);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton52);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton53);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton54);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton55);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton56);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton57);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton58);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton61);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton62);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton63);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton64);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton66);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton68);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton69);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton70);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton71);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton72);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton73);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton74);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton83);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton86);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton87);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton88);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton90);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton92);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton96);
@@ -1016,18 +992,13 @@ namespace DRARELOR.TelmeRen
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton100);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton101);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton103);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton104);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton109);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton117);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton118);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton121);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton122);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton123);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton124);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton125);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton126);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton128);
-            this.mainPageGroup.ItemLinks.Add(this.ribbonButton130);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton133);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton135);
             this.mainPageGroup.ItemLinks.Add(this.ribbonButton136);
@@ -1066,13 +1037,9 @@ namespace DRARELOR.TelmeRen
             this.mainPageGroup.ItemLinks.Add(this.WechatItem);
             this.mainPageGroup.ItemLinks.Add(this.ZhongcaiItem);
             this.mainPageGroup.ItemLinks.Add(this.aboutItem);
-            this.mainPageGroup.ItemLinks.Add(this.billDbItem);
-            this.mainPageGroup.ItemLinks.Add(this.dataItem);
             this.mainPageGroup.ItemLinks.Add(this.dotNetHelpItem);
             this.mainPageGroup.ItemLinks.Add(this.helpItem);
             this.mainPageGroup.ItemLinks.Add(this.oaLoginItem);
-            this.mainPageGroup.ItemLinks.Add(this.permissionItem1);
-            this.mainPageGroup.ItemLinks.Add(this.permissionItem2);
             this.mainPageGroup.ItemLinks.Add(this.refreshItem);
             this.mainPageGroup.ItemLinks.Add(this.galleryItem);
             this.mainPageGroup.ItemLinks.Add(this.autoLoginEditItem);
