@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -12,7 +13,8 @@ using DRARELOR.WayBill.Utilities;
 namespace DRARELOR.WayBill
 {
     /// <summary>
-    /// 选择客户: the local customers (BASECUSTOMER) filtered by code, name or phone; OK returns the focused one.
+    /// 选择客户: the site's customers of the customer look-up (CommonValidate.TestPostPageSearchCustomerUser), by code when the
+    /// filter is a code, else by name; OK returns the focused one.
     /// </summary>
     public class FrmCustomer : DotNet.WinForm.BaseForm
     {
@@ -65,6 +67,7 @@ namespace DRARELOR.WayBill
             this.CustomerGrid = new GridControl { Dock = DockStyle.Fill };
             this.CustomerGridView = new GridView(this.CustomerGrid);
             this.CustomerGrid.MainView = this.CustomerGridView;
+            this.CustomerGridView.OptionsView.ColumnAutoWidth = false; // the customer's many columns at their own width, the look-up's first
             this.FilterEdit.TextChanged += delegate { LoadCustomers(); };
             this.OkButton.Click += new EventHandler(this.OnOkClick);
             this.CustomerGridView.DoubleClick += new EventHandler(this.OnOkClick);
@@ -79,11 +82,14 @@ namespace DRARELOR.WayBill
 
         private void LoadCustomers()
         {
-            string text = "%" + (FilterEdit.Text ?? string.Empty).Trim() + "%";
+            string text = (FilterEdit.Text ?? string.Empty).Trim();
+            bool code = Regex.IsMatch(text, "^[0-9_]+$");
+            int count;
+            DataTable customers = CommonValidate.TestPostPageSearchCustomerUser(out count, 1, 100, code ? text : null, code ? null : text) ?? new DataTable();
             using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
             {
-                CustomerGrid.DataSource = helper.Fill("SELECT * FROM BASECUSTOMER WHERE CUSTOMER_CODE LIKE @t OR CUSTOMER_NAME LIKE @t OR CUSTOMER_LINKMAN LIKE @t OR CUSTOMER_MOBILE LIKE @t OR CUSTOMER_PHONE LIKE @t",
-                    new IDbDataParameter[] { helper.MakeParameter("t", text) });
+                // the customer table's other columns, which the picked entity reads
+                CustomerGrid.DataSource = helper.Fill(customers, "SELECT * FROM BASECUSTOMER WHERE 1 = 0");
             }
         }
 

@@ -41,6 +41,7 @@ namespace WayBill.Tests
                 UserConfigHelper.SetValue("PDA", "http://127.0.0.1:" + port + "/pda");
                 UserConfigHelper.SetValue("BillUrl", "http://127.0.0.1:" + port + "/api_utf8/comInterface");
                 UserConfigHelper.SetValue("GetUploadFile", "http://127.0.0.1:" + port + "/UploadFile/api");
+                UserConfigHelper.SetValue("GatewayUrl", "http://127.0.0.1:" + port + "/gateway.do");
                 UserConfigHelper.SetValue("DrarelorBill", Database("DRARELOR.Bill"));
                 UserConfigHelper.SetValue("DrarelorBackUp", Database("DRARELOR.Backup"));
                 // The user center the entry window reads its areas and bill-code rules from.
@@ -108,6 +109,19 @@ namespace WayBill.Tests
             }
             Assert.True(BillHelper.GetBillCount() >= 1);
             Assert.True(BillHelper.DeleteBills(new[] { "710000000001" }));
+        }
+
+        [Fact]
+        public void CustomerLookUpFindsThePublishedCustomerOfTheSiteByCode()
+        {
+            Directory.CreateDirectory(Path.Combine(ServerDir, "sync"));
+            File.WriteAllText(Path.Combine(ServerDir, "sync", "basecustomer.json"), "[{\"CUSTOMER_CODE\":\"2101\",\"CUSTOMER_NAME\":\"徐汇商行\",\"CUSTOMER_MOBILE\":\"13800000021\",\"SITE_ID\":21},"
+                + "{\"CUSTOMER_CODE\":\"2101\",\"CUSTOMER_NAME\":\"别的网点\",\"SITE_ID\":22}]");
+            int total;
+            DataTable found = CommonValidate.TestPostPageSearchCustomerUser(out total, 1, 20, "2101", null);
+            Assert.Equal(1, total);
+            Assert.Equal("徐汇商行", found.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_NAME]);
+            Assert.Equal("13800000021", found.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_MOBILE]);
         }
 
         private static object Field(object form, string name)

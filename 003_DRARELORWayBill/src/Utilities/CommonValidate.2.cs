@@ -49,7 +49,7 @@ namespace DRARELOR.WayBill.Utilities
 				string JsonString = new JavaScriptSerializer().Serialize(pageSearcher);
 
 				//接口 HTTP
-				string url = "http://gateway.example/gateway.do";
+				string url = DrarelorInterfaceUrlUtil.GatewayUrl;
 				string httpMethod = "POST";
 				string company_id = "YOUR_COMPANY_ID";
 				string msg_type = "BASECUSTOMERINFOSERVICE_BYSITEID";

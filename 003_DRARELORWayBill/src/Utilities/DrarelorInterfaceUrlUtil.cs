@@ -21,6 +21,12 @@ namespace DRARELOR.WayBill.Utilities
             get { return Setting("BillUrl", "http://api.example/api_utf8/comInterface"); }
         }
 
+        /// <summary>Gateway of the customer look-up (CommonValidate.TestPostPageSearchCustomerUser).</summary>
+        public static string GatewayUrl
+        {
+            get { return Setting("GatewayUrl", "http://gateway.example/gateway.do"); }
+        }
+
         /// <summary>Secret that signs the requests to BillUrl.</summary>
         public static string BillInterfaceSign
         {
