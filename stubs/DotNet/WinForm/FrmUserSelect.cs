@@ -1,5 +1,5 @@
 // Stand-in for DotNet.WinForm.FrmUserSelect, written from this code's calls: picks one or more users of the
-// user-centre database's BaseUser table (optionally of one organisation); the choice is in Selected*.
+// user-centre database's BaseUser table (optionally of one organisation, named by its id or code); the choice is in Selected*.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -73,7 +73,9 @@ namespace DotNet.WinForm
             lvUser.MultiSelect = MultiSelect;
             var manager = new BaseUserManager(DbHelperFactory.GetHelper(BaseSystemInfo.UserCenterDbType, BaseSystemInfo.UserCenterDbConnection));
             var where = new List<KeyValuePair<string, object>>();
-            if (!string.IsNullOrEmpty(OrganizeId)) where.Add(new KeyValuePair<string, object>(BaseUserEntity.FieldCompanyId, OrganizeId));
+            // the organisation is named by its id or by its code (the site's code S001, as the waybill forms pass it)
+            var organize = new BaseOrganizeManager(manager.DbHelper).GetObjectByCode(OrganizeId);
+            if (!string.IsNullOrEmpty(OrganizeId)) where.Add(new KeyValuePair<string, object>(BaseUserEntity.FieldCompanyId, organize == null ? OrganizeId : organize.Id));
             users = manager.GetDataTable(where, 0, BaseUserEntity.FieldCode);
             BindUsers();
         }
