@@ -1,4 +1,5 @@
-// Stand-in for the PDA interface's bill upload (optype A002): stores every record of <d><p><a> under its bill code
+// Stand-in for the PDA interface's bill upload (optype A002): stores every record of <d><p><a> under its bill code (a
+// sub-bill record under its bill code and sub code SC)
 // and answers Success with the character count of the records it received, as the uploaders check.
 using System.Globalization;
 using System.Linq;
@@ -19,7 +20,8 @@ namespace StubServer
                 var record = PdaRequest.ParseRecord(line);
                 string code;
                 if (!record.TryGetValue("S", out code) || string.IsNullOrWhiteSpace(code)) continue;
-                PdaBillStore.Save(code.Trim(), line);
+                string sub;  // a sub-bill record (SC) is kept beside its bill's own
+                PdaBillStore.Save(code.Trim() + (record.TryGetValue("SC", out sub) ? "-" + sub.Trim() : ""), line);
                 saved++;
             }
             if (saved == 0)

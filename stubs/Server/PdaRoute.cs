@@ -93,7 +93,7 @@ namespace StubServer
         }
     }
 
-    /// <summary>The bills the PDA interface has received (one file per bill code under DataDir/pda/bills), shared by the routes that look bills up.</summary>
+    /// <summary>The bills the PDA interface has received (one file per bill code, and per bill and sub code, under DataDir/pda/bills), shared by the routes that look bills up.</summary>
     public static class PdaBillStore
     {
         private static readonly object Gate = new object();
@@ -104,7 +104,7 @@ namespace StubServer
 
         private static string FileOf(string billCode) => Path.Combine(Dir, Regex.Replace(billCode ?? "", @"[^\w\-]", "_") + ".txt");
 
-        /// <summary>Stores one received record (K=V*K=V…) under its bill code (field S).</summary>
+        /// <summary>Stores one received record (K=V*K=V…) under its bill code (field S; a sub-bill's: S-SC).</summary>
         public static void Save(string billCode, string record)
         {
             lock (Gate) File.WriteAllText(FileOf(billCode), record);
