@@ -120,21 +120,24 @@ namespace DevExpress.XtraEditors
             c.MouseLeave += (s, e) => OnMouseLeave(e);
             c.GotFocus += (s, e) => OnGotFocus(e);
             c.LostFocus += (s, e) => OnLostFocus(e);
-            c.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
+            c.PreviewKeyDown += (s, e) => { if (e.KeyData == (Keys.Alt | Keys.Down)) e.IsInputKey = true; OnPreviewKeyDown(e); }; // the editor's key: Mono's form would move the focus on it
         }
 
         /// <summary>WinForms validates the editor itself when the focus leaves it (its inner control too): raised once per leave.</summary>
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
-        protected override void OnValidated(EventArgs e)
+        protected override void OnValidated(EventArgs e) { Leaving(() => { base.OnValidated(e); properties.RaiseValidated(this); }); }
+        protected override void OnLeave(EventArgs e) { Leaving(() => base.OnLeave(e)); }
+
+        private void Leaving(Action raise)
         {
             validated = true; refocus = false;
-            try { base.OnValidated(e); properties.RaiseValidated(this); }
+            try { raise(); }
             finally { validated = false; }
             if (refocus && IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() => Focus()));
         }
 
-        /// <summary>Set while the editor's Validated runs: Mono then goes on to focus the control left for, so a Focus() from a
-        /// Validated handler (to keep a refused value's box) takes effect once the leave is done, as it does under Windows.</summary>
+        /// <summary>Set while the editor's Leave or Validated runs: Mono then goes on to focus the control left for, so a Focus() from
+        /// such a handler (to keep a refused value's box) takes effect once the leave is done, as it does under Windows.</summary>
         private bool validated, refocus;
 
         protected override void OnGotFocus(EventArgs e)
@@ -348,7 +351,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!ShowsButton(b)) continue;
                 var eb = b;
-                var btn = new Button { Text = b.Image == null ? b.GlyphText : "", Image = b.Image, Width = b.Width > 0 ? b.Width : 20, Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right, Enabled = b.Enabled, TabStop = false, FlatStyle = FlatStyle.System, Tag = b };
+                var btn = new EditorButtonControl { Text = b.Image == null ? b.GlyphText : "", Image = b.Image, Width = b.Width > 0 ? b.Width : 20, Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right, Enabled = b.Enabled, TabStop = false, FlatStyle = FlatStyle.System, Tag = b };
                 btn.Click += (s, e) => PerformClick(eb);
                 buttonControls.Add(btn);
                 Controls.Add(btn);
@@ -359,6 +362,9 @@ namespace DevExpress.XtraEditors
                 tb.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
             }
         }
+
+        /// <summary>A button of the editor: a click leaves the focus in the text (the editor is not left), as the painted buttons do.</summary>
+        private sealed class EditorButtonControl : Button { public EditorButtonControl() { SetStyle(ControlStyles.Selectable, false); } }
 
         /// <summary>Raises the button events as a click on that button does.</summary>
         public void PerformClick(EditorButton button)

@@ -48,13 +48,20 @@ namespace DevExpress.XtraEditors
             Size size = Properties.PopupFormSize;
             content.Size = new Size(Math.Max(size.Width > 0 ? size.Width : Width, content.Width > 0 && size.Width <= 0 ? Math.Max(Width, content.Width) : 0), size.Height > 0 ? size.Height : content.Height);
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
+            dropDown = new PopupDropDown { Padding = Padding.Empty, AutoClose = true };
             dropDown.Items.Add(host);
             dropDown.Closed += (s, e) => OnPopupClosed(PopupCloseMode.Normal);
             Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
             dropDown.Show(this, new Point(0, Height));
             content.Focus();
+        }
+
+        /// <summary>Mono's shown drop-down takes the keyboard and keeps it after Close(): the keys and clicks meant for the fields
+        /// then went to the closed list. Its item-click handling gives the keyboard back.</summary>
+        private sealed class PopupDropDown : ToolStripDropDown
+        {
+            protected override void OnClosed(ToolStripDropDownClosedEventArgs e) { OnItemClicked(new ToolStripItemClickedEventArgs(Items[0])); base.OnClosed(e); }
         }
 
         public virtual void ClosePopup()
@@ -94,7 +101,11 @@ namespace DevExpress.XtraEditors
     {
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
-        protected override Control CreateInnerControl() { return new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false }; }
+        protected override Control CreateInnerControl() { return new InnerComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false }; }
+
+        /// <summary>Mono's combo box takes a key, then hands it to its text box, whose key preview went up to the form again:
+        /// a form with KeyPreview saw each key twice (Ctrl+S saved twice). The text box's turn stops at the combo.</summary>
+        private sealed class InnerComboBox : ComboBox { protected override bool ProcessKeyPreview(ref Message m) { return false; } }
 
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
