@@ -418,6 +418,26 @@ namespace WayBill.Tests
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2"));
             Assert.True(BillHelper.DeleteBills(new[] { "790000000001" }));
         }
+        /// <summary>A key in 物品类型 (a combo box) reaches the form's shortcuts once: F2 (提交) before any query asks once.</summary>
+        [Fact]
+        public void KeyInTheGoodsComboReachesTheShortcutsOnce()
+        {
+            BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(BaseSystemInfo.UserInfo); // as the sign-in leaves it
+            using (var form = new FrmEnterImageBill())
+            using (var boxes = new Scan.Tests.MessageBoxes(System.Windows.Forms.DialogResult.OK))
+            {
+                form.Show();
+                var rows = new DataTable();
+                rows.Columns.Add("RN"); rows.Columns.Add("BILL_CODE");
+                form.GetType().GetField("billTable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, rows);
+                var combo = ((DevExpress.XtraEditors.BaseEdit)Field(form, "goodsNameCombo")).InnerControl;
+                var key = System.Windows.Forms.Message.Create(combo.Handle, 0x100, (IntPtr)System.Windows.Forms.Keys.F2, IntPtr.Zero); // WM_KEYDOWN
+                typeof(System.Windows.Forms.Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(combo, new object[] { key });
+                System.Windows.Forms.Application.DoEvents();
+                Assert.Equal(1, boxes.Answered); // 请先查询运单信息，后录单
+            }
+        }
+
         /// <summary>A workbook (.xls) with the given header row (row 1) and rows starting at the given row.</summary>
         private static string Workbook(string name, string[] header, int firstRow, params string[][] rows)
         {

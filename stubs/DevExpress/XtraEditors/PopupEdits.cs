@@ -45,6 +45,7 @@ namespace DevExpress.XtraEditors
             var content = CreatePopupControl();
             if (content == null || !IsHandleCreated) return;
             ClosePopup();
+            dropDown?.Dispose(); // the last list
             Size size = Properties.PopupFormSize;
             content.Size = new Size(Math.Max(size.Width > 0 ? size.Width : Width, content.Width > 0 && size.Width <= 0 ? Math.Max(Width, content.Width) : 0), size.Height > 0 ? size.Height : content.Height);
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty };
@@ -66,10 +67,13 @@ namespace DevExpress.XtraEditors
 
         public virtual void ClosePopup()
         {
-            if (dropDown == null) return;
-            var d = dropDown;
-            dropDown = null;
-            d.Close();
+            if (IsPopupOpen) dropDown.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) dropDown?.Dispose();
+            base.Dispose(disposing);
         }
 
         public void CancelPopup() { ClosePopup(); }
