@@ -84,6 +84,29 @@ namespace KDGJPrint.Tests
             }
         }
 
+        /// <summary>新增本地订单: after 省市区 is picked from its list, a click on 详细地址 (under where the list lay) puts the typing there.</summary>
+        [Fact]
+        public void FieldUnderThePickedAreaListTakesTheClick()
+        {
+            using (var start = new KdgjStart())
+            {
+                string main = OpenLocalPrintData(start);
+                KdgjStart.Run("xdotool", "mousemove --window " + main + " 97 144 click 1");
+                string dialog = KdgjStart.WaitForWindow("新增", 20, true);
+                Assert.NotNull(dialog);
+                Thread.Sleep(2000);
+                foreach (string[] step in new[] { new[] { "155 79", "Wang6" }, new[] { "350 79", "13900000066" }, new[] { "481 106", "" }, new[] { "133 196", "" }, new[] { "200 135", "Road6" } })
+                {
+                    KdgjStart.Run("xdotool", "mousemove --window " + dialog + " " + step[0] + " click 1"); // …, 省市区's ▼, a row of its list, 详细地址
+                    Thread.Sleep(1500);
+                    if (step[1] != "") KdgjStart.Run("xdotool", "type --delay 30 " + step[1]);
+                }
+                KdgjStart.Run("xdotool", "mousemove --window " + dialog + " 310 420 click 1"); // 保存并关闭
+                Assert.Equal("Road6", WaitFor("SELECT RECEIVE_ADDRESS FROM DRARELOR_PRINT_BILL WHERE RECEIVE_MAN = 'Wang6'", "Road6"));
+                KdgjStart.Run("xdotool", "key Return");
+            }
+        }
+
         /// <summary>导入零售订单: a 19-column retail workbook (order number, to-pay amount, sender, goods, receiver, remark) is stored row by row.</summary>
         [Fact]
         public void RetailWorkbookIsImported()
