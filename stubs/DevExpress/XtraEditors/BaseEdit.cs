@@ -130,15 +130,15 @@ namespace DevExpress.XtraEditors
 
         private void Leaving(Action raise)
         {
-            validated = true; refocus = false;
+            leaving = true; refocus = false;
             try { raise(); }
-            finally { validated = false; }
+            finally { leaving = false; }
             if (refocus && IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() => Focus()));
         }
 
         /// <summary>Set while the editor's Leave or Validated runs: Mono then goes on to focus the control left for, so a Focus() from
         /// such a handler (to keep a refused value's box) takes effect once the leave is done, as it does under Windows.</summary>
-        private bool validated, refocus;
+        private bool leaving, refocus;
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -158,7 +158,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Gives the focus to the inner control (so the editor is entered once).</summary>
         public new bool Focus()
         {
-            if (validated) { refocus = true; return false; }
+            if (leaving) { refocus = true; return false; }
             if (inner != null && inner.CanFocus) return inner.Focus();
             return base.Focus();
         }
