@@ -432,7 +432,6 @@ namespace WayBill.Tests
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2"));
             Assert.True(BillHelper.DeleteBills(new[] { "790000000001" }));
         }
-<<<<<<< HEAD
 
         /// <summary>Image-bill entry: 关闭 with two of three handed-out bills entered uploads those two and unlocks the third.</summary>
         [Fact]
@@ -472,7 +471,7 @@ namespace WayBill.Tests
             }
             finally { BaseSystemInfo.UserInfo = me; }
         }
-=======
+
         /// <summary>A key in 物品类型 (a combo box) reaches the form's shortcuts once: F2 (提交) before any query asks once.</summary>
         [Fact]
         public void KeyInTheGoodsComboReachesTheShortcutsOnce()
@@ -493,7 +492,6 @@ namespace WayBill.Tests
             }
         }
 
->>>>>>> wt44c
         /// <summary>A workbook (.xls) with the given header row (row 1) and rows starting at the given row.</summary>
         private static string Workbook(string name, string[] header, int firstRow, params string[][] rows)
         {
