@@ -112,7 +112,8 @@ namespace KDGJPrint.Tests
             }
         }
     
-        /// <summary>打印数据: scrolling a list of more than 10 bills shows 返回底部 in its upper half, which takes focus to the last bill.</summary>
+        /// <summary>打印数据: scrolling a list of more than 10 bills shows 返回底部 in its upper half and 返回顶部 past the half,
+        /// which takes focus back to the first bill.</summary>
         [Fact]
         public void ScrollingPrintDataOffersTheReturnButton()
         {
@@ -128,13 +129,56 @@ namespace KDGJPrint.Tests
                 form.txtSendName.DataSource = table;
                 System.Windows.Forms.Application.DoEvents();
                 System.Drawing.Point at = form.txtSendName.Grid.PointToScreen(new System.Drawing.Point(60, 40));
-                KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " click --delay 5 --repeat 30 5"); // the mouse wheel down
-                for (int i = 0; i < 10; i++) { Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
                 var button = Field<SimpleButton>(form, "pvtqfP74GU");
-                Assert.True(button.Visible);
+                Action<int> wheelDown = clicks =>
+                {
+                    KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " click --delay 5 --repeat " + clicks + " 5");
+                    for (int i = 0; i < 10; i++) { Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                };
+                wheelDown(2);
                 Assert.Equal("返回底部", button.Text);
+                wheelDown(30);
+                Assert.True(button.Visible);
+                Assert.Equal("返回顶部", button.Text);
                 button.PerformClick();
-                Assert.Equal(99, Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView").FocusedRowHandle);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
+                Assert.Equal(0, view.FocusedRowHandle);
+                Assert.Equal(0, view.TopRowIndex);
+            }
+        }
+
+        /// <summary>打印数据 with a cell editor open (a click in 收件电话): one click on another bill's tick box ticks it, and
+        /// scrolling the list leaves no editor over another bill's row.</summary>
+        [Fact]
+        public void PrintDataTicksAndScrollsWithAnEditorOpen()
+        {
+            UseFreshDatabase();
+            using (var form = new FrmKDGJPrintData())
+            {
+                form.Show();
+                var table = new DataTable();
+                table.Columns.Add("Check", typeof(bool));
+                table.Columns.Add("收件电话");
+                for (int i = 0; i < 100; i++) table.Rows.Add(false, "1390000" + i);
+                form.txtSendName.DataSource = table;
+                var grid = form.txtSendName.Grid;
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
+                Action<string, int, string> click = (column, row, how) =>
+                {
+                    for (int i = 0; i < 5; i++) { Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().First(c => c.DataPropertyName == column).Index, row, false);
+                    System.Drawing.Point at = grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " " + how);
+                    for (int i = 0; i < 5; i++) { Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
+                };
+                click("收件电话", 2, "click 1");
+                Assert.True(grid.IsCurrentCellInEditMode);
+                click("Check", 5, "click 1");
+                Assert.True(Convert.ToBoolean(view.GetRowCellValue(5, "Check")));
+                click("收件电话", 8, "click 1");
+                click("收件电话", 8, "click 5");
+                var shown = grid.GetCellDisplayRectangle(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex, false);
+                Assert.True(!grid.IsCurrentCellInEditMode || shown.Contains(grid.EditingControl.Bounds));
             }
         }
 

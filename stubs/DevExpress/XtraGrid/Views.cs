@@ -469,7 +469,20 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetVisibleIndex(int rowHandle) { return rowHandle; }
         public int GetVisibleRowHandle(int visibleIndex) { return visibleIndex; }
         public int GetNextVisibleRow(int visibleIndex) { return visibleIndex + 1 < RowCount ? visibleIndex + 1 : GridControl.InvalidRowHandle; }
-        public int TopRowIndex { get { return Grid?.FirstDisplayedScrollingRowIndex ?? 0; } set { if (IsValidRowHandle(value)) Grid.FirstDisplayedScrollingRowIndex = value; } }
+        public int TopRowIndex
+        {
+            get
+            {
+                // the row the grid's vertical scroll offset falls in, the last page's top row at most: Mono scrolls by that offset
+                // and leaves FirstDisplayedScrollingRowIndex as it was last set
+                var grid = Grid;
+                if (grid == null) return 0;
+                int top = 0, last = Math.Max(0, grid.Rows.Count - grid.DisplayedRowCount(false));
+                for (int i = 0; i < last; i++) if (grid.Rows[i].Visible && grid.VerticalScrollingOffset < (top += grid.Rows[i].Height)) return i;
+                return last;
+            }
+            set { if (IsValidRowHandle(value)) Grid.FirstDisplayedScrollingRowIndex = value; }
+        }
 
         /// <summary>The data item of a row: a DataRowView for tables, else the list's object.</summary>
         public object GetRow(int rowHandle)
@@ -584,6 +597,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private DataGridViewCell tickedCell;   // the check box the user last ticked, while its edit lasts
         private DataGridViewCell[] ctrlSelection;   // the cells selected before a ctrl+click on multiple selected cells
+        private Point editorScroll;   // the grid's scroll offsets where its open cell editor was placed
 
         private object GetRowCellValueCore(int rowHandle, string field, GridColumn column)
         {
@@ -858,7 +872,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 ShowingEditor?.Invoke(this, c);
                 e.Cancel = c.Cancel;
             };
-            grid.EditingControlShowing += (s, e) => ShownEditor?.Invoke(this, EventArgs.Empty);
+            grid.EditingControlShowing += (s, e) => { editorScroll = new Point(grid.HorizontalScrollingOffset, grid.VerticalScrollingOffset); ShownEditor?.Invoke(this, EventArgs.Empty); };
             grid.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
             grid.CellContentClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) tickedCell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell; };
             grid.CellValidating += (s, e) =>
@@ -872,15 +886,35 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellMouseClick += (s, e) => { if (Grid == grid && e.RowIndex >= 0) OnCellMouseClick(e); };
             grid.DataBindingComplete += (s, e) => { if (!building && Grid == grid) UpdateSummaries(); };
             grid.ColumnWidthChanged += (s, e) => GridControl?.Footer.Invalidate();
-            grid.Scroll += (s, e) => { GridControl?.Footer.Invalidate(); TopRowChanged?.Invoke(this, EventArgs.Empty); };
+            grid.Scroll += (s, e) =>
+            {
+                // Mono leaves an open cell editor where it was placed when the rows scroll: it moves with its cell, or the edit ends when
+                // the cell scrolls out of sight
+                var cell = grid.CurrentCell;
+                var scrolled = new Point(grid.HorizontalScrollingOffset, grid.VerticalScrollingOffset);
+                if (cell != null && grid.IsCurrentCellInEditMode && grid.EditingControl != null && scrolled != editorScroll)
+                {
+                    editorScroll = scrolled;
+                    var r = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                    if (r.Width > 0 && r.Height > 0 && grid.ClientRectangle.Contains(r)) cell.PositionEditingControl(true, true, r, r, cell.InheritedStyle, false, false, false, false);
+                    else grid.EndEdit();
+                }
+                GridControl?.Footer.Invalidate();
+                TopRowChanged?.Invoke(this, EventArgs.Empty);
+            };
             grid.Click += (s, e) => RaiseClick(e);
             grid.DoubleClick += (s, e) => RaiseDoubleClick(e);
             grid.MouseDown += (s, e) =>
             {
                 // before the click moves focus and selection to its cell, as in DevExpress; only a click on an editable tick box (which the
-                // grid ticks itself) focuses its row first, as the stand-in always did, so handlers that flip the focused row's tick flip that row
+                // grid ticks itself) focuses that box first, so handlers that flip the focused row's tick flip that row, and the box takes
+                // its edit before they tick it (focused after them, from another cell or an open editor, it undid their tick)
                 var ht = e.Button == MouseButtons.Left && !grid.ReadOnly ? grid.HitTest(e.X, e.Y) : null;
-                if (ht != null && ht.Type == DataGridViewHitTestType.Cell && ht.RowIndex >= 0 && grid.Columns[ht.ColumnIndex] is DataGridViewCheckBoxColumn && !grid.Columns[ht.ColumnIndex].ReadOnly && FocusedRowHandle != ht.RowIndex) FocusedRowHandle = ht.RowIndex;
+                if (ht != null && ht.Type == DataGridViewHitTestType.Cell && ht.RowIndex >= 0 && grid.Columns[ht.ColumnIndex] is DataGridViewCheckBoxColumn && !grid.Columns[ht.ColumnIndex].ReadOnly && grid.CurrentCell != grid[ht.ColumnIndex, ht.RowIndex])
+                {
+                    try { grid.CurrentCell = grid[ht.ColumnIndex, ht.RowIndex]; } catch (InvalidOperationException) { }
+                    FocusedRowHandle = ht.RowIndex;
+                }
                 RaiseMouseDown(ToControl(grid, e));
                 // Mono moves the current cell first, which leaves only that cell selected; the selection is given back before Mono
                 // toggles the ctrl-clicked cell, so the cell is added to it or taken out, as in DevExpress
