@@ -1,5 +1,5 @@
 // Stand-in for DevExpress Utils tool tips (SuperToolTip, ToolTipController …) and ImageCollection, written from this code's calls:
-// tips are shown through a WinForms ToolTip.
+// tips are shown through a WinForms ToolTip; with AllowHtmlText a <br> breaks the line, and a click on a shown tip goes to the control under it.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -104,8 +104,13 @@ namespace DevExpress.Utils
         private readonly ToolTip tip = new ToolTip();
         private readonly Dictionary<Control, string> titles = new Dictionary<Control, string>();
 
-        public ToolTipController() { }
-        public ToolTipController(IContainer container) { container?.Add(this); }
+        public ToolTipController()
+        {
+            // Mono's tip is a window of its own that would keep the click: hide it and give the click to the control under it.
+            var window = typeof(ToolTip).GetField("tooltip_window", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(tip) as Control;
+            if (window != null) window.MouseDown += (s, e) => ClickThrough(window, window.PointToScreen(e.Location));
+        }
+        public ToolTipController(IContainer container) : this() { container?.Add(this); }
 
         public static ToolTipController DefaultController { get; } = new ToolTipController();
 
@@ -136,7 +141,7 @@ namespace DevExpress.Utils
         public void EndInit() { }
         public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
 
-        public void SetToolTip(Control control, string text) { if (control != null) tip.SetToolTip(control, text); }
+        public void SetToolTip(Control control, string text) { if (control != null) tip.SetToolTip(control, Lines(text)); }
         public string GetToolTip(Control control) { return control == null ? null : tip.GetToolTip(control); }
         public void SetTitle(Control control, string title) { if (control != null) titles[control] = title; }
         public void SetToolTipIconType(Control control, ToolTipIconType type) { }
@@ -151,14 +156,16 @@ namespace DevExpress.Utils
             var owner = Form.ActiveForm;
             if (owner == null) return;
             tip.ToolTipTitle = title ?? "";
-            tip.Show(text ?? "", owner, owner.PointToClient(screenPoint), AutoPopDelay > 0 ? AutoPopDelay : 5000);
+            shownOn = owner;
+            tip.Show(Lines(text) ?? "", owner, owner.PointToClient(screenPoint), AutoPopDelay > 0 ? AutoPopDelay : 5000);
         }
 
         public void ShowHint(string text, string title, Control control, ToolTipLocation location)
         {
             if (control == null) return;
             tip.ToolTipTitle = title ?? "";
-            tip.Show(text ?? "", control, 0, control.Height, AutoPopDelay > 0 ? AutoPopDelay : 5000);
+            shownOn = control;
+            tip.Show(Lines(text) ?? "", control, 0, control.Height, AutoPopDelay > 0 ? AutoPopDelay : 5000);
         }
 
         public void ShowHint(string text, Control control, ToolTipLocation location) { ShowHint(text, null, control, location); }
@@ -187,6 +194,24 @@ namespace DevExpress.Utils
             var e = new ToolTipControllerGetActiveObjectInfoEventArgs(control, null, null, point);
             GetActiveObjectInfo?.Invoke(this, e);
             if (e.Info != null) ShowHint(e.Info.Text, e.Info.Title, control.PointToScreen(point));
+        }
+
+        private Control shownOn;
+
+        /// <summary>The text as shown: with AllowHtmlText its &lt;br&gt; tags (the only ones the code writes) break the line.</summary>
+        private string Lines(string text) { return AllowHtmlText && text != null ? text.Replace("<br>", "\n") : text; }
+
+        /// <summary>Hides the tip and clicks the control under the screen point in the shown tip's window.</summary>
+        private void ClickThrough(Control window, Point screen)
+        {
+            tip.Hide(shownOn);
+            Control target = shownOn?.FindForm() ?? shownOn, child;
+            if (target == null || target.IsDisposed) return;
+            while ((child = target.GetChildAtPoint(target.PointToClient(screen), GetChildAtPointSkip.Invisible | GetChildAtPointSkip.Disabled)) != null) target = child;
+            var at = target.PointToClient(screen);
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            foreach (int msg in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+                wndProc.Invoke(target, new object[] { Message.Create(target.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((at.Y << 16) | (at.X & 0xFFFF))) });
         }
 
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
