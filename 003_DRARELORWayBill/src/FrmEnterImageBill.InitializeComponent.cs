@@ -192,6 +192,11 @@ namespace DRARELOR.WayBill
             this.totalCountCaption.Text = "今日已录:";
             this.totalCountLabel.AutoSize = true;
             this.zoomCaptionLabel.Text = "缩放:";
+            // The zoom handlers take the bar's value as the picture's ZoomPercent: 10% to 200%, 100% at the start.
+            this.zoomTrackBar.Properties.Minimum = 10;
+            this.zoomTrackBar.Properties.Maximum = 200;
+            this.zoomTrackBar.EndInit();
+            this.zoomTrackBar.Value = 100;
             // The query and paging controls stay in Panel1, which InitEnable leaves enabled while Panel2's entry
             // fields wait for a loaded picture.
             var queryPanel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 90, Padding = new Padding(0, 28, 0, 0) };

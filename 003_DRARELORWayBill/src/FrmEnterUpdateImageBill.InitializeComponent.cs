@@ -169,6 +169,11 @@ namespace DRARELOR.WayBill
             this.queryButton.Text = "查询(Ctrl+E)";
             this.picturePreview = new PictureEdit();
             this.zoomTrackBar = new ZoomTrackBarControl();
+            // The zoom handlers take the bar's value as the picture's ZoomPercent: 10% to 200%, 100% at the start.
+            this.zoomTrackBar.Properties.Minimum = 10;
+            this.zoomTrackBar.Properties.Maximum = 200;
+            this.zoomTrackBar.EndInit();
+            this.zoomTrackBar.Value = 100;
             this.picturePreview.Dock = DockStyle.Top;
             this.picturePreview.Height = 360;
             this.MainPanel.Dock = DockStyle.Fill;

@@ -139,5 +139,34 @@ namespace TelmeRen.Tests
                 Assert.Equal(new Size(40, 60), picture.Image.Size);
             }
         }
+
+        /// <summary>The zoom bar scales the picture, drawn in the middle of its box.</summary>
+        [Fact]
+        public void ZoomBarScalesTheCentredPicture()
+        {
+            using (var form = new FrmEnterImageBill())
+            {
+                var picture = Field<PictureEdit>(form, "billImage");
+                var image = new Bitmap(40, 40);
+                using (var g = Graphics.FromImage(image)) g.Clear(Color.Red);
+                picture.Image = image;
+                picture.Dock = DockStyle.None; // (its panel is laid out once shown)
+                picture.Size = new Size(200, 200);
+                var box = picture.InnerControl;
+                Func<int, bool> redAt = offset =>
+                {
+                    using (var shot = new Bitmap(box.Width, box.Height))
+                    {
+                        box.DrawToBitmap(shot, new Rectangle(Point.Empty, box.Size));
+                        return shot.GetPixel(box.Width / 2 + offset, box.Height / 2 + offset).ToArgb() == Color.Red.ToArgb();
+                    }
+                };
+                Assert.True(redAt(0));
+                Assert.False(redAt(30));
+                var zoom = Field<ZoomTrackBarControl>(form, "zoomTrackBar");
+                zoom.Value = 200;
+                Assert.True(redAt(30));
+            }
+        }
     }
 }

@@ -166,9 +166,8 @@ namespace WayBill.Tests
                 Raise(C<LabelControl>(form, "NextPageLabel"), "OnClick", EventArgs.Empty);
                 Assert.Equal("1/1", C<LabelControl>(form, "progressLabel").Text);
                 var zoom = C<ZoomTrackBarControl>(form, "zoomTrackBar");
-                zoom.Value = 5;
-                typeof(TrackBar).GetMethod("OnValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(zoom, new object[] { EventArgs.Empty }); // (raised only once shown)
-                Assert.Equal(5, C<PictureEdit>(form, "picturePreview").Properties.ZoomPercent);
+                zoom.Value = 150;
+                Assert.Equal(150, C<PictureEdit>(form, "picturePreview").Properties.ZoomPercent);
                 var preview = C<PictureEdit>(form, "picturePreview");
                 preview.Image = new System.Drawing.Bitmap(40, 20);
                 Raise(preview, "OnDoubleClick", EventArgs.Empty);

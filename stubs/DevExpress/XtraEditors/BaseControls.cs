@@ -373,7 +373,8 @@ namespace DevExpress.XtraEditors
         public Repository.RepositoryItemTrackBar Properties { get; } = new Repository.RepositoryItemTrackBar();
         public object EditValue { get { return Value; } set { Value = Convert.ToInt32(value ?? 0); } }
         public event EventHandler EditValueChanged;
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); }
+        // from the ValueChanged event: Mono's track bar raises it on a drag or key without calling OnValueChanged
+        public TrackBarControl() { ValueChanged += (s, e) => EditValueChanged?.Invoke(this, e); }
         public void BeginInit() { }
         public void EndInit()
         {

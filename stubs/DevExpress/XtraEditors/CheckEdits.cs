@@ -251,7 +251,7 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
-        protected override Control CreateInnerControl() { return new PictureBox { SizeMode = PictureBoxSizeMode.Normal }; }
+        protected override Control CreateInnerControl() { return new PictureView(this); }
 
         private PictureBox Box { get { return (PictureBox)inner; } }
 
@@ -264,12 +264,28 @@ namespace DevExpress.XtraEditors
         protected override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            if (Properties == null || inner == null) return;
-            switch (Properties.SizeMode)
+            inner?.Invalidate();
+        }
+
+        /// <summary>Where the picture is drawn in a box: Clip (the default) at ZoomPercent, Squeeze shrunk to fit, never enlarged;
+        /// centred, as the default PictureAlignment MiddleCenter has it (the code sets no other).</summary>
+        private Rectangle PictureBounds(Size box, Size picture)
+        {
+            float scale = Properties.ZoomPercent / 100f;
+            if (Properties.SizeMode == PictureSizeMode.Squeeze) scale = Math.Min(1f, Math.Min((float)box.Width / picture.Width, (float)box.Height / picture.Height));
+            var size = new Size((int)(picture.Width * scale), (int)(picture.Height * scale));
+            return new Rectangle(new Point((box.Width - size.Width) / 2, (box.Height - size.Height) / 2), size);
+        }
+
+        /// <summary>The picture box drawing the picture where PictureBounds places it.</summary>
+        private sealed class PictureView : PictureBox
+        {
+            private readonly PictureEdit owner;
+            // not double-buffered: under Mono a double-buffered box draws nothing of a 24-bit picture (a JPEG) starting at or left of its edge
+            public PictureView(PictureEdit owner) { this.owner = owner; ResizeRedraw = true; DoubleBuffered = false; }
+            protected override void OnPaint(PaintEventArgs pe)
             {
-                case PictureSizeMode.Stretch: case PictureSizeMode.StretchHorizontal: case PictureSizeMode.StretchVertical: Box.SizeMode = PictureBoxSizeMode.StretchImage; break;
-                case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze: Box.SizeMode = PictureBoxSizeMode.Zoom; break;
-                default: Box.SizeMode = PictureBoxSizeMode.Normal; break;
+                if (Image != null && Image.Width > 0 && Image.Height > 0) pe.Graphics.DrawImage(Image, owner.PictureBounds(ClientSize, Image.Size));
             }
         }
 

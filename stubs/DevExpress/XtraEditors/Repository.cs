@@ -385,7 +385,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         private PictureSizeMode sizeMode;
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
-        public int ZoomPercent { get; set; } = 100;
+        private int zoomPercent = 100;
+        public int ZoomPercent { get { return zoomPercent; } set { zoomPercent = value; OnPropertiesChanged(); } }
         public bool ShowMenu { get; set; } = true;
         public bool ShowZoomSubMenu { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
