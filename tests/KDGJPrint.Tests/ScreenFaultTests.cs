@@ -113,7 +113,7 @@ namespace KDGJPrint.Tests
         }
     
         /// <summary>打印数据: scrolling a list of more than 10 bills shows 返回底部 in its upper half and 返回顶部 past the half,
-        /// which takes focus back to the first bill.</summary>
+        /// which takes focus back to the first bill; a list of 10 bills or fewer bound after a scroll shows neither.</summary>
         [Fact]
         public void ScrollingPrintDataOffersTheReturnButton()
         {
@@ -144,6 +144,12 @@ namespace KDGJPrint.Tests
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
                 Assert.Equal(0, view.FocusedRowHandle);
                 Assert.Equal(0, view.TopRowIndex);
+                wheelDown(30);
+                var few = table.Clone();
+                for (int i = 0; i < 5; i++) few.Rows.Add(false, "76000000" + i);
+                form.txtSendName.DataSource = few;
+                System.Windows.Forms.Application.DoEvents();
+                Assert.False(button.Visible);
             }
         }
 

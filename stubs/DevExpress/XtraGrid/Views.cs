@@ -181,6 +181,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var grid = Grid;
             if (grid == null) return;
             Hook(grid);
+            int top = TopRowIndex;
             building = true;
             try
             {
@@ -199,6 +200,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             finally { building = false; }
             CheckFocusChanged(); // as in DevExpress, a bind that moves the focused row handle (from none to row 0, say) raises FocusedRowChanged
+            if (TopRowIndex != top) TopRowChanged?.Invoke(this, EventArgs.Empty); // and one that moves the top row raises TopRowChanged
             UpdateSummaries();
             RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
