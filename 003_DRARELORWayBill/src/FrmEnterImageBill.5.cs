@@ -293,6 +293,7 @@ namespace DRARELOR.WayBill
             freightCollectEdit.Text = string.Empty;
             freightCollectEdit.Tag = null;
             receiverButtonEdit.Text = string.Empty;
+            receiverButtonEdit.Tag = null;
             returnBillCodeEdit.Text = string.Empty;
             billSearchButtonEdit.Enabled = true;
             billSearchButtonEdit.Text = "0";

@@ -405,32 +405,59 @@ namespace WayBill.Tests
                 rows.Columns.Add("RN"); rows.Columns.Add("BILL_CODE"); rows.Columns.Add("URL");
                 rows.Rows.Add("1", "790000000001", "");
                 form.GetType().GetField("billTable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, rows);
-                System.Windows.Forms.Control C(string n) => (System.Windows.Forms.Control)Field(form, n);
-                C("billCodeEdit").Text = "790000000001";
-                C("sendDateEdit").Text = DateTime.Now.ToString("yyyy-MM-dd");
-                C("senderNameEdit").Text = "张三";
-                C("billCodeEdit2").Text = "13800000000";
-                C("areaLookUpEdit").Text = "上海-上海市-徐汇区";
-                C("addressEdit").Text = "漕溪路100号";
-                C("senderPhoneEdit").Text = "李四";
-                C("billCodeRangeEdit").Text = "13900000000";
-                C("receiveRegionLookup").Text = "北京-北京市-海淀区";
-                C("loadDestinationEdit").Text = "中关村大街1号";
-                C("goodsNameCombo").Text = "文件";
-                C("feeWeightEdit").Text = "2";
-                C("amountEdit").Text = "0"; // as the row's load leaves it
-                // Saving the last row asks whether to submit to the server: answer No, so the bill stays local.
-                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
-                {
-                    timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()
-                        .ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.No);
-                    timer.Start();
-                    form.GetType().GetMethod("HandleShortcutKeys", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control) });
-                }
+                SaveImageBill(form, "790000000001");
             }
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2"));
             Assert.True(BillHelper.DeleteBills(new[] { "790000000001" }));
+        }
+
+        /// <summary>Types an image bill into the loaded form and saves it by Ctrl+S.</summary>
+        private static void SaveImageBill(FrmEnterImageBill form, string code)
+        {
+            System.Windows.Forms.Control C(string n) => (System.Windows.Forms.Control)Field(form, n);
+            C("billCodeEdit").Text = code;
+            C("sendDateEdit").Text = DateTime.Now.ToString("yyyy-MM-dd");
+            C("senderNameEdit").Text = "张三";
+            C("billCodeEdit2").Text = "13800000000";
+            C("areaLookUpEdit").Text = "上海-上海市-徐汇区";
+            C("addressEdit").Text = "漕溪路100号";
+            C("senderPhoneEdit").Text = "李四";
+            C("billCodeRangeEdit").Text = "13900000000";
+            C("receiveRegionLookup").Text = "北京-北京市-海淀区";
+            C("loadDestinationEdit").Text = "中关村大街1号";
+            C("goodsNameCombo").Text = "文件";
+            C("feeWeightEdit").Text = "2";
+            C("amountEdit").Text = "0"; // as the row's load leaves it
+            // Saving the last row asks whether to submit to the server: answer No, so the bill stays local.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()
+                    .ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.No);
+                timer.Start();
+                form.GetType().GetMethod("HandleShortcutKeys", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control) });
+            }
+        }
+
+        /// <summary>Image-bill entry: the 收件员 picked on one bill is not stored with the next bill, saved with 收件员 empty.</summary>
+        [Fact]
+        public void ImageBillSavedWithNoCourierAfterAPickedOneHasNoCourierCode()
+        {
+            BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(BaseSystemInfo.UserInfo);
+            using (var form = new FrmEnterImageBill())
+            {
+                Click(form, "OnFormLoad");
+                var rows = new DataTable();
+                rows.Columns.Add("RN"); rows.Columns.Add("BILL_CODE"); rows.Columns.Add("URL");
+                rows.Rows.Add("1", "790000000011", ""); rows.Rows.Add("2", "790000000012", "");
+                form.GetType().GetField("billTable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, rows);
+                var courier = (System.Windows.Forms.Control)Field(form, "receiverButtonEdit");
+                courier.Text = "李小红"; courier.Tag = "S001.002"; // as its picker leaves it
+                SaveImageBill(form, "790000000011");
+                SaveImageBill(form, "790000000012");
+            }
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000012' AND TAKE_MAN_CODE = ''"));
+            Assert.True(BillHelper.DeleteBills(new[] { "790000000011", "790000000012" }));
         }
 
         /// <summary>Image-bill entry: 关闭 with two of three handed-out bills entered uploads those two and unlocks the third.</summary>
