@@ -130,15 +130,17 @@ namespace DevExpress.XtraEditors
 
         private void Leaving(Action raise)
         {
-            leaving = true; refocus = false;
+            BaseEdit was = leaving; leaving = this; refocus = null;
             try { raise(); }
-            finally { leaving = false; }
-            if (refocus && IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() => Focus()));
+            finally { leaving = was; }
+            BaseEdit target = refocus; refocus = null;
+            if (target != null && target.IsHandleCreated && !target.IsDisposed) target.BeginInvoke((Action)(() => target.Focus()));
         }
 
-        /// <summary>Set while the editor's Leave or Validated runs: Mono then goes on to focus the control left for, so a Focus() from
-        /// such a handler (to keep a refused value's box) takes effect once the leave is done, as it does under Windows.</summary>
-        private bool leaving, refocus;
+        /// <summary>The editor whose Leave or Validated runs: Mono then goes on to focus the control left for, so a Focus() of any editor
+        /// from such a handler (to keep a refused value's box, or to send the user to another box) takes effect once the leave is done,
+        /// as it does under Windows.</summary>
+        private static BaseEdit leaving, refocus;
 
         protected override void OnGotFocus(EventArgs e)
         {
@@ -158,7 +160,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Gives the focus to the inner control (so the editor is entered once).</summary>
         public new bool Focus()
         {
-            if (leaving) { refocus = true; return false; }
+            if (leaving != null) { refocus = this; return false; }
             if (inner != null && inner.CanFocus) return inner.Focus();
             return base.Focus();
         }
