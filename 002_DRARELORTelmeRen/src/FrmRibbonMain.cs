@@ -55,6 +55,7 @@ namespace DRARELOR.TelmeRen
             {
                 System.Threading.ThreadStart threadStart = new System.Threading.ThreadStart(RunReminderLoop);
                 System.Threading.Thread thread = new System.Threading.Thread(threadStart);
+                thread.IsBackground = true;
                 thread.Start();
             }
         }
