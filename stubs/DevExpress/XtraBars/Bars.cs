@@ -309,8 +309,9 @@ namespace DevExpress.XtraBars
             }
             else if (edit is RepositoryItemCheckEdit)
             {
-                // a check box holding a bool
-                var box = new CheckBox { Text = Caption, AutoSize = true, BackColor = Color.Transparent, Checked = editValue is bool on && on };
+                // a check box holding a bool, its caption beside it (not AutoSize: Mono sizes that for the default font, too low
+                // for the bar's, and then draws no caption)
+                var box = new CheckBox { Text = Caption, BackColor = Color.Transparent, Checked = editValue is bool on && on };
                 box.CheckedChanged += (s, e) => EditValue = box.Checked;
                 return Register(new ToolStripControlHost(box), link, false);
             }
