@@ -180,11 +180,13 @@ namespace TelmeRen.Tests
             BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(BaseSystemInfo.UserInfo); // as the sign-in leaves it
             using (var form = new FrmRibbonMain())
             {
-                ((BarButtonItem)typeof(FrmRibbonMain).GetField("ribbonButton70", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+                foreach (string name in new[] { "ribbonButton70", "ribbonButton97" }) // 账单 names the user itself; CRM doesn't
+                    ((BarButtonItem)typeof(FrmRibbonMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
             }
-            for (DateTime end = DateTime.Now.AddSeconds(10); !File.Exists(opened) && DateTime.Now < end; Thread.Sleep(100)) { }
-            Thread.Sleep(200);
-            Assert.Equal("http://bills.parcel.example/bill.aspx?OpenId=open-1001", File.ReadAllText(opened).Trim());
+            for (DateTime end = DateTime.Now.AddSeconds(10); (!File.Exists(opened) || File.ReadAllLines(opened).Length < 2) && DateTime.Now < end; Thread.Sleep(100)) { }
+            string[] addresses = File.ReadAllLines(opened).OrderBy(a => a).ToArray();
+            Assert.Equal("http://bills.parcel.example/bill.aspx?OpenId=open-1001", addresses[0]);
+            Assert.StartsWith("http://crm.parcel.example/Login/LoginByOpenId?OpenId=open-1001&AuthorizationCode=", addresses[1]);
         }
 
         [Fact]

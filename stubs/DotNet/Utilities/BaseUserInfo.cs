@@ -36,9 +36,21 @@ namespace DotNet.Utilities
         /// <summary>Failed log-on attempts in this session.</summary>
         public int FaultCount { get; set; }
 
+        /// <summary>Fills the user's tokens in a web address; an address that names no token and no OpenId of its own gets
+        /// the user's OpenId added, and the authorization code when one is given.</summary>
+        public string GetUserParameter(string url, string authorizationCode)
+        {
+            string result = FillTokens(url, authorizationCode);
+            if (string.IsNullOrEmpty(url) || url.Contains("{") || url.IndexOf("OpenId=", StringComparison.OrdinalIgnoreCase) >= 0
+                || url.IndexOf("/OpenId/", StringComparison.OrdinalIgnoreCase) >= 0) return result;
+            if (!string.IsNullOrEmpty(OpenId)) result += (result.Contains("?") ? "&" : "?") + "OpenId=" + Uri.EscapeDataString(OpenId);
+            if (!string.IsNullOrEmpty(authorizationCode)) result += (result.Contains("?") ? "&" : "?") + "AuthorizationCode=" + Uri.EscapeDataString(authorizationCode);
+            return result;
+        }
+
         /// <summary>Fills the user's tokens in a web address: {OpenId}, {Id}, {UserId}, {Code}, {UserName}, {RealName},
         /// {CompanyId}, {CompanyCode}, {AuthorizationCode}.</summary>
-        public string GetUserParameter(string url, string authorizationCode)
+        private string FillTokens(string url, string authorizationCode)
         {
             if (string.IsNullOrEmpty(url)) return url;
             return url.Replace("{OpenId}", Uri.EscapeDataString(OpenId ?? string.Empty))
@@ -53,17 +65,10 @@ namespace DotNet.Utilities
         }
 
         /// <summary>A module's web address with the user's tokens filled; withOpenId also appends the user's OpenId
-        /// when the address names no token of its own.</summary>
+        /// when the address names no token and no OpenId of its own.</summary>
         public string GetUrl(string url, bool withOpenId)
         {
-            if (string.IsNullOrEmpty(url)) return url;
-            bool hasToken = url.Contains("{");
-            string result = GetUserParameter(url, string.Empty);
-            if (withOpenId && !hasToken && !string.IsNullOrEmpty(OpenId))
-            {
-                result += (result.Contains("?") ? "&" : "?") + "OpenId=" + Uri.EscapeDataString(OpenId);
-            }
-            return result;
+            return withOpenId ? GetUserParameter(url, string.Empty) : FillTokens(url, string.Empty);
         }
 
         /// <summary>The user for this machine before sign-in: the machine's IP and MAC filled, no user yet.</summary>
