@@ -122,6 +122,22 @@ namespace WayBill.Tests
             Assert.Equal(1, total);
             Assert.Equal("徐汇商行", found.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_NAME]);
             Assert.Equal("13800000021", found.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_MOBILE]);
+            // 网点录单: the code + Enter takes the customer and disables 运费, drawn greyed; 新增 for the next bill opens it again
+            using (var form = new FrmEnterBill())
+            using (new Scan.Tests.MessageBoxes(System.Windows.Forms.DialogResult.OK))
+            {
+                Click(form, "OnToolbarItemClick"); // 新增
+                var customer = (System.Windows.Forms.Control)Field(form, "CustomerButton");
+                customer.Text = "2101";
+                typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(customer, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                var freight = (DevExpress.XtraEditors.TextEdit)Field(form, "PvZ9UmVIco");
+                Assert.Equal("徐汇商行", ((System.Windows.Forms.Control)Field(form, "ConsigneeNameText")).Text);
+                Assert.False(freight.Enabled);
+                Assert.Equal(System.Drawing.SystemColors.Control, freight.InnerControl.BackColor);
+                Click(form, "OnToolbarItemClick"); // 新增: the next bill
+                Assert.Equal(System.Drawing.SystemColors.Window, freight.InnerControl.BackColor);
+            }
         }
 
         private static object Field(object form, string name)

@@ -287,10 +287,21 @@ namespace DevExpress.XtraEditors
                 tb.CharacterCasing = Properties.CharacterCasing;
                 tb.TextAlign = Properties.Appearance.TextOptions.HAlignment == Utils.HorzAlignment.Center ? HorizontalAlignment.Center
                     : Properties.Appearance.TextOptions.HAlignment == Utils.HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
-                if (Properties.ReadOnly && !Properties.Appearance.Options.UseBackColor) tb.BackColor = SystemColors.Control;
-                else if (!Properties.ReadOnly && !Properties.Appearance.Options.UseBackColor) tb.BackColor = SystemColors.Window;
+                ShowBackColor();
             }
         }
+
+        /// <summary>A disabled editor is drawn greyed (Appearance is the enabled editor's); a read-only one grey unless Appearance sets its colour.</summary>
+        private void ShowBackColor()
+        {
+            if (!(inner is TextBox)) return;
+            var a = Properties.Appearance;
+            if (!Enabled || (Properties.ReadOnly && !a.Options.UseBackColor)) inner.BackColor = SystemColors.Control;
+            else if (!a.Options.UseBackColor) inner.BackColor = SystemColors.Window;
+            else if (!a.BackColor.IsEmpty) inner.BackColor = a.BackColor;
+        }
+
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); ShowBackColor(); }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
