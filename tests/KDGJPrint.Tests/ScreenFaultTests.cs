@@ -112,8 +112,9 @@ namespace KDGJPrint.Tests
             }
         }
     
-        /// <summary>打印数据: scrolling a list of more than 10 bills shows 返回底部 in its upper half and 返回顶部 past the half,
-        /// which takes focus back to the first bill; a list of 10 bills or fewer bound after a scroll shows neither.</summary>
+        /// <summary>打印数据: scrolling a list of more than 10 bills shows 返回底部 in its upper half, which shows the last bill on a
+        /// last page the wheel moves at once, and 返回顶部 past the half, which takes focus back to the first bill; a list of 10 bills
+        /// or fewer bound after a scroll shows neither.</summary>
         [Fact]
         public void ScrollingPrintDataOffersTheReturnButton()
         {
@@ -132,16 +133,21 @@ namespace KDGJPrint.Tests
                 var button = Field<SimpleButton>(form, "pvtqfP74GU");
                 Action<int> wheelDown = clicks =>
                 {
-                    KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " click --delay 5 --repeat " + clicks + " 5");
+                    KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " click --delay 5 --repeat " + Math.Abs(clicks) + (clicks < 0 ? " 4" : " 5"));
                     for (int i = 0; i < 10; i++) { Thread.Sleep(100); System.Windows.Forms.Application.DoEvents(); }
                 };
                 wheelDown(2);
                 Assert.Equal("返回底部", button.Text);
+                button.PerformClick();
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
+                Assert.Equal(99, view.FocusedRowHandle);
+                int bottom = view.TopRowIndex;
+                wheelDown(-1);
+                Assert.True(view.TopRowIndex < bottom, "one notch up from the bottom left the top row at " + view.TopRowIndex);
                 wheelDown(30);
                 Assert.True(button.Visible);
                 Assert.Equal("返回顶部", button.Text);
                 button.PerformClick();
-                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
                 Assert.Equal(0, view.FocusedRowHandle);
                 Assert.Equal(0, view.TopRowIndex);
                 wheelDown(30);

@@ -479,11 +479,42 @@ namespace DevExpress.XtraGrid.Views.Base
                 // and leaves FirstDisplayedScrollingRowIndex as it was last set
                 var grid = Grid;
                 if (grid == null) return 0;
-                int top = 0, last = Math.Max(0, grid.Rows.Count - grid.DisplayedRowCount(false));
+                int top = 0, last = TopRowFor(grid.Rows.Count);
                 for (int i = 0; i < last; i++) if (grid.Rows[i].Visible && grid.VerticalScrollingOffset < (top += grid.Rows[i].Height)) return i;
                 return last;
             }
-            set { if (IsValidRowHandle(value)) Grid.FirstDisplayedScrollingRowIndex = value; }
+            set { if (IsValidRowHandle(value)) ScrollTo(value); }
+        }
+
+        // the top row with which the rows before the given one fill the rows' area, less the column headers and a horizontal
+        // scroll bar (Mono's DisplayedRowCount counts rows under that bar)
+        private int TopRowFor(int end)
+        {
+            var grid = Grid;
+            var bar = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<HScrollBar>(grid.Controls));
+            int top = end, room = grid.ClientSize.Height - (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0) - (bar != null && bar.Visible ? bar.Height : 0);
+            while (top > 0 && (!grid.Rows[top - 1].Visible || (room -= grid.Rows[top - 1].Height) >= 0)) top--;
+            return Math.Max(0, Math.Min(top, end - 1));
+        }
+
+        // the grid's vertical scroll offset with the given row on top, the last page's top row at most
+        private int RowOffset(int row)
+        {
+            var grid = Grid;
+            int offset = 0, last = TopRowFor(grid.Rows.Count);
+            for (int i = 0; i < Math.Min(row, last); i++) if (grid.Rows[i].Visible) offset += grid.Rows[i].Height;
+            return offset;
+        }
+
+        // Mono applies no FirstDisplayedScrollingRowIndex, and brings the last row into view by its scroll bar's Maximum, past the
+        // last page, where the wheel or ▲ scroll on for a page before the rows move: the rows scroll by the grid's own scroll bar
+        private void ScrollTo(int row)
+        {
+            var bar = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<VScrollBar>(Grid.Controls));
+            int offset = RowOffset(row);
+            if (bar == null || offset == Grid.VerticalScrollingOffset) return;
+            bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, offset));
+            typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
         }
 
         /// <summary>The data item of a row: a DataRowView for tables, else the list's object.</summary>
@@ -581,9 +612,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MakeRowVisible(int rowHandle) { MakeRowVisible(rowHandle, false); }
         public void MakeRowVisible(int rowHandle, bool invalidate)
         {
-            var grid = Grid;
-            if (!IsValidRowHandle(rowHandle) || grid.Rows[rowHandle].Displayed) return;
-            try { grid.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { }
+            if (!IsValidRowHandle(rowHandle)) return;
+            // by the smallest scroll: a row above the shown ones comes on top, a row below them at the bottom
+            int top = TopRowIndex, bottomTop = TopRowFor(rowHandle + 1);
+            if (rowHandle < top) ScrollTo(rowHandle);
+            else if (bottomTop > top) ScrollTo(bottomTop);
         }
 
         // ---------- cell values ----------
@@ -600,6 +633,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private DataGridViewCell tickedCell;   // the check box the user last ticked, while its edit lasts
         private DataGridViewCell[] ctrlSelection;   // the cells selected before a ctrl+click on multiple selected cells
         private Point editorScroll;   // the grid's scroll offsets where its open cell editor was placed
+        private bool scrolledToEnd;   // the grid's rows were last scrolled to the last page
 
         private object GetRowCellValueCore(int rowHandle, string field, GridColumn column)
         {
@@ -886,7 +920,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 else grid.Rows[e.RowIndex].ErrorText = "";
             };
             grid.CellMouseClick += (s, e) => { if (Grid == grid && e.RowIndex >= 0) OnCellMouseClick(e); };
-            grid.DataBindingComplete += (s, e) => { if (!building && Grid == grid) UpdateSummaries(); };
+            grid.DataBindingComplete += (s, e) => { scrolledToEnd = false; if (!building && Grid == grid) UpdateSummaries(); };
             grid.ColumnWidthChanged += (s, e) => GridControl?.Footer.Invalidate();
             grid.Scroll += (s, e) =>
             {
@@ -902,8 +936,12 @@ namespace DevExpress.XtraGrid.Views.Base
                     else grid.EndEdit();
                 }
                 GridControl?.Footer.Invalidate();
+                if (Grid == grid && grid.VerticalScrollingOffset > RowOffset(grid.Rows.Count)) { ScrollTo(grid.Rows.Count); return; }
+                if (Grid == grid) scrolledToEnd = grid.VerticalScrollingOffset >= RowOffset(grid.Rows.Count);
                 TopRowChanged?.Invoke(this, EventArgs.Empty);
             };
+            // a list scrolled to its end keeps its last page filled when the grid is laid out anew
+            grid.SizeChanged += (s, e) => { if (Grid == grid && scrolledToEnd) ScrollTo(grid.Rows.Count); };
             grid.Click += (s, e) => RaiseClick(e);
             grid.DoubleClick += (s, e) => RaiseDoubleClick(e);
             grid.MouseDown += (s, e) =>
