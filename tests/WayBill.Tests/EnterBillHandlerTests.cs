@@ -99,6 +99,55 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>An emptied 寄件省市区 opens its list and keeps the keyboard: keys typed go on into the box, the KeyUp filter narrows
+        /// the open list, Enter picks its row.</summary>
+        [Fact]
+        public void KeysTypedWithTheAreaListOpenGoIntoTheBox()
+        {
+            using (var entry = new FrmEnterBill())
+            using (new Scan.Tests.MessageBoxes(DialogResult.OK))
+            {
+                entry.Show();
+                typeof(FrmEnterBill).GetMethod("OnToolbarItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 新增
+                var area = (GridLookUpEdit)Field(entry, "AreaLookUp");
+                area.Focus();
+                area.Text = "";
+                Raise(area, "OnKeyUp", new KeyEventArgs(Keys.Back)); // the code's KeyUp opens the list on an empty box
+                Application.DoEvents();
+                Assert.True(area.IsPopupOpen);
+                Assert.True(area.InnerControl.Focused);
+                area.InnerControl.Text = "xhq"; // typed
+                Raise(area, "OnKeyUp", new KeyEventArgs(Keys.Q));
+                Raise(area, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.False(area.IsPopupOpen);
+                Assert.Equal("上海-上海市-徐汇区", area.Text);
+            }
+        }
+
+        /// <summary>A refusal of 寄件省市区 raised by a click on 寄件地址: the box keeps the focus, and the box clicked, which Mono has
+        /// capture the mouse once the leave is done, does not keep it (the next clicks, on the list or ▼, went to 寄件地址).</summary>
+        [Fact]
+        public void AClickRaisedAreaRefusalLeavesTheMouseFree()
+        {
+            using (var entry = new FrmEnterBill())
+            using (var boxes = new Scan.Tests.MessageBoxes(DialogResult.OK))
+            {
+                entry.Show();
+                typeof(FrmEnterBill).GetMethod("OnToolbarItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 新增
+                var area = (GridLookUpEdit)Field(entry, "AreaLookUp");
+                Control address = ((BaseEdit)Field(entry, "AddressEdit")).InnerControl;
+                area.Focus();
+                area.Text = "abc";
+                int before = boxes.Answered;
+                address.Select(); // a click on 寄件地址: its box becomes the active control, 寄件省市区 is left
+                address.Capture = true; // and Mono captures the mouse for it
+                Application.DoEvents();
+                Assert.Equal(before + 1, boxes.Answered); // 寄件区域填写不正确
+                Assert.True(area.InnerControl.Focused);
+                Assert.False(address.Capture);
+            }
+        }
+
         [Fact]
         public void EditorDeleteButtonsClearTheirFieldAndTheOrderTypeBoxesStayOpposite()
         {

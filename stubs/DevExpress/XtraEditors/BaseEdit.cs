@@ -134,12 +134,14 @@ namespace DevExpress.XtraEditors
             try { raise(); }
             finally { leaving = was; }
             BaseEdit target = refocus; refocus = null;
-            if (target != null && target.IsHandleCreated && !target.IsDisposed) target.BeginInvoke((Action)(() => target.Focus()));
+            if (target != null && target.IsHandleCreated && !target.IsDisposed) target.BeginInvoke((Action)(() => target.Refocus()));
         }
 
         /// <summary>The editor whose Leave or Validated runs: Mono then goes on to focus the control left for, so a Focus() of any editor
         /// from such a handler (to keep a refused value's box, or to send the user to another box) takes effect once the leave is done,
-        /// as it does under Windows.</summary>
+        /// as it does under Windows. A leave raised by a click: Mono captures the mouse for the box clicked once the leave is done, and
+        /// the button's release went to the handler's message box, so that box kept the mouse (the next clicks, on a list's row or the
+        /// editor's ▼, went to it): it is released.</summary>
         private static BaseEdit leaving, refocus;
 
         protected override void OnGotFocus(EventArgs e)
@@ -156,6 +158,14 @@ namespace DevExpress.XtraEditors
         }
 
         public override bool Focused { get { return base.Focused || (inner != null && inner.ContainsFocus); } }
+
+        private void Refocus()
+        {
+            Control clicked = FindForm()?.ActiveControl;
+            while (clicked is ContainerControl c && c.ActiveControl != null) clicked = c.ActiveControl;
+            if (clicked != null && clicked.Capture && MouseButtons == MouseButtons.None) clicked.Capture = false;
+            Focus();
+        }
 
         /// <summary>Gives the focus to the inner control (so the editor is entered once).</summary>
         public new bool Focus()

@@ -54,15 +54,21 @@ namespace DevExpress.XtraEditors
             dropDown.Closed += (s, e) => OnPopupClosed(PopupCloseMode.Normal);
             Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
+            if (TextKeepsKeyboard && !inner.Focused) inner.Focus(); // a click on the ▼ of another box than the focused one
             dropDown.Show(this, new Point(0, Height));
-            content.Focus();
+            if (TextKeepsKeyboard) ((PopupDropDown)dropDown).GiveKeyboardBack(); else content.Focus();
         }
+
+        /// <summary>Whether the text keeps the keyboard while the drop-down shows, as in DevExpress's look-up editors: typing goes on
+        /// into the box (and its key handlers), the list's keys are the editor's (<see cref="LookUpEditBase"/>).</summary>
+        protected virtual bool TextKeepsKeyboard { get { return false; } }
 
         /// <summary>Mono's shown drop-down takes the keyboard and keeps it after Close(): the keys and clicks meant for the fields
         /// then went to the closed list. Its item-click handling gives the keyboard back.</summary>
         private sealed class PopupDropDown : ToolStripDropDown
         {
-            protected override void OnClosed(ToolStripDropDownClosedEventArgs e) { OnItemClicked(new ToolStripItemClickedEventArgs(Items[0])); base.OnClosed(e); }
+            public void GiveKeyboardBack() { OnItemClicked(new ToolStripItemClickedEventArgs(Items[0])); }
+            protected override void OnClosed(ToolStripDropDownClosedEventArgs e) { GiveKeyboardBack(); base.OnClosed(e); }
         }
 
         public virtual void ClosePopup()
@@ -369,6 +375,49 @@ namespace DevExpress.XtraEditors
         protected override void OnUserText(string text)
         {
             if (string.IsNullOrEmpty(text)) SetEditValue(null, false);
+            if (IsPopupOpen) fillPopup?.Invoke(); // the open list shows the rows of the typed text
+        }
+
+        protected override bool TextKeepsKeyboard { get { return true; } }
+
+        protected override void HookInner(Control c)
+        {
+            base.HookInner(c);
+            c.MouseWheel += (s, e) => { if (IsPopupOpen) popupWheel?.Invoke(e); }; // the wheel goes to the box that has the keyboard
+        }
+
+        private Action<MouseEventArgs> popupWheel;
+
+        /// <summary>The open list's rows filled anew; its key (Up, Down, Enter, Esc) handled.</summary>
+        private Action fillPopup;
+        private Func<Keys, bool> popupKey;
+
+        private Keys listKey; // the key the open list took: its key-up is the list's too
+
+        /// <summary>Enter and Esc go to the open list, not to the form's buttons or its key preview (网点录单's Esc is 取消).</summary>
+        protected override void OnPreviewKeyDown(PreviewKeyDownEventArgs e)
+        {
+            if (IsPopupOpen && (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape)) e.IsInputKey = true;
+            base.OnPreviewKeyDown(e);
+        }
+
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            Keys key = (Keys)(int)m.WParam & Keys.KeyCode;
+            if ((IsPopupOpen && m.Msg == 0x100 && (key == Keys.Up || key == Keys.Down || key == Keys.Enter || key == Keys.Escape)) || (m.Msg == 0x101 && key == listKey)) return false;
+            return base.ProcessKeyPreview(ref m);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (IsPopupOpen && !e.Alt && popupKey != null && popupKey(e.KeyCode)) { listKey = e.KeyCode; e.Handled = true; return; }
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            if (e.KeyCode == listKey && listKey != Keys.None) { listKey = Keys.None; e.Handled = true; return; }
+            base.OnKeyUp(e);
         }
 
         protected override void OnInnerLeave() { Resolve(inner.Text, true); }
@@ -414,28 +463,34 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupControl()
         {
             var cols = PopupColumns();
-            var grid = new DataGridView
+            var grid = new PopupGrid
             {
                 ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoGenerateColumns = false,
                 Size = new Size(Math.Max(Width, 120 * Math.Max(1, Math.Min(cols.Count, 4))), 200), ColumnHeadersVisible = Properties.ShowHeader
             };
             foreach (var c in cols) grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = c.Value ?? c.Key, Name = c.Key });
-            string filter = inner.Text != GetDisplayText() ? inner.Text : "";
             var shown = new List<object>();
-            foreach (var row in Properties.GetRows())
+            fillPopup = () =>
             {
-                var values = new object[cols.Count];
-                bool match = string.IsNullOrEmpty(filter);
-                for (int i = 0; i < cols.Count; i++)
+                string filter = inner.Text != GetDisplayText() ? inner.Text : "";
+                grid.Rows.Clear();
+                shown.Clear();
+                foreach (var row in Properties.GetRows())
                 {
-                    values[i] = LookUpData.GetValue(row, cols[i].Key);
-                    if (!match && Convert.ToString(values[i]).IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0) match = true;
+                    var values = new object[cols.Count];
+                    bool match = string.IsNullOrEmpty(filter);
+                    for (int i = 0; i < cols.Count; i++)
+                    {
+                        values[i] = LookUpData.GetValue(row, cols[i].Key);
+                        if (!match && Convert.ToString(values[i]).IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0) match = true;
+                    }
+                    if (!match) continue;
+                    grid.Rows.Add(values);
+                    shown.Add(row);
                 }
-                if (!match) continue;
-                grid.Rows.Add(values);
-                shown.Add(row);
-            }
+            };
+            fillPopup();
             Action choose = () =>
             {
                 if (grid.CurrentRow == null || grid.CurrentRow.Index >= shown.Count) return;
@@ -447,8 +502,24 @@ namespace DevExpress.XtraEditors
             int current = shown.IndexOf(Properties.GetRowByKeyValue(EditValue));
             grid.HandleCreated += (s, e) => { if (current >= 0 && grid.Columns.Count > 0) grid.CurrentCell = grid.Rows[current].Cells[0]; };
             grid.CellClick += (s, e) => { if (e.RowIndex >= 0) choose(); };
-            grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; choose(); } };
+            popupWheel = grid.Wheel;
+            popupKey = key =>
+            {
+                int at = grid.CurrentRow?.Index ?? -1, to = key == Keys.Down ? at + 1 : key == Keys.Up ? at - 1 : at;
+                if (key == Keys.Enter) choose();
+                else if (key == Keys.Escape) ClosePopup();
+                else if (key != Keys.Up && key != Keys.Down) return false;
+                else if (to >= 0 && to < grid.Rows.Count && grid.Columns.Count > 0) grid.CurrentCell = grid.Rows[to].Cells[0];
+                return true;
+            };
             return grid;
+        }
+
+        /// <summary>The list takes no focus on a click: the keyboard stays in the text.</summary>
+        private sealed class PopupGrid : DataGridView
+        {
+            public PopupGrid() { SetStyle(ControlStyles.Selectable, false); }
+            public void Wheel(MouseEventArgs e) { OnMouseWheel(e); }
         }
     }
 
