@@ -148,6 +148,38 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>看图录单: a refusal of 收件区域 raised by a click on 收件电话, whose handler gives the box back by Control.Focus(),
+        /// shows once and leaves the caret in 收件区域.</summary>
+        [Fact]
+        public void AClickRaisedImageBillAreaRefusalShowsOnceAndKeepsTheBox()
+        {
+            DotNet.Utilities.BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(DotNet.Utilities.BaseSystemInfo.UserInfo); // as the sign-in leaves it
+            using (var form = new FrmEnterImageBill())
+            using (var boxes = new Scan.Tests.MessageBoxes(DialogResult.OK))
+            {
+                Control C(string n) => (Control)typeof(FrmEnterImageBill).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                var rows = new DataTable();
+                rows.Columns.Add("RN"); rows.Columns.Add("BILL_CODE"); rows.Columns.Add("URL");
+                rows.Rows.Add("1", "790000000021", "");
+                typeof(FrmEnterImageBill).GetField("billTable", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, rows);
+                form.Show();
+                CommonValidate.InitEnable(form, true, true); // as a loaded picture leaves it
+                C("areaLookUpEdit").Text = "上海-上海市-徐汇区";
+                var area = (GridLookUpEdit)C("receiveRegionLookup");
+                Control phone = ((BaseEdit)C("billCodeRangeEdit")).InnerControl;
+                Application.DoEvents();
+                area.Focus();
+                area.Text = "abc";
+                int before = boxes.Answered;
+                var down = Message.Create(phone.Handle, 0x0201, (IntPtr)1, (IntPtr)((5 << 16) | 5)); // a click on 收件电话: its button press
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(phone, new object[] { down });
+                Application.DoEvents();
+                Assert.Equal(before + 1, boxes.Answered); // 收件区域填写不正确, once
+                Assert.True(area.InnerControl.Focused);
+                Assert.False(phone.Capture);
+            }
+        }
+
         [Fact]
         public void EditorDeleteButtonsClearTheirFieldAndTheOrderTypeBoxesStayOpposite()
         {

@@ -127,14 +127,25 @@ namespace DevExpress.XtraEditors
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); properties.RaiseValidating(this, e); }
         protected override void OnValidated(EventArgs e) { Leaving(() => { base.OnValidated(e); properties.RaiseValidated(this); }); }
         protected override void OnLeave(EventArgs e) { Leaving(() => base.OnLeave(e)); }
+        protected override void OnEnter(EventArgs e) { if (!Deferred()) base.OnEnter(e); }
 
         private void Leaving(Action raise)
         {
+            if (this == pending) return; // entered by a leave's handler and not yet refocused: it is not left
             BaseEdit was = leaving; leaving = this; refocus = null;
             try { raise(); }
             finally { leaving = was; }
             BaseEdit target = refocus; refocus = null;
-            if (target != null && target.IsHandleCreated && !target.IsDisposed) target.BeginInvoke((Action)(() => target.Refocus()));
+            if (target != null && target.IsHandleCreated && !target.IsDisposed) { pending = target; target.BeginInvoke((Action)(() => target.Refocus())); }
+        }
+
+        /// <summary>An editor of the form being left that is entered while the leave's handler runs (a Control.Focus() on it) is
+        /// refocused once the leave is done, as by its own Focus(): Mono goes on to the clicked box and would leave it again.</summary>
+        private bool Deferred()
+        {
+            if (leaving == null || leaving.FindForm() != FindForm()) return false;
+            refocus = this;
+            return true;
         }
 
         /// <summary>The editor whose Leave or Validated runs: Mono then goes on to focus the control left for, so a Focus() of any editor
@@ -142,10 +153,11 @@ namespace DevExpress.XtraEditors
         /// as it does under Windows. A leave raised by a click: Mono captures the mouse for the box clicked once the leave is done, and
         /// the button's release went to the handler's message box, so that box kept the mouse (the next clicks, on a list's row or the
         /// editor's ▼, went to it): it is released.</summary>
-        private static BaseEdit leaving, refocus;
+        private static BaseEdit leaving, refocus, pending;
 
         protected override void OnGotFocus(EventArgs e)
         {
+            if (Deferred()) return;
             if (inner != null && !inner.Focused && inner.CanFocus) { inner.Focus(); return; }
             base.OnGotFocus(e);
             properties.RaiseEnter(this);
@@ -164,6 +176,7 @@ namespace DevExpress.XtraEditors
             Control clicked = FindForm()?.ActiveControl;
             while (clicked is ContainerControl c && c.ActiveControl != null) clicked = c.ActiveControl;
             if (clicked != null && clicked.Capture && MouseButtons == MouseButtons.None) clicked.Capture = false;
+            pending = null;
             Focus();
         }
 
