@@ -409,7 +409,7 @@ namespace WayBill.Tests
             finally { BaseSystemInfo.UserInfo = me; }
         }
 
-        /// <summary>Image-bill entry: a loaded picture row whose fields are typed in is saved locally by Ctrl+S.</summary>
+        /// <summary>Image-bill entry: a loaded picture row whose fields are typed in is saved locally by Ctrl+S, with the order type's default 1.</summary>
         [Fact]
         public void ImageBillTypedInIsSavedByCtrlS()
         {
@@ -423,7 +423,7 @@ namespace WayBill.Tests
                 form.GetType().GetField("billTable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, rows);
                 SaveImageBill(form, "790000000001");
             }
-            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2"));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '790000000001' AND SEND_PROVINCE = '上海' AND FEE_WEIGHT = 2 AND ORDER_TYPE = 1"));
             Assert.True(BillHelper.DeleteBills(new[] { "790000000001" }));
         }
 
