@@ -116,6 +116,7 @@ namespace DRARELOR.WayBill
             // electronic-bill test below reads this text, so this line must run first.
             SetControlText(BillCodeEdit, GetBillCode(model));
             SetControlTag(BillCodeEdit, GetBillCode(model));
+            billDate.Text = model.SEND_DATE.ToString(BaseSystemInfo.DateFormat);
             SetControlText(ConsigneeNameText, GetSenderName2(model));
             SetControlText(ConsignerText, GetSenderPhone(model));
             // Province, city and county are joined with dashes, for example "A-B-C", and the

@@ -462,6 +462,7 @@ namespace DRARELOR.WayBill
             this.AgreeCheckEdit.Text = "淘宝订单";
             this.AgreeCheckEdit.Location = new Point(10, 196);
             this.AgreeCheckEdit.Size = new Size(104, 20);
+            this.AgreeCheckEdit.Checked = true; // the opposite of 普通订单, as the two handlers keep them
             this.AgreeCheckEdit.CheckedChanged += new EventHandler(this.HandleCheckedChanged);
             this.DetailsGroup.Controls.Add(this.AgreeCheckEdit);
             this.ReceiverMarkCheck = new CheckEdit();

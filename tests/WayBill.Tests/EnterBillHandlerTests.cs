@@ -36,7 +36,7 @@ namespace WayBill.Tests
             string[] codes = { "780000000001", "780000000002", "780000000003" };
             Assert.True(CommonValidate.AddMultiLocalBill(codes.Select(c => new DRARELOR_BILLEntityExtend
             {
-                BILL_CODE = c, SEND_DATE = DateTime.Now, SEND_PROVINCE = "上海", SEND_CITY = "上海市", SEND_COUNTY = "徐汇区", SEND_MAN = "寄" + c,
+                BILL_CODE = c, SEND_DATE = DateTime.Today.AddDays('0' - c[11]), SEND_PROVINCE = "上海", SEND_CITY = "上海市", SEND_COUNTY = "徐汇区", SEND_MAN = "寄" + c,
                 RECEIVE_PROVINCE = "北京", RECEIVE_CITY = "北京市", RECEIVE_COUNTY = "海淀区", RECEIVE_MAN = "收" + c, GOODS_NAME = "文件",
                 FEE_WEIGHT = 1, TRAN_FEE = 10, INER_NUM = 1, STORE_PRICE = 0, ORDER_TYPE = 0, CreateOn = DateTime.Now, CREATEUSERNAME = "tester", CREATESITE = "021",
                 DrarelorBillMessage = new DRARELOR_BILL_MESSAGEEntity { BILL_CODE = c, CREATEUSERNAME = "tester", CREATESITE = "021", CreateOn = DateTime.Now }
@@ -51,10 +51,43 @@ namespace WayBill.Tests
                 view.FocusedRowHandle = view.LocateByValue(DRARELOR_BILLEntity.FieldBILL_CODE, codes[1]);
                 Assert.Equal(codes[1], Field(entry, "BillCodeEdit").Text);
                 Assert.Equal("收" + codes[1], Field(entry, "ConsigneeMobileText").Text);
+                Assert.Equal(DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"), Field(entry, "billDate").Text); // its own 寄件日期
                 view.MoveNext(); // the arrow key down
                 Assert.Equal(view.GetFocusedRowCellValue(DRARELOR_BILLEntity.FieldBILL_CODE).ToString(), Field(entry, "BillCodeEdit").Text);
             }
             Assert.True(BillHelper.DeleteBills(codes));
+        }
+
+        /// <summary>A 普通订单 bill that a fresh 网点录单 loads as it opens shows that box ticked; 修改 at once goes into edit mode and
+        /// 保存 keeps its order type and 寄件日期.</summary>
+        [Fact]
+        public void PlainOrderLoadedAtOpeningIsEditedAtOnceAndKeepsItsTypeAndDate()
+        {
+            var bill = new DRARELOR_BILLEntityExtend
+            {
+                BILL_CODE = "780000000021", SEND_DATE = DateTime.Today.AddDays(-2), SEND_MAN = "张三", SEND_PHONE = "13800000000", SEND_PROVINCE = "上海", SEND_CITY = "上海市",
+                SEND_COUNTY = "徐汇区", LOAD_DEPARTURE = "漕溪路100号", RECEIVE_MAN = "李四", RECEIVE_PHONE = "13900000000", RECEIVE_PROVINCE = "北京", RECEIVE_CITY = "北京市",
+                RECEIVE_COUNTY = "海淀区", LOAD_DESTINATION = "中关村大街1号", GOODS_NAME = "文件", FEE_WEIGHT = 1, TRAN_FEE = 10, STORE_PRICE = 0, INER_NUM = 1, ORDER_TYPE = 2, CreateOn = DateTime.Now,
+                CREATEUSERNAME = "tester", CREATESITE = "021",
+                DrarelorBillMessage = new DRARELOR_BILL_MESSAGEEntity { BILL_CODE = "780000000021", CREATEUSERNAME = "tester", CREATESITE = "021", CreateOn = DateTime.Now }
+            };
+            Assert.True(CommonValidate.AddMultiLocalBill(new[] { bill }.ToList()));
+            using (var entry = new FrmEnterBill())
+            using (new Scan.Tests.MessageBoxes(DialogResult.Yes))
+            {
+                entry.Show();
+                Assert.Equal(bill.BILL_CODE, Field(entry, "BillCodeEdit").Text);
+                Assert.True(((CheckEdit)Field(entry, "ReceiverMarkCheck")).Checked);
+                typeof(FrmEnterBill).GetMethod("OnAddBillItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 修改
+                Field(entry, "QuantityEdit").Text = "3";
+                typeof(FrmEnterBill).GetMethod("OnSaveBarButtonItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 保存
+            }
+            using (var helper = new DotNet.Utilities.SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                DataRow saved = helper.Fill("SELECT FEE_WEIGHT, ORDER_TYPE, SEND_DATE FROM DRARELOR_BILL WHERE BILL_CODE = '780000000021'").Rows[0];
+                Assert.Equal(new object[] { 3m, 2m, bill.SEND_DATE }, new object[] { Convert.ToDecimal(saved[0]), Convert.ToDecimal(saved[1]), Convert.ToDateTime(saved[2]) });
+            }
+            Assert.True(BillHelper.DeleteBills(new[] { bill.BILL_CODE }));
         }
 
         [Fact]
