@@ -1,7 +1,8 @@
 /*
  * Sets the enabled and visible state of the main ribbon's buttons from three inputs: the current
  * user's permission list, whether the client is online, and which .db files exist in the DataBase
- * folder under the startup path. CheckMenu starts a thread that runs RunMenuChecks. RunMenuChecks
+ * folder under the startup path. CheckMenu starts a thread that reloads the permissions and then
+ * runs ApplyMenuChecks on the window's thread; RunMenuChecks does both in turn. RunMenuChecks
  * first reloads permissions when online, then runs ApplyItemPermission on each
  * permission-controlled button, and afterwards overrides many buttons with the online flag and the
  * database checks. ApplyItemPermission, IsAuthorized and ModuleIsVisible all read the
@@ -54,21 +55,44 @@ namespace DRARELOR.TelmeRen
         {
             // The checks run on a separate thread, so CheckMenu returns before any button has
             // changed, and a caller cannot rely on the ribbon being updated when the call returns.
-            var thread = new Thread(RunMenuChecks);
+            // The permission list is loaded on that thread (a service call); the buttons are then
+            // set on the window's thread.
+            var thread = new Thread(() =>
+            {
+                LoadMenuPermissions();
+                try
+                {
+                    Invoke((Action)ApplyMenuChecks);
+                }
+                catch (InvalidOperationException)
+                {
+                    // the window was closed meanwhile: there are no buttons left to set
+                }
+            });
             thread.Start();
         }
 
         //检查菜单
         private void RunMenuChecks()
         {
-            // Reused for each database file check below; each check overwrites it.
-            bool flag;
+            LoadMenuPermissions();
+            ApplyMenuChecks();
+        }
+
+        private static void LoadMenuPermissions()
+        {
             // Permissions are reloaded only when online; offline the cached list is left as it
             // was, though ApplyItemPermission then disables every button it touches anyway.
             if (BaseSystemInfo.OnInternet)
             {
                 LoadPermissionList(GetClientCacheInstance(), GetCurrentUserInfo());
             }
+        }
+
+        private void ApplyMenuChecks()
+        {
+            // Reused for each database file check below; each check overwrites it.
+            bool flag;
 
             // Each call disables the button when offline, enables it for an administrator, and
             // otherwise enables it only when the trimmed button name is a permission code in the
@@ -140,10 +164,11 @@ namespace DRARELOR.TelmeRen
             ApplyItemPermission(ContactItem);
             ApplyItemPermission(DataAnalysisItem);
 
-            // These buttons follow only the online flag, with no permission check. oaLoginItem,
-            // ribbonButton55 and ribbonButton38 were already set by ApplyItemPermission above;
-            // this later assignment replaces that result, so while online they are enabled
-            // whatever the user's permissions.
+            // These buttons follow only the online flag, with no permission check. ribbonButton55
+            // and ribbonButton38 were already set by ApplyItemPermission above; this later
+            // assignment keeps that result and can only turn them off when offline. oaLoginItem
+            // follows the online flag: the OA portal's deny code (CheckPermission "OA") decides
+            // at the click.
             dotNetHelpItem.Enabled = BaseSystemInfo.OnInternet;
             ribbonButton70.Enabled = BaseSystemInfo.OnInternet;
             ribbonButton58.Enabled = BaseSystemInfo.OnInternet;
@@ -172,9 +197,9 @@ namespace DRARELOR.TelmeRen
             ribbonButton57.Enabled = BaseSystemInfo.OnInternet;
             ribbonButton56.Enabled = BaseSystemInfo.OnInternet;
             ribbonButton63.Enabled = BaseSystemInfo.OnInternet;
-            ribbonButton55.Enabled = BaseSystemInfo.OnInternet;
+            ribbonButton55.Enabled = ribbonButton55.Enabled && BaseSystemInfo.OnInternet;
             ribbonButton04.Enabled = BaseSystemInfo.OnInternet;
-            ribbonButton38.Enabled = BaseSystemInfo.OnInternet;
+            ribbonButton38.Enabled = ribbonButton38.Enabled && BaseSystemInfo.OnInternet;
             ribbonButton50.Enabled = BaseSystemInfo.OnInternet;
             ribbonButton52.Enabled = BaseSystemInfo.OnInternet;
             ribbonButton73.Enabled = BaseSystemInfo.OnInternet;
