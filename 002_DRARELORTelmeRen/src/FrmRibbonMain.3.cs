@@ -177,7 +177,7 @@ namespace DRARELOR.TelmeRen
                     continue;
                 }
                 Form form = page.MdiChild;
-                if (!IsTypeDifferent(form.GetType(), selectedType))
+                if (IsTypeDifferent(form.GetType(), selectedType))
                 {
                     continue;
                 }
@@ -275,7 +275,7 @@ namespace DRARELOR.TelmeRen
                         if (userContact != null && userContact.MobileVerificationDate.HasValue)
                         {
                             DateTime verificationDate = userContact.MobileVerificationDate.Value;
-                            if (IsEarlierThan(verificationDate.AddHours(8), DateTime.Now))
+                            if (IsEarlierThan(DateTime.Now, verificationDate.AddHours(8)))
                             {
                                 mobileCheckDone = true;
                             }
@@ -291,7 +291,7 @@ namespace DRARELOR.TelmeRen
                 }
             }
 
-            String assemblyName = e.Item.Tag.ToString();
+            String assemblyName = e.Item.Tag != null ? e.Item.Tag.ToString() : BaseSystemInfo.MainAssembly;
             if (!BaseSystemInfo.OnInternet)
             {
                 OpenMdiChildForm(this, helper.formName, assemblyName);
