@@ -238,6 +238,7 @@ namespace DRARELOR.TelmeRen
             {
                 ShowInformation("当前用户数据被篡改、拒绝登录、拒绝任何操作、紧急情况拨打电话010-5555 0100。", AppMessage.MSG0000);
                 ExitApplication();
+                return;
             }
             helper.formName = e.Item.Name.Substring(3);
 

@@ -136,7 +136,7 @@ namespace DRARELOR.TelmeRen
                 // executable exists in the startup folder, and a failed launch is logged without
                 // stopping the close.
                 ProcessStartInfo procStartInfo = new ProcessStartInfo();
-                procStartInfo.FileName = "DRARELOR.Termination.exe";
+                procStartInfo.FileName = BaseSystemInfo.StartupPath + "\\DRARELOR.Termination.exe";
                 procStartInfo.Arguments = Process.GetCurrentProcess().ProcessName;
                 try
                 {
@@ -260,16 +260,23 @@ namespace DRARELOR.TelmeRen
                         meesge3 = messageTime2.ToString("HH:mm") + " 违规快件申报提醒：" + meesge3 + "<br>\n";
                     }
 
-                    // Empty parts add nothing, so a pass with no reminders sets an empty text; the
-                    // message form is still brought forward each pass, because CallMessager is
+                    // Empty parts add nothing, so a pass with no reminders shows nothing; otherwise
+                    // the message form is brought forward, because CallMessager is
                     // called with its default show value.
                     string remindMessage = meesge1 + meesge2 + meesge3;
                     // Invoke runs the update on the UI thread, since this loop is not on it; it
                     // blocks until the form has taken the text.
-                    this.Invoke(new Action(() =>
+                    if (!string.IsNullOrEmpty(remindMessage))
                     {
-                        this.CallMessager().DisplayString = remindMessage;
-                    }));
+                        this.Invoke(new Action(() =>
+                        {
+                            DotNet.WinForm.FrmMessage frmMessage = this.CallMessager();
+                            if (frmMessage != null)
+                            {
+                                frmMessage.DisplayString = remindMessage;
+                            }
+                        }));
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -397,6 +404,7 @@ namespace DRARELOR.TelmeRen
             {
                 LoadingUtil.ShowInformationMessage("当前用户数据被篡改、拒绝登录、拒绝任何操作、紧急情况拨打电话000-0000 0000。", DotNet.Utilities.AppMessage.MSG0000);
                 Application.Exit();
+                return false;
             }
 
             // 检查当前登录用户是否拥有登录权限
@@ -430,6 +438,7 @@ namespace DRARELOR.TelmeRen
                     {
                         LoadingUtil.ShowInformationMessage("授权码被篡改、拒绝跳转、拒绝任何操作、紧急情况拨打电话000-0000 0000。", DotNet.Utilities.AppMessage.MSG0000);
                         Application.Exit();
+                        return false;
                     }
                     authorizationCode = baseResult.ResultValue;
                 }
@@ -511,6 +520,7 @@ namespace DRARELOR.TelmeRen
             {
                 LoadingUtil.ShowInformationMessage("当前用户数据被篡改、拒绝登录、拒绝任何操作、紧急情况拨打电话000-0000 0000。", DotNet.Utilities.AppMessage.MSG0000);
                 System.Windows.Forms.Application.Exit();
+                return;
             }
 
             // The form name is the item name with its first three characters removed, for example

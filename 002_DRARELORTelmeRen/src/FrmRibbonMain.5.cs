@@ -176,6 +176,7 @@ namespace DRARELOR.TelmeRen
             {
                 ShowInformation("当前用户数据被篡改、拒绝登录、拒绝任何操作、紧急情况拨打电话010-0000 0000。", AppMessage.MSG0000);
                 ExitApplication();
+                return;
             }
             // menu holds the company code and userRole the user code; both are hashed into the
             // ticket and also sent as the bid and eid query parameters.
@@ -274,6 +275,7 @@ namespace DRARELOR.TelmeRen
             {
                 ShowInformation("当前用户数据被篡改、拒绝登录、拒绝任何操作、紧急情况拨打电话010-0000 0000。", AppMessage.MSG0000);
                 ExitApplication();
+                return;
             }
             // The first three characters of the item name are dropped to get the form name, so an
             // item named barFrmStock yields FrmStock; a name shorter than three characters makes

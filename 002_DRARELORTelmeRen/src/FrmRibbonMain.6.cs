@@ -201,6 +201,7 @@ namespace DRARELOR.TelmeRen
             {
                 XtraMessageBox.Show("当前用户数据被篡改、拒绝登录、拒绝任何操作、紧急情况拨打电话000-0000 0000。", AppMessage.MSG0000);
                 ExitApplication();
+                return;
             }
 
             // The form name is the item's Name with its first three characters removed, e.g.
@@ -289,6 +290,7 @@ namespace DRARELOR.TelmeRen
             {
                 XtraMessageBox.Show("当前用户数据被篡改、拒绝登录、拒绝任何操作、紧急情况拨打电话000-0000 0000。", AppMessage.MSG0000);
                 ExitApplication();
+                return;
             }
 
             string name = @as.Item.Name.Substring(3);
