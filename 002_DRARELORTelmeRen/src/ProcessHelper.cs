@@ -22,17 +22,23 @@ namespace DRARELOR.TelmeRen
         public static void KillOther(string processName)
         {
             Process[] pro = Process.GetProcesses();
+            int currentId;
+            using (Process current = Process.GetCurrentProcess())
+            {
+                currentId = current.Id;
+            }
             for (int i = 0; i < pro.Length; i++)
             {
                 if (pro[i].ProcessName == processName)
                 {
                     // Skipping the current process's Id lets a caller pass its own process name
                     // without ending itself.
-                    if (pro[i].Id != Process.GetCurrentProcess().Id)
+                    if (pro[i].Id != currentId)
                     {
                         pro[i].Kill();
                     }
                 }
+                pro[i].Dispose();
             }
         }
 
@@ -51,6 +57,7 @@ namespace DRARELOR.TelmeRen
                     // it too.
                     pro[i].Kill();
                 }
+                pro[i].Dispose();
             }
         }
 
@@ -93,6 +100,7 @@ namespace DRARELOR.TelmeRen
                 {
                     pro.Start();
                 }
+                pro.Dispose();
             }
             catch (Exception err)
             {

@@ -27,7 +27,7 @@ namespace DRARELOR.JaltaRa
                 string fileName = Application.StartupPath + "\\" + processName + ".exe";
                 if (System.IO.File.Exists(fileName))
                 {
-                    Process.Start(fileName, args);
+                    Process.Start(fileName, args)?.Dispose();
                 }
             }
             catch (Exception err)

@@ -18,16 +18,22 @@ namespace DRARELOR.KDGJPrint
         public static void KillOther(string processName)
         {
             Process[] p = Process.GetProcesses();
+            int currentId;
+            using (Process current = Process.GetCurrentProcess())
+            {
+                currentId = current.Id;
+            }
             foreach (Process pc in p)
             {
                 // Process names carry no ".exe" suffix, so pass the bare name. The current process
                 // is skipped so a caller can clear duplicate copies of itself.
-                if (pc.ProcessName == processName && pc.Id != Process.GetCurrentProcess().Id)
+                if (pc.ProcessName == processName && pc.Id != currentId)
                 {
                     // Kill throws if the process has already exited or access is denied, and that
                     // aborts the rest of the loop.
                     pc.Kill();
                 }
+                pc.Dispose();
             }
         }
         /// <summary>
@@ -46,6 +52,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     pc.Kill();
                 }
+                pc.Dispose();
             }
         }
 
@@ -75,6 +82,7 @@ namespace DRARELOR.KDGJPrint
                     p.StartInfo.FileName = Application.StartupPath + "\\" + processName + ".exe";
                     p.Start();
                 }
+                p.Dispose();
             }
             catch (System.Exception ex)
             {

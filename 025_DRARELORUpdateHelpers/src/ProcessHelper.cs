@@ -39,6 +39,7 @@ namespace DRARELOR.Update.Helpers
                 {
                     p.Start();
                 }
+                p.Dispose();
             }
             catch (Exception ex)
             {
@@ -52,12 +53,18 @@ namespace DRARELOR.Update.Helpers
         /// <param name="processName">进程名</param>
         public static void KillOther(string processName)
         {
+            int currentId;
+            using (Process current = Process.GetCurrentProcess())
+            {
+                currentId = current.Id;
+            }
             foreach (Process p in Process.GetProcesses())
             {
-                if (p.ProcessName == processName && p.Id != Process.GetCurrentProcess().Id)
+                if (p.ProcessName == processName && p.Id != currentId)
                 {
                     p.Kill();
                 }
+                p.Dispose();
             }
         }
 
@@ -72,6 +79,7 @@ namespace DRARELOR.Update.Helpers
                 {
                     pro.Kill();
                 }
+                pro.Dispose();
             }
         }
 
@@ -84,6 +92,7 @@ namespace DRARELOR.Update.Helpers
             {
                 p.Start();
             }
+            p.Dispose();
         }
 
 

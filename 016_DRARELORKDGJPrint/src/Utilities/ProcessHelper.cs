@@ -16,17 +16,22 @@ namespace DRARELOR.KDGJPrint.Utilities
         public static void KillOther(string processName)
         {
             Process[] myProcesses = Process.GetProcesses();
+            int currentId;
+            using (Process current = Process.GetCurrentProcess())
+            {
+                currentId = current.Id;
+            }
             foreach (Process c in myProcesses)
             {
                 // ProcessName has no ".exe" suffix and the comparison is case-sensitive, so the
-                // name must match exactly. The current process Id is read again on every pass of
-                // the loop.
-                if (c.ProcessName == processName && c.Id != Process.GetCurrentProcess().Id)
+                // name must match exactly.
+                if (c.ProcessName == processName && c.Id != currentId)
                 {
                     // Kill raises an exception when access is denied or the process has already
                     // exited, and that ends the loop before the remaining matches are reached.
                     c.Kill();
                 }
+                c.Dispose();
             }
         }
 
@@ -45,6 +50,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                 {
                     c.Kill();
                 }
+                c.Dispose();
             }
         }
 
@@ -74,6 +80,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                 {
                     pro.Start();
                 }
+                pro.Dispose();
             }
             catch (Exception err)
             {
