@@ -83,7 +83,8 @@ namespace DRARELOR.TelmeRen
                 {
                     string url = "https://transit.example/DataInterface/GetRemindDutySiteList";
 
-                    WebClient client = new WebClient();
+                    using (WebClient client = new WebClient())
+                    {
 
                     System.Collections.Specialized.NameValueCollection values = new System.Collections.Specialized.NameValueCollection();
                     values.Add("siteId", BaseSystemInfo.UserInfo.CompanyId);
@@ -92,6 +93,7 @@ namespace DRARELOR.TelmeRen
                     // returned without parsing.
                     byte[] responseBuffer = client.UploadValues(url, "POST", values);
                     resoult = System.Text.Encoding.UTF8.GetString(responseBuffer);
+                    }
                 }
             }
             catch (Exception ex)
@@ -200,7 +202,8 @@ namespace DRARELOR.TelmeRen
                 if (ProblemRemind.HasValue && ProblemRemind.Value)
                 {
                     string url = "http://problem.example/remind/remindproblem ";
-                    WebClient client = new WebClient();
+                    using (WebClient client = new WebClient())
+                    {
                     System.Collections.Specialized.NameValueCollection values = new System.Collections.Specialized.NameValueCollection();
                     // The whole current user info is sent in serialized form, together with the
                     // software's full name.
@@ -210,6 +213,7 @@ namespace DRARELOR.TelmeRen
                     // The raw UTF-8 reply text is returned as it stands, for the caller to
                     // interpret.
                     resoult = System.Text.Encoding.UTF8.GetString(responseBuffer);
+                    }
                 }
             }
             catch (Exception ex)
