@@ -206,8 +206,8 @@ namespace DRARELOR.TelmeRen
                 #region 加载价格数据
 
                 startTime = new DateTime(2014, 1, 1);
-                // Only this first section honours delete; the three later sections read their
-                // stored times whether or not delete is set.
+                // Only this first section skips the read under delete; the three later sections
+                // read their stored times but ignore them when delete is set.
                 if (!delete)
                 {
                     //加载最后一条数据的同步时间
@@ -261,7 +261,7 @@ namespace DRARELOR.TelmeRen
                 // The fixed date is assigned after the read, so an empty stored value falls back
                 // to it.
                 startTime = new DateTime(2014, 1, 1);
-                if (!string.IsNullOrEmpty(syncTime))
+                if (!delete && !string.IsNullOrEmpty(syncTime))
                 {
                     startTime = DateTime.Parse(syncTime);
                 }
@@ -285,7 +285,7 @@ namespace DRARELOR.TelmeRen
                 syncTime = baseParameterManager.GetParameterValue("System", "DRARELOR_QUOTE_AREA", "Synchronous" + GlobalVariavle.CurrentUserInfo.CompanyId);
                 // The zone table gets its own stored time, independent of quotes and expressions.
                 startTime = new DateTime(2014, 1, 1);
-                if (!string.IsNullOrEmpty(syncTime))
+                if (!delete && !string.IsNullOrEmpty(syncTime))
                 {
                     startTime = DateTime.Parse(syncTime);
                 }
@@ -307,7 +307,7 @@ namespace DRARELOR.TelmeRen
                 syncTime = baseParameterManager.GetParameterValue("System", "DRARELOR_QUOTE_AREA_SUB", "Synchronous" + GlobalVariavle.CurrentUserInfo.CompanyId);
                 // Zone detail rows follow the same pattern and are the last table processed.
                 startTime = new DateTime(2014, 1, 1);
-                if (!string.IsNullOrEmpty(syncTime))
+                if (!delete && !string.IsNullOrEmpty(syncTime))
                 {
                     startTime = DateTime.Parse(syncTime);
                 }
