@@ -452,8 +452,8 @@ namespace DRARELOR.TelmeRen
         {
             // Returns the number of rows inserted across all pages, or -1 after a failed commit.
             int result = 0;
-            // A null key list returns 0 before any request is sent.
-            if (primaryKeys == null)
+            // A null key list or an empty download address returns 0 before any request is sent.
+            if (primaryKeys == null || string.IsNullOrEmpty(downloadUrl))
             {
                 return result;
             }
@@ -468,6 +468,8 @@ namespace DRARELOR.TelmeRen
             int itemCount = topLimit;
             System.Data.DataTable latestDataTable = null;
             DotNet.Utilities.IDbHelper dbHelper = null;
+            try
+            {
             while (itemCount >= topLimit)
             {
                 // Each page gets its own helper and transaction, so a failed commit undoes only
@@ -477,7 +479,7 @@ namespace DRARELOR.TelmeRen
                 dbHelper.BeginTransaction();
                 // 往服务器端发送请求
                 string serviceUrl = string.Empty;
-                serviceUrl = DotNet.Utilities.BaseSystemInfo.WebHost + "WebAPIV42/API/Synchronous/GetTopLimitTable";
+                serviceUrl = downloadUrl;
                 System.Net.WebClient webClient = new System.Net.WebClient();
                 // The request carries the serialized user, the system code and the security key,
                 // along with the source database, both table names, the page size and the current
@@ -503,6 +505,10 @@ namespace DRARELOR.TelmeRen
                 if (!string.IsNullOrEmpty(resutString))
                 {
                     latestDataTable = (System.Data.DataTable)Newtonsoft.Json.JsonConvert.DeserializeObject(resutString, typeof(System.Data.DataTable));
+                }
+                else
+                {
+                    latestDataTable = new System.Data.DataTable();
                 }
                 int m = 0;                
                 for (m = 0; m < latestDataTable.Rows.Count; m++)
@@ -559,6 +565,7 @@ namespace DRARELOR.TelmeRen
                     // A commit failure is logged and rolled back, and result is set to -1 instead
                     // of the number of rows counted so far.
                     result = -1;
+                    itemCount = 0;
                     DotNet.Utilities.FileUtil.WriteException(DotNet.Utilities.BaseSystemInfo.UserInfo, ex);
                     dbHelper.RollbackTransaction();
                 }
@@ -566,6 +573,18 @@ namespace DRARELOR.TelmeRen
                 {
                     // Closing and disposing at the end of each round releases the file before the
                     // next page opens a fresh helper.
+                    dbHelper.Close();
+                    dbHelper.Dispose();
+                    dbHelper = null;
+                }
+            }
+            }
+            finally
+            {
+                // A page that stops before its commit releases its helper here, which also drops
+                // the open transaction.
+                if (dbHelper != null)
+                {
                     dbHelper.Close();
                     dbHelper.Dispose();
                 }

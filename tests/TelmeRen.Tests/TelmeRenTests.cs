@@ -72,6 +72,30 @@ namespace TelmeRen.Tests
         }
 
         [Fact]
+        public void SyncPullsFromTheServerTheUserPicked()
+        {
+            string truckDb = CreateDb("DRARELOR.TruckWeight");
+            string sync = Path.Combine(Dir, "ServerData", "sync");
+            Directory.CreateDirectory(sync);
+            File.WriteAllText(Path.Combine(sync, "drarelor_truck.json"),
+                "[{\"Id\":3,\"TRUCK_NUMBER\":\"沪A00003\",\"TARE_WEIGHT\":3.0,\"MODIFIEDON\":\"2016-01-01 08:00:00\"}]");
+            // 数据同步's server buttons each pass their own address; the default address answers nothing here
+            string picked = BaseSystemInfo.WebHost + "WebAPIV42/API/Synchronous/GetTopLimitTable";
+            string webHost = BaseSystemInfo.WebHost;
+            BaseSystemInfo.WebHost = "http://127.0.0.1:1/";
+            try
+            {
+                Assert.Equal(1, Synchronous.SynchronousTable(picked, "ZTM", "DRARELOR_TRUCK", new[] { "Id" }, new DateTime(2010, 1, 1),
+                    CurrentDbType.SQLite, truckDb, "DRARELOR_TRUCK", 2000, true));
+            }
+            finally
+            {
+                BaseSystemInfo.WebHost = webHost;
+            }
+            Assert.Equal("沪A00003", Scalar(truckDb, "SELECT TRUCK_NUMBER FROM DRARELOR_TRUCK"));
+        }
+
+        [Fact]
         public void SyncFillsTheShiftTableFromThePublishedShifts()
         {
             string userCenter = CreateDb("DRARELOR.UserCenter");
