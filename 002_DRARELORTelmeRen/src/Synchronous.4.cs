@@ -152,6 +152,7 @@ namespace DRARELOR.TelmeRen
                     byte[] data = httpWebRequest.UploadValues(downloadUrl, parameter);
                     // 接收和读取返回值
                     string tableData = Encoding.UTF8.GetString(data);
+                    dataTable = new DataTable();
                     if (!string.IsNullOrEmpty(tableData))
                     {
                         // The reply must be a JSON table. Its columns must include every primary
@@ -505,7 +506,7 @@ namespace DRARELOR.TelmeRen
 										[MODIFIEDUSERNAME] VARCHAR2(30), 
 										[MODIFIEDBY] VARCHAR2(20), 
 										[MODIFIEDUSERID] NUMBER(10,0), 
-										[MODIFIEDON] DATE DEFAULT sysdate NOT NULL , 
+										[MODIFIEDON] DATE DEFAULT (datetime('now','localtime')) NOT NULL , 
 										[ID] NUMBER(10,0)
 										); ");
                 // Every column in this table is declared INTEGER or CHAR, including the date
