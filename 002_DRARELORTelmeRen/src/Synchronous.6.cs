@@ -235,7 +235,7 @@ namespace DRARELOR.TelmeRen
                 // works on the user-centre database with the current user's info. This line is
                 // reached only after every CREATE and DROP above has succeeded.
                 SetParameterValue(new BaseParameterManager(userCenterDbHelper, (BaseUserInfo)GetUserInfo()), "User", "DBVersion", "Synchronous", "5.2015.04.16");
-                // Both helpers are closed only on this success path, after the version has been
+                // On the success path both helpers are closed here, after the version has been
                 // written.
                 CloseDbHelper(userCenterDbHelper);
                 CloseDbHelper(currentDbHelper);
@@ -246,6 +246,8 @@ namespace DRARELOR.TelmeRen
                 // Any failure ends up here, including a table that already exists and a failed
                 // version write.
                 LogException(ex);
+                CloseDbHelper(userCenterDbHelper);
+                CloseDbHelper(currentDbHelper);
                 result = false;
             }
             return result;
