@@ -3,7 +3,7 @@
  * statements in order through a single helper. It first deletes certain parameter rows, then adds
  * a column to BASEUSERLOGON, then drops and recreates seven tables, and finally writes a version
  * parameter through BaseParameterManager. Each table must be dropped before it is recreated,
- * because the CREATE statements carry no existence check. Any exception from any step ends the run
+ * because the CREATE statements carry no existence check. Apart from a duplicate ENABLED column, any exception from any step ends the run
  * in the catch block, so the method returns true only when every statement, the version write and
  * both close calls finish.
  */
@@ -67,9 +67,19 @@ namespace DRARELOR.TelmeRen
                 // SQLite accepts the single-quoted name as a column identifier here, gives
                 // NUMBER(1) numeric affinity, and existing logon rows read the default 1. If
                 // ENABLED already exists, SQLite rejects the statement with a duplicate column
-                // error, the catch block takes over and no table below is rebuilt, so this step
-                // makes the method fail on a second run.
-                dbHelper.ExecuteNonQuery(@"ALTER TABLE BASEUSERLOGON ADD 'ENABLED' NUMBER(1) DEFAULT 1;");
+                // error, which is passed over so the tables below are still rebuilt; any other
+                // error goes on to the catch block.
+                try
+                {
+                    dbHelper.ExecuteNonQuery(@"ALTER TABLE BASEUSERLOGON ADD 'ENABLED' NUMBER(1) DEFAULT 1;");
+                }
+                catch (Exception alterError)
+                {
+                    if (alterError.Message.IndexOf("duplicate column", StringComparison.OrdinalIgnoreCase) < 0)
+                    {
+                        throw;
+                    }
+                }
                 #region 基础数据表
                 // DROP TABLE without IF EXISTS throws when the table is absent, which ends the
                 // upgrade in the catch block. Dropping a table in SQLite also drops its indexes,
@@ -324,7 +334,7 @@ namespace DRARELOR.TelmeRen
                                         [DELETIONSTATECODE] NUMBER(1,0) DEFAULT 0, 
                                         [MODIFIEDUSERID] VARCHAR2(30 ), 
                                         [MODIFIEDBY] VARCHAR2(30 ), 
-                                        [CREATEON] DATE NOT NULL DEFAULT sysdate, 
+                                        [CREATEON] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
                                         [CREATEBY] VARCHAR2(30 ), 
                                         [CREATEUSERID] VARCHAR2(30 ), 
                                         CONSTRAINT [] PRIMARY KEY ([ID]) ON CONFLICT REPLACE);");
@@ -351,7 +361,7 @@ namespace DRARELOR.TelmeRen
                                         [CREATEBY] VARCHAR2(30 ) NOT NULL, 
                                         [CREATEUSERID] VARCHAR2(30 ) NOT NULL, 
                                         [CREATESITE] VARCHAR2(30 ) NOT NULL, 
-                                        [CREATEON] DATE NOT NULL DEFAULT sysdate, 
+                                        [CREATEON] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
                                         [MODIFIEDBY] VARCHAR2(30 ), 
                                         [MODIFIEDUSERID] VARCHAR2(30 ), 
                                         [MODIFIEDSITE] VARCHAR2(30 ), 
@@ -425,6 +435,8 @@ namespace DRARELOR.TelmeRen
                 // passed to LogException and not rethrown, so callers learn of the failure only
                 // through the false result.
                 LogException(error);
+                CloseDbHelper(dbHelper);
+                CloseDbHelper(billDbHelper);
                 // Set again explicitly so the failure result does not depend on the initial value.
                 returnValue = false;
             }
