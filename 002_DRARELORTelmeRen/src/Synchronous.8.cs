@@ -36,6 +36,7 @@ namespace DRARELOR.TelmeRen
             // The helper is created before the try block, so an exception from GetHelper reaches
             // the caller instead of being logged and turned into false.
             IDbHelper dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionString);
+            IDbHelper helper = null;
             // Every statement from here on shares one outcome: any exception skips the version
             // write and ends in the catch below.
             try
@@ -91,14 +92,14 @@ namespace DRARELOR.TelmeRen
                 [MODIFIEDUSERNAME] VARCHAR2(30), 
                 [MODIFIEDBY] VARCHAR2(20), 
                 [MODIFIEDUSERID] NUMBER(10), 
-                [MODIFIEDON] DATE DEFAULT sysdate, 
+                [MODIFIEDON] DATE DEFAULT (datetime('now','localtime')), 
                 [ID] NUMBER(12) NOT NULL, 
                 CONSTRAINT [sqlite_autoindex_BASECUSTOMER_1] PRIMARY KEY ([ID]) ON CONFLICT REPLACE);
                 CREATE UNIQUE INDEX [baseCustomerIndex] ON [BASECUSTOMER] ([CUSTOMER_CODE], [SITE_ID]);");
                 // The second helper points at the waybill database, a separate file from the
                 // user-centre database that dbHelper uses, so changes to the two files are not
                 // atomic with each other.
-                IDbHelper helper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, GetBillSqliteConnection());
+                helper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, GetBillSqliteConnection());
                 /* 新建单据表 */
                 object obj = helper.ExecuteScalar("SELECT COUNT(1) FROM DRARELOR_BILL");
                 // The bill table is only rebuilt when it holds no rows; with 0 rows it is dropped
@@ -190,8 +191,8 @@ namespace DRARELOR.TelmeRen
                 // failure at any earlier step leaves the previous version in place.
                 pm.SetValue("User", "DBVersion", "Synchronous", "5.2015.06.01");
 
-                // Release of the waybill helper happens only on this success path. The finally
-                // block below handles dbHelper alone.
+                // The waybill helper is released here on success and again in the finally
+                // block below.
                 helper.Dispose();
                 helper.Close();
                 dbHelper.Dispose();
@@ -214,6 +215,10 @@ namespace DRARELOR.TelmeRen
                 {
                     dbHelper.Dispose();
                 }
+                if (helper != null)
+                {
+                    helper.Dispose();
+                }
             }
         }
 
@@ -230,12 +235,13 @@ namespace DRARELOR.TelmeRen
             connectionString = connectionString.Replace("{StartupPath}", BaseSystemInfo.StartupPath);
 
             IDbHelper dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionString);
+            IDbHelper helper = null;
             try
             {
 
                 // The waybill database is opened here because BASE_GOODSPAYMENT_SETTING lives
                 // there, not in the user-centre file.
-                IDbHelper helper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, GetBillSqliteConnection());
+                helper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, GetBillSqliteConnection());
 
                 // Dropping first discards all existing rows of the setting table; if the table is
                 // absent, SQLite raises an error and the method returns false.
@@ -282,8 +288,8 @@ namespace DRARELOR.TelmeRen
                 // format setting, so a different format yields a different stored string.
                 pm.SetValue("System", "BASE_GOODSPAYMENT_SETTING", "Synchronous", new DateTime(2015, 6, 1).ToString(BaseSystemInfo.DateTimeFormat));
 
-                // As in the first step, the waybill helper is released only here; the finally
-                // block covers dbHelper alone.
+                // As in the first step, the waybill helper is released here and again in the
+                // finally block.
                 helper.Dispose();
                 helper.Close();
                 dbHelper.Dispose();
@@ -297,11 +303,14 @@ namespace DRARELOR.TelmeRen
             }
             finally
             {
-                // Only dbHelper is covered here; the waybill helper is not referenced in this
-                // block.
+                // Both dbHelper and the waybill helper are covered here.
                 if (dbHelper != null)
                 {
                     dbHelper.Dispose();
+                }
+                if (helper != null)
+                {
+                    helper.Dispose();
                 }
             }
         }
@@ -462,12 +471,13 @@ namespace DRARELOR.TelmeRen
             connectionString = connectionString.Replace("{StartupPath}", BaseSystemInfo.StartupPath);
 
             IDbHelper dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionString);
+            IDbHelper helper = null;
             try
             {
 
                 // This opens the waybill file, not the user-centre file. Only the waybill file
                 // holds DRARELOR_BILL.
-                IDbHelper helper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, GetBillSqliteConnection());
+                helper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, GetBillSqliteConnection());
                 // The new ISCOD column defaults to 0 for all existing waybills. If DRARELOR_BILL is
                 // missing or already has the column, the ALTER throws and the method returns
                 // false.
@@ -494,6 +504,10 @@ namespace DRARELOR.TelmeRen
                 if (dbHelper != null)
                 {
                     dbHelper.Dispose();
+                }
+                if (helper != null)
+                {
+                    helper.Dispose();
                 }
             }
         }
