@@ -37,6 +37,7 @@ namespace DRARELOR.TelmeRen
             // never creates the file.
             if (FileUtilMini.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db"))
             {
+                IDbHelper dbHelper = null;
                 try
                 {
                     string connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=DATABASE_PASSWORD";
@@ -44,7 +45,8 @@ namespace DRARELOR.TelmeRen
                     // The {StartupPath} token is replaced with the application folder so the data
                     // source names the same file whose existence was just checked.
                     connectionString = connectionString.Replace("{StartupPath}", BaseSystemInfo.StartupPath);
-                    BaseParameterManager parameterManager = new BaseParameterManager(DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionString), BaseUserManager.UserInfo);
+                    dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionString);
+                    BaseParameterManager parameterManager = new BaseParameterManager(dbHelper, BaseUserManager.UserInfo);
                     string databaseVersionString = string.Empty;
                     // The version is read with the keys User, DBVersion and Synchronous; the
                     // default below is written with the same keys, so a later read finds it.
@@ -151,6 +153,13 @@ namespace DRARELOR.TelmeRen
                     // malformed stored version string, skips the remaining steps; it is logged
                     // with the current user and the method returns normally.
                     WriteUserException(BaseUserManager.UserInfo, ex, null);
+                }
+                finally
+                {
+                    if (dbHelper != null)
+                    {
+                        dbHelper.Dispose();
+                    }
                 }
             }
         }
@@ -310,7 +319,7 @@ namespace DRARELOR.TelmeRen
                 uploadTime = new DateTime(2014, 1, 1);
                 if (!delete)
                 {
-                    synchronousString = parameterManager.GetValue("System", BaseParameterEntity.TableName, "Synchronous");
+                    synchronousString = parameterManager.GetValue("System", "SystemParameter", "Synchronous");
                     if (!string.IsNullOrEmpty(synchronousString))
                     {
                         uploadTime = Convert.ToDateTime(synchronousString);
@@ -335,8 +344,16 @@ namespace DRARELOR.TelmeRen
                 #endregion SystemParameter
 
                 #region BaseParameter
-                // This section reuses the uploadTime read under the SystemParameter key, but on
-                // success it writes its time under the BaseParameterEntity.TableName key.
+                // This section reads and writes its time under the BaseParameterEntity.TableName key.
+                uploadTime = new DateTime(2014, 1, 1);
+                if (!delete)
+                {
+                    synchronousString = parameterManager.GetValue("System", BaseParameterEntity.TableName, "Synchronous");
+                    if (!string.IsNullOrEmpty(synchronousString))
+                    {
+                        uploadTime = Convert.ToDateTime(synchronousString);
+                    }
+                }
                 itemsTableName = BaseParameterEntity.TableName;
                 if (delete)
                 {
