@@ -273,6 +273,35 @@ namespace WayBill.Tests
         }
 
         [Fact]
+        public void Job8_ALargeBillPictureIsSentScaledDownWhenAsked()
+        {
+            string picture = Path.Combine(Dir, "760000000002.jpg");
+            var random = new Random(7);
+            using (var bitmap = new System.Drawing.Bitmap(1200, 900))
+            {
+                for (int x = 0; x < 1200; x++)
+                    for (int y = 0; y < 900; y++)
+                        bitmap.SetPixel(x, y, System.Drawing.Color.FromArgb(random.Next(256), random.Next(256), random.Next(256)));
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            Assert.True(new FileInfo(picture).Length > 100000);
+            var model = new DRARELOR_BILL_PICTUREEntity
+            {
+                ID = Guid.NewGuid().ToString(), BILL_CODE = "760000000002", PICTURE_PATH = picture, SCAN_DATE = DateTime.Now,
+                RECORD_SITE_CODE = "021", RECORD_MAN_CODE = "001"
+            };
+            Assert.Equal("", new BillPictureUpload.BillPictureUploader().PostPictureXml(model, 2, true));
+            byte[] sent = File.ReadAllBytes(Path.Combine(ServerDir, "pda", "signpictures", "760000000002.jpg"));
+            // a JPEG that ends where its data ends, scaled to fit 800×600
+            Assert.Equal(new byte[] { 0xFF, 0xD9 }, sent.Skip(sent.Length - 2).ToArray());
+            using (var stream = new MemoryStream(sent))
+            using (var image = System.Drawing.Image.FromStream(stream))
+            {
+                Assert.True(image.Width <= 800 && image.Height <= 600, image.Width + "×" + image.Height);
+            }
+        }
+
+        [Fact]
         public void Job5_BillReportShowsTheSavedBillWithItsSmsFlags()
         {
             var bill = NewBill("770000000001");

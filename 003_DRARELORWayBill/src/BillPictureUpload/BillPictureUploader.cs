@@ -4,9 +4,10 @@
  * path by mode. Mode 2 goes straight to PostPictureXml with base64 data from GetPictureData. Other
  * modes go through UploadPictureCloud, which uploads the base64 from GetPictureString and then
  * posts the cloud group/file path built by BuildPictureXml. UploadPictureBatch runs the cloud path
- * through SubmitPictureCloud and returns the cloud URL. Failures come back as state texts; an
- * empty result copies or moves the local file into a dated backup folder, and _webServiceUrl and
- * the static _picCloudUrl hold the addresses the posting and upload calls read.
+ * through SubmitPictureCloud and returns the cloud URL. Failures come back as state texts; a
+ * success (an empty result, or UploadPictureBatch's URL) copies or moves the local file into a
+ * dated backup folder, and _webServiceUrl and the static _picCloudUrl hold the addresses the
+ * posting and upload calls read.
  */
 using System;
 using System.Collections.Generic;
@@ -163,9 +164,11 @@ namespace BillPictureUpload
                 // Returns the cloud URL on success or a state text on failure.
                 string jsonStr = SubmitPictureCloud(model, isSendEmail, IsPCMode);
 
-                // The backup runs only when the returned text is null or empty; a non-empty URL,
-                // like any state text, skips it.
-                if (string.IsNullOrEmpty(jsonStr))
+                // The backup runs when the returned text is the cloud URL (or empty); any state
+                // text skips it.
+                if (jsonStr != EnumPictureUploadStates.PictureUpload_StatesShow(new Byte?(StatePictureLose))
+                    && jsonStr != EnumPictureUploadStates.PictureUpload_StatesShow(new Byte?(StateUploadError))
+                    && jsonStr != EnumPictureUploadStates.PictureUpload_StatesShow(new Byte?(StatePictureError)))
                 {
                     if (movePicture)
                     {
@@ -290,7 +293,7 @@ namespace BillPictureUpload
                 // Encodes the file at the entity's picture path and wraps it, with the record
                 // fields, into the <a>..<h> element list used by PostPictureXml. On failure it
                 // returns null and puts the state text in base64Str; on an unexpected exception it
-                // returns an empty string with both outputs cleared.
+                // returns an empty string with the picture-error state in base64Str.
                 string strBaseString = string.Empty;
                 
                 base64Str = string.Empty;
@@ -317,11 +320,9 @@ namespace BillPictureUpload
                     var image = (Image)LoadImage(picturePath);//当前图片地址
                     var converter = new ImageProcessing.ImageConverter();
                     // The scale from ComputeScalePercent and the value 40 go to
-                    // CompressImageToBase64; the data sent is then read by ImageToBase64 from the
-                    // file at picturePath.
+                    // CompressImageToBase64, and its result is the data sent.
                     int scale = CalculateThumbnailWidth(converter, GetImageWidth(image), GetImageHeight(image));
-                    BuildThumbnail(converter, image, 40, scale);//指定缩放图片大小
-                    strBaseString = ImageToBase64(picturePath);//获得base64字符串
+                    strBaseString = (string)BuildThumbnail(converter, image, 40, scale);//指定缩放图片大小
                     // Releases the GDI+ image loaded by Image.FromFile above.
                     DisposeImage(image);//清空图片内存
                 }
@@ -366,10 +367,10 @@ namespace BillPictureUpload
             }
             catch (Exception ex)
             {
-                // With both outputs empty, PostPictureXml sees no error state and goes on to post
-                // an empty field list.
+                // The picture-error state in base64Str makes PostPictureXml return it without
+                // posting.
                 var logModel = new PictureLogHelper();
-                base64Str = string.Empty;
+                base64Str = EnumPictureUploadStates.PictureUpload_StatesShow(new Byte?(StatePictureError));
                 image_width = 0;
                 WriteLogEntry(logModel, ConcatText("GetPictureData", ex.ToString()));
             }
@@ -540,11 +541,13 @@ namespace BillPictureUpload
             // Decodes the file with GDI+ and saves it again in the format its extension names,
             // then returns the stream bytes as base64. The extension check ignores case, so
             // "X.JPG" saves as JPEG; any other extension returns null.
+            MemoryStream ms = null;
+            Bitmap img = null;
             try
             {
                 var strbase64 = string.Empty;
-                var ms = new MemoryStream();//创建内存流
-                var img = new Bitmap(strFilePath);//创建图片流 
+                ms = new MemoryStream();//创建内存流
+                img = new Bitmap(strFilePath);//创建图片流 
                 // Lower-cases from the last dot onward; a path with no dot throws here and ends in
                 // the catch.
                 var strFilleName = strFilePath.Substring(strFilePath.LastIndexOf(".", StringComparison.Ordinal)).ToLower();
@@ -582,7 +585,7 @@ namespace BillPictureUpload
                 #endregion
 
                 byte[] arr;
-                arr = ms.GetBuffer();
+                arr = ms.ToArray();
 
                 ms.Close();
                 strbase64 = Convert.ToBase64String(arr);
@@ -596,6 +599,11 @@ namespace BillPictureUpload
                 WriteLogEntry(new PictureLogHelper(), ConcatText("ImageToBase64String", ex.ToString()));
                 SendErrorMail(GetExceptionMessage(ex), "录单图片上传错误反馈");
                 return null;
+            }
+            finally
+            {
+                img?.Dispose();
+                ms?.Dispose();
             }
            
         }
@@ -690,10 +698,11 @@ namespace BillPictureUpload
                 {
                     if (picResult.status == true)
                     {
-                        // Posts the cloud path "<group>/<fileName>" as the record's location; the
-                        // method's value is then taken from the upload result's url.
-                        PostPictureXml(model, IsPCMode, isSendEmail, (string)FormatTwoArgs("{0}/{1}", GetGroup(GetResult(picResult)), GetFileName(GetResult(picResult))), extension);
-                        webPostResult = (string)GetUrl(GetResult(picResult));
+                        // Posts the cloud path "<group>/<fileName>" as the record's location; on a
+                        // successful post the method's value is the upload result's url.
+                        webPostResult = PostPictureXml(model, IsPCMode, isSendEmail, (string)FormatTwoArgs("{0}/{1}", GetGroup(GetResult(picResult)), GetFileName(GetResult(picResult))), extension);
+                        if (IsEmptyString(webPostResult))
+                            webPostResult = (string)GetUrl(GetResult(picResult));
                     }
                     else
                         webPostResult = EnumPictureUploadStates.PictureUpload_StatesShow(new Byte?(StateUploadError));
@@ -750,7 +759,7 @@ namespace BillPictureUpload
                             var image = (Image)LoadImage(picturePath);//当前图片地址
                             var converter = new ImageProcessing.ImageConverter();
                             int scale = CalculateThumbnailWidth(converter, GetImageWidth(image), GetImageHeight(image));
-                            BuildThumbnail(converter, image, 40, scale);//指定缩放图片大小
+                            strBase64 = (string)BuildThumbnail(converter, image, 40, scale);//指定缩放图片大小
                             DisposeImage(image);//清空图片内存
                             // Uses the same last-dot rule as GetPictureData and then removes the
                             // dot, so "x.PNG" becomes "PNG".
@@ -760,8 +769,9 @@ namespace BillPictureUpload
                     }
                     #endregion
 
-                    // The data is read from the file at picturePath in both branches.
-                    strBase64 = ImageToBase64(picturePath);//获得base64图片文件
+                    // Without a thumbnail the data is read from the file at picturePath.
+                    if (IsEmptyString(strBase64))
+                        strBase64 = ImageToBase64(picturePath);//获得base64图片文件
 
                     if (IsEmptyString(strBase64))
                     {

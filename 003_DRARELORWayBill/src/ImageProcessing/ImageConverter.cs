@@ -3,7 +3,7 @@
  * image files to Base64 in the format their extension names, computes a percentage that fits an
  * image inside 800×600, and rotates, mirrors or flips bitmaps. The two Base64 methods share one
  * path: draw or load into a GDI+ bitmap, save it to a MemoryStream, then convert the stream's
- * buffer. On any exception they write the error through PictureLogHelper and return null.
+ * written bytes. On any exception they write the error through PictureLogHelper and return null.
  * ComputeScalePercent returns a percentage in the same unit that CompressImageToBase64 takes as
  * its third argument. The rotate and flip methods return new bitmaps, leave the source unchanged
  * and catch nothing.
@@ -72,7 +72,7 @@ namespace ImageProcessing
                 MemoryStream ms = new MemoryStream();
                 // The output is always JPEG, whatever format the source image had.
                 image.Save(ms, FindImageEncoder("image/jpeg"), ep);
-                object rtnstring = Convert.ToBase64String(ms.GetBuffer());
+                object rtnstring = Convert.ToBase64String(ms.ToArray());
                 image.Dispose();
                 g.Dispose();
                 ms.Close();
@@ -143,7 +143,7 @@ namespace ImageProcessing
                     Base64StrRet = null;
                     return Base64StrRet;
                 }
-                Base64StrRet = Convert.ToBase64String(m.GetBuffer());
+                Base64StrRet = Convert.ToBase64String(m.ToArray());
                 Img.Dispose();
                 m.Close();
                 return Base64StrRet;
