@@ -99,7 +99,7 @@ namespace DRARELOR.WayBill.Business
                 sqlBuilder.ReturnId = false;
                 sqlBuilder.SetValue(PrimaryKey, entity.CUSTOMER_CODE);
             }
-            else if (!ReturnId && (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.MySql))
+            else if (!ReturnId && (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.DB2))
             {
                 if (this.DbHelper.CurrentDbType == CurrentDbType.Oracle)
                 {
@@ -107,17 +107,17 @@ namespace DRARELOR.WayBill.Business
                     // gives the formula "SEQ_ABC.NEXTVAL " evaluated inside the INSERT.
                     sqlBuilder.SetFormula(PrimaryKey, "SEQ_" + this.CurrentTableName.ToUpper() + ".NEXTVAL ");
                 }
-                if (this.DbHelper.CurrentDbType == CurrentDbType.MySql)
+                if (this.DbHelper.CurrentDbType == CurrentDbType.DB2)
                 {
                     // This branch also builds the sequence name from the upper-cased table name,
                     // so the sequence must exist under that exact name.
                     sqlBuilder.SetFormula(PrimaryKey, "NEXT VALUE FOR SEQ_" + this.CurrentTableName.ToUpper());
                 }
             }
-            else if (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.MySql)
+            else if (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.MySql || this.DbHelper.CurrentDbType == CurrentDbType.DB2)
             {
                 BaseSequenceManager sequenceManager = new BaseSequenceManager(this.DbHelper);
-                // When identity and returnId are both set on Oracle or MySql, the key is still
+                // When identity and returnId are both set on Oracle, MySql or DB2, the key is still
                 // taken from the entity's CUSTOMER_CODE.
                 sqlBuilder.SetValue(PrimaryKey, entity.CUSTOMER_CODE);
             }
