@@ -34,7 +34,7 @@ namespace DRARELOR.WayBill.Business
         /// 参数构造函数
         /// </summary>
         /// <param name="tableName">表名称</param>
-        public BASECUSTOMERMESSAGEManager(string tableName)
+        public BASECUSTOMERMESSAGEManager(string tableName) : this()
         {
             CurrentTableName = tableName;
         }

@@ -41,10 +41,10 @@ namespace DRARELOR.WayBill.Business
         /// 构造函数
         /// </summary>
         /// <param name="tableName">表名</param>
-        public BASECUSTOMERMESSAGEManager(string tableName)
+        public BASECUSTOMERMESSAGEManager(string tableName) : this()
         {
-            // Only the table name is set here; the helper and key setup of the parameterless
-            // constructor does not run.
+            // The helper and key setup of the parameterless constructor runs first; the given
+            // table name then replaces the default one.
             CurrentTableName = tableName;
         }
 
