@@ -33,7 +33,7 @@ namespace DRARELOR.WayBill.Business
         /// BASECUSTOMERManager构造函数
         /// <param name="tableName">表名</param>
         /// </summary>
-        public BASECUSTOMERManager(string tableName)
+        public BASECUSTOMERManager(string tableName) : this()
         {
             CurrentTableName = tableName;
         }
