@@ -33,7 +33,7 @@ namespace DRARELOR.WayBill.Business
         /// BASECUSTOMERManager构造函数
         /// <param name="tableName">表名</param>
         /// </summary>
-        public BASECUSTOMERManager(string tableName)
+        public BASECUSTOMERManager(string tableName) : this()
         {
             CurrentTableName = tableName;
         }
@@ -109,7 +109,7 @@ namespace DRARELOR.WayBill.Business
                     BaseSequenceManager seqManager = new BaseSequenceManager(this.DbHelper);
                     sqlBuilder.SetValue(this.PrimaryKey, entity.CUSTOMER_CODE);
                 }
-                if (DbHelper.CurrentDbType == CurrentDbType.DB2)
+                if (!this.ReturnId && DbHelper.CurrentDbType == CurrentDbType.DB2)
                 {
                     // With table name "base_customer" this writes NEXT VALUE FOR
                     // SEQ_BASE_CUSTOMER.

@@ -32,7 +32,7 @@ namespace DRARELOR.WayBill.Business
         /// 构造函数
         /// </summary>
         /// <param name="tableName">自定义当前表名</param>
-        public BASECUSTOMERManager(string tableName)
+        public BASECUSTOMERManager(string tableName) : this()
         {
             CurrentTableName = tableName;
         }
