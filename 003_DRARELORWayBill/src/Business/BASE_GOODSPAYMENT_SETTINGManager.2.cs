@@ -106,8 +106,9 @@ namespace DRARELOR.WayBill.Business
                     // elsewhere the key column is left for the database to fill.
                     if (this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.DB2))
                     {
-                        new BaseSequenceManager(DbHelper);
-                        sb.SetValue(PrimaryKey, entity.ID);
+                        BaseSequenceManager sequenceManager = new BaseSequenceManager(DbHelper);
+                        primaryKeyValue = sequenceManager.Increment(CurrentTableName);
+                        sb.SetValue(PrimaryKey, primaryKeyValue);
                     }
                 }
             }
