@@ -133,7 +133,8 @@ namespace DRARELOR.WayBill.Business
                 else if (DbHelper.CurrentDbType == CurrentDbType.Oracle || DbHelper.CurrentDbType == CurrentDbType.DB2)
                 {
                     BaseSequenceManager bsm = new BaseSequenceManager(this.DbHelper);
-                    sb.SetValue(PrimaryKey, entity.ID);
+                    result = bsm.Increment(CurrentTableName);
+                    sb.SetValue(PrimaryKey, result);
                 }
             }
 
