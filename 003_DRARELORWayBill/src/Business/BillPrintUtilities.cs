@@ -29,6 +29,7 @@ namespace DRARELOR.WayBill.Business
             StreamWriter writer = new StreamWriter(request.GetRequestStream(), Encoding.ASCII);
             writer.Write(postDataStr);
             writer.Flush();
+            writer.Close();
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             // Falls back to UTF-8 when the response names no content encoding. A named value goes
             // to Encoding.GetEncoding, which throws if the name is not a known encoding.
@@ -40,6 +41,8 @@ namespace DRARELOR.WayBill.Business
 
             StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.GetEncoding(encoding));
             string retString = reader.ReadToEnd();
+            reader.Close();
+            response.Close();
             return retString;
         }
 
