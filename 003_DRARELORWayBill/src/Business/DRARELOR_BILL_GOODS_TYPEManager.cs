@@ -47,10 +47,10 @@ namespace DRARELOR.WayBill.Business
         public string Add(DRARELOR.WayBill.Model.DRARELOR_BILL_GOODS_TYPEEntity entity,bool identity=true,bool returnId=true)
         {
             // These flags stay on the manager and decide the key handling in AddObject; the
-            // returned string is just the entity's goods number.
+            // returned string is whatever AddObject returns.
             this.Identity = identity;
             this.ReturnId = returnId;
-            return entity.GOODS_NO.ToString();
+            return AddObject(entity);
         }
 
         /// <summary>
