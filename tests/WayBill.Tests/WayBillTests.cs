@@ -706,5 +706,36 @@ namespace WayBill.Tests
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '730000000041' AND RECEIVE_CITY = '北京市' AND SEND_MAN = '王五'"));
             Assert.True(BillHelper.DeleteBills(new[] { "730000000041" }));
         }
+
+        [Fact]
+        public void ThirdBillIsReadAndUpdatedByItsBillCode()
+        {
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                var manager = new DrarelorOrderThirdBillManager { DbHelper = helper };
+                // stored as the third-bill form stores a picked picture
+                manager.Add(new DrarelorOrderThirdBillEntity { BillCode = "720000000051", PicType = 1, CreateOn = DateTime.Now, CreateUserId = "1", SendSite = "上海网点" }, false, false);
+                var entity = manager.GetObject("720000000051");
+                Assert.NotNull(entity);
+                entity.BlStatus = 1;
+                Assert.Equal(1, manager.Update(entity));
+                Assert.Equal(1, manager.Delete("720000000051"));
+            }
+        }
+
+        [Fact]
+        public void BillPictureCheckAnswersForThePictureNotTheBill()
+        {
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                new DRARELOR_BILLManager(helper).Add(NewBill("720000000061"), false, false);
+                var manager = new DRARELOR_BILL_PICTUREManager(helper);
+                manager.Add(new DRARELOR_BILL_PICTUREEntity { ID = Guid.NewGuid().ToString(), BILL_CODE = "720000000062", SCAN_DATE = DateTime.Now, RECORD_SITE_CODE = "021", RECORD_MAN_CODE = "001" });
+                Assert.False(manager.ExistLocalBillPicture("720000000061"));
+                Assert.True(manager.ExistLocalBillPicture("720000000062"));
+                manager.DeleteBillPicture("720000000062");
+            }
+            Assert.True(BillHelper.DeleteBills(new[] { "720000000061" }));
+        }
     }
 }

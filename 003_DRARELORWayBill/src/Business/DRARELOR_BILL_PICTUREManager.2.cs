@@ -249,8 +249,8 @@ namespace DRARELOR.WayBill.Business
         {
             using (SqLiteHelper sqliteDbHelper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
             {
-                DRARELOR_BILLManager dataMag = new DRARELOR_BILLManager(sqliteDbHelper);
-                // The existence check goes through the bill manager on the bill database but
+                BaseManager dataMag = new BaseManager(sqliteDbHelper, DRARELOR_BILL_PICTUREEntity.TableName);
+                // The existence check runs against the picture table on the bill database but
                 // filters by BILL_CODE only.
                 return dataMag.Exists(new KeyValuePair<string, object>(DRARELOR_BILL_PICTUREEntity.FieldBILL_CODE, billCode));
             }
@@ -268,10 +268,18 @@ namespace DRARELOR.WayBill.Business
             // Runs on the manager's own DbHelper, not on the picture-data SQLite connection used
             // by the single-code overload below.
             DbHelper.BeginTransaction();
-            List<KeyValuePair<string, object>> where = new List<KeyValuePair<string, object>>();
-            where.Add(new KeyValuePair<string, object>("BILL_CODE", billCodeArray));
-            new BaseManager(DbHelper, "DRARELOR_BILL_PICTUREDATA").Delete(where);
-            DbHelper.CommitTransaction();
+            try
+            {
+                List<KeyValuePair<string, object>> where = new List<KeyValuePair<string, object>>();
+                where.Add(new KeyValuePair<string, object>("BILL_CODE", billCodeArray));
+                new BaseManager(DbHelper, "DRARELOR_BILL_PICTUREDATA").Delete(where);
+                DbHelper.CommitTransaction();
+            }
+            catch
+            {
+                DbHelper.RollbackTransaction();
+                throw;
+            }
         }
 
         public void DeleteBillPicture(string billCode)
