@@ -289,10 +289,10 @@ namespace DRARELOR.WayBill.Business
         public bool ExistLocalBillPicture(string billCode)
         {
             // The SQLite helper is disposed when the check ends. The lookup goes through
-            // DRARELOR_BILLManager on the bill file, filtered on the BILL_CODE column name.
+            // a manager on the picture table in the bill file, filtered on the BILL_CODE column name.
             using (SqLiteHelper sqlHelper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
             {
-                DRARELOR_BILLManager bmqLiteManager = new DRARELOR_BILLManager(sqlHelper);
+                BaseManager bmqLiteManager = new BaseManager(sqlHelper, DRARELOR_BILL_PICTUREEntity.TableName);
                 return bmqLiteManager.Exists(new KeyValuePair<string, object>(DRARELOR_BILL_PICTUREEntity.FieldBILL_CODE, billCode));
             }
         }
@@ -317,12 +317,21 @@ namespace DRARELOR.WayBill.Business
         {
             // Unlike its single-code overload, which deletes from the local picture-data SQLite
             // file, this overload deletes from DRARELOR_BILL_PICTUREDATA through the manager's
-            // database helper, inside a transaction committed after the delete.
+            // database helper, inside a transaction committed after the delete and rolled back
+            // when the delete fails.
             dbHelper.BeginTransaction();
-            List<KeyValuePair<string, object>> keylist = new List<KeyValuePair<string, object>>();
-            keylist.Add(new KeyValuePair<string, object>("BILL_CODE", billCodeArray));
-            new BaseManager(dbHelper, "DRARELOR_BILL_PICTUREDATA").Delete(keylist);
-            dbHelper.CommitTransaction();
+            try
+            {
+                List<KeyValuePair<string, object>> keylist = new List<KeyValuePair<string, object>>();
+                keylist.Add(new KeyValuePair<string, object>("BILL_CODE", billCodeArray));
+                new BaseManager(dbHelper, "DRARELOR_BILL_PICTUREDATA").Delete(keylist);
+                dbHelper.CommitTransaction();
+            }
+            catch
+            {
+                dbHelper.RollbackTransaction();
+                throw;
+            }
         }
 
         /// <summary>
