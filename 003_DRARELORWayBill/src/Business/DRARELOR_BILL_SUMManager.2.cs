@@ -102,7 +102,7 @@ namespace DRARELOR.WayBill.Business
 		public string AddObject( DRARELOR.WayBill.Model.DRARELOR_BILL_SUMEntity entity )
 		{
 			string strValue = string.Empty;
-			// This is the value returned unless the insert's own result is used below, so without
+			// This is the value returned unless a generated key replaces it below, so without
 			// identity the caller gets the key it supplied.
 			strValue = entity.REGISITE_ID.ToString();
 			SQLBuilder sqlBuilder = new SQLBuilder( this.dbHelper, Identity, ReturnId );
@@ -134,17 +134,17 @@ namespace DRARELOR.WayBill.Business
 				}
 				else if( this.dbHelper.CurrentDbType == CurrentDbType.Oracle || this.dbHelper.CurrentDbType == CurrentDbType.DB2 )
 				{
-					new DotNet.Business.BaseSequenceManager( this.dbHelper );
-					// When an id is wanted back on Oracle or DB2, the entity's own key is written,
-					// so it must already be set.
-					sqlBuilder.SetValue(PrimaryKey, entity.REGISITE_ID, null);
+					// When an id is wanted back on Oracle or DB2, the key is drawn from the
+					// sequence manager, written and returned.
+					strValue = new DotNet.Business.BaseSequenceManager( this.dbHelper ).Increment( CurrentTableName );
+					sqlBuilder.SetValue(PrimaryKey, strValue, null);
 				}
 			}
 			
 			this.SetFields( sqlBuilder, entity );
             
             // Only SQL Server and Access with identity return the result of EndInsert; every other
-            // case returns the entity's key text.
+            // case returns the key text chosen above.
             if( Identity
 				&& ( this.dbHelper.CurrentDbType == CurrentDbType.SqlServer || this.dbHelper.CurrentDbType == CurrentDbType.Access ) )
 			{

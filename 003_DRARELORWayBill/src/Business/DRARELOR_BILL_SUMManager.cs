@@ -79,8 +79,8 @@ namespace DRARELOR.WayBill.Business
         public string AddObject(DRARELOR_BILL_SUMEntity entity)
         {
              string result = String.Empty;
-            // This entity key is the default return value; only the SQL Server or Access identity
-            // branch below replaces it.
+            // This entity key is the default return value; the Oracle or DB2 returnId branch and
+            // the SQL Server or Access identity branch below replace it.
             result = entity.REGISITE_ID.ToString();
             SQLBuilder sb = new SQLBuilder(this.DbHelper, this.Identity, this.ReturnId);
             sb.BeginInsert(CurrentTableName, PrimaryKey);
@@ -100,13 +100,13 @@ namespace DRARELOR.WayBill.Business
                         sb.SetFormula(PrimaryKey, "NEXT VALUE FOR SEQ_"+CurrentTableName.ToUpper());
                     }
                 }else if(this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.DB2){
-                    new BaseSequenceManager(this.DbHelper);
-                    sb.SetValue(PrimaryKey, entity.REGISITE_ID);
+                    result = new BaseSequenceManager(this.DbHelper).Increment(CurrentTableName);
+                    sb.SetValue(PrimaryKey, result);
                 }
             }
             this.SetObject(sb, entity);
             // Only SQL Server and Access with identity take the result from EndInsert; every other
-            // path returns the entity's key string.
+            // path returns the key string chosen above.
             if(this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.SqlServer || this.DbHelper.CurrentDbType == CurrentDbType.Access)){
                 result = sb.EndInsert().ToString();
             }else{
