@@ -93,8 +93,7 @@ namespace DRARELOR.WayBill.Business
 		{
             string returnValue = string.Empty;
             // A non-null ID is returned as the key when no identity branch below replaces it; with
-            // a null ID the result stays empty unless the SqlServer/Access identity path supplies
-            // one.
+            // a null ID the result stays empty unless an identity path below supplies one.
             if (entity.ID != null)
             {
                 //使用指定的Id值
@@ -118,8 +117,8 @@ namespace DRARELOR.WayBill.Business
             else
             {
                 // Sequence formulas are used only when an identity key is wanted but not returned;
-                // asking for the Id on Oracle or DB2 falls to the else branch, which writes
-                // entity.ID instead.
+                // asking for the Id on Oracle or DB2 falls to the else branch, which fetches the
+                // next sequence value and writes it.
                 if (!this.ReturnId && (DbHelper.CurrentDbType == CurrentDbType.Oracle || DbHelper.CurrentDbType == CurrentDbType.DB2))
                 {
                     //类型1：使用序列生成主键（如果使用Oracle，取出序列生成数据库主键)
@@ -142,10 +141,10 @@ namespace DRARELOR.WayBill.Business
                     // the database to generate it.
                     if (DbHelper.CurrentDbType == CurrentDbType.Oracle || DbHelper.CurrentDbType == CurrentDbType.DB2)
                     {
-                        // The instance is created and discarded; the key written is the caller's
-                        // entity.ID, so it must already hold a value.
-                        new BaseSequenceManager(this.DbHelper);
-                        sb.SetValue(this.PrimaryKey, entity.ID);
+                        // The key is taken from the sequence manager, written and returned.
+                        string sequence = new BaseSequenceManager(this.DbHelper).Increment(this.CurrentTableName);
+                        sb.SetValue(this.PrimaryKey, sequence);
+                        returnValue = sequence;
                     }
                 }
             }

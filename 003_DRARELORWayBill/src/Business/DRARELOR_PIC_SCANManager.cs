@@ -101,8 +101,8 @@ public string AddObject(DRARELOR_PIC_SCANEntity entity)
             string returnValue = string.Empty;
             SQLBuilder sb;
             
-            // The caller's ID is returned unless a SQL Server or Access identity insert replaces
-            // it below; with a null ID the result starts empty.
+            // The caller's ID is returned unless an identity path below replaces it; with a null
+            // ID the result starts empty.
             if (entity.ID != null)
             {
                 returnValue = entity.ID.ToString();
@@ -132,11 +132,11 @@ public string AddObject(DRARELOR_PIC_SCANEntity entity)
             }
             else if (DbHelper.CurrentDbType == CurrentDbType.Oracle || DbHelper.CurrentDbType == CurrentDbType.DB2)
             {
-                new BaseSequenceManager(DbHelper);
-                // With Identity and ReturnId both on, Oracle and DB2 still write the entity's own
-                // ID. On other databases with Identity no key column is set, so the database
-                // assigns it.
-                sb.SetValue(PrimaryKey, entity.ID);
+                // With Identity and ReturnId both on, Oracle and DB2 take the key from the
+                // sequence manager, write it and return it. On other databases with Identity no
+                // key column is set, so the database assigns it.
+                returnValue = new BaseSequenceManager(DbHelper).Increment(CurrentTableName);
+                sb.SetValue(PrimaryKey, returnValue);
             }
 
             // The data columns are added after any key value, so one insert carries the key and
