@@ -33,10 +33,10 @@ namespace DRARELOR.WayBill.Business
         }
 
         /// <summary>
-        /// This constructor sets only the table name. The helper and PrimaryKey are left to the
-        /// base class, unlike the parameterless constructor, which sets BILL_CODE.
+        /// The helper and PrimaryKey setup of the parameterless constructor runs first; the given
+        /// table name then replaces the default one.
         /// </summary>
-        public DrarelorBigGoodsManager(string tableName)
+        public DrarelorBigGoodsManager(string tableName) : this()
         {
             this.CurrentTableName = tableName;
         }

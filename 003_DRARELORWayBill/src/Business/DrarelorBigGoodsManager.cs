@@ -37,7 +37,7 @@ namespace DRARELOR.WayBill.Business
         /// <summary>
         /// Uses the caller's table name in place of the entity's default.
         /// </summary>
-        public DrarelorBigGoodsManager(string tableName)
+        public DrarelorBigGoodsManager(string tableName) : this()
         {
             CurrentTableName = tableName;
         }
