@@ -83,7 +83,7 @@ namespace DRARELOR.WayBill.Business
         /// <returns>返回NULL表示不存在</returns>
         public DrarelorOrderThirdBillEntity GetObject(string id)
         {
-            return BaseEntity.Create<DrarelorOrderThirdBillEntity>(this.ExecuteReader(new KeyValuePair<string, object>(DrarelorOrderThirdBillEntity.FieldPicType, id)), true);
+            return BaseEntity.Create<DrarelorOrderThirdBillEntity>(this.ExecuteReader(new KeyValuePair<string, object>(DrarelorOrderThirdBillEntity.FieldBillCode, id)), true);
         }
         #endregion
 
@@ -105,7 +105,7 @@ namespace DRARELOR.WayBill.Business
             if (!this.Identity)
             {
                 sqlBuilder.ReturnId = false;
-                sqlBuilder.SetValue(this.PrimaryKey, entity.PicType);
+                sqlBuilder.SetValue(this.PrimaryKey, entity.BillCode);
             }
             else
             {
@@ -127,7 +127,7 @@ namespace DRARELOR.WayBill.Business
                 {
                     BaseSequenceManager sequenceManager = new BaseSequenceManager(this.DbHelper);
                     entity.BillCode = sequenceManager.Increment(this.CurrentTableName);
-                    sqlBuilder.SetValue(this.PrimaryKey, entity.PicType);
+                    sqlBuilder.SetValue(this.PrimaryKey, entity.BillCode);
                 }
             }
             SetEntity(sqlBuilder, entity);
@@ -161,7 +161,7 @@ namespace DRARELOR.WayBill.Business
             SQLBuilder sqlBuilder = new SQLBuilder(this.DbHelper);
             sqlBuilder.BeginUpdate(CurrentTableName);
             SetEntity(sqlBuilder, entity);
-            sqlBuilder.SetWhere(PrimaryKey, entity.PicType);
+            sqlBuilder.SetWhere(PrimaryKey, entity.BillCode);
             return sqlBuilder.EndUpdate();
         }
 
@@ -241,7 +241,7 @@ namespace DRARELOR.WayBill.Business
                     modifyEntity.TableCode = DrarelorOrderThirdBillEntity.TableName.ToUpper();
                     modifyEntity.TableDescription = FieldExtensions.ToDescription(typeof(DrarelorOrderThirdBillEntity), "TableName");
                     // 行的主键键值
-                    modifyEntity.RecordKey = (oldShow.PicType).ToString();
+                    modifyEntity.RecordKey = (oldShow.BillCode).ToString();
                     // 列的代码
                     modifyEntity.ColumnCode = oldProperty.Name.ToUpper();
                     // 列的描述
