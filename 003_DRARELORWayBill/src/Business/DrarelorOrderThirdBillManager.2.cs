@@ -97,7 +97,7 @@ namespace DRARELOR.WayBill.Business
         public string AddObject(DrarelorOrderThirdBillEntity entity)
         {
             string result = string.Empty;
-            result = entity.PicType.ToString();
+            result = entity.BillCode.ToString();
             SQLBuilder sqlBuilder = new SQLBuilder(this.DbHelper, this.Identity, this.ReturnId);
             sqlBuilder.BeginInsert(this.CurrentTableName, this.PrimaryKey);
             // Without Identity the key value is supplied explicitly, and ReturnId is forced off so
@@ -132,7 +132,7 @@ namespace DRARELOR.WayBill.Business
             }
             SetEntity(sqlBuilder, entity);
             // Only SQL Server and Access with Identity take the return value of EndInsert. Every
-            // other case, including the default SQLite helper, returns the PicType string set at
+            // other case, including the default SQLite helper, returns the BillCode string set at
             // the top of this method.
             if (this.Identity && (DbHelper.CurrentDbType == CurrentDbType.SqlServer || DbHelper.CurrentDbType == CurrentDbType.Access))
             {
@@ -144,7 +144,7 @@ namespace DRARELOR.WayBill.Business
             }
             if (this.Identity && (DbHelper.CurrentDbType == CurrentDbType.Oracle || DbHelper.CurrentDbType == CurrentDbType.DB2))
             {
-                return entity.PicType.ToString();
+                return entity.BillCode.ToString();
             }
             return result;
         }

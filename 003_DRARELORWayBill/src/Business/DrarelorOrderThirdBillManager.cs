@@ -67,17 +67,17 @@ namespace DRARELOR.WayBill.Business
 
         public DrarelorOrderThirdBillEntity GetObject(string id)
         {
-            // The lookup matches id against the PicType column, not PrimaryKey, and the entity is
+            // The lookup matches id against the PrimaryKey column, and the entity is
             // built from the reader's result.
-            return BaseEntity.Create<DrarelorOrderThirdBillEntity>(ExecuteReader(new KeyValuePair<string, object>(DrarelorOrderThirdBillEntity.FieldPicType, id), 0, null), true);
+            return BaseEntity.Create<DrarelorOrderThirdBillEntity>(ExecuteReader(new KeyValuePair<string, object>(PrimaryKey, id), 0, null), true);
         }
 
         public string AddObject(DrarelorOrderThirdBillEntity entity)
         {
-            // The result starts as the PicType text, and only the SQL Server or Access identity
+            // The result starts as the BillCode text, and only the SQL Server or Access identity
             // path replaces it.
             string returnValue = string.Empty;
-            returnValue = entity.PicType.ToString();
+            returnValue = entity.BillCode.ToString();
             SQLBuilder sb = new SQLBuilder(this.dbHelper, this.Identity, this.ReturnId);
             sb.BeginInsert(this.CurrentTableName, PrimaryKey);
 
@@ -86,7 +86,7 @@ namespace DRARELOR.WayBill.Business
             if (!this.Identity)
             {
                 sb.ReturnId = false;
-                sb.SetValue(PrimaryKey, entity.PicType);
+                sb.SetValue(PrimaryKey, entity.BillCode);
             }
             else
             {
@@ -111,7 +111,7 @@ namespace DRARELOR.WayBill.Business
                     DotNet.Business.BaseSequenceManager sequenceManager = new DotNet.Business.BaseSequenceManager(this.DbHelper);
                     entity.BillCode = sequenceManager.Increment(this.CurrentTableName);
 
-                    sb.SetValue(PrimaryKey, entity.PicType);
+                    sb.SetValue(PrimaryKey, entity.BillCode);
                 }
             }
 
@@ -119,7 +119,7 @@ namespace DRARELOR.WayBill.Business
             SetObject(sb, entity);
 
             // Only SQL Server and Access use the value EndInsert yields as the result; on the
-            // SQLite helper this class opens, the PicType text from the start is returned.
+            // SQLite helper this class opens, the BillCode text from the start is returned.
             if (this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.SqlServer || this.DbHelper.CurrentDbType == CurrentDbType.Access))
             {
                 returnValue = sb.EndInsert().ToString();
@@ -131,7 +131,7 @@ namespace DRARELOR.WayBill.Business
 
             if (this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.DB2))
             {
-                return entity.PicType.ToString();
+                return entity.BillCode.ToString();
             }
 
             return returnValue;
@@ -142,9 +142,9 @@ namespace DRARELOR.WayBill.Business
             SQLBuilder sb = new SQLBuilder(this.dbHelper);
             sb.BeginUpdate(this.CurrentTableName);
             SetObject(sb, entity);
-            // The row is matched by the key column against PicType, and because SetObject writes
+            // The row is matched by the key column against BillCode, and because SetObject writes
             // every column, every stored field is overwritten with the entity's current values.
-            sb.SetWhere(PrimaryKey, entity.PicType, null, " AND ");
+            sb.SetWhere(PrimaryKey, entity.BillCode, null, " AND ");
 
             return sb.EndUpdate();
         }
@@ -220,8 +220,8 @@ namespace DRARELOR.WayBill.Business
                         currentEntity.OldValue = v1;
                         currentEntity.TableCode = DrarelorOrderThirdBillEntity.TableName.ToUpper();
                         currentEntity.TableDescription = typeof(DrarelorOrderThirdBillEntity).ToDescription("TableName");
-                        // Each audit row is keyed by the old copy's PicType.
-                        currentEntity.RecordKey = oldShow.PicType.ToString();
+                        // Each audit row is keyed by the old copy's BillCode.
+                        currentEntity.RecordKey = oldShow.BillCode.ToString();
                         currentEntity.IPAddress = DotNet.Business.Utilities.GetIPAddress(true);
                         currentEntity.CreateBy = UserInfo.RealName;
                         currentEntity.CreateOn = DateTime.Now;
