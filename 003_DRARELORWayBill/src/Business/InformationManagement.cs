@@ -30,8 +30,8 @@ namespace DRARELOR.WayBill.Business
         /// <returns>影响行数</returns>
         public int deleteTable()
         {
-            // Any failure returns 0, the same value as clearing an already empty table, so callers
-            // cannot tell the two apart.
+            // Any failure is passed on to the caller as an exception, so a return of 0 means
+            // the table was already empty.
             try
             {
                 SqLiteHelper db = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection);
@@ -41,7 +41,7 @@ namespace DRARELOR.WayBill.Business
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
         }
     }
