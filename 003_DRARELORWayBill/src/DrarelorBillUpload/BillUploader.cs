@@ -121,8 +121,9 @@ namespace DrarelorBillUpload
                 {
                     return (string)BillUploader.PostXmlData(BillUploader.GetPdaUrl(), requestXml, BillUploader.GetUtf8Encoding(), BillUploader.GetUtf8Encoding());
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    DotNet.Utilities.LogUtil.WriteException(ex);
                 }
                 return null;
             }
