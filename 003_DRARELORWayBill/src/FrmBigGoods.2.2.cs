@@ -46,7 +46,7 @@ namespace DRARELOR.WayBill
                 {
                     // Reads from the local SQLite print database. The connection is always closed
                     // in the finally block, even when a lookup throws.
-                    var entities = new DrarelorBigGoodsManager(dbHelper).GetList<DrarelorBigGoodsEntity>(new KeyValuePair<string, object>(DrarelorBigGoodsEntity.FieldBillCode, dbHelper.GetParameter(billCode)), 0, null);
+                    var entities = new DrarelorBigGoodsManager(dbHelper).GetList<DrarelorBigGoodsEntity>(new KeyValuePair<string, object>(DrarelorBigGoodsEntity.FieldBillCode, billCode), 0, null);
                     if (entities.Any())
                     {
                         var entity = entities.FirstOrDefault();
