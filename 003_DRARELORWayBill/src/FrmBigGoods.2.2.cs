@@ -101,9 +101,8 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            // This checks the editor's current text, not the new value, so the preview hides only
-            // when the box was already blank before this change.
-            if (string.IsNullOrEmpty(this.BillCodeEdit.Text.Trim()))
+            // The new value is checked, since during Changing the editor still holds the old text.
+            if (string.IsNullOrEmpty(Convert.ToString(e.NewValue).Trim()))
             {
                 this.CodeInputEdit.Visible = false;
                 return;

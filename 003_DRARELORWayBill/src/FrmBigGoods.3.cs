@@ -120,7 +120,7 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            if (string.IsNullOrEmpty(this.BillNoEdit.Text.Trim()))
+            if (string.IsNullOrEmpty(Convert.ToString(e.NewValue).Trim()))
             {
                 this.CodeSegmentEdit.Visible = false;
                 return;
