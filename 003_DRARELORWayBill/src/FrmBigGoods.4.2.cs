@@ -104,7 +104,7 @@ namespace DRARELOR.WayBill
                 this.ActualWeightEdit.Focus();
                 return false;
             }
-            if (decimal.Zero == this.ActualWeightEdit.Text.Trim().ToDecimal())
+            if (decimal.Zero >= this.ActualWeightEdit.Text.Trim().ToDecimal())
             {
                 TooltipHelper.ShowTip(this.ActualWeightEdit, null, "实际重量必须大于0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                 this.ActualWeightEdit.Focus();
@@ -239,7 +239,7 @@ namespace DRARELOR.WayBill
             DRARELOR_BILL_SUBManager zTOBILLSUBManager = new DRARELOR_BILL_SUBManager(DbHelperFactory.GetHelper(CurrentDbType.SQLite, BillPrintHelper.DbConnectionString));
             // Delete must run before the adds so that the stored set matches the memo exactly
             // instead of accumulating old entries.
-            zTOBILLSUBManager.Delete(this.BillCodeEdit.Text);
+            zTOBILLSUBManager.Delete(this.BillCodeEdit.Text.Trim());
             foreach (DRARELOR_BILL_SUBEntity zTOBILLSUBEntity1 in zTOBILLSUBEntities)
             {
                 zTOBILLSUBManager.Add(zTOBILLSUBEntity1, false, false);

@@ -306,7 +306,7 @@ namespace DRARELOR.WayBill
             DRARELOR_BILL_SUBManager subManager = new DRARELOR_BILL_SUBManager(CurrentDbHelper.Create(CurrentDbType.SQLite, GetBillSqliteConnection()));
             // Rows stored before for this waybill are deleted first, so saving again replaces the
             // list instead of adding duplicate rows.
-            DeleteSubBill(subManager, this.BillNoEdit.Text);
+            DeleteSubBill(subManager, this.BillNoEdit.Text.Trim());
             foreach (DRARELOR_BILL_SUBEntity subEntity in subEntities)
             {
                 subManager.Add(subEntity, false, false);
