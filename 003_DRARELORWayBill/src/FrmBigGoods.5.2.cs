@@ -193,7 +193,7 @@ namespace DRARELOR.WayBill
                 gridColumn.Width = 40;
                 gridColumn.OptionsColumn.AllowEdit = false;
                 // With AllowEdit false the check editor only draws the value; toggling goes
-                // through OnRowCellClick, which reads and writes this editor's Tag.
+                // through OnRowCellClick, which reads the row's value and writes this editor's Tag.
                 gridColumn.ColumnEdit = new RepositoryItemCheckEdit();
             }
         }
@@ -212,7 +212,7 @@ namespace DRARELOR.WayBill
                 {
                     return;
                 }
-                if (repositoryItemCheckEdit.Tag != null)
+                if (Equals(this.BigGoodsGridView.GetRowCellValue(e.RowHandle, "Check"), true))
                 {
                     repositoryItemCheckEdit.Tag = null;
                     this.BigGoodsGridView.SetRowCellValue(e.RowHandle, "Check", false);

@@ -48,7 +48,7 @@ namespace DRARELOR.WayBill
                 DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit checkEdit = b.Column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit;
                 if (checkEdit != null)
                 {
-                    if (checkEdit.Tag == null)
+                    if (!Equals(this.BigGoodsBandedView.GetRowCellValue(b.RowHandle, "Check"), true))
                     {
                         checkEdit.Tag = "1";
                         this.BigGoodsBandedView.SetRowCellValue(b.RowHandle, "Check", true);

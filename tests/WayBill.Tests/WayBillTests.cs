@@ -357,6 +357,36 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>大货录单: a click on a row's tick box ticks that row, whatever was ticked before.</summary>
+        [Fact]
+        public void Job6_BigGoodsTickBoxesTickEachClickedRow()
+        {
+            using (var form = new FrmBigGoods())
+            {
+                var view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)Field(form, "BigGoodsBandedView");
+                // the tick column as the form's Load adds it
+                view.Columns.Add(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn
+                {
+                    FieldName = "Check", Visible = true, ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit()
+                });
+                var table = new DataTable();
+                table.Columns.Add(DrarelorBigGoodsEntity.FieldBillCode, typeof(string));
+                table.Columns.Add("Check", typeof(bool));
+                table.Rows.Add("770000000011", DBNull.Value);
+                table.Rows.Add("770000000012", DBNull.Value);
+                ((DevExpress.XtraGrid.GridControl)Field(form, "BigGoodsGrid")).DataSource = table;
+                var click = form.GetType().GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                foreach (int row in new[] { 0, 1 })
+                {
+                    var e = new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(
+                        new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0), row, view.Columns["Check"], null);
+                    click.Invoke(form, new object[] { view, e });
+                }
+                Assert.Equal(true, view.GetRowCellValue(0, "Check"));
+                Assert.Equal(true, view.GetRowCellValue(1, "Check"));
+            }
+        }
+
         [Fact]
         public void Job9_ServerKnowsAnUploadedBillOnly()
         {
