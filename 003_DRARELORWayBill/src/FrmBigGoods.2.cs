@@ -38,6 +38,10 @@ namespace DRARELOR.WayBill
                     DotNet.WinForm.CacheManager.frmMessage.Visible = false;
                 }
                 DotNet.WinForm.CacheManager.Instance.GetForm(BaseSystemInfo.LogOnForm, "DotNet.WinForm").ShowDialog(this);
+                if (!IsOpenIdExisting(BaseSystemInfo.UserInfo.OpenId))
+                {
+                    return;
+                }
             }
 
             if (!LoadSiteBalance())

@@ -38,7 +38,7 @@ namespace DRARELOR.WayBill
             }
 
             // When the login has timed out, the log-on dialog is shown modally, and the upload
-            // then carries on whatever that dialog returns.
+            // only carries on if the login is valid again afterwards.
             if (!CommonValidate.CheckUserOverTime())
             {
                 MessageBox.Show("登录超时，请重新登录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -47,6 +47,10 @@ namespace DRARELOR.WayBill
                     CacheManager.frmMessage.Visible = false;
                 }
                 CacheManager.Instance.GetForm(BaseSystemInfo.LogOnForm, "DotNet.WinForm").ShowDialog(this);
+                if (!CommonValidate.CheckUserOverTime())
+                {
+                    return;
+                }
             }
 
             // The site balance is checked before the fee total is worked out, so a failed balance
