@@ -62,6 +62,7 @@ namespace DRARELOR.WayBill
                 return;
             }
 
+            bool uploading = false;
             try
             {
                 string[] strArr3 = bandedGridView.GetCheckedRows("BILL_CODE", "Check", true);
@@ -84,6 +85,7 @@ namespace DRARELOR.WayBill
                 SubmitButton.Enabled = false;
                 ImportButton.Enabled = false;
                 btnCancel.Enabled = true;
+                uploading = true;
                 SetDeleteEnabled(false);
                 hintLabel.Text = "正在上传，请等待......";
                 hintLabel.ForeColor = System.Drawing.Color.Blue;
@@ -108,6 +110,18 @@ namespace DRARELOR.WayBill
             }
             catch (Exception exc)
             {
+                if (splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
+                if (uploading)
+                {
+                    PrintButton.Enabled = true;
+                    SubmitButton.Enabled = true;
+                    ImportButton.Enabled = true;
+                    btnCancel.Enabled = false;
+                    SetDeleteEnabled(true);
+                }
                 this.Error("显示Word界面错误", exc);
                 MessageBoxEx.Show("上传失败。" + GetExceptionMessage(exc), AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OK,
                               MessageBoxIcon.Information);

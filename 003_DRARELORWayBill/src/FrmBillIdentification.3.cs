@@ -72,6 +72,7 @@ namespace DRARELOR.WayBill
                 return;
             }
 
+            bool uploading = false;
             try
             {
                 DataTable dtTemp;
@@ -108,6 +109,7 @@ namespace DRARELOR.WayBill
                 btnUploadLog.Enabled = false;
                 btnSubmit.Enabled = false;
                 cancelItem.Enabled = true;
+                uploading = true;
                 SetUploadEnabled(false);
                 statusLabel2.Text = "正在上传，请等待......";
                 statusLabel2.ForeColor = Color.Blue;
@@ -140,6 +142,20 @@ namespace DRARELOR.WayBill
             }
             catch (Exception ex)
             {
+                if (splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
+
+                if (uploading)
+                {
+                    btnUploadPictures.Enabled = true;
+                    btnUploadLog.Enabled = true;
+                    btnSubmit.Enabled = true;
+                    cancelItem.Enabled = false;
+                    SetUploadEnabled(true);
+                }
+
                 // Records the error against the id that GetBillPictureProjectManagerUserId
                 // returns, then shows the failure text with the exception message.
                 ProcessError(this, ex, GetBillPictureProjectManagerUserId());
