@@ -84,21 +84,27 @@ namespace DRARELOR.WayBill
             }
             Application.DoEvents();
             this.splashManager.SetWaitFormCaption("");
-            billPictureTable = (DataTable)sqLiteHelper.ExecuteDataTable(cmdSqLite);
-            billGrid.DataSource = billPictureTable;
-            billPictureTable.Columns.Add("Check", typeof(bool));
-            billPictureTable.Columns["Check"].SetOrdinal(0);
-            for (int i = 0; i < billPictureTable.Rows.Count; i++)
+            try
             {
-                billPictureTable.Rows[i]["Check"] = false;
+                billPictureTable = (DataTable)sqLiteHelper.ExecuteDataTable(cmdSqLite);
+                billGrid.DataSource = billPictureTable;
+                billPictureTable.Columns.Add("Check", typeof(bool));
+                billPictureTable.Columns["Check"].SetOrdinal(0);
+                for (int i = 0; i < billPictureTable.Rows.Count; i++)
+                {
+                    billPictureTable.Rows[i]["Check"] = false;
+                }
+                billGrid.DataSource = billPictureTable;
+                bandedGridView.Columns["Check"].FixedWidth = true;
+                bandedGridView.Columns["Check"].OptionsColumn.ShowCaption = false;
+                bandedGridView.Columns["Check"].OptionsColumn.AllowSort = DefaultBoolean.False;
+                bandedGridView.Columns["Check"].Width = 13;
+                bandedGridView.MoveLast();
             }
-            billGrid.DataSource = billPictureTable;
-            bandedGridView.Columns["Check"].FixedWidth = true;
-            bandedGridView.Columns["Check"].OptionsColumn.ShowCaption = false;
-            bandedGridView.Columns["Check"].OptionsColumn.AllowSort = DefaultBoolean.False;
-            bandedGridView.Columns["Check"].Width = 13;
-            bandedGridView.MoveLast();
-            this.splashManager.CloseWaitForm();
+            finally
+            {
+                this.splashManager.CloseWaitForm();
+            }
         }
 
         /// <summary>

@@ -99,21 +99,27 @@ namespace DRARELOR.WayBill
             ProcessPendingEvents();
             SetWaitCaption(splashManager, "请稍后");
             // The table is bound once before the Check column is added and again after it.
-            pictureTable = (DataTable)FillDataTable(sqLiteDatabase, cmdSqLite);
-            SetGridDataSource(gridControl, pictureTable);
-            AddDataColumn(GetTableColumns(pictureTable), "Check", typeof(bool));
-            SetColumnOrdinal(GetDataColumnByName(GetTableColumns(pictureTable), "Check"), 0);
-            for (int rowIndex = 0; rowIndex < GetCollectionCount(GetTableRows(pictureTable)); rowIndex++)
+            try
             {
-                SetDataRowValue(GetDataRowAt(GetTableRows(pictureTable), rowIndex), "Check", (object)false);
+                pictureTable = (DataTable)FillDataTable(sqLiteDatabase, cmdSqLite);
+                SetGridDataSource(gridControl, pictureTable);
+                AddDataColumn(GetTableColumns(pictureTable), "Check", typeof(bool));
+                SetColumnOrdinal(GetDataColumnByName(GetTableColumns(pictureTable), "Check"), 0);
+                for (int rowIndex = 0; rowIndex < GetCollectionCount(GetTableRows(pictureTable)); rowIndex++)
+                {
+                    SetDataRowValue(GetDataRowAt(GetTableRows(pictureTable), rowIndex), "Check", (object)false);
+                }
+                SetGridDataSource(gridControl, pictureTable);
+                SetColumnVisible(GetColumnByName2(GetViewColumns(bandedGridView), "Check"), true);
+                SetColumnShowCaption(GetColumnOptions(GetColumnByName2(GetViewColumns(bandedGridView), "Check")), false);
+                SetColumnAllowSort(GetColumnOptions(GetColumnByName2(GetViewColumns(bandedGridView), "Check")), DefaultBoolean.False);
+                SetGridColumnWidth(GetColumnByName2(GetViewColumns(bandedGridView), "Check"), 13);
+                MoveToLastRow(bandedGridView);
             }
-            SetGridDataSource(gridControl, pictureTable);
-            SetColumnVisible(GetColumnByName2(GetViewColumns(bandedGridView), "Check"), true);
-            SetColumnShowCaption(GetColumnOptions(GetColumnByName2(GetViewColumns(bandedGridView), "Check")), false);
-            SetColumnAllowSort(GetColumnOptions(GetColumnByName2(GetViewColumns(bandedGridView), "Check")), DefaultBoolean.False);
-            SetGridColumnWidth(GetColumnByName2(GetViewColumns(bandedGridView), "Check"), 13);
-            MoveToLastRow(bandedGridView);
-            CloseWaitIndicator(splashManager);
+            finally
+            {
+                CloseWaitIndicator(splashManager);
+            }
         }
         /// <summary>
         /// Presets the range to start two calendar days before now and end today, as short date
