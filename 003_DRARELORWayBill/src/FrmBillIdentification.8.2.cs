@@ -338,7 +338,7 @@ namespace DRARELOR.WayBill
 }
 [MethodImpl(MethodImplOptions.NoInlining)]internal static bool AreEqualValues(object a, object b)
 {
-	return SavePictureData(a, b);
+	return object.Equals(a, b);
 }
 [MethodImpl(MethodImplOptions.NoInlining)]internal static bool AreStringsDifferent(object a, object b)
 {
