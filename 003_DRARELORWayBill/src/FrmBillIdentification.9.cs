@@ -214,10 +214,14 @@ namespace DRARELOR.WayBill
                         var bytes = Encoding.GetEncoding("UTF-8")
                             .GetBytes(string.Concat(JsonConvert.SerializeObject(entity), "Test"));
                         var dataDigest = Convert.ToBase64String(mD5CryptoServiceProvider.ComputeHash(bytes));
-                        var webClient = new WebClient();
-                        var nameValueCollection =
-                            new NameValueCollection {{"strJson", JsonConvert.SerializeObject(entity)}, {"sourceId", "Test"}, {"dataDigest", dataDigest}, {"msg_type", "PictureDataUpload"}};
-                        var response = webClient.UploadValues(text, nameValueCollection);
+                        mD5CryptoServiceProvider.Dispose();
+                        byte[] response;
+                        using (var webClient = new WebClient())
+                        {
+                            var nameValueCollection =
+                                new NameValueCollection {{"strJson", JsonConvert.SerializeObject(entity)}, {"sourceId", "Test"}, {"dataDigest", dataDigest}, {"msg_type", "PictureDataUpload"}};
+                            response = webClient.UploadValues(text, nameValueCollection);
+                        }
                         dynamic result = JsonConvert.DeserializeObject(
                             CommonHelper.GetEncoding().GetString(response));
                         if (!(result.Message.ToString() == "请求成功！"))
@@ -228,6 +232,7 @@ namespace DRARELOR.WayBill
                     }
                     catch (Exception ex)
                     {
+                        entity.Status = 5;
                         new PictureLogHelper().Error("UpdateUploadPictureList  foreach  " + ex);
                     }
 
@@ -245,10 +250,10 @@ namespace DRARELOR.WayBill
                 Thread.Sleep(1500);
                 errorList.AddRange(errors);
                 if (errorList.Count > 0)
-                    new FrmImageError
+                    Invoke((MethodInvoker)(() => new FrmImageError
                     {
                         ErrorList = errorList.OrderBy(errorInfo => errorInfo.BillCode).ToList()
-                    }.Show(this);
+                    }.Show(this)));
                 errorList.Clear();
             }
             catch (Exception ex)
