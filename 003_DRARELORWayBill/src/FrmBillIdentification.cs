@@ -201,14 +201,21 @@ namespace DRARELOR.WayBill
                         try
                         {
                             string url = GetUploadFileUrl();
-                            string dataDigest = Convert.ToBase64String(new MD5CryptoServiceProvider().ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(JsonConvert.SerializeObject(uploadPicture) + "Test")));
-                            var wb = new WebClient();
+                            string dataDigest;
+                            using (var md5 = new MD5CryptoServiceProvider())
+                            {
+                                dataDigest = Convert.ToBase64String(md5.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(JsonConvert.SerializeObject(uploadPicture) + "Test")));
+                            }
                             var data = new NameValueCollection();
                             data.Add("strJson", JsonConvert.SerializeObject(uploadPicture));
                             data.Add("sourceId", "Test");
                             data.Add("dataDigest", dataDigest);
                             data.Add("msg_type", "PictureDataUpload");
-                            byte[] result = wb.UploadValues(url, data);
+                            byte[] result;
+                            using (var wb = new WebClient())
+                            {
+                                result = wb.UploadValues(url, data);
+                            }
 
                             dynamic message = JsonConvert.DeserializeObject(Encoding.UTF8.GetString(result));
                             if (message.Message.ToString() == "请求成功！")
@@ -222,6 +229,7 @@ namespace DRARELOR.WayBill
                         }
                         catch (Exception ex)
                         {
+                            uploadPicture.DataStateCode = 5;
                             new PictureLogHelper().WriteLogger("UpdateUploadPictureList  foreach  " + ex.ToString());
                         }
 
@@ -239,7 +247,7 @@ namespace DRARELOR.WayBill
                     Thread.Sleep(1500);
                     if (this.errorList.Count > 0)
                     {
-                        new FrmImageError() { ErrorList = this.errorList.OrderBy(it => it.AppSource).ToList() }.ShowDialog(this);
+                        this.Invoke(new Action(() => new FrmImageError() { ErrorList = this.errorList.OrderBy(it => it.AppSource).ToList() }.ShowDialog(this)));
                     }
 
                     errorList.Clear();
