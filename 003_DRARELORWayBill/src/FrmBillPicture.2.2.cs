@@ -78,53 +78,57 @@ namespace DRARELOR.WayBill
             BeginDbTransaction(dbHelper);
 
             int fileCount = this.openFileDialog.FileNames.Length;
-            for (int index = 0; index < fileCount; index++)
-            {
-                string safeFileName = safeFileNames[index];
-                // Bill code is the file name up to its last dot: "123456.jpg" gives "123456" and
-                // "a.b.jpg" gives "a.b".
-                string billCode = safeFileName.Substring(0, safeFileName.LastIndexOf('.'));
-                string filePath = fileNames[index];
-
-                DRARELOR_BILL_PICTUREEntity entity = new DRARELOR_BILL_PICTUREEntity();
-                SetEntityId(entity, Guid.NewGuid().ToString());
-                SetBillCode(entity, billCode);
-                SetScanDate(entity, DateTime.Now);
-                SetRecordMan(entity, BaseSystemInfo.UserInfo.RealName);
-                SetRecordManCode(entity, BaseSystemInfo.UserInfo.Code);
-                SetRecordSite(entity, BaseSystemInfo.UserInfo.CompanyName);
-                SetRecordSiteId(entity, siteId);
-                SetRecordSiteCode(entity, BaseSystemInfo.UserInfo.CompanyCode);
-                SetPicturePath(entity, filePath);
-
-                // Files with an invalid bill code are counted and skipped before Add, so their
-                // entity is never stored.
-                if (!IsBillCodeValid(billCode, this.WorkFolder))
-                {
-                    failCount++;
-                    continue;
-                }
-
-                // Files over 100000 bytes are stored with state code 7, all others with 0.
-                if (new FileInfo(filePath).Length > 100000L)
-                {
-                    SetDataStateCode(entity, 7m);
-                    SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow((byte)7));
-                }
-                else
-                {
-                    SetDataStateCode(entity, 0m);
-                    SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow((byte)0));
-                }
-                manager.Add(entity, false, false);
-            }
-
+            bool committed = true;
+            string errorMessage = string.Empty;
             try
             {
+                for (int index = 0; index < fileCount; index++)
+                {
+                    string safeFileName = safeFileNames[index];
+                    // Bill code is the file name up to its last dot: "123456.jpg" gives "123456" and
+                    // "a.b.jpg" gives "a.b".
+                    string billCode = safeFileName.Substring(0, safeFileName.LastIndexOf('.'));
+                    string filePath = fileNames[index];
+
+                    DRARELOR_BILL_PICTUREEntity entity = new DRARELOR_BILL_PICTUREEntity();
+                    SetEntityId(entity, Guid.NewGuid().ToString());
+                    SetBillCode(entity, billCode);
+                    SetScanDate(entity, DateTime.Now);
+                    SetRecordMan(entity, BaseSystemInfo.UserInfo.RealName);
+                    SetRecordManCode(entity, BaseSystemInfo.UserInfo.Code);
+                    SetRecordSite(entity, BaseSystemInfo.UserInfo.CompanyName);
+                    SetRecordSiteId(entity, siteId);
+                    SetRecordSiteCode(entity, BaseSystemInfo.UserInfo.CompanyCode);
+                    SetPicturePath(entity, filePath);
+
+                    // Files with an invalid bill code are counted and skipped before Add, so their
+                    // entity is never stored.
+                    if (!IsBillCodeValid(billCode, this.WorkFolder))
+                    {
+                        failCount++;
+                        continue;
+                    }
+
+                    // Files over 100000 bytes are stored with state code 7, all others with 0.
+                    if (new FileInfo(filePath).Length > 100000L)
+                    {
+                        SetDataStateCode(entity, 7m);
+                        SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow((byte)7));
+                    }
+                    else
+                    {
+                        SetDataStateCode(entity, 0m);
+                        SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow((byte)0));
+                    }
+                    manager.Add(entity, false, false);
+                }
+
                 CommitDbTransaction(dbHelper);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                committed = false;
+                errorMessage = ex.Message;
                 RollbackDbTransaction(dbHelper);
             }
             LoadData();
@@ -132,7 +136,11 @@ namespace DRARELOR.WayBill
             Thread.Sleep(1000);
             this.splashManager.CloseWaitForm();
 
-            if (failCount == 0)
+            if (!committed)
+            {
+                MessageBox.Show(string.Format("本次添加图片失败，所有图片均未保存。{0}", errorMessage), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (failCount == 0)
             {
                 MessageBox.Show(string.Format("本次成功添加{0}张图片。", fileCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
