@@ -94,53 +94,65 @@ namespace DRARELOR.WayBill
             // below depend on this helper's open transaction.
             sqliteHelper.BeginTransaction();
             int allPictureNumber = this.openFileDialog.FileNames.Length;
-            for (int j = 0; j < allPictureNumber; j++)
-            {
-                // The bill code is the file name up to its last dot, so 12345.jpg becomes 12345
-                // and a.b.jpg becomes a.b.
-                string billCode = fileName[j].Substring(0, fileName[j].LastIndexOf('.'));
-                DRARELOR_BILL_PICTUREEntity entity = new DRARELOR_BILL_PICTUREEntity();
-                SetEntityId(entity, Guid.NewGuid().ToString());
-                entity.BILL_CODE = billCode;
-                SetScanDate(entity, DateTime.Now);
-                SetRecordMan(entity, BaseSystemInfo.UserInfo.RealName);
-                SetRecordManCode(entity, BaseSystemInfo.UserInfo.Code);
-                SetRecordSite(entity, BaseSystemInfo.UserInfo.CompanyName);
-                SetRecordSiteId(entity, companyId);
-                SetRecordSiteCode(entity, BaseSystemInfo.UserInfo.CompanyCode);
-                entity.FILE_PATH = filePath[j];
-                // The entity is fully filled before this check, but a rejected code is only
-                // counted and never written.
-                if (!IsBillCodeValid(entity.BILL_CODE, currentFolder))
-                {
-                    errorPictur++;
-                    continue;
-                }
-                FileInfo fs = new FileInfo(entity.FILE_PATH);
-                // Files of at most 100000 bytes get state code 0 (waiting to upload); larger ones
-                // get code 7 (oversize) and are still stored, so they show in the grid with that
-                // state.
-                if (fs.Length <= 100000)
-                {
-                    SetDataStateCode(entity, decimal.Zero);
-                    SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow(EnumType.EnumPictureUploadStates.WaitUpload));
-                }
-                else
-                {
-                    SetDataStateCode(entity, new decimal(7));
-                    SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow(EnumType.EnumPictureUploadStates.PictureSizeError));
-                }
-                manager.Add(entity, false, false);
-            }
             try
             {
-                // If the commit throws, the rollback discards every row of this batch; the success
-                // message below still reports the counts computed in the loop.
-                sqliteHelper.CommitTransaction();
+                for (int j = 0; j < allPictureNumber; j++)
+                {
+                    // The bill code is the file name up to its last dot, so 12345.jpg becomes 12345
+                    // and a.b.jpg becomes a.b.
+                    string billCode = fileName[j].Substring(0, fileName[j].LastIndexOf('.'));
+                    DRARELOR_BILL_PICTUREEntity entity = new DRARELOR_BILL_PICTUREEntity();
+                    SetEntityId(entity, Guid.NewGuid().ToString());
+                    entity.BILL_CODE = billCode;
+                    SetScanDate(entity, DateTime.Now);
+                    SetRecordMan(entity, BaseSystemInfo.UserInfo.RealName);
+                    SetRecordManCode(entity, BaseSystemInfo.UserInfo.Code);
+                    SetRecordSite(entity, BaseSystemInfo.UserInfo.CompanyName);
+                    SetRecordSiteId(entity, companyId);
+                    SetRecordSiteCode(entity, BaseSystemInfo.UserInfo.CompanyCode);
+                    entity.FILE_PATH = filePath[j];
+                    // The entity is fully filled before this check, but a rejected code is only
+                    // counted and never written.
+                    if (!IsBillCodeValid(entity.BILL_CODE, currentFolder))
+                    {
+                        errorPictur++;
+                        continue;
+                    }
+                    FileInfo fs = new FileInfo(entity.FILE_PATH);
+                    // Files of at most 100000 bytes get state code 0 (waiting to upload); larger ones
+                    // get code 7 (oversize) and are still stored, so they show in the grid with that
+                    // state.
+                    if (fs.Length <= 100000)
+                    {
+                        SetDataStateCode(entity, decimal.Zero);
+                        SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow(EnumType.EnumPictureUploadStates.WaitUpload));
+                    }
+                    else
+                    {
+                        SetDataStateCode(entity, new decimal(7));
+                        SetDataState(entity, EnumType.EnumPictureUploadStates.PictureUpload_StatesShow(EnumType.EnumPictureUploadStates.PictureSizeError));
+                    }
+                    manager.Add(entity, false, false);
+                }
             }
             catch (System.Exception)
             {
                 sqliteHelper.RollbackTransaction();
+                RestoreControlsAfterFailure();
+                throw;
+            }
+            try
+            {
+                // If the commit throws, the rollback discards every row of this batch and the
+                // failure is reported instead of the success message.
+                sqliteHelper.CommitTransaction();
+            }
+            catch (System.Exception ex)
+            {
+                sqliteHelper.RollbackTransaction();
+                RestoreControlsAfterFailure();
+                XtraMessageBox.Show("添加失败。" + ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
             }
             LoadPictureGrid();
             // The one-second pause keeps the wait form visible briefly before it closes.
@@ -380,8 +392,9 @@ namespace DRARELOR.WayBill
                 catch (System.Exception ar)
                 {
                     // Failures while preparing or queuing are logged through ProcessFormException
-                    // and then shown to the user; the controls disabled above are not re-enabled
+                    // and then shown to the user; the controls disabled above are re-enabled
                     // here.
+                    RestoreControlsAfterFailure();
                     ProcessFormException(this, ar, GetPictureProjectManagerUserId());
                     XtraMessageBox.Show("上传失败。" + ar.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -400,5 +413,17 @@ namespace DRARELOR.WayBill
             }
         }
         #endregion
+
+        private void RestoreControlsAfterFailure()
+        {
+            if (splashScreenManager.IsSplashFormVisible)
+            {
+                splashScreenManager.CloseWaitForm();
+            }
+            btnUpload.Enabled = true;
+            btnSelectAll.Enabled = true;
+            addPicturesItem.Enabled = false;
+            SetControlsEnabled(true);
+        }
     }
 }
