@@ -150,6 +150,10 @@ namespace DRARELOR.WayBill
             }
             catch (Exception fc)
             {
+                if (splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
                 ProcessFormException(this, fc, GetProjectManagerUserId());
                 MessageBox.Show("上传失败。" + fc.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -188,8 +192,11 @@ namespace DRARELOR.WayBill
                     e.Cancel = true;
                 }
             }
-            // Runs on every close attempt, including one the user cancelled above.
-            StopAllUploadWorkers();
+            // Runs on every close attempt that was not cancelled above.
+            if (!e.Cancel)
+            {
+                StopAllUploadWorkers();
+            }
         }
 
         /// <summary>
