@@ -155,7 +155,10 @@ namespace DRARELOR.WayBill
                     checkStateLists.Clear();
                 }
             }
-            ReleaseUploadPictures();
+            if (!e.Cancel)
+            {
+                ReleaseUploadPictures();
+            }
         }
 
         private void ResetToolbarState(object sender, ItemClickEventArgs e)

@@ -206,8 +206,11 @@ namespace DRARELOR.WayBill
                 }
             }
 
-            // Runs on every closing attempt, including one that was just cancelled above.
-            ProcessUploadQueue();
+            // Runs on every closing attempt that was not cancelled above.
+            if (!e.Cancel)
+            {
+                ProcessUploadQueue();
+            }
         }
 
         /// <summary>

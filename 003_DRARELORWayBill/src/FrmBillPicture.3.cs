@@ -61,7 +61,7 @@ namespace DRARELOR.WayBill
                 if (ShowMessageBox("确定关闭图片上传吗？", AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK)
                 {
                     e.Cancel = true;
-                    break;
+                    return;
                 }
                 // The cached bill state is cleared only after the user confirms closing.
                 BillStateCache.Clear();
