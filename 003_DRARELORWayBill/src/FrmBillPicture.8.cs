@@ -382,11 +382,12 @@ namespace DRARELOR.WayBill
             {
                 string message = (string)GetSessionValue();
                 // A non-empty session message means the form must not be used; Close is called,
-                // but the rest of this handler still runs afterwards.
+                // and the rest of this handler is skipped.
                 if (!string.IsNullOrEmpty(message))
                 {
                     ShowMessageBox(message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Close();
+                    return;
                 }
                 // Expired backups are removed before settings load and the user sees the rules
                 // box.
