@@ -161,12 +161,14 @@ namespace DRARELOR.WayBill
         {
             try
             {
-                // A non-empty session string is shown as a message and the form is closed.
+                // A non-empty session string is shown as a message and the form is closed; the
+                // rest of the load is skipped.
                 string m = (string)GetCurrentSession();
                 if (!string.IsNullOrEmpty(m))
                 {
                     ShowMessageBox(m, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Close();
+                    return;
                 }
                 // Cache pruning runs on every load.
                 this.CleanupOldPictures();

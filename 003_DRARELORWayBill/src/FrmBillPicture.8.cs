@@ -222,14 +222,18 @@ namespace DRARELOR.WayBill
                         catch (Exception ex)
                         {
                             //图片上传异常
+                            SetDataStateCode(command.uploadPicture, 5m);
                             new PictureLogHelper().Write("UpdateUploadPictureList  foreach  " + ex.ToString());
                         }
-                        // Counting runs even when the upload threw, using whatever state code the
-                        // picture already had.
+                        // Counting runs even when the upload threw; such a picture is counted as
+                        // failed (code 5).
                         try
                         {
                             //统计上传状态
-                            this.UpdatePictureStatus(command.uploadPicture);
+                            lock (this.pictureStatus)
+                            {
+                                this.UpdatePictureStatus(command.uploadPicture);
+                            }
                             //推送录单图片上传状态
                             refreshHandler = new UiRefreshHandler(this.RefreshUploadProgress);
                             // Invoke blocks this worker until the UI has redrawn, so counters and

@@ -284,8 +284,9 @@ namespace DRARELOR.WayBill
                         }
                         catch (Exception ex)
                         {
-                            // If the save throws, the item keeps whatever state code it had, and
-                            // the block below still counts it under that code.
+                            // If the save throws, the item is marked failed (code 5), and the block
+                            // below counts it as a failure.
+                            SetDataStateCode(context.uploadPicture, 5m);
                             WritePictureLog(new PictureLogHelper(), "UpdateUploadPictureList  foreach  " + ex);
                         }
 
@@ -295,7 +296,10 @@ namespace DRARELOR.WayBill
                         {
                             // Runs on the worker thread and changes the shared pictureStatus
                             // counters that the UI-thread refresh reads.
-                            this.UpdatePictureStatus(context.uploadPicture);
+                            lock (this.pictureStatus)
+                            {
+                                this.UpdatePictureStatus(context.uploadPicture);
+                            }
 
                             RefreshCallback callback = new RefreshCallback(this.RefreshUploadStatus);
                             // Invoke is synchronous, so the worker waits for each refresh to
@@ -481,9 +485,10 @@ namespace DRARELOR.WayBill
                 if (!IsEmptyString(code))
                 {
                     ShowXtraMessage(code, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    // Close does not end this method, so the cleanup, the parameter loading and
-                    // the usage notes below still run.
+                    // Close does not end this method, so it returns here and the cleanup, the
+                    // parameter loading and the usage notes below do not run.
                     this.Close();
+                    return;
                 }
 
                 // Old backups are pruned before the parameters are loaded.
