@@ -184,8 +184,12 @@ namespace DRARELOR.WayBill
             }
 
             // These cells already carry a "Text" binding to a report parameter from
-            // InitializeComponent. Each submit adds another binding to the loaded table's column,
+            // InitializeComponent. Each submit replaces it with a binding to the loaded table's column,
             // so the column names must match the table returned above.
+            ClearTextBindings(this.xrBillCode, this.xrSendDate, this.xrSendSite, this.xrSendMan, this.xrSendPhone, this.xrSendAddress,
+                this.xrReceiveMan, this.xrReceivePhone, this.xrReceiveAddress, this.xrGoodsName, this.xrFeeWeight, this.xrStorePrice,
+                this.xrTranFee, this.xrToPayMent, this.xrGoodsPayMent, this.xrReturnBillCode, this.xrTakeMan, this.xrRemark,
+                this.xrSendSignType, this.xrDispReceiveType, this.xrDispDispaType);
             this.xrBillCode.DataBindings.Add("Text", this.DataSource, DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldBILL_CODE);
             this.xrSendDate.DataBindings.Add("Text", this.DataSource, DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_DATE);
             this.xrSendSite.DataBindings.Add("Text", this.DataSource, DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_SITE);
@@ -209,6 +213,19 @@ namespace DRARELOR.WayBill
             this.xrSendSignType.DataBindings.Add("Text", this.DataSource, DRARELOR.WayBill.Model.DRARELOR_BILL_MESSAGEEntity.FieldSEND_SIGN_TYPE);
             this.xrDispReceiveType.DataBindings.Add("Text", this.DataSource, DRARELOR.WayBill.Model.DRARELOR_BILL_MESSAGEEntity.FieldDISP_RECEIVE_TYPE);
             this.xrDispDispaType.DataBindings.Add("Text", this.DataSource, DRARELOR.WayBill.Model.DRARELOR_BILL_MESSAGEEntity.FieldDISP_DISPA_TYPE);
+        }
+
+        private static void ClearTextBindings(params XRControl[] controls)
+        {
+            foreach (XRControl control in controls)
+            {
+                XRBinding binding = control.DataBindings["Text"];
+                while (binding != null)
+                {
+                    control.DataBindings.Remove(binding);
+                    binding = control.DataBindings["Text"];
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -466,7 +483,7 @@ namespace DRARELOR.WayBill
             this.xrReturnBillCode.Weight = 0.858419332576469D;
             this.pReturnBillCode.Description = "回单编号";
             this.pReturnBillCode.Name = "RETURN_BILL_CODE";
-            this.xrTakeMan.DataBindings.AddRange(new XRBinding[] { new XRBinding(this.pTranFee, "Text", "") });
+            this.xrTakeMan.DataBindings.AddRange(new XRBinding[] { new XRBinding(this.pTakeMan, "Text", "") });
             this.xrTakeMan.Name = "xrTakeMan";
             this.xrTakeMan.StylePriority.UseTextAlignment = false;
             this.xrTakeMan.Text = "xrTakeMan";

@@ -321,6 +321,27 @@ namespace WayBill.Tests
             Assert.True(BillHelper.DeleteBills(new[] { "770000000001" }));
         }
 
+        /// <summary>The printed cells show the bill's own values: 揽件人 its TAKE_MAN (not the freight).</summary>
+        [Fact]
+        public void Job5_BillReportCellsShowTheBillsValues()
+        {
+            var bill = NewBill("770000000002");
+            bill.TAKE_MAN = "王五";
+            bill.TRAN_FEE = 12;
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                new DRARELOR_BILLManager(helper).Add(bill, false, false);
+                new DRARELOR_BILL_MESSAGEManager(helper).AddBillMessage(bill.DrarelorBillMessage, helper);
+            }
+            using (var report = new FrmBillReport("770000000002"))
+            {
+                report.CreateDocument();
+                Assert.Equal("770000000002", ((DevExpress.XtraReports.UI.XRControl)Field(report, "xrBillCode")).Text);
+                Assert.Equal("王五", ((DevExpress.XtraReports.UI.XRControl)Field(report, "xrTakeMan")).Text);
+            }
+            Assert.True(BillHelper.DeleteBills(new[] { "770000000002" }));
+        }
+
         [Fact]
         public void Job2_UploadStoresBillsOnTheServerAndCopiesThemToTheBackup()
         {
