@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -54,14 +55,16 @@ namespace DRARELOR.WayBill
             // the grid panel.
             if (fullScreenButton.Caption == "全屏")
             {
-                splitContainer.PanelVisibility = SplitPanelVisibility.Panel2;
                 splitContainer.SuspendLayout();
+                splitContainer.PanelVisibility = SplitPanelVisibility.Panel2;
+                splitContainer.ResumeLayout();
                 fullScreenButton.Caption = "退出全屏";
             }
             else
             {
-                // Exiting full screen shows both panels again and resumes the layout that was
-                // suspended on entry.
+                // Exiting full screen shows both panels again, with layout suspended while the
+                // visibility changes.
+                splitContainer.SuspendLayout();
                 splitContainer.PanelVisibility = SplitPanelVisibility.Both;
                 splitContainer.ResumeLayout();
                 fullScreenButton.Caption = "全屏";
@@ -126,6 +129,7 @@ namespace DRARELOR.WayBill
                     {
                         // Each code has its own try, so one failing lookup is logged and the loop
                         // moves on to the next code.
+                        bool added = false;
                         try
                         {
                             DrarelorBillStatus status = new DrarelorBillStatus();
@@ -145,6 +149,7 @@ namespace DRARELOR.WayBill
                             SetSignStatus(status, signInfo);
                             SetBillStatus(status, "未知");
                             AddListGridRow(status);
+                            added = true;
                             // Invoke runs the refresh on the UI thread and waits for it to finish,
                             // so this worker never touches the controls directly. ReadSourceRow's
                             // result is passed in as the state.
@@ -153,6 +158,11 @@ namespace DRARELOR.WayBill
                         catch (Exception ex)
                         {
                             Log.WriteLog(ex);
+                            if (!added)
+                            {
+                                AddListGridRow(null);
+                                Invoke(new RefreshCallback(RefreshProgress), new object[] { ReadSourceRow(model) });
+                            }
                         }
                     }
                 }
@@ -171,6 +181,11 @@ namespace DRARELOR.WayBill
         {
             // The counter goes up before the null check, so the progress still advances for an
             // entry that adds no row.
+            if (InvokeRequired)
+            {
+                Invoke(new Action<DrarelorBillStatus>(AddListGridRow), status);
+                return;
+            }
             importedCount++;
             if (status == null)
             {
@@ -189,7 +204,7 @@ namespace DRARELOR.WayBill
                 // Each refresh strips every code already in the result list from the input box, so
                 // the box ends up holding only the codes not yet processed. The whole list is
                 // rescanned on every call.
-                billCodeMemo.Text = billCodeMemo.Text.Replace(GetBillCode(billStatusList[i]), string.Empty).Trim();
+                billCodeMemo.Text = Regex.Replace(billCodeMemo.Text, @"(?<!\w)" + Regex.Escape(GetBillCode(billStatusList[i])) + @"(?!\w)", string.Empty).Trim();
             }
             progressBar.Value = importedCount;
             countValueLabel.Text = string.Empty;

@@ -11,6 +11,7 @@ using DRARELOR.WayBill.Model;
 using DevExpress.XtraBars;
 using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace DRARELOR.WayBill
 {
@@ -38,12 +39,14 @@ namespace DRARELOR.WayBill
         {
             if (fullScreenItem.Caption == "全屏")
             {
-                splitContainer.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel2;
                 splitContainer.SuspendLayout();
+                splitContainer.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel2;
+                splitContainer.ResumeLayout();
                 fullScreenItem.Caption = "退出全屏";
             }
             else
             {
+                splitContainer.SuspendLayout();
                 splitContainer.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
                 splitContainer.ResumeLayout();
                 fullScreenItem.Caption = "全屏";
@@ -94,6 +97,7 @@ namespace DRARELOR.WayBill
                 {
                     foreach (string strContext in taoBaoBillResult.BillCodes)
                     {
+                        bool added = false;
                         try
                         {
                             //得到运单状态...
@@ -112,6 +116,7 @@ namespace DRARELOR.WayBill
                             status.SignStatus = signUser;
                             status.BillStatus = "未知";
                             AddStatus(status);
+                            added = true;
 
                             //更新到表格控件...
                             updateTradeInfoEx = new RefreshHandler(RefreshProgress);
@@ -120,6 +125,12 @@ namespace DRARELOR.WayBill
                         catch (Exception ex)
                         {
                             LogException(ex);
+                            // A code whose lookup failed is still counted, so the progress reaches its end.
+                            if (!added)
+                            {
+                                AddStatus(null);
+                                this.Invoke(new RefreshHandler(RefreshProgress), new object[] { GetSequenceCurrent(taoBaoBillResult) });
+                            }
                         }
                     }
                 }
@@ -132,6 +143,12 @@ namespace DRARELOR.WayBill
 
         private void AddStatus(DrarelorBillStatus status)
         {
+            // The workers add on the UI thread, where RefreshProgress reads the list and the count.
+            if (InvokeRequired)
+            {
+                Invoke(new Action<DrarelorBillStatus>(AddStatus), status);
+                return;
+            }
             currentPage++;
             if (status != null)
                 HEHJDAcov.Add(status);
@@ -141,7 +158,8 @@ namespace DRARELOR.WayBill
         {
             for (int i = 0; i < HEHJDAcov.Count; i++)
             {
-                billCodesMemo.Text = billCodesMemo.Text.Replace(HEHJDAcov[i].BillCode, string.Empty).Trim();
+                // Only the whole code is removed, not the same digits inside a longer code.
+                billCodesMemo.Text = Regex.Replace(billCodesMemo.Text, @"(?<!\w)" + Regex.Escape(HEHJDAcov[i].BillCode) + @"(?!\w)", string.Empty).Trim();
             }
 
             progressBar.Value = currentPage;
