@@ -127,7 +127,7 @@ namespace DRARELOR.WayBill
                 // The relation is added only when sub-bill rows exist; a sub-bill table that is
                 // null or empty leaves the DataSet with no relation.
                 if(subDataSet != null && subDataSet.Rows.Count > 0) {
-                    dataSet.Relations.Add("子单列表", dataSet.Tables["table1Name"].Columns[DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldBILL_CODE], dataSet.Tables["table2Name"].Columns[DRARELOR_BILL_SUBEntity.FieldBILL_CODE]);
+                    dataSet.Relations.Add("子单列表", DataTableSiteCode.Columns[DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldBILL_CODE], subDataSet.Columns[DRARELOR_BILL_SUBEntity.FieldBILL_CODE]);
                 }
                 return dataSet;
             }
