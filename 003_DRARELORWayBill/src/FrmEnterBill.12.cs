@@ -525,7 +525,7 @@ namespace DRARELOR.WayBill
                                 FeeEdit.SelectAll();
                                 return;
                             }
-                            else if (toPaymentFee > 0 && codPaymentFee == 0)
+                            else if (toPaymentFee < 0 || (toPaymentFee > 0 && codPaymentFee == 0))
                             {
                                 if (toPaymentFee < 0 || toPaymentFee > 5000)
                                 {
@@ -617,9 +617,7 @@ namespace DRARELOR.WayBill
                             }
                             return;
                         }
-                        // Once Tag holds 10000 it no longer equals "COD", so the COD-flag step
-                        // near the end stores 0 for a collect-type bill.
-                        GoodsPaymentText.Tag = 10000;
+                        // Tag is left as it is, so the COD-flag step near the end still reads it.
                         int maxPrice = BillAppMessage.MaxElectricBillGoodsPayment;
                         if (dCodPaymentNumber > maxPrice)
                         {
@@ -941,7 +939,7 @@ namespace DRARELOR.WayBill
                         }
                         if (drareLor_BILLEntity.GOODS_PAYMENT > 0) // 判断代收款 是否大于 0
                         {
-                            SetRemark(drareLor_BILLEntity, "到付款从" + drareLor_BILLEntity.GOODS_PAYMENT + "港币转换为:");
+                            SetRemark(drareLor_BILLEntity, string.Concat(GetRemark(drareLor_BILLEntity), "代收款从" + drareLor_BILLEntity.GOODS_PAYMENT + "港币转换为:"));
                             drareLor_BILLEntity.GOODS_PAYMENT = Math.Round(drareLor_BILLEntity.GOODS_PAYMENT.Value * ConvertToDecimal(requireDistance), 2);
                             SetRemark(drareLor_BILLEntity, string.Concat(GetRemark(drareLor_BILLEntity), drareLor_BILLEntity.GOODS_PAYMENT, "人民币"));
                         }
@@ -1109,6 +1107,13 @@ namespace DRARELOR.WayBill
                                 {
                                     CommitDbTransaction(sqlLiteHelper);
                                 }
+                                else
+                                {
+                                    RollbackDbTransaction(sqlLiteHelper);
+                                    ShowMessage(string.Format("{0}运单更新失败", GetBillCode(drareLor_BILLEntity)),
+                                        AppMessage.MSG0000);
+                                    return;
+                                }
                             }
                             else
                             {
@@ -1147,6 +1152,12 @@ namespace DRARELOR.WayBill
                             //绑定按钮
                             ClickBind();
                         }
+                        else
+                        {
+                            RollbackDbTransaction(sqlLiteHelper);
+                            ShowMessage(string.Format("{0}运单更新失败", GetBillCode(drareLor_BILLEntity)),
+                                AppMessage.MSG0000);
+                        }
                     }
                     else
                     {
@@ -1174,6 +1185,13 @@ namespace DRARELOR.WayBill
                         if (reBackList.Count == backCount)
                         {
                             CommitDbTransaction(sqlLiteHelper);
+                        }
+                        else
+                        {
+                            RollbackDbTransaction(sqlLiteHelper);
+                            ShowMessage(string.Format("{0}运单保存失败", GetBillCode(drareLor_BILLEntity)),
+                                AppMessage.MSG0000);
+                            return;
                         }
                     }
                     else
@@ -1205,6 +1223,12 @@ namespace DRARELOR.WayBill
                     {
                         BillCodeEdit.Focus();
                     }
+                }
+                else
+                {
+                    RollbackDbTransaction(sqlLiteHelper);
+                    ShowMessage(string.Format("{0}运单保存失败", GetBillCode(drareLor_BILLEntity)),
+                        AppMessage.MSG0000);
                 }
                 #endregion
             }
