@@ -44,8 +44,8 @@ namespace DRARELOR.WayBill
 
             // Every exit, including each validation return, passes through the finally block, so
             // ApplySmsDefaults runs whether or not anything was saved. An exception anywhere, such
-            // as a missing Tag on a phone field, lands in the catch and rolls back the
-            // transaction, even if the transaction has not yet begun.
+            // as a missing Tag on a phone field, lands in the catch, which rolls back the
+            // transaction, even if it has not yet begun, and shows the error.
             try
             {
                 // The trimmed code is used by every code-family test below and is written to both
@@ -215,7 +215,7 @@ namespace DRARELOR.WayBill
                 // ConsignerText.Tag must hold two regex patterns joined by '~'. A null Tag throws
                 // a NullReferenceException here, and a value without '~' throws on the second
                 // index below. Either exception is caught, the transaction is rolled back and
-                // nothing is shown.
+                // the error is shown.
                 string[] reSubCodesDivision =
                     ConsignerText.Tag.ToString().Split('~');
                 string senderTel = ConsignerText.Text.Trim();
@@ -996,9 +996,9 @@ namespace DRARELOR.WayBill
                 // Payment type is derived from the customer and both amounts, so it uses the
                 // amounts after any currency conversion.
                 SetPaymentType(drareLor_BILLEntity, CommonValidate.BackPayMentType(GetCustomer(drareLor_BILLEntity) as string, drareLor_BILLEntity.TOPAYMENT, drareLor_BILLEntity.GOODS_PAYMENT));
-                // INER_NUM defaults to 1 when CustomerCodeEdit is blank. Otherwise its text is
-                // converted. The same editor's Tag supplies the sub-bill codes below.
-                drareLor_BILLEntity.INER_NUM = string.IsNullOrEmpty(CustomerCodeEdit.Text.Trim().Replace("_", string.Empty)) == true ? decimal.One : ConvertToDecimal(CustomerCodeEdit.Text.Trim());
+                // INER_NUM defaults to 1 when CustomerCodeEdit is blank. Otherwise its text, less
+                // '_' mask characters, is converted. The same editor's Tag supplies the sub-bill codes below.
+                drareLor_BILLEntity.INER_NUM = string.IsNullOrEmpty(CustomerCodeEdit.Text.Trim().Replace("_", string.Empty)) == true ? decimal.One : ConvertToDecimal(CustomerCodeEdit.Text.Trim().Replace("_", string.Empty));
                 // COD flag is 1 only when GoodsPaymentText.Tag reads exactly "COD". A null Tag or
                 // any other value stores 0.
                 if (GoodsPaymentText.Tag != null)
@@ -1232,11 +1232,11 @@ namespace DRARELOR.WayBill
                 }
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception rolls back the transaction. The exception is discarded, so no
-                // error is shown.
+                // Any exception rolls back the transaction and is shown to the user.
                 RollbackDbTransaction(sqlLiteHelper);
+                ProcessFormException(this, ex, GetBillProjectManagerUserId());
             }
             finally
             {

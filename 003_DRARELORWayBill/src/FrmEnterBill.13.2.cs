@@ -473,7 +473,7 @@ namespace DRARELOR.WayBill
                             this.MobileEdit.SelectAll();
                             return;
                         }
-                        if ((num > 0.0) && (num2 == 0.0))
+                        if ((num != 0.0) && (num2 == 0.0))
                         {
                             if ((num < 0.0) || (num > 5000.0))
                             {
@@ -550,9 +550,12 @@ namespace DRARELOR.WayBill
                             this.CodAmountEdit.SelectAll();
                             return;
                         }
-                        // The Tag is set to 10000 just before it is read, so the first branch
+                        // An empty Tag is set to 10000 just before it is read, so the first branch
                         // always runs and the limit applied is MaxElectricBillGoodsPayment.
-                        this.CodAmountEdit.Tag = 10000;
+                        if ((this.CodAmountEdit.Tag == null) || string.IsNullOrWhiteSpace(this.CodAmountEdit.Tag.ToString()))
+                        {
+                            this.CodAmountEdit.Tag = 10000;
+                        }
                         if (!string.IsNullOrWhiteSpace(this.CodAmountEdit.Tag.ToString()))
                         {
                             int maxGoodsPayment = BillAppMessage.MaxElectricBillGoodsPayment;
@@ -935,7 +938,7 @@ namespace DRARELOR.WayBill
                 SetPaymentType(entity, CommonValidate.BackPayMentType(GetCustomer(entity), entity.TOPAYMENT, entity.GOODS_PAYMENT));
                 // INER_NUM defaults to 1 when the piece count field is empty after removing '_'
                 // mask characters.
-                entity.INER_NUM = new decimal?(string.IsNullOrEmpty(this.BillCodeListEdit.Text.Trim().Replace("_", string.Empty)) ? ((decimal) 1) : Convert.ToDecimal(this.BillCodeListEdit.Text.Trim()));
+                entity.INER_NUM = new decimal?(string.IsNullOrEmpty(this.BillCodeListEdit.Text.Trim().Replace("_", string.Empty)) ? ((decimal) 1) : Convert.ToDecimal(this.BillCodeListEdit.Text.Trim().Replace("_", string.Empty)));
                 // IS_COD is 1 only when CodAmountEdit.Tag holds exactly "COD". A null Tag, or any
                 // other value, gives 0.
                 if (this.CodAmountEdit.Tag != null)
@@ -1025,6 +1028,12 @@ namespace DRARELOR.WayBill
                                 {
                                     CommitDbTransaction(dbHelper);
                                 }
+                                else
+                                {
+                                    RollbackDbTransaction(dbHelper);
+                                    MessageBoxEx.Show(string.Format("{0}运单更新失败", entity.BILL_CODE), AppMessage.MSG0000);
+                                    return;
+                                }
                             }
                             else
                             {
@@ -1056,6 +1065,11 @@ namespace DRARELOR.WayBill
                             this.BillCodeEdit.SelectAll();
                             this.ClickBind();
                         }
+                        else
+                        {
+                            RollbackDbTransaction(dbHelper);
+                            MessageBoxEx.Show(string.Format("{0}运单更新失败", entity.BILL_CODE), AppMessage.MSG0000);
+                        }
                     }
                     else
                     {
@@ -1074,6 +1088,12 @@ namespace DRARELOR.WayBill
                         if (GetBillSubCount(list) == num15)
                         {
                             CommitDbTransaction(dbHelper);
+                        }
+                        else
+                        {
+                            RollbackDbTransaction(dbHelper);
+                            MessageBoxEx.Show(string.Format("{0}运单保存失败", entity.BILL_CODE), AppMessage.MSG0000);
+                            return;
                         }
                     }
                     else
@@ -1105,12 +1125,18 @@ namespace DRARELOR.WayBill
                         this.BillCodeEdit.Focus();
                     }
                 }
+                else
+                {
+                    RollbackDbTransaction(dbHelper);
+                    MessageBoxEx.Show(string.Format("{0}运单保存失败", entity.BILL_CODE), AppMessage.MSG0000);
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception during validation or saving rolls back the transaction and is not
-                // shown to the user. The finally block still ends the loading state.
+                // Any exception during validation or saving rolls back the transaction and its
+                // message is shown to the user. The finally block still ends the loading state.
                 RollbackDbTransaction(dbHelper);
+                MessageBoxEx.Show(ex.Message, AppMessage.MSG0000);
             }
             finally
             {
