@@ -38,18 +38,19 @@ namespace DRARELOR.WayBill
             // manager shares it.
             IDbHelper dbHelper = (IDbHelper)GetDbHelper(CurrentDbType.SQLite, GetSqliteConnection());
             // billList is reused across batches and is cleared only by ClearExtendBills at the end
-            // of each batch. smsList is reused too and is never cleared here.
+            // of each batch. smsList is reused too and is cleared after each push.
             List<DRARELOR_BILLEntityExtend> billList = new List<DRARELOR_BILLEntityExtend>();
             List<SmsPushEntity> smsList = new List<SmsPushEntity>();
             DRARELOR_BILL_MESSAGEManager messageManager = new DRARELOR_BILL_MESSAGEManager(dbHelper);
             int successCount = 0;
+            HashSet<string> failedCodes = new HashSet<string>();
 
             for (int batchIndex = 1; batchIndex <= batchCount; batchIndex++)
             {
                 // This always reads page 1. It relies on each batch's uploaded records being
-                // deleted locally before the next pass, so that page 1 then holds the next
-                // records.
-                DataTable billTable = (DataTable)GetPagedDataTable(dbHelper, DRARELOR_BILLEntity.TableName, "*", 1, 100, null, DRARELOR_BILLEntity.FieldCreateOn);
+                // deleted locally before the next pass, so that page 1, less the bills that
+                // already failed in this run, then holds the next records.
+                DataTable billTable = (DataTable)GetPagedDataTable(dbHelper, DRARELOR_BILLEntity.TableName, "*", 1, 100 + failedCodes.Count, null, DRARELOR_BILLEntity.FieldCreateOn);
                 if (billTable == null || billTable.Rows.Count <= 0)
                 {
                     continue;
@@ -63,6 +64,10 @@ namespace DRARELOR.WayBill
                 {
                     DRARELOR_BILLEntityExtend bill = new DRARELOR_BILLEntityExtend();
                     bill.GetFrom(billRow);
+                    if (failedCodes.Contains(bill.BillCode))
+                    {
+                        continue;
+                    }
                     // Quotes are doubled because the code is spliced into a SQL string literal in
                     // the condition below.
                     string billCode = (bill.BillCode ?? string.Empty).Replace("'", "''");
@@ -103,6 +108,7 @@ namespace DRARELOR.WayBill
                     {
                         AddSmsPushEntities(smsList, pushList);
                         WayBillMessaging.SendSmsPush(smsList);
+                        smsList.Clear();
                     }
                     if (billList.Count > 0)
                     {
@@ -124,6 +130,7 @@ namespace DRARELOR.WayBill
                 {
                     // Every bill in the batch is flagged with the first bill's error message.
                     MarkUploadFailed(billList.Select(info => info.BillCode).ToArray(), billList.First().ErrorMessage);
+                    failedCodes.UnionWith(billList.Select(info => info.BillCode));
                     trayIcon.BalloonTipText = string.Format("第{0}/{1}次上传，成功0条，失败{2}条", batchIndex, batchCount, billList.Count);
                     trayIcon.ShowBalloonTip(2000);
                 }
@@ -139,11 +146,13 @@ namespace DRARELOR.WayBill
                     {
                         AddSmsPushEntities(smsList, pushList);
                         WayBillMessaging.SendSmsPush(smsList);
+                        smsList.Clear();
                     }
                     if (failList.Any())
                     {
                         // The failed bills share the first failed bill's error message.
                         MarkUploadFailed(failList.Select(info => info.BillCode).ToArray(), failList.First().ErrorMessage);
+                        failedCodes.UnionWith(failList.Select(info => info.BillCode));
                     }
                     if (successList.Count > 0)
                     {
