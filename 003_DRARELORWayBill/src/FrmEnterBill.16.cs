@@ -41,6 +41,7 @@ namespace DRARELOR.WayBill
             DRARELOR_BILL_MESSAGEManager manager = new DRARELOR_BILL_MESSAGEManager(dbHelper);
 
             var successCount = 0;
+            var failedCodes = new HashSet<string>();
 
             // Builds one notice for a bill with a fixed category, push time and system code; the
             // caller supplies the subscription category and recipient, and the account, company
@@ -124,10 +125,11 @@ namespace DRARELOR.WayBill
             // 一次读取100
             for (int pageIndex = 1; pageIndex <= times; pageIndex++)
             {
-                // Always reads page 1, the oldest 100 rows by creation time, rather than
-                // pageIndex; because uploaded bills are deleted at the end of a pass, the next
-                // read reaches rows not yet removed.
-                var upLoadLocalBill = (DataTable)LoadPagedDataTable(dbHelper, DRARELOR_BILLEntity.TableName, "*", 1, 100, null, DRARELOR_BILLEntity.FieldCreateOn);
+                // Always reads page 1, the oldest rows by creation time, rather than pageIndex;
+                // because uploaded bills are deleted at the end of a pass, the next read reaches
+                // rows not yet removed. Bills that failed earlier stay local, so the page is widened
+                // by their count and they are skipped below.
+                var upLoadLocalBill = (DataTable)LoadPagedDataTable(dbHelper, DRARELOR_BILLEntity.TableName, "*", 1, 100 + failedCodes.Count, null, DRARELOR_BILLEntity.FieldCreateOn);
                 if (upLoadLocalBill == null || upLoadLocalBill.Rows.Count <= 0)
                 {
                     continue;
@@ -141,6 +143,10 @@ namespace DRARELOR.WayBill
                 {
                     DRARELOR_BILLEntityExtend b = new DRARELOR_BILLEntityExtend();
                     LoadEntityFromRow(b, data);
+                    if (failedCodes.Contains(Convert.ToString(b.BILL_CODE)))
+                    {
+                        continue;
+                    }
                     // Single quotes in the bill code are doubled so the value stays inside the SQL
                     // literal, e.g. A'1 becomes 'A''1'.
                     var select = string.Format(" {0} = '{1}' ", DRARELOR_BILL_MESSAGEEntity.FieldBILL_CODE, Convert.ToString(GetBillCode(b)).Replace("'", "''"));
@@ -203,6 +209,7 @@ namespace DRARELOR.WayBill
                 {
                     //全部上传失败
                     ApplyLocalBillState(waitUpload.Select(m => m.BILL_CODE).ToArray(), GetUploadState(waitUpload.First()));
+                    failedCodes.UnionWith(waitUpload.Select(m => Convert.ToString(m.BILL_CODE)));
                     SetBalloonTipText(TrayIcon, string.Format("第{0}/{1}次上传，成功0条，失败{2}条", pageIndex, times, CountBillExtends(waitUpload)));
                     ShowBalloonNotice(TrayIcon, 2000);
                 }
@@ -223,6 +230,7 @@ namespace DRARELOR.WayBill
                         // Failed bills stay in the local store and get the upload state taken from
                         // the first failed bill.
                         ApplyLocalBillState(failedBills.Select(m => m.BILL_CODE).ToArray(), GetUploadState(failedBills.First()));
+                        failedCodes.UnionWith(failedBills.Select(m => Convert.ToString(m.BILL_CODE)));
                     }
                     if (CountBillExtends(successBills) > 0)
                     {
@@ -238,9 +246,10 @@ namespace DRARELOR.WayBill
                     successCount += CountBillExtends(successBills);
                 }
 
-                // The list is reused across passes, so it is emptied here to keep one pass's bills
-                // out of the next.
+                // The lists are reused across passes, so they are emptied here to keep one pass's
+                // bills and notices out of the next.
                 waitUpload.Clear();
+                smses.Clear();
             }
 
             // The summary compares against the total read at the start, so 250 bills with 230
