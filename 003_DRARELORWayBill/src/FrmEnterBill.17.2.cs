@@ -282,17 +282,18 @@ namespace DRARELOR.WayBill
         {
             DataTable dt = gleSenderProvince.Properties.DataSource as DataTable;
             // The area table already bound to the sender lookup is exported when it has rows.
-            // Otherwise the table is loaded fresh.
+            // Otherwise a copy of the cached area table is loaded.
             if (dt != null && dt.Rows.Count > 0)
             {
                 // Only the column headers are renamed for the spreadsheet, and the simple-spelling
                 // column is left out of the export.
+                dt = dt.Copy();
                 dt.Columns[0].ColumnName = "省市区";
                 dt.Columns.Remove(BaseAreaEntity.FieldSimpleSpelling);
                 ExcelHelper.ExportExcelFromDataTable(dt, "省市区对照表格", true, null);
                 return;
             }
-            DataTable area = CommonValidate.GetArea(true);
+            DataTable area = CommonValidate.GetArea(true).Copy();
             // When no area rows exist, nothing is exported.
             if (area.Rows.Count <= 0)
             {
