@@ -257,19 +257,20 @@ namespace DRARELOR.WayBill
         //导出省市区
         private void OnExportAreaClick(object sender, EventArgs e)
         {
-            // The lookup's own table is exported when it has rows: its first column is renamed to
-            // the 省市区 heading and the simple-spelling column is dropped.
+            // A copy of the lookup's table is exported when it has rows: its first column is renamed
+            // to the 省市区 heading and the simple-spelling column is dropped.
             DataTable areaTable = AreaLookUp.Properties.DataSource as DataTable;
             if (areaTable != null && areaTable.Rows.Count > 0)
             {
+                areaTable = areaTable.Copy();
                 areaTable.Columns[0].ColumnName = "省市区";
                 areaTable.Columns.Remove(BaseAreaEntity.FieldSimpleSpelling);
                 ExcelHelper.ExportExcelFromDataTable(areaTable, "示例省市区对照表格", true, null);
                 return;
             }
-            // Otherwise the full area list is loaded and its third column is also renamed to Id;
-            // nothing is exported when that list is empty.
-            DataTable allAreas = CommonValidate.GetArea(true);
+            // Otherwise a copy of the full (cached) area list is loaded and its third column is also
+            // renamed to Id; nothing is exported when that list is empty.
+            DataTable allAreas = CommonValidate.GetArea(true).Copy();
             if (allAreas.Rows.Count > 0)
             {
                 allAreas.Columns[0].ColumnName = "省市区";
