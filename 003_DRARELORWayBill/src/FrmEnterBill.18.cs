@@ -296,6 +296,7 @@ namespace DRARELOR.WayBill
             {
                 ShowMessage("截图成功，已复制到剪贴板", DotNet.Utilities.AppMessage.MSG0000);
             }
+            ReleaseComponent(snapScreen);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
