@@ -309,8 +309,14 @@ namespace DRARELOR.WayBill
                 LoadingSplash.CloseWaitForm();
                 EditBarItem.Enabled = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (this.LoadingSplash.IsSplashFormVisible)
+                {
+                    LoadingSplash.CloseWaitForm();
+                }
+                EditBarItem.Enabled = true;
+                XtraMessageBox.Show(ex.Message, AppMessage.MSG0000);
             }
         }
     }
