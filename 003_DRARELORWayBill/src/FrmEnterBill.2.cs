@@ -330,8 +330,14 @@ namespace DRARELOR.WayBill {
                 splashManager.CloseWaitForm();
                 loadButtonItem.Enabled = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
+                loadButtonItem.Enabled = true;
+                ShowMessage(ex.Message, AppMessage.MSG0000);
             }
         }
 
