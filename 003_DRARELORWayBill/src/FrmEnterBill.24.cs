@@ -147,7 +147,7 @@ namespace DRARELOR.WayBill
             }
             if (e.KeyCode == Keys.X && e.Modifiers == Keys.Control)
             {
-                FrmScreenCapturer capturer = new FrmScreenCapturer();
+                using (FrmScreenCapturer capturer = new FrmScreenCapturer())
                 if (capturer.ShowDialog() == DialogResult.OK)
                 {
                     // The clipboard is set only when the capture dialog returns OK, so a cancelled
