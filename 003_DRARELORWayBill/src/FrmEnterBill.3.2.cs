@@ -82,9 +82,10 @@ namespace DRARELOR.WayBill
                 FrmMessageBoxEnterBill messageBoxForm = new FrmMessageBoxEnterBill();
                 titleValues = new FormTitleValues(messageBoxForm.frmTitleValues);
                 titleValues.SetValues(pieceCount, totalPayment, totalWeight, dataTable.Rows.Count);
-                // The totals dialog is not disposed on the No path.
+                // The totals dialog is disposed on both paths.
                 if (messageBoxForm.ShowDialog() == DialogResult.No)
                 {
+                    messageBoxForm.Dispose();
                     return;
                 }
                 messageBoxForm.Dispose();
@@ -110,11 +111,10 @@ namespace DRARELOR.WayBill
                 // A bill may carry either a collection amount or a to-pay amount, not both. On its
                 // own, to-pay may not exceed 5000 and collection may not exceed 10000. For
                 // example, GOODS_PAYMENT 200 with TOPAYMENT 50 is rejected, and so is TOPAYMENT
-                // 5000.01. Convert.ToDecimal on an empty string throws here, before the empty
-                // check in the next step.
-                if ((Convert.ToDecimal(row["GOODS_PAYMENT"].ToString()) != decimal.Zero && Convert.ToDecimal(row["TOPAYMENT"].ToString()) != decimal.Zero)
-                    || Convert.ToDecimal(row["TOPAYMENT"].ToString()) > 5000
-                    || Convert.ToDecimal(row["GOODS_PAYMENT"].ToString()) > 10000)
+                // 5000.01. Empty cells count as zero here, as in the next step.
+                if ((ToDecimalOrZero(row["GOODS_PAYMENT"]) != decimal.Zero && ToDecimalOrZero(row["TOPAYMENT"]) != decimal.Zero)
+                    || ToDecimalOrZero(row["TOPAYMENT"]) > 5000
+                    || ToDecimalOrZero(row["GOODS_PAYMENT"]) > 10000)
                 {
                     string billCode = row["BILL_CODE"].ToString();
                     XtraMessageBox.Show("运单号：" + billCode + "\r\n到付款或代收款超出最大值，请仔细核对后上传", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -371,8 +371,8 @@ namespace DRARELOR.WayBill
                         }
                         string spl = string.Format("成功{0}条", tempList.Count);
                         LoadingSplash.SetWaitFormCaption(spl);
-                        // Signed bills are shown in the error list here, but only when every bill
-                        // was accepted.
+                        // Signed bills are shown in the error list here and in the other outcomes
+                        // below.
                         errorInfoList.AddRange(applicationErrorInfos);
                         if (errorInfoList.Count > 0)
                         {
@@ -392,6 +392,7 @@ namespace DRARELOR.WayBill
                         if (resDataTable != null && resDataTable.Rows.Count > 0)
                         {
                             List<ApplicationErrorInfo> nohaveerrorList = new List<ApplicationErrorInfo>();
+                            nohaveerrorList.AddRange(applicationErrorInfos);
                             foreach (DataRow item in resDataTable.Rows)
                             {
                                 nohaveerrorList.Add(new ApplicationErrorInfo
@@ -487,9 +488,11 @@ namespace DRARELOR.WayBill
                         //未上传记录
                         if (noTJList.Any())
                         {
-                            // Every bill that was not accepted gets the UPLOADSTATE of the first
-                            // one, so they all share a single status value.
-                            ReferrerHelper.UploadSingleBill(noTJList.Select(t => t.BILL_CODE).ToArray(), noTJList.First().UPLOADSTATE);
+                            // Every bill that was not accepted keeps its own UPLOADSTATE.
+                            foreach (var noTJ in noTJList)
+                            {
+                                ReferrerHelper.UploadSingleBill(new[] { noTJ.BILL_CODE }, noTJ.UPLOADSTATE);
+                            }
                         }
 
                         //原始子单
@@ -523,6 +526,7 @@ namespace DRARELOR.WayBill
                         if (resDataTable != null && resDataTable.Rows.Count > 0)
                         {
                             List<ApplicationErrorInfo> nohaveerrorList = new List<ApplicationErrorInfo>();
+                            nohaveerrorList.AddRange(applicationErrorInfos);
                             foreach (DataRow item in resDataTable.Rows)
                             {
                                 nohaveerrorList.Add(new ApplicationErrorInfo
@@ -570,6 +574,12 @@ namespace DRARELOR.WayBill
                 ImportBarItem.Enabled = true;
                 StatusLabel.Text = DateTime.Now.ToString(CultureInfo.CurrentCulture);
             }
+        }
+
+        private static decimal ToDecimalOrZero(object value)
+        {
+            string text = value == null ? null : value.ToString();
+            return string.IsNullOrEmpty(text) ? decimal.Zero : Convert.ToDecimal(text);
         }
     }
 }

@@ -90,6 +90,32 @@ namespace WayBill.Tests
             Assert.True(BillHelper.DeleteBills(new[] { bill.BILL_CODE }));
         }
 
+        /// <summary>上传 of an imported bill whose collection cell is empty (to-pay only) beside one saved with both amounts sends both:
+        /// the empty amount counts as 0 in the limits check.</summary>
+        [Fact]
+        public void UploadSendsABillStoredWithAnEmptyCollectionAmount()
+        {
+            var bills = new[] { "780000000031", "780000000032" }.Select(c => new DRARELOR_BILLEntityExtend
+            {
+                BILL_CODE = c, SEND_DATE = DateTime.Now, SEND_SITE = "上海网点", SEND_SITE_ID = 21, SEND_MAN = "张三", SEND_PHONE = "13800000000",
+                SEND_PROVINCE = "上海", SEND_CITY = "上海市", SEND_COUNTY = "徐汇区", LOAD_DEPARTURE = "漕溪路1号", RECEIVE_MAN = "李四", RECEIVE_PHONE = "13900000000",
+                RECEIVE_PROVINCE = "北京", RECEIVE_CITY = "北京市", RECEIVE_COUNTY = "海淀区", LOAD_DESTINATION = "中关村1号", GOODS_NAME = "文件", FEE_WEIGHT = 1, TRAN_FEE = 10,
+                STORE_PRICE = 0, INER_NUM = 1, ORDER_TYPE = 0, CreateOn = DateTime.Now, CREATEUSERNAME = "tester", CREATESITE = "021",
+                TOPAYMENT = c.EndsWith("1") ? 5 : 0, GOODS_PAYMENT = c.EndsWith("1") ? (decimal?)null : 0, // the first to-pay only, its collection cell left empty
+                DrarelorBillMessage = new DRARELOR_BILL_MESSAGEEntity { BILL_CODE = c, CREATEUSERNAME = "tester", CREATESITE = "021", CreateOn = DateTime.Now }
+            }).ToList();
+            Assert.True(CommonValidate.AddMultiLocalBill(bills));
+            DotNet.Utilities.BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(DotNet.Utilities.BaseSystemInfo.UserInfo); // as the sign-in leaves it
+            using (var entry = new FrmEnterBill())
+            using (new Scan.Tests.MessageBoxes(DialogResult.Yes))
+            {
+                entry.Show();
+                ((DevExpress.XtraGrid.GridControl)Field(entry, "BillGrid")).DataSource = ((DataSet)FrmEnterBill.GetSessionInfo()).Tables["table1Name"];
+                typeof(FrmEnterBill).GetMethod("UploadBillsItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 上传
+            }
+            Assert.Equal(0, CommonValidate.GetLocalBillByCode(bills.Select(b => b.BILL_CODE).ToArray()).Rows.Count); // sent, so no longer kept locally
+        }
+
         [Fact]
         public void EntryFieldsRefuseBadValuesAsTheyAreTyped()
         {
