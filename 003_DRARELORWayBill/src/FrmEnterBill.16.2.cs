@@ -128,8 +128,11 @@ namespace DRARELOR.WayBill
 
                 if (uploadedList.Count == 0)
                 {
-                    // Every bill in the batch is flagged with the first bill's error message.
-                    MarkUploadFailed(billList.Select(info => info.BillCode).ToArray(), billList.First().ErrorMessage);
+                    // Every bill in the batch is flagged with its own error message.
+                    foreach (var failedBill in billList)
+                    {
+                        MarkUploadFailed(new[] { failedBill.BillCode }, failedBill.ErrorMessage);
+                    }
                     failedCodes.UnionWith(billList.Select(info => info.BillCode));
                     trayIcon.BalloonTipText = string.Format("第{0}/{1}次上传，成功0条，失败{2}条", batchIndex, batchCount, billList.Count);
                     trayIcon.ShowBalloonTip(2000);
@@ -150,8 +153,11 @@ namespace DRARELOR.WayBill
                     }
                     if (failList.Any())
                     {
-                        // The failed bills share the first failed bill's error message.
-                        MarkUploadFailed(failList.Select(info => info.BillCode).ToArray(), failList.First().ErrorMessage);
+                        // Each failed bill keeps its own error message.
+                        foreach (var failedBill in failList)
+                        {
+                            MarkUploadFailed(new[] { failedBill.BillCode }, failedBill.ErrorMessage);
+                        }
                         failedCodes.UnionWith(failList.Select(info => info.BillCode));
                     }
                     if (successList.Count > 0)

@@ -203,12 +203,14 @@ namespace DRARELOR.WayBill
                     successCount += resultCount;
                 }
 
-                // When nothing is returned, every sent bill gets the upload state read from the
-                // first bill, so all of them receive the same state value.
+                // When nothing is returned, every sent bill keeps its own upload state.
                 if (resultCount == 0)
                 {
                     //全部上传失败
-                    ApplyLocalBillState(waitUpload.Select(m => m.BILL_CODE).ToArray(), GetUploadState(waitUpload.First()));
+                    foreach (var failedBill in waitUpload)
+                    {
+                        ApplyLocalBillState(new[] { failedBill.BILL_CODE }, GetUploadState(failedBill));
+                    }
                     failedCodes.UnionWith(waitUpload.Select(m => Convert.ToString(m.BILL_CODE)));
                     SetBalloonTipText(TrayIcon, string.Format("第{0}/{1}次上传，成功0条，失败{2}条", pageIndex, times, CountBillExtends(waitUpload)));
                     ShowBalloonNotice(TrayIcon, 2000);
@@ -227,9 +229,11 @@ namespace DRARELOR.WayBill
                     }
                     if (failedBills.Any())
                     {
-                        // Failed bills stay in the local store and get the upload state taken from
-                        // the first failed bill.
-                        ApplyLocalBillState(failedBills.Select(m => m.BILL_CODE).ToArray(), GetUploadState(failedBills.First()));
+                        // Failed bills stay in the local store, each with its own upload state.
+                        foreach (var failedBill in failedBills)
+                        {
+                            ApplyLocalBillState(new[] { failedBill.BILL_CODE }, GetUploadState(failedBill));
+                        }
                         failedCodes.UnionWith(failedBills.Select(m => Convert.ToString(m.BILL_CODE)));
                     }
                     if (CountBillExtends(successBills) > 0)

@@ -127,6 +127,7 @@ namespace DRARELOR.WayBill
                 RunAmountCallback(amountCallback, count, goodsPayment, topay, GetViewRowCount(BillGridView));
                 if (ShowFormDialog(messageBox) == DialogResult.No)
                 {
+                    ReleaseComponent(messageBox);
                     return;
                 }
                 ReleaseComponent(messageBox);
@@ -147,6 +148,7 @@ namespace DRARELOR.WayBill
                 RunAmountCallback(amountCallback, count, goodsPayment, topay, billTable.Rows.Count);
                 if (ShowFormDialog(messageBox) == DialogResult.No)
                 {
+                    ReleaseComponent(messageBox);
                     return;
                 }
                 ReleaseComponent(messageBox);
@@ -156,12 +158,12 @@ namespace DRARELOR.WayBill
             // named and the method returns, so one bad bill blocks the whole upload. && binds
             // tighter than ||, so a row fails when both goods payment and to-pay are nonzero, when
             // to-pay exceeds 5000, or when goods payment exceeds 10000. Goods 200 with to-pay 10
-            // fails; to-pay of exactly 5000 passes and 5000.01 fails.
+            // fails; to-pay of exactly 5000 passes and 5000.01 fails. Empty cells count as zero.
             foreach (DataRow bill in billTable.Rows)
             {
-                if (ParseDecimal(bill["GOODS_PAYMENT"].ToString()) != decimal.Zero && ParseDecimal(bill["TOPAYMENT"].ToString()) != decimal.Zero
-                    || ParseDecimal(bill["TOPAYMENT"].ToString()) > new decimal(5000)
-                    || ParseDecimal(bill["GOODS_PAYMENT"].ToString()) > new decimal(10000))
+                if (ToDecimalOrZero(bill["GOODS_PAYMENT"]) != decimal.Zero && ToDecimalOrZero(bill["TOPAYMENT"]) != decimal.Zero
+                    || ToDecimalOrZero(bill["TOPAYMENT"]) > new decimal(5000)
+                    || ToDecimalOrZero(bill["GOODS_PAYMENT"]) > new decimal(10000))
                 {
                     ShowMessageBox("运单号：" + bill["BILL_CODE"].ToString() + "\r\n到付款或代收款超出最大值，请仔细核对后上传", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -427,8 +429,8 @@ namespace DRARELOR.WayBill
                     }
 
                     // When nothing was accepted, the bills are read back from the local store and
-                    // each one's UPLOADSTATE text becomes its error entry. No dialog opens if none
-                    // are found.
+                    // each one's UPLOADSTATE text becomes its error entry, listed with the signed
+                    // bills. No dialog opens if none are found.
                     if (tempList.Count == 0)
                     {
                         string resulterrBill = string.Format("成功0条，失败{0}条", uploadList.Count);
@@ -437,7 +439,7 @@ namespace DRARELOR.WayBill
                         var errBill = (DataTable)GetLocalBillsByCode(uploadList.Select(c => c.BILL_CODE).ToArray());
                         if (errBill != null && errBill.Rows.Count > 0)
                         {
-                            var subList1 = new List<ApplicationErrorInfo>();
+                            var subList1 = new List<ApplicationErrorInfo>(signedErrors);
                             foreach (DataRow item in errBill.Rows)
                             {
                                 var subItem = new ApplicationErrorInfo();
@@ -530,10 +532,12 @@ namespace DRARELOR.WayBill
 
                         if (failed.Any())
                         {
-                            // Every failed bill is marked locally with the upload state of the
-                            // first failed bill, so two failures with different server reasons
-                            // both get the first one's state.
-                            ApplyLocalBillState(failed.Select(c => c.BILL_CODE).ToArray(), GetUploadState(failed.First()));
+                            // Every failed bill is marked locally with its own upload state, so
+                            // failures with different server reasons keep their own state.
+                            foreach (var failedBill in failed)
+                            {
+                                ApplyLocalBillState(new[] { failedBill.BILL_CODE }, GetUploadState(failedBill));
+                            }
                         }
 
                         if (success.Count > 0)
@@ -554,7 +558,7 @@ namespace DRARELOR.WayBill
                         }
                         // Accepted bills are deleted locally before the read-back below. Reading
                         // all of uploadList's codes therefore returns only the failed bills still
-                        // stored, each shown with its UPLOADSTATE text.
+                        // stored, each shown with its UPLOADSTATE text, listed with the signed bills.
                         string[] successCodes = success.Select(c => c.BILL_CODE).ToArray();
                         if (successCodes.Length != 0)
                         {
@@ -565,7 +569,7 @@ namespace DRARELOR.WayBill
                         var refErrRow = (DataTable)GetLocalBillsByCode(uploadList.Select(c => c.BILL_CODE).ToArray());
                         if (refErrRow != null && refErrRow.Rows.Count > 0)
                         {
-                            var subListf = new List<ApplicationErrorInfo>();
+                            var subListf = new List<ApplicationErrorInfo>(signedErrors);
                             foreach (DataRow item in refErrRow.Rows)
                             {
                                 var envelopError = new ApplicationErrorInfo();
@@ -614,6 +618,12 @@ namespace DRARELOR.WayBill
                 SetBarItemEnabled(printItem, true);
                 SetControlText(statusLabel, GetNextSequenceNumber().ToString(CultureInfo.InvariantCulture));
             }
+        }
+
+        private static decimal ToDecimalOrZero(object value)
+        {
+            string text = value == null ? null : value.ToString();
+            return string.IsNullOrEmpty(text) ? decimal.Zero : ConvertToDecimal(text);
         }
     }
 }
