@@ -123,6 +123,7 @@ namespace DRARELOR.WayBill
                     if (!(tbBillEntity.GOODS_VALUE > 0m))
                     {
                         MessageBox.Show(String.Format("此单为淘宝/拍拍COD订单，但代收金额为{0}元，无法录入，请及时联系客户！", tbBillEntity.GOODS_VALUE), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        EnterBillCodeText = false;
                         return;
                     }
                     CodAmountEdit.Text = tbBillEntity.GOODS_VALUE.ToString();
@@ -135,9 +136,9 @@ namespace DRARELOR.WayBill
 
                 ContactEdit.Text = string.IsNullOrEmpty(tbBillEntity.SENDER_NAME) ? "" : tbBillEntity.SENDER_NAME;
                 ExtraInfoEdit.Text = string.IsNullOrEmpty(tbBillEntity.SENDER_MOBILE) ? tbBillEntity.SENDER_PHONE : tbBillEntity.SENDER_MOBILE;
-                // The joined text always contains the two "-" separators, so it is never empty and
-                // the area lookup below is not reached by this path.
-                Iw59BUOP7D.Text = tbBillEntity.SENDER_PROVINCE + "-" + tbBillEntity.SENDER_CITY + "-" + tbBillEntity.SENDER_COUNTY;
+                // The joined text is used only when province, city and county are all present;
+                // otherwise the text is empty and the area lookup below runs.
+                Iw59BUOP7D.Text = (string.IsNullOrEmpty(tbBillEntity.SENDER_PROVINCE) || string.IsNullOrEmpty(tbBillEntity.SENDER_CITY) || string.IsNullOrEmpty(tbBillEntity.SENDER_COUNTY)) ? string.Empty : tbBillEntity.SENDER_PROVINCE + "-" + tbBillEntity.SENDER_CITY + "-" + tbBillEntity.SENDER_COUNTY;
                 if (string.IsNullOrEmpty(Iw59BUOP7D.Text))
                 {
                     DataTable areaTable = receiverAreaLookup.Properties.DataSource as DataTable;
@@ -176,7 +177,7 @@ namespace DRARELOR.WayBill
                 AddressEdit.Text = address.Length > 50 ? address.Substring(0, 50) : address;
                 ConsigneeMobileEdit.Text = string.IsNullOrEmpty(tbBillEntity.RECEIVER_NAME) ? "" : tbBillEntity.RECEIVER_NAME;
                 BillNoTextEdit.Text = string.IsNullOrEmpty(tbBillEntity.RECEIVER_MOBILE) ? tbBillEntity.RECEIVER_PHONE : tbBillEntity.RECEIVER_MOBILE;
-                receiverAreaLookup.Text = tbBillEntity.RECEIVER_STATE + "-" + tbBillEntity.RECEIVER_CITY + "-" + tbBillEntity.RECEIVER_DISTRICT;
+                receiverAreaLookup.Text = (string.IsNullOrEmpty(tbBillEntity.RECEIVER_STATE) || string.IsNullOrEmpty(tbBillEntity.RECEIVER_CITY) || string.IsNullOrEmpty(tbBillEntity.RECEIVER_DISTRICT)) ? string.Empty : tbBillEntity.RECEIVER_STATE + "-" + tbBillEntity.RECEIVER_CITY + "-" + tbBillEntity.RECEIVER_DISTRICT;
                 if (string.IsNullOrEmpty(receiverAreaLookup.Text))
                 {
                     DataTable sendAreaTable = receiverAreaLookup.Properties.DataSource as DataTable;
