@@ -58,9 +58,9 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            // This emptiness test reads the editor's current text, while the checks and grouping
-            // below use the incoming e.NewValue.
-            if (string.IsNullOrEmpty(BillCodeEdit.Text.Trim()))
+            // This emptiness test, like the checks and grouping below, uses the incoming
+            // e.NewValue.
+            if (string.IsNullOrEmpty(Convert.ToString(e.NewValue).Trim()))
             {
                 ResultTextEdit.Visible = false;
                 return;
