@@ -23,13 +23,12 @@ namespace DRARELOR.WayBill
     {
         private void HandleReceiverKeyDown(object sender, KeyEventArgs e)
         {
-            // Focus moves away first so the editor commits its value; Enter is then checked only
-            // after focus has already left.
-            this.BillNoTextEdit.Focus();
             if (e.KeyCode != Keys.Return)
             {
                 return;
             }
+            // On Enter, focus moves away so the editor commits its value.
+            this.BillNoTextEdit.Focus();
             if (!this.CancelItem.Enabled)
             {
                 return;
@@ -83,9 +82,9 @@ namespace DRARELOR.WayBill
             // throws when patterns[1] is read.
             string[] patterns = this.BillNoTextEdit.Tag.ToString().Split(new char[] { '~' });
             DataTable customerTable = null;
-            // Both lookups test the same pattern, so on a match the second call replaces the first
-            // result and only the lookup by the second argument counts.
-            if (Regex.IsMatch(phoneText, patterns[1]))
+            // Each lookup tests its own pattern; if both match, the second call replaces the first
+            // result.
+            if (Regex.IsMatch(phoneText, patterns[0]))
             {
                 customerTable = GetCustomerTable(phoneText, null);
             }
