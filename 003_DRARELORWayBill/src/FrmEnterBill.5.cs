@@ -165,6 +165,7 @@ namespace DRARELOR.WayBill
                     if (!(IsGreaterThanDecimal(goodsValue.GetValueOrDefault(), default(decimal)) && goodsValue.HasValue))
                     {
                         ShowMessageBox(FormatTextWithArg("此单为淘宝/拍拍COD订单，但代收金额为{0}元，无法录入，请及时联系客户！", (object)filter.tbBillEntity.GOODS_VALUE), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        EnterBillCodeText = false;
                         return;
                     }
                     SetControlText(GoodsPaymentText, filter.tbBillEntity.GOODS_VALUE.ToString());
@@ -179,7 +180,9 @@ namespace DRARELOR.WayBill
                 SetControlText(ConsigneeNameText, IsEmptyString(GetReceiverName(filter.tbBillEntity)) ? "" : GetReceiverName(filter.tbBillEntity));
                 // Mobile is preferred; when it is empty, the second phone number is used instead.
                 SetControlText(ConsignerText, IsEmptyString(GetReceiverMobile(filter.tbBillEntity)) ? GetReceiverPhone2(filter.tbBillEntity) : GetReceiverMobile(filter.tbBillEntity));
-                SetControlText(AreaLookUp, ConcatStringArray(new string[] { (string)GetReceiverProvince(filter.tbBillEntity), "-", (string)GetReceiverCity(filter.tbBillEntity), "-", (string)GetReceiverCounty(filter.tbBillEntity) }));
+                // The joined text is used only when province, city and county are all present;
+                // otherwise the box is left empty so the lookup and the default below apply.
+                SetControlText(AreaLookUp, IsEmptyString(GetReceiverProvince(filter.tbBillEntity)) || IsEmptyString(GetReceiverCity(filter.tbBillEntity)) || IsEmptyString(GetReceiverCounty(filter.tbBillEntity)) ? "" : ConcatStringArray(new string[] { (string)GetReceiverProvince(filter.tbBillEntity), "-", (string)GetReceiverCity(filter.tbBillEntity), "-", (string)GetReceiverCounty(filter.tbBillEntity) }));
                 // When the joined province-city-county text is empty, the area is looked up by
                 // narrowing the table rows: province, then city, then county. It is filled only
                 // when exactly one county row matches, so zero or several matches leave it empty.
@@ -220,7 +223,7 @@ namespace DRARELOR.WayBill
                 // Sender mobile is preferred over the second sender phone, the same rule as for
                 // the receiver.
                 SetControlText(ConsigneePhoneText, IsEmptyString(GetSenderMobile(filter.tbBillEntity)) ? GetSenderPhone2(filter.tbBillEntity) : GetSenderMobile(filter.tbBillEntity));
-                SetControlText(CompanyLookUp, ConcatStringArray(new string[] { (string)GetSenderProvince(filter.tbBillEntity), "-", (string)GetSenderCity(filter.tbBillEntity), "-", (string)GetSenderCounty(filter.tbBillEntity) }));
+                SetControlText(CompanyLookUp, IsEmptyString(GetSenderProvince(filter.tbBillEntity)) || IsEmptyString(GetSenderCity(filter.tbBillEntity)) || IsEmptyString(GetSenderCounty(filter.tbBillEntity)) ? "" : ConcatStringArray(new string[] { (string)GetSenderProvince(filter.tbBillEntity), "-", (string)GetSenderCity(filter.tbBillEntity), "-", (string)GetSenderCounty(filter.tbBillEntity) }));
                 // The sender area is resolved like the receiver area, using the Send* predicates,
                 // and is set only on a single county match.
                 if (IsEmptyString(GetControlText(CompanyLookUp)))
