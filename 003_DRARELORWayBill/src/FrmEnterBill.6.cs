@@ -269,7 +269,7 @@ namespace DRARELOR.WayBill
             string[] str = ConsigneePhoneText.Tag.ToString().Split(new char[] { '~' });
             DataTable resultDate = null;
 
-            if (Regex.IsMatch(inquery, str[1]))
+            if (Regex.IsMatch(inquery, str[0]))
             {
                 resultDate = (DataTable)Bll.SmsQueryFromSender(inquery, null);
             }
