@@ -91,17 +91,15 @@ namespace DRARELOR.WayBill
                 RepositoryItemCheckEdit checkEdit = e.Column.ColumnEdit as RepositoryItemCheckEdit;
                 if (checkEdit != null)
                 {
-                    // The repository item is shared by every row in the column, so switching
-                    // ValueChecked between null and "1" affects how all rows read the check value,
-                    // not just the clicked one.
-                    if (checkEdit.ValueChecked != null)
+                    // The repository item is shared by every row in the column, so the toggle
+                    // reads the clicked row's own value instead of changing the shared item.
+                    object cellValue = BillGridView.GetRowCellValue(e.RowHandle, "Check");
+                    if (Equals(cellValue, true))
                     {
-                        checkEdit.ValueChecked = null;
                         BillGridView.SetRowCellValue(e.RowHandle, "Check", false);
                     }
                     else
                     {
-                        checkEdit.ValueChecked = "1";
                         BillGridView.SetRowCellValue(e.RowHandle, "Check", true);
                     }
                 }
@@ -119,6 +117,8 @@ namespace DRARELOR.WayBill
             ClickBind();
         }
 
+        private static readonly Font FocusedRowFont = new Font("宋体", 9f, FontStyle.Bold);
+
         private void BillGridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // These appearance settings are reapplied on every cell paint; they do not depend on
@@ -129,7 +129,7 @@ namespace DRARELOR.WayBill
             BillGridView.OptionsSelection.EnableAppearanceFocusedRow = true;
             if (e.RowHandle == BillGridView.FocusedRowHandle)
             {
-                e.Appearance.Font = new Font("宋体", 9f, FontStyle.Bold);
+                e.Appearance.Font = FocusedRowFont;
             }
             if (e.Column.FieldName != "ORDER_TYPE")
             {

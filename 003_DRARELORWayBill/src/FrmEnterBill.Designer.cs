@@ -14,6 +14,8 @@ namespace DRARELOR.WayBill
 {
     public partial class FrmEnterBill : BaseForm
     {
+        private static readonly Font FocusedRowFont = new Font("宋体", 9f, FontStyle.Bold);
+
         private void OnDetailRowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             if (!FeatureFlags.FeatureFlags.IsEnabled(812))
@@ -26,7 +28,7 @@ namespace DRARELOR.WayBill
             this.BillGridView.OptionsView.EnableAppearanceEvenRow = true;
             if (e.RowHandle == this.BillGridView.FocusedRowHandle)
             {
-                e.Appearance.Font = new Font("宋体", 9f, FontStyle.Bold);
+                e.Appearance.Font = FocusedRowFont;
             }
             if (e.Column.FieldName != "ORDER_TYPE")
             {
