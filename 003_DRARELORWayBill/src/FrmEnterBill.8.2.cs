@@ -255,6 +255,7 @@ namespace DRARELOR.WayBill
                         TooltipHelper.ShowTip(BillCodeEdit, null, "该运单已被签收，无法录单", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                         StatusLabel2.Focus();
                         BillCodeEdit.SelectAll();
+                        RestoreDefaults();
                         return;
                     }
 
