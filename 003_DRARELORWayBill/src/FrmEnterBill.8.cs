@@ -58,7 +58,7 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            if (this.SaveBarButton.Enabled)
+            if (!this.SaveBarButton.Enabled)
             {
                 return;
             }
@@ -273,10 +273,9 @@ namespace DRARELOR.WayBill
                 DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryCheckBox = e.Column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit;
                 if (repositoryCheckBox != null)
                 {
-                    // The flag lives on the column's shared editor, not on the row: a null Tag
-                    // writes true, otherwise false, so successive clicks alternate even on
-                    // different rows.
-                    if (repositoryCheckBox.Tag == null)
+                    // The clicked row's own value decides: an unchecked or empty cell becomes
+                    // true, a checked one false; the editor's Tag follows the last write.
+                    if (!Equals(this.BillGridView.GetRowCellValue(e.RowHandle, "Check"), true))
                     {
                         repositoryCheckBox.Tag = "1";
                         this.BillGridView.SetRowCellValue(e.RowHandle, "Check", true);

@@ -287,5 +287,27 @@ namespace WayBill.Tests
                 Assert.True(!manual.Enabled && Field(entry, "selectAllCheck").Enabled);
             }
         }
+
+        /// <summary>全选 while a bill is edited ticks the SMS options its phones allow: with a landline sender and a mobile receiver the
+        /// receiver's options follow it, the sender's stays clear and locked.</summary>
+        [Fact]
+        public void SelectAllWhileEditingLeavesALandlineSendersOptionClear()
+        {
+            using (var entry = new FrmEnterBill())
+            {
+                ((DevExpress.XtraBars.BarItem)typeof(FrmEnterBill).GetField("SaveBarButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry)).Enabled = true; // while a bill is edited
+                var manual = (CheckEdit)Field(entry, "ManualCheck");
+                var receive = (CheckEdit)Field(entry, "ReceiveCheck");
+                var dispatch = (CheckEdit)Field(entry, "DispatchCheck");
+                manual.Checked = true;
+                Control sender = Field(entry, "ConsignerText"), receiver = Field(entry, "ConsigneePhoneText");
+                sender.Tag = receiver.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$"; // mobile ~ landline
+                sender.Text = "021-64000000";
+                receiver.Text = "13900000000";
+                ((CheckEdit)Field(entry, "selectAllCheck")).Checked = true; // 全选
+                Assert.True(receive.Checked && dispatch.Checked);
+                Assert.False(manual.Checked || manual.Enabled);
+            }
+        }
     }
 }
