@@ -261,12 +261,14 @@ namespace DRARELOR.WayBill
                 //Ctrl+X  截图
                 if (e.KeyCode == Keys.X)
                 {
-                    FrmScreenCapturer current = new FrmScreenCapturer();
-                    // The clipboard is only written when the capture dialog returns OK, so a
-                    // cancelled capture leaves it unchanged.
-                    if (current.ShowDialog() == DialogResult.OK)
+                    using (FrmScreenCapturer current = new FrmScreenCapturer())
                     {
-                        CopyImageToClipboard(GetCapturedImage(current));
+                        // The clipboard is only written when the capture dialog returns OK, so a
+                        // cancelled capture leaves it unchanged.
+                        if (current.ShowDialog() == DialogResult.OK)
+                        {
+                            CopyImageToClipboard(GetCapturedImage(current));
+                        }
                     }
                 }
             }
