@@ -236,10 +236,11 @@ namespace DRARELOR.WayBill
             {
                 if (!IsUserDataValid(GetCurrentUserInfo()))
                 {
-                    // Close() does not return here; the rest of this block still runs on a closing
-                    // form unless the close throws.
+                    // Close() does not return here, so the method returns right after it and the
+                    // rest of this block does not run on a closing form.
                     XtraMessageBox.Show("当前用户数据被篡改、拒绝任何操作、紧急情况拨打电话000-0000 0000。", AppMessage.MSG0000);
                     Close();
+                    return;
                 }
 
                 // Both range ends are capped at now so no future time can be picked for the search
