@@ -244,8 +244,8 @@ namespace DRARELOR.WayBill
                     //判断图片是否加载成功
                     if (billImage.Image != null)
                     {
-                        // With 5 rows this shows 0 entered, 0 remaining and progress 1/5.
-                        UpdateCountLabels("0", "0", dataTable.Rows.Count.ToString(CultureInfo.InvariantCulture), "1");
+                        // With 5 rows this shows 0 entered, 5 remaining and progress 1/5.
+                        UpdateCountLabels("0", dataTable.Rows.Count.ToString(CultureInfo.InvariantCulture), dataTable.Rows.Count.ToString(CultureInfo.InvariantCulture), "1");
                         this.senderNameEdit.Focus();
                         BindAreaLookUps();
                     }
