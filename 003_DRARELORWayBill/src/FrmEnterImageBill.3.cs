@@ -154,6 +154,11 @@ namespace DRARELOR.WayBill
                 ProcessFormException(this, ex, GetProjectManagerUserId());
                 splashManager.SetWaitFormCaption("提交失败");
                 splashManager.SetWaitFormDescription(ex.Message);
+                if (splashManager.IsSplashFormVisible)
+                {
+                    Thread.Sleep(1000);
+                    splashManager.CloseWaitForm();
+                }
             }
             finally
             {
@@ -321,6 +326,7 @@ namespace DRARELOR.WayBill
             {
                 // With only the bill code matching, the first option follows autoSave, and the
                 // receiver and sender options are unchecked and disabled.
+                firstCheck.Enabled = true;
                 firstCheck.Checked = autoSaveCheck.Checked;
                 ReceiverCheckEdit.Checked = false;
                 SenderCheckEdit.Checked = false;
@@ -332,6 +338,8 @@ namespace DRARELOR.WayBill
             {
                 // With only the range matching, the reverse happens: receiver and sender follow
                 // autoSave, and the first option is unchecked and disabled.
+                ReceiverCheckEdit.Enabled = true;
+                SenderCheckEdit.Enabled = true;
                 ReceiverCheckEdit.Checked = autoSaveCheck.Checked;
                 SenderCheckEdit.Checked = autoSaveCheck.Checked;
                 firstCheck.Checked = false;
