@@ -51,6 +51,7 @@ namespace DRARELOR.WayBill
             if (RequiredBillCount < 0)
             {
                 RequiredBillCount = 0;
+                ReadyLabel.Enabled = false;
                 return;
             }
             // After the decrement this targets the bill one above the new count. For example, a

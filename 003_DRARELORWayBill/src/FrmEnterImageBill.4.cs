@@ -49,6 +49,7 @@ namespace DRARELOR.WayBill
             if (currentIndex < 0)
             {
                 currentIndex = 0;
+                hintLabel.Enabled = false;
                 return;
             }
             // Turns the zero-based index into the one-based row number used for matching and the
