@@ -50,7 +50,10 @@ namespace DRARELOR.WayBill
 
 				using (var ImageStream = HttpHelpers.CreateGetHttpResponse(pngurl, 5, null, cColl).GetResponseStream())
 				{
-					AttImage = Image.FromStream(ImageStream);
+					using (var streamImage = Image.FromStream(ImageStream))
+					{
+						AttImage = new Bitmap(streamImage);
+					}
 				}
 
 				if (AttImage != null)
@@ -139,7 +142,7 @@ namespace DRARELOR.WayBill
 					}
 					if (subCodes.Length > 0)
 					{
-						Iw59BUOP7D.Text = subCodes.Length.ToString(CultureInfo.InvariantCulture);
+						Iw59BUOP7D.Text = subCodes.Count(c => c == '/').ToString(CultureInfo.InvariantCulture);
 						subCodes = subCodes.Substring(0, subCodes.Length - 1);
 						Iw59BUOP7D.Tag = subCodes;
 						Iw59BUOP7D.ToolTip = subCodes.Replace("/", "\r\n");

@@ -54,10 +54,12 @@ namespace DRARELOR.WayBill
                 string data_digest = ComputeSha1Hash(URLParam);
                 string runUrl = "http://images.example/GetPicBySign?appid=YOUR_APP_ID&data_digest=" + data_digest + "&data=" + URLParam;
                 CookieCollection cookies = new CookieCollection();
-                HttpWebResponse response = RequestHttpGetResponse(runUrl, 5, null, cookies);
-                Stream stream = response.GetResponseStream();
-                img = Image.FromStream(stream);
-                stream.Close();
+                using (HttpWebResponse response = RequestHttpGetResponse(runUrl, 5, null, cookies))
+                using (Stream stream = response.GetResponseStream())
+                using (Image streamImage = Image.FromStream(stream))
+                {
+                    img = new Bitmap(streamImage);
+                }
 
                 if (img != null)
                 {
