@@ -41,9 +41,9 @@ namespace DRARELOR.WayBill
             }
             // TimeSpan.Days drops the partial day, so the limit is about seven whole days.
             // Example: sent day 3 at 00:00 and checked day 10 at 18:00 gives 7 days 18 hours, Days
-            // = 7, which passes. A future date gives a negative span and also passes.
+            // = 7, which passes. A date later than today is rejected.
             var betweenDays = DateTime.Now - valueDate;
-            if (betweenDays.Days > 7)
+            if (betweenDays.Days > 7 || valueDate.Date > DateTime.Now.Date)
             {
                 MessageBox.Show("寄件日期必须为七天之内，请重新填写", AppMessage.MSG0000);
                 return false;
@@ -199,6 +199,12 @@ namespace DRARELOR.WayBill
                 return false;
             }
             var receiverAreaSplit = this.LookUpReceiverRegion.Text.Split('-');
+            if (receiverAreaSplit.Length != 3)
+            {
+                TooltipHelper.ShowTip(this.LookUpReceiverRegion, null, "收件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                LookUpReceiverRegion.Focus();
+                return false;
+            }
             // The receiver region is split the same way as the sender's. The result of
             // CheckReceiverArea is not used to reject the form.
             CheckReceiverArea(receiverAreaSplit[0], receiverAreaSplit[1], receiverAreaSplit[2]);
@@ -217,8 +223,14 @@ namespace DRARELOR.WayBill
                 return true;
             }
             decimal maxInsuredValue = 0;
-            // Convert.ToDecimal throws on non-numeric text instead of returning false.
-            decimal insuredValue = Convert.ToDecimal(this.ReceiverPhone.Text.Trim());
+            // Non-numeric text is rejected with a message.
+            decimal insuredValue;
+            if (!decimal.TryParse(this.ReceiverPhone.Text.Trim(), out insuredValue))
+            {
+                MessageBox.Show("保价金额必须为数字，请重新填写", AppMessage.MSG0000);
+                ReceiverPhone.Focus();
+                return false;
+            }
             // IsStoreBillCode fills maxInsuredValue with the bill's ceiling. It stays 0 when the
             // bill does not qualify.
             if (!CommonValidate.IsStoreBillCode(this.BillNo.Text.Trim(), ref maxInsuredValue))//运单号与保价单号是否符合规则
