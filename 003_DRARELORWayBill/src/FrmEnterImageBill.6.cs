@@ -62,7 +62,7 @@ namespace DRARELOR.WayBill
             // TimeSpan.Days counts whole days only. A send date 7 days and 20 hours back gives 7
             // and passes, while 8 full days gives 8 and is rejected.
             TimeSpan span = SubtractDates(GetNow(), sendDate);
-            if (span.Days > 7)
+            if (span.Days > 7 || sendDate.Date > GetNow().Date)
             {
                 ShowMessage("寄件日期必须为七天之内，请重新填写", AppMessage.MSG0000);
                 return false;
@@ -234,6 +234,12 @@ namespace DRARELOR.WayBill
             // The receive region is split on '-' and its first three parts are passed to
             // GetToPayDate, so this line expects the text to hold at least three segments.
             string[] receiveRegions = (string[])SplitText(GetControlText(receiveRegionLookup), new char[] { '-' });
+            if (receiveRegions.Length < 3)
+            {
+                TooltipHelper.ShowTip(receiveRegionLookup, null, "收件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                FocusControl(receiveRegionLookup);
+                return false;
+            }
             GetToPayDate(receiveRegions[0], receiveRegions[1], receiveRegions[2]);
 
             // 回单号
@@ -251,7 +257,14 @@ namespace DRARELOR.WayBill
             if (IsControlEnabled(amountEdit) && IsDifferentString(TrimText(GetControlText(amountEdit)), "0"))
             {
                 decimal maxAmount = 0m;
-                decimal amount = ConvertToDecimal(TrimText(GetControlText(amountEdit)));
+                // Text that is not a number is refused with a message.
+                decimal amount;
+                if (!decimal.TryParse((string)TrimText(GetControlText(amountEdit)), out amount))
+                {
+                    ShowMessage("保价金额必须为数字，请重新填写", AppMessage.MSG0000);
+                    FocusControl(amountEdit);
+                    return false;
+                }
                 // IsStoreBillCode decides whether this bill number allows an insured amount and
                 // writes its limit into maxAmount by ref. maxAmount starts at zero before the
                 // call.

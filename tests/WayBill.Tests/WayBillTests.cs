@@ -535,6 +535,30 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>Image-bill entry: a 收件区域 typed without its city and district is refused by the check, as a 寄件区域 is.</summary>
+        [Fact]
+        public void ImageBillWithAShortReceiverAreaIsRefused()
+        {
+            BaseSystemInfo.UserInfo.Signature = DotNet.Business.ServiceUtil.Sign(BaseSystemInfo.UserInfo);
+            using (var form = new FrmEnterImageBill())
+            {
+                Click(form, "OnFormLoad");
+                System.Windows.Forms.Control C(string n) => (System.Windows.Forms.Control)Field(form, n);
+                C("billCodeEdit").Text = "790000000031";
+                C("sendDateEdit").Text = DateTime.Now.ToString("yyyy-MM-dd");
+                C("senderNameEdit").Text = "张三";
+                C("billCodeEdit2").Text = "13800000000";
+                C("areaLookUpEdit").Text = "上海-上海市-徐汇区";
+                C("addressEdit").Text = "漕溪路100号";
+                C("senderPhoneEdit").Text = "李四";
+                C("billCodeRangeEdit").Text = "13900000000";
+                C("receiveRegionLookup").Text = "北京";
+                C("loadDestinationEdit").Text = "中关村大街1号";
+                C("goodsNameCombo").Text = "文件";
+                Assert.False((bool)form.GetType().GetMethod("ValidateBillForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null));
+            }
+        }
+
         /// <summary>Image-bill entry: the 收件员 picked on one bill is not stored with the next bill, saved with 收件员 empty.</summary>
         [Fact]
         public void ImageBillSavedWithNoCourierAfterAPickedOneHasNoCourierCode()
