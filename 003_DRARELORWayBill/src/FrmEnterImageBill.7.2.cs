@@ -170,10 +170,10 @@ namespace DRARELOR.WayBill
                     }
                     else //更新运单信息
                     {
-                        // When sub-parcels exist, their update result replaces the bill and
-                        // message result instead of being combined with it.
+                        // When sub-parcels exist, their update result is combined with the bill
+                        // and message result.
                         result = CommonValidate.UpdateLocalBill(entity) && CommonValidate.UpdateBillMessage(msg);
-                        if (list.Any()) result = CommonValidate.UpdateSubBill(list);//修改子单信息
+                        if (list.Any()) result = CommonValidate.UpdateSubBill(list) && result;//修改子单信息
                     }
                 }
                 if (result)
