@@ -57,7 +57,7 @@ namespace DRARELOR.WayBill
             string[] receiveAreas = (string[])SplitText(TrimText(GetControlText(receiveRegionLookup)), new char[] { '-' });
 
             DRARELOR_BILLEntityExtend bill = new DRARELOR_BILLEntityExtend();
-            SetBillCode(bill, SanitizeForSql(GetControlText(billCodeEdit)));
+            SetBillCode(bill, SanitizeForSql(TrimText(GetControlText(billCodeEdit))));
             SetSendDate(bill, ParseDateTime(TrimText(GetControlText(sendDateEdit))));
             SetSendSite(bill, GetCompanyName(GetCurrentUser()));
             SetSendSiteId(bill, ConvertToDecimal(GetCompanyId(GetCurrentUser())));
@@ -166,12 +166,12 @@ namespace DRARELOR.WayBill
                     if (existsLocal)
                     {
                         // The && operator skips the message update when the bill update fails.
-                        // When sub-bills exist, the sub-bill update result replaces the earlier
-                        // success value.
+                        // When sub-bills exist, the sub-bill update result is combined with the
+                        // earlier success value.
                         succeeded = UpdateBillRecord(bill) && UpdateBillMessageRecord(billMessage);
                         if (subBills.Any())
                         {
-                            succeeded = CommonValidate.UpdateSubBill(subBills);
+                            succeeded = succeeded && CommonValidate.UpdateSubBill(subBills);
                         }
                     }
                     else

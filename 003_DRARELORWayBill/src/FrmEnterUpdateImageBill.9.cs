@@ -65,7 +65,7 @@ namespace DRARELOR.WayBill
             strArray2 = this.DestinationLookUp.Text.Trim().Split(new char[] { '-' });
 
             DRARELOR_BILLEntityExtend bille = new DRARELOR_BILLEntityExtend();
-            bille.BILL_CODE = (string)ToSqlSafeText(this.billNoEdit.Text);
+            bille.BILL_CODE = (string)ToSqlSafeText(this.billNoEdit.Text.Trim());
             // DateTime.Parse uses the current culture and throws on text it cannot read.
             bille.SEND_DATE = DateTime.Parse(this.BillDate.Text.Trim());
             // The sending site is always the logged-in user's company, not a value taken from the
@@ -225,11 +225,11 @@ namespace DRARELOR.WayBill
                                 }
                             }
                         }
-                        // When sub-bills exist, result is replaced by the sub-bill update's
-                        // outcome, so the success check after the branches sees only that value.
+                        // When sub-bills exist, the sub-bill update's outcome is combined with
+                        // result, so the success check after the branches sees both.
                         if (subBill.Any())
                         {
-                            result = CommonValidate.UpdateSubBill(subBill);
+                            result = result && CommonValidate.UpdateSubBill(subBill);
                         }
                     }
                     else
@@ -263,7 +263,7 @@ namespace DRARELOR.WayBill
                     }
                     if (subBill.Any())
                     {
-                        result = CommonValidate.UpdateSubBill(subBill);
+                        result = result && CommonValidate.UpdateSubBill(subBill);
                     }
                 }
                 else
