@@ -114,7 +114,7 @@ namespace DRARELOR.WayBill
                     // This branch runs when every row has been entered.
                     if (unlockContent.Length != 0 && lockContent.Length == 0)
                     {
-                        DataTable lockTable = (DataTable)GetLocalBillByCodes(lockContent);
+                        DataTable lockTable = (DataTable)GetLocalBillByCodes(unlockContent);
                         if (GetCollectionCount(GetTableRows(lockTable)) > 0)
                         {
                             List<DRARELOR_BILLEntityExtend> faileData = new List<DRARELOR_BILLEntityExtend>();
@@ -151,8 +151,12 @@ namespace DRARELOR.WayBill
                         }
                     }
                 }
-                // The table is dropped on every path that gets this far, including after a
-                // cancelled close.
+                // A cancelled close keeps the form's table and open state; otherwise the table
+                // is dropped.
+                if (e.Cancel)
+                {
+                    return;
+                }
                 billTable = null;
             }
             IsOpen = false;

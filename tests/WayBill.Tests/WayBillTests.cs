@@ -619,6 +619,30 @@ namespace WayBill.Tests
             finally { BaseSystemInfo.UserInfo = me; }
         }
 
+        /// <summary>Image-bill entry: 关闭 with one of three handed-out bills entered, answered No (upload and close?), leaves the
+        /// form open with its bills to go on with.</summary>
+        [Fact]
+        public void ImageBillCloseAnsweredNoKeepsTheBills()
+        {
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var bills = new DataTable();
+            bills.Columns.Add("RN"); bills.Columns.Add("BILL_CODE");
+            bills.Rows.Add("1", "790000000021"); bills.Rows.Add("2", "790000000022"); bills.Rows.Add("3", "790000000023");
+            using (var form = new FrmEnterImageBill())
+            using (new Scan.Tests.MessageBoxes(System.Windows.Forms.DialogResult.No))
+            {
+                typeof(FrmEnterImageBill).GetField("billTable", flags).SetValue(null, bills);
+                typeof(FrmEnterImageBill).GetField("currentIndex", flags).SetValue(null, 1); // row 1 saved, as 保存 leaves it
+                ((System.Windows.Forms.Control)Field(form, "enteredCountLabel")).Text = "1";
+                ((System.Windows.Forms.Control)Field(form, "imageDateLabel")).Text = "2";
+                var closing = new System.Windows.Forms.FormClosingEventArgs(System.Windows.Forms.CloseReason.UserClosing, false);
+                typeof(FrmEnterImageBill).GetMethod("HandleFormClosing", flags).Invoke(form, new object[] { form, closing });
+                Assert.True(closing.Cancel);
+                Assert.Same(bills, typeof(FrmEnterImageBill).GetField("billTable", flags).GetValue(null));
+                typeof(FrmEnterImageBill).GetField("billTable", flags).SetValue(null, null);
+            }
+        }
+
         /// <summary>A key in 物品类型 (a combo box) reaches the form's shortcuts once: F2 (提交) before any query asks once.</summary>
         [Fact]
         public void KeyInTheGoodsComboReachesTheShortcutsOnce()
