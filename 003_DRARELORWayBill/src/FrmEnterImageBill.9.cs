@@ -78,7 +78,10 @@ namespace DRARELOR.WayBill
         private void OpenFeedBack(object sender, EventArgs e)
         {
             // Shown modally, so this form waits until the feedback window is closed.
-            new FrmFeedBack().ShowDialog();
+            using (FrmFeedBack frmFeedBack = new FrmFeedBack())
+            {
+                frmFeedBack.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -322,6 +325,7 @@ namespace DRARELOR.WayBill
                 billSearchButtonEdit.Tag = null;
                 billSearchButtonEdit.ToolTip = string.Empty;
             }
+            c.Dispose();
             billSearchButtonEdit.SelectionStart = billSearchButtonEdit.Text.Length + 10;
             billSearchButtonEdit.SelectionLength = 0;
             billSearchButtonEdit.ScrollToCaret();
