@@ -218,6 +218,7 @@ namespace DRARELOR.WayBill
 				{
 					ShowInfoMessage("当前用户数据被篡改、拒绝任何操作、紧急情况拨打电话010-5555 0100。", AppMessage.MSG0000);
 					this.Close();
+					return;
 				}
 				// MaxValue is set to the moment of loading, so neither range edit accepts a time
 				// after the form opened.
