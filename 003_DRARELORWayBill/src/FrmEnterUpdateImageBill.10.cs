@@ -301,27 +301,33 @@ namespace DRARELOR.WayBill
                         // Failed validation also cancels the close.
                         e.Cancel = true;
                     }
-                    // BillTable is set to null on every branch in this block, including the
-                    // branches that cancel the close.
-                    BillTable = null;
+                    // BillTable is set to null only when the close goes ahead.
+                    if (!e.Cancel)
+                    {
+                        BillTable = null;
+                    }
                 }
-                // These resets run whenever the user confirmed the exit, even if the close was
-                // cancelled later.
-                IsOpen = false;
-                ActiveForm = null;
-                currentIndex = 0;
+                // These resets run only when the close goes ahead.
+                if (!e.Cancel)
+                {
+                    IsOpen = false;
+                    ActiveForm = null;
+                    currentIndex = 0;
+                }
                 // The wait form is closed only if one of the branches above showed it.
                 if (splashManager != null && splashManager.IsSplashFormVisible)
                 {
                     splashManager.CloseWaitForm();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogException(ex);
+                MessageBoxEx.Show("关闭窗体错误", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
             {
-                // Exceptions are swallowed, and DialogResult is set to OK on every path, including
+                // Exceptions are logged and shown, and DialogResult is set to OK on every path, including
                 // a cancelled close.
                 this.DialogResult = DialogResult.OK;
             }

@@ -132,6 +132,24 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>关闭 with the only bill reached but not filled in is refused (请输入寄件日期), and the review keeps its bill.</summary>
+        [Fact]
+        public void RefusedCloseKeepsTheBillUnderReview()
+        {
+            var flags = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var form = Form())
+            using (var boxes = new MessageBoxes(DialogResult.Yes)) // 确认退出窗体吗？
+            {
+                object bills = typeof(FrmEnterUpdateImageBill).GetField("BillTable", flags).GetValue(null);
+                typeof(FrmEnterUpdateImageBill).GetField("currentIndex", flags).SetValue(null, 1);
+                var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                typeof(FrmEnterUpdateImageBill).GetMethod("HandleFormClosing", flags).Invoke(form, new object[] { form, closing });
+                Assert.True(closing.Cancel);
+                Assert.Same(bills, typeof(FrmEnterUpdateImageBill).GetField("BillTable", flags).GetValue(null));
+                Assert.Equal(1, typeof(FrmEnterUpdateImageBill).GetField("currentIndex", flags).GetValue(null));
+            }
+        }
+
         /// <summary>查询 hands out the stand-in's image bill (its picture can't come from the signed picture address: 图片加载失败); 提交 then refuses with nothing entered; the paging labels step, the track bar zooms and a double click turns the picture.</summary>
         [Fact]
         public void QueryHandsOutImageBillsSubmitRefusesEmptyAndLabelsPage()
