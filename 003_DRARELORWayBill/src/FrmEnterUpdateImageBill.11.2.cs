@@ -301,7 +301,10 @@ namespace DRARELOR.WayBill
         private void ShowFeedback(object sender, EventArgs e)
         {
             // The dialog is modal, so this form waits until the feedback form closes.
-            new FrmFeedBack().ShowDialog();
+            using (var frmFeedBack = new FrmFeedBack())
+            {
+                frmFeedBack.ShowDialog();
+            }
         }
 
         private void CenterPreviewImage(object sender, EventArgs e)

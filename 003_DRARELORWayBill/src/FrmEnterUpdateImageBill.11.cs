@@ -154,6 +154,7 @@ namespace DRARELOR.WayBill
         {
             FrmFeedBack form = new FrmFeedBack();
             ShowDialogForm2(form);
+            form.Dispose();
         }
 
         private void OnSenderNameKeyUp(object sender, KeyEventArgs e)
