@@ -37,6 +37,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void OnQueryClick(object sender, EventArgs e)
         {
+            DataTable dtBill = null;
             try
             {
                 // Two fixed company codes are refused before any input is checked, so those users
@@ -107,7 +108,7 @@ namespace DRARELOR.WayBill
 
                 // Resets the position to the first row before the new result replaces BillTable.
                 currentIndex = 0;
-                DataTable dtBill = CommonValidate.GetBillByConditionsWithLock(ParseInt(payTypeCombo.Text), startTime, endTime, false);
+                dtBill = CommonValidate.GetBillByConditionsWithLock(ParseInt(payTypeCombo.Text), startTime, endTime, false);
                 if (dtBill != null && dtBill.Rows.Count > 0)
                 {
                     splashManager.SetWaitFormDescription(string.Format("查询到{0}条记录", dtBill.Rows.Count));
@@ -164,10 +165,20 @@ namespace DRARELOR.WayBill
                 // UI thread for that time.
                 System.Threading.Thread.Sleep(1000);
             }
-            catch (Exception)
+            catch (Exception exception)
             {
-                // Any exception during the query or loading shows the same message as an image
-                // failure. The finally block still runs and restores the button and the wait form.
+                // Any exception during the query or loading is logged, releases a fetched batch
+                // and shows the same message as an image failure. The finally block still runs
+                // and restores the button and the wait form.
+                LogException(exception);
+                if (dtBill != null && dtBill.Rows.Count > 0)
+                {
+                    NextPageLabel.Enabled = false;
+                    NextLabel.Enabled = false;
+                    this.UpdateCountLabels("0", "0", "0", "0");
+                    BillTable = null;
+                    CommonValidate.LockOrUnLockBill(dtBill.Rows.Cast<DataRow>().Select(dataRow => dataRow[DRARELOR.WayBill.Model.DRARELOR_BILL_MESSAGEEntity.FieldBILL_CODE].ToString()).ToArray(), false);
+                }
                 MessageBox.Show(@"图片加载失败，请重新查询", DotNet.Utilities.AppMessage.MSG0000,
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
