@@ -160,7 +160,14 @@ namespace DRARELOR.WayBill
         {
             var crs = new List<string>(selectedIds);
             int in1;
-            DataTable dtb = DRARELOR.WayBill.Utilities.SignBill.IsSignBill(selectedIds.Skip(0).Take(100).ToList(), out in1);
+            // The codes are asked a hundred at a time, and the signed-for codes of every batch are gathered.
+            DataTable dtb = null;
+            for (int start = 0; start < selectedIds.Length; start += 100)
+            {
+                DataTable part = DRARELOR.WayBill.Utilities.SignBill.IsSignBill(selectedIds.Skip(start).Take(100).ToList(), out in1);
+                if (part == null) continue;
+                if (dtb == null) dtb = part; else dtb.Merge(part);
+            }
             if (dtb != null && dtb.Rows.Count > 0)
             {
                 foreach (DataRow dr in dtb.Rows)

@@ -130,9 +130,9 @@ namespace DRARELOR.WayBill
                     // image.
                     if (picturePreview.Image != null)
                     {
-                        // With 25 rows this sets both counters to 0 and the progress label to
+                        // With 25 rows this shows 0 entered, 25 remaining and the progress label
                         // "1/25".
-                        this.UpdateCountLabels("0", "0", dtBill.Rows.Count.ToString(CultureInfo.InvariantCulture), "1");
+                        this.UpdateCountLabels("0", dtBill.Rows.Count.ToString(CultureInfo.InvariantCulture), dtBill.Rows.Count.ToString(CultureInfo.InvariantCulture), "1");
                         NameEdit.Focus();
                         InitAreaLookups();
                     }

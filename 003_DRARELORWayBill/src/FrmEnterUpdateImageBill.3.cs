@@ -84,8 +84,24 @@ namespace DRARELOR.WayBill
 					int num = 0;
 					// num is filled by IsSignBill and is not read afterwards; the returned table
 					// lists the codes that are already signed for.
-					DataTable dataTable = DRARELOR.WayBill.Utilities.SignBill.IsSignBill((from x in source.Skip(0).Take(100)
-					select x).ToList<string>(), out num);
+					DataTable dataTable = null;
+					for (int start = 0; start < source.Length; start += 100)
+					{
+						DataTable part = DRARELOR.WayBill.Utilities.SignBill.IsSignBill((from x in source.Skip(start).Take(100)
+						select x).ToList<string>(), out num);
+						if (part == null)
+						{
+							continue;
+						}
+						if (dataTable == null)
+						{
+							dataTable = part;
+						}
+						else
+						{
+							dataTable.Merge(part);
+						}
+					}
 					List<string> list3 = new List<string>(source);
 					if (dataTable != null && GetCollectionCount(GetRows(dataTable)) > 0)
 					{
@@ -120,6 +136,7 @@ namespace DRARELOR.WayBill
 					// With no checked codes there is nothing to load or upload.
 					if (source.Length == 0)
 					{
+						CloseWaitDialog(this.splashManager);
 						return;
 					}
 					// The local rows for every checked code are loaded, and only rows whose
@@ -306,7 +323,7 @@ namespace DRARELOR.WayBill
 							{
 								SetControlEnabled(NextPageLabel, false);
 								FrmEnterUpdateImageBill.currentIndex = 0;
-								this.UpdateCountLabels("0", "0", GetCollectionCount(GetRows(dataTable3)).ToString(GetInvariantCulture()), "1");
+								this.UpdateCountLabels("0", GetCollectionCount(GetRows(dataTable3)).ToString(GetInvariantCulture()), GetCollectionCount(GetRows(dataTable3)).ToString(GetInvariantCulture()), "1");
 								FocusControl(NameEdit);
 							}
 							return;
