@@ -116,6 +116,7 @@ namespace DRARELOR.WayBill
             }
             else if (contactMatched)
             {
+                checkAll.Enabled = true;
                 checkAll.Checked = masterCheck.Checked;
                 ConfirmCheck.Checked = false;
                 PrintCheck.Checked = false;
@@ -124,6 +125,8 @@ namespace DRARELOR.WayBill
             }
             else if (secondMatched)
             {
+                ConfirmCheck.Enabled = true;
+                PrintCheck.Enabled = true;
                 ConfirmCheck.Checked = masterCheck.Checked;
                 PrintCheck.Checked = masterCheck.Checked;
                 checkAll.Checked = false;

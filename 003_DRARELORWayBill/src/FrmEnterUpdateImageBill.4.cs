@@ -131,6 +131,7 @@ namespace DRARELOR.WayBill {
 			// With only the phone matching, SMS follows MasterCheck while confirm and allow-update
 			// are cleared and disabled.
 			if (phoneMatched) {
+				SetControlEnabled(SmsCheck, true);
 				SetCheckBoxChecked(SmsCheck, IsCheckBoxChecked(MasterCheck));
 				SetCheckBoxChecked(ConfirmCheck, false);
 				SetCheckBoxChecked(AllowUpdateCheck, false);
@@ -141,6 +142,8 @@ namespace DRARELOR.WayBill {
 			// With only the receiver matching, the reverse happens; when neither matches nothing
 			// changes.
 			if (receiverMatched) {
+				SetControlEnabled(ConfirmCheck, true);
+				SetControlEnabled(AllowUpdateCheck, true);
 				SetCheckBoxChecked(ConfirmCheck, IsCheckBoxChecked(MasterCheck));
 				SetCheckBoxChecked(AllowUpdateCheck, IsCheckBoxChecked(MasterCheck));
 				SetCheckBoxChecked(SmsCheck, false);
