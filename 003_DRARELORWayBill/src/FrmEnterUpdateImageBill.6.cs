@@ -50,12 +50,14 @@ namespace DRARELOR.WayBill
                 // query, so data must not change between signing and sending.
                 string str = "http://fs.example/GetPicBySign?appid=YOUR_APP_ID&data_digest=" + sign + "&data=" + data;
                 CookieCollection cookies = new CookieCollection();
-                var responseResult = DotNet.Utilities.CommonHttp.HttpGet(str, 5, null, cookies);
-                Stream stream = responseResult.GetResponseStream();
+                using (var responseResult = DotNet.Utilities.CommonHttp.HttpGet(str, 5, null, cookies))
+                using (Stream stream = responseResult.GetResponseStream())
                 // The whole response body is read as an image; a body that is not a picture throws
                 // and lands in the catch below, leaving the form fields untouched.
-                image = Image.FromStream(stream);
-                stream.Close();
+                using (Image streamImage = Image.FromStream(stream))
+                {
+                    image = new Bitmap(streamImage);
+                }
 
                 if (image != null)
                 {
@@ -167,7 +169,7 @@ namespace DRARELOR.WayBill
                     }
                     if (subCode.Length > 0)
                     {
-                        this.deleteEdit.Text = subCode.Length.ToString(CultureInfo.InvariantCulture);
+                        this.deleteEdit.Text = (subCode.Split('/').Length - 1).ToString(CultureInfo.InvariantCulture);
                         // The trailing "/" is cut, e.g. rows A1 and A2 give "A1/A2/" then "A1/A2";
                         // Tag keeps that string and the tooltip shows one code per line.
                         subCode = subCode.Substring(0, subCode.Length - 1);
