@@ -243,10 +243,10 @@ namespace DRARELOR.WayBill
 
             string billCode = billCodeEdit.Text.Trim();
             // No 3-part format check is made on the receiving area, unlike the sending area. Text
-            // with fewer than two '-' makes the index read throw. The result of CheckReceiveArea
+            // with fewer than two '-' skips the area check. The result of CheckReceiveArea
             // is ignored, so it cannot block the save.
             string[] arrReceArea = ServiceTypeLookUp.Text.Split('-');
-            CheckReceiveArea(arrReceArea[0], arrReceArea[1], arrReceArea[2]);
+            if (arrReceArea.Length >= 3) CheckReceiveArea(arrReceArea[0], arrReceArea[1], arrReceArea[2]);
 
             #region 验证代收货款、到付款（只能录入一个且到付款不能大于5000元）
             // Electronic bills may carry a pay-on-arrival amount or a cash-on-delivery amount,
@@ -270,9 +270,9 @@ namespace DRARELOR.WayBill
                         CodAmountEdit.SelectAll();
                         return false;
                     }
-                    // The "< 0" part can never be true once "> 0" holds. In effect this limits
-                    // pay-on-arrival to at most 5000, so 5000 passes and 5000.01 fails.
-                    if (dbConvPayment > 0 && paymentDouble == 0 && (dbConvPayment < 0 || dbConvPayment > 5000))
+                    // With no collection amount, pay-on-arrival must lie within 0-5000, so 5000
+                    // passes and 5000.01 or a negative amount fails.
+                    if (paymentDouble == 0 && (dbConvPayment < 0 || dbConvPayment > 5000))
                     {
                         TooltipHelper.ShowTip(CodAmountEdit, null, "电子面单到付金额只能录入0-5000元，请重新填写");
                         CodAmountEdit.Focus();
@@ -307,7 +307,8 @@ namespace DRARELOR.WayBill
                     goodsPaymentEdit.SelectAll();
                     return false;
                 }
-                if (Convert.ToDouble(goodsPaymentEdit.Text.Trim()) < 1)
+                double codPayment = 0;
+                if (!double.TryParse(goodsPaymentEdit.Text.Trim(), out codPayment) || codPayment < 1)
                 {
                     TooltipHelper.ShowTip(goodsPaymentEdit, null, "代收面单代收金额不能小于1，请重新输入");
                     goodsPaymentEdit.Text = string.Empty;
@@ -376,9 +377,9 @@ namespace DRARELOR.WayBill
                             CodAmountEdit.SelectAll();
                             return false;
                         }
-                        // Negative amounts are not rejected here. Only zero and values above the
-                        // ceiling fail, for example 5000.5.
-                        if (ConvPayment > maxConvPayment)
+                        // Negative amounts and values above the ceiling fail here, for example
+                        // -1 or 5000.5.
+                        if (ConvPayment < 0 || ConvPayment > maxConvPayment)
                         {
                             TooltipHelper.ShowTip(CodAmountEdit, null, string.Format("到付款输入有误，必须大于0，小于等于{0}", maxConvPayment));
                             CodAmountEdit.Focus();
@@ -434,9 +435,8 @@ namespace DRARELOR.WayBill
                     return false;
                 }
                 decimal weight = 0;
-                // A weight that cannot be parsed slips past this check. Only a weight that parses
-                // to exactly 0 is rejected.
-                if (decimal.TryParse(FreightEdit.Text.Trim(), out weight) && weight == 0)
+                // A weight that cannot be parsed, or that parses to exactly 0, is rejected.
+                if (!decimal.TryParse(FreightEdit.Text.Trim(), out weight) || weight == 0)
                 {
                     TooltipHelper.ShowTip(FreightEdit, null, "保价单号重量必填，不能等于0");
                     FreightEdit.Focus();
@@ -475,9 +475,10 @@ namespace DRARELOR.WayBill
 
             #region 收件区域是否允许代收货款
             // Underscores are stripped first, likely left over from a mask editor's placeholders.
-            // Text that is still non-numeric makes Convert.ToDecimal throw.
+            // Text that is still non-numeric counts as zero.
             string goodsPayment = goodsPaymentEdit.Text.Trim().Replace("_", string.Empty);
-            decimal payMoney = string.IsNullOrEmpty(goodsPayment) ? decimal.Zero : Convert.ToDecimal(goodsPayment);
+            decimal payMoney = decimal.Zero;
+            decimal.TryParse(goodsPayment, out payMoney);
             if (payMoney > decimal.Zero)
             {
                 string areaFlag = GetAreaCodFlag(ServiceTypeLookUp.Properties.DataSource as DataTable, ServiceTypeLookUp.Text);
