@@ -60,9 +60,9 @@ namespace DRARELOR.WayBill
                 return false;
             }
             // TimeSpan.Days keeps only whole days, so a date 7 days and 20 hours back has Days
-            // equal to 7 and passes, while one 8 days back fails.
+            // equal to 7 and passes, while one 8 days back fails, as does a date after today.
             TimeSpan span = DateTime.Now - billDate;
-            if (span.Days > 7)
+            if (span.Days > 7 || billDate.Date > DateTime.Now.Date)
             {
                 ShowMessageBox("寄件日期必须为七天之内，请重新填写", AppMessage.MSG0000);
                 return false;
@@ -239,6 +239,12 @@ namespace DRARELOR.WayBill
             // must contain at least three parts; only emptiness was checked above.
             string billCode = this.billNoEdit.Text.Trim();
             string[] addressSd = this.DestinationLookUp.Text.Split('-');
+            if (addressSd.Length < 3)
+            {
+                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.DestinationLookUp, null, "收件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
+                this.DestinationLookUp.Focus();
+                return false;
+            }
             // GetToPaymentDate receives the destination province, city and district, and runs
             // before any amount checks.
             GetToPaymentDate(addressSd[0], addressSd[1], addressSd[2]);
@@ -263,9 +269,9 @@ namespace DRARELOR.WayBill
                         this.paymentAmountEdit.SelectAll();
                         return false;
                     }
-                    // For example, a pay-on-arrival amount of 6000 with no collection amount fails
-                    // here, while 5000 passes.
-                    if (toPaymentValue > 5000d && goodsPaymentValue == 0d)
+                    // For example, a pay-on-arrival amount of 6000 or -1 with no collection amount
+                    // fails here, while 5000 passes.
+                    if ((toPaymentValue < 0d || toPaymentValue > 5000d) && goodsPaymentValue == 0d)
                     {
                         DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.paymentAmountEdit, null, "电子面单到付金额只能录入0-5000元，请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
                         this.paymentAmountEdit.Focus();
@@ -301,9 +307,10 @@ namespace DRARELOR.WayBill
                     this.collectOnDeliveryEdit.SelectAll();
                     return false;
                 }
-                // ConvertToDouble is applied to the trimmed text, and any result below 1 rejects
-                // the amount and clears the editor.
-                if (ConvertToDouble(this.collectOnDeliveryEdit.Text.Trim()) < 1d)
+                // Trimmed text that is not a number, or any value below 1, rejects the amount and
+                // clears the editor.
+                double collectValue;
+                if (!double.TryParse(this.collectOnDeliveryEdit.Text.Trim(), out collectValue) || collectValue < 1d)
                 {
                     DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.collectOnDeliveryEdit, null, "代收面单代收金额不能小于1，请重新输入", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
                     this.collectOnDeliveryEdit.Text = string.Empty;
@@ -373,9 +380,9 @@ namespace DRARELOR.WayBill
                         this.paymentAmountEdit.SelectAll();
                         return false;
                     }
-                    // For example, 5000 passes and 5000.01 fails. The test is strictly greater
-                    // than, so the limit itself is allowed.
-                    if (toPaymentMoney > maxToPayment)
+                    // For example, 5000 passes and 5000.01 or -1 fails. The test is strictly
+                    // greater than, so the limit itself is allowed.
+                    if (toPaymentMoney < 0d || toPaymentMoney > maxToPayment)
                     {
                         DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.paymentAmountEdit, null, string.Format("到付款输入有误，必须大于0，小于等于{0}", maxToPayment), ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
                         this.paymentAmountEdit.Focus();
@@ -420,8 +427,8 @@ namespace DRARELOR.WayBill
                     return false;
                 }
                 decimal weight = decimal.Zero;
-                // A weight is rejected here only when it parses as exactly zero.
-                if (decimal.TryParse(this.amountEdit.Text.Trim(), out weight) && weight == decimal.Zero)
+                // A weight that does not parse, or parses as exactly zero, is rejected here.
+                if (!decimal.TryParse(this.amountEdit.Text.Trim(), out weight) || weight == decimal.Zero)
                 {
                     DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.amountEdit, null, "保价单号重量必填，不能等于0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
                     this.amountEdit.Focus();
