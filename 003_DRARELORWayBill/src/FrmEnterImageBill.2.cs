@@ -125,6 +125,7 @@ namespace DRARELOR.WayBill
             var form = new FrmCustomer();
             if (form.ShowDialog() != DialogResult.OK)
             {
+                form.Dispose();
                 return DialogResult.Cancel;
             }
             customerCodeEdit.Text = form.SelectedObject.Name;
@@ -148,6 +149,7 @@ namespace DRARELOR.WayBill
             // Runs after all sender fields are filled, so the handler sees the selected customer's
             // values.
             HandleEmptyEvent(this, null);
+            form.Dispose();
             return DialogResult.OK;
         }
 

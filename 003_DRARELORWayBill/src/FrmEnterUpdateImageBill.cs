@@ -32,12 +32,13 @@ namespace DRARELOR.WayBill
         {
             try
             {
-                // If the signature check fails, Close is called, but the rest of the try block
-                // still runs.
+                // If the signature check fails, Close is called and the rest of the try block
+                // is skipped.
                 if (!VerifyUserSignature(GetCurrentUser()))
                 {
                     ShowInfoMessage("当前用户数据被篡改、拒绝任何操作、紧急情况拨打电话000-0000 0000。", AppMessage.MSG0000);
                     Close();
+                    return;
                 }
                 // Rows already in the checked state come before the unchecked ones, so their count
                 // is also the index of the first unchecked row.
@@ -55,8 +56,11 @@ namespace DRARELOR.WayBill
                 else
                 {
                     // Every row is checked, so the last row is shown. With an empty table
-                    // rows.Length is 0, rows[-1] throws, and the catch below logs it.
-                    LoadBillDetails(rows[rows.Length - 1], true);
+                    // no row is shown.
+                    if (rows.Length > 0)
+                    {
+                        LoadBillDetails(rows[rows.Length - 1], true);
+                    }
                     currentIndex = rows.Length;
                     UpdateCountLabels(rows.Length.ToString(CultureInfo.InvariantCulture), (BillTable.Rows.Count - rows.Length).ToString(), BillTable.Rows.Count.ToString(), currentIndex.ToString(CultureInfo.InvariantCulture));
                     currentIndex--;
@@ -159,7 +163,10 @@ namespace DRARELOR.WayBill
                     DestinationLookUp.Enter += new System.EventHandler(OnDistrictEnter);
                 }
             }
-            catch (Exception) { }
+            catch (Exception err)
+            {
+                LogException(err);
+            }
         }
 
         /// <summary>
@@ -298,6 +305,7 @@ namespace DRARELOR.WayBill
             // Any result other than OK leaves every sender field unchanged.
             if (frmCustomer.ShowDialog() != DialogResult.OK)
             {
+                frmCustomer.Dispose();
                 return DialogResult.Cancel;
             }
             var customer = GetCustomerEntity(frmCustomer);
@@ -322,6 +330,7 @@ namespace DRARELOR.WayBill
             // After the fields are filled, HandleFormLoad is called with this form and null event
             // arguments.
             HandleFormLoad(this, null);
+            frmCustomer.Dispose();
             return DialogResult.OK;
         }
     }
