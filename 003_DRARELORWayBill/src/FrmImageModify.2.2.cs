@@ -32,60 +32,62 @@ namespace DRARELOR.WayBill
             dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, ConnectionContext.Current.CenterConnectionString);
             DotNet.Business.SQLBuilder builder = new DotNet.Business.SQLBuilder(dbHelper);
             dbHelper.BeginTransaction();
-            this.GetUpdate();
-            string str3 = JsonConvert.SerializeObject(this.PictureData);
-            // Wrapping the single serialized object in brackets turns it into a one-element JSON
-            // array, which the DataTable converter needs; the table then holds one row whose
-            // columns are the record's serialized members.
-            DataTable table = (DataTable)JsonConvert.DeserializeObject(string.Concat("[", str3, "]"), typeof(DataTable));
-            if (table.Rows.Count <= 0)
-            {
-                return;
-            }
-            for (int i = 0; i < table.Rows.Count; i++)
-            {
-                if (flag)
-                {
-                    // Deleting before inserting stops a second row with the same ID from being
-                    // added.
-                    builder.BeginDelete(tableName);
-                    for (int j = 0; j < primaryKey.Length; j++)
-                    {
-                        string key = primaryKey[j];
-                        if (!string.IsNullOrEmpty(key))
-                        {
-                            // Every key is combined with AND, so a row is removed only when all
-                            // key columns match.
-                            builder.SetWhere(key, table.Rows[i][key].ToString(), null, " AND ");
-                        }
-                    }
-                    builder.EndDelete();
-                }
-                builder.BeginInsert(tableName);
-                for (int num2 = 0; num2 < table.Columns.Count; num2++)
-                {
-                    // Every serialized member becomes a column in the insert, so the table needs a
-                    // column for each of them.
-                    builder.SetValue(table.Columns[num2].ColumnName, table.Rows[i][table.Columns[num2].ColumnName], null);
-                }
-                builder.EndInsert();
-            }
+            bool saved = false;
             try
             {
+                this.GetUpdate();
+                string str3 = JsonConvert.SerializeObject(this.PictureData);
+                // Wrapping the single serialized object in brackets turns it into a one-element JSON
+                // array, which the DataTable converter needs; the table then holds one row whose
+                // columns are the record's serialized members.
+                DataTable table = (DataTable)JsonConvert.DeserializeObject(string.Concat("[", str3, "]"), typeof(DataTable));
+                if (table.Rows.Count <= 0)
+                {
+                    return;
+                }
+                for (int i = 0; i < table.Rows.Count; i++)
+                {
+                    if (flag)
+                    {
+                        // Deleting before inserting stops a second row with the same ID from being
+                        // added.
+                        builder.BeginDelete(tableName);
+                        for (int j = 0; j < primaryKey.Length; j++)
+                        {
+                            string key = primaryKey[j];
+                            if (!string.IsNullOrEmpty(key))
+                            {
+                                // Every key is combined with AND, so a row is removed only when all
+                                // key columns match.
+                                builder.SetWhere(key, table.Rows[i][key].ToString(), null, " AND ");
+                            }
+                        }
+                        builder.EndDelete();
+                    }
+                    builder.BeginInsert(tableName);
+                    for (int num2 = 0; num2 < table.Columns.Count; num2++)
+                    {
+                        // Every serialized member becomes a column in the insert, so the table needs a
+                        // column for each of them.
+                        builder.SetValue(table.Columns[num2].ColumnName, table.Rows[i][table.Columns[num2].ColumnName], null);
+                    }
+                    builder.EndInsert();
+                }
                 dbHelper.CommitTransaction();
+                saved = true;
             }
             catch (Exception exception)
             {
-                ExceptionHandler.Throw(MethodBase.GetCurrentMethod(), exception, null);
                 dbHelper.RollbackTransaction();
+                ExceptionHandler.Throw(MethodBase.GetCurrentMethod(), exception, null);
             }
             finally
             {
                 dbHelper.Close();
                 dbHelper.Dispose();
-                // This runs in finally, so the success message and the move to the calling screen
-                // come after a rollback as well.
-                if (XtraMessageBox.Show("修改成功。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
+                // This runs in finally, but the success message and the move to the calling screen
+                // come only after a successful commit.
+                if (saved && XtraMessageBox.Show("修改成功。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
                 {
                     this.CallerForm.GoTo();
                     this.Close();

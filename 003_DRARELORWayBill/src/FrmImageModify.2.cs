@@ -19,45 +19,47 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
+            this.GetUpdate();
             string strTableName = "DRARELOR_BILL_PICTUREDATA";
             string[] strArray = new string[] { "ID" };
             DotNet.Utilities.IDbHelper dbHelper = DotNet.Utilities.DbHelperFactory.GetDbHelper(DotNet.Utilities.CurrentDbType.SQLite, BillPrintHelper.BillPrintConnectionString);
             SQLBuilder sqlBuilder = new DotNet.Business.SQLBuilder(dbHelper);
             dbHelper.BeginTransaction();
-            this.GetUpdate();
-            string tableJson = JsonConvert.SerializeObject(this.HEHJDAcov);
-            DataTable dataTable = (DataTable)JsonConvert.DeserializeObject("[" + tableJson + "]", typeof(DataTable));
-            if (dataTable.Rows.Count <= 0)
-            {
-                return;
-            }
-            if (dataTable == null)
-            {
-                return;
-            }
-            for (int i = 0; i < dataTable.Rows.Count; i++)
-            {
-                sqlBuilder.BeginDelete(strTableName);
-                for (int LoopCounter = 0; LoopCounter < strArray.Length; LoopCounter++)
-                {
-                    string fieldName = strArray[LoopCounter];
-                    if (!string.IsNullOrWhiteSpace(fieldName))
-                    {
-                        sqlBuilder.SetWhere(fieldName, dataTable.Rows[i][fieldName].ToString(), null, " AND ");
-                    }
-                }
-                sqlBuilder.EndDelete();
-                sqlBuilder.BeginInsert(strTableName);
-                for (int j = 0; j < dataTable.Columns.Count; j++)
-                {
-                    string columnName = dataTable.Columns[j].ColumnName;
-                    sqlBuilder.SetValue(columnName, dataTable.Rows[i][columnName], null);
-                }
-                sqlBuilder.EndInsert();
-            }
+            bool saved = false;
             try
             {
+                string tableJson = JsonConvert.SerializeObject(this.HEHJDAcov);
+                DataTable dataTable = (DataTable)JsonConvert.DeserializeObject("[" + tableJson + "]", typeof(DataTable));
+                if (dataTable.Rows.Count <= 0)
+                {
+                    return;
+                }
+                if (dataTable == null)
+                {
+                    return;
+                }
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    sqlBuilder.BeginDelete(strTableName);
+                    for (int LoopCounter = 0; LoopCounter < strArray.Length; LoopCounter++)
+                    {
+                        string fieldName = strArray[LoopCounter];
+                        if (!string.IsNullOrWhiteSpace(fieldName))
+                        {
+                            sqlBuilder.SetWhere(fieldName, dataTable.Rows[i][fieldName].ToString(), null, " AND ");
+                        }
+                    }
+                    sqlBuilder.EndDelete();
+                    sqlBuilder.BeginInsert(strTableName);
+                    for (int j = 0; j < dataTable.Columns.Count; j++)
+                    {
+                        string columnName = dataTable.Columns[j].ColumnName;
+                        sqlBuilder.SetValue(columnName, dataTable.Rows[i][columnName], null);
+                    }
+                    sqlBuilder.EndInsert();
+                }
                 dbHelper.CommitTransaction();
+                saved = true;
             }
             catch (Exception exception)
             {
@@ -68,7 +70,8 @@ namespace DRARELOR.WayBill
             {
                 dbHelper.Close();
                 dbHelper.Dispose();
-                if (MessageBox.Show("修改成功。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                // Success is reported only after the commit went through.
+                if (saved && MessageBox.Show("修改成功。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk) == DialogResult.OK)
                 {
                     this.ParentForm.BindGridView();
                     base.Close();
