@@ -135,7 +135,7 @@ namespace DRARELOR.WayBill
                     string[] ListIds = Id.ToString().Split(new char[] { ',' });
                     foreach (string item in ListIds)
                     {
-                        var sqlCommand = new SQLBuilder();
+                        var sqlCommand = new SQLBuilder(helper);
                         sqlCommand.BeginDelete("DRARELOR_BILL_PICTUREDATA");
                         sqlCommand.SetWhere("rowid", "=", item);
                         // result is overwritten on each pass, so it holds the value returned by
@@ -224,7 +224,7 @@ namespace DRARELOR.WayBill
                     // The placeholders are numbered out of order: {0} is the image category and
                     // {1} is the rowid in the WHERE clause. Each text value passes through
                     // EscapeSqlText first. The row also gets UPLOAD_STATE '1' and DATA_STATE '0'.
-                    LocalDatabase.ExecuteSql(string.Format(@"update DRARELOR_BILL_PICTUREDATA set IMAGE_CATEGORY = '{0}', DATA_STATE = '{2}',MODIFIEDON = '{3}',
+                    SqLiteOperationRow = helper.ExecuteNonQuery(string.Format(@"update DRARELOR_BILL_PICTUREDATA set IMAGE_CATEGORY = '{0}', DATA_STATE = '{2}',MODIFIEDON = '{3}',
                                                        MODIFY_SEND_MAN = '{4}',MODIFY_SEND_PHONE = '{5}',MODIFY_SEND_PROVINCE = '{6}',MODIFY_SEND_CITY = '{7}',MODIFY_SEND_COUNTY = '{8}',
                                         MODIFY_RECEIVE_MAN = '{9}',MODIFY_RECEIVE_PHONE = '{10}',MODIFY_RECEIVE_PROVINCE = '{11}',MODIFY_RECEIVE_CITY = '{12}',MODIFY_RECEIVE_COUNTY = '{13}',MODIFY_LOAD_DEPARTURE ='{14}',MODIFY_LOAD_DESTINATION ='{15}',UPLOAD_STATE='1'
                                                       Where rowid = '{1}'", EscapeSqlText(imageCategory), rowId, EscapeSqlText(model.DATA_STATE), EscapeSqlText(model.MODIFIEDON), EscapeSqlText(model.MODIFY_SEND_MAN), EscapeSqlText(model.MODIFY_SEND_PHONE), EscapeSqlText(model.MODIFY_SEND_PROVINCE), EscapeSqlText(model.MODIFY_SEND_CITY), EscapeSqlText(model.MODIFY_SEND_COUNTY), EscapeSqlText(model.MODIFY_RECEIVE_MAN), EscapeSqlText(model.MODIFY_RECEIVE_PHONE), EscapeSqlText(model.MODIFY_RECEIVE_PROVINCE), EscapeSqlText(model.MODIFY_RECEIVE_CITY), EscapeSqlText(model.MODIFY_RECEIVE_COUNTY), EscapeSqlText(model.MODIFY_LOAD_DEPARTURE), EscapeSqlText(model.MODIFY_LOAD_DESTINATION)));
