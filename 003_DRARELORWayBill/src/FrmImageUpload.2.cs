@@ -174,15 +174,17 @@ namespace DRARELOR.WayBill
                 pictureManager.Add(entity, false, false);
             }
 
+            bool committed = true;
             try
             {
-                // If the commit throws, the whole batch is rolled back, but the success message
-                // below is still shown.
+                // If the commit throws, the whole batch is rolled back and a failure message
+                // is shown below.
                 CommitDbTransaction(dbHelper);
             }
             catch (Exception)
             {
                 RollbackDbTransaction(dbHelper);
+                committed = false;
             }
             // The grid is reloaded before the splash closes, and the one-second pause keeps the
             // wait form on screen before it closes.
@@ -190,7 +192,11 @@ namespace DRARELOR.WayBill
             SleepMilliseconds(1000);
             CloseSplashWait(splashManager);
 
-            if (failCount != 0)
+            if (!committed)
+            {
+                ShowXtraMessage("图片添加失败，未保存任何记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (failCount != 0)
             {
                 // The success count is the total number of selected files minus the ones whose
                 // code was rejected.
