@@ -189,6 +189,13 @@ namespace DRARELOR.WayBill
             catch (Exception ex)
             {
                 ProcessFormException(this, ex, GetBillPictureProjectUserId());
+                if (splashManager.IsSplashFormVisible)
+                {
+                    CloseSplashWaitForm(splashManager);
+                }
+                SetControlsEnabled(true);
+                AddItem.Enabled = true;
+                DeleteItem.Enabled = true;
                 ShowMessageBox("上传失败。" + GetExceptionMessage(ex), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
