@@ -3,7 +3,7 @@
  * check them against the server in batches, confirm, check the session, then split the pending
  * rows across upload tasks. MarkUnavailableBills is the only helper defined here, and it never
  * gets more than 200 codes per call. CurrentPictureStatus is shared with the upload tasks. It is
- * replaced at the start of each run and gets its type and total count before any task starts. Two
+ * replaced once earlier uploads are stopped and gets its type and total count before any task starts. Two
  * separate wait-form phases cover the server check and the hand-off to the tasks.
  */
 using System;
@@ -67,9 +67,6 @@ namespace DRARELOR.WayBill
             // check boxes change later.
             bool save_different_local = OverwriteCheckBox.Checked;
             bool local_delete_org_file = RenameCheckBox.Checked;
-            // A new status object for each run, so counts from an earlier run do not carry over.
-            CurrentPictureStatus = new PictureStatus();
-
             // An empty grid ends the run before any wait form opens.
             if (pictureGridView.RowCount == 0)
             {
@@ -159,6 +156,8 @@ namespace DRARELOR.WayBill
                 // Uploads from an earlier click are stopped before new tasks start, and the
                 // controls stay locked while this run works.
                 StopAllUploads();
+                // A new status object for each run, so counts from an earlier run do not carry over.
+                CurrentPictureStatus = new PictureStatus();
                 StartButton.Enabled = false;
                 RetryButton.Enabled = false;
                 ClearButton.Enabled = true;
@@ -226,6 +225,13 @@ namespace DRARELOR.WayBill
                 // Errors, including a bad thread count, are logged with the project manager's user
                 // id and then shown. Tasks started before the error are not stopped here.
                 ProcessFormException(this, ex, GetBillPictureProjectManagerUserId());
+                if (splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
+                StartButton.Enabled = true;
+                RetryButton.Enabled = true;
+                SetControlsEnabled(true);
                 XtraMessageBox.Show("上传失败。" + ex.Message, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
