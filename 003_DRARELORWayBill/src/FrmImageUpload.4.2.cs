@@ -55,9 +55,11 @@ namespace DRARELOR.WayBill
                 }
             }
 
-            // Upload threads are cleared on every close attempt, including when the close was just
-            // cancelled above.
-            ClearUploadThreads();
+            // Upload threads are cleared only when the close goes ahead.
+            if (!e.Cancel)
+            {
+                ClearUploadThreads();
+            }
         }
 
         /// <summary>
@@ -179,7 +181,7 @@ namespace DRARELOR.WayBill
                 maxNumber = "1";
             }
 
-            int number = 10;
+            int number = ParseInt(maxNumber);
             ComboThreadNumber.Properties.Items.Clear();
             for (int i = 1; i < number + 1; i++)
             {
@@ -187,7 +189,7 @@ namespace DRARELOR.WayBill
             }
 
             int current = ParseInt(threadNumber);
-            // Items always run 1 to 10 here, so a saved count of 11 or more is replaced by the
+            // Items run 1 to the system maximum here, so a saved count above it is replaced by the
             // system maximum text; for example, a saved "12" with a maximum of "6" shows "6",
             // while a saved "4" is shown as it stands.
             ComboThreadNumber.Text = current > number ? maxNumber : threadNumber;
