@@ -55,6 +55,7 @@ namespace DRARELOR.WayBill
 				} else {
 					// Cancel keeps the form open by setting the closing event's cancel flag.
 					SetCancelFlag(e, true);
+					return;
 				}
 			}
 			StopAllUploads();
@@ -161,14 +162,14 @@ namespace DRARELOR.WayBill
 			if (IsNullOrEmptyString(maxThreadNumber)) {
 				maxThreadNumber = "1";
 			}
-			// Here the list always offers 1 to 10, regardless of the stored maximum.
-			int maxCount = 10;
+			// Here the list offers 1 to the stored maximum.
+			int maxCount = ParseInt(maxThreadNumber);
 			ClearCollection(GetRepositoryComboItems(GetComboProperties(ShopComboBox)));
 			for (int index = 1; index < maxCount + 1; index++) {
 				AddComboItem(GetRepositoryComboItems(GetComboProperties(ShopComboBox)), index);
 			}
 			int threadCount = ParseInt(threadNumber);
-			// A saved count above 10 is replaced by the stored maximum: a count of 12 with a
+			// A saved count above the maximum is replaced by the stored maximum: a count of 12 with a
 			// maximum of 5 shows "5", while a count of 3 shows "3".
 			SetControlText(ShopComboBox, threadCount > maxCount ? maxThreadNumber : threadNumber);
 			string workFolder = (string)GetParameterValue(billParameterManager, "User", "BillPicture", "WorkFloder");
@@ -314,8 +315,8 @@ namespace DRARELOR.WayBill
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void LoadThreadSettings(object sender, EventArgs e) {
-			// Repeats the parameter reads from LoadSettings, but here the list is limited by the
-			// stored maximum instead of a fixed 10.
+			// Repeats the parameter reads from LoadSettings, and here too the list is limited by the
+			// stored maximum.
 			DotNet.Business.BaseParameterManager billParameterManager = new DotNet.Business.BaseParameterManager(new DotNet.Utilities.SqLiteHelper((string)GetBillSqliteConnection()), (DotNet.Utilities.BaseUserInfo)GetCurrentUserInfo(), DotNet.Model.BaseParameterEntity.TableName);
 			string threadNumberCloud = (string)GetParameterValue(billParameterManager, "BaseParameter", "User", "BillPicture", "ThreadNumberCloud");
 			threadNumberCloud = IsNullOrEmptyString(threadNumberCloud) ? "1" : threadNumberCloud;
