@@ -469,7 +469,7 @@ namespace DRARELOR.WayBill
 
         internal static void DisposeForm(object form, bool disposing)
         {
-            ((XtraForm)form).Dispose(disposing);
+            ((FrmImageUpload)form).Dispose(disposing);
         }
 
         internal static object GetCacheManagerInstance()
