@@ -252,6 +252,7 @@ namespace DRARELOR.WayBill
                             catch (Exception exception)
                             {
                                 WriteLogEntry(logContext.logHelper, "客户端请求查询图片是否重复接口错误信息:" + exception);
+                                requeststatus = new Requeststatus();
                             }
 
                             //如果请求成功且不重复
@@ -281,6 +282,7 @@ namespace DRARELOR.WayBill
                                         catch (Exception exception)
                                         {
                                             WriteLogEntry(logContext.logHelper, "客户端请求上传接口错误信息:" + exception.Message);
+                                            requeststatus = new Requeststatus();
                                         }
                                     }
                                     finally
@@ -504,6 +506,7 @@ namespace DRARELOR.WayBill
                 {
                     XtraMessageBox.Show(str, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     Close();
+                    return;
                 }
                 // Cleanup and the settings load run before the rules message box. That box lists
                 // the naming, label-format and 100 KB size rules that pictures must meet, plus a
