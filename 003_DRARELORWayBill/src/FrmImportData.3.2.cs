@@ -172,9 +172,9 @@ namespace DRARELOR.WayBill
                     string shipperCity = (string)GetTaobaoShipperCity(taobaoBill);
                     if (!string.IsNullOrEmpty(shipperCity))
                     {
-                        // The city is resolved within the province's area id. The Taobao province
-                        // is used here even when the province itself came from column 5.
-                        SetDrarelorSendCity(billEntity, CommonValidate.GetAreaFullName(shipperCity, CommonValidate.GetAreaId(shipperProv, null).ToString()));
+                        // The city is resolved within the area id of the province already set on
+                        // the bill, whether it came from Taobao or from column 5.
+                        SetDrarelorSendCity(billEntity, CommonValidate.GetAreaFullName(shipperCity, CommonValidate.GetAreaId((string)GetDrarelorSendProvince(billEntity), null).ToString()));
                     }
                     else if (row[6] != DBNull.Value)
                     {
@@ -592,8 +592,9 @@ namespace DRARELOR.WayBill
                         continue;
                     }
                     // ORDER_TYPE was already set by the spreadsheet path, with 2 for the second
-                    // order kind. On the Taobao path it is never set before this point.
-                    if ((goodsPaymentValue > 0 || toPaymentValue > 0) && billEntity.ORDER_TYPE == 2)
+                    // order kind. On the Taobao path it is never set before this point, so the
+                    // order type cell is read directly as well.
+                    if ((goodsPaymentValue > 0 || toPaymentValue > 0) && (billEntity.ORDER_TYPE == 2 || row[2].ToString().Contains("优鲜送")))
                     {
                         errorList.Add(new ApplicationErrorInfo { MailCode = billCode, ErrorTitle = string.Format("{0}运单号为电子面单，电子面单录入代收或到付金额时，订单类型只能为普通，不支持优鲜送", billCode) });
                         continue;
@@ -771,10 +772,10 @@ namespace DRARELOR.WayBill
                         errorList.Add(new ApplicationErrorInfo { MailCode = excelCode, ErrorTitle = string.Format("{0}保价单号物品重量必填，不可以小于等于0，请正确填写表格数据", billCode) });
                         continue;
                     }
-                    // Convert.ToDecimal throws on text that is not a number. Nothing here catches
-                    // it, so such a cell ends the whole import instead of producing a row error.
-                    decimal storePrice = Convert.ToDecimal(row[22]);
-                    if (storePrice <= 0)
+                    // Text that is not a number is reported as a row error, like a value that is
+                    // not greater than zero.
+                    decimal storePrice;
+                    if (!decimal.TryParse(row[22].ToString(), out storePrice) || storePrice <= 0)
                     {
                         errorList.Add(new ApplicationErrorInfo { MailCode = excelCode, ErrorTitle = string.Format("{0}保价面单保价金额必填，且必须大于0，请正确填写表格数据。", billCode) });
                         continue;
