@@ -149,6 +149,8 @@ namespace DRARELOR.WayBill
                         // call returns.
                         base.Invoke(new Action(itemContext.LoadBillCodes));
                         var result = 0;
+                        try
+                        {
 
                         //发件非签收验证
                         DataTable dtSendTable = CommonValidate.ExistServerBill(itemContext.billCodeListSend, out result);
@@ -162,10 +164,13 @@ namespace DRARELOR.WayBill
                                 string tempBill = item;
                                 applicationErrors.Add(new ApplicationErrorInfo { BillCode = tempBill.Replace(" ", ""), ErrorMessage = "您的电脑已经断网。请检查网络 !" });
                             }
-                            // BillCodeIndex is updated from several worker threads without a lock
-                            // shown here. RefreshCheckProgress runs on the UI thread through
+                            // BillCodeIndex is updated from several worker threads under the Obj
+                            // lock. RefreshCheckProgress runs on the UI thread through
                             // Invoke.
-                            BillCodeIndex = BillCodeIndex + itemContext.billCodeListSend.Count();
+                            lock (Obj)
+                            {
+                                BillCodeIndex = BillCodeIndex + itemContext.billCodeListSend.Count();
+                            }
                             FrmImportData.ResultCallback progressCallback = new FrmImportData.ResultCallback(RefreshCheckProgress);
                             base.Invoke(progressCallback, new object[] { loopState.batchContext.batchState.item });
                         }
@@ -204,7 +209,10 @@ namespace DRARELOR.WayBill
                                     string itemBill = item;
                                     applicationErrors.Add(new ApplicationErrorInfo { BillCode = itemBill.Replace(" ", ""), ErrorMessage = "您的电脑已经断网。请检查网络 !" });
                                 }
-                                BillCodeIndex = BillCodeIndex + itemContext.billCodeListSend.Count();
+                                lock (Obj)
+                                {
+                                    BillCodeIndex = BillCodeIndex + itemContext.billCodeListSend.Count();
+                                }
                                 //刷新边框进度
                                 FrmImportData.ResultCallback progressCallback = new FrmImportData.ResultCallback(RefreshCheckProgress);
                                 base.Invoke(progressCallback, new object[] { loopState.batchContext.batchState.item });
@@ -277,11 +285,27 @@ namespace DRARELOR.WayBill
                                 }
                                 // Progress advances by the pass size whether or not any signed
                                 // rows came back.
-                                BillCodeIndex = BillCodeIndex + itemContext.billCodeListSend.Count();
+                                lock (Obj)
+                                {
+                                    BillCodeIndex = BillCodeIndex + itemContext.billCodeListSend.Count();
+                                }
                                 //刷新边框进度
                                 FrmImportData.ResultCallback progressCallback = new FrmImportData.ResultCallback(RefreshCheckProgress);
                                 base.Invoke(progressCallback, new object[] { loopState.batchContext.batchState.item });
                             }
+                        }
+                        }
+                        catch (Exception)
+                        {
+                            foreach (var item in itemContext.billCodeListSend)
+                            {
+                                applicationErrors.Add(new ApplicationErrorInfo { BillCode = item.Replace(" ", ""), ErrorMessage = "运单验证失败，请重试 !" });
+                            }
+                            lock (Obj)
+                            {
+                                BillCodeIndex = BillCodeIndex + itemContext.billCodeListSend.Count();
+                            }
+                            base.Invoke(new FrmImportData.ResultCallback(RefreshCheckProgress), new object[] { loopState.batchContext.batchState.item });
                         }
                         loopState.i++;
                     }
@@ -290,7 +314,7 @@ namespace DRARELOR.WayBill
             }
             catch (Exception)
             {
-                // Any exception ends this worker quietly. Later passes in the batch are never
+                // An exception while loading a pass ends this worker quietly. Later passes in the batch are never
                 // checked, and their codes are never added to BillCodeIndex.
                 lock (Obj)
                 {

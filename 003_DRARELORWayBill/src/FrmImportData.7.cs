@@ -151,7 +151,7 @@ namespace DRARELOR.WayBill
         private static readonly string importTitle;
         private readonly List<ApplicationErrorInfo> applicationErrors = new List<ApplicationErrorInfo>();
         private ProgressHandler importHandler;
-        public static object Obj;
+        public static object Obj = new object();
         public Hashtable CheckBillManager;
         public int BillCodeCount;
         public int BillCodeIndex;
