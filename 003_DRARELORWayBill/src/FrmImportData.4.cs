@@ -169,180 +169,206 @@ namespace DRARELOR.WayBill
                             }
                             #endregion
                         }));
-                        //验证已经服务器存在的运单
-                        var exitBillRst = 0;
-                        // A result code of 1 means the lookup could not reach the server.
-                        var exitBillList = CommonValidate.ExistServerBill(billCodeListSend, out exitBillRst);
-                        if (exitBillRst == 1)
+                        try
                         {
-                            #region  【无网络】
-                            // When the server cannot be reached, every number in the batch gets
-                            // the offline message. The signed-for check is then skipped for this
-                            // batch.
-                            foreach (var billCode in billCodeListSend)
+                            //验证已经服务器存在的运单
+                            var exitBillRst = 0;
+                            // A result code of 1 means the lookup could not reach the server.
+                            var exitBillList = CommonValidate.ExistServerBill(billCodeListSend, out exitBillRst);
+                            if (exitBillRst == 1)
                             {
-                                var applicationErrorInfo = new ApplicationErrorInfo
+                                #region  【无网络】
+                                // When the server cannot be reached, every number in the batch gets
+                                // the offline message. The signed-for check is then skipped for this
+                                // batch.
+                                foreach (var billCode in billCodeListSend)
                                 {
-                                    BillCode = billCode.Replace(" ", ""),
-                                    ErrorMessage = "您的电脑已经断网。请检查网络 !"
-                                };
-                                this.applicationErrors.Add(applicationErrorInfo);
-                            }
-                            #endregion
-                            this.BillCodeIndex += billCodeListSend.Count;
-                            // RunImportWorker(updateBillCodeItem) is evaluated on this worker
-                            // thread. Only its result is passed to UpdateValidateForm on the UI
-                            // thread, which does not wait.
-                            this.BeginInvoke(new UiInvokeHandler(UpdateValidateForm), new object[]
-                                {
-                                    RunImportWorker(updateBillCodeItem)
-                                });
-                            continue;
-                        }
-                        if (exitBillList != null && exitBillList.Rows.Count > 0)
-                        {
-                            foreach (var billCode in billCodeListSend)
-                            {
-                                foreach (DataRow dataRow in exitBillList.Rows)
-                                {
-                                    // Spaces are removed from both sides before comparing. The
-                                    // break stops after the first matching row, so each number
-                                    // gets at most one "already exists" error per batch.
-                                    if (billCode.Replace(" ", "") == dataRow["billCode"].ToString().Replace(" ", ""))
+                                    var applicationErrorInfo = new ApplicationErrorInfo
                                     {
-                                        //写入提示错误
-                                        var applicationErrorInfo = new ApplicationErrorInfo
+                                        BillCode = billCode.Replace(" ", ""),
+                                        ErrorMessage = "您的电脑已经断网。请检查网络 !"
+                                    };
+                                    this.applicationErrors.Add(applicationErrorInfo);
+                                }
+                                #endregion
+                                lock (Obj)
+                                {
+                                    this.BillCodeIndex += billCodeListSend.Count;
+                                }
+                                // RunImportWorker(updateBillCodeItem) is evaluated on this worker
+                                // thread. Only its result is passed to UpdateValidateForm on the UI
+                                // thread, which does not wait.
+                                this.BeginInvoke(new UiInvokeHandler(UpdateValidateForm), new object[]
+                                    {
+                                        RunImportWorker(updateBillCodeItem)
+                                    });
+                                continue;
+                            }
+                            if (exitBillList != null && exitBillList.Rows.Count > 0)
+                            {
+                                foreach (var billCode in billCodeListSend)
+                                {
+                                    foreach (DataRow dataRow in exitBillList.Rows)
+                                    {
+                                        // Spaces are removed from both sides before comparing. The
+                                        // break stops after the first matching row, so each number
+                                        // gets at most one "already exists" error per batch.
+                                        if (billCode.Replace(" ", "") == dataRow["billCode"].ToString().Replace(" ", ""))
                                         {
-                                            BillCode = billCode.Replace(" ", ""),
-                                            ErrorMessage = string.Format("服务器已经存在{0}此运单号码，请勿重复录单", billCode)
-                                        };
-                                        this.applicationErrors.Add(applicationErrorInfo);
-                                        break;
+                                            //写入提示错误
+                                            var applicationErrorInfo = new ApplicationErrorInfo
+                                            {
+                                                BillCode = billCode.Replace(" ", ""),
+                                                ErrorMessage = string.Format("服务器已经存在{0}此运单号码，请勿重复录单", billCode)
+                                            };
+                                            this.applicationErrors.Add(applicationErrorInfo);
+                                            break;
+                                        }
                                     }
                                 }
                             }
-                        }
 
-                        //已经服务器存在等于签收的订单
-                        var isSignRst = 0;
-                        // This is the same result-code rule as the existence check: 1 means no
-                        // connection, and the batch is counted and reported without further
-                        // checks.
-                        var signExitBillList = SignBill.IsSignBill(billCodeListSend, out isSignRst);
-                        if (isSignRst == 1)
-                        {
-                            #region  【无网络】
-                            foreach (var billCode in billCodeListSend)
+                            //已经服务器存在等于签收的订单
+                            var isSignRst = 0;
+                            // This is the same result-code rule as the existence check: 1 means no
+                            // connection, and the batch is counted and reported without further
+                            // checks.
+                            var signExitBillList = SignBill.IsSignBill(billCodeListSend, out isSignRst);
+                            if (isSignRst == 1)
                             {
-                                var applicationErrorInfo = new ApplicationErrorInfo
+                                #region  【无网络】
+                                foreach (var billCode in billCodeListSend)
                                 {
-                                    BillCode = billCode.Replace(" ", ""),
-                                    ErrorMessage = "您的电脑已经断网。请检查网络 !"
-                                };
-                                this.applicationErrors.Add(applicationErrorInfo);
+                                    var applicationErrorInfo = new ApplicationErrorInfo
+                                    {
+                                        BillCode = billCode.Replace(" ", ""),
+                                        ErrorMessage = "您的电脑已经断网。请检查网络 !"
+                                    };
+                                    this.applicationErrors.Add(applicationErrorInfo);
+                                }
+                                #endregion
+                                lock (Obj)
+                                {
+                                    this.BillCodeIndex += billCodeListSend.Count;
+                                }
+                                this.BeginInvoke(new UiInvokeHandler(UpdateValidateForm), new object[]
+                                    {
+                                        RunImportWorker(updateBillCodeItem)
+                                    });
+                                continue;
                             }
-                            #endregion
-                            this.BillCodeIndex += billCodeListSend.Count;
+                            if (signExitBillList != null)
+                            {
+                                //网点签收
+                                if (signExitBillList.Rows.Count > 0)
+                                {
+                                    // The returned table comes in two shapes. A table named "netSign"
+                                    // is matched on its billCode column alone. Any other table is
+                                    // matched on the bill code field and also needs a signMan value
+                                    // containing 签收.
+                                    if (signExitBillList.TableName == "netSign")
+                                    {
+                                        foreach (DataRow signExitBillRow in signExitBillList.Rows)
+                                        {
+                                            foreach (var billCode in billCodeListSend)
+                                            {
+                                                var tempBill = billCode;
+                                                if (signExitBillRow["billCode"].ToString().Replace(" ", "") == tempBill.Replace(" ", ""))
+                                                {
+                                                    // If the number already has an error entry, for
+                                                    // example from the existence check, the signed-for
+                                                    // text is added to that entry's message. This keeps
+                                                    // one entry per number.
+                                                    if (this.applicationErrors.Exists(q => q.BillCode == tempBill.Replace(" ", "")))
+                                                    {
+                                                        var errorItem = this.applicationErrors.Find(q => q.BillCode == tempBill.Replace(" ", ""));
+                                                        errorItem.ErrorMessage += string.Format("{0}此运单号码已经签收，无法导入", tempBill.Replace(" ", ""));
+                                                    }
+                                                    else
+                                                    {
+                                                        //写入提示错误
+                                                        var applicationErrorInfo = new ApplicationErrorInfo
+                                                        {
+                                                            BillCode = tempBill.Replace(" ", ""),
+                                                            ErrorMessage = string.Format("{0}此运单号码已经签收，无法导入", tempBill.Replace(" ", ""))
+                                                        };
+                                                        this.applicationErrors.Add(applicationErrorInfo);
+                                                    }
+                                                    // The break moves on to the next returned row once a
+                                                    // number has matched it.
+                                                    break;
+                                                }
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        foreach (DataRow signExitBillRow in signExitBillList.Rows)
+                                        {
+                                            foreach (var billCode in billCodeListSend)
+                                            {
+                                                var tempBill = billCode;
+                                                // The row counts as signed for only when both
+                                                // conditions hold: the number matches and signMan
+                                                // contains 签收.
+                                                if (signExitBillRow[DRARELOR_BILLEntity.FieldBILL_CODE].ToString().Replace(" ", "") == tempBill.Replace(" ", "") && signExitBillRow["signMan"].ToString().Contains("签收"))
+                                                {
+                                                    if (this.applicationErrors.Exists(q => q.BillCode == tempBill.Replace(" ", "")))
+                                                    {
+                                                        this.applicationErrors.Find(q => q.BillCode == tempBill.Replace(" ", "")).ErrorMessage += string.Format("{0}此运单号码已经签收，无法导入", tempBill.Replace(" ", ""));
+                                                    }
+                                                    else
+                                                    {
+                                                        //写入提示错误
+                                                        var applicationErrorInfo = new ApplicationErrorInfo
+                                                        {
+                                                            BillCode = tempBill.Replace(" ", ""),
+                                                            ErrorMessage = string.Format("{0}此运单号码已经签收，无法导入", tempBill.Replace(" ", ""))
+                                                        };
+                                                        this.applicationErrors.Add(applicationErrorInfo);
+                                                    }
+                                                    break;
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                            // A batch that reaches the end of the checks is added to the progress
+                            // count just like an offline batch. Across all threads BillCodeIndex
+                            // therefore climbs towards BillCodeCount.
+                            lock (Obj)
+                            {
+                                this.BillCodeIndex += billCodeListSend.Count;
+                            }
                             this.BeginInvoke(new UiInvokeHandler(UpdateValidateForm), new object[]
                                 {
                                     RunImportWorker(updateBillCodeItem)
                                 });
-                            continue;
                         }
-                        if (signExitBillList != null)
+                        catch (Exception)
                         {
-                            //网点签收
-                            if (signExitBillList.Rows.Count > 0)
+                            // A failed pass is reported for its codes and counted, so the later
+                            // passes are still checked and the progress reaches the total.
+                            foreach (var billCode in billCodeListSend)
                             {
-                                // The returned table comes in two shapes. A table named "netSign"
-                                // is matched on its billCode column alone. Any other table is
-                                // matched on the bill code field and also needs a signMan value
-                                // containing 签收.
-                                if (signExitBillList.TableName == "netSign")
-                                {
-                                    foreach (DataRow signExitBillRow in signExitBillList.Rows)
-                                    {
-                                        foreach (var billCode in billCodeListSend)
-                                        {
-                                            var tempBill = billCode;
-                                            if (signExitBillRow["billCode"].ToString().Replace(" ", "") == tempBill.Replace(" ", ""))
-                                            {
-                                                // If the number already has an error entry, for
-                                                // example from the existence check, the signed-for
-                                                // text is added to that entry's message. This keeps
-                                                // one entry per number.
-                                                if (this.applicationErrors.Exists(q => q.BillCode == tempBill.Replace(" ", "")))
-                                                {
-                                                    var errorItem = this.applicationErrors.Find(q => q.BillCode == tempBill.Replace(" ", ""));
-                                                    errorItem.ErrorMessage += string.Format("{0}此运单号码已经签收，无法导入", tempBill.Replace(" ", ""));
-                                                }
-                                                else
-                                                {
-                                                    //写入提示错误
-                                                    var applicationErrorInfo = new ApplicationErrorInfo
-                                                    {
-                                                        BillCode = tempBill.Replace(" ", ""),
-                                                        ErrorMessage = string.Format("{0}此运单号码已经签收，无法导入", tempBill.Replace(" ", ""))
-                                                    };
-                                                    this.applicationErrors.Add(applicationErrorInfo);
-                                                }
-                                                // The break moves on to the next returned row once a
-                                                // number has matched it.
-                                                break;
-                                            }
-                                        }
-                                    }
-                                }
-                                else
-                                {
-                                    foreach (DataRow signExitBillRow in signExitBillList.Rows)
-                                    {
-                                        foreach (var billCode in billCodeListSend)
-                                        {
-                                            var tempBill = billCode;
-                                            // The row counts as signed for only when both
-                                            // conditions hold: the number matches and signMan
-                                            // contains 签收.
-                                            if (signExitBillRow[DRARELOR_BILLEntity.FieldBILL_CODE].ToString().Replace(" ", "") == tempBill.Replace(" ", "") && signExitBillRow["signMan"].ToString().Contains("签收"))
-                                            {
-                                                if (this.applicationErrors.Exists(q => q.BillCode == tempBill.Replace(" ", "")))
-                                                {
-                                                    this.applicationErrors.Find(q => q.BillCode == tempBill.Replace(" ", "")).ErrorMessage += string.Format("{0}此运单号码已经签收，无法导入", tempBill.Replace(" ", ""));
-                                                }
-                                                else
-                                                {
-                                                    //写入提示错误
-                                                    var applicationErrorInfo = new ApplicationErrorInfo
-                                                    {
-                                                        BillCode = tempBill.Replace(" ", ""),
-                                                        ErrorMessage = string.Format("{0}此运单号码已经签收，无法导入", tempBill.Replace(" ", ""))
-                                                    };
-                                                    this.applicationErrors.Add(applicationErrorInfo);
-                                                }
-                                                break;
-                                            }
-                                        }
-                                    }
-                                }
+                                this.applicationErrors.Add(new ApplicationErrorInfo { BillCode = billCode.Replace(" ", ""), ErrorMessage = "运单验证失败，请重试 !" });
                             }
-                        }
-                        // A batch that reaches the end of the checks is added to the progress
-                        // count just like an offline batch. Across all threads BillCodeIndex
-                        // therefore climbs towards BillCodeCount.
-                        this.BillCodeIndex += billCodeListSend.Count;
-                        this.BeginInvoke(new UiInvokeHandler(UpdateValidateForm), new object[]
+                            lock (Obj)
                             {
-                                RunImportWorker(updateBillCodeItem)
-                            });
+                                this.BillCodeIndex += billCodeListSend.Count;
+                            }
+                            this.BeginInvoke(new UiInvokeHandler(UpdateValidateForm), new object[] { RunImportWorker(updateBillCodeItem) });
+                        }
                     }
                 }
                 #endregion
             }
             catch (Exception)
             {
-                // Any exception ends this thread's loop, so the group's remaining batches are
-                // neither checked nor counted. The handler only takes and releases the lock on
-                // Obj.
+                // An exception outside a batch's checks ends this thread's loop, so the group's
+                // remaining batches are neither checked nor counted. The handler only takes and
+                // releases the lock on Obj.
                 lock (Obj)
                 {
                 }
