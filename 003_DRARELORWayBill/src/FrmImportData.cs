@@ -143,9 +143,15 @@ namespace DRARELOR.WayBill
             // lines above it would dereference null fields.
             selectAllCheck.Visible = false;
             autoCheck.Visible = false;
-            // Subscribed to DragEnter rather than DragDrop, so the import starts as soon as a file
-            // is dragged over the form; the handler never sets e.Effect.
-            base.DragEnter += new DragEventHandler(this.HandleFileDrop);
+            // DragEnter sets the copy effect so a file drop is accepted; the import starts only on
+            // DragDrop, when the file is released over the form.
+            base.DragEnter += new DragEventHandler(this.HandleFileDragEnter);
+            base.DragDrop += new DragEventHandler(this.HandleFileDrop);
+        }
+
+        private void HandleFileDragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
         private void HandleFileDrop(object sender, DragEventArgs e)
