@@ -331,13 +331,20 @@ namespace DRARELOR.WayBill
                         decimal goodsPayment = 0;
                         if (hasToPayment)
                         {
-                            // The parse result is ignored, so unparsable text counts as 0 instead
-                            // of raising an error.
-                            decimal.TryParse(row[9].ToString(), out toPayment);
+                            // Unparsable text rejects the row with an error.
+                            if (!decimal.TryParse(row[9].ToString(), out toPayment))
+                            {
+                                AddImportError(errorList, tempBillCode, String.Format("{0}运单号到付款不能填写非法数字", tempBillCode));
+                                continue;
+                            }
                         }
                         if (hasGoodsPayment)
                         {
-                            decimal.TryParse(row[10].ToString(), out goodsPayment);
+                            if (!decimal.TryParse(row[10].ToString(), out goodsPayment))
+                            {
+                                AddImportError(errorList, tempBillCode, String.Format("{0}运单号代收货款不能填写非法数字", tempBillCode));
+                                continue;
+                            }
                         }
 
                         // A single negative amount is not rejected. It is treated like zero by the

@@ -760,6 +760,31 @@ namespace WayBill.Tests
             Assert.True(BillHelper.DeleteBills(new[] { "780000000031" }));
         }
 
+        /// <summary>导入打印数据: an e-waybill row whose 到付款 is not a number is listed as an error and not stored (it was
+        /// stored with no amount to collect).</summary>
+        [Fact]
+        public void PrintDataImport_ToPaymentThatIsNoNumberIsRejected()
+        {
+            string[] header =
+            {
+                "收件人姓名", "收件电话", "收件省份", "收件城市", "收件区县", "收件人详细地址", "大头笔", "单号", "订单号", "到付款", "代收货款", "收件人单位",
+                "目的地", "收件人邮编", "发件人姓名", "发件电话", "始发地", "发件省份", "发件城市", "发件区县", "发件详细地址", "发件日期", "发件网点", "发件单位", "发件部门", "发件邮编", "创建时间",
+                "物品类型", "长", "宽", "高", "重量", "付款方式", "运费", "数量", "电子面单类型", "打印状态1", "打印状态", "备注"
+            };
+            string file = Workbook("printpay", header, 1,
+                new[] { "赵六", "13600000000", "北京", "北京市", "海淀区", "中关村大街2号", "", "730000000051", "", "十元", "", "", "", "", "王五", "13700000000", "", "上海", "上海市", "徐汇区", "漕溪路200号",
+                        "", "", "", "", "", "", "文件", "", "", "", "1", "", "10" });
+            DataTable rows = ExcelHelper.ExcelToDataTable(file, 39, 0, 1);
+            var imported = new List<DRARELOR_BILLEntityExtend>();
+            var errors = new List<ApplicationErrorInfo>();
+            using (var form = new FrmImportDataByDRARELORPrint())
+            {
+                form.ImportToLocal(rows, ref imported, ref errors);
+            }
+            Assert.Contains(errors, e => e.ErrorInfo.Contains("到付款"));
+            Assert.Equal(0, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '730000000051'"));
+        }
+
         /// <summary>打印 in the print view: the bills it shows are printed, a page into PrintSpool/.</summary>
         [Fact]
         public void BillPrintViewPrintsItsBillsToTheSpool()
