@@ -134,9 +134,15 @@ namespace DRARELOR.WayBill
 
                                 info.DataInfo = string.Format("您的电脑已经断网。请检查网络 !");
 
-                                Vf8Sinf6o.Add(info);
+                                lock (Obj)
+                                {
+                                    Vf8Sinf6o.Add(info);
+                                }
                             }
-                            BillCodeIndex = BillCodeIndex + curGroupList.Count;
+                            lock (Obj)
+                            {
+                                BillCodeIndex = BillCodeIndex + curGroupList.Count;
+                            }
                             CheckCompleteHandler FrmImportDataByDRARELORPrintLoaded = new CheckCompleteHandler(RunImport);
                             // Invoke runs RunImport on the UI thread and waits for it, so the form
                             // is updated from the thread that owns it.
@@ -159,7 +165,10 @@ namespace DRARELOR.WayBill
 
                                         info.DataInfo = string.Format("服务器已经存在{0}此运单号码，请勿重复录单", CurrentBill);
 
-                                        Vf8Sinf6o.Add(info);
+                                        lock (Obj)
+                                        {
+                                            Vf8Sinf6o.Add(info);
+                                        }
                                     }
                                 }
                             }
@@ -179,9 +188,15 @@ namespace DRARELOR.WayBill
 
                                 info.DataInfo = string.Format("您的电脑已经断网。请检查网络 !");
 
-                                Vf8Sinf6o.Add(info);
+                                lock (Obj)
+                                {
+                                    Vf8Sinf6o.Add(info);
+                                }
                             }
-                            BillCodeIndex = BillCodeIndex + curGroupList.Count;
+                            lock (Obj)
+                            {
+                                BillCodeIndex = BillCodeIndex + curGroupList.Count;
+                            }
                             CheckCompleteHandler FrmImportDataByDRARELORPrintLoaded = new CheckCompleteHandler(RunImport);
                             this.Invoke(FrmImportDataByDRARELORPrintLoaded, new object[] { entity });
                             continue;
@@ -206,6 +221,7 @@ namespace DRARELOR.WayBill
                                             // the existence check, gets the signed message
                                             // appended to that entry. This keeps one entry per
                                             // code.
+                                            lock (Obj)
                                             if (!Vf8Sinf6o.Exists(delegate(Model.ApplicationErrorInfo info) { return info.BillCode.Replace(" ", "") == tempBill.Replace(" ", ""); }))
                                             {
                                                 Model.ApplicationErrorInfo info = new Model.ApplicationErrorInfo();
@@ -237,6 +253,7 @@ namespace DRARELOR.WayBill
                                         if ((dr["signMan"]).ToString().Contains("签收") && CurrentBill.Replace(" ", "") == (dr[DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldBILL_CODE]).ToString().Replace(" ", ""))
                                         {
                                             {
+                                                lock (Obj)
                                                 if (!Vf8Sinf6o.Exists(delegate(Model.ApplicationErrorInfo info) { return info.BillCode.Replace(" ", "") == tempBill.Replace(" ", ""); }))
                                                 {
                                                     Model.ApplicationErrorInfo info = new Model.ApplicationErrorInfo();
@@ -260,7 +277,10 @@ namespace DRARELOR.WayBill
                         #endregion
                         // Progress counts every code in the sub-batch, whether it was flagged or
                         // not, so BillCodeIndex can reach BillCodeCount once all groups finish.
-                        BillCodeIndex = BillCodeIndex + curGroupList.Count;
+                        lock (Obj)
+                        {
+                            BillCodeIndex = BillCodeIndex + curGroupList.Count;
+                        }
                         CheckCompleteHandler Invoker = new CheckCompleteHandler(RunImport);
                         this.Invoke(Invoker, new object[] { entity });
                     }
