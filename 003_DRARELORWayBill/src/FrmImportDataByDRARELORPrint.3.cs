@@ -175,6 +175,7 @@ namespace DRARELOR.WayBill
                         DataTable dt = CommonValidate.ExistServerBill(tempList, out isSucess);
                         if (isSucess == 1)
                         {
+                            lock (Obj)
                             foreach (string bill in tempList)
                             {
                                 importErrors.Add(new ApplicationErrorInfo()
@@ -187,7 +188,10 @@ namespace DRARELOR.WayBill
                             // ExecutePendingWork runs here on the worker thread, because arguments
                             // are evaluated before BeginInvoke queues ImportBills on the form's
                             // thread.
-                            this.BillCodeIndex += tempList.Count;
+                            lock (Obj)
+                            {
+                                this.BillCodeIndex += tempList.Count;
+                            }
                             BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { ExecutePendingWork(checkThread) });
                         }
                         else
@@ -203,6 +207,7 @@ namespace DRARELOR.WayBill
                                     {
                                         if (bill.Replace(" ", "") == row["billCode"].ToString().Replace(" ", ""))
                                         {
+                                            lock (Obj)
                                             importErrors.Add(new ApplicationErrorInfo()
                                             {
                                                 BillCode = bill.Replace(" ", ""),
@@ -223,6 +228,7 @@ namespace DRARELOR.WayBill
                             DataTable billsInfo = SignBill.IsSignBill(tempList, out isSucess1);
                             if (isSucess1 == 1)
                             {
+                                lock (Obj)
                                 foreach (string bill in tempList)
                                 {
                                     importErrors.Add(new ApplicationErrorInfo()
@@ -231,7 +237,10 @@ namespace DRARELOR.WayBill
                                         Description = "您的电脑已经断网。请检查网络 !"
                                     });
                                 }
-                                this.BillCodeIndex += tempList.Count;
+                                lock (Obj)
+                                {
+                                    this.BillCodeIndex += tempList.Count;
+                                }
                                 BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { ExecutePendingWork(checkThread) });
                             }
                             else
@@ -258,6 +267,7 @@ namespace DRARELOR.WayBill
                                                     // message is appended to that entry's Description; a
                                                     // code found by both checks therefore keeps a single
                                                     // entry.
+                                                    lock (Obj)
                                                     if ((errorMessage = importErrors.Find(delegate(ApplicationErrorInfo item)
                                                     {
                                                         return item.BillCode.Replace(" ", "") == tempBill.Replace(" ", "");
@@ -299,6 +309,7 @@ namespace DRARELOR.WayBill
                                                     && rowDs["signMan"].ToString().Contains("签收"))
                                                 {
                                                     ApplicationErrorInfo errorMessage;
+                                                    lock (Obj)
                                                     if ((errorMessage = importErrors.Find(delegate(ApplicationErrorInfo item)
                                                     {
                                                         return item.BillCode.Replace(" ", "") == tempBill.Replace(" ", "");
@@ -326,7 +337,10 @@ namespace DRARELOR.WayBill
                                 }
                                 // This is reached whether or not any row matched, so sub-batches
                                 // without errors also advance progress and trigger ImportBills.
-                                this.BillCodeIndex += tempList.Count;
+                                lock (Obj)
+                                {
+                                    this.BillCodeIndex += tempList.Count;
+                                }
                                 BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { ExecutePendingWork(checkThread) });
                             }
                         }
