@@ -152,7 +152,8 @@ namespace DRARELOR.WayBill
             if (File.Exists(filePathEdit.Text))
             {
                 // The file is deleted before Close, so OnWindowClosing finds no file and closes
-                // without asking or stopping the workers.
+                // without asking; the workers are stopped here first.
+                this.StopCheckThreads();
                 File.Delete(filePathEdit.Text);
             }
             this.Close();
