@@ -29,7 +29,7 @@ namespace DRARELOR.WayBill
         private List<ApplicationErrorInfo> errorList;
         private static readonly string networkArea;
         private readonly List<ApplicationErrorInfo> importErrorList = new List<ApplicationErrorInfo>();
-        public static object Obj;
+        public static object Obj = new object();
         public Hashtable CheckBillManager = new Hashtable();
         public int BillCodeCount;
         public int BillCodeIndex;
@@ -115,7 +115,7 @@ namespace DRARELOR.WayBill
 
         /// <summary>
         /// Starts an import as soon as the drag enters the form, using the first .xls/.xlsx path in
-        /// the dropped set. The comparison is case-sensitive, so ".XLSX" is ignored, and other
+        /// the dropped set. The comparison ignores case, so ".XLSX" is accepted, and other
         /// files are skipped without a message.
         /// </summary>
         private void FrmImportDataByDRARELORPrint_DragEnter(object sender, DragEventArgs e)
@@ -132,7 +132,7 @@ namespace DRARELOR.WayBill
                 {
                     item = strArray[length];
                     extension = Path.GetExtension(item);
-                    if (extension == ".xls" || extension == ".xlsx")
+                    if (string.Equals(extension, ".xls", StringComparison.OrdinalIgnoreCase) || string.Equals(extension, ".xlsx", StringComparison.OrdinalIgnoreCase))
                     {
                         FilePathEdit.Text = item;
                         ImportBills(this, null);
