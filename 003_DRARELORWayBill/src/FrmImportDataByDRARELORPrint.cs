@@ -1,6 +1,6 @@
 /*
  * Imports waybills from a courier print-assistant export and passes their bill numbers on for
- * checking. The constructor hooks form load, key presses and drag-enter, and dragging,
+ * checking. The constructor hooks form load, key presses and drag-and-drop, and dropping,
  * Ctrl+O/Browse and Ctrl+S all end in ImportBills. ImportBills reads the file into a DataTable
  * and, for Excel files, requires the header row to match the expected column names exactly and in
  * order. It then collects one bill number per filled row, caps the batch at 20000 and hands the
@@ -48,7 +48,7 @@ namespace DRARELOR.WayBill
         //处理导入错误单号
         private readonly List<ApplicationErrorInfo> importErrors = new List<ApplicationErrorInfo>();
 
-        public static object Obj;
+        public static object Obj = new object();
 
         public Hashtable CheckBillManager = new Hashtable();
 
@@ -136,8 +136,8 @@ namespace DRARELOR.WayBill
 
         /// <summary>
         /// Load is wired to HandleFormShown. The two option checkboxes are hidden, so users never
-        /// see them. Import runs on DragEnter, so it starts as soon as files are dragged over the
-        /// form, before any drop.
+        /// see them. DragEnter only sets the drop effect; import runs on DragDrop, once files are
+        /// dropped on the form.
         /// </summary>
         public FrmImportDataByDRARELORPrint()
         {
@@ -146,7 +146,12 @@ namespace DRARELOR.WayBill
             KeyDown += HandleKeyDown;
             skipErrorsCheck.Visible = false;
             printAfterImportCheck.Visible = false;
-            DragEnter += HandleFileDrop;
+            DragEnter += (s, args) =>
+            {
+                if (args.Data.GetDataPresent(DataFormats.FileDrop))
+                    args.Effect = DragDropEffects.Copy;
+            };
+            DragDrop += HandleFileDrop;
         }
 
 		/// <summary>
@@ -320,8 +325,8 @@ namespace DRARELOR.WayBill
 		            }
 		            else
 		            {
-		                //36-导入列数 0-开始列（都是从0开始）1-开始行数
-		                dt = ExcelHelper.ExcelToDataTable(filePathEdit.Text, 36, 0, 1);
+		                //39-导入列数 0-开始列（都是从0开始）1-开始行数
+		                dt = ExcelHelper.ExcelToDataTable(filePathEdit.Text, 39, 0, 1);
 		                // Expected headers, in template order; position 7, "单号", is the
 		                // bill-number column read later.
 		                string[] strArr = new string[]
@@ -370,16 +375,17 @@ namespace DRARELOR.WayBill
 		            if (dt.Rows.Count > 0)
 		            {
 		                // The import button stays disabled while checks are dispatched. It is
-		                // re-enabled in this method only when no bill numbers were found.
+		                // re-enabled in this method only when no bill numbers were found, the batch
+		                // is too large or an exception is caught.
 		                importButton.Enabled = false;
 		                importErrors.Clear();
 		                List<string> waitDoBillList = new List<string>();
 		                foreach (DataRow r in dt.Rows)
 		                {
-		                    // Rows whose first column is null or empty are skipped as unfilled.
-		                    if (r[0] == DBNull.Value) continue;
+		                    // Rows whose bill-number column is null or empty are skipped as unfilled.
+		                    if (r[7] == DBNull.Value) continue;
 
-		                    if (String.IsNullOrEmpty(r[0].ToString())) continue;
+		                    if (String.IsNullOrEmpty(r[7].ToString())) continue;
 		                    // Spaces are removed from the bill number, e.g. "7500 1234 5678"
 		                    // becomes "750012345678".
 		                    waitDoBillList.Add(r[7].ToString().Replace(" ", ""));
@@ -393,6 +399,7 @@ namespace DRARELOR.WayBill
 		                    {
 		                        ShowMessageWithButtons("一次性最大导入20000个单号",
 		                            AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		                        importButton.Enabled = true;
 		                    }
 		                    else
 		                    {
@@ -424,6 +431,7 @@ namespace DRARELOR.WayBill
 		            // ProcessFormException with the current user id, after the wait form is
 		            // closed.
 		            ProcessFormException(this, ex, GetProjectManagerUserId());
+		            importButton.Enabled = true;
 		        }
 		        finally
 		        {
