@@ -155,12 +155,12 @@ namespace DRARELOR.WayBill
 
                     // The city is resolved inside the province's ID, and the county inside the
                     // city's ID, so a wrong parent gives an empty or unmatched child.
-                    model.SEND_CITY = dataRow["发件城市"] != DBNull.Value ? CommonValidate.GetAreaFullName(dataRow["发件城市"].ToString(), CommonValidate.GetAreaId(model.SEND_PROV, null).ToString()) : "";
+                    model.SEND_CITY = dataRow["发件城市"] != DBNull.Value ? CommonValidate.GetAreaFullName(dataRow["发件城市"].ToString().Trim(), CommonValidate.GetAreaId(model.SEND_PROV, null).ToString()) : "";
                     if (dataRow["发件区县"] != DBNull.Value)
                     {
                         // When the county cell repeats the city, the city is reused as the county.
                         // This covers cities that have no separate county level.
-                        if (dataRow["发件城市"].ToString() != dataRow["发件区县"].ToString().Trim())
+                        if (dataRow["发件城市"].ToString().Trim() != dataRow["发件区县"].ToString().Trim())
                         {
                             model.SEND_COUNTY = CommonValidate.GetAreaFullName(dataRow["发件区县"].ToString().Trim(), CommonValidate.GetAreaId(model.SEND_CITY, null).ToString().Trim());
                         }

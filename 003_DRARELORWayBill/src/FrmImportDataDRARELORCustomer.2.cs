@@ -105,10 +105,10 @@ namespace DRARELOR.WayBill
                     }
                 }
                 SetSendCity(model, chooseValue["发件城市"] != DBNull.Value
-                    ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["发件城市"].ToString(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetSendProvince(model), null).ToString())
+                    ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["发件城市"].ToString().Trim(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetSendProvince(model), null).ToString())
                     : "");
                 SetSendCounty(model, chooseValue["发件区县"] != DBNull.Value
-                    ? (!AreStringsEqual(chooseValue["发件城市"].ToString(), chooseValue["发件区县"].ToString().Trim())
+                    ? (!AreStringsEqual(chooseValue["发件城市"].ToString().Trim(), chooseValue["发件区县"].ToString().Trim())
                         ? DRARELOR.WayBill.Utilities.CommonValidate.GetAreaFullName(chooseValue["发件区县"].ToString().Trim(), DRARELOR.WayBill.Utilities.CommonValidate.GetAreaId((string)GetSendCity(model), null).ToString().Trim())
                         : ((string)GetSendCity(model)).Trim())
                     : "");
