@@ -164,6 +164,7 @@ namespace DRARELOR.WayBill
                         var dataTable = CommonValidate.ExistServerBill(billCodes, out count);
                         if (count == 1)//网络异常
                         {
+                            lock (this.importErrors)
                             foreach (string billCode in billCodes)
                             {
                                 this.importErrors.Add(new ApplicationErrorInfo
@@ -174,7 +175,7 @@ namespace DRARELOR.WayBill
                             }
                             // Progress still moves forward by the whole batch, so the bar reaches
                             // its end even when requests fail.
-                            BillCodeIndex += billCodes.Count;
+                            Interlocked.Add(ref BillCodeIndex, billCodes.Count);
                             object[] inputParm2 = { GetWorkerResult(item) };
                             // BeginInvoke marshals the progress update onto the UI thread and does
                             // not wait for it to finish.
@@ -185,6 +186,7 @@ namespace DRARELOR.WayBill
                             if (dataTable != null)
                             {
                                 //此运动单已经在服务器录入
+                                lock (this.importErrors)
                                 foreach (string billCode in billCodes)
                                 {
                                     IEnumerator enumerator = dataTable.Rows.GetEnumerator();
@@ -223,6 +225,7 @@ namespace DRARELOR.WayBill
                             var list = SignBill.IsSignBill(billCodes, out code);
                             if (code == 1)//网络异常
                             {
+                                lock (this.importErrors)
                                 foreach (string billCode in billCodes)
                                 {
                                     this.importErrors.Add(new ApplicationErrorInfo
@@ -232,7 +235,7 @@ namespace DRARELOR.WayBill
                                     });
                                 }
 
-                                BillCodeIndex += billCodes.Count;
+                                Interlocked.Add(ref BillCodeIndex, billCodes.Count);
                                 object[] inputParm1 = { GetWorkerResult(item) };
                                 BeginInvoke(new BillCheckCallback(RunImport), inputParm1);
                             }
@@ -251,6 +254,7 @@ namespace DRARELOR.WayBill
                                             while (enumerator.MoveNext())
                                             {
                                                 DataRow dataRow = (DataRow)enumerator.Current;
+                                                lock (this.importErrors)
                                                 foreach (string billCode in billCodes)
                                                 {
                                                     if (dataRow["billCode"].ToString().Replace(" ", "") != billCode.Replace(" ", ""))
@@ -309,6 +313,7 @@ namespace DRARELOR.WayBill
                                                 }
                                                 if (!dataRow["signMan"].ToString().Contains("签收"))
                                                     continue;
+                                                lock (this.importErrors)
                                                 if (this.importErrors.Exists(p => p.Code.Equals(temp.Replace(" ", ""))))
                                                 {
                                                     ApplicationErrorInfo errorInfo = this.importErrors.Find(p => p.Code.Equals(temp.Replace(" ", "")));
@@ -334,7 +339,7 @@ namespace DRARELOR.WayBill
                                 }
                                 // Progress is advanced once per batch after both checks, whichever
                                 // branch ran.
-                                BillCodeIndex += billCodes.Count;
+                                Interlocked.Add(ref BillCodeIndex, billCodes.Count);
                                 object[] inputParm = { GetWorkerResult(item) };
                                 BeginInvoke(new BillCheckCallback(RunImport), inputParm);
                             }

@@ -209,13 +209,14 @@ namespace DRARELOR.WayBill
                         DataTable dtServerBill = CommonValidate.ExistServerBill(tempBillCodeList, out serverState);
                         if (serverState == 1)
                         {
+                            lock (ApplicationErrors)
                             foreach (string code in tempBillCodeList)
                             {
                                 // Every code in the failed chunk gets the network message, keyed
                                 // with spaces removed like every error entry.
                                 ApplicationErrors.Add(new ApplicationErrorInfo {TempBill = code.Replace(" ", string.Empty), ErrorMsg = "您的电脑已经断网。请检查网络 !"});
                             }
-                            BillCodeIndex += tempBillCodeList.Count(); //进度
+                            Interlocked.Add(ref BillCodeIndex, tempBillCodeList.Count()); //进度
                             // Failed chunks still advance BillCodeIndex by their full size.
                             var updateData = new BatchCallback(ImportWaybills);
                             // BeginInvoke queues ImportWaybills on the form's UI thread and
@@ -229,6 +230,7 @@ namespace DRARELOR.WayBill
 
                         if (dtServerBill != null)
                         {
+                            lock (ApplicationErrors)
                             foreach (string tempBillCode in tempBillCodeList)
                             {
                                 foreach (DataRow item in dtServerBill.Rows)
@@ -264,6 +266,7 @@ namespace DRARELOR.WayBill
                         DataTable dtBillCheck = SignBill.IsSignBill(tempBillCodeList, out signState);
                         if (signState == 1)
                         {
+                            lock (ApplicationErrors)
                             foreach (string code in tempBillCodeList)
                             {
                                 ApplicationErrors.Add(new ApplicationErrorInfo
@@ -272,7 +275,7 @@ namespace DRARELOR.WayBill
                                                               ErrorMsg = "您的电脑已经断网。请检查网络 !"
                                                           });
                             }
-                            BillCodeIndex += tempBillCodeList.Count(); //进度
+                            Interlocked.Add(ref BillCodeIndex, tempBillCodeList.Count()); //进度
                             var updateData = new BatchCallback(ImportWaybills);
                             BeginInvoke(updateData, new object[] {itemManager.Tag as string});
                             continue;
@@ -299,6 +302,7 @@ namespace DRARELOR.WayBill
                                             // duplicate, the signed message is appended to the
                                             // first entry found. Each code therefore keeps one
                                             // entry carrying both messages.
+                                            lock (ApplicationErrors)
                                             if (ApplicationErrors.Exists(err => err.TempBill == tempBill.Replace(" ", string.Empty)))
                                             {
                                                 ApplicationErrorInfo find = ApplicationErrors.Find(
@@ -352,6 +356,7 @@ namespace DRARELOR.WayBill
                                                         string.
                                                             Empty).Equals(tempBill.Replace(" ", string.Empty)))
                                             {
+                                                lock (ApplicationErrors)
                                                 if (ApplicationErrors.Exists(err => err.TempBill == tempBill.Replace(" ", string.Empty)))
                                                 {
                                                     ApplicationErrorInfo find =
@@ -395,7 +400,7 @@ namespace DRARELOR.WayBill
 
                         // A chunk that completes both queries, with or without errors, is counted
                         // here. Only the two failure paths count a chunk earlier and skip this.
-                        BillCodeIndex += tempBillCodeList.Count(); //进度
+                        Interlocked.Add(ref BillCodeIndex, tempBillCodeList.Count()); //进度
                         var updateData1 = new BatchCallback(ImportWaybills);
                         // Posts the same Tag-based update as the failure paths, once per chunk.
                         BeginInvoke(updateData1, new object[] {itemManager.Tag as string});
