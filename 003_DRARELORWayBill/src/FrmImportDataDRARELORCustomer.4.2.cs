@@ -114,8 +114,13 @@ namespace DRARELOR.WayBill
                 TimeSpan elapsed = DateTime.Now - StartDt;
                 noticeLabel.Text = noticeLabel.Text + string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", elapsed.Hours, elapsed.Minutes, elapsed.Seconds, elapsed.Milliseconds);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (splashManager != null && splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
+                XtraMessageBox.Show(ex.Message);
             }
         }
 

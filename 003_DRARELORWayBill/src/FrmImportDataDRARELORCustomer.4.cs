@@ -104,8 +104,13 @@ namespace DRARELOR.WayBill
                 TimeSpan ts = DateTime.Now - StartDt;
                 any.Text = any.Text + string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (splashManager != null && splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
+                MessageBox.Show(ex.Message);
             }
         }
 
