@@ -129,10 +129,11 @@ namespace DRARELOR.WayBill
                     }
                 }
 
-                // A bill that fails to save is skipped without adding an error entry. It therefore
-                // appears neither in the success count nor in the error window.
+                // A bill that fails to save is skipped with an error entry. It therefore appears
+                // in the error window but not in the success count.
                 if (GetTextLength(manager.Add(item, false, false)) <= 0)
                 {
+                    AddImportError(errorList, item, "{0}淘宝运单号，保存失败");
                     continue;
                 }
                 // If the message record fails, the bill row written just above stays saved, but
@@ -164,7 +165,7 @@ namespace DRARELOR.WayBill
             RefreshGridData(billGrid);
             if (errorList.Any())
             {
-                // The error window opens only when at least one row failed validation.
+                // The error window opens only when at least one row failed.
                 ShowFormOwned(new FrmImportError() { ErrorList = errorList }, this);
             }
         }

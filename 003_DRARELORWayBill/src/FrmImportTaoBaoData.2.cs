@@ -169,10 +169,14 @@ namespace DRARELOR.WayBill
                     }
                 }
                 // Both inserts must succeed: Add must return a non-empty result and the message
-                // record must report at least one row. Because of &&, no message record is written
-                // when Add returns empty; that order stays in the list, the index moves on, and
-                // nothing goes into errors.
-                if (mag.Add(q, false, false).Length > 0 && AddBillMessageRecord(msgManager, GetBillMessage(q), dbHelper) > 0)
+                // record must report at least one row. When Add returns empty, no message record is
+                // written; that order stays in the list, the index moves on, and it goes into errors.
+                if (mag.Add(q, false, false).Length == 0)
+                {
+                    errors.Add(new ApplicationErrorInfo { BILL_CODE = q.BILL_CODE, Message = string.Format("{0}淘宝运单号，保存失败", q.BILL_CODE) });
+                    continue;
+                }
+                if (AddBillMessageRecord(msgManager, GetBillMessage(q), dbHelper) > 0)
                 {
                     progressBar.Value++;
                     billList.Remove(q);
