@@ -139,8 +139,8 @@ namespace DRARELOR.WayBill
 
             //区域编号
             SetSendProvinceId(record, CommonValidate.GetAreaId((string)TrimText(GetSendProvince(record)), null));
-            SetSendCountyId(record, CommonValidate.GetAreaId((string)TrimText(GetSendCity2(record)), null));
-            SetSendCityId(record, CommonValidate.GetAreaId((string)TrimText(GetSendCounty(record)), null));
+            SetSendCityId(record, CommonValidate.GetAreaId((string)TrimText(GetSendCity2(record)), null));
+            SetSendCountyId(record, CommonValidate.GetAreaId((string)TrimText(GetSendCounty(record)), null));
             SetReceiveProvinceId(record, CommonValidate.GetAreaId((string)TrimText(GetReceiveProvince(record)), null));
             SetReceiveCityId(record, CommonValidate.GetAreaId((string)TrimText(GetReceiveCity(record)), null));
             SetReceiveCountyId(record, CommonValidate.GetAreaId((string)TrimText(GetReceiveCounty(record)), null));
