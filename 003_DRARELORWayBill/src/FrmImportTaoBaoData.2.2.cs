@@ -290,11 +290,16 @@ namespace DRARELOR.WayBill
                     {
                         try
                         {
-                            TAB_TAOBAO_BILLEntity entity = new TaoBaoHelper().GetTaoBaoByBillCode(billCode);
-                            if (entity != null)
+                            TAB_TAOBAO_BILLEntity entity = null;
+                            try
                             {
-                                ConvertTaoBaoBill(entity);
+                                entity = new TaoBaoHelper().GetTaoBaoByBillCode(billCode);
                             }
+                            catch (Exception lookupException)
+                            {
+                                LogException(lookupException);
+                            }
+                            ConvertTaoBaoBill(entity);
                             UiUpdater updater = new UiUpdater(ProcessImport);
                             // Grid updates are marshalled to the UI thread after every code,
                             // including codes that returned no order.

@@ -30,7 +30,10 @@ namespace DRARELOR.WayBill
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
 
-            pendingBills.Clear();
+            lock (this)
+            {
+                pendingBills.Clear();
+            }
             // The same list is bound again after clearing so the grid reflects the empty list.
             this.billGrid.DataSource = pendingBills;
             RefreshGridData(this.billGrid);
@@ -79,7 +82,10 @@ namespace DRARELOR.WayBill
             // The counter is raised before the null check, so a null entity still counts toward
             // progress; otherwise the progress bar would never reach its maximum and the finish
             // step in ProcessImport would never run.
-            processedCount++;
+            lock (this)
+            {
+                processedCount++;
+            }
             if (entity == null)
                 return;
 
@@ -166,7 +172,10 @@ namespace DRARELOR.WayBill
             message.DISP_DISPA_TYPE = 0;
             SetExtendBillMessage(record, message);
 
-            pendingBills.Add(record);
+            lock (this)
+            {
+                pendingBills.Add(record);
+            }
         }
 
 
@@ -179,8 +188,11 @@ namespace DRARELOR.WayBill
             // Every converted code is removed from the memo text, so what remains there is the set
             // of codes not yet converted; btnCancel_ItemClick relies on this to decide whether to
             // reset the count.
-            foreach (var item in pendingBills)
-                SetControlText(this.billCodeMemo, TrimText(ReplaceText(GetControlText(this.billCodeMemo), GetBillCode(item), string.Empty)));
+            lock (this)
+            {
+                foreach (var item in pendingBills)
+                    SetControlText(this.billCodeMemo, TrimText(ReplaceText(GetControlText(this.billCodeMemo), GetBillCode(item), string.Empty)));
+            }
 
             this.progressBar.Value = processedCount;
             this.errorCountLabel.Text = string.Empty;

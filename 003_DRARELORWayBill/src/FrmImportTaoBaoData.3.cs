@@ -40,13 +40,18 @@ namespace DRARELOR.WayBill
                         // the loop moves on to the next code.
                         try
                         {
-                            // When no record comes back, nothing is mapped and pendingCount is not
-                            // incremented, but the grid refresh below still runs.
-                            var tb = new DRARELOR.WayBill.Utilities.TaoBaoHelper().GetTaoBaoByBillCode(item);
-                            if (tb != null)
+                            // When no record comes back or the lookup fails, MapTaoBaoBill still
+                            // counts the code toward progress, and the grid refresh below runs.
+                            TAB_TAOBAO_BILLEntity tb = null;
+                            try
                             {
-                                this.MapTaoBaoBill(tb);
+                                tb = new DRARELOR.WayBill.Utilities.TaoBaoHelper().GetTaoBaoByBillCode(item);
                             }
+                            catch (Exception lookupEx)
+                            {
+                                LogException(lookupEx);
+                            }
+                            this.MapTaoBaoBill(tb);
                             // Invoke is synchronous, so this worker waits for the UI-thread
                             // refresh before it fetches the next code.
                             Invoke(new RefreshCallback(RefreshBillGrid),
@@ -113,9 +118,12 @@ namespace DRARELOR.WayBill
         {
             // Removes every imported bill code from the code text box, so what remains are codes
             // that have not been imported yet.
-            foreach (var item in billList)
+            lock (this)
             {
-                J9HW9Wcor.Text = J9HW9Wcor.Text.Replace(item.BILLCODE, string.Empty).Trim();
+                foreach (var item in billList)
+                {
+                    J9HW9Wcor.Text = J9HW9Wcor.Text.Replace(item.BILLCODE, string.Empty).Trim();
+                }
             }
             // The progress bar shows pendingCount, the number of records mapped so far.
             progressBar.Value = pendingCount;
@@ -167,7 +175,10 @@ namespace DRARELOR.WayBill
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) ==
                 DialogResult.Yes)
             {
-                this.billList.Clear();
+                lock (this)
+                {
+                    this.billList.Clear();
+                }
                 this.billGrid.DataSource = this.billList;
                 this.billGrid.RefreshDataSource();
                 billGridView.MoveFirst();
@@ -213,7 +224,10 @@ namespace DRARELOR.WayBill
         {
             // pendingCount is incremented before the null check, so every call counts toward
             // progress.
-            pendingCount++;
+            lock (this)
+            {
+                pendingCount++;
+            }
             if (tabTaoBao == null)
             {
                 return;
@@ -304,7 +318,10 @@ namespace DRARELOR.WayBill
             SetBillMessage(returnBill, message);
             // The bill is appended on the worker thread; the grid shows it after the next rebind
             // in RefreshBillGrid.
-            this.billList.Add(returnBill);
+            lock (this)
+            {
+                this.billList.Add(returnBill);
+            }
         }
         #endregion
     }

@@ -831,6 +831,26 @@ namespace WayBill.Tests
             Assert.True(BillHelper.DeleteBills(new[] { "730000000041" }));
         }
 
+        /// <summary>淘宝运单导入: a code the order interface holds no order for still counts, so the run finishes (查询 enabled again).</summary>
+        [Fact]
+        public void TaoBaoImportOfACodeWithNoOrderFinishes()
+        {
+            using (var form = new FrmImportTaoBaoData())
+            {
+                IntPtr handle = form.Handle;
+                ((System.Windows.Forms.Control)Field(form, "billsMemo")).Text = "760000000001";
+                form.GetType().GetMethod("ImportBills", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                var query = (DevExpress.XtraBars.BarButtonItem)Field(form, "queryButton");
+                DateTime until = DateTime.Now.AddSeconds(20);
+                while (!query.Enabled && DateTime.Now < until)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(query.Enabled);
+            }
+        }
+
         [Fact]
         public void ThirdBillIsReadAndUpdatedByItsBillCode()
         {
