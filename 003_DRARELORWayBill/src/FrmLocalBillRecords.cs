@@ -124,7 +124,13 @@ namespace DRARELOR.WayBill
             // Any tag other than Select or Delete falls through both branches and is ignored.
             if (string.Equals(e.Button.Tag.ToString(), "Select", StringComparison.OrdinalIgnoreCase))
             {
-                new FolderBrowserDialog().ShowDialog();
+                using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+                {
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                    {
+                        billNoSearch.Text = dialog.SelectedPath;
+                    }
+                }
             }
             else if (string.Equals(e.Button.Tag.ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {
