@@ -84,7 +84,7 @@ namespace DRARELOR.WayBill
             {
                 if (Directory.Exists(WorkDirectoryEdit.Text + "\\CutImage"))
                 {
-                    Directory.Delete(WorkDirectoryEdit.Text + "\\CutImage");
+                    Directory.Delete(WorkDirectoryEdit.Text + "\\CutImage", true);
                 }
                 UploadPictures();
                 // These states are set before the batches start. A RefreshButton that is enabled
@@ -151,6 +151,14 @@ namespace DRARELOR.WayBill
             }
             catch (Exception ex)
             {
+                if (SplashManager.IsSplashFormVisible)
+                {
+                    SplashManager.CloseWaitForm();
+                }
+                AddButton.Enabled = true;
+                UploadButton.Enabled = true;
+                RefreshButton.Enabled = false;
+                SetControlsEnabled(true);
                 ProcessFormException(this, ex, GetPictureProjectUserId());
                 MessageBox.Show("上传失败。" + ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

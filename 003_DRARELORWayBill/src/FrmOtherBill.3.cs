@@ -75,7 +75,7 @@ namespace DRARELOR.WayBill
             {
                 if (System.IO.Directory.Exists(this.WorkFolderEdit.Text + "\\CutImage"))
                 {
-                    System.IO.Directory.Delete(this.WorkFolderEdit.Text + "\\CutImage");
+                    System.IO.Directory.Delete(this.WorkFolderEdit.Text + "\\CutImage", true);
                 }
                 // Any earlier uploads are stopped before new workers start. The button flags are
                 // then switched to upload mode: UploadButton enabled makes ConfirmClose ask before
@@ -148,6 +148,14 @@ namespace DRARELOR.WayBill
                 // Logs the exception against the picture manager's user id before telling the
                 // user. The finally block re-enables barButtonSubmit on both the success and the
                 // failure path.
+                if (this.splashManager.IsSplashFormVisible)
+                {
+                    this.splashManager.CloseWaitForm();
+                }
+                this.ImportButton.Enabled = true;
+                this.ExportButton.Enabled = true;
+                this.UploadButton.Enabled = false;
+                this.SetControlsEnabled(true);
                 ProcessFormException(this, exe, GetBillPictureManagerUserId());
                 XtraMessageBox.Show("上传失败。" + exe.Message, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
