@@ -70,15 +70,16 @@ namespace DRARELOR.WayBill
                 FrmOtherBill.PictureUploadRecord info = state as FrmOtherBill.PictureUploadRecord;
                 if (info != null) {
                     foreach (DrarelorOrderThirdBillEntity current in info.UploadPictureList) {
+                        int regionsDone = 0;
                         try {
                             // Cut images go into a CutImage folder beside each source image; the
                             // zip step later reads CutImage under the work directory, so both must
                             // be the same folder.
                             string outputPath = Path.GetDirectoryName(current.ImageName) + "\\CutImage\\";
-                            // The checked regions are read from the UI control on this worker
+                            // The checked regions are read from the UI control through the UI
                             // thread and re-read for every image, so a change made during the run
                             // applies to later images.
-                            object[] checkedValues = this.ColumnSelector.Properties.Items.GetCheckedValues().ToArray();
+                            object[] checkedValues = (object[])this.Invoke(new Func<object[]>(() => this.ColumnSelector.Properties.Items.GetCheckedValues().ToArray()));
                             for (int num = 0; num < checkedValues.Length; num++) {
                                 string text = checkedValues[num].ToString();
                                 if (text == "0") {
@@ -92,6 +93,7 @@ namespace DRARELOR.WayBill
                                     // submission still counts as done and the completion check can
                                     // still fire.
                                     UploadStage++;
+                                    regionsDone++;
                                     DrarelorOrderThirdBillRequestEntity thirdBill = new DrarelorOrderThirdBillRequestEntity();
                                     SetRequestBillCode(thirdBill, Path.GetFileNameWithoutExtension(current.ImageName));
                                     SetRequestBillType(thirdBill, Convert.ToInt32(current.BillType));
@@ -112,6 +114,7 @@ namespace DRARELOR.WayBill
                                     string text3 = "001_" + Path.GetFileNameWithoutExtension(current.ImageName) + "_" + DateTime.Now.ToString("yyyyMMddhhmmssfff") + "_" + DateTime.Now.AddDays(1.0).ToString("yyyyMMddhhmmssfff") + "_43" + Path.GetExtension(current.ImageName);
                                     CutImageHelper.CutImageForDrarelor(current.ImageName, outputPath, text3, CutImageHelper.DrarelorPicLocation.Right);
                                     UploadStage++;
+                                    regionsDone++;
                                     DrarelorOrderThirdBillRequestEntity thirdBill = new DrarelorOrderThirdBillRequestEntity();
                                     SetRequestBillCode(thirdBill, Path.GetFileNameWithoutExtension(current.ImageName));
                                     SetRequestBillType(thirdBill, Convert.ToInt32(current.BillType));
@@ -129,6 +132,7 @@ namespace DRARELOR.WayBill
                                     string newFileName = "001_" + Path.GetFileNameWithoutExtension(current.ImageName) + "_" + DateTime.Now.ToString("yyyyMMddhhmmssfff") + "_" + DateTime.Now.AddDays(1.0).ToString("yyyyMMddhhmmssfff") + "_44" + Path.GetExtension(current.ImageName);
                                     CutImageHelper.CutImageForDrarelor(current.ImageName, outputPath, newFileName, CutImageHelper.DrarelorPicLocation.Bottom);
                                     UploadStage++;
+                                    regionsDone++;
                                     DrarelorOrderThirdBillRequestEntity thirdBill = new DrarelorOrderThirdBillRequestEntity();
                                     SetRequestBillCode(thirdBill, Path.GetFileNameWithoutExtension(current.ImageName));
                                     SetRequestBillType(thirdBill, Convert.ToInt32(current.BillType));
@@ -150,6 +154,7 @@ namespace DRARELOR.WayBill
                             this.Invoke(handler, new object[] { GetUploadResult(info) });
                         } catch (Exception ex) {
                             new PictureLogHelper().WriteLog("UpdateUploadPictureList  foreach  " + ex.ToString());
+                            this.Invoke(new UiUpdateHandler(this.SkipFailedPicture), new object[] { Tuple.Create(regionsDone, current.ImageName) });
                         }
                     }
                 }
@@ -160,14 +165,23 @@ namespace DRARELOR.WayBill
 
         public Hashtable UploadPictureManager;
 
+        private void SkipFailedPicture(object state)
+        {
+            Tuple<int, string> failed = (Tuple<int, string>)state;
+            UploadStage += this.ColumnSelector.Properties.Items.GetCheckedValues().Count() - failed.Item1;
+            MessageBox.Show("图片处理失败，已跳过：" + failed.Item2);
+            this.UpdateProgressWorker(null);
+        }
+
         /// <summary>
         /// 图片尺寸压缩补充
         /// </summary>
         private void UpdateProgressWorker(object state)
         {
-            // UploadStage counts cut regions, not rows, so with more than one region checked the
-            // "remaining" figure goes negative once it passes the row count.
-            this.StatusLabel.Text = string.Format("图片状态：总计{0}张图片，成功{1}张，剩余{2}张", this.BillGridView.RowCount, UploadStage, this.BillGridView.RowCount - UploadStage);
+            // UploadStage counts cut regions, not rows, so it is divided by the checked region
+            // count to show images.
+            int donePictures = UploadStage / Math.Max(1, this.ColumnSelector.Properties.Items.GetCheckedValues().Count());
+            this.StatusLabel.Text = string.Format("图片状态：总计{0}张图片，成功{1}张，剩余{2}张", this.BillGridView.RowCount, donePictures, this.BillGridView.RowCount - donePictures);
             // Finishing needs every row cut once per checked region, so the target is rows times
             // checked regions; with 10 rows and 3 regions the zip step runs only when UploadStage
             // reaches 30.

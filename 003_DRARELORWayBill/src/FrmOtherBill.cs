@@ -184,6 +184,7 @@ namespace DRARELOR.WayBill
                 {
                     foreach (var obj in task.Bills)
                     {
+                        int regionsDone = 0;
                         // The try sits inside the loop, so a failing picture is logged and the
                         // rest still get cut.
                         try
@@ -191,9 +192,9 @@ namespace DRARELOR.WayBill
                             //切图
                             string cutImagePath = Path.GetDirectoryName(obj.ModifyBy) + @"\CutImage\";
                             int positionImage = 0;
-                            // The checked values are read again for every bill. Each value "0",
-                            // "1" or "2" adds one crop; any other value adds nothing.
-                            Array checkList = ((List<object>)this.checkedComboBoxColumns.Properties.Items.GetCheckedValues()).ToArray();
+                            // The checked values are read again for every bill, on the UI thread. Each
+                            // value "0", "1" or "2" adds one crop; any other value adds nothing.
+                            Array checkList = (Array)this.Invoke(new Func<Array>(() => ((List<object>)this.checkedComboBoxColumns.Properties.Items.GetCheckedValues()).ToArray()));
                             for (; positionImage < checkList.Length; positionImage++)
                             {
                                 string setNum = checkList.GetValue(positionImage).ToString();
@@ -220,6 +221,7 @@ namespace DRARELOR.WayBill
                                     // record is submitted. If the submit then throws, the crop is
                                     // counted but not recorded.
                                     pendingFlag++;
+                                    regionsDone++;
 
                                     //! 记录图片信息
                                     DrarelorOrderThirdBillRequestEntity drarelor = new DrarelorOrderThirdBillRequestEntity();
@@ -243,6 +245,7 @@ namespace DRARELOR.WayBill
                                 {
                                     CutImageHelper.CutImageForDrarelor(obj.ModifyBy, cutImagePath, setRightImagePath, CutImageHelper.DrarelorPicLocation.Right);
                                     pendingFlag++;
+                                    regionsDone++;
 
                                     //! 记录图片信息
                                     DrarelorOrderThirdBillRequestEntity drarelor1 = new DrarelorOrderThirdBillRequestEntity();
@@ -264,6 +267,7 @@ namespace DRARELOR.WayBill
                                 {
                                     CutImageHelper.CutImageForDrarelor(obj.ModifyBy, cutImagePath, setDownImagePath, CutImageHelper.DrarelorPicLocation.Bottom);
                                     pendingFlag++;
+                                    regionsDone++;
 
                                     //! 记录图片信息
                                     DrarelorOrderThirdBillRequestEntity drarelor2 = new DrarelorOrderThirdBillRequestEntity();
@@ -291,6 +295,7 @@ namespace DRARELOR.WayBill
                         catch (Exception ex)
                         {
                             new PictureLogHelper().WriteLog("UpdateUploadPictureList  foreach  " + ex.ToString());
+                            this.Invoke(new PictureCallback(SkipFailedPicture), new object[] { Tuple.Create(regionsDone, obj.ModifyBy) });
                         }
                     }
                 }
@@ -300,15 +305,23 @@ namespace DRARELOR.WayBill
                 new PictureLogHelper().WriteLog("UpdateUploadPictureList ALL " + ex.ToString());
             }
         }
+        private void SkipFailedPicture(object state)
+        {
+            Tuple<int, string> failed = (Tuple<int, string>)state;
+            pendingFlag += ((List<object>)this.checkedComboBoxColumns.Properties.Items.GetCheckedValues()).Count() - failed.Item1;
+            MessageBox.Show("图片处理失败，已跳过：" + failed.Item2);
+            RunUploadFlow(null);
+        }
+
         /// <summary>
         /// Called once after every source picture, and returns early until all expected crops are
         /// counted. Only the call that reaches the target goes on to compress and upload.
         /// </summary>
         private void RunUploadFlow(object o)
         {
-            // Shows the row count as the total and the crop count as the number done, even though
-            // each row can produce several crops.
-            lblUploadStatus.Text = string.Format("图片状态：总计{0}张图片，成功{1}张，剩余{2}张", BillGridView.RowCount, pendingFlag, BillGridView.RowCount - pendingFlag);
+            // Shows the row count as the total and the pictures done (crops over checked regions).
+            int donePictures = pendingFlag / Math.Max(1, ((List<object>)this.checkedComboBoxColumns.Properties.Items.GetCheckedValues()).Count());
+            lblUploadStatus.Text = string.Format("图片状态：总计{0}张图片，成功{1}张，剩余{2}张", BillGridView.RowCount, donePictures, BillGridView.RowCount - donePictures);
             // Target is rows times checked regions. For example, 5 rows and 2 checked regions give
             // 10. After the third picture the count is 6, so it returns, and only the fifth
             // picture's call reaches 10 and continues.
