@@ -79,10 +79,11 @@ namespace ImageProcessing
         public string ConvertFileToBase64(string haveImg)
         {
             string strtest = "";
+            Bitmap b = null;
             try
             {
                 MemoryStream strm = new MemoryStream();
-                Bitmap b = new Bitmap(haveImg);
+                b = new Bitmap(haveImg);
                 //使用截取的这段后缀
                 string imgext = haveImg.Substring(haveImg.LastIndexOf(".", StringComparison.Ordinal), haveImg.Length - haveImg.LastIndexOf(".", StringComparison.Ordinal)).ToLower();
                 if (imgext == ".jpg")
@@ -130,6 +131,13 @@ namespace ImageProcessing
                 new PictureLogHelper().WriteLog("转Base64编码" + ex.ToString());
                 strtest = null;
 
+            }
+            finally
+            {
+                if (b != null)
+                {
+                    b.Dispose();
+                }
             }
 
             return strtest;
@@ -185,8 +193,8 @@ namespace ImageProcessing
                 {
                     absAngle -= 90;
                     double radian = 0.0174532925 * absAngle;
-                    double sin = Math.Sin(radian);
-                    double cos = Math.Cos(radian);
+                    double sin = Math.Abs(Math.Sin(radian));
+                    double cos = Math.Abs(Math.Cos(radian));
                     newWidth = (int)(w1 * sin + h1 * cos);
                     newHeight = (int)(h1 * sin + w1 * cos);
                 }
@@ -222,6 +230,7 @@ namespace ImageProcessing
             graphics.RotateTransform(angle);
             graphics.TranslateTransform(-centerX - offsetX, -centerY - offsetY);
             graphics.DrawImage(b, new PointF((float)offsetX, (float)offsetY));
+            graphics.Dispose();
 
             return dstImage;
 
@@ -251,6 +260,7 @@ namespace ImageProcessing
             //用设定好了的画布，把图片按照起点(0,0)绘制到设定好了的画布上
 
             g.DrawImage(initImage, new Point(0, 0));
+            g.Dispose();
             return returnBitmap;
 
         }
@@ -307,7 +317,10 @@ namespace ImageProcessing
 
         public Image RotateImageFile(string path, int angle)
         {
-            return RotateImage(LoadImage(path), angle);
+            using (Image source = LoadImage(path))
+            {
+                return RotateImage(source, angle);
+            }
         }
 
         public Image LoadImage(string path)
