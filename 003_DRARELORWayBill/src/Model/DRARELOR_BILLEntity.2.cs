@@ -807,8 +807,7 @@ namespace DRARELOR.WayBill.Model
         /// </summary>
 		public decimal? INER_NUM
 		{
-            // The field is a nullable decimal, but GetFrom fills it with ConvertToDecimal, not
-            // ConvertToNullableDecimal.
+            // The field is a nullable decimal, and GetFrom fills it with ConvertToNullableDecimal.
             [MethodImpl(MethodImplOptions.NoInlining)] 
 		    get{ return this.inerNum;} 
 		    set{ this.inerNum=value;}
@@ -943,9 +942,9 @@ namespace DRARELOR.WayBill.Model
 			BL_QQ = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldBL_QQ]);
 			SEND_ADDRESS = BaseBusinessLogic.ConvertToString(dr[FieldSEND_ADDRESS]);
 			GOODS_PAYMENT = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldGOODS_PAYMENT]);
-			// INER_NUM is a nullable property, but it is filled here with the plain decimal
+			// INER_NUM is a nullable property, so it is filled here with the nullable decimal
 			// converter.
-			INER_NUM = BaseBusinessLogic.ConvertToDecimal(dr[FieldINER_NUM]);
+			INER_NUM = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldINER_NUM]);
 			CUSTOMER = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER]);
 			ORDER_TYPE = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldORDER_TYPE]);
 			SENDGUID = BaseBusinessLogic.ConvertToString(dr[FieldSENDGUID]);
