@@ -338,7 +338,7 @@ namespace DRARELOR.WayBill.Model
             SEND_ADDRESS = BaseBusinessLogic.ConvertToString(dr[FieldSEND_ADDRESS]);
             GOODS_PAYMENT = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldGOODS_PAYMENT]);
             CUSTOMER = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER]);
-            INER_NUM = BaseBusinessLogic.ConvertToDecimal(dr[FieldINER_NUM]);
+            INER_NUM = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldINER_NUM]);
             // ISCOD is read with ConvertToInt32 to match its int type. The BL_ columns, by
             // contrast, are decimal? and are read with the nullable decimal converter.
             ISCOD = BaseBusinessLogic.ConvertToInt32(dr[FieldISCOD]);

@@ -153,9 +153,8 @@ namespace DRARELOR.WayBill.Model
 
             MODIFYSOURCE = BaseBusinessLogic.ConvertToString(dr[DRARELOR_BILLEntity.FieldMODIFYSOURCE]);
             RETURN_BILL_CODE = BaseBusinessLogic.ConvertToString(dr[DRARELOR_BILLEntity.FieldRETURN_BILL_CODE]);
-            // INER_NUM goes through the non-nullable converter, while TOPAYMENT next to it is
-            // nullable.
-            INER_NUM = BaseBusinessLogic.ConvertToDecimal(dr[DRARELOR_BILLEntity.FieldINER_NUM]);
+            // INER_NUM and TOPAYMENT next to it are nullable.
+            INER_NUM = BaseBusinessLogic.ConvertToNullableDecimal(dr[DRARELOR_BILLEntity.FieldINER_NUM]);
             TOPAYMENT = BaseBusinessLogic.ConvertToNullableDecimal(dr[DRARELOR_BILLEntity.FieldTOPAYMENT]);
             // SIGN_DATE is read as a nullable DateTime. SEND_DATE and CreateOn below use
             // ConvertToDateTime, so their properties receive non-nullable values.
