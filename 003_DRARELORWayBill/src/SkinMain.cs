@@ -100,6 +100,7 @@ namespace DRARELOR.WayBill
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
             base.OnClosing(e);
+            if (e.Cancel) return;
             if (_fileNotifyIcon != null)
             {
                 _fileNotifyIcon.Close();
@@ -170,7 +171,7 @@ namespace DRARELOR.WayBill
                 // The base class sets a default result first, and the middle of the window keeps
                 // that result.
                 base.WndProc(ref m);
-                int lParam = (int)m.LParam;
+                int lParam = unchecked((int)m.LParam.ToInt64());
                 // Screen X is packed in the low word and Y in the high word. The short casts keep
                 // negative coordinates, so low word 0x0064 and high word 0xFFF6 give (100, -10).
                 Point point = new Point((short)(lParam & 0xFFFF), (short)((lParam >> 16) & 0xFFFF));
