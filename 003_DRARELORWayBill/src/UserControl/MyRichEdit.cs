@@ -356,15 +356,18 @@ public partial class MyRichEdit : DevExpress.XtraEditors.XtraUserControl
 		this.Frm.Hide();
 		// The dialog receives the editor itself rather than returning an image to this method.
 		// Nothing in this handler inserts a picture.
-		FrmSnapScreen frmSnapScreen = new FrmSnapScreen(this.richEditControl);
+		using (FrmSnapScreen frmSnapScreen = new FrmSnapScreen(this.richEditControl))
+		{
 		// Making the host form the owner keeps the dialog in front of it and ties the dialog's
 		// lifetime to that form.
 		frmSnapScreen.Owner = this.Frm;
 		// ShowDialog blocks until the dialog closes. Only an OK result reaches the Show call
-		// below; any other result returns early with Frm still hidden.
+		// below; any other result shows Frm again and returns early.
 		if (frmSnapScreen.ShowDialog() != DialogResult.OK)
 		{
+			this.Frm.Show();
 			return;
+		}
 		}
 		this.Frm.Show();
 	}
@@ -380,7 +383,10 @@ public partial class MyRichEdit : DevExpress.XtraEditors.XtraUserControl
 		Bitmap bitmap = new Bitmap(width, height);
 		// The screen point (x, y) lands on the bitmap's own origin (0, 0), and a block of the
 		// given size is copied from there.
-		Graphics.FromImage(bitmap).CopyFromScreen(x, y, 0, 0, new Size(width, height));
+		using (Graphics graphics = Graphics.FromImage(bitmap))
+		{
+			graphics.CopyFromScreen(x, y, 0, 0, new Size(width, height));
+		}
 		// The caller receives the bitmap and is responsible for it from here on.
 		return bitmap;
 	}
