@@ -37,6 +37,8 @@ namespace DRARELOR.WayBill.Utilities
             }
             catch (Exception)
             {
+                try
+                {
                 if (billCode != null)
                 {
                     var jsonData = SerializeToJson(new
@@ -51,6 +53,10 @@ namespace DRARELOR.WayBill.Utilities
                     dynamic result = res.FromJson<dynamic>();
                     return result != null && result["status"].ToString() == "True" && result["data"].ToString().Contains(billCode);
                 }
+                }
+                catch (Exception)
+                {
+                }
             }
 
             return false;
@@ -62,12 +68,14 @@ namespace DRARELOR.WayBill.Utilities
         {
             try
             {
-                WebClient wc = new WebClient();
+                using (WebClient wc = new WebClient())
+                {
                 NameValueCollection data = new NameValueCollection();
                 //提交
                 byte[] responseData = wc.UploadValues("http://usercenter.example/UserCenterV42/AreaService.ashx?Function=GetProvinceList", data);
                 //获取响应结果
                 return Newtonsoft.Json.JsonConvert.DeserializeObject<List<BaseAreaEntity>>(Encoding.UTF8.GetString(responseData));
+                }
             }
             catch (Exception)
             {

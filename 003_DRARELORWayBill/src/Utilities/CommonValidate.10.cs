@@ -73,7 +73,9 @@ namespace DRARELOR.WayBill.Utilities
                     return false;
                 }
 
-                // The retry has no try block of its own, so an exception here leaves the method.
+                // The retry has its own try block, so an exception here gives false.
+                try
+                {
                 dynamic obj1 = DeserializeJsonObject(OrderSDK.OrderRequest.Send(SerializeToJson(new { billCodes = new string[] { billCode }, companyName = GetCompanyName(GetSystemUserInfo()), nickName = GetNickName(GetSystemUserInfo()), openId = GetOpenId(GetSystemUserInfo()) }), "http://203.0.113.10/drarelor/api_utf8/comInterface", GetUtf8Encoding(), true, GetBillInterfaceSign(), MsgType.SubBillService, "CYVAVIK", null));
 
                 if (obj1 != null)
@@ -90,6 +92,11 @@ namespace DRARELOR.WayBill.Utilities
                     result = false;
                 }
                 return result;
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
             }
         }
     }
