@@ -31,12 +31,14 @@ namespace DRARELOR.WayBill.Utilities
             {
                 // UploadValues with an empty collection sends a POST with no form fields, so the
                 // query string alone selects the service function.
-                WebClient wc = new WebClient();
-                System.Collections.Specialized.NameValueCollection pc = new System.Collections.Specialized.NameValueCollection();
+                using (WebClient wc = new WebClient())
+                {
+                    System.Collections.Specialized.NameValueCollection pc = new System.Collections.Specialized.NameValueCollection();
 
-                byte[] response = wc.UploadValues("http://usercenter.example/UserCenterV42/AreaService.ashx?Function=GetProvinceList", pc);
-                string result = Encoding.UTF8.GetString(response);
-                return (List<BaseAreaEntity>)JsonConvert.DeserializeObject<List<BaseAreaEntity>>(result);
+                    byte[] response = wc.UploadValues("http://usercenter.example/UserCenterV42/AreaService.ashx?Function=GetProvinceList", pc);
+                    string result = Encoding.UTF8.GetString(response);
+                    return (List<BaseAreaEntity>)JsonConvert.DeserializeObject<List<BaseAreaEntity>>(result);
+                }
             }
             catch (Exception ex)
             {
@@ -55,11 +57,13 @@ namespace DRARELOR.WayBill.Utilities
             {
                 // parentId is appended as the ParentId query value as it is, with no encoding.
                 string url = "http://usercenter.example/UserCenterV42/AreaService.ashx?Function=GetListByParent&ParentId=" + parentId;
-                WebClient wc = new WebClient();
-                System.Collections.Specialized.NameValueCollection pc = new System.Collections.Specialized.NameValueCollection();
-                byte[] response = wc.UploadValues(url, pc);
-                string result = Encoding.UTF8.GetString(response);
-                return (List<BaseAreaEntity>)JsonConvert.DeserializeObject<List<BaseAreaEntity>>(result);
+                using (WebClient wc = new WebClient())
+                {
+                    System.Collections.Specialized.NameValueCollection pc = new System.Collections.Specialized.NameValueCollection();
+                    byte[] response = wc.UploadValues(url, pc);
+                    string result = Encoding.UTF8.GetString(response);
+                    return (List<BaseAreaEntity>)JsonConvert.DeserializeObject<List<BaseAreaEntity>>(result);
+                }
             }
             catch (Exception ex)
             {
