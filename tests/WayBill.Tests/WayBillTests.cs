@@ -881,5 +881,17 @@ namespace WayBill.Tests
             }
             Assert.True(BillHelper.DeleteBills(new[] { "720000000061" }));
         }
+
+        /// <summary>Deleting a code that is not stored changes no row and leaves the bill database open to the next save.</summary>
+        [Fact]
+        public void DeletingACodeThatIsNotStoredLeavesTheNextBillSavable()
+        {
+            Assert.False(CommonValidate.DeleteBill(new[] { "720000000071" }));
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                new DRARELOR_BILLManager(helper).Add(NewBill("720000000071"), false, false);
+            }
+            Assert.True(CommonValidate.DeleteBill(new[] { "720000000071" }));
+        }
     }
 }

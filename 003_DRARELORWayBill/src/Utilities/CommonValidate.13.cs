@@ -117,6 +117,7 @@ namespace DRARELOR.WayBill.Utilities
 				// When no row is affected, the method returns false without committing.
 				if (sqLiteHelper.ExecuteNonQuery(commandText) <= 0)
 				{
+					sqLiteHelper.RollBackTransaction();
 					return false;
 				}
 				sqLiteHelper.CommitTransaction();
@@ -164,6 +165,7 @@ namespace DRARELOR.WayBill.Utilities
 				result = true;
 				if (sqLiteHelper.ExecuteNonQuery(commandText) <= 0)
 				{
+					sqLiteHelper.RollBackTransaction();
 					return false;
 				}
 				sqLiteHelper.CommitTransaction();
@@ -212,6 +214,7 @@ namespace DRARELOR.WayBill.Utilities
 				result = true;
 				if (sqLiteHelper.ExecuteNonQuery(commandText) <= 0)
 				{
+					sqLiteHelper.RollBackTransaction();
 					return false;
 				}
 				sqLiteHelper.CommitTransaction();
