@@ -178,12 +178,13 @@ namespace DRARELOR.WayBill.Utilities
             {
                 localDB.BeginTransaction();
                 // Commits only when at least one row was deleted. When nothing matches, the method
-                // returns false without committing or rolling back the open transaction.
+                // rolls back the open transaction and returns false.
                 if (localDB.ExecuteNonQuery(strsql) > 0)
                 {
                     localDB.CommitTransaction();
                     return true;
                 }
+                localDB.RollbackTransaction();
 
             }
             catch (Exception ex)
@@ -225,6 +226,7 @@ namespace DRARELOR.WayBill.Utilities
                     localDB.CommitTransaction();
                     return true;
                 }
+                localDB.RollbackTransaction();
 
             }
             catch (Exception ex)
