@@ -179,6 +179,7 @@ namespace DRARELOR.WayBill.Utilities
 					helper.CommitTransaction();
 					return true;
 				}
+				helper.RollbackTransaction();
 			}
 			catch (Exception ex)
 			{
