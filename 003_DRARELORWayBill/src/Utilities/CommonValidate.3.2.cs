@@ -174,7 +174,11 @@ namespace DRARELOR.WayBill.Utilities
                     // throws, so callers cannot tell the cases apart.
                     return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "1";
                 }
-                catch (Exception) { return "1"; }
+                catch (Exception ex)
+                {
+                    LogUtil.WriteException(ex);
+                    return "1";
+                }
             }
         }
         /// <summary>
@@ -185,10 +189,10 @@ namespace DRARELOR.WayBill.Utilities
         public static DataTable GetArea(bool isGetId = false)
         {
             var webCache = HttpRuntime.Cache;
-            // The cache check ignores isGetId: whichever call builds the table first decides
-            // whether the Id column exists for the next day, so a later call asking for ids may
-            // get a table without them.
-            if (webCache["AreaDt"] == null)
+            // Tables with and without the Id column are cached under separate keys, so a call
+            // asking for ids always gets a table that has them.
+            var cacheKey = isGetId ? "AreaDtWithId" : "AreaDt";
+            if (webCache[cacheKey] == null)
             {
                 var dtCitys = new DataTable();
                 dtCitys.Columns.Add(BaseAreaEntity.FieldFullName, Type.GetType("System.String"));
@@ -220,13 +224,13 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 // Removing first makes Insert replace any entry that appeared while the table was
                 // being built.
-                webCache.Remove("AreaDt");
+                webCache.Remove(cacheKey);
                 // The entry expires one day after it is built and is marked NotRemovable, so
                 // memory pressure does not evict it; area changes show only after expiry.
-                webCache.Insert("AreaDt", dtCitys, null, DateTime.Now.AddDays(1), Cache.NoSlidingExpiration, CacheItemPriority.NotRemovable, null);
+                webCache.Insert(cacheKey, dtCitys, null, DateTime.Now.AddDays(1), Cache.NoSlidingExpiration, CacheItemPriority.NotRemovable, null);
                 return dtCitys;
             }
-            return webCache["AreaDt"] as DataTable;
+            return webCache[cacheKey] as DataTable;
         }
         /// <summary>
         /// 获取运单图片
@@ -381,14 +385,20 @@ namespace DRARELOR.WayBill.Utilities
                 // later fails.
                 imgUrl = ipUrl + "?data=" + data + "&data_digest=" + data_digest + "&company_id=YOUR_COMPANY_ID&msg_type=";
                 Stream stream = null;
-                // The web response and stream are not closed here; Image.FromStream needs the
-                // stream kept open for as long as the image is in use.
-                stream = System.Net.WebRequest.Create(imgUrl).GetResponse().GetResponseStream();
-                if (stream == null)
+                // The image is copied into a memory stream so the web response can be closed;
+                // Image.FromStream needs that memory stream kept open while the image is in use.
+                using (var response = System.Net.WebRequest.Create(imgUrl).GetResponse())
                 {
-                    return null;
+                    stream = response.GetResponseStream();
+                    if (stream == null)
+                    {
+                        return null;
+                    }
+                    var memoryStream = new MemoryStream();
+                    stream.CopyTo(memoryStream);
+                    memoryStream.Position = 0;
+                    return System.Drawing.Image.FromStream(memoryStream);
                 }
-                return System.Drawing.Image.FromStream(stream);
                 #endregion
             }
             catch (Exception ex)

@@ -315,8 +315,9 @@ namespace DRARELOR.WayBill.Utilities
 					string result2 = "1";
 					return result2;
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					LogUtil.WriteException(ex);
 				}
 			}
 			// Reached only after the query threw, because both success paths return inside the
