@@ -326,16 +326,17 @@ namespace DRARELOR.WayBill.Utilities
 		}
 
 		/// <summary>
-		/// The cached table is returned whatever isGetId is, so whether the Id column exists
-		/// depends on the call that built the cache entry.
+		/// The cached table is returned unless isGetId asks for an Id column it lacks, in which
+		/// case the table is rebuilt with the Id column and cached in its place.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DataTable GetArea(bool isGetId = false)
 		{
 			Cache cache = HttpRuntime.Cache;
-			if (cache["AreaDt"] != null)
+			DataTable cachedDt = cache["AreaDt"] as DataTable;
+			if (cachedDt != null && (!isGetId || cachedDt.Columns.Contains(BaseAreaEntity.FieldId)))
 			{
-				return cache["AreaDt"] as DataTable;
+				return cachedDt;
 			}
 			DataTable dataTable = new DataTable();
 			dataTable.Columns.Add(BaseAreaEntity.FieldFullName, typeof(string));
