@@ -45,7 +45,15 @@ namespace DRARELOR.WayBill.Utilities
                 {
                     // The stream is not disposed here. Image.FromStream needs its stream to stay
                     // open for the image's lifetime.
-                    return Image.FromStream(netImgStream);
+                    try
+                    {
+                        return Image.FromStream(netImgStream);
+                    }
+                    catch
+                    {
+                        netImgStream.Dispose();
+                        throw;
+                    }
                 }
             }
             catch (Exception ex)
@@ -237,6 +245,11 @@ namespace DRARELOR.WayBill.Utilities
                             if (subBillList.Count == insertNum)
                             {
                                 sqliteHelper.CommitTransaction();
+                            }
+                            else
+                            {
+                                sqliteHelper.RollbackTransaction();
+                                return false;
                             }
                         }
                         else
