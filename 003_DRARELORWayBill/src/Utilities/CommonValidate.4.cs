@@ -77,10 +77,17 @@ namespace DRARELOR.WayBill.Utilities
                 // caller still gets the composed address when the image request itself fails.
                 imgUrl = ipUrl + "?data=" + au_data + "&data_digest=" + au_data_digest + "&company_id=CYVAVIK" + "&msg_type=";
 
-                // The response stream is passed straight to Image.FromStream, so the picture is
-                // decoded from the live network stream.
-                result = WebRequest.Create(imgUrl).GetResponse().GetResponseStream();
-                return result != null ? Image.FromStream(result) : null;
+                // The response stream is copied into memory before Image.FromStream, so the
+                // picture is decoded from the copy and the response can be closed.
+                using (WebResponse response = WebRequest.Create(imgUrl).GetResponse())
+                {
+                    result = response.GetResponseStream();
+                    if (result == null) return null;
+                    var buffer = new MemoryStream();
+                    result.CopyTo(buffer);
+                    buffer.Position = 0;
+                    return Image.FromStream(buffer);
+                }
             }
             catch (Exception ex)
             {
@@ -102,8 +109,15 @@ namespace DRARELOR.WayBill.Utilities
             {
                 // This overload requests the given URL directly, with no signed query, and handles
                 // errors the same way as the signed overload.
-                Stream result = WebRequest.Create(imageUrl).GetResponse().GetResponseStream();
-                return result != null ? Image.FromStream(result) : null;
+                using (WebResponse response = WebRequest.Create(imageUrl).GetResponse())
+                {
+                    Stream result = response.GetResponseStream();
+                    if (result == null) return null;
+                    var buffer = new MemoryStream();
+                    result.CopyTo(buffer);
+                    buffer.Position = 0;
+                    return Image.FromStream(buffer);
+                }
             }
             catch (Exception ex)
             {
@@ -312,6 +326,11 @@ namespace DRARELOR.WayBill.Utilities
                                 // The commit only happens when every sub-bill insert succeeded,
                                 // for example 3 of 3.
                                 sqliteHelper.CommitTransaction();
+                            }
+                            else
+                            {
+                                sqliteHelper.RollbackTransaction();
+                                return false;
                             }
                         }
                         else
