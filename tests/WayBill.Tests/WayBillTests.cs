@@ -893,5 +893,15 @@ namespace WayBill.Tests
             }
             Assert.True(CommonValidate.DeleteBill(new[] { "720000000071" }));
         }
+
+        /// <summary>Sub-bills given to a bill that had none (its 件数 raised on edit) are stored.</summary>
+        [Fact]
+        public void SubBillsOfABillThatHadNoneAreStored()
+        {
+            var subs = new[] { "720000000081A", "720000000081B" }.Select(code => new DRARELOR_BILL_SUBEntity { BILL_CODE = "720000000081", SUB_CODE = code, CREATE_DATE = DateTime.Now, SITE_ID = 21, SITE_NAME = "上海网点" }).ToList();
+            Assert.True(CommonValidate.UpdateSubBill(subs));
+            Assert.Equal(2, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL_SUB WHERE BILL_CODE = '720000000081'"));
+            Assert.True(CommonValidate.DeleteBill(new[] { "720000000081" }));
+        }
     }
 }

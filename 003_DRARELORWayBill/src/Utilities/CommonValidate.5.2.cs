@@ -56,10 +56,14 @@ namespace DRARELOR.WayBill.Utilities
                     }
                     else
                     {
-                        // When nothing was deleted, no new sub-waybills are added and the call
-                        // still reports success.
-                        helper.CommitTransaction();
-                        return true;
+                        // When nothing was deleted, the list's entries are added as new sub-waybills.
+                        if (subBillList.Count == subBillList.Select(s => subBillManager.Add(s)).Count(a => !string.IsNullOrEmpty(a)))
+                        {
+                            helper.CommitTransaction();
+                            return true;
+                        }
+                        helper.RollbackTransaction();
+                        return false;
                     }
 
                 }

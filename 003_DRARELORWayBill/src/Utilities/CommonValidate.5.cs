@@ -120,10 +120,15 @@ namespace DRARELOR.WayBill.Utilities
                     }
                     else
                     {
-                        // When no rows were deleted, the method commits and returns true without
-                        // adding the list's entries.
-                        dbHelper.CommitTransaction();
-                        return true;
+                        // When no rows were deleted, the list's entries are added as new sub-bills.
+                        var addedBillCount = subBillList.Select(p => subBillManager.Add(p)).Count(id => !string.IsNullOrEmpty(id));
+                        if (subBillList.Count == addedBillCount)
+                        {
+                            dbHelper.CommitTransaction();
+                            return true;
+                        }
+                        dbHelper.RollbackTransaction();
+                        return false;
                     }
 
                 }
@@ -148,18 +153,13 @@ namespace DRARELOR.WayBill.Utilities
             {
                 siteId = BaseSystemInfo.UserInfo.CompanyId,
                 lockName = BaseSystemInfo.UserInfo.UserName,
-                billCodes = JsonConvert.SerializeObject(billArray).Replace("\\", string.Empty),
+                billCodes = billArray,
                 companyName = BaseSystemInfo.UserInfo.CompanyName,
                 nickName = BaseSystemInfo.UserInfo.NickName,
                 openId = BaseSystemInfo.UserInfo.OpenId
             };
-            // These replacements unwrap that string into a real array. For {"A1"}, the outer JSON
-            // has "billCodes":"[\"A1\"]". Dropping backslashes gives "["A1"]", and the two Replace
-            // calls yield ["A1"]. Backslashes anywhere else in the payload are removed too.
-            string content = JsonConvert.SerializeObject(para)
-                .Replace("\\", string.Empty)
-                .Replace("\"[\"", "[\"")
-                .Replace("\"]\"", "\"]");
+            // billCodes is serialized as a real array. For {"A1"}, the JSON has "billCodes":["A1"].
+            string content = JsonConvert.SerializeObject(para);
 
             string bServerResponse;
             // Only the message type differs between lock and unlock.
