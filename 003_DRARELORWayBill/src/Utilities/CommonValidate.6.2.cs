@@ -49,8 +49,8 @@ namespace DRARELOR.WayBill.Utilities
         public static int GetExcellentFreshCount(DataView view)
         {
             // Orders of type "2" are counted as a string literal, so the column must compare as
-            // text; the view's filter is ignored, since the whole table is queried.
-            var select = view.Table.Select("ORDER_TYPE = '2'");
+            // text; only the rows the view shows are queried.
+            var select = view.ToTable().Select("ORDER_TYPE = '2'");
             return select.Length;
         }
 

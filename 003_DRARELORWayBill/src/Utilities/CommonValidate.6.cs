@@ -143,9 +143,9 @@ namespace DRARELOR.WayBill.Utilities
         {
             DataView fresh = view;
 
-            // Select runs against view.Table, the DataTable behind the view, and counts rows whose
-            // ORDER_TYPE equals '2'.
-            return fresh.Table.Select("ORDER_TYPE = '2'").Length;
+            // Select runs against a copy of the rows the view currently shows, and counts rows
+            // whose ORDER_TYPE equals '2'.
+            return fresh.ToTable().Select("ORDER_TYPE = '2'").Length;
         }
         /// <summary>
         /// 获取数据表是的优鲜仓记录数
