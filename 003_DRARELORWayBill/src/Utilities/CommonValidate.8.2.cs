@@ -43,7 +43,7 @@ namespace DRARELOR.WayBill.Utilities
                 {
                     IsBrokenNetwork = 1;
                 }
-                dynamic obj = Newtonsoft.Json.JsonConvert.DeserializeObject(backjson);
+                dynamic obj = string.IsNullOrEmpty(backjson) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject(backjson);
                 if (obj != null)
                 {
                     // A JSON boolean true reads back as "True" here, so only a true status yields
@@ -60,13 +60,14 @@ namespace DRARELOR.WayBill.Utilities
                 // Assigned before the retry so the out value is set even if the retry throws; this
                 // path always reports 0.
                 IsBrokenNetwork = 0;
-                dynamic obj2 = Newtonsoft.Json.JsonConvert.DeserializeObject(OrderRequest.Send(JsonConvert.SerializeObject(new
+                string backjson2 = OrderRequest.Send(JsonConvert.SerializeObject(new
                 {
                     billCodeList = billCodeList.ToArray(),
                     company = BaseSystemInfo.UserInfo.CompanyName,
                     name = BaseSystemInfo.UserInfo.NickName,
                     op = BaseSystemInfo.UserInfo.OpenId
-                }), "http://203.0.113.10/drarelor/api_utf8/comInterface", Encoding.UTF8, true, DrarelorInterfaceUrlUtil.BillInterfaceSign, MsgType.BillService, "CYVAVIK", null));
+                }), "http://203.0.113.10/drarelor/api_utf8/comInterface", Encoding.UTF8, true, DrarelorInterfaceUrlUtil.BillInterfaceSign, MsgType.BillService, "CYVAVIK", null);
+                dynamic obj2 = string.IsNullOrEmpty(backjson2) ? null : Newtonsoft.Json.JsonConvert.DeserializeObject(backjson2);
                 if (obj2 != null)
                 {
                     if (obj2["status"].ToString() == "True")
