@@ -36,6 +36,7 @@ namespace DRARELOR.WayBill.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable ExistServerBill(List<string> billCodeList,out int IsBrokenNetwork)
         {
+            IsBrokenNetwork = 0;
             try
             {
                 // The anonymous object's property names become the JSON keys the service reads.
@@ -71,10 +72,10 @@ namespace DRARELOR.WayBill.Utilities
             }
             catch (Exception ex)
             {
-                // The out parameter must be assigned on every path, and the exception may come
-                // before the try block set it, so the fallback path reports the network as
-                // reachable.
-                IsBrokenNetwork = 0;
+                // The flag keeps what the first attempt set; it reads reachable only when the
+                // exception came before the first send.
+                try
+                {
                 string strResult = OrderRequest.Send(JsonConvert.SerializeObject(new
                 {
                     billCodes = billCodeList.ToArray(),
@@ -88,6 +89,10 @@ namespace DRARELOR.WayBill.Utilities
                 {     
                      DataTable dataTable = (DataTable)JsonConvert.DeserializeObject(res["data"].ToString(),typeof(DataTable));       
                      return dataTable;
+                }
+                }
+                catch (Exception)
+                {
                 }
             }
             return null;
