@@ -24,6 +24,8 @@ namespace DRARELOR.WayBill.Utilities
         {
             // 原始图片（使用Image.FromFile方法，将源图片文件读入Image对象中）  
             Image originalImage = Image.FromFile(fileName);
+            try
+            {
             // Reused for every region; the location and size are reset on each pass, so no value
             // carries over from the last one.
             RectangleF destRectangle = new RectangleF();
@@ -152,6 +154,8 @@ namespace DRARELOR.WayBill.Utilities
 
                 //新建一个bmp图片 
                 Bitmap bitmap = new Bitmap((int) newWidth, (int) newHeight);
+                try
+                {
                 // 从一个Image对象（原始图片）获取一个Graphics对象，从而创建一个画布  
                 Graphics graphics = Graphics.FromImage(bitmap);
 
@@ -170,9 +174,17 @@ namespace DRARELOR.WayBill.Utilities
                 string newImageFile = cutImageFoleder + "\\" + newFileName;
                 // 保存绘制的图像文件  
                 bitmap.Save(newImageFile, mmt);
-                bitmap.Dispose();
+                }
+                finally
+                {
+                    bitmap.Dispose();
+                }
             }
-            originalImage.Dispose();
+            }
+            finally
+            {
+                originalImage.Dispose();
+            }
         }
 
         private struct CellBounds
