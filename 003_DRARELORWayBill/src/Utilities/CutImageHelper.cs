@@ -38,6 +38,8 @@ namespace DRARELOR.WayBill.Utilities
         {
 
             Image img = Image.FromFile(fileName);
+            try
+            {
             var fromRec = new RectangleF();
             var toRec = new RectangleF();
 
@@ -146,7 +148,8 @@ namespace DRARELOR.WayBill.Utilities
                 fromRec.Size = new SizeF(uow, uoh); //从指定矩形复制的源矩形
                 fromRec.Location = new PointF(usw, ush);
 
-                var bitmap = new Bitmap(uow, uoh);
+                using (var bitmap = new Bitmap(uow, uoh))
+                {
                 //创建画板
                 using (Graphics gra = Graphics.FromImage(bitmap))
                 {
@@ -161,10 +164,14 @@ namespace DRARELOR.WayBill.Utilities
                 // The crop is written in the format picked from the source extension, not from
                 // newFileName.
                 bitmap.Save(saveName, format);
-                bitmap.Dispose();
+                }
             }
+            }
+            finally
+            {
             // Image.FromFile keeps the source file locked until this dispose.
             img.Dispose();
+            }
         }
     }
 }
