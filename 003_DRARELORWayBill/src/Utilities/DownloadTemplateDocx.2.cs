@@ -51,13 +51,15 @@ namespace DRARELOR.WayBill.Utilities
                         {
                             savePath = folderBrowserDialog.SelectedPath + tempName + ".docx";
                         }
-                        // An existing file is never overwritten. It is opened instead, after a
-                        // notice that has only an OK button.
+                        // An existing file is never overwritten. It is opened instead, if the user
+                        // confirms with OK.
                         if (File.Exists(savePath))
                         {
-                            MessageBox.Show(folderBrowserDialog.SelectedPath + "  已经存在文件，是否打开" + tempName + ".docx", "提示", MessageBoxButtons.OK,
-                                MessageBoxIcon.Information);
-                            Process.Start(savePath);
+                            if (MessageBox.Show(folderBrowserDialog.SelectedPath + "  已经存在文件，是否打开" + tempName + ".docx", "提示", MessageBoxButtons.OKCancel,
+                                MessageBoxIcon.Information) == DialogResult.OK)
+                            {
+                                Process.Start(savePath);
+                            }
                             return;
                         }
                         File.Copy(defaultTempPath, savePath);

@@ -48,10 +48,11 @@ namespace DRARELOR.WayBill.Utilities
                         }
                         if (File.Exists(path))
                         {
-                            // The box has only an OK button, so the existing file is always opened
-                            // whatever the user clicks.
-                            MessageBox.Show(folderBrowserDialog.SelectedPath + @"  已经存在文件，是否打开" + tempName + ".docx", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            Process.Start(path);
+                            // The existing file is opened only if the user confirms with OK.
+                            if (MessageBox.Show(folderBrowserDialog.SelectedPath + @"  已经存在文件，是否打开" + tempName + ".docx", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                            {
+                                Process.Start(path);
+                            }
                         }
                         else
                         {
