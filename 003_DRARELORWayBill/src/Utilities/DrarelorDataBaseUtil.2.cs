@@ -12,41 +12,48 @@ namespace DRARELOR.WayBill.Utilities
         /// 上网采集管理的运单数据库
         /// </summary>
         private static string m_DrarelorBillSqliteConnection;
+        private static bool m_DrarelorBillSqliteConnectionAssigned;
 
         /// <summary>
         /// 历史运单查询的运单图片数据库
         /// </summary>
         private static string m_DRARELORBillPictureDataSqliteConnection;
+        private static bool m_DRARELORBillPictureDataSqliteConnectionAssigned;
 
         /// <summary>
         /// 运单备份数据库（不同于扫描备份）
         /// </summary>
         private static string m_DrarelorBackUpSqliteConnection;
+        private static bool m_DrarelorBackUpSqliteConnectionAssigned;
 
         /// <summary>
         /// 打印数据库
         /// </summary>
         private static string m_DrarelorBillPrintSqliteConnection;
+        private static bool m_DrarelorBillPrintSqliteConnectionAssigned;
 
         /// <summary>
         /// 扫描管理的扫描数据库
         /// </summary>
         private static string m_DrarelorScanSqliteConnection;
+        private static bool m_DrarelorScanSqliteConnectionAssigned;
 
         /// <summary>
         /// 扫描管理的扫描备份数据库(关盘后生成过去3天的运单备份库)
         /// </summary>
         private static string m_DrarelorScanBakSqliteConnection;
+        private static bool m_DrarelorScanBakSqliteConnectionAssigned;
 
 
         /// <summary>
         /// 统一的人员数据库连接（包括89,557,666,724，1号）
         /// </summary>
         private static string m_DrarelorSqliteUserCenterConnection;
+        private static bool m_DrarelorSqliteUserCenterConnectionAssigned;
 
         /// <summary>
         /// Gives every backing field a non-null start value. Each getter replaces its field on read
-        /// anyway.
+        /// unless a value has been assigned through the setter.
         /// </summary>
         static DrarelorDataBaseUtil()
         {
@@ -70,7 +77,8 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
-                // The user config override is read on every access. A null or empty value selects
+                if (m_DrarelorBillSqliteConnectionAssigned) return m_DrarelorBillSqliteConnection;
+                // The user config override is read on every access unless a value has been assigned. A null or empty value selects
                 // the bundled file under the startup folder.
                 string conn = (string)UserConfigHelper.GetValue("DrarelorBill", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
@@ -85,7 +93,7 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 return m_DrarelorBillSqliteConnection;
             }
-            set { m_DrarelorBillSqliteConnection = value; }
+            set { m_DrarelorBillSqliteConnection = value; m_DrarelorBillSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
@@ -95,6 +103,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
+                if (m_DRARELORBillPictureDataSqliteConnectionAssigned) return m_DRARELORBillPictureDataSqliteConnection;
                 // Reads the same "DrarelorBill" key as DrarelorBillSqliteConnection. When that
                 // override is set, both properties return the same string.
                 string conn = (string)UserConfigHelper.GetValue("DrarelorBill", BaseSystemInfo.EncryptDbConnection);
@@ -111,7 +120,7 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 return m_DRARELORBillPictureDataSqliteConnection;
             }
-            set { m_DRARELORBillPictureDataSqliteConnection = value; }
+            set { m_DRARELORBillPictureDataSqliteConnection = value; m_DRARELORBillPictureDataSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
@@ -121,6 +130,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
+                if (m_DrarelorBackUpSqliteConnectionAssigned) return m_DrarelorBackUpSqliteConnection;
                 // Has its own override key, "DrarelorBackUp".
                 string conn = (string)UserConfigHelper.GetValue("DrarelorBackUp", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
@@ -135,7 +145,7 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 return m_DrarelorBackUpSqliteConnection;
             }
-            set { m_DrarelorBackUpSqliteConnection = value; }
+            set { m_DrarelorBackUpSqliteConnection = value; m_DrarelorBackUpSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
@@ -145,6 +155,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
+                if (m_DrarelorBillPrintSqliteConnectionAssigned) return m_DrarelorBillPrintSqliteConnection;
                 // Has its own override key, "DrarelorBillPrint".
                 string conn = (string)UserConfigHelper.GetValue("DrarelorBillPrint", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
@@ -157,7 +168,7 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 return m_DrarelorBillPrintSqliteConnection;
             }
-            set { m_DrarelorBillPrintSqliteConnection = value; }
+            set { m_DrarelorBillPrintSqliteConnection = value; m_DrarelorBillPrintSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
@@ -167,6 +178,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
+                if (m_DrarelorScanSqliteConnectionAssigned) return m_DrarelorScanSqliteConnection;
                 // An override under "DrarelorScan" also replaces DrarelorScanBakSqliteConnection and
                 // DrarelorSqliteUserCenterConnection, because all three read this key.
                 string conn = (string)UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
@@ -180,7 +192,7 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 return m_DrarelorScanSqliteConnection;
             }
-            set { m_DrarelorScanSqliteConnection = value; }
+            set { m_DrarelorScanSqliteConnection = value; m_DrarelorScanSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
@@ -191,6 +203,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
+                if (m_DrarelorScanBakSqliteConnectionAssigned) return m_DrarelorScanBakSqliteConnection;
                 // Reads the same key as DrarelorScanSqliteConnection, so a single override points
                 // both at one database.
                 string conn = (string)UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
@@ -204,7 +217,7 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 return m_DrarelorScanBakSqliteConnection;
             }
-            set { m_DrarelorScanBakSqliteConnection = value; }
+            set { m_DrarelorScanBakSqliteConnection = value; m_DrarelorScanBakSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
@@ -215,6 +228,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
+                if (m_DrarelorSqliteUserCenterConnectionAssigned) return m_DrarelorSqliteUserCenterConnection;
                 // When "DrarelorScan" is set, this returns the scan connection string rather than
                 // the user store path.
                 string conn = (string)UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
@@ -228,7 +242,7 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 return m_DrarelorSqliteUserCenterConnection;
             }
-            set { m_DrarelorSqliteUserCenterConnection = value; }
+            set { m_DrarelorSqliteUserCenterConnection = value; m_DrarelorSqliteUserCenterConnectionAssigned = true; }
         }
     }
 }

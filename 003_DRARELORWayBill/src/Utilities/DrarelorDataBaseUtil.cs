@@ -3,8 +3,8 @@
  * UserConfigHelper for a user override under a named key. When that is null or empty, it formats a
  * default path under the DataBase folder next to the executable. The chosen string is stored in
  * the backing field and returned, and this repeats on every read, so a changed user setting takes
- * effect without a restart. Several properties share override keys, so one override can redirect
- * more than one database.
+ * effect without a restart, unless a value has been assigned through the setter. Several
+ * properties share override keys, so one override can redirect more than one database.
  */
 using DotNet.Utilities;
 namespace DRARELOR.WayBill.Utilities
@@ -15,10 +15,12 @@ namespace DRARELOR.WayBill.Utilities
         /// 运单系统sqlite数据库连接串
         /// </summary>
         private static string drarelorBillSqliteConnection;
+        private static bool drarelorBillSqliteConnectionAssigned;
         public static string DrarelorBillSqliteConnection
         {
             get
             {
+                if (drarelorBillSqliteConnectionAssigned) return drarelorBillSqliteConnection;
                 var conn = "";
                 // GetValue's result is cast to string, so a non-string value would throw
                 // InvalidCastException here.
@@ -36,17 +38,19 @@ namespace DRARELOR.WayBill.Utilities
             System.Windows.Forms.Application.StartupPath);
                 return drarelorBillSqliteConnection;
             }
-            set { drarelorBillSqliteConnection = value; }
+            set { drarelorBillSqliteConnection = value; drarelorBillSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
         /// 运单系统sqlite数据库连接串
         /// </summary>
         private static string drarelorBillPictureDataSqliteConnection;
+        private static bool drarelorBillPictureDataSqliteConnectionAssigned;
         public static string DRARELORBillPictureDataSqliteConnection
         {
             get
             {
+                if (drarelorBillPictureDataSqliteConnectionAssigned) return drarelorBillPictureDataSqliteConnection;
                 var conn = "";
                 // Unlike the others, this default is built before the override is checked and
                 // carries no password. Cache Size=-524288 asks SQLite for a page cache of 524288
@@ -66,17 +70,19 @@ namespace DRARELOR.WayBill.Utilities
                 
                 return drarelorBillPictureDataSqliteConnection;
             }
-            set { drarelorBillPictureDataSqliteConnection = value; }
+            set { drarelorBillPictureDataSqliteConnection = value; drarelorBillPictureDataSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
         /// 备份盘数据库连接串
         /// </summary>
         private static string drarelorBackUpSqliteConnection;
+        private static bool drarelorBackUpSqliteConnectionAssigned;
         public static string DrarelorBackUpSqliteConnection
         {
             get
             {
+                if (drarelorBackUpSqliteConnectionAssigned) return drarelorBackUpSqliteConnection;
                 var conn = "";
                 conn = (string)UserConfigHelper.GetValue("DrarelorBackUp", BaseSystemInfo.EncryptDbConnection);
                 if (!string.IsNullOrEmpty(conn))
@@ -88,17 +94,19 @@ namespace DRARELOR.WayBill.Utilities
               System.Windows.Forms.Application.StartupPath);
                 return drarelorBackUpSqliteConnection;
             }
-            set { drarelorBackUpSqliteConnection = value; }
+            set { drarelorBackUpSqliteConnection = value; drarelorBackUpSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
         /// 运单打印数据库
         /// </summary>
         private static string drarelorBillPrintSqliteConnection;
+        private static bool drarelorBillPrintSqliteConnectionAssigned;
         public static string DrarelorBillPrintSqliteConnection
         {
             get
             {
+                if (drarelorBillPrintSqliteConnectionAssigned) return drarelorBillPrintSqliteConnection;
                 var conn = "";
                 // The override key is DrarelorBillPrint and the default file is DRARELOR.BillPrint.db,
                 // built the same way as the bill database.
@@ -112,17 +120,19 @@ namespace DRARELOR.WayBill.Utilities
               System.Windows.Forms.Application.StartupPath);
                 return drarelorBillPrintSqliteConnection;
             }
-            set { drarelorBillPrintSqliteConnection = value; }
+            set { drarelorBillPrintSqliteConnection = value; drarelorBillPrintSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
         /// 本地条码数据
         /// </summary>
         private static string drarelorScanSqliteConnection;
+        private static bool drarelorScanSqliteConnectionAssigned;
         public static string DrarelorScanSqliteConnection
         {
             get
             {
+                if (drarelorScanSqliteConnectionAssigned) return drarelorScanSqliteConnection;
                 var conn = "";
                 conn = (string)UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
                 if (!string.IsNullOrEmpty(conn))
@@ -134,17 +144,19 @@ namespace DRARELOR.WayBill.Utilities
               System.Windows.Forms.Application.StartupPath);
                 return drarelorScanSqliteConnection;
             }
-            set { drarelorScanSqliteConnection = value; }
+            set { drarelorScanSqliteConnection = value; drarelorScanSqliteConnectionAssigned = true; }
         }
 
         /// <summary>
         /// 本地条码数据
         /// </summary>
         private static string drarelorScanBakSqliteConnection;
+        private static bool drarelorScanBakSqliteConnectionAssigned;
         public static string DrarelorScanBakSqliteConnection
         {
             get
             {
+                if (drarelorScanBakSqliteConnectionAssigned) return drarelorScanBakSqliteConnection;
                 var conn = "";
                 // Uses the DrarelorScan key, as DrarelorScanSqliteConnection does, so one override
                 // sets both.
@@ -161,7 +173,7 @@ namespace DRARELOR.WayBill.Utilities
               System.Windows.Forms.Application.StartupPath);
                 return drarelorScanBakSqliteConnection;
             }
-            set { drarelorScanBakSqliteConnection = value; }
+            set { drarelorScanBakSqliteConnection = value; drarelorScanBakSqliteConnectionAssigned = true; }
         }
 
 
@@ -169,10 +181,12 @@ namespace DRARELOR.WayBill.Utilities
         /// 用户中心数据库
         /// </summary>
         private static string drarelorSqliteUserCenterConnection;
+        private static bool drarelorSqliteUserCenterConnectionAssigned;
         public static string DrarelorSqliteUserCenterConnection
         {
             get
             {
+                if (drarelorSqliteUserCenterConnectionAssigned) return drarelorSqliteUserCenterConnection;
                 var conn = "";
                 // Also keyed on DrarelorScan, so with that override set the user-centre connection
                 // equals the scan connection; only the default points at DRARELOR.UserCenter.db.
@@ -186,7 +200,7 @@ namespace DRARELOR.WayBill.Utilities
               System.Windows.Forms.Application.StartupPath);
                 return drarelorSqliteUserCenterConnection;
             }
-            set { drarelorSqliteUserCenterConnection = value; }
+            set { drarelorSqliteUserCenterConnection = value; drarelorSqliteUserCenterConnectionAssigned = true; }
         }
     }
 }
