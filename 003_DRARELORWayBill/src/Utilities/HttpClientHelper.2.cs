@@ -17,9 +17,6 @@ namespace DRARELOR.WayBill.Utilities
                 webClient = new HttpClientHelper();
                 webClient.Credentials = CredentialCache.DefaultCredentials;
 
-                // This GET to the same address runs before the POST. Its bytes are overwritten,
-                // and if it throws, the POST is never sent.
-                byte[] soapByte = webClient.DownloadData(strUrl);
                 webClient.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
 
                 //构造要POST的数据
@@ -29,8 +26,8 @@ namespace DRARELOR.WayBill.Utilities
                 byte[] postBytes = Encoding.ASCII.GetBytes(postString);
                 //转换字节数组
 
-                soapByte = webClient.UploadData(strUrl, "POST", postBytes);
-                return reqEncode.GetString(soapByte);
+                byte[] soapByte = webClient.UploadData(strUrl, "POST", postBytes);
+                return respEncode.GetString(soapByte);
               }
             catch (Exception ex)
             {

@@ -28,7 +28,6 @@ namespace DRARELOR.WayBill.Utilities
                     // Sends the current Windows user's credentials to any server that asks for
                     // them.
                     webClient.Credentials = CredentialCache.DefaultCredentials;
-                    byte[] resultData = webClient.DownloadData(strUrl);
 
                     // The header must be set before UploadData so that the server reads the body
                     // as form fields.
@@ -39,7 +38,7 @@ namespace DRARELOR.WayBill.Utilities
                     Byte[] requestBytes = Encoding.ASCII.GetBytes(s);
                     //上传请求，同时接收返回数据
                     byte[] responseData = webClient.UploadData(strUrl, "POST", requestBytes);
-                    return reqEncode.GetString(responseData);
+                    return respEncode.GetString(responseData);
                 }
                 catch (Exception ex)
                 {
@@ -166,18 +165,20 @@ namespace DRARELOR.WayBill.Utilities
             Stream stream;
             // Nothing here catches exceptions, so URI errors, network errors and error status
             // codes are thrown to the caller.
-            WebResponse webResponse = WebRequest.Create(url).GetResponse();
-            stream = webResponse.GetResponseStream();
-
-            if (stream != null)
+            using (WebResponse webResponse = WebRequest.Create(url).GetResponse())
             {
-                // The reply is always decoded as UTF-8, whatever charset the server declares.
-                StreamReader reader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
-                string strRet = reader.ReadToEnd();
-                reader.Close();
-                return strRet;
+                stream = webResponse.GetResponseStream();
+
+                if (stream != null)
+                {
+                    // The reply is always decoded as UTF-8, whatever charset the server declares.
+                    StreamReader reader = new StreamReader(stream, Encoding.GetEncoding("UTF-8"));
+                    string strRet = reader.ReadToEnd();
+                    reader.Close();
+                    return strRet;
+                }
+                return null;
             }
-            return null;
         }
     }
 }
