@@ -140,6 +140,8 @@ namespace DRARELOR.WayBill.Utilities
             waterBmp.Save(targetPS, ImageFormat.Jpeg);
             waterBmp.Dispose();
             sbitmap.Dispose();
+            bmp.Dispose();
+            newImage.Dispose();
             // Strips picturePath so the caller gets "car_1101.jpg" back.
             return targetPS.Replace(picturePath, "");
         }
