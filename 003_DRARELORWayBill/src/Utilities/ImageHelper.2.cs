@@ -57,25 +57,25 @@ namespace DRARELOR.WayBill.Utilities
             }
             // Always saved as JPEG beside the source, e.g. picturePath "C:\pics\" and "car.png"
             // give "C:\pics\car_1101.jpg".
-            String targetPS = newPath.Replace(System.IO.Path.GetExtension(newPath), "") + "_1101.jpg";
-            Image newImage = Image.FromFile(newPath);
+            String targetPS = newPath.Substring(0, newPath.Length - System.IO.Path.GetExtension(newPath).Length) + "_1101.jpg";
+            using Image newImage = Image.FromFile(newPath);
             int imgWidth = newImage.Width, imgHeight = newImage.Height,
                 x = 0, y = 0;
             // 24bpp has no alpha channel, matching the JPEG it is saved as.
-            Bitmap bmp = new Bitmap(imgWidth, imgHeight, PixelFormat.Format24bppRgb);
+            using Bitmap bmp = new Bitmap(imgWidth, imgHeight, PixelFormat.Format24bppRgb);
             // Copies the source DPI so the saved file keeps the same resolution.
             bmp.SetResolution(newImage.HorizontalResolution, newImage.VerticalResolution);
-            Graphics graphics = Graphics.FromImage(bmp);
-            Bitmap sbitmap = new Bitmap(waterPath);
+            using Graphics graphics = Graphics.FromImage(bmp);
+            using Bitmap sbitmap = new Bitmap(waterPath);
             int wmWidth = sbitmap.Width, wmHeight = sbitmap.Height;
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             // Source and destination rectangles are the same pixel size, so the picture is copied
             // 1:1 whatever its DPI.
             graphics.DrawImage(newImage, new Rectangle(0, 0, imgWidth, imgHeight), 0, 0, imgWidth, imgHeight, GraphicsUnit.Pixel);
-            Bitmap waterBmp = new Bitmap(bmp);
+            using Bitmap waterBmp = new Bitmap(bmp);
             waterBmp.SetResolution(newImage.HorizontalResolution, newImage.VerticalResolution);
-            Graphics waterGraphics = Graphics.FromImage(waterBmp);
-            ImageAttributes imageAttributes = new ImageAttributes();
+            using Graphics waterGraphics = Graphics.FromImage(waterBmp);
+            using ImageAttributes imageAttributes = new ImageAttributes();
             ColorMap colorMap = new ColorMap();
             // Opaque pure green (0,255,0) in the watermark becomes fully transparent, so green
             // works as a colour key.
@@ -183,8 +183,10 @@ namespace DRARELOR.WayBill.Utilities
         {
             // GDI+ reads from the stream for the bitmap's lifetime, so the stream must stay open
             // until the save below has finished.
-            Bitmap bmp = new Bitmap(inputStream);
-            CompressAsJPG(bmp, saveFilePath, quality);
+            using (Bitmap bmp = new Bitmap(inputStream))
+            {
+                CompressAsJPG(bmp, saveFilePath, quality);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>

@@ -49,7 +49,10 @@ namespace DRARELOR.WayBill.Utilities
         {
             // The bitmap built from the stream is disposed by the other overload, but this method
             // does not close the stream itself.
-            CompressAsJPG(new Bitmap(inputStream), saveFilePath, quality);
+            using (Bitmap bmp = new Bitmap(inputStream))
+            {
+                CompressAsJPG(bmp, saveFilePath, quality);
+            }
         }
 
         /// <summary>
@@ -119,21 +122,30 @@ namespace DRARELOR.WayBill.Utilities
 
             // For example, dir\a.png becomes dir\a_1101.jpg, and the output is always JPEG
             // whatever the input type.
-            string savePicture = tempPicture.Replace(Path.GetExtension(tempPicture), "") + "_1101.jpg";
+            string savePicture = tempPicture.Substring(0, tempPicture.Length - Path.GetExtension(tempPicture).Length) + "_1101.jpg";
 
-            Image image = Image.FromFile(tempPicture);
+            Image image = null;
+            Bitmap bitmap = null;
+            Graphics g = null;
+            Image wtImage = null;
+            Bitmap pic = null;
+            Graphics gWater = null;
+            ImageAttributes imageAttributes = null;
+            try
+            {
+            image = Image.FromFile(tempPicture);
             // The source is drawn into a 24-bit RGB bitmap, so any alpha channel it had is not
             // kept.
             int width = image.Width;
             int height = image.Height;
 
             //新建一个bitmap
-            Bitmap bitmap = new Bitmap(width, height, PixelFormat.Format24bppRgb);
+            bitmap = new Bitmap(width, height, PixelFormat.Format24bppRgb);
             // Copying the resolution makes the saved JPEG carry the source's DPI.
             bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
             //新建一个画板
-            Graphics g = Graphics.FromImage(bitmap);
-            Image wtImage = new Bitmap(tempWaterImage);
+            g = Graphics.FromImage(bitmap);
+            wtImage = new Bitmap(tempWaterImage);
             int W = wtImage.Width;
             int H = wtImage.Height;
             //设置高质量插值法
@@ -142,12 +154,12 @@ namespace DRARELOR.WayBill.Utilities
             g.DrawImage(image, new Rectangle(0, 0, width, height), 0, 0, width, height, GraphicsUnit.Pixel);
 
             // The watermark is drawn onto this copy, which already holds what g drew into bitmap.
-            Bitmap pic = new Bitmap(bitmap);
+            pic = new Bitmap(bitmap);
             pic.SetResolution(image.HorizontalResolution, image.VerticalResolution);
-            Graphics gWater = Graphics.FromImage(pic);
+            gWater = Graphics.FromImage(pic);
 
             //设置背景色(使水印图片的绿色部分透明)
-            ImageAttributes imageAttributes = new ImageAttributes();
+            imageAttributes = new ImageAttributes();
             ColorMap colorMap = new ColorMap();
             // Only exactly opaque pure green (0,255,0) is keyed out; near-green pixels stay
             // visible.
@@ -225,6 +237,17 @@ namespace DRARELOR.WayBill.Utilities
             // Removing the directory prefix turns dir\a_1101.jpg back into a_1101.jpg when
             // picturePath is "dir\".
             return savePicture.Replace(picturePath, "");
+            }
+            finally
+            {
+                if (gWater != null) gWater.Dispose();
+                if (g != null) g.Dispose();
+                if (pic != null) pic.Dispose();
+                if (bitmap != null) bitmap.Dispose();
+                if (wtImage != null) wtImage.Dispose();
+                if (image != null) image.Dispose();
+                if (imageAttributes != null) imageAttributes.Dispose();
+            }
         }
     }
 }
