@@ -62,8 +62,9 @@ namespace DRARELOR.WayBill.Utilities
                     returnData = null;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogUtil.WriteException(ex);
                 returnData = null;
             }
             // The dynamic value is converted to DataTable on return; it is either a table with at
