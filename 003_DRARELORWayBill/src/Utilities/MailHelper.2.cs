@@ -39,10 +39,12 @@ namespace DRARELOR.WayBill.Utilities
 
             // Every failure is logged and reported as false, and callers only ever see the boolean
             // result.
+            SmtpClient smtp = null;
+            MailMessage mailMessage = null;
             try
             {
                 //实例化发送类:创建使用指定的smtp服务器的电子邮件客户端 
-                var smtp = new SmtpClient
+                smtp = new SmtpClient
                 {
                     Host = host,
                     Port = port,
@@ -51,7 +53,7 @@ namespace DRARELOR.WayBill.Utilities
                 };
 
                 //实例化邮件主体类
-                var mailMessage = new MailMessage
+                mailMessage = new MailMessage
                 {
                     //设置优先级
                     Priority = MailPriority.High,
@@ -98,6 +100,17 @@ namespace DRARELOR.WayBill.Utilities
                 //写日志
                 LogUtil.WriteException(e);
                 return false;
+            }
+            finally
+            {
+                if (mailMessage != null)
+                {
+                    mailMessage.Dispose();
+                }
+                if (smtp != null)
+                {
+                    smtp.Dispose();
+                }
             }
 
         }
