@@ -39,7 +39,8 @@ namespace DRARELOR.WayBill.Utilities
             try
             {
                 //实例化一个SmtpClient
-                SmtpClient client = new SmtpClient();
+                using (SmtpClient client = new SmtpClient())
+                {
 
                 //设置SMTP服务器局域
                 client.Host = host;
@@ -51,7 +52,8 @@ namespace DRARELOR.WayBill.Utilities
                 client.Credentials = new System.Net.NetworkCredential(fromUserEmailAccount, fromUserEmailPassword);
 
                 //实例化一个邮件类
-                MailMessage mailMessage = new MailMessage();
+                using (MailMessage mailMessage = new MailMessage())
+                {
 
                 //设置邮件优先级
                 mailMessage.Priority = MailPriority.High;
@@ -101,6 +103,8 @@ namespace DRARELOR.WayBill.Utilities
                 client.Send(mailMessage);
 
                 return true;//邮件发送成功
+                }
+                }
             }
             catch (Exception ex)
             {
