@@ -903,5 +903,14 @@ namespace WayBill.Tests
             Assert.Equal(2, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL_SUB WHERE BILL_CODE = '720000000081'"));
             Assert.True(CommonValidate.DeleteBill(new[] { "720000000081" }));
         }
+
+        [Fact]
+        public void BigGoodsWeightRule1008RoundsUpDownOrToTheHalf()
+        {
+            // carry 0.7, discard 0.2: a fraction above 0.7 rounds up, below 0.2 down, between them to .5
+            Assert.Equal(4m, PriceHelper.GetActuWeight("1008", 3.9m, 0.7m, 0.2m));
+            Assert.Equal(3m, PriceHelper.GetActuWeight("1008", 3.1m, 0.7m, 0.2m));
+            Assert.Equal(3.5m, PriceHelper.GetActuWeight("1008", 3.4m, 0.7m, 0.2m));
+        }
     }
 }

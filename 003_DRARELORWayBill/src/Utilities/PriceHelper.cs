@@ -267,7 +267,7 @@ namespace DRARELOR.WayBill.Utilities
                 {
                     weight = cNumber;
                 }
-                if (decimalPart <= carriesNumber || decimalPart >= discardsNumber)
+                if (decimalPart <= carriesNumber && decimalPart >= discardsNumber)
                 {
                     weight = cNumber + 0.5m;
                 }
