@@ -62,6 +62,7 @@ namespace DRARELOR.WayBill.Utilities
             {
                 //初始化表
                 dt.Clear();
+                dt.Columns.Clear();
                 // FileShare.ReadWrite lets the file be opened even while another process holds it
                 // open for writing.
                 stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
@@ -85,6 +86,11 @@ namespace DRARELOR.WayBill.Utilities
                 // A missing file, a duplicate column name or a row with more fields than columns
                 // all end the read here, and rows added before it stay in the table.
                 MessageBox.Show(string.Format("数据读取失败!失败原因：{0}", (object)ex.Message), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            finally
+            {
+                if (reader != null) { reader.Close(); }
+                if (stream != null) { stream.Close(); }
             }
         }
         /// <summary>
