@@ -167,7 +167,9 @@ namespace DRARELOR.WayBill.Utilities
                 case ConvertType.GZip:
                     return new GZipOutputStream((Stream)baseStream);
                 case ConvertType.Zip:
-                    return new ZipOutputStream((Stream)baseStream);
+                    ZipOutputStream zipOut = new ZipOutputStream((Stream)baseStream);
+                    zipOut.PutNextEntry(new ZipEntry("data"));
+                    return zipOut;
                 // Unreachable while compressionType holds a defined enum value, because every
                 // member has its own case.
                 default:
@@ -189,7 +191,9 @@ namespace DRARELOR.WayBill.Utilities
                 case ConvertType.GZip:
                     return new GZipInputStream((Stream)baseStream);
                 case ConvertType.Zip:
-                    return new ZipInputStream((Stream)baseStream);
+                    ZipInputStream zipIn = new ZipInputStream((Stream)baseStream);
+                    zipIn.GetNextEntry();
+                    return zipIn;
                 default:
                     return new GZipInputStream((Stream)baseStream);
             }
