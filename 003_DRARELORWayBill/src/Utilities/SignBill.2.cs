@@ -57,9 +57,9 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 catch (Exception)
                 {
-                    // Any failure while parsing or reading the response is reported as signed, and
-                    // signStatus is left as the caller passed it.
-                    return true;
+                    // Any failure while parsing or reading the response is reported as not signed,
+                    // and signStatus is left as the caller passed it.
+                    return false;
                 }
             }
             else
@@ -287,13 +287,13 @@ namespace DRARELOR.WayBill.Utilities
                         dynamic data = JsonConvert.DeserializeObject(joe["data"].ToString());
                         // This check guards data being a "null" string or empty before Count is
                         // read.
-                        if (data != "null" && !string.IsNullOrEmpty(data))
+                        if (data != null && data.ToString() != "null" && !string.IsNullOrEmpty(data.ToString()))
                         {
                             if (data.Count == 0)
                                 return null;
                         }
                         DataTable dt = null;
-                        if (data != "null" && !string.IsNullOrEmpty(data))
+                        if (data != null && data.ToString() != "null" && !string.IsNullOrEmpty(data.ToString()))
                         {
                             if (data.Count > 0)
                             {

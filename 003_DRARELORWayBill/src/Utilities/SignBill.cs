@@ -82,8 +82,8 @@ namespace DRARELOR.WayBill.Utilities
             catch (Exception)
             {
                 // Any exception from loading the XML or from the fallback lands here, and the
-                // method reports true with signStatus left as the caller passed it.
-                result = true;
+                // method reports false with signStatus left as the caller passed it.
+                result = false;
             }
             return result;
         }
