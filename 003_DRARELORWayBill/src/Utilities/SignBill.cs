@@ -297,7 +297,7 @@ namespace DRARELOR.WayBill.Utilities
                     {
                         dynamic objInfo = JsonConvert.DeserializeObject(result["data"].ToString());
 
-                        if (objInfo != "null" && !string.IsNullOrEmpty(objInfo))
+                        if ((object)objInfo != null)
                         {
                             if (objInfo.Count == 0)
                             {
@@ -306,7 +306,7 @@ namespace DRARELOR.WayBill.Utilities
                         }
 
                         DataTable dtReturn = null;
-                        if (objInfo != "null" && !string.IsNullOrEmpty(objInfo))
+                        if ((object)objInfo != null)
                         {
                             if (objInfo.Count > 0)
                             {
