@@ -94,7 +94,7 @@ namespace DRARELOR.WayBill.Utilities
                 //如果返回的数据比单号多，则去掉多余的数据
                 if (dt.Rows.Count > 1)
                 {
-                    for (int TempNumber = 1; TempNumber < dt.Rows.Count; TempNumber++)
+                    for (int TempNumber = dt.Rows.Count - 1; TempNumber >= 1; TempNumber--)
                     {
                         dt.Rows.RemoveAt(TempNumber);
                     }
