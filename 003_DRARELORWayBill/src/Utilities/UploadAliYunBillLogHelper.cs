@@ -38,7 +38,7 @@ namespace DRARELOR.WayBill.Utilities
                 collection.Add("data", JsonConvert.SerializeObject(BillList2BatchData(billList)));
                 byte[] responseArray = webClient.UploadValues("http://waybill.example/WayBillWebApi/Api/Bill/PushBillLogListToAliYun", collection);
                 string returnValue = Encoding.UTF8.GetString(responseArray);
-                return false;
+                return true;
             }
             catch (Exception ex)
             {
