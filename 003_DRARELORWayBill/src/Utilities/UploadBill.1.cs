@@ -223,7 +223,7 @@ namespace DRARELOR.WayBill.Utilities
                             // The reply text is stamped as upload state with the current time, and
                             // the first bill's state stands for the whole group in the single
                             // update call below.
-                            foreach (var s in list)
+                            foreach (var s in Codelist)
                             {
                                 s.UploadDate = DateTime.Now;
                                 s.UploadState = returnVal;
@@ -231,7 +231,7 @@ namespace DRARELOR.WayBill.Utilities
 
                             // Passes the bill codes and the shared state text to
                             // CommonValidate.UpdateLocalBillState.
-                            CommonValidate.UpdateLocalBillState(list.Select(s => s.BILL_CODE).ToArray(), list.First().UploadState);
+                            CommonValidate.UpdateLocalBillState(Codelist.Select(s => s.BILL_CODE).ToArray(), Codelist.First().UploadState);
                         }
                     }
                 }
@@ -351,8 +351,8 @@ namespace DRARELOR.WayBill.Utilities
             // The length is the character count of the joined records; the reply must echo this
             // number for the batch to count as accepted.
             xml.AppendFormat("<h>{0}</h>", xmlValue.ToString().Length);
-            // The records are placed into the element as raw text inside the a element.
-            xml.AppendFormat("<p><a>{0}</a></p>", (string)xmlValue);
+            // The records are placed into the element as escaped text inside the a element.
+            xml.AppendFormat("<p><a>{0}</a></p>", System.Security.SecurityElement.Escape((string)xmlValue));
             xml.Append("</d></root>");
             // PostXml never throws, because on a transport failure it returns the exception
             // message in place of a reply.
@@ -470,7 +470,7 @@ namespace DRARELOR.WayBill.Utilities
                     "FC=" + p.SEND_CITY_ID.ToString().Trim(),
                     "FT=" + p.SEND_COU_ID.ToString().Trim(),
                     "FR=" + p.SEND_MAN.Trim(),
-                    "FN=" + (p.SEND_PHONE.Length > 15 ? p.SEND_PHONE.Trim().Substring(0, 15) : p.SEND_PHONE),
+                    "FN=" + (p.SEND_PHONE.Length > 15 ? p.SEND_PHONE.Trim().Substring(0, Math.Min(15, p.SEND_PHONE.Trim().Length)) : p.SEND_PHONE),
                     "FA=" + p.SEND_ADDRESS.Trim(),
                     "RD=" + p.LOAD_DESTINATION.Trim(),
                     "BM=" + p.BL_MESSAGE,
@@ -478,7 +478,7 @@ namespace DRARELOR.WayBill.Utilities
                     "RC=" + p.RECEIVE_CITY_ID.ToString().Trim(),
                     "RT=" + p.RECEIVE_COU_ID.ToString().Trim(),
                     "RR=" + p.RECEIVE_MAN.Trim(),
-                    "RN=" + (p.RECEIVE_PHONE.Length > 15 ? p.RECEIVE_PHONE.Trim().Substring(0, 15) : p.RECEIVE_PHONE),
+                    "RN=" + (p.RECEIVE_PHONE.Length > 15 ? p.RECEIVE_PHONE.Trim().Substring(0, Math.Min(15, p.RECEIVE_PHONE.Trim().Length)) : p.RECEIVE_PHONE),
                     "RA=" + p.RECEIVE_ADDRESS.Trim(),
                     "DF=" + p.TOPAYMENT.ToString().Trim(),
                     "DS=" + p.GOODS_PAYMENT.ToString().Trim(),
@@ -625,14 +625,17 @@ namespace DRARELOR.WayBill.Utilities
                     // Upload posts this slice in batches of 20 and returns only the accepted
                     // bills.
                     result = UploadBill.Upload(item.BatchItems);
-                    UploadBill.DrarelorBillEntityExtends.AddRange(result);
+                    lock (UploadBill.DrarelorBillEntityExtends)
+                    {
+                        UploadBill.DrarelorBillEntityExtends.AddRange(result);
+                    }
                     // The whole slice is counted, rejected bills included, so BillIndex reaches
                     // BillCount once every slice has returned; a slice that throws is only logged
                     // and is never counted.
-                    BillIndex += item.BatchItems.Count;
+                    var doneCount = Interlocked.Add(ref BillIndex, item.BatchItems.Count);
 
                     //上传完成置标志，刷新页面
-                    if (BillIndex == BillCount)
+                    if (doneCount == BillCount)
                     {
                         // The finished event carries the shared static list of accepted bills and
                         // is handed to the form through the static FrmEnterBill.Args.
