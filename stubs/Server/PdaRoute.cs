@@ -28,18 +28,18 @@ namespace StubServer
         public string SiteCode => Value(Header, "u_sitecode");
         public string UserCode => Value(Header, "u_code");
 
-        /// <summary>Text of the first &lt;tag&gt; inside xml (null when absent).</summary>
+        /// <summary>Text of the first &lt;tag&gt; inside xml, its escapes decoded (null when absent).</summary>
         public static string Value(string xml, string tag)
         {
             var m = Regex.Match(xml ?? "", "<" + tag + @"\s*>(.*?)</" + tag + @"\s*>", RegexOptions.Singleline);
-            return m.Success ? m.Groups[1].Value : null;
+            return m.Success ? System.Net.WebUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
-        /// <summary>Texts of every &lt;tag&gt; inside xml.</summary>
+        /// <summary>Texts of every &lt;tag&gt; inside xml, their escapes decoded.</summary>
         public static List<string> Values(string xml, string tag)
         {
             return Regex.Matches(xml ?? "", "<" + tag + @"\s*>(.*?)</" + tag + @"\s*>", RegexOptions.Singleline)
-                .Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+                .Cast<Match>().Select(m => System.Net.WebUtility.HtmlDecode(m.Groups[1].Value)).ToList();
         }
 
         /// <summary>The records of &lt;d&gt;&lt;p&gt;&lt;a&gt;: one per line, each "K=V*K=V…" turned into a dictionary.</summary>

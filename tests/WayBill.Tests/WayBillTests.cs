@@ -352,6 +352,18 @@ namespace WayBill.Tests
             Assert.Equal(45, Count(DrarelorDataBaseUtil.DrarelorBackUpSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE LIKE '72%'"));
         }
 
+        /// <summary>A batch the interface refuses marks its own bills failed, not the bills of the batches it accepted.</summary>
+        [Fact]
+        public void Job2_ARefusedBatchMarksOnlyItsOwnBillsFailed()
+        {
+            var bills = Enumerable.Range(1, 21).Select(i => NewBill("741" + i.ToString("000000000"))).ToList();
+            bills[20].BILL_CODE = " ";  // the second batch, this bill alone, carries no bill code: the interface refuses it
+            List<DRARELOR_BILLEntityExtend> uploaded = UploadBill.Upload(bills);
+            Assert.Equal(20, uploaded.Count);
+            Assert.True(string.IsNullOrEmpty(bills[0].UploadState));
+            Assert.False(string.IsNullOrEmpty(bills[20].UploadState));
+        }
+
         [Fact]
         public void Job6_BigGoodsUploadedByTheFormReachTheServerWhichThenKnowsTheCode()
         {

@@ -624,14 +624,22 @@ namespace DRARELOR.WayBill.Utilities
                 {
                     // Upload posts this slice in batches of 20 and returns only the accepted
                     // bills.
-                    result = UploadBill.Upload(item.BatchItems);
+                    try
+                    {
+                        result = UploadBill.Upload(item.BatchItems);
+                    }
+                    catch (Exception uploadEx)
+                    {
+                        new PictureLogHelper().WriteLog("UploadBillList " + uploadEx);
+                        result = new List<DRARELOR_BILLEntityExtend>();
+                    }
                     lock (UploadBill.DrarelorBillEntityExtends)
                     {
                         UploadBill.DrarelorBillEntityExtends.AddRange(result);
                     }
                     // The whole slice is counted, rejected bills included, so BillIndex reaches
-                    // BillCount once every slice has returned; a slice that throws is only logged
-                    // and is never counted.
+                    // BillCount once every slice has returned; a slice whose upload throws is logged
+                    // and counted too.
                     var doneCount = Interlocked.Add(ref BillIndex, item.BatchItems.Count);
 
                     //上传完成置标志，刷新页面

@@ -171,14 +171,14 @@ namespace DRARELOR.WayBill.Utilities
                         else //上传没成功
                         {
                             //先将上传状态更新本地数据库
-                            foreach (var p in list)
+                            foreach (var p in array)
                             {
                                 p.UploadDate = DateTime.Now;
                                 p.UploadState = errorMessage;
                             }
                             // The state stored for all these codes is the first bill's, which
                             // holds this batch's error message.
-                            CommonValidate.UpdateLocalBillState(list.Select(p => p.BILL_CODE).ToArray(), list.First().UploadState);
+                            CommonValidate.UpdateLocalBillState(array.Select(p => p.BILL_CODE).ToArray(), array.First().UploadState);
                         }
                     }
                 }
@@ -274,7 +274,7 @@ namespace DRARELOR.WayBill.Utilities
                 // The <h> element carries the character length of the record text, which the reply
                 // is expected to echo.
                 xml.AppendFormat("<h>{0}</h>", val.ToString().Length);
-                xml.AppendFormat("<p><a>{0}</a></p>", val);
+                xml.AppendFormat("<p><a>{0}</a></p>", System.Security.SecurityElement.Escape(val.ToString()));
                 xml.Append("</d></root>");
                 responseStr = SendXml(xml.ToString());
                 #endregion
@@ -520,19 +520,31 @@ namespace DRARELOR.WayBill.Utilities
                 }
                 // Upload returns only the bills the server accepted, so failed bills are not added
                 // to the shared result list.
-                List<DRARELOR_BILLEntityExtend> LIST = Upload(upThread.WayBills);
-                DrarelorBillEntityExtends.AddRange(LIST);
-                // The count grows by every bill handed to this worker, accepted or not, so
-                // completion is signalled even when some batches failed.
-                BillIndex += upThread.WayBills.Count;
-                // Only the worker whose count makes BillIndex reach BillCount hands the results to
-                // the entry form through FrmEnterBill.Args.
-                if (BillIndex == BillCount)//如果已处理条数等于上传条数，就返回给调用方
+                List<DRARELOR_BILLEntityExtend> LIST;
+                try
                 {
-                    UploadBillEventArgs args = new UploadBillEventArgs();
-                    args.Entities = DrarelorBillEntityExtends;
-                    args.Finished = true;
-                    FrmEnterBill.Args = args;
+                    LIST = Upload(upThread.WayBills);
+                }
+                catch (Exception uploadEx)
+                {
+                    new PictureLogHelper().WriteLog("UploadBillList " + uploadEx);
+                    LIST = new List<DRARELOR_BILLEntityExtend>();
+                }
+                lock (DrarelorBillEntityExtends)
+                {
+                    DrarelorBillEntityExtends.AddRange(LIST);
+                    // The count grows by every bill handed to this worker, accepted or not, so
+                    // completion is signalled even when some batches failed.
+                    BillIndex += upThread.WayBills.Count;
+                    // Only the worker whose count makes BillIndex reach BillCount hands the results to
+                    // the entry form through FrmEnterBill.Args.
+                    if (BillIndex == BillCount)//如果已处理条数等于上传条数，就返回给调用方
+                    {
+                        UploadBillEventArgs args = new UploadBillEventArgs();
+                        args.Entities = DrarelorBillEntityExtends;
+                        args.Finished = true;
+                        FrmEnterBill.Args = args;
+                    }
                 }
             }
             catch (Exception ex)
