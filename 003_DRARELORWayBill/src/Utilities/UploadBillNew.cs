@@ -288,7 +288,7 @@ namespace DRARELOR.WayBill.Utilities
                 // The 15-character limit is checked on the untrimmed length. A 17-character value
                 // is trimmed and then cut to its first 15 characters, while a value of 15 or fewer
                 // is sent as it is, untrimmed.
-                object SEND_PHONE = ((DRARELOR_BILLEntity)obj).SEND_PHONE.Length > 15 ? ((DRARELOR_BILLEntity)obj).SEND_PHONE.Trim().Substring(0, 15) : ((DRARELOR_BILLEntity)obj).SEND_PHONE;
+                object SEND_PHONE = ((DRARELOR_BILLEntity)obj).SEND_PHONE.Length > 15 ? ((DRARELOR_BILLEntity)obj).SEND_PHONE.Trim().Substring(0, Math.Min(15, ((DRARELOR_BILLEntity)obj).SEND_PHONE.Trim().Length)) : ((DRARELOR_BILLEntity)obj).SEND_PHONE;
                 object SEND_ADDRESS = ((DRARELOR_BILLEntity)obj).SEND_ADDRESS.Trim();
                 object LOAD_DESTINATION = ((DRARELOR_BILLEntity)obj).LOAD_DESTINATION.Trim();
                 object BL_MESSAGE = ((DRARELOR_BILLEntity)obj).BL_MESSAGE.ToString().Trim();
@@ -296,7 +296,7 @@ namespace DRARELOR.WayBill.Utilities
                 object RECEIVE_CITY_ID = ((DRARELOR_BILLEntity)obj).RECEIVE_CITY_ID.ToString().Trim();
                 object RECEIVE_COU_ID = ((DRARELOR_BILLEntity)obj).RECEIVE_COU_ID.ToString().Trim();
                 object RECEIVE_MAN = ((DRARELOR_BILLEntity)obj).RECEIVE_MAN.Trim();
-                object RECEIVE_PHONE = ((DRARELOR_BILLEntity)obj).RECEIVE_PHONE.Length > 15 ? ((DRARELOR_BILLEntity)obj).RECEIVE_PHONE.Trim().Substring(0, 15) : ((DRARELOR_BILLEntity)obj).RECEIVE_PHONE;
+                object RECEIVE_PHONE = ((DRARELOR_BILLEntity)obj).RECEIVE_PHONE.Length > 15 ? ((DRARELOR_BILLEntity)obj).RECEIVE_PHONE.Trim().Substring(0, Math.Min(15, ((DRARELOR_BILLEntity)obj).RECEIVE_PHONE.Trim().Length)) : ((DRARELOR_BILLEntity)obj).RECEIVE_PHONE;
                 object RECEIVE_ADDRESS = ((DRARELOR_BILLEntity)obj).RECEIVE_ADDRESS.Trim();
                 object TOPAYMENT = ((DRARELOR_BILLEntity)obj).TOPAYMENT.ToString().Trim();
                 object GOODS_PAYMENT = ((DRARELOR_BILLEntity)obj).GOODS_PAYMENT.ToString().Trim();
