@@ -51,8 +51,8 @@ namespace WayBillSkinUi {
             // Index -20 selects the extended style; setting WS_EX_LAYERED (0x80000) with
             // WS_EX_TRANSPARENT (0x20) lets mouse clicks pass through the frame to the windows
             // beneath.
-            Win32.GetWindowLong(this.Handle, (-20));
-            Win32.SetWindowLong(this.Handle, (-20), (0x80000 | 0x20));
+            int exStyle = (int)Win32.GetWindowLong(this.Handle, (-20));
+            Win32.SetWindowLong(this.Handle, (-20), (exStyle | 0x80000 | 0x20));
         }
         protected override CreateParams CreateParams
         {
@@ -160,6 +160,7 @@ namespace WayBillSkinUi {
 
                 Win32.ReleaseDC(IntPtr.Zero, Screendc);
                 Win32.DeleteDC(MemDc);
+                FormGraphics.Dispose();
             }
         }
 
