@@ -129,7 +129,7 @@ namespace WayBillSupport
             // <h> carries the character count of the joined records, and the success check
             // compares the reply against this count.
             stringBuilder.AppendFormat("<h>{0}</h>", data.Length);
-            stringBuilder.AppendFormat("<p><a>{0}</a></p>", data);
+            stringBuilder.AppendFormat("<p><a>{0}</a></p>", System.Security.SecurityElement.Escape(data));
             stringBuilder.Append("</d></root>");
             string reuslt = SendPdaRequest(stringBuilder.ToString());
             result = reuslt;
