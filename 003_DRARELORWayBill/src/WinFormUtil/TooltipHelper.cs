@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using DRARELOR.WayBill.WinFormUtil;
 using System.Drawing;
@@ -30,10 +31,10 @@ namespace DRARELOR.WayBill.WinFormUtil
             int y = p2.Y;
             // This overload gives no duration, so the hint stays until the ToolTip hides it by its
             // own rules.
-            tip.Show(message, control, x, y);
-            // Active is set after Show; if the ToolTip was inactive, the hint just requested may
-            // not appear on this call.
+            // Active is set before Show, so an inactive ToolTip is enabled before the hint is
+            // requested.
             TooltipHelper.SetToolTipActive(tip, true);
+            tip.Show(message, control, x, y);
         }
 
         /// <summary>
@@ -50,8 +51,8 @@ namespace DRARELOR.WayBill.WinFormUtil
             int x = p2.X;
             int y = p2.Y;
             // durationTime is in milliseconds and goes straight to ToolTip.Show.
-            TooltipHelper.DisplayToolTipWithDuration(tip, message, control, x, y, durationTime);
             TooltipHelper.SetToolTipActive(tip, true);
+            TooltipHelper.DisplayToolTipWithDuration(tip, message, control, x, y, durationTime);
         }
         #endregion
 
@@ -73,8 +74,8 @@ namespace DRARELOR.WayBill.WinFormUtil
             // Offsets are added to the client point, so positive values move the hint right and
             // down; with the pointer at client (40,10) and offsets (15,20) the hint goes to
             // (55,30).
-            TooltipHelper.DisplayToolTipAt(tip, message, control, x + xoffset, y + yoffset);
             TooltipHelper.SetToolTipActive(tip, true);
+            TooltipHelper.DisplayToolTipAt(tip, message, control, x + xoffset, y + yoffset);
         }
 
         /// <summary>
@@ -93,8 +94,8 @@ namespace DRARELOR.WayBill.WinFormUtil
             int x = p2.X;
             int y = p2.Y;
             // Same placement as the offset overload, plus a display time in milliseconds.
-            TooltipHelper.DisplayToolTipWithDuration(tip, message, control, x + xoffset, y + yoffset, durationTime);
             TooltipHelper.SetToolTipActive(tip, true);
+            TooltipHelper.DisplayToolTipWithDuration(tip, message, control, x + xoffset, y + yoffset, durationTime);
         }
         #endregion
 
@@ -112,9 +113,10 @@ namespace DRARELOR.WayBill.WinFormUtil
         {
             try
             {
-                // A new controller is created on every call and is never disposed or kept, so each
-                // call styles its own hint from scratch.
+                // A new controller is created on every call, so each call styles its own hint from
+                // scratch; the one made by an earlier call for the same control is disposed.
                 ToolTipController ttc = new ToolTipController();
+                TooltipHelper.ReplaceController(ctl, ttc);
                 ToolTipControllerShowEventArgs e = ttc.CreateShowArgs();
                 // An empty or null body would leave nothing to show, so it becomes "???"; a null
                 // title becomes "" so SetTitle and ShowHint get a string.
@@ -124,9 +126,10 @@ namespace DRARELOR.WayBill.WinFormUtil
                 // Without an image list the index is forced to 0, so a stray imgIndex cannot point
                 // into a list that is not there.
                 TooltipHelper.SetControllerImageIndex(ttc, (imgList == null) ? 0 : imgIndex);
-                // AutoHide is set only on these show args, and they are never passed to ShowHint,
-                // so isAutoHide does not reach the hint that is shown.
+                // AutoHide is also applied in BeforeShow to the args of each hint this controller
+                // shows, so isAutoHide reaches the hint that is shown.
                 TooltipHelper.SetShowArgsAutoHide(e, isAutoHide);
+                ttc.BeforeShow += (s, a) => TooltipHelper.SetShowArgsAutoHide(a, isAutoHide);
                 // Back colour 254,254,254 is one step below pure white in each channel.
                 TooltipHelper.SetAppearanceBackColor(TooltipHelper.GetControllerAppearance(ttc), TooltipHelper.CreateColorFromRgb(254, 254, 254));
                 TooltipHelper.SetControllerShowBeak(ttc, true);
@@ -167,10 +170,12 @@ namespace DRARELOR.WayBill.WinFormUtil
             try
             {
                 ToolTipController ttc = new ToolTipController();
+                TooltipHelper.ReplaceController(ctl, ttc);
                 ToolTipControllerShowEventArgs e = ttc.CreateShowArgs();
                 TooltipHelper.SetControllerImageList(ttc, imgList);
                 TooltipHelper.SetControllerImageIndex(ttc, (imgList == null) ? 0 : imgIndex);
                 TooltipHelper.SetShowArgsAutoHide(e, isAutoHide);
+                ttc.BeforeShow += (s, a) => TooltipHelper.SetShowArgsAutoHide(a, isAutoHide);
                 TooltipHelper.SetAppearanceBackColor(TooltipHelper.GetControllerAppearance(ttc), TooltipHelper.CreateColorFromRgb(254, 254, 254));
                 TooltipHelper.SetControllerShowBeak(ttc, true);
                 TooltipHelper.SetControllerAllowHtmlText(ttc, true);
@@ -316,6 +321,34 @@ namespace DRARELOR.WayBill.WinFormUtil
         internal static void LogException(Object exception)
         {
             LogUtil.WriteException((System.Exception)exception);
+        }
+
+        private static readonly Dictionary<Control, ToolTipController> boundControllers = new Dictionary<Control, ToolTipController>();
+
+        private static void ReplaceController(Control ctl, ToolTipController ttc)
+        {
+            if (ctl == null)
+            {
+                return;
+            }
+            ToolTipController old;
+            if (boundControllers.TryGetValue(ctl, out old))
+            {
+                old.Dispose();
+            }
+            else
+            {
+                ctl.Disposed += (s, a) =>
+                {
+                    ToolTipController last;
+                    if (boundControllers.TryGetValue(ctl, out last))
+                    {
+                        boundControllers.Remove(ctl);
+                        last.Dispose();
+                    }
+                };
+            }
+            boundControllers[ctl] = ttc;
         }
     }
 }
