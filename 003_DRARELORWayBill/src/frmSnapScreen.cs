@@ -2,8 +2,7 @@
  * Lets the user cut a rectangle out of the screen with one drag over a half-transparent, maximized
  * overlay. MouseDown stores the start point, MouseMove repaints the overlay with the current
  * rectangle, and MouseUp computes the end corner, calls Snap, puts the bitmap on the clipboard and
- * inserts it into the stored editor. The handlers share the int fields, so Snap relies on snapW
- * and snapH left by the last MouseMove.
+ * inserts it into the stored editor. The handlers share the int fields.
  */
 using System;
 using System.ComponentModel;
@@ -145,6 +144,7 @@ namespace DRARELOR.WayBill
                 // see-through; the smaller of start and cursor gives the top-left corner, and +1
                 // keeps a one-pixel mark when width or height is zero.
                 classGraphics.FillRectangle(Brushes.CornflowerBlue, (snapX < Control.MousePosition.X ? snapX : Control.MousePosition.X), (snapY < Control.MousePosition.Y ? snapY : Control.MousePosition.Y), snapW + 1, snapH + 1);
+                classGraphics.Dispose();
             }
         }
         #endregion
@@ -157,13 +157,13 @@ namespace DRARELOR.WayBill
         private void FrmSnap_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             //获取截图框的右下角坐标
-            willX = (Control.MousePosition.X) + 1;
-            // Adding one makes the end pixel part of the area: pressing at X 100 and releasing at
-            // 150 gives willX 151, left edge 100 and width 51.
-            willY = (Control.MousePosition.Y) + 1;
+            willX = (Control.MousePosition.X);
+            // Adding one to width and height makes the end pixel part of the area: pressing at X 100
+            // and releasing at 150 gives left edge 100 and width 51.
+            willY = (Control.MousePosition.Y);
             //开始截图
             Image bitp = Snap((int)(snapX < willX ? snapX : willX), (int)(snapY < willY ? snapY : willY),
-                (int)(Math.Abs(willX - snapX)), (int)(Math.Abs(willY - snapY)));
+                (int)(Math.Abs(willX - snapX) + 1), (int)(Math.Abs(willY - snapY) + 1));
             //将截图放在剪切板中
             System.Windows.Forms.Clipboard.SetImage(bitp);
 
@@ -193,13 +193,13 @@ namespace DRARELOR.WayBill
         /// <returns>截图所保存到的图像</returns>
         public Image Snap(int x1, int y1, int width1, int height1)
         {
-            // A width or height of zero makes the Bitmap constructor throw, as when the release
-            // point lies one pixel before the start (100 and 99 give willX 100, width 0).
+            // A width or height of zero makes the Bitmap constructor throw.
             Bitmap classBitmap = new Bitmap(width1, height1);
             Graphics bitmapGraphics = Graphics.FromImage(classBitmap);
-            // The copy size comes from snapW and snapH set in MouseMove, not from width1 and
-            // height1; screen pixels from (x1, y1) land at the bitmap's top-left.
-            bitmapGraphics.CopyFromScreen(x1, y1, 0, 0, new Size((int)snapW, (int)snapH));
+            // The copy size is width1 and height1; screen pixels from (x1, y1) land at the
+            // bitmap's top-left.
+            bitmapGraphics.CopyFromScreen(x1, y1, 0, 0, new Size(width1, height1));
+            bitmapGraphics.Dispose();
             return classBitmap;
         }
         #endregion
