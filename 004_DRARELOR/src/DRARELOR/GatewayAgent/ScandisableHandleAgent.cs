@@ -35,7 +35,7 @@ namespace DRARELOR.GatewayAgent
             }
             catch (Exception ex)
             {
-
+                System.Diagnostics.Trace.TraceError("QueryDisableHandle failed for user " + userCode + ": " + ex);
                 return false;
             }
         }
