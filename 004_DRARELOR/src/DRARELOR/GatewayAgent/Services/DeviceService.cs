@@ -100,6 +100,12 @@ namespace DRARELOR.GatewayAgent.Services
                     DeviceSecret = rs.Secret;
                 }
 
+                if (rs == null)
+                {
+                    XTrace.WriteLine("设备登录失败：服务端无响应");
+                    return Info;
+                }
+
                 client.Token = rs.Token;
 
                 Logined = true;
@@ -350,6 +356,7 @@ namespace DRARELOR.GatewayAgent.Services
             {
                 XTrace.WriteLine("更新失败！");
                 XTrace.WriteException(ex);
+                return false;
             }
 
             return true;
