@@ -56,6 +56,7 @@ namespace DRARELOR.GatewayAgent.Services
             catch (Exception ex)
             {
                 XTrace.WriteLine(ex + "");
+                throw;
             }
         }
 
