@@ -86,8 +86,12 @@ namespace System
       {
         // Blocks until WriteLine signals. One wake-up drains every queued line.
         _mre.WaitOne();//阻塞当前日志线程
-        write();
         _mre.Reset();//重置线程状态
+        try
+        {
+          write();
+        }
+        catch { }
         Thread.Sleep(1);
       }
     }

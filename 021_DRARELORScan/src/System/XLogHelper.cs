@@ -148,8 +148,12 @@ namespace System
 				// Woken by WriteLine; each wake drains the whole queue, so many messages may share
 				// one file write.
 				_mre.WaitOne();
-				write();
 				_mre.Reset();
+				try
+				{
+					write();
+				}
+				catch { }
 				Thread.Sleep(1);
 			}
 		}
