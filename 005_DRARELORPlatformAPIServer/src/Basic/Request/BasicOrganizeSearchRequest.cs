@@ -32,10 +32,10 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         public bool? SendAir { get; set; }
 
         /// <summary>
-        /// Range bounds are inclusive, so 501 is accepted although the message says 1-500.
+        /// Range bounds are inclusive, so 500 is the largest accepted value, as the message says.
         /// </summary>
         [Required(ErrorMessage = "{0}不能为空")]
-        [Range(1, 501, ErrorMessage = "{0}范围为1-500")]
+        [Range(1, 500, ErrorMessage = "{0}范围为1-500")]
         public int PageSize { get; set; }
 
         /// <summary>

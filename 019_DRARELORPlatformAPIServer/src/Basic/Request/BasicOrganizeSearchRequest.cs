@@ -85,7 +85,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// 页容量
         /// </summary>
         [Required(ErrorMessage = "{0}不能为空")]
-        [Range(1, 501, ErrorMessage = "{0}范围为1-500")]
+        [Range(1, 500, ErrorMessage = "{0}范围为1-500")]
         public int PageSize { get; set; }
         /// <summary>
         /// 页码
