@@ -25,10 +25,10 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         public bool? Childrens { get; set; }
 
         /// <summary>
-        /// Range is inclusive, so 501 passes despite the 1-500 message.
+        /// Range is inclusive, matching the 1-500 message.
         /// </summary>
         [Required(ErrorMessage = "{0}不能为空")]
-        [Range(1, 501, ErrorMessage = "{0}范围为1-500")]
+        [Range(1, 500, ErrorMessage = "{0}范围为1-500")]
         public int PageSize { get; set; }
 
         /// <summary>
