@@ -55,10 +55,10 @@ namespace DRARELOR.Platform.API.Server.Basic.Response
         public int? DeletionStateCode { get; set; }
     }
     /// <summary>
-    /// This response is typed on BasicBaseAreaItem, not on BasicBaseDrarelorTransferCenterItem above,
-    /// so deserialising through it yields area items.
+    /// This response is typed on BasicBaseDrarelorTransferCenterItem above,
+    /// so deserialising through it yields transfer-center items.
     /// </summary>
-    public class BasicBaseDrarelorTransferCenterResponse : NetGatewayResponses<BasicBaseAreaItem>
+    public class BasicBaseDrarelorTransferCenterResponse : NetGatewayResponses<BasicBaseDrarelorTransferCenterItem>
     {
     }
 }
