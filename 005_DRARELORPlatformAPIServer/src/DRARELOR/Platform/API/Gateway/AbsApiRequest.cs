@@ -194,6 +194,7 @@ namespace DRARELOR.Platform.API.Gateway
                 req.Method = this.Method;
                 req.ContentType = this.ContentType;
                 req.ContentLength = data.Length;
+                req.Timeout = requestTimeout > 0 ? requestTimeout : ReqTimeout;
 
                 // 写入请求参数
                 using (Stream stream = req.GetRequestStream())

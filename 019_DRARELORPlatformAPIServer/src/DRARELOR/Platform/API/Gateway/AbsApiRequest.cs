@@ -151,6 +151,7 @@ namespace DRARELOR.Platform.API.Gateway
                 request.Method = method.ToUpper();
                 request.ContentType = contentType ?? "application/x-www-form-urlencoded";
                 request.ContentLength = data.Length;
+                request.Timeout = requestTimeout > 0 ? requestTimeout : ReqTimeout;
 
                 if (cookie != null)
                 {
