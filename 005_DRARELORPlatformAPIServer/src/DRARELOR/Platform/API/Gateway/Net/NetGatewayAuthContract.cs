@@ -89,9 +89,11 @@ namespace DRARELOR.Platform.API.Gateway.Net
             // Encoding.Default depends on the machine's code page, so non-ASCII ids or secrets can
             // hash differently on different hosts.
             var fromData = System.Text.Encoding.Default.GetBytes(str);
-            var md5 = new MD5CryptoServiceProvider();
-            // The result is 32 lowercase hex characters with the dashes removed.
-            return BitConverter.ToString(md5.ComputeHash(fromData)).Replace("-", "").ToLower();
+            using (var md5 = new MD5CryptoServiceProvider())
+            {
+                // The result is 32 lowercase hex characters with the dashes removed.
+                return BitConverter.ToString(md5.ComputeHash(fromData)).Replace("-", "").ToLower();
+            }
         }
     }
 }

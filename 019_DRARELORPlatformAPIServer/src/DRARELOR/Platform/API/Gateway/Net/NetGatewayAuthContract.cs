@@ -52,8 +52,11 @@ namespace DRARELOR.Platform.API.Gateway.Net
         private string Md5(string str)
         {
             byte[] bytedata = System.Text.Encoding.Default.GetBytes(str);
-            MD5 md5 = new MD5CryptoServiceProvider();
-            byte[] hashed = md5.ComputeHash(bytedata);
+            byte[] hashed;
+            using (MD5 md5 = new MD5CryptoServiceProvider())
+            {
+                hashed = md5.ComputeHash(bytedata);
+            }
             string shashed = BitConverter.ToString(hashed).Replace("-", "");
             return shashed.ToLower();
         }
