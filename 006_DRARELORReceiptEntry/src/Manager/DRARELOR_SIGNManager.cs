@@ -221,6 +221,7 @@ namespace DRARELOR.ReceiptEntry.Manager
         /// </summary>
         /// <param name="tableName">指定表名</param>
         public DRARELOR_SIGNManager(string tableName)
+            : this()
         {
             base.CurrentTableName = tableName;
         }
