@@ -32,10 +32,10 @@ namespace DRARELOR.ReceiptEntry.Utilities
                     }
                     if (filterStr.Length > 0)
                     {
-                        // The filter returns the unwanted characters joined together, and that
-                        // exact string is removed: "AB-12" without number filtering loses "-" and
+                        // The filter returns the unwanted characters joined together, and each of
+                        // them is removed: "AB-12" without number filtering loses "-" and
                         // becomes "AB12".
-                        txt.Text = txt.Text.Replace(filterStr, "");
+                        txt.Text = filterStr.Aggregate(txt.Text, (s, c) => s.Replace(c.ToString(), ""));
                         txt.SelectionStart = txt.Text.Length + 10;
                         txt.SelectionLength = 0;
                         txt.ScrollToCaret();
@@ -52,7 +52,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
         public static bool IsExistUnSignList(string billCode, DataTable tableUnSign)
         {
             // True when any row's bill-code column equals the code; an empty table gives false.
-            var es = tableUnSign.Select(string.Format("{0}={1}", DRARELOR_SIGNEntity.FieldBILL_CODE, billCode));
+            var es = tableUnSign.Select(string.Format("{0}='{1}'", DRARELOR_SIGNEntity.FieldBILL_CODE, billCode.Replace("'", "''")));
             if (es.Any())
             {
                 return true;
