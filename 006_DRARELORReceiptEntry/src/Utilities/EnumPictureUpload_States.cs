@@ -113,6 +113,9 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 case "签收图片上传失败":
                     type = EnumPictureUpload_States.PictureFailed;
                     break;
+                case "签收数据上传失败":
+                    type = EnumPictureUpload_States.DataFailed;
+                    break;
                 case "图片超出100KB":
                     type = EnumPictureUpload_States.PictureSizeError;
                     break;
