@@ -112,6 +112,12 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 case "此单号是拦截件单号！":
                     type = EnumSignUpload_States.BillCodeReturn;
                     break;
+                case "图片不存在":
+                    type = EnumSignUpload_States.NoPicture;
+                    break;
+                case "系统异常，请联系客服处理":
+                    type = EnumSignUpload_States.NeedHelp;
+                    break;
                 default:
                     break;
             }
