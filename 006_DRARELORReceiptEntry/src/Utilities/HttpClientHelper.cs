@@ -77,20 +77,26 @@ namespace DRARELOR.ReceiptEntry.Utilities
 
                     // The writer must be closed before GetResponse, because closing it flushes and
                     // ends the request body.
-                    var writer = new StreamWriter(request.GetRequestStream(), reqEncode);
-                    writer.Write(strParams);
-                    writer.Close();
-
-                    var response = request.GetResponse() as HttpWebResponse;
-                    if (response != null)
+                    using (var writer = new StreamWriter(request.GetRequestStream(), reqEncode))
                     {
-                        Stream stream = response.GetResponseStream();
-                        if (stream != null)
+                        writer.Write(strParams);
+                        writer.Close();
+                    }
+
+                    using (var response = request.GetResponse() as HttpWebResponse)
+                    {
+                        if (response != null)
                         {
-                            var reader = new StreamReader(stream, respEncode);
-                            soap = reader.ReadToEnd();
-                            reader.Close();
-                            stream.Close();
+                            Stream stream = response.GetResponseStream();
+                            if (stream != null)
+                            {
+                                using (var reader = new StreamReader(stream, respEncode))
+                                {
+                                    soap = reader.ReadToEnd();
+                                    reader.Close();
+                                    stream.Close();
+                                }
+                            }
                         }
                     }
                 }
