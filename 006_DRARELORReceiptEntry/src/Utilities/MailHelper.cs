@@ -32,10 +32,12 @@ namespace DRARELOR.ReceiptEntry.Utilities
             , string fromUserDisplayName, string[] toUserEmailAccounts, string title, string message
             , string[] attachmentNames = null, string host = "smtp.qq.com", int port = 25)
         {
+            SmtpClient smtp = null;
+            MailMessage msg = null;
             try
             {
-                // The SmtpClient is not disposed. Each call builds a new client.
-                var smtp = new SmtpClient
+                // Each call builds a new client, disposed when the call ends.
+                smtp = new SmtpClient
                 {
                     Host = host,
                     Port = port,
@@ -44,7 +46,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
 
                 // The sender address is the account name itself, so fromUserEmailAccount must be a
                 // full address or MailAddress throws and false is returned.
-                var msg = new MailMessage
+                msg = new MailMessage
                 {
                     Priority = MailPriority.High,
                     From = new MailAddress(fromUserEmailAccount, fromUserDisplayName, Encoding.UTF8)
@@ -85,6 +87,11 @@ namespace DRARELOR.ReceiptEntry.Utilities
 
                 logHelper.WriteLog(ex.Message);
                 return false;
+            }
+            finally
+            {
+                if (msg != null) msg.Dispose();
+                if (smtp != null) smtp.Dispose();
             }
         }
 
