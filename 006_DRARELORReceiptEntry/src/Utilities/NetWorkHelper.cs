@@ -39,21 +39,28 @@ namespace DRARELOR.ReceiptEntry.Utilities
         {
             try
             {
-                string sUrlTmp = url.Replace("http://", string.Empty).Replace("HTTP://", string.Empty);
+                string sUrlTmp = url;
+                int iScheme = sUrlTmp.IndexOf("://", StringComparison.Ordinal);
+                if (iScheme >= 0)
+                {
+                    sUrlTmp = sUrlTmp.Substring(iScheme + 3);
+                }
                 int sRex = sUrlTmp.IndexOf('/');
                 if (sRex > 0)
                 {
                     sUrlTmp = sUrlTmp.Substring(0, sRex);
                 }
 
-                Ping p = new Ping();
-                // Hosts that block ICMP report false even when HTTP would work.
-                PingReply pingReply = p.Send(sUrlTmp);
-                if (pingReply != null)
+                using (Ping p = new Ping())
                 {
-                    return pingReply.Status == IPStatus.Success;
+                    // Hosts that block ICMP report false even when HTTP would work.
+                    PingReply pingReply = p.Send(sUrlTmp);
+                    if (pingReply != null)
+                    {
+                        return pingReply.Status == IPStatus.Success;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception exception)
             {
