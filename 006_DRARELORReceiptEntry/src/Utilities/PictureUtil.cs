@@ -45,8 +45,9 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 // -------计算缩放尺寸-------
                 var x = img.Width * i / 100;
                 var y = img.Height * i / 100;
-                var bitmap = new Bitmap(x, y);
-                var graphics = Graphics.FromImage(bitmap);
+                using (var bitmap = new Bitmap(x, y))
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
                 graphics.DrawImage(img, new Rectangle(0, 0, x, y));
 
                 // -------ENCODER 值转换为EncoderParameters 对象-图像质量-------
@@ -55,7 +56,8 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 var parameters = new EncoderParameters(1);
                 parameters.Param[0] = qualityParam;
 
-                var ms = new MemoryStream();
+                using (var ms = new MemoryStream())
+                {
                 bitmap.Save(ms, GetCodecInfo("image/jpeg"), parameters);
                 var s = System.Convert.ToBase64String(ms.ToArray());
                 //---------gc
@@ -63,6 +65,8 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 graphics.Dispose();
                 ms.Close();
                 return s;
+                }
+                }
             }
             catch (System.Exception error)
             {
@@ -75,14 +79,15 @@ namespace DRARELOR.ReceiptEntry.Utilities
 
         /// <summary>
         /// Reloads the file and saves it again in the format matching its extension, then returns
-        /// the bytes as Base64. Unknown extensions return null without disposing the bitmap.
+        /// the bytes as Base64. Unknown extensions return null.
         /// </summary>
         public static string ImageToBase64String(string imageFilename)
         {
             try
             {
                 var ms = new MemoryStream();
-                var bmp = new Bitmap(imageFilename);
+                using (var bmp = new Bitmap(imageFilename))
+                {
                 // Takes everything from the last dot to the end; a name with no dot throws, which
                 // is caught and reported as null.
                 var extension = imageFilename.Substring(imageFilename.LastIndexOf(".", System.StringComparison.Ordinal),
@@ -116,6 +121,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 bmp.Dispose();
                 ms.Close();
                 return s;
+                }
             }
             catch (System.Exception error)
             {
@@ -144,8 +150,8 @@ namespace DRARELOR.ReceiptEntry.Utilities
             {
                 y = 60000 / height;
             }
-            // The smaller of the two limits wins. When both are equal the result is 100, even when
-            // both sides are over the limit, such as 1600x1200 where x and y are both 50.
+            // The smaller of the two limits wins. When both are equal that shared limit is used,
+            // such as 1600x1200 where x and y are both 50.
             if (y < x)
             {
                 ratio = y;
@@ -156,7 +162,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
             }
             else
             {
-                ratio = 100;
+                ratio = x;
             }
             return ratio;
         }
