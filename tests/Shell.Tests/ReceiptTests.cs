@@ -90,5 +90,24 @@ namespace Shell.Tests
             Assert.Contains("NA=拍照签收", File.ReadAllText(Path.Combine(ShellFixture.Dir, "ServerData", "pda", "signs", "778800445566.txt")));
             Assert.False(File.Exists(picture));
         }
+
+        [Fact]
+        public void PictureThatFailsTheCloudUploadIsKept()
+        {
+            string folder = Path.Combine(ShellFixture.Dir, "pictures-cloud");
+            Directory.CreateDirectory(folder);
+            // a damaged picture: the cloud upload fails, and the local file must stay for another try
+            string picture = Path.Combine(folder, "778800556677.png");
+            File.WriteAllText(picture, "not a picture");
+            using (var form = new FrmReceiptImage())
+            {
+                form.Show();
+                form.LoadPictures(folder);
+                Find<Control>(form, "cmbUrlType").Text = EnumPictureUrlType.PictureUrlTypeShow(EnumPictureUrlType.Cloud1);
+                Click(form, "btnUpload");
+            }
+            Assert.Equal((long)EnumPictureUpload_States.NeedHelp, Convert.ToInt64(ShellFixture.Scalar(signDb, "SELECT DATA_STATE_CODE FROM DRARELOR_SIGN WHERE BILL_CODE = @p0", "778800556677")));
+            Assert.True(File.Exists(picture));
+        }
     }
 }

@@ -13,6 +13,7 @@ using DotNet.Business;
 using DotNet.Model;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Security;
 using Newtonsoft.Json;
 using UploadFileSDK;
 #endregion
@@ -70,10 +71,9 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 {
                     result = PictureCloudPost(signEntity, isThumbnail, urlType); //主要代码
                 }
-                // The file is moved even when the upload failed, and also when urlType is Cloud2,
-                // which uploads nothing. Any non-empty result still loses the local picture once
-                // isDeleteFile is set.
-                if (isDeleteFile) MovePicture(signEntity.PICTURE_PATH, signEntity.BILL_CODE); //移动文件到bak目录
+                // The file is moved only when the result is empty, which also holds when urlType
+                // is Cloud2, which uploads nothing. A non-empty result keeps the local picture.
+                if (isDeleteFile && string.IsNullOrEmpty(result)) MovePicture(signEntity.PICTURE_PATH, signEntity.BILL_CODE); //移动文件到bak目录
                 return result;
             }
             catch (Exception exception)
@@ -260,7 +260,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
             // For A001 the <h> value is the length of the whole joined sign string, including its
             // "*" separators and "X=" prefixes.
             xmlStr.AppendFormat("<h>{0}</h>", data.Length);
-            xmlStr.AppendFormat("<p><a>{0}</a></p>", data);
+            xmlStr.AppendFormat("<p><a>{0}</a></p>", SecurityElement.Escape(data));
             xmlStr.Append("</d></root>");
 
             string result = Post(xmlStr.ToString());
@@ -400,16 +400,16 @@ namespace DRARELOR.ReceiptEntry.Utilities
                     //Success\Data\Rec\d
                     d = doc.SelectSingleNode("Success").ChildNodes[2].ChildNodes[1].ChildNodes[0].InnerXml;
 
-                    // For signType 1 the codes 1 and 2 return a ValSucess text, which is
-                    // non-empty. Callers stop on any non-empty result, so these cases never reach
-                    // DataPost.
+                    // For signType 1 the codes 1 and 2 are a successful check and return "", so
+                    // UploadSignSingle goes on to DataPost. ValSucess and ValFail share one text,
+                    // so a text could not tell them apart.
                     if (signType == 1)
                     {
                         switch (d) //验证结果0-验证码未知 1-验证成功 2-已拍照签收 4-已签收
                         {
                             case "1":
                             case "2": //验证成功 已拍照签收
-                                return EnumSignUpload_States.SignUpload_StatesShow((byte)EnumSignUpload_States.SignUpload_States.ValSucess);
+                                return "";
                             case "4":
                                 return EnumSignUpload_States.SignUpload_StatesShow((byte)EnumSignUpload_States.SignUpload_States.ValFail); //已签收
                             default:
@@ -533,10 +533,10 @@ namespace DRARELOR.ReceiptEntry.Utilities
         /// <returns></returns>
         public string ImageToBase64String(string imagefilename)
         {
+            Image image = null;
+            MemoryStream memoryStream = new MemoryStream();
             try
             {
-                Image image = null;
-                MemoryStream memoryStream = new MemoryStream();
                 // The Bitmap is re-encoded into the format chosen by the extension, not read as
                 // raw bytes. The base64 therefore differs from the file on disk.
                 Bitmap bmp = new Bitmap(imagefilename);
@@ -569,8 +569,8 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 }
                 else
                 {
-                    // An unsupported extension returns null before the Bitmap is disposed. The
-                    // file then stays locked until it is collected.
+                    // An unsupported extension returns null. The Bitmap is disposed in the
+                    // finally block.
                     return null;
                 }
                 var base64String = Convert.ToBase64String(memoryStream.ToArray());
@@ -584,6 +584,11 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 // Any decode or encode error sends an alert mail and returns null, and callers
                 // report null as Error.
                 MailHelper.QuickSendMail(exception.Message, "签收图片上传错误反馈");
+            }
+            finally
+            {
+                if (image != null) image.Dispose();
+                memoryStream.Close();
             }
             return null;
         }
