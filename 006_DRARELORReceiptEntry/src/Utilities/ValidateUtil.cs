@@ -63,7 +63,6 @@ namespace DRARELOR.ReceiptEntry.Utilities
             // Posts form fields and returns the response body decoded as UTF-8; network errors
             // from UploadValues are not caught here.
             string url = BaseSystemInfo.WebHost + "UserCenterV42/ParameterService.ashx";
-            WebClient wc = new WebClient();
             System.Collections.Specialized.NameValueCollection parameters = new System.Collections.Specialized.NameValueCollection
             {
                 {"function", "GetParameter"},
@@ -72,7 +71,11 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 {"parameterId",  "DRARELOR"},
                 {"parameterCode", parameterCod}
             };
-            var result = wc.UploadValues(url, parameters);
+            byte[] result;
+            using (WebClient wc = new WebClient())
+            {
+                result = wc.UploadValues(url, parameters);
+            }
             string msg = Encoding.UTF8.GetString(result);
             if (!string.IsNullOrEmpty(msg))
             {
@@ -112,9 +115,9 @@ namespace DRARELOR.ReceiptEntry.Utilities
         /// <returns></returns>
         public static string FilterNumber(string inputValue)
         {
-            // Same, but digits stay in the result along with the other characters: "AB-12" gives
-            // "-12".
-            var re = Regex.Replace(inputValue, @"[\u4e00-\u9fffa-zA-Z]+", "", RegexOptions.IgnoreCase);
+            // Removes the digits, so the result is the unwanted characters: "AB-12" gives
+            // "AB-".
+            var re = Regex.Replace(inputValue, @"[0-9]+", "", RegexOptions.IgnoreCase);
             return re;
         }
 
