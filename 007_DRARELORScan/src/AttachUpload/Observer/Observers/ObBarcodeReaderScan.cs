@@ -102,11 +102,14 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                 dbHelperForDrarelorScanBak.BeginTransaction();
                 foreach (T entity in data)
                 {
-                    dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM " + TableName + " WHERE " + BillCodeColumn + " = @BILL_CODE",
-                        new[] { dbHelperForDrarelorScan.MakeParameter("BILL_CODE", BillCode(entity)) });
                     Add(dbHelperForDrarelorScanBak, entity);
                 }
                 dbHelperForDrarelorScanBak.CommitTransaction();
+                foreach (T entity in data)
+                {
+                    dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM " + TableName + " WHERE " + BillCodeColumn + " = @BILL_CODE",
+                        new[] { dbHelperForDrarelorScan.MakeParameter("BILL_CODE", BillCode(entity)) });
+                }
             }
             catch (Exception ex)
             {

@@ -138,9 +138,6 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
             }
             LogUtil.WriteInfo(string.Format("电子秤扫描编号;{0}开始删除并落地备份表，DoWrDelScanAndBak", billStrs));
 
-            // Only rows whose SCAN_TYPE matches characters 2–3 of the enum member name are
-            // deleted. Rows of other scan types with the same bill code are kept.
-            dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM DRARELOR_SCAN_BALANCECOME WHERE BILL_CODE IN(" + billStrs + ") AND SCAN_TYPE='" + ScanTypeHelper.EnumScanType.称重到件扫描.ToString().Substring(2, 2) + "'");
             try
             {
                 // Backup inserts share one transaction, so either the whole batch lands in the
@@ -152,6 +149,9 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                     scanSession.Add(data[i], false, false);
                 }
                 dbHelperForDrarelorScanBak.CommitTransaction();
+                // Only rows whose SCAN_TYPE matches characters 2–3 of the enum member name are
+                // deleted. Rows of other scan types with the same bill code are kept.
+                dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM DRARELOR_SCAN_BALANCECOME WHERE BILL_CODE IN(" + billStrs + ") AND SCAN_TYPE='" + ScanTypeHelper.EnumScanType.称重到件扫描.ToString().Substring(2, 2) + "'");
                 LogUtil.WriteInfo(string.Format("电子秤扫描编号;{0}结束删除并落地备份表，DoWrDelScanAndBak", billStrs));
             }
             catch (Exception ex)
@@ -224,7 +224,7 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
             SqLiteHelper sqLiteDBHelper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanSqliteConnection);
             try
             {
-                LogUtil.WriteInfo(string.Format("电子秤扫描删除数据开始;DoWrScanOnDeltePress", string.Join(",", deleData)));
+                LogUtil.WriteInfo(string.Format("电子秤扫描删除数据开始;{0};DoWrScanOnDeltePress", string.Join(",", deleData)));
                 // Deletion log rows are written in one transaction on a helper of their own.
                 sqLiteDBHelper.BeginTransaction();
                 foreach (string billcode in deleData)

@@ -206,7 +206,7 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
             SqLiteHelper dbHelper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanSqliteConnection);
             try
             {
-                LogUtil.WriteInfo(string.Format("神州收件称重删除数据开始;DoWrScanOnDeltePress", string.Join(",", billList)));
+                LogUtil.WriteInfo(string.Format("神州收件称重删除数据开始;{0};DoWrScanOnDeltePress", string.Join(",", billList)));
                 dbHelper.BeginTransaction();
                 foreach (string bill in billList)
                 {
