@@ -135,9 +135,6 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                 billStrs = billStrs.Remove(billStrs.Length - 1);
             }
             LogUtil.WriteInfo(string.Format("神州到件称重扫描编号;{0}开始删除并落地备份表，DoWrDelScanAndBak", billStrs));
-            // Unlike the electronic-scale observer, this deletes every row with the bill code,
-            // whatever its SCAN_TYPE.
-            dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM DRARELOR_SCAN_HASEECOME WHERE BILL_CODE IN(" + billStrs + ")");
             try
             {
                 // Backup inserts are all-or-nothing within one transaction.
@@ -148,6 +145,9 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                     scanSession.Add(data[i], false, false);
                 }
                 dbHelperForDrarelorScanBak.CommitTransaction();
+                // Unlike the electronic-scale observer, this deletes every row with the bill code,
+                // whatever its SCAN_TYPE.
+                dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM DRARELOR_SCAN_HASEECOME WHERE BILL_CODE IN(" + billStrs + ")");
             }
             catch (Exception ex)
             {
@@ -211,7 +211,7 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
             SqLiteHelper sqLiteDBHelper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanSqliteConnection);
             try
             {
-                LogUtil.WriteInfo(string.Format("神州到件称重扫描删除数据开始;DoWrScanOnDeltePress", string.Join(",", deleData)));
+                LogUtil.WriteInfo(string.Format("神州到件称重扫描删除数据开始;{0};DoWrScanOnDeltePress", string.Join(",", deleData)));
                 // All deletion log inserts share one transaction.
                 sqLiteDBHelper.BeginTransaction();
                 foreach (string billcode in deleData)
@@ -265,7 +265,11 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                     }
                     catch (Exception ex)
                     {
-                        LogUtil.WriteInfo(string.Format("神州到件称重扫描删除数据异常，DoWrScanOnDeltePress,编号：{0},异常为:{1}", reader["BILL_CODE"], ex.ToString()));
+                        if (reader != null && !reader.IsClosed)
+                        {
+                            reader.Close();
+                        }
+                        LogUtil.WriteInfo(string.Format("神州到件称重扫描删除数据异常，DoWrScanOnDeltePress,编号：{0},异常为:{1}", billcode, ex.ToString()));
                         continue;
                     }
                 }
