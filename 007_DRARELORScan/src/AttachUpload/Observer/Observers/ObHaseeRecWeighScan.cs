@@ -120,7 +120,6 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                 billList.Remove(billList.Length - 1, 1);
             }
             LogUtil.WriteInfo(string.Format("神州收件称重扫描编号;{0}开始删除并落地备份表，DoWrDelScanAndBak", billList));
-            dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM DRARELOR_SCAN_HASEEREC WHERE BILL_CODE IN(" + billList + ")");
             try
             {
                 //开启事物插入备份表
@@ -131,6 +130,7 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                     manager.Add(entityList[i], false, false);
                 }
                 dbHelperForDrarelorScanBak.CommitTransaction();
+                dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM DRARELOR_SCAN_HASEEREC WHERE BILL_CODE IN(" + billList + ")");
             }
             catch (Exception ex)
             {
@@ -235,20 +235,32 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                             zdeleteEntity.FastType = Convert.ToString(reader["FAST_TYPE"]);
                             zdeleteEntity.GoodsType = Convert.ToString(reader["GOODS_TYPE"]);
                             zdeleteEntity.OwnerBagNo = Convert.ToString(reader["OWNER_BAG_NO"]);
-                            zdeleteEntity.Piece = Convert.ToDecimal(reader["PIECE"]);
+                            if (!string.IsNullOrEmpty(reader["PIECE"].ToString()))
+                            {
+                                zdeleteEntity.Piece = Convert.ToDecimal(reader["PIECE"]);
+                            }
                             if (!string.IsNullOrEmpty(reader["PRE_STATION_ID"].ToString()))
                             {
                                 zdeleteEntity.PreOrNexStaId = Convert.ToDecimal(reader["PRE_STATION_ID"]);
                             }
                             zdeleteEntity.PreOrNextStation = Convert.ToString(reader["PRE_STATION"]);
                             zdeleteEntity.Remark = Convert.ToString(reader["REMARK"]);
-                            zdeleteEntity.ScanDate = Convert.ToDateTime(reader["SCAN_DATE"]);
+                            if (!string.IsNullOrEmpty(reader["SCAN_DATE"].ToString()))
+                            {
+                                zdeleteEntity.ScanDate = Convert.ToDateTime(reader["SCAN_DATE"]);
+                            }
                             zdeleteEntity.ScanMan = Convert.ToString(reader["SCAN_MAN"]);
                             zdeleteEntity.ScanManCode = Convert.ToString(reader["SCAN_MAN_CODE"]);
                             zdeleteEntity.ScanSite = Convert.ToString(reader["SCAN_SITE"]);
-                            zdeleteEntity.ScanSiteId = Convert.ToDecimal(reader["SCAN_SITE_ID"]);
+                            if (!string.IsNullOrEmpty(reader["SCAN_SITE_ID"].ToString()))
+                            {
+                                zdeleteEntity.ScanSiteId = Convert.ToDecimal(reader["SCAN_SITE_ID"]);
+                            }
                             zdeleteEntity.ScanType = Convert.ToString(reader["SCAN_TYPE"]);
-                            zdeleteEntity.Weight = Convert.ToDecimal(reader["WEIGHT"]);
+                            if (!string.IsNullOrEmpty(reader["WEIGHT"].ToString()))
+                            {
+                                zdeleteEntity.Weight = Convert.ToDecimal(reader["WEIGHT"]);
+                            }
                             zdeleteManager.Add(zdeleteEntity, false, false);
                         }
                         catch (Exception ex)
