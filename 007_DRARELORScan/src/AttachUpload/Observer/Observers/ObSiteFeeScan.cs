@@ -122,7 +122,6 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                 billList.Remove(billList.Length - 1, 1);
             }
             LogUtil.WriteInfo(string.Format("网点收费扫描单号;{0}开始删除并落地备份表，DoWrDelScanAndBak", billList));
-            dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM DRARELOR_SCAN_SITEFEE WHERE BILL_CODE IN(" + billList + ")");
             try
             {
                 //开启事物插入备份表
@@ -133,6 +132,7 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                     manager.Add(entityList[i], false,false);
                 }
                 dbHelperForDrarelorScanBak.CommitTransaction();
+                dbHelperForDrarelorScan.ExecuteNonQuery("DELETE FROM DRARELOR_SCAN_SITEFEE WHERE BILL_CODE IN(" + billList + ")");
             }
             catch (Exception ex)
             {
@@ -208,7 +208,7 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
             SqLiteHelper dbHelper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorScanSqliteConnection);
             try
             {
-                LogUtil.WriteInfo(string.Format("网点收费扫描删除数据开始;DoWrScanOnDeltePress", string.Join(",", billList)));
+                LogUtil.WriteInfo(string.Format("网点收费扫描删除数据开始;{0};DoWrScanOnDeltePress", string.Join(",", billList)));
                 dbHelper.BeginTransaction();
                 foreach (string bill in billList)
                 {
@@ -257,7 +257,10 @@ namespace DRARELOR.Scan.AttachUpload.Observer.Observers
                     }
                     catch (Exception ex)
                     {
-                        LogUtil.WriteInfo(string.Format("网点收费扫描删除数据异常，DoWrScanOnDeltePress,编号：{0},异常为:{1}", reader["BILL_CODE"], ex.ToString()));
+                        if (reader != null && !reader.IsClosed)
+                            reader.Close();
+                        LogUtil.WriteInfo(string.Format("网点收费扫描删除数据异常，DoWrScanOnDeltePress,编号：{0},异常为:{1}", bill, ex.ToString()));
+                        throw;
                     }
                 }
                 dbHelper.CommitTransaction();
