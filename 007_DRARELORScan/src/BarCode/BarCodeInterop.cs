@@ -65,8 +65,8 @@ namespace DRARELOR.Scan.BarCode
 
         public static void CloseBarcode()
         {
-            // Sent to the window titled BarCode, not DRARELORBarCode like the other commands.
-            NativeMethods.SendString("[cmd:close]", "BarCode");
+            // Sent to the window titled DRARELORBarCode, like the other commands.
+            NativeMethods.SendString("[cmd:close]", "DRARELORBarCode");
         }
 
         public static void CloseFirmBarCode()
