@@ -72,7 +72,7 @@ namespace DRARELOR.Scan.Business
                 }
                 // This test uses the saved original fraction and runs last, so whenever it matches
                 // it overrides both earlier results with integerPart + 0.5.
-                if (fraction <= carriesNumber || fraction >= discardsNumber)
+                if (fraction <= carriesNumber && fraction >= discardsNumber)
                 {
                     weight = integerPart + 0.5M;
                 }
