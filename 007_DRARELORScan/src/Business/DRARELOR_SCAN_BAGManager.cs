@@ -29,10 +29,11 @@ namespace DRARELOR.Scan.Business
         }
 
         /// <summary>
-        /// This does not chain to the parameterless constructor, so neither the helper fallback nor
-        /// PrimaryKey is set here.
+        /// The default constructor runs first, so the helper fallback and PrimaryKey are set, and
+        /// the supplied table name overrides the entity's default table.
         /// </summary>
         public DRARELOR_SCAN_BAGManager(string tableName)
+            : this()
         {
             this.CurrentTableName = tableName;
         }

@@ -33,10 +33,11 @@ namespace DRARELOR.Scan.Business
             this.PrimaryKey = "ID";
         }
         /// <summary>
-        /// This overload does not chain to the default constructor, so no helper is created here
-        /// and PrimaryKey is not set to "ID" by this class.
+        /// This overload chains to the default constructor for the helper and the "ID" key, then
+        /// sets the table name.
         /// </summary>
         public DRARELOR_SCAN_PROBLEMManager(string tableName)
+            : this()
         {
             this.CurrentTableName = tableName;
         }

@@ -35,10 +35,11 @@ namespace DRARELOR.Scan.Business
         }
 
         /// <summary>
-        /// This constructor does not chain to the parameterless one, so PrimaryKey and the helper
-        /// are not set here.
+        /// This constructor chains to the parameterless one, so PrimaryKey and the helper are set
+        /// before the table name.
         /// </summary>
         public DRARELOR_SCAN_SITEFEEManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }
