@@ -802,8 +802,7 @@ namespace DRARELOR.Scan.Business
         /// </summary>
         private string rFID;
         /// <summary>
-        /// Starts as string.Empty. GetFrom copies the same column value into both this property and
-        /// ON_ERROR_INFO.
+        /// Starts as string.Empty. GetFrom loads it from the FieldRFID column.
         /// </summary>
         public string RFID
         {
@@ -899,9 +898,8 @@ namespace DRARELOR.Scan.Business
             ON_INTERNET = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldON_INTERNET]);
             IS_INSUREVALUEBILL = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldIS_INSUREVALUEBILL]);
             RFID = BaseBusinessLogic.ConvertToString(dr[FieldRFID]);
-            // ON_ERROR_INFO takes its value from the FieldRFID column, so after loading it holds
-            // the same text as RFID, not the FieldON_ERROR_INFO column.
-            ON_ERROR_INFO = BaseBusinessLogic.ConvertToString(dr[FieldRFID]);
+            // ON_ERROR_INFO takes its value from the FieldON_ERROR_INFO column.
+            ON_ERROR_INFO = BaseBusinessLogic.ConvertToString(dr[FieldON_ERROR_INFO]);
 
             // The same instance is filled in place and returned, so the caller's object and the
             // result are one object, not a copy.
