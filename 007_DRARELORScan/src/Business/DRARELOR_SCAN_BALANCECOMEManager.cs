@@ -35,6 +35,7 @@ namespace DRARELOR.Scan.Business
 		}
 
 		public DRARELOR_SCAN_BALANCECOMEManager(string tableName)
+			: this()
 		{
 			CurrentTableName = tableName;
 		}
