@@ -37,10 +37,11 @@ namespace DRARELOR.Scan.Business
         }
 
         /// <summary>
-        /// This does not chain to the parameterless constructor, so neither the helper fallback nor
-        /// PrimaryKey is set here.
+        /// This chains to the parameterless constructor, so the helper fallback and PrimaryKey are
+        /// set before the table name is assigned.
         /// </summary>
         public DRARELOR_SCAN_COLLECTManager(string tableName)
+            : this()
         {
             this.CurrentTableName = tableName;
         }
