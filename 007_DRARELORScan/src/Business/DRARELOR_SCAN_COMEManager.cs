@@ -35,10 +35,11 @@ namespace DRARELOR.Scan.Business
         }
 
         /// <summary>
-        /// This overload does not chain to the default constructor, so neither the default helper
-        /// nor PrimaryKey is assigned here.
+        /// This overload chains to the default constructor, so the default helper and PrimaryKey
+        /// are assigned before the table name is set here.
         /// </summary>
         public DRARELOR_SCAN_COMEManager(string tableName)
+            : this()
         {
             this.CurrentTableName = tableName;
         }
