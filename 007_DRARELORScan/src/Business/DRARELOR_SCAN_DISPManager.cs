@@ -31,6 +31,7 @@ namespace DRARELOR.Scan.Business
         }
 
         public DRARELOR_SCAN_DISPManager(String tableName)
+            : this()
         {
             this.CurrentTableName = tableName;
         }
