@@ -28,10 +28,10 @@ namespace DRARELOR.Scan.Business
 		}
 
 		/// <summary>
-		/// This overload sets only the table name. It does not run the parameterless constructor,
-		/// so the helper and the key column are not assigned here.
+		/// This overload runs the parameterless constructor, so the helper and the key column are
+		/// assigned, and then sets the table name.
 		/// </summary>
-		public DRARELOR_SCAN_RECManager(string tableName)
+		public DRARELOR_SCAN_RECManager(string tableName) : this()
 		{
 			this.CurrentTableName = tableName;
 		}
