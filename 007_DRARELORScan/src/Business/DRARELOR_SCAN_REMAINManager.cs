@@ -30,9 +30,10 @@ namespace DRARELOR.Scan.Business
         /// </summary>
         /// <param name="tableName">映射表名</param>
         public DRARELOR_SCAN_REMAINManager(string tableName)
+            : this()
         {
-            // This constructor does not chain to the parameterless one, so it sets neither the
-            // database helper nor the primary key.
+            // This constructor chains to the parameterless one for the database helper and the
+            // primary key, then applies the given table name over the default.
             this.CurrentTableName = tableName;
         }
 
