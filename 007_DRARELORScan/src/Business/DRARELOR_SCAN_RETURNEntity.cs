@@ -96,7 +96,7 @@ namespace DRARELOR.Scan.Business
             ScanManCode = BaseBusinessLogic.ConvertToString(dr[DRARELOR_SCAN_RETURNEntity.FieldScanManCode]);
             ScanMan = BaseBusinessLogic.ConvertToString(dr[DRARELOR_SCAN_RETURNEntity.FieldScanMan]);
             BillCode = BaseBusinessLogic.ConvertToString(dr[DRARELOR_SCAN_RETURNEntity.FieldBillCode]);
-            ON_ERROR_INFO = BaseBusinessLogic.ConvertToString(dr[DRARELOR_SCAN_RETURNEntity.FieldBillCode]);
+            ON_ERROR_INFO = BaseBusinessLogic.ConvertToString(dr[DRARELOR_SCAN_RETURNEntity.FieldON_ERROR_INFO]);
 
             return this;
         }
