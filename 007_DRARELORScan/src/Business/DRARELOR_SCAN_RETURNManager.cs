@@ -16,8 +16,8 @@ namespace DRARELOR.Scan.Business
             { this.dbHelper = DbHelperFactory.GetHelper(BaseSystemInfo.BusinessDbType, BaseSystemInfo.BusinessDbConnection);}
             if (String.IsNullOrEmpty(this.CurrentTableName))
             { this.CurrentTableName = DRARELOR_SCAN_RETURNEntity.TableName; }
-            // The key is the Id column, while the entity's BillCode property carries the generated
-            // key value through insert and update.
+            // The key is the Id column, while update matches it against the entity's BillCode
+            // property.
             PrimaryKey = "Id";
         }
 
@@ -62,8 +62,7 @@ namespace DRARELOR.Scan.Business
 
 
         /// <summary>
-        /// Identity and ReturnId default to true, so the key is generated and copied back into
-        /// entity.BillCode.
+        /// Identity and ReturnId default to true, so the key is generated and returned.
         /// </summary>
         public string Add(DRARELOR_SCAN_RETURNEntity entity, bool identity = true, bool returnId = true)
         {
@@ -71,7 +70,7 @@ namespace DRARELOR.Scan.Business
             this.ReturnId = returnId;
             string id = AddObject(entity);
             if (!string.IsNullOrWhiteSpace(id))
-            { entity.BillCode = id; }
+            { return id; }
             // Throws when AddObject returned empty and BillCode was null.
             return entity.BillCode.ToString();
          
@@ -93,6 +92,7 @@ namespace DRARELOR.Scan.Business
 		public string AddObject(DRARELOR_SCAN_RETURNEntity entity)
 		{
 		    string id = string.Empty;
+		    string sequenceId = string.Empty;
 			  SQLBuilder sqlBuilder = new SQLBuilder(this.DbHelper, this.Identity, this.ReturnId  );
 			  sqlBuilder.BeginInsert(this.CurrentTableName,PrimaryKey);
 			 
@@ -122,10 +122,10 @@ namespace DRARELOR.Scan.Business
                     if (this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.SqlServer))
                     {
                         BaseSequenceManager baseSequenceManager = new BaseSequenceManager(this.DbHelper);
-                        // Draws the next value from the sequence manager for this table and stores
-                        // it on the entity before the insert.
-                        entity.BillCode = baseSequenceManager.Increment(this.CurrentTableName);
-                        sqlBuilder.SetValue(PrimaryKey, entity.BillCode);
+                        // Draws the next value from the sequence manager for this table and uses
+                        // it as the key for the insert.
+                        sequenceId = baseSequenceManager.Increment(this.CurrentTableName);
+                        sqlBuilder.SetValue(PrimaryKey, sequenceId);
                     }
                 }
             }
@@ -140,9 +140,9 @@ namespace DRARELOR.Scan.Business
             }
             if (this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.SqlServer))
             {
-                // On Oracle and SQL Server the sequence value kept on the entity is the id
-                // returned, not the value from EndInsert.
-                return entity.BillCode.ToString();
+                // On Oracle and SQL Server the sequence value drawn here is the id
+                // returned when one was drawn, otherwise the value from EndInsert.
+                return string.IsNullOrEmpty(sequenceId) ? id : sequenceId;
             }
             else return id;
         }
@@ -166,8 +166,7 @@ namespace DRARELOR.Scan.Business
             sqlBuilder.SetValue(DRARELOR_SCAN_RETURNEntity.FieldScanSite , entity.ScanSite );
             sqlBuilder.SetValue(DRARELOR_SCAN_RETURNEntity.FieldScanManCode , entity.ScanManCode );
             sqlBuilder.SetValue(DRARELOR_SCAN_RETURNEntity.FieldScanMan , entity.ScanMan );
-            // BillCode is also written to its own column, so after an add it holds the generated
-            // key.
+            // BillCode is also written to its own column.
             sqlBuilder.SetValue(DRARELOR_SCAN_RETURNEntity.FieldBillCode , entity.BillCode );
             sqlBuilder.SetValue(DRARELOR_SCAN_RETURNEntity.FieldON_ERROR_INFO , entity.ON_ERROR_INFO );
 
