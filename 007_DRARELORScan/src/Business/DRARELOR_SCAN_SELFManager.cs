@@ -29,9 +29,9 @@ namespace DRARELOR.Scan.Business
         /// </summary>
         /// <param name="tableName">映射表名</param>
         public DRARELOR_SCAN_SELFManager(string tableName)
+            : this()
         {
-            // This constructor skips the parameterless one, leaving the helper and primary key
-            // unset.
+            // This runs after the default setup, so the given table name replaces the default.
             this.CurrentTableName = tableName;
         }
 
