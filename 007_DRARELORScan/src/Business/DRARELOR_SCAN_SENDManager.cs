@@ -29,10 +29,11 @@ namespace DRARELOR.Scan.Business
         }
 
         /// <summary>
-        /// This overload does not chain to the parameterless constructor, so the helper lookup and
-        /// the SCAN_SITE_ID primary key are not set by it.
+        /// This overload chains to the parameterless constructor, so the helper lookup and
+        /// the SCAN_SITE_ID primary key are set before the table name is replaced.
         /// </summary>
         public DRARELOR_SCAN_SENDManager(string tableName)
+            : this()
         {
             this.CurrentTableName = tableName;
         }
