@@ -282,7 +282,7 @@ namespace DRARELOR.Scan.Business
         }
 
         /// <summary>
-        /// This property is declared nullable, but GetFrom assigns it through the non-nullable
+        /// This property is declared nullable, and GetFrom assigns it through the nullable
         /// decimal conversion.
         /// </summary>
         private decimal? rECVICE_MAN_ID = default(decimal?);
@@ -677,7 +677,7 @@ namespace DRARELOR.Scan.Business
             this.VOLUME_WEIGHT = BaseBusinessLogic.ConvertToString(dr[FieldVOLUME_WEIGHT]);
             this.DISPATCH_SITE = BaseBusinessLogic.ConvertToString(dr[FieldDISPATCH_SITE]);
             this.PRE_PROVINCE_ID = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldPRE_PROVINCE_ID]);
-            this.RECVICE_MAN_ID = BaseBusinessLogic.ConvertToDecimal(dr[FieldRECVICE_MAN_ID]);
+            this.RECVICE_MAN_ID = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldRECVICE_MAN_ID]);
             this.RECVICE_MAN_CODE = BaseBusinessLogic.ConvertToString(dr[FieldRECVICE_MAN_CODE]);
             this.RECVICE_MAN = BaseBusinessLogic.ConvertToString(dr[FieldRECVICE_MAN]);
             this.WEIGHT = BaseBusinessLogic.ConvertToDecimal(dr[FieldWEIGHT]);
