@@ -14,7 +14,7 @@ namespace DRARELOR.Scan.Business
 	public class DRARELOR_SCAN_UNBAGManager : BaseManager, IBaseManager
 	{
 	    /// <summary>
-	    /// Other constructors except the table-name one chain here. A database helper is created
+	    /// All other constructors chain here. A database helper is created
 	    /// only if none exists, and the table name is set only if empty. The key is then fixed to
 	    /// BILL_CODE.
 	    /// </summary>
@@ -39,6 +39,7 @@ namespace DRARELOR.Scan.Business
         /// </summary>
         /// <param name="tableName">表名。如：Employee</param>
         public DRARELOR_SCAN_UNBAGManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }
