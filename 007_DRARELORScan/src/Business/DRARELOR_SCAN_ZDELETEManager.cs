@@ -25,10 +25,11 @@ namespace DRARELOR.Scan.Business
 
     
         /// <summary>
-        /// This overload does not chain to the default constructor, so no db helper or primary key
-        /// is set here.
+        /// This overload chains to the default constructor for the db helper and primary key, then
+        /// sets the table name.
         /// </summary>
         public DRARELOR_SCAN_ZDELETEManager(string tableName)
+            : this()
         {
             this.CurrentTableName= tableName;
         }
