@@ -62,9 +62,9 @@ namespace DRARELOR.Scan.Business
                         Directory.CreateDirectory(desfolderdir);
                     }
 
-                    // Copy without overwrite throws if the target file already exists, which stops
-                    // the whole copy partway through.
-                    File.Copy(file, srcfileName);
+                    // Copy with overwrite replaces a target file that already exists, so a repeated
+                    // copy runs through.
+                    File.Copy(file, srcfileName, true);
                 }
 
             }//foreach
