@@ -62,7 +62,9 @@ namespace DRARELOR.Scan
         private void SetScannerData(string a_Barcode, string a_Weigth, String a_PicPath)
         {
             // Native scanner callbacks can arrive off the UI thread; Invoke marshals to it and
-            // blocks the caller until the text is set.
+            // blocks the caller until the text is set. Calls that arrive after the form is closed
+            // are ignored.
+            if (this.IsDisposed || !this.IsHandleCreated) return;
             this.Invoke(new Action(() =>
             {
                 txtBillCode.Text = a_Barcode;
@@ -76,6 +78,7 @@ namespace DRARELOR.Scan
         /// <param name="a_Weigth">重量</param>
         private void SetScannerDataEx(string a_Barcode, string a_Weigth)
         {
+            if (this.IsDisposed || !this.IsHandleCreated) return;
             this.Invoke(new Action(() =>
             {
                 txtBillCode.Text = a_Barcode;
