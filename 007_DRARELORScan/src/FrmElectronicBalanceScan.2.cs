@@ -91,10 +91,12 @@ namespace DRARELOR.Scan
                     remark = this.txtRemark.Text;                // 备注
                     // Input containing "=" is a piece-count command, not a waybill. The first
                     // character is dropped and the rest must parse as a decimal; for example "=3"
-                    // sets the piece count to 3. Input like "=a" makes Convert.ToDecimal throw.
+                    // sets the piece count to 3. Input like "=a" counts as 0 and is refused.
                     if (txtBillCode.Text.Contains("="))
                     {
-                        piece = Convert.ToDecimal(this.txtBillCode.Text.Substring(1));
+                        decimal parsedPiece;
+                        decimal.TryParse(this.txtBillCode.Text.Substring(1), out parsedPiece);
+                        piece = parsedPiece;
                         // A piece count of zero or below is refused, and the piece spinner keeps
                         // its old value.
                         if (piece > 0)
@@ -639,24 +641,17 @@ namespace DRARELOR.Scan
                             // 勾选检查上一站
                             if (this.chkUpSite.Checked == true)
                             {
-                                // The lookup runs on a worker thread, and this loop waits on the
-                                // UI thread until the worker writes a non-empty result. The
-                                // handler therefore can't continue until the worker has written
-                                // something. "failure" and any non-empty text both end the wait.
+                                // The lookup runs on a worker thread, and the UI thread waits
+                                // until the worker has finished. An empty result then leads to
+                                // the timeout branch below.
                                 txtBillCode.Enabled = false;
 
                                 this.resultUpSiteAndSiteResidualAmount = string.Empty;
                                 this.resultUpSiteAndSiteResidualAmount_1 = string.Empty;
                                 Thread tJson1 = new Thread(new ThreadStart(InvokeUpSiteAndSiteResidualAmount_1));
                                 tJson1.Start();
-                                while (true)
-                                {
-                                    if (!string.IsNullOrEmpty(resultUpSiteAndSiteResidualAmount_1))
-                                    {
-                                        resultUpSiteAndSiteResidualAmount = resultUpSiteAndSiteResidualAmount_1;
-                                        break;
-                                    }
-                                }
+                                tJson1.Join();
+                                resultUpSiteAndSiteResidualAmount = resultUpSiteAndSiteResidualAmount_1;
                                 txtBillCode.Enabled = true;
 
                                 // 请求失败
@@ -791,17 +786,8 @@ namespace DRARELOR.Scan
                                 this.resultSiteFromGrantRecords_1 = string.Empty;
                                 Thread tJson1 = new Thread(new ThreadStart(InvokeSiteFromGrantRecords_1));
                                 tJson1.Start();
-                                while (true)
-                                {
-                                    // This wait sleeps 100 ms between polls of the worker's
-                                    // result.
-                                    Thread.Sleep(100);
-                                    if (!string.IsNullOrEmpty(resultSiteFromGrantRecords_1))
-                                    {
-                                        resultSiteFromGrantRecords = resultSiteFromGrantRecords_1;
-                                        break;
-                                    }
-                                }
+                                tJson1.Join();
+                                resultSiteFromGrantRecords = resultSiteFromGrantRecords_1;
                                 txtBillCode.Enabled = true;
 
                                 // 成功
@@ -824,13 +810,19 @@ namespace DRARELOR.Scan
                                         XmlNode _B = xdA.SelectSingleNode("/Success/d/p/b");
                                         XmlNode _C = xdA.SelectSingleNode("/Success/d/p/c");
                                         // The grant fields are kept only when all three nodes
-                                        // exist. If they are missing, the fields keep their
-                                        // earlier values, which may come from a previous parcel.
+                                        // exist. If they are missing, the fields are cleared and
+                                        // no comparison is made.
                                         if (_A != null && _B != null && _C != null)
                                         {
                                             this.billGrantSiteId = _A.InnerText;
                                             this.billGrantSiteCode = _B.InnerText;
                                             this.billGrantSite = _C.InnerText;
+                                        }
+                                        else
+                                        {
+                                            this.billGrantSiteId = string.Empty;
+                                            this.billGrantSiteCode = string.Empty;
+                                            this.billGrantSite = string.Empty;
                                         }
 
                                         resultSiteFromGrantRecords = string.Empty;
@@ -912,14 +904,8 @@ namespace DRARELOR.Scan
                                     this.resultSiteResidualAmount_1 = string.Empty;
                                     Thread tJson1 = new Thread(new ThreadStart(InvokeSiteResidualAmount_1));
                                     tJson1.Start();
-                                    while (true)
-                                    {
-                                        if (!string.IsNullOrEmpty(resultSiteResidualAmount_1))
-                                        {
-                                            resultSiteResidualAmount = resultSiteResidualAmount_1;
-                                            break;
-                                        }
-                                    }
+                                    tJson1.Join();
+                                    resultSiteResidualAmount = resultSiteResidualAmount_1;
 
                                     //查询本地参数  开关是否打开
                                     DotNet.Business.BaseParameterManager bpm = new DotNet.Business.BaseParameterManager(dbHelperForDrarelorScan);
@@ -1333,9 +1319,9 @@ namespace DRARELOR.Scan
                             {
                                 // The spoken weight is trimmed for speech. More than two decimals
                                 // are rounded to one place, for example 1.236 becomes "1.2".
-                                // Exactly two decimals drop the last digit and then trailing
-                                // zeros, for example 1.25 becomes "1.2" and 1.05 becomes "1.".
-                                // Whole numbers stay "0", so whole weights are spoken as zero.
+                                // Exactly two decimals are rounded to one place with trailing
+                                // zeros trimmed, for example 1.25 becomes "1.3" and 1.05 becomes "1.1".
+                                // Whole numbers are spoken as they are.
                                 voicePlayText = "0";
                                 decimal dd;
                                 string str1 = string.Empty;
@@ -1348,10 +1334,10 @@ namespace DRARELOR.Scan
                                 }
                                 else if (CommonValidate.GetdDcimals(dd) == 2)
                                 {
-                                    str1 = dd.ToString().Substring(0, dd.ToString().Length - 1);
+                                    str1 = Math.Round(dd, 1, MidpointRounding.AwayFromZero).ToString();
                                     if (str1.EndsWith("0"))
                                     {
-                                        voicePlayText = str1.TrimEnd('0');
+                                        voicePlayText = str1.TrimEnd('0').TrimEnd('.');
                                         if (voicePlayText == "")
                                         {
                                             voicePlayText = "0";
@@ -1369,7 +1355,7 @@ namespace DRARELOR.Scan
                                         str1 = dd.ToString();
                                         if (str1.EndsWith("0"))
                                         {
-                                            voicePlayText = str1.TrimEnd('0');
+                                            voicePlayText = str1.TrimEnd('0').TrimEnd('.');
                                             if (voicePlayText == "")
                                             {
                                                 voicePlayText = "0";
@@ -1379,6 +1365,10 @@ namespace DRARELOR.Scan
                                         {
                                             voicePlayText = dd.ToString();
                                         }
+                                    }
+                                    else
+                                    {
+                                        voicePlayText = dd.ToString();
                                     }
                                 }
                                 GetVoicePlay(voicePlayText);
