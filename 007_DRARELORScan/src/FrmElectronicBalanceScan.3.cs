@@ -84,9 +84,10 @@ namespace DRARELOR.Scan
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    logHelper.WriteLog("电子秤重量解析失败：" + ex.ToString());
+                    spinEditWeight.Text = string.Empty;
                 }
                
             }
@@ -167,9 +168,12 @@ namespace DRARELOR.Scan
             {
                 try
                 {
-                    // A new synthesizer is created for each announcement, and speaking runs on its
+                    // One synthesizer is created on first use and reused, and speaking runs on its
                     // own thread so the scan form is not held up.
-                    speech = new SpeechSynthesizer();
+                    if (speech == null)
+                    {
+                        speech = new SpeechSynthesizer();
+                    }
                     Thread th = new Thread(new ThreadStart(Speak));
                     th.Start();
                 }
@@ -498,6 +502,10 @@ namespace DRARELOR.Scan
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && speech != null)
+            {
+                speech.Dispose();
             }
             base.Dispose(disposing);
         }
