@@ -49,9 +49,8 @@ namespace DRARELOR.Scan
                         if (System.IO.File.Exists(fileName))
                         {
                             System.Diagnostics.ProcessStartInfo info = new  System.Diagnostics.ProcessStartInfo();
-                            // The path checked above is absolute, but only the bare file name is
-                            // started, so it resolves against the working directory.
-                            info.FileName = "DRARELOR.Termination.exe";
+                            // The absolute path checked above is the one started.
+                            info.FileName = fileName;
                             // The current process name is passed as the argument so the helper can
                             // identify which process it acts on.
                             info.Arguments = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
