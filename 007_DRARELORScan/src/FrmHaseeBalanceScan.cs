@@ -222,9 +222,15 @@ namespace DRARELOR.Scan
             {
                 try
                 {
-                    // A new synthesizer is created for each announcement, and the text is spoken
-                    // on a separate thread so the UI does not wait.
-                    speech = new SpeechSynthesizer();
+                    // One synthesizer is created on first use and reused for later announcements,
+                    // and the text is spoken on a separate thread so the UI does not wait.
+                    lock (speechCreateLock)
+                    {
+                        if (speech == null)
+                        {
+                            speech = new SpeechSynthesizer();
+                        }
+                    }
                     Thread thread = new Thread(new ThreadStart(Speak));
                     thread.Start();
                 }
@@ -235,6 +241,8 @@ namespace DRARELOR.Scan
 
             }
         }
+        private readonly object speechCreateLock = new object();
+
         private void Speak()
         {
             try
@@ -605,6 +613,10 @@ namespace DRARELOR.Scan
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && speech != null)
+            {
+                speech.Dispose();
             }
             base.Dispose(disposing);
         }
