@@ -104,7 +104,9 @@ namespace DRARELOR.Scan
                     // non-digit is removed first, so "=12" becomes 12.
                     if (this.txtBillCode.Text.Contains("="))
                     {
-                        this.piece = Convert.ToDecimal(System.Text.RegularExpressions.Regex.Replace(this.txtBillCode.Text, "[^0-9]", ""));
+                        decimal parsedPiece;
+                        decimal.TryParse(System.Text.RegularExpressions.Regex.Replace(this.txtBillCode.Text, "[^0-9]", ""), out parsedPiece);
+                        this.piece = parsedPiece;
                         // A zero count is refused and the spin edit keeps its previous value.
                         if (piece > 0)
                         {
@@ -565,9 +567,8 @@ namespace DRARELOR.Scan
                         // The raw reading is kept separately. The maximum-weight check below
                         // compares the raw reading, not the chargeable weight.
                         var SpinEditWeight = decimal.Parse(spinEditWeight.Text);
-                    // Local copy of the serial scale value, later stored as FACT_WEIGHT. Both this
-                    // copy and the field are zeroed at 1086, so in handheld mode without
-                    // continuous weighing FACT_WEIGHT is recorded as 0.
+                    // Local copy of the serial scale value, later stored as FACT_WEIGHT. Only the
+                    // field is zeroed at 1086, so this copy keeps the reading for this bill.
                     var serialFactValue1 = serialFactValue;
                         //计费重量
                         decimal.TryParse(this.txtVolumeWeight.Text, out this.volumeWeight);//获取体积重量
@@ -987,6 +988,7 @@ namespace DRARELOR.Scan
                                     {
                                         // The layer lookup sends the bill, site and shift. The
                                         // layer number it returns is shown and spoken.
+                                        theLayer = string.Empty;
                                         var input = new { billCode = this.txtBillCode.Text.Trim(), siteId = BaseSystemInfo.UserInfo.CompanyId, classCode = this.classCode };
                                         string theResult = OrderRequest.Send(JsonConvert.SerializeObject(input), DrarelorInterfaceUrlUtil.GetDescUrl, Encoding.UTF8, true, "YOUR_APP_SECRET", "GET_DISP_INFO_FROM_MYSQL", "drarelor");
 
@@ -1002,8 +1004,8 @@ namespace DRARELOR.Scan
 
 
                                                 // theLayer keeps the value for the chute command
-                                                // below. If this lookup fails, theLayer keeps its
-                                                // earlier value.
+                                                // below. If this lookup fails, theLayer stays
+                                                // empty.
                                                 this.lbNumBer.Text = result.result.tipNumber.ToString();
 
                                                 theLayer = result.result.tipNumber.ToString();
@@ -1233,7 +1235,6 @@ namespace DRARELOR.Scan
                         if (IsContinue == false && rdbDefault.Checked)
                         {
                             serialFactValue = 0;
-                            serialFactValue1 = 0;
                         }
                        
                         #endregion
@@ -1280,13 +1281,12 @@ namespace DRARELOR.Scan
                             drarelor_SCAN_SITE_FEE_DATAEntity.RECVICE_MAN_CODE = this.receiveManCode;
                             drarelor_SCAN_SITE_FEE_DATAEntity.RECVICE_MAN = this.receiveMan;
                         }
-                        // When a dispatch site is set, the dispatch fields are written as 0 and
-                        // empty values.
+                        // When a dispatch site is set, the dispatch fields are written from it.
                         if (!string.IsNullOrEmpty(dispatchSiteId))
                         {
-                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE_ID = 0;
-                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE_CODE = string.Empty;
-                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE = string.Empty;
+                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE_ID = Convert.ToDecimal(dispatchSiteId);
+                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE_CODE = dispatchSiteCode;
+                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE = dispatchSite;
                         }
                         drarelor_SCAN_SITE_FEE_DATAEntity.PIECE = this.piece;
                         drarelor_SCAN_SITE_FEE_DATAEntity.GOODS_TYPE = this.goodsTypeName;
