@@ -222,9 +222,12 @@ namespace DRARELOR.Scan
             }
             else
             {
-                // Each announcement creates a new synthesizer and speaks from a worker thread.
+                // One synthesizer is created on first use and reused; each announcement speaks from a worker thread.
                 // SpeakAsync returns at once, so the thread ends before speech finishes.
-                speech = new SpeechSynthesizer();
+                if (speech == null)
+                {
+                    speech = new SpeechSynthesizer();
+                }
                 Thread iThread = new Thread(Speak);
                 iThread.Start();
             }
@@ -568,6 +571,11 @@ namespace DRARELOR.Scan
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && speech != null)
+            {
+                speech.Dispose();
+                speech = null;
             }
             base.Dispose(disposing);
         }
