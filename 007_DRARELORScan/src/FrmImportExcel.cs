@@ -216,8 +216,8 @@ namespace DRARELOR.Scan
             //列宽
             gridViewImportExcel.Columns["运单编号"].Width = 100;
             gridViewImportExcel.Columns["扫描类型"].Width = 100;
-            // "hh" is the 12-hour clock, so 14:05 is displayed as 02:05.
-            gridViewImportExcel.Columns["扫描时间"].Width = 130; gridViewImportExcel.Columns["扫描时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm";
+            // "HH" is the 24-hour clock, so 14:05 is displayed as 14:05.
+            gridViewImportExcel.Columns["扫描时间"].Width = 130; gridViewImportExcel.Columns["扫描时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm";
 
             //冻结左边列
             gridViewImportExcel.Columns["运单编号"].Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
@@ -271,6 +271,8 @@ namespace DRARELOR.Scan
                 {
                     try
                     {
+                        errorInfoDataTable.Clear();
+                        listReturnBillCodes.Clear();
                         if (frmBarcodeReaderScan.currentlyGridView == frmBarcodeReaderScan.ucScanRec1.gridViewScanRec)
                         {
                             #region 收件扫描
@@ -418,9 +420,9 @@ namespace DRARELOR.Scan
                                 // error.
                                 frmBarcodeReaderScan.ucScanRec1.scanTypeName = ScanTypeHelper.EnumScanType.称重收件扫描.ToString().Substring(2, 2);
                                 //班次编码
-                                if (tableItemsDRARELORClass.Select(string.Format("ITEMNAME = '{0}'", frmBarcodeReaderScan.ucScanRec1.className)).Length != 0)
+                                if (tableItemsDRARELORClass.Select(string.Format("ITEMNAME = '{0}'", frmBarcodeReaderScan.ucScanRec1.className.Replace("'", "''"))).Length != 0)
                                 {
-                                    frmBarcodeReaderScan.ucScanRec1.classCode = tableItemsDRARELORClass.Select(string.Format("ITEMNAME = '{0}'", frmBarcodeReaderScan.ucScanRec1.className))[0]["ITEMCODE"].ToString();
+                                    frmBarcodeReaderScan.ucScanRec1.classCode = tableItemsDRARELORClass.Select(string.Format("ITEMNAME = '{0}'", frmBarcodeReaderScan.ucScanRec1.className.Replace("'", "''")))[0]["ITEMCODE"].ToString();
                                 }
                                 else
                                 {
@@ -603,6 +605,10 @@ namespace DRARELOR.Scan
 
                             //处理Excel数据
                             DRARELOR_SCAN_RECManager drarelorScanRecManager = new DRARELOR_SCAN_RECManager(dbHelper);
+                            frmBarcodeReaderScan.ucScanRec1.dispatchSiteId = string.Empty;
+                            frmBarcodeReaderScan.ucScanRec1.dispatchSiteCode = string.Empty;
+                            try
+                            {
                             for (int i = 0; i < dtSome.Rows.Count; i++)
                             {
                                 #region 解析Excel数据记赋值
@@ -622,7 +628,7 @@ namespace DRARELOR.Scan
 
                                 //给基础属性赋值
                                 //班次编码
-                                frmBarcodeReaderScan.ucScanRec1.classCode = tableItemsDRARELORClass.Select(string.Format("ITEMNAME = '{0}'", frmBarcodeReaderScan.ucScanRec1.className))[0]["ITEMCODE"].ToString();
+                                frmBarcodeReaderScan.ucScanRec1.classCode = tableItemsDRARELORClass.Select(string.Format("ITEMNAME = '{0}'", frmBarcodeReaderScan.ucScanRec1.className.Replace("'", "''")))[0]["ITEMCODE"].ToString();
 
                                 //扫描类型
                                 frmBarcodeReaderScan.ucScanRec1.scanTypeName = ScanTypeHelper.EnumScanType.称重收件扫描.ToString().Substring(2, 2);
@@ -707,13 +713,19 @@ namespace DRARELOR.Scan
                                 //设置等待框描述
                                 splashScreenManagerImportExcel.SetWaitFormDescription(string.Format("正在导入Excel数据：{0}/{1}", i.ToString(), dtSome.Rows.Count.ToString()));
                             }
+                            }
+                            catch
+                            {
+                                //回滚事务
+                                dbHelper.RollbackTransaction();
+                                throw;
+                            }
 
                             //提交事务
                             try
                             {
-                                // If the commit fails, the transaction is rolled back and the
-                                // exception is only logged. The grid refresh below still runs and
-                                // the user gets no message.
+                                // If the commit fails, the transaction is rolled back, the
+                                // exception is logged and passed on so the user is told.
                                 dbHelper.CommitTransaction();
                             }
                             catch (Exception ex)
@@ -721,6 +733,7 @@ namespace DRARELOR.Scan
                                 //回滚事务
                                 dbHelper.RollbackTransaction();
                                 LogUtil.WriteException(ex);
+                                throw;
                             }
 
                             try
@@ -1120,6 +1133,7 @@ namespace DRARELOR.Scan
                                 //回滚事务
                                 dbHelper.RollbackTransaction();
                                 LogUtil.WriteException(ex);
+                                throw;
                             }
 
 
@@ -1560,6 +1574,7 @@ namespace DRARELOR.Scan
                                 //回滚事务
                                 dbHelper.RollbackTransaction();
                                 LogUtil.WriteException(ex);
+                                throw;
                             }
 
 
@@ -1887,6 +1902,7 @@ namespace DRARELOR.Scan
                                 //回滚事务
                                 dbHelper.RollbackTransaction();
                                 LogUtil.WriteException(ex);
+                                throw;
                             }
 
 
@@ -2210,6 +2226,7 @@ namespace DRARELOR.Scan
                                 //回滚事务
                                 dbHelper.RollbackTransaction();
                                 LogUtil.WriteException(ex);
+                                throw;
                             }
 
 
@@ -2248,6 +2265,8 @@ namespace DRARELOR.Scan
                         {
                             splashScreenManagerImportExcel.CloseWaitForm();
                         }
+                        //回滚事务
+                        dbHelper.RollbackTransaction();
                         base.ProcessException(ex, null);
                     }
                     finally
@@ -2271,7 +2290,7 @@ namespace DRARELOR.Scan
                 {
                     // This is the branch taken when IsFileInUse returns false, including when the
                     // file does not exist.
-                    XtraMessageBox.Show("该文件正被其它程序占用，请先关闭。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    XtraMessageBox.Show(System.IO.File.Exists(txtFileFullPath.Text) ? "该文件正被其它程序占用，请先关闭。" : "该文件不存在，请重新选择。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
