@@ -108,7 +108,8 @@ namespace DRARELOR.Scan
                     {
                         // All non-digits are stripped before parsing. For example, "=12" gives a
                         // piece count of 12.
-                        piece = Convert.ToDecimal(System.Text.RegularExpressions.Regex.Replace(txtBillCode.Text, "[^0-9]", ""));
+                        decimal parsedPiece;
+                        piece = decimal.TryParse(System.Text.RegularExpressions.Regex.Replace(txtBillCode.Text, "[^0-9]", ""), out parsedPiece) ? parsedPiece : 0;
                         // A count of 0 is refused. The spinner keeps its previous value and the
                         // operator is told.
                         if (piece > 0)
@@ -1312,6 +1313,8 @@ namespace DRARELOR.Scan
                                     }
                                 }
                             }
+                            // The chute number is taken afresh for each bill.
+                            Slogan = string.Empty;
                             if (chkDispatchSite.Checked)
                             {
                                 if (DotNet.Utilities.BaseSystemInfo.OnInternet)
@@ -1680,8 +1683,6 @@ namespace DRARELOR.Scan
                                     }
                                     else
                                     {
-                                        Slogan = "";
-
                                         if (string.IsNullOrWhiteSpace(Slogan))
                                         {
                                             XtraMessageBox.Show("格口数据为空,请检查分拣线数据!", DotNet.Utilities.AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -1794,7 +1795,6 @@ namespace DRARELOR.Scan
                             if (!IsContinue && rdbDefault.Checked)
                             {
                                 serialFactValue = 0;
-                                fWeight = 0;
                             }
                             #region 存储扫描数据
                             DRARELOR_SCAN_SITEFEEEntity scanEntity = new DRARELOR_SCAN_SITEFEEEntity();

@@ -54,6 +54,23 @@ namespace Scan.Tests
         }
 
         [Fact]
+        public void APieceCountMarkWithoutDigitsIsRefused()
+        {
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            using (var form = new FrmSiteFeeScan())
+            {
+                form.Show();
+                Application.DoEvents();
+                int shown = boxes.Answered;
+                form.codeweight("=", "0", "");   // the piece-count mark, no count typed: refused with 件数不能设置为0
+                Application.DoEvents();
+                Assert.True(boxes.Answered > shown);
+                Assert.Equal(1m, ((DevExpress.XtraEditors.SpinEdit)typeof(FrmSiteFeeScan).GetField("spinEditPiece", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Value);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void AHaseeReceiveWeighingIsSavedAndUploaded()
         {
             const string bill = "770000333444";
