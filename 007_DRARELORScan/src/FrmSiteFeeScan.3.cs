@@ -140,8 +140,8 @@ namespace DRARELOR.Scan
                         discardsNumber = decimal.Parse(dtQuote.Rows[j]["DISCARDS_NUMBER"].ToString());
                     }
                     decimal actuWeight = calcPrice.GetActuWeight(weightType, dFWeight, carriesNumber, discardsNumber);
-                    // Every row is looked up with the ID of the first row, not the ID of row j.
-                    DataRow drExpression = GetExpressionByWeight(dtQuote.Rows[0]["ID"].ToString(), actuWeight);
+                    // Each row is looked up with its own ID.
+                    DataRow drExpression = GetExpressionByWeight(dtQuote.Rows[j]["ID"].ToString(), actuWeight);
                     if (drExpression != null)
                     {
                         dtQuote.Rows[j]["CALCULATE_EXPRESSION"] = drExpression["CALCULATE_EXPRESSION"].ToString();
@@ -306,9 +306,12 @@ namespace DRARELOR.Scan
             // Blank text plays nothing. The text actually spoken is voicePlayText, not this
             // argument.
             if (content.Trim().Length == 0) return;
-            // A new synthesizer is created for each announcement. Speaking runs on its own thread
+            // One synthesizer is created on first use and reused. Speaking runs on its own thread
             // so that scanning is not held up.
-            this.speech = new SpeechSynthesizer();
+            if (this.speech == null)
+            {
+                this.speech = new SpeechSynthesizer();
+            }
             System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(Speak));
             t.Start();
         }
@@ -619,6 +622,10 @@ namespace DRARELOR.Scan
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && speech != null)
+            {
+                speech.Dispose();
             }
             base.Dispose(disposing);
         }
