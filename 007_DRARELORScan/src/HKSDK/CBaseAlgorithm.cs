@@ -1604,6 +1604,9 @@ namespace DRARELOR.Scan.HKSDK
         [DllImport("HKR_BaseAlgorithm.dll")]
         private static extern string HKR_GetAlgorithmVersion(nint handle);
 
+        [DllImport("HKR_BaseAlgorithm.dll", EntryPoint = "HKR_GetAlgorithmVersion")]
+        private static extern nint HKR_GetAlgorithmVersionPtr(nint handle);
+
         /// <summary>
         /// The capability name is sent as an ANSI, null-terminated string. The value comes back
         /// through the ref int.
@@ -1691,7 +1694,7 @@ namespace DRARELOR.Scan.HKSDK
         /// <returns></returns>
         public string HKR_GetAlgorithmVersion_CSI()
         {
-            return HKR_GetAlgorithmVersion(handle);
+            return Marshal.PtrToStringAnsi(HKR_GetAlgorithmVersionPtr(handle));
         }
 
         /// <summary>
