@@ -65,9 +65,9 @@ namespace DRARELOR.Scan.HKSDK
                 }
                 catch (Exception ex)
                 {
-                    // A failure is logged and swallowed, so callers find out only through
-                    // comDevice.IsOpen staying false.
+                    // A failure is logged and passed on to the caller.
                     LogUtil.WriteException(ex);
+                    throw;
                 }
             }
         }
