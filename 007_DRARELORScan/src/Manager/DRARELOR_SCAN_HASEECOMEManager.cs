@@ -190,9 +190,10 @@ namespace DRARELOR.Scan.Manager
             SQLBuilder sqlBuilder = new SQLBuilder(DbHelper);
             sqlBuilder.BeginUpdate(CurrentTableName);
             this.SetObject(sqlBuilder, entity);
-            // Matches on the BILL_CODE column rather than PrimaryKey, so every row with that bill
-            // code is updated; the count of those rows is returned.
+            // Matches on the BILL_CODE and SCAN_DATE columns, so only the row of that scan is
+            // updated; the count of those rows is returned.
             sqlBuilder.SetWhere("BILL_CODE", entity.BILL_CODE);
+            sqlBuilder.SetWhere(DRARELOR_SCAN_HASEECOMEEntity.FieldSCAN_DATE, entity.SCAN_DATE);
             return sqlBuilder.EndUpdate();
         }
         /// <summary>
