@@ -35,9 +35,10 @@ namespace DRARELOR.Scan.Manager
 	        PrimaryKey ="SCAN_DATE";
         }
         /// <summary>
-        /// Does not chain to the parameterless constructor, so only the table name is set here.
+        /// Chains to the parameterless constructor, then sets the table name given.
         /// </summary>
         public DRARELOR_SCAN_HASEECOMEManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }
