@@ -28,6 +28,12 @@ namespace DRARELOR.Scan.Manager
             bool isSuccess = false;
             string errorMessage = string.Empty;
             ThrallBalanceResult result = DRARELOR.GatewayAgent.HttpHelper.Post<ThrallBalanceResult>(url, requestBytes, ref isSuccess, ref errorMessage, 30000, headers, null);
+            if (!isSuccess)
+            {
+                // The failure comes back as a reply without data, carrying the error message, which
+                // the callers show before refusing the scan.
+                return new ThrallBalanceResult { Message = errorMessage };
+            }
             return result;
         }
     }
