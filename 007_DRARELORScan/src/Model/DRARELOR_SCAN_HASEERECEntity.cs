@@ -298,9 +298,9 @@ namespace DRARELOR.Scan.Model
             VOLUME_WEIGHT = BaseBusinessLogic.ConvertToDecimal(dr[FieldVOLUME_WEIGHT]);
             DISPATCH_SITE = BaseBusinessLogic.ConvertToString(dr[FieldDISPATCH_SITE]);
             PRE_PROVINCE_ID = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldPRE_PROVINCE_ID]);
-            // This nullable property is filled with ConvertToDecimal, unlike the other nullable
-            // IDs that use ConvertToNullableDecimal.
-            RECVICE_MAN_ID = BaseBusinessLogic.ConvertToDecimal(dr[FieldRECVICE_MAN_ID]);
+            // This nullable property is filled with ConvertToNullableDecimal, like the other nullable
+            // IDs.
+            RECVICE_MAN_ID = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldRECVICE_MAN_ID]);
             RECVICE_MAN_CODE = BaseBusinessLogic.ConvertToString(dr[FieldRECVICE_MAN_CODE]);
             RECVICE_MAN = BaseBusinessLogic.ConvertToString(dr[FieldRECVICE_MAN]);
             WEIGHT = BaseBusinessLogic.ConvertToDecimal(dr[FieldWEIGHT]);
