@@ -231,6 +231,7 @@ namespace DRARELOR.Scan.UserControls
                     problemTypeName = rdr[1].ToString();
                     problemReason = rdr[2].ToString();
                 }
+                rdr.Close();
                 //按代码输入
                 this.btnEditProbReason.Text = problemTypeName;
             }
@@ -244,6 +245,7 @@ namespace DRARELOR.Scan.UserControls
                     problemTypeName = rdr[1].ToString();
                     problemReason = rdr[2].ToString();
                 }
+                rdr.Close();
                 this.btnEditProbReason.Text = problemTypeName;
             }
         }
