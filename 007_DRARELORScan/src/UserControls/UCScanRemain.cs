@@ -123,6 +123,7 @@ namespace DRARELOR.Scan.UserControls
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             //设置列宽
             gridViewScanRemain.Columns["运单编号"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
@@ -130,7 +131,7 @@ namespace DRARELOR.Scan.UserControls
             gridViewScanRemain.Columns["运单编号"].Width = 125;
             gridViewScanRemain.Columns["扫描类型"].Width = 100;
             gridViewScanRemain.Columns["扫描时间"].Width = 165;
-            gridViewScanRemain.Columns["扫描时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm";//时间格式化
+            gridViewScanRemain.Columns["扫描时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm";//时间格式化
             gridViewScanRemain.Columns["扫描时间"].OptionsColumn.AllowEdit = false;
             for (int i = 0; i < this.gridViewScanRemain.Columns.Count; i++)
             {
@@ -175,8 +176,8 @@ namespace DRARELOR.Scan.UserControls
                 DataRow dr = currentlyGridView.GetDataRow(i);
 
                 // Compares against column 0, so the bill number must stay the first column of the
-                // query in cmdStr. The box text is not trimmed here, unlike the stored values.
-                if (txtBillCode.Text == dr[0].ToString())
+                // query in cmdStr. The box text is trimmed here, as the stored values are.
+                if (txtBillCode.Text.Trim() == dr[0].ToString())
                 {
                     currentlyGridView.UnselectRow(currentlyGridView.FocusedRowHandle);
                     currentlyGridView.FocusedRowHandle = i;
@@ -311,6 +312,7 @@ namespace DRARELOR.Scan.UserControls
                 }
                 this.btnEditRemainReason.Text = this.remainTypeName;
             }
+            dr.Dispose();
         }
 
         /// <summary>
