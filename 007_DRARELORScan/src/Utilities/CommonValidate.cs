@@ -315,16 +315,17 @@ namespace DRARELOR.Scan.Utilities
                     var requestGatewayResponse = JsonConvert.DeserializeObject<DrarelorWantedBillReturn>(requestResponse.ResponseBody);
 
                     string data = JsonConvert.SerializeObject(requestGatewayResponse.Data);
-                    // Each page replaces dt instead of adding to it.
-                    dt = (DataTable)JsonConvert.DeserializeObject(data, typeof(DataTable));
+                    // Each page is merged into dt.
+                    dt.Merge((DataTable)JsonConvert.DeserializeObject(data, typeof(DataTable)));
                 }
+                return JsonConvert.SerializeObject(dt);
             }
             catch (Exception ex)
             {
 
                 LogUtil.WriteException(ex);
             }
-            // This is reached on every path, success included.
+            // This is reached only when an exception occurred.
             return "获取失败";
         }
 
@@ -409,10 +410,14 @@ namespace DRARELOR.Scan.Utilities
             {
                 if (html.Contains("invalid_access_token")|| html.Contains("(403)"))
                 {
-                    // After re-login it calls itself again with no limit, so a token that keeps
-                    // failing recurses without end.
+                    // After re-login it sends the request once more; a token that still fails
+                    // gives no intercept.
                     LogonCommon.Instance.RelogIn();
-                    return CheckIntercept(billid);
+                    item.Header["x-token"] = LogonCommon.accessToken;
+                    item.Header["x-openid"] = LogonCommon.newOpenId;
+                    html = http.GetHtml(item).Html;
+                    if (html.Contains("invalid_access_token") || html.Contains("(403)"))
+                        return isIntercept;
                 }
                 if (string.IsNullOrWhiteSpace(html))
                     return false;
@@ -448,9 +453,16 @@ namespace DRARELOR.Scan.Utilities
             try
             {
                 Thread threadToKill = null;
+                object sync = new object();
+                bool timedOut = false;
                 Action wrappedAction = () =>
                 {
-                    threadToKill = Thread.CurrentThread;
+                    lock (sync)
+                    {
+                        if (timedOut)
+                            return;
+                        threadToKill = Thread.CurrentThread;
+                    }
                     action.Invoke();
                 };
 
@@ -466,7 +478,11 @@ namespace DRARELOR.Scan.Utilities
                 }
                 else
                 {
-                    threadToKill.Abort();
+                    lock (sync)
+                    {
+                        timedOut = true;
+                    }
+                    threadToKill?.Abort();
                     return false;
                 }
             }
