@@ -28,9 +28,8 @@ namespace DRARELOR.Scan.Utilities
                 try
                 {
                     Client.Credentials = CredentialCache.DefaultCredentials;
-                    // This GET runs before the POST, so a failing GET skips the POST and the
-                    // method returns empty.
-                    byte[] byTemp1 = Client.DownloadData(strUrl);
+                    // Only the POST below is sent to the URL.
+                    byte[] byTemp1;
 
                     Client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
 
@@ -40,7 +39,7 @@ namespace DRARELOR.Scan.Utilities
                     // '?' in the body.
                     byte[] postData = Encoding.ASCII.GetBytes(parameters);
                     byTemp1 = Client.UploadData(strUrl, "POST", postData);
-                    strBuf = reqEncode.GetString(byTemp1);
+                    strBuf = respEncode.GetString(byTemp1);
                     return strBuf;
                 }
                 catch (Exception ex)
@@ -83,6 +82,8 @@ namespace DRARELOR.Scan.Utilities
                     sw.Close();
                     string data = null;
                     var rsp = req.GetResponse() as HttpWebResponse; //创建应答对象  
+                    try
+                    {
                     if (rsp != null)
                     {
                         Stream resStream = rsp.GetResponseStream(); //返回应答流  
@@ -96,6 +97,12 @@ namespace DRARELOR.Scan.Utilities
                         if (rsp != null)
                             rsp.Close();
                         rsp = null;
+                    }
+                    }
+                    finally
+                    {
+                        if (rsp != null)
+                            rsp.Close();
                     }
                     if (req != null)
                     {
