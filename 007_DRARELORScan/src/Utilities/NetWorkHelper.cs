@@ -42,11 +42,21 @@ namespace DRARELOR.Scan.Utilities
             {
 
                 string NetUrl = url.Replace("http://", string.Empty).Replace("HTTP://", string.Empty);
+                int s = NetUrl.IndexOf("://", StringComparison.Ordinal);
+                if (s >= 0)
+                {
+                    NetUrl = NetUrl.Substring(s + 3);
+                }
                 int i = NetUrl.IndexOf('/');
                 // A slash at index 0 is not cut, so the whole string is pinged.
                 if (i > 0)
                 {
                     NetUrl = NetUrl.Substring(0, i);
+                }
+                int p = NetUrl.IndexOf(':');
+                if (p > 0 && p == NetUrl.LastIndexOf(':'))
+                {
+                    NetUrl = NetUrl.Substring(0, p);
                 }
 
                 var Request = new System.Net.NetworkInformation.Ping();
@@ -84,7 +94,7 @@ namespace DRARELOR.Scan.Utilities
                         // This is the registry class key for network adapters. Each card's
                         // Connection subkey holds its PnP instance ID.
                         string RegistryKey = "SYSTEM\\CurrentControlSet\\Control\\Network\\{4D36E972-E325-11CE-BFC1-08002BE10318}\\" + ni.Id + "\\Connection";
-                        Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegistryKey, false);
+                        using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegistryKey, false))
                         if (rk != null)
                         {
                             string PnpInstanceID = rk.GetValue("PnpInstanceID", "").ToString();
