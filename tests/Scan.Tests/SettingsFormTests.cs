@@ -54,7 +54,7 @@ namespace Scan.Tests
                 Save(form);
             }
             // 150 ms and 200 ms in 10 ms units, speed / 6, in hex; the unset groups are 00
-            Assert.Equal("53F01464000000000000", PLCScoket.DefaultParameters());
+            Assert.Equal("530F1464000000000000", PLCScoket.DefaultParameters());
         }
     }
 }

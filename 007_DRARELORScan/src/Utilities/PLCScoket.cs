@@ -240,14 +240,14 @@ namespace DRARELOR.Scan.Utilities
                 return "00";
             }
             // Milliseconds go to units of 10 ms, then to hex. For example, 150 becomes 15, which
-            // becomes "F" and then "F0".
-            int intTime = (Convert.ToInt32(time)) / 10;
+            // becomes "F" and then "0F".
+            int intTime = Math.Min((Convert.ToInt32(time)) / 10, 0xFF);
             time = Convert.ToInt32(intTime).ToString("X");
             if (time.Length == 1)
             {
-                // A single hex digit gets padded on the right, not the left, so 5 becomes "50".
-                // Values of 256 units or more give three digits and shift the frame.
-                time = time + "0";
+                // A single hex digit gets padded on the left, so 5 becomes "05".
+                // Values are capped at one byte so the frame keeps its layout.
+                time = "0" + time;
             }
             return time;
         }
@@ -267,7 +267,7 @@ namespace DRARELOR.Scan.Utilities
             speed = Convert.ToInt32(intspeed).ToString("X");
             if (speed.Length == 1)
             {
-                speed = speed + "0";
+                speed = "0" + speed;
             }
             return speed;
         }
