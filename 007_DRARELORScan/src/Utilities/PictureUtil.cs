@@ -52,7 +52,7 @@ namespace DRARELOR.Scan.Utilities
                 myQ2Builder.Param[0] = myQBuilder;
                 MemoryStream ms = new MemoryStream();
                 result.Save(ms, GetCodecInfo("image/jpeg"), myQ2Builder);
-                byte[] bytes = ms.GetBuffer();
+                byte[] bytes = ms.ToArray();
                 string base64String = Convert.ToBase64String(bytes);
                 result.Dispose();
                 g.Dispose();
@@ -101,9 +101,10 @@ namespace DRARELOR.Scan.Utilities
                 }
                 else
                 {
+                    bitmap.Dispose();
                     return null;
                 }
-                byte[] bytes = memoryStream.GetBuffer();
+                byte[] bytes = memoryStream.ToArray();
                 string base64String = Convert.ToBase64String(bytes);
                 bitmap.Dispose();
                 memoryStream.Close();
@@ -202,6 +203,7 @@ namespace DRARELOR.Scan.Utilities
             g.RotateTransform(angle);
             g.TranslateTransform(-rotateAtX - dx, -rotateAtY - dy);
             g.DrawImage(image, new PointF(dx, dy));
+            g.Dispose();
             return destImage;
         }
 
@@ -226,6 +228,7 @@ namespace DRARELOR.Scan.Utilities
             g.TranslateTransform(-(float)b.Width / 2, -(float)b.Height / 2);
             // draw passed in image onto graphics object
             g.DrawImage(b, new Point(0, 0));
+            g.Dispose();
             return returnBitmap;
         }
 
@@ -280,7 +283,10 @@ namespace DRARELOR.Scan.Utilities
             
         }
         public Image RotateImg(string filename,int angle){
-            return RotateImg(GetSourceImg(filename), angle);
+            Image src = GetSourceImg(filename);
+            Image rotated = RotateImg(src, angle);
+            src.Dispose();
+            return rotated;
         }
         public Image GetSourceImg(string filename){
             Image bp = Image.FromFile(filename);
