@@ -122,9 +122,9 @@ namespace DRARELOR.Scan.Utilities
 
             this.priceType = priceType;
             this.caseType = caseType;
-            // Parses with the current culture. Text such as "0.5" would be misread under a
-            // comma-decimal culture.
-            this.carriesNumber = Convert.ToDecimal(carriesNumber);
+            // Parses with the invariant culture, so text such as "0.5" reads the same under
+            // any culture.
+            this.carriesNumber = Convert.ToDecimal(carriesNumber, System.Globalization.CultureInfo.InvariantCulture);
 
             nameValue = name;
             ordinalValue = nextOrdinal++;
