@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DRARELOR.Scan.Business;
 
 namespace DRARELOR.Scan.Utilities
@@ -180,12 +181,11 @@ namespace DRARELOR.Scan.Utilities
         /// </summary>
         public static decimal[] GetDivisorAndRemainder(decimal Dividend, decimal Divisor)
         {
-            // The split relies on ToString producing a '.' separator. Under a culture with a comma
-            // decimal, parts[0] holds the whole number and the parse may fail. Divisor is not
+            // The split uses the invariant culture, so the separator is always '.'. Divisor is not
             // used.
-            string[] parts = Dividend.ToString().Split('.');
+            string[] parts = Dividend.ToString(CultureInfo.InvariantCulture).Split('.');
             decimal[] result = new decimal[2];
-            result[0] = Convert.ToDecimal(parts[0]);
+            result[0] = Convert.ToDecimal(parts[0], CultureInfo.InvariantCulture);
             if (parts.Length > 1)
             {
                 result[1] = Dividend - result[0];
