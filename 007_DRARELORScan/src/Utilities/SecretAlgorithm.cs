@@ -12,12 +12,14 @@ namespace DRARELOR.Scan.Utilities
         //用于计算指定的数组字节的 MD5 哈希值  
         public static string Md5Encrypt(string sourceStr)
         {
-            MD5 md5 = new MD5CryptoServiceProvider();
-            byte[] bytes = Encoding.Default.GetBytes(sourceStr);
-            byte[] result = md5.ComputeHash(bytes);
+            using (MD5 md5 = new MD5CryptoServiceProvider())
+            {
+                byte[] bytes = Encoding.Default.GetBytes(sourceStr);
+                byte[] result = md5.ComputeHash(bytes);
 
-            string resultStr = System.Convert.ToBase64String(result);
-            return resultStr;
+                string resultStr = System.Convert.ToBase64String(result);
+                return resultStr;
+            }
         }
 
         /// <summary>
@@ -27,12 +29,14 @@ namespace DRARELOR.Scan.Utilities
         /// <returns>加密后的字符</returns>
         public static string Md5Encrypt2(string sourceStr)
         {
-            MD5 md5 = new MD5CryptoServiceProvider();
-            byte[] bytes = Encoding.Default.GetBytes(sourceStr);
-            byte[] result = md5.ComputeHash(bytes);
+            using (MD5 md5 = new MD5CryptoServiceProvider())
+            {
+                byte[] bytes = Encoding.Default.GetBytes(sourceStr);
+                byte[] result = md5.ComputeHash(bytes);
 
-            string resultStr = Encoding.Default.GetString(result);
-            return resultStr;
+                string resultStr = Encoding.Default.GetString(result);
+                return resultStr;
+            }
         }
         #endregion
                 
@@ -44,8 +48,11 @@ namespace DRARELOR.Scan.Utilities
         /// <returns>返回加密后的密码</returns>
         public static string ToMd5Only(string password, int bit = 32)
         {
-            MD5CryptoServiceProvider provider = new MD5CryptoServiceProvider();
-            byte[] hashdPass = provider.ComputeHash(Encoding.GetEncoding("gb2312").GetBytes(password));
+            byte[] hashdPass;
+            using (MD5CryptoServiceProvider provider = new MD5CryptoServiceProvider())
+            {
+                hashdPass = provider.ComputeHash(Encoding.GetEncoding("gb2312").GetBytes(password));
+            }
             StringBuilder str = new StringBuilder();
             foreach (byte b in hashdPass)
             {
