@@ -98,7 +98,7 @@ namespace DRARELOR.Scan.Utilities
                         stopbit1 = StopBits.Two;
                         break;
                     default:
-                        stopbit1 = StopBits.None;
+                        stopbit1 = StopBits.One;
                         break;
                 }
                 bool isreverse = false;
@@ -372,6 +372,8 @@ namespace DRARELOR.Scan.Utilities
         {
             while (_continue)  //如果没停止线程，就一直读取
             {
+                try
+                {
                 //串口没有关闭才重新读取
                 if (serialPort1.IsOpen)
                 {
@@ -379,6 +381,11 @@ namespace DRARELOR.Scan.Utilities
                     message = serialPort1.ReadExisting();
                     //直接展示接收到的数据
                     UpdateSerialPortValue(message);
+                }
+                }
+                catch (Exception e)
+                {
+                    LogUtil.WriteException(e);
                 }
                 //设置读取buffer的时间
                 Thread.Sleep(Space);
