@@ -135,7 +135,8 @@ namespace DRARELOR.Scan.Utilities
         {
             try
             {
-                RegistryKey browerPath = Registry.ClassesRoot.OpenSubKey("http\\shell\\open\\command\\");//获取key 为http 的内容，
+                using (RegistryKey browerPath = Registry.ClassesRoot.OpenSubKey("http\\shell\\open\\command\\"))//获取key 为http 的内容，
+                {
                 if (browerPath != null)
                 {
                     string path = browerPath.GetValue("").ToString();
@@ -153,6 +154,7 @@ namespace DRARELOR.Scan.Utilities
                 {
                     Process proc = Process.Start("explorer.exe", url);
                     if (proc == null) Process.Start(url);
+                }
                 }
             }
             catch
@@ -220,7 +222,7 @@ namespace DRARELOR.Scan.Utilities
                 if (int.Parse(sourceNumStr.Substring(sourceNumStr.IndexOf(".") + toRemainIndex + 1, 1)) >= 5)
                 {
                     string addStr = toRemainIndex > 0 ? "0." + CreateZeros(toRemainIndex - 1) + "1" : "1";
-                    remNum = retsiNum + Convert.ToDecimal(addStr);
+                    remNum = sourceNum < 0 ? retsiNum - Convert.ToDecimal(addStr) : retsiNum + Convert.ToDecimal(addStr);
                 }
                 else
                 {
