@@ -14,7 +14,7 @@ namespace DRARELOR.Scan.Upload.Model
                 if (value == visiable)
                     return;
                 visiable = value;
-                OnPropertyChanged(nameof(visiable));
+                OnPropertyChanged(nameof(Visiable));
             }
         }
 
@@ -29,7 +29,7 @@ namespace DRARELOR.Scan.Upload.Model
                 if (value == linkUrl)
                     return;
                 linkUrl = value;
-                OnPropertyChanged(nameof(linkUrl));
+                OnPropertyChanged(nameof(LinkUrl));
             }
         }
 
