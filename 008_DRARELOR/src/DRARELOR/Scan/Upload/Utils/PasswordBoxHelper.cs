@@ -22,10 +22,14 @@ namespace DRARELOR.Scan.Upload.Utils
         /// </summary>
         private static readonly DependencyProperty IsUpdatingProperty = DependencyProperty.RegisterAttached("IsUpdating", typeof(bool), typeof(PasswordBoxHelper));
         /// <summary>
-        /// This field is static, so only the most recently attached box is tracked, and every
-        /// PasswordChanged writes its text to that box.
+        /// This field is static, so only the most recently attached box is tracked.
         /// </summary>
         private static PasswordBox currentPasswordBox;
+
+        /// <summary>
+        /// Set on an inner box to the HandyControl box that owns it.
+        /// </summary>
+        private static readonly DependencyProperty OwnerProperty = DependencyProperty.RegisterAttached("Owner", typeof(PasswordBox), typeof(PasswordBoxHelper));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetAttach(DependencyObject dp, bool value) => dp.SetValue(AttachProperty, value);
@@ -85,9 +89,9 @@ namespace DRARELOR.Scan.Upload.Utils
             // The handler is detached while Password is assigned, so the assignment does not
             // re-enter PasswordChanged.
             passwordBox.PasswordChanged -= PasswordChanged;
-            if (!GetIsUpdating(currentPasswordBox))
+            if (!GetIsUpdating(passwordBox))
             {
-                currentPasswordBox.Password = (string)e.NewValue;
+                passwordBox.Password = (string)e.NewValue;
             }
             passwordBox.PasswordChanged += PasswordChanged;
         }
@@ -139,6 +143,7 @@ namespace DRARELOR.Scan.Upload.Utils
                 passwordBox.ActualPasswordBox = new System.Windows.Controls.PasswordBox();
             }
 
+            passwordBox.ActualPasswordBox.SetValue(OwnerProperty, passwordBox);
             passwordBox.ActualPasswordBox.PasswordChanged -= PasswordChanged;
             if (!GetIsUpdating(passwordBox))
             {
@@ -162,6 +167,8 @@ namespace DRARELOR.Scan.Upload.Utils
                 passwordBox.ActualPasswordBox = new System.Windows.Controls.PasswordBox();
             }
 
+            passwordBox.ActualPasswordBox.SetValue(OwnerProperty, passwordBox);
+
             // Unsubscribing on true→false and subscribing on false→true keeps at most one handler
             // per inner box.
             if ((bool)e.OldValue)
@@ -181,9 +188,10 @@ namespace DRARELOR.Scan.Upload.Utils
             var pBox = sender as System.Windows.Controls.PasswordBox;
             // IsUpdating brackets the write, so the resulting property change is meant not to
             // assign the text back into the box and reset the caret.
-            SetIsUpdating(pBox, true);
-            SetPassword(currentPasswordBox, pBox.Password);
-            SetIsUpdating(pBox, false);
+            var owner = (DependencyObject)pBox.GetValue(OwnerProperty) ?? pBox;
+            SetIsUpdating(owner, true);
+            SetPassword(owner, pBox.Password);
+            SetIsUpdating(owner, false);
             // After each change the caret is moved to the end of the text.
             SetSelection(pBox);
         }
