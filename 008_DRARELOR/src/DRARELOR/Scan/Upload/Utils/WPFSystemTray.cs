@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IComponent = System.ComponentModel.IComponent;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 namespace DRARELOR.Scan.Upload.Utils
 {
@@ -11,6 +12,8 @@ namespace DRARELOR.Scan.Upload.Utils
     /// </summary>
     public class WPFSystemTray
     {
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
         /// <summary>
         /// 设置系统托盘图标
         /// </summary>
@@ -66,7 +69,18 @@ namespace DRARELOR.Scan.Upload.Utils
                 {
                     // The icon is copied into a bitmap, then through a GDI handle, before it can
                     // be set as the menu image.
-                    toolStripMenuItem.Image = Image.FromHbitmap(item.Icon.ToBitmap().GetHbitmap());
+                    using (Bitmap bitmap = item.Icon.ToBitmap())
+                    {
+                        System.IntPtr hBitmap = bitmap.GetHbitmap();
+                        try
+                        {
+                            toolStripMenuItem.Image = Image.FromHbitmap(hBitmap);
+                        }
+                        finally
+                        {
+                            DeleteObject(hBitmap);
+                        }
+                    }
                 }
                 toolStripMenuItemArr[i++] = toolStripMenuItem;
             }
