@@ -218,6 +218,7 @@ namespace ElbeZa.ViewModel
             // without starting a new pass.
             if (compressWorker.IsBusy)
             {
+                pictureUploadProvider.StopCompressImage = true;
                 compressWorker.CancelAsync();
             }
             pictureUploadProvider.SaveExpiredDateSetting(date);
@@ -232,6 +233,7 @@ namespace ElbeZa.ViewModel
         {
             if (compressWorker.IsBusy)
             {
+                pictureUploadProvider.StopCompressImage = true;
                 compressWorker.CancelAsync();
             }
             // The new limit is saved before the reload, so the next pass reads it.
@@ -247,6 +249,7 @@ namespace ElbeZa.ViewModel
         {
             if (compressWorker.IsBusy)
             {
+                pictureUploadProvider.StopCompressImage = true;
                 compressWorker.CancelAsync();
             }
             // The path is saved before the reload, so the next pass reads it.
@@ -292,6 +295,7 @@ namespace ElbeZa.ViewModel
         {
             try
             {
+                pictureUploadProvider.StopCompressImage = true;
                 compressWorker.CancelAsync();
                 dispatcherTimer.Stop();
             }
