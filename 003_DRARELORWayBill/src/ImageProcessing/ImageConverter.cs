@@ -97,12 +97,13 @@ namespace ImageProcessing
         {
             string Ext;
             string Base64StrRet;
+            System.Drawing.Bitmap Img = null;
             try
             {
                 MemoryStream m = new MemoryStream();
                 // The file is decoded from its contents, but the output format is chosen below
                 // from the file name only.
-                System.Drawing.Bitmap Img = new System.Drawing.Bitmap(ImgFilePath);
+                Img = new System.Drawing.Bitmap(ImgFilePath);
                 //获取扩展名
                 Ext = ImgFilePath.Substring(ImgFilePath.LastIndexOf(".", StringComparison.Ordinal), ImgFilePath.Length - ImgFilePath.LastIndexOf(".", StringComparison.Ordinal));
                 // Lower-casing makes the extension match case-insensitive.
@@ -140,6 +141,7 @@ namespace ImageProcessing
                 {
                     // Extensions other than jpg, jpeg, gif, bmp, png, tif and tiff return null
                     // without writing a log entry.
+                    Img.Dispose();
                     Base64StrRet = null;
                     return Base64StrRet;
                 }
@@ -150,6 +152,7 @@ namespace ImageProcessing
             }
             catch (Exception ex)
             {
+                if (Img != null) Img.Dispose();
                 (new PictureLogHelper()).WriteLog("转Base64编码" + ex.ToString());
                 Base64StrRet = null;
                 return Base64StrRet;
@@ -237,8 +240,8 @@ namespace ImageProcessing
                     // bounding-box formula.
                     absAngle -= 90;
                     double radian = 0.0174532925 * absAngle;
-                    double sinValue = Math.Sin(radian);
-                    double cosValue = Math.Cos(radian);
+                    double sinValue = Math.Abs(Math.Sin(radian));
+                    double cosValue = Math.Abs(Math.Cos(radian));
                     newWidth = (int)(width * sinValue + height * cosValue);
                     newHeight = (int)(height * sinValue + width * cosValue);
                 }
@@ -265,6 +268,7 @@ namespace ImageProcessing
             trans_graph.RotateTransform(angle);
             trans_graph.TranslateTransform(-X - offsetX, -Y - offsetY);
             trans_graph.DrawImage(source, new PointF(offsetX, offsetY));
+            trans_graph.Dispose();
             return rotatedBmp;
         }
 
@@ -283,6 +287,7 @@ namespace ImageProcessing
             trans_graph.RotateTransform(angle);
             trans_graph.TranslateTransform(-(float)source.Width / 2, -(float)source.Height / 2);
             trans_graph.DrawImage(source, new Point(0, 0));
+            trans_graph.Dispose();
             return rotatedBmp;
         }
 
@@ -333,7 +338,9 @@ namespace ImageProcessing
             // Image.FromFile keeps the file open for the life of the returned image, and that
             // image here is the source passed on to RotateImage.
             Image originalImg = LoadImage(pathFile);
-            return RotateImage(originalImg, angle);
+            Image rotatedImg = RotateImage(originalImg, angle);
+            originalImg.Dispose();
+            return rotatedImg;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
