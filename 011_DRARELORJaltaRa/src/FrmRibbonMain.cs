@@ -112,10 +112,8 @@ namespace DRARELOR.JaltaRa
             bool isLogOn = true;
             if (BaseSystemInfo.UserIsLogOn)
             {
-                // The upgrade check runs at most once every 5 minutes. On a call where it runs,
-                // the else-if means the 12-hour session check is skipped. For example, if the last
-                // upgrade check was 6 minutes ago, only the version is compared and the login age
-                // is not examined on that call.
+                // The upgrade check runs at most once every 5 minutes. The 12-hour session check
+                // runs on every call unless the upgrade check has already refused the logon.
                 if ((DateTime.Now - BaseSystemInfo.UpgradeCheckTime).TotalMinutes > 5)
                 {
                     BaseSystemInfo.UpgradeCheckTime = DateTime.Now;
@@ -132,7 +130,7 @@ namespace DRARELOR.JaltaRa
                         this.Close();
                     }
                 }
-                else if ((DateTime.Now - BaseSystemInfo.UserLogOnTime).TotalHours > 12)
+                if (isLogOn && (DateTime.Now - BaseSystemInfo.UserLogOnTime).TotalHours > 12)
                 {
                     LoadingUtil.ShowInformationMessage("登录超时，上次登录时间为：" + BaseSystemInfo.UserLogOnTime.ToString(BaseSystemInfo.DateTimeFormat) + "，请重新登录系统。", AppMessage.MSG0000);
                     Form frmLogOn = CacheManager.Instance.GetForm(BaseSystemInfo.LogOnForm, "DotNet.WinForm");
@@ -213,9 +211,10 @@ namespace DRARELOR.JaltaRa
             }
             else
             {
-                // Close inside Load does not stop this method, so the statements after the if/else
-                // still run after a failed logon.
+                // Close inside Load does not stop this method, so it returns here after a failed
+                // logon.
                 this.Close();
+                return;
             }
 
             FormLoaded = true;
@@ -355,36 +354,68 @@ namespace DRARELOR.JaltaRa
             // of them disabled.
             if (!enabled)
             {
-                this.btnFrmBarcodeReaderScan.Enabled = enabled;
-                this.btnFrmDT900Transmit.Enabled = enabled;
-                this.btnFrmElectronicBalanceScan.Enabled = enabled;
-                this.btnFrmHaseeBalanceScan.Enabled = enabled;
-                this.btnFrmHaseeRecWeighScan.Enabled = enabled;
-                this.btnFrmSiteFeeScan.Enabled = enabled;
-                this.btnFrmReturnScan.Enabled = enabled;
+                RunOnUiThread(delegate
+                {
+                    this.btnFrmBarcodeReaderScan.Enabled = false;
+                    this.btnFrmDT900Transmit.Enabled = false;
+                    this.btnFrmElectronicBalanceScan.Enabled = false;
+                    this.btnFrmHaseeBalanceScan.Enabled = false;
+                    this.btnFrmHaseeRecWeighScan.Enabled = false;
+                    this.btnFrmSiteFeeScan.Enabled = false;
+                    this.btnFrmReturnScan.Enabled = false;
+                });
             }
             if (DRARELOR.GatewayAgent.UserPermissionAgent.CheckPermissions(BaseSystemInfo.UserInfo.Id, "import_sn"))
             {
-                this.btAuthorizationExcel.Enabled = true;
-                this.btAuthorizationExcel.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                RunOnUiThread(delegate
+                {
+                    this.btAuthorizationExcel.Enabled = true;
+                    this.btAuthorizationExcel.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                });
             }
             if (DRARELOR.GatewayAgent.UserPermissionAgent.CheckPermissions(BaseSystemInfo.UserInfo.Id, "control_data"))
             {
-                this.btFrmAuthorizationConfig.Enabled = true;
-                this.btFrmAuthorizationConfig.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                RunOnUiThread(delegate
+                {
+                    this.btFrmAuthorizationConfig.Enabled = true;
+                    this.btFrmAuthorizationConfig.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                });
             }
             //运单
-            enabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.Bill.db");
-            this.btnFrmEnterBill.Enabled = enabled;
-            this.btnFrmEnterImageBill.Enabled = enabled;
-            this.btnFrmBillPicture.Enabled = enabled;
-            this.btnBigGoods.Enabled = enabled;
-            enabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.BillPrint.db");
-            this.btnFrmBillPrint.Enabled = enabled;
-            enabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.Sign.db");
+            bool billEnabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.Bill.db");
+            bool billPrintEnabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.BillPrint.db");
+            bool receiptEnabled = File.Exists(BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.Sign.db");
+            RunOnUiThread(delegate
+            {
+                this.btnFrmEnterBill.Enabled = billEnabled;
+                this.btnFrmEnterImageBill.Enabled = billEnabled;
+                this.btnFrmBillPicture.Enabled = billEnabled;
+                this.btnBigGoods.Enabled = billEnabled;
+                this.btnFrmBillPrint.Enabled = billPrintEnabled;
 
-            this.btnFrmReceiptEntry.Enabled = enabled;
-            this.btnFrmReceiptImage.Enabled = enabled;
+                this.btnFrmReceiptEntry.Enabled = receiptEnabled;
+                this.btnFrmReceiptImage.Enabled = receiptEnabled;
+            });
+        }
+
+        /// <summary>
+        /// 在窗体线程上设置按钮（GetPermissionList 在后台线程运行）
+        /// </summary>
+        private void RunOnUiThread(MethodInvoker action)
+        {
+            if (!this.InvokeRequired)
+            {
+                action();
+                return;
+            }
+            try
+            {
+                this.Invoke(action);
+            }
+            catch (InvalidOperationException)
+            {
+                // the window was closed meanwhile: there are no buttons left to set
+            }
         }
         #region 重新登录(ReLogOn)
         private bool reLogon;
@@ -508,10 +539,6 @@ namespace DRARELOR.JaltaRa
             if (BaseSystemInfo.UserIsLogOn)
             {
 
-                // Device authorization status is written back as false before any confirmation, so
-                // it stays written even if the user cancels the close.
-                DrarelorCommissionedUtil.CreateCommissioned().WritebackDeviceAuthorizationStatus(false);
-
                 if (this.MdiChildren.Length > 0)
                 {
                     // A lone home-page child closes without asking. Any other open child needs a
@@ -533,15 +560,20 @@ namespace DRARELOR.JaltaRa
 
 
             #endregion
-            // When unsent BarCode records remain, answering No only skips the two cleanup calls
-            // below. e.Cancel is not set here.
+            // When unsent BarCode records remain, answering No cancels the close.
             int count = BarCodeTypeSelect.CloseBarcode();
             if (count > 0)
             {
                 if (DevExpress.XtraEditors.XtraMessageBox.Show("BarCode有" + count + "条数据未上传,是否关闭?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 {
+                    e.Cancel = true;
                     return;
                 }
+            }
+            // Device authorization status is written back as false once the close is confirmed.
+            if (BaseSystemInfo.UserIsLogOn)
+            {
+                DrarelorCommissionedUtil.CreateCommissioned().WritebackDeviceAuthorizationStatus(false);
             }
             BarCodeTypeSelect.CloseFirmBarCode();
             PLCScoket.Close();
