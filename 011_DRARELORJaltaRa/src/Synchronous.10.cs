@@ -300,7 +300,7 @@ namespace DRARELOR.JaltaRa
                                   CONSTRAINT constraint_name PRIMARY KEY(ID)
                                 ) ";
 
-                    // If any step from here on throws, the catch swallows it. The data may then be
+                    // If any step from here on throws, the catch logs it and returns. The data may then be
                     // left in DRARELOR_QUOTE_MAIN_OLD beside an empty or partly filled new table.
                     dbBakHelper.ExecuteNonQuery(strSQl);
 
@@ -370,8 +370,9 @@ QUOTENAME,
 
                     return;
                 }
-                catch (Exception)
+                catch (Exception mainException)
                 {
+                    LogUtil.WriteException(mainException);
                     // Both outcomes return nothing, so the caller cannot tell a rebuilt table from
                     // a failed one.
                     return;
@@ -678,9 +679,8 @@ QUOTENAME,
                         dbHelper.ExecuteNonQuery(strSQl);
                     }
                 }
-                // This path returns false just like the catch below, so callers get false whether
-                // or not the tables were created.
-                return false;
+                // True only when every check and create completed without throwing.
+                return true;
             }
             catch (Exception)
             {
