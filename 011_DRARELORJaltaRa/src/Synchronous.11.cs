@@ -61,6 +61,7 @@ namespace DRARELOR.JaltaRa
 
                         if (databody.Rows.Count < 1)
                             break;
+                        int pulledCount = databody.Rows.Count;
                         SQLBuilder builder = new SQLBuilder(sqliteHelper);
 
                         sqliteHelper.BeginTransaction();
@@ -72,8 +73,8 @@ namespace DRARELOR.JaltaRa
                         databody = dv.ToTable();
                         #region 同支包裹 1>进业务表 2>进中转表
 
-                        // Walks from the end so removing a row does not shift the rows still to be
-                        // visited.
+                        // Walks from the end; removing an earlier row shifts the current row down
+                        // one, which the extra index step below accounts for.
                         for (int i = databody.Rows.Count - 1; i >= 0; i--)
                         {
                             int type = 0;
@@ -88,7 +89,10 @@ namespace DRARELOR.JaltaRa
                                 // filter expression valid.
                                 DataRow[] dr = databody.Select(" BILLCODE='" + billCode.Replace("'", "''") + "' AND OFFSET<" + offset_);
                                 if (dr.Length > 0)
+                                {
                                     databody.Rows.Remove(dr[0]);
+                                    i--;
+                                }
                             }
                         }
 
@@ -135,10 +139,9 @@ namespace DRARELOR.JaltaRa
 
                         sqliteHelper.CommitTransaction();
 
-                        // A full page means more may be waiting. The count is taken after
-                        // superseded rows are removed, so a full page that lost rows ends the run
-                        // early.
-                        if (databody.Rows.Count >= pageSize && testCount < 10)
+                        // A full page means more may be waiting. The count is taken before
+                        // superseded rows are removed, so removals do not end the run early.
+                        if (pulledCount >= pageSize && testCount < 10)
                             continue;
                         else
                             break;
@@ -163,6 +166,8 @@ namespace DRARELOR.JaltaRa
                 }
                 else
                 {
+                    sqliteHelper.Close();
+                    sqliteHelper.Dispose();
                     break;
                 }
             }
