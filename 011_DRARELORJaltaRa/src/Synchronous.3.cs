@@ -11,6 +11,7 @@ namespace DRARELOR.JaltaRa
         public static int SynchronousTable(string tableName, string[] primaryKeys, DateTime startTime, DateTime endTime, DotNet.Utilities.CurrentDbType toDataBaseDbType, string dbConnection, bool delete = true)
         {
             var count = 0;
+            var failed = false;
             if (primaryKeys == null)
             {
                 return count;
@@ -84,10 +85,10 @@ namespace DRARELOR.JaltaRa
                         catch (Exception exception)
                         {
                             // A failed page rolls back only its own rows. Rows committed by
-                            // earlier pages stay, and the loop moves on to the next page. A later
-                            // page that succeeds adds to -1, so the result then falls short of the
-                            // rows written.
+                            // earlier pages stay, and the loop moves on to the next page. The
+                            // method still returns -1 once any page has failed.
                             count = -1;
+                            failed = true;
                             DotNet.Utilities.FileUtil.WriteException(DotNet.Utilities.BaseSystemInfo.UserInfo, exception, null);
                             dbHelper.RollbackTransaction();
                         }
@@ -102,7 +103,7 @@ namespace DRARELOR.JaltaRa
                     break;
                 }
             }
-            return count;
+            return failed ? -1 : count;
         }
     }
 }
