@@ -16,7 +16,7 @@ namespace DRARELOR.JaltaRa
     {
 		/// <summary>
 		/// Pulls every page for the range and rewrites matching local rows. Returns rows written; a
-		/// failed page sets -1, but later pages still run and add to it.
+		/// failed page makes the result -1, though later pages still run.
 		/// </summary>
 		public static int SynchronousPriceTable(string tableName, string[] primaryKeys, DateTime startTime, DateTime endTime, bool delete = true)
         {
@@ -24,6 +24,7 @@ namespace DRARELOR.JaltaRa
             string connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
 			string TableName;
 			int total = 0;
+			bool failed = false;
 
 			connectionString = connectionString.Replace("{StartupPath}", Application.StartupPath);
 
@@ -124,6 +125,7 @@ namespace DRARELOR.JaltaRa
 				} catch(Exception ex)
 				{
 					total = -1;
+					failed = true;
 					FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
 
 					// Rolls back only this page; earlier pages remain committed.
@@ -135,7 +137,7 @@ namespace DRARELOR.JaltaRa
 				}
 			}
 
-			return total;
+			return failed ? -1 : total;
         }
   }
 }

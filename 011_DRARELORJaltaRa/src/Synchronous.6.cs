@@ -27,6 +27,7 @@ namespace DRARELOR.JaltaRa
             // Returns the number of pulled rows handled, 0 when primaryKeys is null, and -1 once
             // any page has failed.
             int rowCount = 0;
+            bool failed = false;
 
             if (primaryKeys == null)
             {
@@ -114,6 +115,7 @@ namespace DRARELOR.JaltaRa
                     // The deletes already run for this page are rolled back. The loop still moves
                     // on to the next page.
                     rowCount = -1;
+                    failed = true;
                     FileUtil.WriteException(BaseSystemInfo.UserInfo, ex, null);
                     dbHelper.RollbackTransaction();
                 }
@@ -123,7 +125,7 @@ namespace DRARELOR.JaltaRa
                     dbHelper.Close();
                 }
             }
-            return rowCount;
+            return failed ? -1 : rowCount;
         }
 
 
