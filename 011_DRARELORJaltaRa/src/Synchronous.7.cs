@@ -58,10 +58,12 @@ namespace DRARELOR.JaltaRa
                 userCenterDb.ExecuteNonQuery(deleteBaseParameter);
 
                 // SQLite has no ADD COLUMN IF NOT EXISTS. If ENABLED already exists on
-                // BASEUSERLOGON, this throws, and control jumps to the catch block. Then none of
-                // the tables below are rebuilt and the version is not recorded. Existing logon
-                // rows take the default 1, so they stay enabled.
-                userCenterDb.ExecuteNonQuery("ALTER TABLE BASEUSERLOGON ADD 'ENABLED' NUMBER(1) DEFAULT 1;");
+                // BASEUSERLOGON, for example from an earlier run that failed later, the add is
+                // skipped and the upgrade goes on. Existing logon rows take the default 1, so they stay enabled.
+                if (!CheckColumnExist(userCenterDb, "BASEUSERLOGON", "ENABLED"))
+                {
+                    userCenterDb.ExecuteNonQuery("ALTER TABLE BASEUSERLOGON ADD 'ENABLED' NUMBER(1) DEFAULT 1;");
+                }
 
                 // DROP TABLE without IF EXISTS throws when the table is absent, and that stops the
                 // whole upgrade at this point. The sync markers deleted above are already gone by
