@@ -31,6 +31,7 @@ namespace DRARELOR.JaltaRa
             // control to the catch.
             using (IDbHelper userdbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, userconnectionString))
             {
+                IDbHelper dbHelper = null;
                 // Every schema step and the version write share this try, so any failing statement
                 // returns false and leaves the stored DBVersion at its previous value.
                 try
@@ -92,7 +93,6 @@ namespace DRARELOR.JaltaRa
 
                     // The bill table lives in a separate database from the user centre, so it
                     // needs its own helper.
-                    IDbHelper dbHelper = null;
                     dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, DrarelorDataBaseUtil.DrarelorBillSqliteConnection);
 
                     // A missing DRARELOR_BILL table makes this query throw, which ends the upgrade
@@ -195,6 +195,7 @@ namespace DRARELOR.JaltaRa
                 {
                     // The error is logged and swallowed. Callers learn of the failure only from
                     // the false result.
+                    if (dbHelper != null) dbHelper.Dispose();
                     LogUtil.WriteException(e);
                     return false;
                 }
@@ -215,11 +216,12 @@ namespace DRARELOR.JaltaRa
 
             using (IDbHelper userdbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, userconnectionString))
             {
+                IDbHelper dbHelper = null;
                 try
                 {
-                    // This helper is created inside the try and is released only on the success
-                    // path below.
-                    IDbHelper dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, DrarelorDataBaseUtil.DrarelorBillSqliteConnection);
+                    // This helper is created inside the try and is released on the success
+                    // path below or in the catch.
+                    dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, DrarelorDataBaseUtil.DrarelorBillSqliteConnection);
 
                     //表结构如果有异动要对整个表进行重建操作
                     dbHelper.ExecuteNonQuery(@"DROP TABLE BASE_GOODSPAYMENT_SETTING;");
@@ -270,6 +272,7 @@ namespace DRARELOR.JaltaRa
                 }
                 catch (Exception e)
                 {
+                    if (dbHelper != null) dbHelper.Dispose();
                     LogUtil.WriteException(e);
                     return false;
                 }
@@ -426,11 +429,12 @@ namespace DRARELOR.JaltaRa
 
             using (IDbHelper userdbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, userconnectionString))
             {
+                IDbHelper dbHelper = null;
                 try
                 {
-                    // This helper is created inside the try and is released only on the success
-                    // path below.
-                    IDbHelper dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, DrarelorDataBaseUtil.DrarelorBillSqliteConnection);
+                    // This helper is created inside the try and is released on the success
+                    // path below or in the catch.
+                    dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, DrarelorDataBaseUtil.DrarelorBillSqliteConnection);
 
                     //单据表添加代收货款标记
                     dbHelper.ExecuteNonQuery("ALTER TABLE DRARELOR_BILL ADD 'ISCOD' INT DEFAULT 0;");
@@ -450,6 +454,7 @@ namespace DRARELOR.JaltaRa
                 }
                 catch (Exception e)
                 {
+                    if (dbHelper != null) dbHelper.Dispose();
                     LogUtil.WriteException(e);
                     return false;
                 }
