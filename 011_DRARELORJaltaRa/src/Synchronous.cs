@@ -24,13 +24,14 @@ namespace DRARELOR.JaltaRa
             {
                 return;
             }
+            IDbHelper dbHelperUser = null;
             try
             {
                 // The {StartupPath} token is swapped for the real folder on the next line, so the
                 // database is found relative to the executable, not the working directory.
                 string userConnectionString = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
                 userConnectionString = userConnectionString.Replace("{StartupPath}", Application.StartupPath);
-                IDbHelper dbHelperUser = DbHelperFactory.GetHelper(CurrentDbType.SQLite, userConnectionString);
+                dbHelperUser = DbHelperFactory.GetHelper(CurrentDbType.SQLite, userConnectionString);
                 BaseParameterManager manager = new BaseParameterManager(dbHelperUser, BaseSystemInfo.UserInfo);
                 string version = string.Empty;
                 // 程序数据库版本号
@@ -149,6 +150,13 @@ namespace DRARELOR.JaltaRa
                 // A failing upgrade is logged and swallowed so login still goes ahead. The
                 // upgrades after it are skipped for this run.
                 FileUtil.WriteException(BaseSystemInfo.UserInfo, ex, null);
+            }
+            finally
+            {
+                if (dbHelperUser != null)
+                {
+                    dbHelperUser.Dispose();
+                }
             }
         }
         #endregion
@@ -504,8 +512,8 @@ namespace DRARELOR.JaltaRa
                 // 同步运价
                 if (!delete)
                 {
-                    // Only the main price table takes the delete-mode reset of the start time. The
-                    // formula, area and sub-area pulls below always read their own stored times.
+                    // Each price table reads its own stored time. When delete is set, the main,
+                    // formula, area and sub-area pulls all start from the default time.
                     lastTime = manager.GetParameter("System", "DRARELOR_QUOTE_PRICE", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId);
                     if (!string.IsNullOrEmpty(lastTime))
                     {
@@ -524,7 +532,7 @@ namespace DRARELOR.JaltaRa
                 // 运价公式
                 lastTime = manager.GetParameter("System", "DRARELOR_QUOTE_EXPRESSION", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId);
                 fromTime = new DateTime(2014, 01, 01);
-                if (!string.IsNullOrEmpty(lastTime))
+                if (!delete && !string.IsNullOrEmpty(lastTime))
                 {
                     fromTime = DateTime.Parse(lastTime);
                 }
@@ -538,7 +546,7 @@ namespace DRARELOR.JaltaRa
                 // 行政区域
                 lastTime = manager.GetParameter("System", "DRARELOR_QUOTE_AREA", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId);
                 fromTime = new DateTime(2014, 01, 01);
-                if (!string.IsNullOrEmpty(lastTime))
+                if (!delete && !string.IsNullOrEmpty(lastTime))
                 {
                     fromTime = DateTime.Parse(lastTime);
                 }
@@ -551,21 +559,20 @@ namespace DRARELOR.JaltaRa
 
                 lastTime = manager.GetParameter("System", "DRARELOR_QUOTE_AREA_SUB", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId);
                 fromTime = new DateTime(2014, 01, 01);
-                if (!string.IsNullOrEmpty(lastTime))
+                if (!delete && !string.IsNullOrEmpty(lastTime))
                 {
                     fromTime = DateTime.Parse(lastTime);
-                }
-                // records still holds the count from the DRARELOR_QUOTE_AREAS pull. The sub-area
-                // time is advanced on that count, before the sub-area pull runs.
-                if (records > 0)
-                {
-                    manager.SetParameter("System", "DRARELOR_QUOTE_AREA_SUB", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId, now.ToString(BaseSystemInfo.DateTimeFormat));
                 }
                 // Sub-area deletions are matched on itemId and areaId rather than Id. They are
                 // applied before the pull, so rows sent again by the server are not removed
                 // afterwards.
                 DeleteTablePrice("DRARELOR_QUOTE_SUBAREA_DELETE", new string[] { "itemId", "areaId" }, fromTime.Value, now, "UserCenter", "DRARELOR_QUOTE_SUBAREA", true);
                 records = SynchronousPriceTable("DRARELOR_QUOTE_SUBAREA", new string[] { "Id" }, fromTime.Value, now, true);
+                // The sub-area time is advanced on the sub-area pull's own count.
+                if (records > 0)
+                {
+                    manager.SetParameter("System", "DRARELOR_QUOTE_AREA_SUB", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId, now.ToString(BaseSystemInfo.DateTimeFormat));
+                }
             }
             #endregion
             // The return value is the sub-area pull's count only.
