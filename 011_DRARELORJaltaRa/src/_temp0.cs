@@ -29,7 +29,7 @@ namespace DRARELOR.JaltaRa
             try
             {
                 //报价区域
-                dbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_AREA(
+                dbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_AREA(
 										ID           VARCHAR2(38 ) NOT NULL ,
 										AREA_NAME    VARCHAR2(100 ),
 										USE_SITE     VARCHAR2(30 ) NOT NULL ,
@@ -49,7 +49,7 @@ namespace DRARELOR.JaltaRa
 										);");
 
                 //报价区域下级
-                dbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_AREA_SUB(
+                dbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_AREA_SUB(
 										AREA_ID   VARCHAR2(38 ) NOT NULL ,
 										SITE_NAME VARCHAR2(1000 ) NOT NULL ,
 										SITE_ID   NUMBER(10,0),
@@ -64,7 +64,7 @@ namespace DRARELOR.JaltaRa
 										);");
 
                 //报价明细
-                dbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_EXPRESSION(
+                dbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_EXPRESSION(
 										ID                   VARCHAR2(38 ) NOT NULL ,
 										QUOTE_ID             VARCHAR2(38 ) NOT NULL ,
 										START_WEIGHT         NUMBER(10,2) DEFAULT 0 NOT NULL ,
@@ -91,7 +91,7 @@ namespace DRARELOR.JaltaRa
 										);");
 
                 //报价单
-                dbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_PRICE(
+                dbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_PRICE(
 										QUOTE_NAME      VARCHAR2(50 ) NOT NULL ,
 										ID              VARCHAR2(38 ) NOT NULL ,
 										USE_SITE        VARCHAR2(30 ) NOT NULL ,
@@ -127,7 +127,7 @@ namespace DRARELOR.JaltaRa
 										);");
 
                 //流水手机端大货暂存
-                drarelorDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_BIG_GOODS (
+                drarelorDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_BIG_GOODS (
 										BILL_CODE TEXT(20) NOT NULL,
 										SEND_DATE date NOT NULL,
 										SEND_SITE TEXT(30) NOT NULL,
@@ -173,9 +173,8 @@ namespace DRARELOR.JaltaRa
 										);");
 
                 // The fee-type lookup is created only when sqlite_master has no table of that
-                // name, so a rerun skips it; the quote tables and DRARELOR_BIG_GOODS above have no
-                // such check, so a rerun throws on the first CREATE TABLE and the method returns
-                // false before reaching this point.
+                // name, so a rerun skips it; the quote tables and DRARELOR_BIG_GOODS above use
+                // IF NOT EXISTS, so a rerun skips them as well.
                 if (Convert.ToInt32(dbHelper.ExecuteScalar("SELECT COUNT(*) FROM sqlite_master WHERE type ='table' AND name='ITEMSZTOQUOTEFEETYPE'")) == 0)
                 {
                     dbHelper.ExecuteNonQuery(@"CREATE TABLE [ITEMSZTOQUOTEFEETYPE] (
@@ -204,14 +203,14 @@ namespace DRARELOR.JaltaRa
 
                 // Both branches end with the same BASE_LOGINLOG definition; the only difference is
                 // that an existing BASELOGINLOG is dropped first. If BASE_LOGINLOG already exists,
-                // the CREATE in either branch throws and the version is never written.
+                // the CREATE in either branch is skipped through IF NOT EXISTS.
                 if (Convert.ToInt32(dbHelper.ExecuteScalar("SELECT COUNT(*) FROM sqlite_master WHERE type ='table' AND name='BASELOGINLOG'")) == 1)
                 {
                     // Dropping BASELOGINLOG discards its rows; nothing here copies them into
                     // BASE_LOGINLOG.
                     dbHelper.ExecuteNonQuery("DROP TABLE BASELOGINLOG;");
                     //登录日志表
-                    dbHelper.ExecuteNonQuery(@"CREATE TABLE [BASE_LOGINLOG] (
+                    dbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [BASE_LOGINLOG] (
 											[ID] VARCHAR2(40) NOT NULL, 
 											[CREATEON] DATE, 
 											[USERNAME] VARCHAR2(65), 
@@ -231,7 +230,7 @@ namespace DRARELOR.JaltaRa
                 else
                 {
                     //登录日志表
-                    dbHelper.ExecuteNonQuery(@"CREATE TABLE [BASE_LOGINLOG] (
+                    dbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [BASE_LOGINLOG] (
 											[ID] VARCHAR2(40) NOT NULL, 
 											[CREATEON] DATE, 
 											[USERNAME] VARCHAR2(65), 
@@ -260,18 +259,19 @@ namespace DRARELOR.JaltaRa
                 parameterApp.SetParameter("User", "DBVersion", "Synchronous", "5.2015.04.16");
                 #endregion
 
-                // The helpers are closed only on success; the catch path returns without closing
-                // either connection.
+                // The helpers are closed here on success; the catch path closes them as well.
                 dbHelper.Close();
                 drarelorDbHelper.Close();
                 return true;
             }
             catch (Exception ex)
             {
-                // Any failure, including a table that already exists, is logged and reported as
+                // Any failure is logged and reported as
                 // false rather than rethrown. Statements that ran before the failure stay applied
                 // because nothing wraps them in a transaction.
                 LogUtil.WriteException(ex);
+                dbHelper.Close();
+                drarelorDbHelper.Close();
                 return false;
             }
         }
