@@ -9,9 +9,9 @@ namespace DRARELORDll
         public static extern void OutputDebugString(string message);
         public static void MyDebugString(string message, string level = "INFO")
         {
-            // The time uses "hh", a 12-hour clock with no AM/PM marker, so a morning entry and an
-            // evening entry can show the same time.
-            string mes = string.Format("[{0}][{1}] {2}"+"\n", level, System.DateTime.Now.ToString("MM-dd hh:mm:ss fff"), message);
+            // The time uses "HH", a 24-hour clock, so a morning entry and an
+            // evening entry show different times.
+            string mes = string.Format("[{0}][{1}] {2}"+"\n", level, System.DateTime.Now.ToString("MM-dd HH:mm:ss fff"), message);
             // The same converted text goes to the debugger output and to the console.
             OutputDebugString(UnicodeToGb2312(mes));
             System.Console.WriteLine(UnicodeToGb2312(mes));
