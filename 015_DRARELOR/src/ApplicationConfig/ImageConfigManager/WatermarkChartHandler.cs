@@ -81,10 +81,10 @@ namespace ApplicationConfig.ImageConfigManager
         /// <returns></returns>
         public bool Create()
         {
+            Bitmap temp = null;
+            Graphics g = null;
             try
             {
-                Bitmap temp;
-                Graphics g;
 
                 //判断是否有画布
                 if (this.BackgroundImage.Trim() == "")
@@ -99,7 +99,10 @@ namespace ApplicationConfig.ImageConfigManager
                 {
                     // Copying into a new Bitmap gives a drawable in-memory image, so
                     // Graphics.FromImage works even for source formats it would reject.
-                    temp = new Bitmap(Image.FromFile(this.BackgroundImage));
+                    using (Image source = Image.FromFile(this.BackgroundImage))
+                    {
+                        temp = new Bitmap(source);
+                    }
                     g = Graphics.FromImage(temp);
                 }
 
@@ -110,17 +113,18 @@ namespace ApplicationConfig.ImageConfigManager
 
                 //这个变量用于在迭代是自动缩小文本所用（文本宽度检测）
                 Font f = new Font(this.FontFamily, this.FontSize, this.FontStyle);
-                // The width check compares against the bitmap's own width. With a background image
+                // The width check compares against the bitmap's own width less Left. With a background image
                 // this is the picture's width, not Width.
                 SizeF stringSize = g.MeasureString(this.Text, f);
 
                 //文本宽度检测
-                while (this.Adaptable == true && stringSize.Width > temp.Width)
+                while (this.Adaptable == true && stringSize.Width > temp.Width - this.Left)
                 {
                     // Each pass shrinks the stored FontSize by one point, so the reduced size
                     // stays on the object for later calls. If the text cannot fit even at 1 point,
                     // the next Font constructor throws and Create returns false.
                     this.FontSize--;
+                    f.Dispose();
                     f = new Font(this.FontFamily, this.FontSize, this.FontStyle);
                     stringSize = g.MeasureString(this.Text, f);
                 }
@@ -137,16 +141,16 @@ namespace ApplicationConfig.ImageConfigManager
                     Brush bShadow = new SolidBrush(Color.FromArgb(90, 0, 0, 0));
                     //绘制阴影效果
                     g.DrawString(Text, f, bShadow, Left + 2, Top + 1);
+                    bShadow.Dispose();
                 }
                 //绘制非阴影效果
                 g.DrawString(Text, f, b, new PointF(this.Left, this.Top), stringFormat);
+                b.Dispose();
+                f.Dispose();
 
                 //保存到指定路径
                 temp.Save(this.ResultImage, ImageFormat.Png);
 
-                //释放缓存资源
-                temp.Dispose();
-                g.Dispose();
                 return true;
             }
             catch(Exception ex)
@@ -154,6 +158,12 @@ namespace ApplicationConfig.ImageConfigManager
                 // Any failure while loading, drawing or saving reports only false; the exception
                 // details are discarded.
                 return false;
+            }
+            finally
+            {
+                //释放缓存资源
+                if (g != null) g.Dispose();
+                if (temp != null) temp.Dispose();
             }
         }
     }
