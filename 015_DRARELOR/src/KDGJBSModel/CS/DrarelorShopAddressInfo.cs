@@ -45,7 +45,7 @@ namespace DRARELOR.KDGJBSModel.CS
             string text = SenderName;
             if (!string.IsNullOrEmpty(SingleShopName))
             {
-                text = string.Concat(text, "_", SenderMobilePhone);
+                text = string.Concat(text, "_", SingleShopName);
             }
             // The mobile and phone checks test only for null, so an empty string still adds a
             // trailing "_".
