@@ -32,7 +32,7 @@ namespace DRARELOR.KDGJModel.Search
         /// <summary>
         /// 网点编号
         /// </summary>
-        [DataType(DataType.DateTime)]
+        [DataType(DataType.Text)]
         [Required(ErrorMessage = "需要网点编号")]
         [Display(Name = "网点编号")]
         public string SiteCode { get; set; }
