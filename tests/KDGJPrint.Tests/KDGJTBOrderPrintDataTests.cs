@@ -76,5 +76,56 @@ namespace KDGJPrint.Tests
             Assert.True(DRARELOR.KDGJPrint.CommonModule.Print.FrmOrderPrintDataDZMD.UpdateOrderPrintState(new System.Collections.Generic.List<DrarelorOrderPrintBillEntity> { new DrarelorOrderPrintBillEntity { OrderNumber = "TB1", BillCode = "75300000091" } }, "S1", out msg));
             Assert.Equal("2", (string)JArray.Parse(File.ReadAllText(Path.Combine(kdgj, "tborders", "13800138000.json")))[0]["PRINT_STATUS"]);
         }
+
+        /// <summary>查询 with 订单状态 卖家部分发货 lists the shop's partly shipped order (the stand-in's SELLER_CONSIGNED_PART).</summary>
+        [Fact]
+        public void QueryByPartlyShippedStateListsThePartlyShippedOrder()
+        {
+            KdgjStart.StartServer();
+            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
+            using (var client = new WebClient())
+            {
+                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
+                {
+                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
+                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
+                });
+                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
+            }
+            BaseSystemInfo.WebApiUrl = url;
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+
+            string kdgj = Path.Combine(StubServer.Host.DataDir, "kdgj");
+            Directory.CreateDirectory(Path.Combine(kdgj, "shops"));
+            Directory.CreateDirectory(Path.Combine(kdgj, "tborders"));
+            File.WriteAllText(Path.Combine(kdgj, "shops", "13800138000.json"),
+                "[{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S1\",\"ShopName\":\"测试店\"}]");
+            var orders = new JArray();
+            foreach (string state in new[] { "WAIT_SELLER_SEND_GOODS", "SELLER_CONSIGNED_PART" })
+            {
+                orders.Add(new JObject
+                {
+                    ["ID"] = "ID" + state, ["ORDER_NUMBER"] = state, ["StoreId"] = "S1", ["PRINT_STATUS"] = "1", ["ORDER_STATUS"] = state,
+                    ["ORDER_DATE"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["RECEIVE_MAN"] = "张三", ["SEND_MAN"] = "李四",
+                });
+            }
+            File.WriteAllText(Path.Combine(kdgj, "tborders", "13800138000.json"), orders.ToString());
+
+            using (var form = new FrmKDGJTBOrderPrintData())
+            {
+                form.Show();
+                var state = (DevExpress.XtraEditors.ComboBoxEdit)form.GetType().GetField("cbmOrderState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                state.SelectedItem = "卖家部分发货";
+                form.GetType().GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                var view = (GridView)form.GetType().GetField("gridViewBills", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal("SELLER_CONSIGNED_PART", view.GetRowCellValue(0, "订单号"));
+                Assert.Equal("卖家部分发货", view.GetRowCellValue(0, "订单状态"));
+                form.Hide();
+            }
+        }
     }
 }

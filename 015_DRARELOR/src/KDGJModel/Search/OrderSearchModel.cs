@@ -132,7 +132,7 @@ namespace DRARELOR.KDGJModel.Search
                     // compares against it must use the same spelling.
                     case "卖家部分发货":
                         {
-                            return "ELLER_CONSIGNED_PART";
+                            return "SELLER_CONSIGNED_PART";
                         }
                     // Shipped by the seller maps to the state where the marketplace waits for the
                     // buyer to confirm receipt.
