@@ -504,11 +504,10 @@ namespace DRARELOR.KDGJPrint.Model
                         // raw text.
                         if (newGoodsInfo.NUM == "0")
                         {
-                            // With no quantity, this branch appends no trailing separator after
-                            // the SKU, so the next item's title follows the SKU directly. Branches
-                            // that print a quantity end with two spaces instead.
+                            // With no quantity, this branch ends with two spaces after the SKU,
+                            // like the branches that print a quantity.
                             printGoodsInfo += newGoodsInfo.TITLE + "  "
-                                    + newGoodsInfo.SKU_PROPERTIES_NAME;
+                                    + newGoodsInfo.SKU_PROPERTIES_NAME + "  ";
                         }
                         else
                         {
@@ -568,7 +567,7 @@ namespace DRARELOR.KDGJPrint.Model
                         // Same layout as the "TaoBao" branch of type 0, without the id check, so
                         // it also runs when ID is null.
                         printGoodsInfo += newGoodsInfo.TITLE + "  "
-                                + newGoodsInfo.SKU_PROPERTIES_NAME;
+                                + newGoodsInfo.SKU_PROPERTIES_NAME + "  ";
                     }
                     else
                     {
