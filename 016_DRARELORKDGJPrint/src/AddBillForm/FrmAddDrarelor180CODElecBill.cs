@@ -128,8 +128,8 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 this.myEnterBillControl1.txtGoodsPayment.Text = model.GOODS_PAYMENT.ToString();
                 // Editing puts focus back on the sender field with the caret at the start, which
                 // overrides the receiver focus chosen above for the default-sender setting.
+                this.myEnterBillControl1.txtSendMan.Select();
                 this.myEnterBillControl1.txtSendMan.Select(0, 0);
-                this.myEnterBillControl1.txtSendMan.Focus();
             }
         }
 

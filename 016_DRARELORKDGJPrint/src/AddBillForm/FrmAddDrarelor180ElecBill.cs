@@ -122,8 +122,8 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 }
                 // The caret is placed at the start of the sender field with no selection, so
                 // typing does not overwrite the loaded name.
+                myControl.txtSendMan.Select();
                 myControl.txtSendMan.Select(0, 0);
-                myControl.txtSendMan.Focus();
             }
         }
 
