@@ -131,6 +131,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 FrmAddSendMan frmAddSendMan = new FrmAddSendMan();
                 frmAddSendMan.ShowDialog();
                 frmAddSendMan.Close();
+                frmAddSendMan.Dispose();
                 return;
             }
         }
@@ -181,7 +182,10 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 return;
             }
             string area = string.Format("{0}-{1}-{2}", baiduAddressEntity.result.addressComponent.province.Trim(), baiduAddressEntity.result.addressComponent.city.Trim(), baiduAddressEntity.result.addressComponent.district.Trim());
-            this.EHN3arGjya.Text = area;
+            if (area.Replace("-", "").Length > 0)
+            {
+                this.EHN3arGjya.Text = area;
+            }
             if (!string.IsNullOrEmpty(this.EHN3arGjya.Text))
             {
                 return;
@@ -203,8 +207,8 @@ namespace DRARELOR.KDGJPrint.AddBillForm
         /// </summary>        
         private void GetReceiveArea(object sender, EventArgs e)
         {
-            // GetBigPen runs before the area check below, so it uses whatever TMg3YD6l5N holds at
-            // this moment, not an area filled in further down from the map lookup.
+            // GetBigPen runs here with whatever TMg3YD6l5N holds at this moment, and again below
+            // once an area is filled in from the map lookup.
             if (!string.IsNullOrEmpty(this.RFd3IRKITn.Text))
             {
                 this.GetBigPen();
@@ -221,9 +225,13 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 return;
             }
             string area = string.Format("{0}-{1}-{2}", baiduAddressEntity.result.addressComponent.province.Trim(), baiduAddressEntity.result.addressComponent.city.Trim(), baiduAddressEntity.result.addressComponent.district.Trim());
-            this.TMg3YD6l5N.Text = area;
+            if (area.Replace("-", "").Length > 0)
+            {
+                this.TMg3YD6l5N.Text = area;
+            }
             if (!string.IsNullOrEmpty(this.TMg3YD6l5N.Text))
             {
+                this.GetBigPen();
                 return;
             }
             BaseAreaManager baseAreaManager = new BaseAreaManager(DBConHelper.DbHelper);
@@ -237,6 +245,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             BaseAreaEntity city = (BaseAreaEntity)baseAreaManager.Get(district.ParentId);
             BaseAreaEntity province = (BaseAreaEntity)baseAreaManager.Get(city.ParentId);
             this.TMg3YD6l5N.Text = string.Format("{0}-{1}-{2}", province.Name, city.Name, district.Name);
+            this.GetBigPen();
         }
         /// <summary>
         /// 选择收件人
@@ -268,6 +277,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 }
             }
             frmChooseReceiveMan.Close();
+            frmChooseReceiveMan.Dispose();
         }
         /// <summary>
         /// 识别地址
@@ -298,6 +308,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 }
             }
             frmRecognitionAddress.Close();
+            frmRecognitionAddress.Dispose();
         }
         /// <summary>
         /// 设置发件人信息
