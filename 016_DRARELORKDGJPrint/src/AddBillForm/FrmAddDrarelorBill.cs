@@ -180,7 +180,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // SelectedId must be numeric here, since Convert.ToInt32 throws on any other text.
                 entity.Id = Convert.ToInt32(SelectedId);
                 int count = billMger.Update(entity);
-                result = count.ToString();
+                result = count > 0 ? count.ToString() : string.Empty;
             }
             // An empty result from Add is treated as a failed save.
             if (string.IsNullOrEmpty(result))

@@ -452,12 +452,12 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // SelectedId is known to be non-empty here. Convert.ToDecimal turns "12" into 12m
                 // but throws FormatException for text that is not a number, such as "abc".
                 printBill.Id = Convert.ToDecimal(this.SelectedId);
-                result = this.drarelorPrintBillManager.Update(printBill).ToString();
+                int count = this.drarelorPrintBillManager.Update(printBill);
+                result = count > 0 ? count.ToString() : string.Empty;
             }
 
             // Only a null or empty result counts as failure, and any other text is reported as
-            // saved. On the edit path the text comes from ToString on Update's return, so that
-            // text alone decides which message appears.
+            // saved. On the edit path an update count of zero is turned into an empty result.
             if (string.IsNullOrEmpty(result))
             {
                 MessageBox.Show("保存失败", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
