@@ -102,7 +102,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             DrarelorPrintBillEntity drarelorBillEntity = (DrarelorPrintBillEntity)this.drarelorPrintBillManager.GetObject(id);
             // Both Surplus fields must be non-empty for a shop to be preselected; Surplus2 is
             // matched against ShopId.
-            bool hasShop = !string.IsNullOrEmpty(drarelorBillEntity.Surplus2.ToString()) && !string.IsNullOrEmpty(drarelorBillEntity.Surplus1.ToString());
+            bool hasShop = !string.IsNullOrEmpty(Convert.ToString(drarelorBillEntity.Surplus2)) && !string.IsNullOrEmpty(Convert.ToString(drarelorBillEntity.Surplus1));
             if (hasShop && this.myEnterBillControl1.ShopInfos != null && this.myEnterBillControl1.ShopInfos.Count > 0)
             {
                 for (int i = 0; i < this.myEnterBillControl1.ShopInfos.Count; i++)
