@@ -55,20 +55,20 @@ namespace DRARELOR.KDGJPrint.AddBillForm
 
             if (!string.IsNullOrEmpty(Gvl3PNGK69.Text.Trim()))
             {
-                // The site text must split into at least three parts on '-': "A-B-C" gives
-                // province A, city B and site C. Fewer parts throw, and any part past the third is
+                // The site text is split into parts on '-': "A-B-C" gives
+                // province A, city B and site C. Missing parts are left empty, and any part past the third is
                 // dropped.
                 string[] sendSites = Gvl3PNGK69.Text.Split('-');
                 bill.ProvinceProvideSite = sendSites[0];
-                bill.ShiProvideSite = sendSites[1];
-                bill.ProvideSite = sendSites[2];
+                bill.ShiProvideSite = sendSites.Length > 1 ? sendSites[1] : "";
+                bill.ProvideSite = sendSites.Length > 2 ? sendSites[2] : "";
             }
             if (!string.IsNullOrEmpty(bQj3w0xURr.Text.Trim()))
             {
                 string[] targetSites = bQj3w0xURr.Text.Split('-');
                 bill.ProvinceTargetSite = targetSites[0];
-                bill.ShiTargetSite = targetSites[1];
-                bill.TargetSite = targetSites[2];
+                bill.ShiTargetSite = targetSites.Length > 1 ? targetSites[1] : "";
+                bill.TargetSite = targetSites.Length > 2 ? targetSites[2] : "";
             }
             bill.Provider = lcueb1tI1.Text.Trim();
             return bill;
