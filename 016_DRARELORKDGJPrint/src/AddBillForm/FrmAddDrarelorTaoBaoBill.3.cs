@@ -276,7 +276,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             }
             Gvl3PNGK69.Text = string.Format("{0}-{1}-{2}", baiduAddress.result.addressComponent.province.Trim(),
                 baiduAddress.result.addressComponent.city.Trim(), baiduAddress.result.addressComponent.district.Trim());
-            if (!string.IsNullOrWhiteSpace(Gvl3PNGK69.Text))
+            if (Gvl3PNGK69.Text.Split(new char[] { '-' }).All(s => !string.IsNullOrWhiteSpace(s)))
             {
                 return;
             }
