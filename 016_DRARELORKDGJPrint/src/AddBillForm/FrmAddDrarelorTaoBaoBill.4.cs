@@ -39,7 +39,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // Same hyphen-separated order as the saved-contact path.
                 string receiverAddressName = $"{returnObj.result.addressComponent.province}-{returnObj.result.addressComponent.city}-{returnObj.result.addressComponent.district}";
                 this.bQj3w0xURr.Text = receiverAddressName;
-                if (string.IsNullOrEmpty(this.bQj3w0xURr.Text))
+                if (string.IsNullOrEmpty(returnObj.result.addressComponent.province) || string.IsNullOrEmpty(returnObj.result.addressComponent.city))
                 {
                     BaseAreaManager baseAreaManager = new BaseAreaManager(DBConHelper.DbHelper);
                     string districtName = returnObj.result.addressComponent.district;
