@@ -369,7 +369,10 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 }
             }
 
-            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            if (!e.Cancel)
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            }
         }
 
         /// <summary>
