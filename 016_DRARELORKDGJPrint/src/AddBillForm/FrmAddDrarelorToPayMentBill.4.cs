@@ -70,7 +70,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             // The region is built as city-district-town, for example "CityA-DistrictB-TownC".
             string sendAddressStr = string.Format("{0}-{1}-{2}", con.result.addressComponent.city.ToString(), con.result.addressComponent.district.ToString(), con.result.addressComponent.town.ToString());
             this.bQj3w0xURr.Text = sendAddressStr;
-            if (string.IsNullOrWhiteSpace(bQj3w0xURr.Text))
+            if (string.IsNullOrWhiteSpace(con.result.addressComponent.city.ToString()) || string.IsNullOrWhiteSpace(con.result.addressComponent.district.ToString()) || string.IsNullOrWhiteSpace(con.result.addressComponent.town.ToString()))
             {
                 BaseAreaManager mgr = new BaseAreaManager(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper.DbHelper);
                 BaseAreaEntity entity = mgr.GetList<BaseAreaEntity>(new KeyValuePair<string, object>(BaseAreaEntity.FieldFullName, con.result.addressComponent.town.ToString()), 0, null).FirstOrDefault();
