@@ -197,9 +197,16 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             {
                 M_CollDelivery costItem = (M_CollDelivery)targetRow;
                 M_CollDelivery cost = new M_CollDelivery();
-                // CheckForm only rejects blank text here. Text that is not a decimal makes
-                // decimal.Parse throw FormatException.
-                cost.N_Reserved_Decimal_3 = decimal.Parse(itemValueTextEdit.Text);
+                // CheckForm only rejects blank text here. Text that is not a decimal is
+                // reported and stops the save.
+                decimal price;
+                if (!decimal.TryParse(itemValueTextEdit.Text, out price))
+                {
+                    MessageDxUtil.ShowWarning("请输入价格！");
+                    itemValueTextEdit.Focus();
+                    return false;
+                }
+                cost.N_Reserved_Decimal_3 = price;
                 // The check box is stored as the text "是" or "否", not as a boolean.
                 cost.C_Reserved_String_29 = isNumTillChk.Checked ? "是" : "否";
                 cost.C_Reserved_String_30 = CitySenderRepositoryItemGridLookUpEdit.Text;
@@ -220,11 +227,15 @@ namespace DRARELOR.KDGJPrint.AddBillForm
 
                 #region 下单请求
 
-                // All four requests are sent before any result is checked, so the create calls
-                // have already gone out even when verification then fails and the method returns
-                // false. Each call builds a fresh CreateOrderParams, which reads the controls
-                // again.
+                // Verification is checked before the create requests are sent, so a failed
+                // verification posts no order. Each call builds a fresh CreateOrderParams, which
+                // reads the controls again.
                 M_DrarelorHttpOrderResult orderVerifyResult = DrarelorHttpUtil<M_DrarelorHttpOrderResult>.VerifyOrder(this.CreateOrderParams(), "CreateOrder");
+                if (orderVerifyResult.retCode != 1)
+                {
+                    MessageDxUtil.ShowWarning(orderVerifyResult.retMessage);
+                    return false;
+                }
                 M_DrarelorHttpWaybillResult josnResult = DrarelorHttpUtil<M_DrarelorHttpWaybillResult>.PostDataToKD(this.CreateOrderParams(), "CreateOrder");
 
                 //先访问网点端，如果网点端有一个成功，则另一个则设置为成功，否则失败
@@ -375,14 +386,14 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             }
 
             //检查收件人省市区
-            if ((ProvinceRepITemGridLookUpEdit.EditValue == "0") || (ProvinceRepITemGridLookUpEdit.EditValue == " ") || (ProvinceRepITemGridLookUpEdit.EditValue == "          "))
+            if ((Convert.ToString(ProvinceRepITemGridLookUpEdit.EditValue) == "0") || (Convert.ToString(ProvinceRepITemGridLookUpEdit.EditValue) == " ") || (Convert.ToString(ProvinceRepITemGridLookUpEdit.EditValue) == "          "))
             {
                 MessageDxUtil.ShowWarning("请选择收件人省份！");
                 ProvincepProperties.Focus();
                 return false;
             }
 
-            if (CitySenderRepositoryItemGridLookUpEdit.EditValue == "0")
+            if (Convert.ToString(CitySenderRepositoryItemGridLookUpEdit.EditValue) == "0")
             {
                 MessageDxUtil.ShowWarning("请选择收件人城市！");
                 CitySenderRepositoryItemGridLookUpEdit.Focus();
@@ -476,12 +487,12 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             senderHashtable.Add("txtCompanySender", CompanySender.Text);
             senderHashtable.Add("txtSenderPerson", sendPerson.Text.Trim());
             senderHashtable.Add("txtSenderTel", sendTelephone.Text.Trim());
-            // Each lookup must hold a value before this runs, because ToString on a null EditValue
-            // throws NullReferenceException. CheckForm covers the province and city but not the
-            // district.
+            // The province and city lookups must hold a value before this runs, because ToString
+            // on a null EditValue throws NullReferenceException. CheckForm covers the province and
+            // city; an empty district is sent as blank text.
             senderHashtable.Add("txtProviceSender", ProvinceRepITemGridLookUpEdit.EditValue.ToString());
             senderHashtable.Add("txtCitySender", CitySenderRepositoryItemGridLookUpEdit.EditValue.ToString());
-            senderHashtable.Add("txtTextDistinctSender", TextDistinctSenderRepositoryItemGridLookUpEdit.EditValue.ToString());
+            senderHashtable.Add("txtTextDistinctSender", TextDistinctSenderRepositoryItemGridLookUpEdit.EditValue == null ? "" : TextDistinctSenderRepositoryItemGridLookUpEdit.EditValue.ToString());
             senderHashtable.Add("txtSenderTextDdd", TextdddMorTextEdit.Text.Trim());
             return senderHashtable;
         }
@@ -501,7 +512,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             // Only the province control differs between the two.
             receiverHashtable.Add("txtProviceRecver", ProvincepProperties.EditValue.ToString());
             receiverHashtable.Add("txtCityRecver", CitySenderRepositoryItemGridLookUpEdit.EditValue.ToString());
-            receiverHashtable.Add("txtTextDistinctRecver", TextDistinctSenderRepositoryItemGridLookUpEdit.EditValue.ToString());
+            receiverHashtable.Add("txtTextDistinctRecver", TextDistinctSenderRepositoryItemGridLookUpEdit.EditValue == null ? "" : TextDistinctSenderRepositoryItemGridLookUpEdit.EditValue.ToString());
             receiverHashtable.Add("txtRecverTextDdd", TextddddMorTextEdit.Text.Trim());
             receiverHashtable.Add("txtThird", ThirdRepositoryItemGridLookUpEdit.EditValue == null ? "" : ThirdRepositoryItemGridLookUpEdit.EditValue.ToString());
             receiverHashtable.Add("txtThirdOrg", ThirdRepositoryItemGridLookUpEditOrg.EditValue == null ? "" : ThirdRepositoryItemGridLookUpEditOrg.EditValue.ToString());
@@ -587,7 +598,10 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 {//佛山
                     RecvTelephone.Text = "0757" + "-" + RecvMobile.Text;
                 }
-                RecvTelephone.Text = "";
+                else
+                {
+                    RecvTelephone.Text = "";
+                }
             }
         }
 
