@@ -112,10 +112,14 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // out-of-range text before any update is attempted.
                 DrarelorPrintBill.Id = Convert.ToInt32(SelectedId);
                 result = m_drarelorPrintBillManager.Update(DrarelorPrintBill).ToString();
+                if (result == "0")
+                {
+                    result = string.Empty;
+                }
             }
 
-            // Only an empty result counts as failure. On the update path, the result is the text
-            // form of whatever Update returned.
+            // Only an empty result counts as failure. On the update path, an update count of zero
+            // is turned into an empty result.
             if (string.IsNullOrEmpty(result))
             {
                 MessageBox.Show("保存失败", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
