@@ -124,7 +124,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             {
                 var t = new FrmAddSendMan();
                 t.ShowDialog();
-                t.Close();
+                t.Dispose();
             }
         }
         /// <summary>
@@ -176,12 +176,12 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             // A cancelled dialog or an empty selection changes no fields.
             if (frmChooseSRM.ShowDialog() != DialogResult.OK)
             {
-                frmChooseSRM.Close();
+                frmChooseSRM.Dispose();
                 return;
             }
             if (string.IsNullOrEmpty(frmChooseSRM.receiveManControl1.ChooseId))
             {
-                frmChooseSRM.Close();
+                frmChooseSRM.Dispose();
                 return;
             }
             var reciveMan = (DRARELOR.KDGJPrint.Model.DrarelorUserEntity)(new DRARELOR.KDGJPrint.Manager.DrarelorUserManager(Utilities.Helper.DBConHelper.DbHelper).GetEntity(frmChooseSRM.receiveManControl1.ChooseId));
@@ -196,7 +196,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 this.ZNxzMrFQb.Text = string.Format("{0} {1}", reciveMan.Linkphone, reciveMan.Linktel);
                 this.OsK3UlmH2n.Text = reciveMan.Idno;
             }
-            frmChooseSRM.Close();
+            frmChooseSRM.Dispose();
         }
 
         /// <summary>
