@@ -121,8 +121,9 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                                 }
                                 else if (entity14.Result.AdCode.EndsWith("00"))
                                 {
-                                    // This branch does not create a new SenderInfo, so it writes
-                                    // into whatever SenderInfo already holds.
+                                    // This branch starts from a new SenderInfo, as the
+                                    // province-level branch does.
+                                    base.SenderInfo = new DrarelorUserEntity();
                                     BaseAreaEntity entity7 = Singleton<BaseAreaManager>.Instance.GetObject(entity14.Result.FormattedAddress);
                                     if (((entity7 != null) && !string.IsNullOrEmpty(entity7.FullName)))
                                     {
@@ -241,7 +242,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                         {
                             if (entity8.Result.AdCode.EndsWith("0000"))
                             {
-                                // Only the province-level case creates a fresh profile here.
+                                // The province-level case creates a fresh profile here.
                                 base.SenderInfo = new DrarelorUserEntity();
                                 if (!string.IsNullOrEmpty(entity8.Result.FormattedAddress))
                                 {
@@ -259,6 +260,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                             }
                             else if (entity8.Result.AdCode.EndsWith("00"))
                             {
+                                base.SenderInfo = new DrarelorUserEntity();
                                 BaseAreaEntity entity10 = Singleton<BaseAreaManager>.Instance.GetObject(entity8.Result.FormattedAddress);
                                 if (((entity10 != null) && !string.IsNullOrEmpty(entity10.FullName)))
                                 {
