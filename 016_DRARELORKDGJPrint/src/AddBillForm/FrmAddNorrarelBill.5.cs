@@ -35,7 +35,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             // The length of FullArea picks the strategy. With 2 or 3 characters it is searched as
             // a province name. Any other length, including 0 or 1, uses the stored ProvName,
             // CityName and CountyName.
-            switch (model.FullArea.Length)
+            switch ((model.FullArea ?? "").Length)
             {
                 case 2://省
                     SplitWords(model.FullArea);
