@@ -169,5 +169,28 @@ namespace KDGJPrint.Tests
             Assert.Equal("郑一|13800000071|苏州市|王二|13900000072|杭州市|西湖区|1",
                 Query("SELECT SEND_MAN || '|' || SEND_MOBILE || '|' || SEND_CITY || '|' || RECEIVE_MAN || '|' || RECEIVE_MOBILE || '|' || RECEIVE_CITY || '|' || RECEIVE_COUNTY || '|' || TOTAL_NUMBER FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'TT7001'"));
         }
+
+        /// <summary>新增快递单: an area typed as province and city only (浙江省-杭州市) is stored as those two; the save went on past them.</summary>
+        [Fact]
+        public void TianTianBillWithTwoPartAreaIsStored()
+        {
+            SignIn();
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            var form = new DRARELOR.KDGJPrint.AddBillForm.FrmAddTianTianBill();
+            Func<string, Control> field = name => (Control)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Answering(form, () =>
+            {
+                foreach (string[] value in new[] { new[] { "txt_zdh", "TT7002" }, new[] { "txt_fsr", "郑二" }, new[] { "luRecipient", "浙江省-杭州市" },
+                    new[] { "txt_mxscr", "王三" }, new[] { "luSender", "江苏省-苏州市-吴中区" } })
+                {
+                    field(value[0]).Text = value[1];
+                }
+                ((Button)field("btnImport")).PerformClick();
+                return true;
+            });
+            Assert.Equal("郑二|浙江省|杭州市|王三|吴中区",
+                Query("SELECT SEND_MAN || '|' || SEND_PROVINCE || '|' || SEND_CITY || '|' || RECEIVE_MAN || '|' || RECEIVE_COUNTY FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'TT7002'"));
+        }
     }
 }

@@ -250,21 +250,21 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 entity.SendDate = dtSendDate.Text;
             }
             // Area text is split on '-' as province-city-county, for example "A-B-C" gives A, B
-            // and C. It needs at least three parts, and any extra parts are ignored. A blank area
-            // leaves the entity's existing province, city and county unchanged.
+            // and C. Missing parts leave those fields unchanged, and any extra parts are ignored.
+            // A blank area leaves the entity's existing province, city and county unchanged.
             if (!string.IsNullOrEmpty(gridLookUpSendArea.Text.Trim()))
             {
                 string[] sendArea = gridLookUpSendArea.Text.Split(new char[] { '-' });
                 entity.SendProvince = sendArea[0];
-                entity.SendCity = sendArea[1];
-                entity.SendCounty = sendArea[2];
+                if (sendArea.Length > 1) entity.SendCity = sendArea[1];
+                if (sendArea.Length > 2) entity.SendCounty = sendArea[2];
             }
             if (!string.IsNullOrEmpty(gridLookUpReceiveArea.Text.Trim()))
             {
                 string[] receiveArea = gridLookUpReceiveArea.Text.Split(new char[] { '-' });
                 entity.ReceiveProvince = receiveArea[0];
-                entity.ReceiveCity = receiveArea[1];
-                entity.ReceiveCounty = receiveArea[2];
+                if (receiveArea.Length > 1) entity.ReceiveCity = receiveArea[1];
+                if (receiveArea.Length > 2) entity.ReceiveCounty = receiveArea[2];
             }
             entity.GOODS_NAMES = memoPackageDescription.Text.Trim();
             return entity;

@@ -212,7 +212,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // Convert.ToInt32 throws a FormatException if SelectedId is not numeric.
                 entity.Id = Convert.ToInt32(SelectedId);
                 int val = yTotoBillMgr.Update(entity);
-                rowCount = val.ToString();
+                rowCount = val > 0 ? val.ToString() : string.Empty;
             }
             // Failure is recognised only by an empty result string; an update count is turned into
             // text first so both paths share this check.
@@ -286,8 +286,8 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // SendCounty "C".
                 string[] sendArea = cboSendArea.Text.Split('-');
                 entity.SendProvince = sendArea[0];
-                entity.SendCity = sendArea[1];
-                entity.SendCounty = sendArea[2];
+                if (sendArea.Length > 1) entity.SendCity = sendArea[1];
+                if (sendArea.Length > 2) entity.SendCounty = sendArea[2];
             }
             if (!string.IsNullOrEmpty(cboReceiveArea.Text.Trim()))
             {
@@ -295,8 +295,8 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // and county.
                 string[] receiveArea = cboReceiveArea.Text.Split('-');
                 entity.ReceiveProvince = receiveArea[0];
-                entity.ReceiveCity = receiveArea[1];
-                entity.ReceiveCounty = receiveArea[2];
+                if (receiveArea.Length > 1) entity.ReceiveCity = receiveArea[1];
+                if (receiveArea.Length > 2) entity.ReceiveCounty = receiveArea[2];
             }
             entity.BigPen = txtBigPen.Text.Trim();
             return entity;

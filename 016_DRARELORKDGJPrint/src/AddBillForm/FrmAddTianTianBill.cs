@@ -273,20 +273,20 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             // keeps its stored region.
             if (!string.IsNullOrEmpty(luRecipient.Text.Trim()))
             {
-                // The text must hold at least three parts separated by '-' (province, city,
-                // county), such as "A-B-C". With fewer parts the index access throws
-                // IndexOutOfRangeException, and any parts after the third are dropped.
+                // The text holds parts separated by '-' (province, city, county), such as
+                // "A-B-C". Missing parts leave those fields unchanged, and any parts after the
+                // third are dropped.
                 string[] sendArea = luRecipient.Text.Split('-');
                 billEntity.SendProvince = sendArea[0];
-                billEntity.SendCity = sendArea[1];
-                billEntity.SendCounty = sendArea[2];
+                if (sendArea.Length > 1) billEntity.SendCity = sendArea[1];
+                if (sendArea.Length > 2) billEntity.SendCounty = sendArea[2];
             }
             if (!string.IsNullOrEmpty(luSender.Text.Trim()))
             {
                 string[] receiveArea = luSender.Text.Split('-');
                 billEntity.ReceiveProvince = receiveArea[0];
-                billEntity.ReceiveCity = receiveArea[1];
-                billEntity.ReceiveCounty = receiveArea[2];
+                if (receiveArea.Length > 1) billEntity.ReceiveCity = receiveArea[1];
+                if (receiveArea.Length > 2) billEntity.ReceiveCounty = receiveArea[2];
             }
             billEntity.Remark = txt_remark.Text.Trim();
             return billEntity;
