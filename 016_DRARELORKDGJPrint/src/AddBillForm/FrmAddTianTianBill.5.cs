@@ -63,7 +63,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (Valid())
+            if (Valid() && txtBillNumber.Text.Trim() == LblBillCode.Text)
             {
                 DrarelorPrintBillEntity billEntity = DrarelorBillEntity;
                 // LabBillId must hold a decimal string, or Convert.ToDecimal throws before the
@@ -180,6 +180,8 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             GridLookUpEditHelper.GridLookUpEditInit(gpiSend, ManagerHelper.GetSendAddressInfo(), "Realname", "Realname");
             GridLookUpEditHelper.GridLookUpEditInit(gpiReceive, ManagerHelper.GetReceiveAddressInfo(), "NameMobile", "NameMobile");
 
+            gpiSend.EditValueChanging -= new DevExpress.XtraEditors.Controls.ChangingEventHandler(txtSendMan_EditValueChanging);
+            gpiReceive.EditValueChanging -= new DevExpress.XtraEditors.Controls.ChangingEventHandler(txtReceiveMan_EditValueChanging);
             gpiSend.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(txtSendMan_EditValueChanging);
             gpiReceive.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(txtReceiveMan_EditValueChanging);
 
@@ -389,6 +391,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                     // This runs with the chosen receiver's province, city and county. Valid later
                     // requires txtBigPen to be filled.
                     GoodNameAuto(baseObj.Province, baseObj.City, baseObj.County);
+                    luReceiveCounty.EditValueChanged -= new System.EventHandler(this.luReceiveCounty_EditValueChanged);
                     luReceiveCounty.EditValueChanged += new System.EventHandler(this.luReceiveCounty_EditValueChanged);
                     txtReceiveAddress.Focus();
                     txtReceiveAddress.SelectAll();
