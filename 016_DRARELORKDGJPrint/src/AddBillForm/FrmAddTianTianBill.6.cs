@@ -317,7 +317,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                         {
                             string address = RSAUtil.Encrypt(drarelorUser.Address);
                             string remark = RSAUtil.Encrypt(drarelorUser.Remark);
-                            if ("".Equals(serverAccount.BranchCode) && "9999989004".Equals(serverAccount.UserCardCode))
+                            if (serverAccount != null && "".Equals(serverAccount.BranchCode) && "9999989004".Equals(serverAccount.UserCardCode))
                             {
                                 B_ReceiveAdd_Editor.EditValue = drarelorUser.Address;
                                 B_Remark_Editor.EditValue = drarelorUser.Remark;
