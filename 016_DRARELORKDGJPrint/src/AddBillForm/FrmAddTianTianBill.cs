@@ -196,10 +196,10 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // SelectedId must be numeric here, or Convert.ToInt32 throws FormatException.
                 entity.Id = Convert.ToInt32(SelectedId);
                 int count = _manager.Update(entity);
-                result = count.ToString();
+                result = count > 0 ? count.ToString() : string.Empty;
             }
-            // An empty result is treated as failure. The update count is turned into a string
-            // first, so it is never empty.
+            // An empty result is treated as failure. An update count of zero is turned into an
+            // empty string first.
             if (string.IsNullOrEmpty(result))
             {
                 XtraMessageBox.Show("保存失败", AppMessage.MSG0000,
