@@ -31,8 +31,16 @@ namespace DRARELOR.KDGJPrint
         {
             this.NavigateUrl = url;
 
-            // Every call adds a new browser control to the form, so navigating twice leaves two
-            // docked browsers rather than replacing the first.
+            // Each call replaces any browser control already on the form with a new one.
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+            {
+                if (this.Controls[i] is CefWebBrowser)
+                {
+                    Control oldBrowser = this.Controls[i];
+                    this.Controls.RemoveAt(i);
+                    oldBrowser.Dispose();
+                }
+            }
             InitWebBrowser(NavigateUrl);
         }
 

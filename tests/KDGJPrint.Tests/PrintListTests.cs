@@ -80,5 +80,23 @@ namespace KDGJPrint.Tests
                 Assert.Contains("DD1000", File.ReadAllText(Assert.Single(Directory.GetFiles(spool))));
             }
         }
+
+        /// <summary>A page opened again under the same title (店铺管理 gets a fresh check code each time) shows the new address.</summary>
+        [Fact]
+        public void PageOpenedAgainShowsTheNewAddress()
+        {
+            var main = new Form { IsMdiContainer = true, Width = 800, Height = 600 };
+            Control shown = null;
+            main.Shown += (s, e) =>
+            {
+                ChildFormManagementHelper.Navigate(main, "http://127.0.0.1/Login/Index?checkCode=A", "店铺管理");
+                Form page = ChildFormManagementHelper.Navigate(main, "http://127.0.0.1/Login/Index?checkCode=B", "店铺管理");
+                page.PerformLayout();
+                shown = page.GetChildAtPoint(new System.Drawing.Point(page.ClientSize.Width / 2, page.ClientSize.Height / 2));
+                main.Close();
+            };
+            KdgjStart.RunUntilClosed(main);
+            Assert.Equal("http://127.0.0.1/Login/Index?checkCode=B", ((Xilium.CefGlue.WindowsForms.CefWebBrowser)shown).StartUrl);
+        }
     }
 }
