@@ -77,12 +77,16 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             {
                 entity.Surplus4 = "1|1";
                 var hasMoney = !string.IsNullOrEmpty(txtMoney.Text.ToString());
-                // This branch has no else, so an empty amount leaves GOODS_PAYMENT and TOPAYMENT
-                // as they were on the entity.
+                // An empty amount sets both GOODS_PAYMENT and TOPAYMENT to 0.
                 if (hasMoney)
                 {
                     entity.GOODS_PAYMENT = Convert.ToDecimal(txtMoney.Text.Trim());
                     entity.TOPAYMENT = 0;
+                }
+                else
+                {
+                    entity.TOPAYMENT = 0;
+                    entity.GOODS_PAYMENT = 0;
                 }
             }
             else if (rdoPayType3.Checked)
@@ -121,7 +125,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             // not printed yet: 本地打印数据 lists the bills without a print status
             entity.PrintStatus = null;
             entity.BillCode = null;
-            entity.CreateOn = DateTime.Now;
+            if (!isEdit) entity.CreateOn = DateTime.Now;
             return entity;
         }
 
