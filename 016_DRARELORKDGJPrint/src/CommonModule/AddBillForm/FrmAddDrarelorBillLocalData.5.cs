@@ -15,10 +15,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
     {
         private void grdMoveToSendEndEvent(string returnValue)
         {
-            // Captures the current row as the print entity and adds it back to the binding source
+            // Captures the current row as the print entity
             // before generating print data; the form is hidden only after generation succeeds,
             // since GeneratePrintParameters can throw.
-            mycnAddBillBindingSource.Add(this.PrintParamEntity = (DrarelorPrintBillEntity)mycnAddBillBindingSource.Current);
+            this.PrintParamEntity = (DrarelorPrintBillEntity)mycnAddBillBindingSource.Current;
             this.GeneratePrintParameters(returnValue);
             this.Visible = false;
         }
@@ -48,9 +48,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 }
                 else if (e.KeyChar.Equals(Convert.ToChar(Keys.Back)))
                 {
-                    // Tag must be non-null here, or ToString throws; when the text still contains
+                    // A null Tag is skipped; when the text still contains
                     // the Tag value, Backspace clears both at once.
-                    if (control.Text.IndexOf(control.Tag.ToString()) > -1)
+                    if (control.Tag != null && control.Text.IndexOf(control.Tag.ToString()) > -1)
                         control.Tag = control.Text = string.Empty;
                 }
                 else if (control.SelectionStart == 0)
@@ -75,7 +75,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 }
                 else if (e.KeyChar == Convert.ToChar(Keys.Back))
                 {
-                    if (control.Text.IndexOf(control.Tag.ToString()) > -1)
+                    if (control.Tag != null && control.Text.IndexOf(control.Tag.ToString()) > -1)
                         control.Tag = control.Text = string.Empty;
                 }
                 else if (control.SelectionStart == 0)
@@ -128,8 +128,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
                 }
             }
             // The captions assigned above are overwritten right after the base call, so the role
-            // branches leave only isSender, which is not passed on.
-            base.SetButtonMode(flag);
+            // branches leave only isSender, which is passed on.
+            base.SetButtonMode(isSender);
             //191662 收寄件人信息","单号录入","选择模板","下次插件自动弹出"这四个字写死,不做修改
 
             this.groupControlPostInfo.BringToFront();
