@@ -232,9 +232,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         bool flag2 = nowDate >= DateTime.Parse(time).AddHours(-2.0) && nowDate <= DateTime.Parse(time).AddHours(2.0);
                         if (flag2)
                         {
-                            // A missing selection makes SelectedItem.ToString throw, which lands
-                            // in the catch. An item whose text is empty takes the else branch.
-                            bool flag3 = !string.IsNullOrEmpty(this.cmbStore.SelectedItem.ToString());
+                            // A missing selection or an item whose text is empty takes the else
+                            // branch.
+                            bool flag3 = this.cmbStore.SelectedItem != null && !string.IsNullOrEmpty(this.cmbStore.SelectedItem.ToString());
                             if (flag3)
                             {
                                 // A new list is made for each import, so orders from an earlier
@@ -246,8 +246,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             else
                             {
                                 this.lblStoreTip.Visible = true;
-                                // getStoreId gives an empty string when no shop is selected.
-                                this.lblStoreTip.Text = getStoreId();
+                                this.lblStoreTip.Text = grv();
                                 this.btnImport.Enabled = true;
                             }
                         }
