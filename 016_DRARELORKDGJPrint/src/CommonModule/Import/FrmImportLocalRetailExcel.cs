@@ -40,6 +40,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             }
             if ((chooseDt == null) || (chooseDt.Rows.Count <= 0))
             {
+                if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                {
+                    IUWtidfe3.CloseWaitForm();
+                }
                 XtraMessageBox.Show("模板没有填写任何数据，导入失败", DotNet.Utilities.AppMessage.MSG0000,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 AtA5Rs7SL.Enabled = true;
@@ -61,6 +65,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 bool hasOrderType = string.IsNullOrEmpty(dut.Text);
                 if (hasOrderType)
                 {
+                    if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                    {
+                        IUWtidfe3.CloseWaitForm();
+                    }
+                    AtA5Rs7SL.Enabled = true;
                     wmf8cArkV.Visible = true;
                     wmf8cArkV.Text = "请选择订单类型";
                     flag = false;
