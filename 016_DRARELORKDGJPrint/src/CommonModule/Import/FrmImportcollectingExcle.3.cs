@@ -140,7 +140,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
                             // PrintBillEntities collects rows across all groups. CheckBillMethod
                             // saves them only after the last group.
-                            PrintBillEntities.Add(itemBillEntity);
+                            lock (PrintBillEntities)
+                            {
+                                PrintBillEntities.Add(itemBillEntity);
+                            }
 
                             billLocals.entity_ = itemBillEntity;
 
@@ -149,7 +152,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
                         // BillCodeIndex is compared with BillCodeCount in CheckBillMethod. Every
                         // group must add its size, or the final save never runs.
-                        BillCodeIndex += groupBillList.Count;
+                        lock (PrintBillEntities)
+                        {
+                            BillCodeIndex += groupBillList.Count;
+                        }
 
                         Action<object> action = new Action<object>(CheckBillMethod);
 
