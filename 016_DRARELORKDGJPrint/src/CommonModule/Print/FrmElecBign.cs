@@ -196,8 +196,19 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 						// go to the helper; FrmElecBignAction is the callback that closes the
 						// dialog.
 						Task.Factory.StartNew(() => ElecBillHelper.DRARELORElecBillBy(orderList, userInfo, this.prbMessage, FrmElecBignAction, this, shopAddressInfo, _shopSelect, _sordersource)).ContinueWith(t => {
+							if (t.IsFaulted) {
+								this.BeginInvoke(new Action(() => {
+									btnOK.Enabled = true;
+									ProcessException(t.Exception.GetBaseException());
+								}));
+							}
 						});
 					} else if (shopAddressInfo.SingleSource == "2") {
+						if (orderList.FirstOrDefault().BUSINESSTYPE == "2") {
+							btnOK.Enabled = true;
+							XtraMessageBox.Show("散客订单只能使用线下电子面单,不可以使用线上淘宝面单哦【基础设置】-【发件人地址维护】中设置线下电子面单,然后才能打印哦！", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							return;
+						}
 						// ShopInfos is searched by the ShopId of _shopSelect, so _shopSelect must
 						// be set before OK is clicked.
 						DrarelorShopInfo shopinfo = ShopInfos.FirstOrDefault(c => c.ShopId == _shopSelect.ShopId);
