@@ -66,21 +66,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 else
                 {
                     //如果找到规则
-                    dis.LoadFromFile(firstRule.Value.Split('|')[1]);
-                    this.Fusbbkr0L = firstRule.Value.Split('|')[0];
-                    this.PohsYfogl = firstRule.Value.Split('|')[1];
+                    dis.LoadFromFile(firstRule.Value.Substring(firstRule.Value.LastIndexOf('|') + 1));
+                    this.Fusbbkr0L = firstRule.Value.Substring(0, firstRule.Value.LastIndexOf('|'));
+                    this.PohsYfogl = firstRule.Value.Substring(firstRule.Value.LastIndexOf('|') + 1);
                 }
             }
 
             if (MKhFXa7CP == "中通快递")
             {
                 string billRegex = JlMyWNprI1ljDGc9tb6y() as string;
-                billRegex = L8ZeIPprWkyOecsxJZO9() as string;
                 if (string.IsNullOrWhiteSpace(billRegex))
                 {
                     billRegex = L8ZeIPprWkyOecsxJZO9() as string;
                 }
-                Regex rule = new Regex(billRegex);
+                Regex rule = new Regex(billRegex ?? string.Empty);
                 // An empty waybill number skips this check; only a non-empty number must match the
                 // rule.
                 if (!string.IsNullOrEmpty(dje(acB6i818Bw.Text)) && !rule.IsMatch(dje(acB6i818Bw.Text)))
@@ -220,9 +219,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 {
                     foreach (var m in templateList)
                     {
+                        // The list text doubles as the dictionary key, so only the first template
+                        // with a given code and remark is listed.
+                        if (YHTrAt2yY.ContainsKey(item1.BingCode + "-" + m.Remark))
+                        {
+                            continue;
+                        }
                         jGi6oT8fGU.Properties.Items.Add(item1.BingCode + "-" + m.Remark);
-                        // The list text doubles as the dictionary key, so two templates with the
-                        // same code and remark would clash on Add.
                         YHTrAt2yY.Add(item1.BingCode + "-" + m.Remark, item1.ExpressRegex + "|" + m.References);
                     }
                 }
