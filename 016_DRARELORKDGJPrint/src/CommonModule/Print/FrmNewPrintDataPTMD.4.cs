@@ -49,17 +49,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 							// A full Replace of the province here would also strip the city name.
 							if (firstProvince.Contains("北京") || firstProvince.Contains("天津") || firstProvince.Contains("上海") || firstProvince.Contains("重庆"))
 							{
-								string province = (string)djo(drarelorNewOrderPrintBillEntity);
+								string province = firstProvince;
 								if (!string.IsNullOrEmpty(province))
 								{
-									// For municipalities, only the first match of the second
-									// province value is cut, and only two characters are removed
-									// at its index. A longer province text leaves the rest in the
-									// address.
+									// For municipalities, only the first match of the sender
+									// province value is cut, over the full length of that value.
 									int firstIndex = djp(firstAddress, province);
 									if (firstIndex > -1)
 									{
-										firstAddress = firstAddress.Remove(firstIndex, 2).Insert(firstIndex, "");
+										firstAddress = firstAddress.Remove(firstIndex, province.Length).Insert(firstIndex, "");
 									}
 								}
 							}
