@@ -524,14 +524,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             // With an empty list the server is not called, but the form still closes with OK.
             if (count > 0)
             {
-                UpdateOrderPrintState(_list_print, _model.StoreId, out msg, _expressName, _templateName);
-                if (string.IsNullOrEmpty(msg))
+                bool updated = UpdateOrderPrintState(_list_print, _model.StoreId, out msg, _expressName, _templateName);
+                if (updated && string.IsNullOrEmpty(msg))
                 {
                     XtraMessageBox.Show(string.Format("打印任务成功提交给打印机，可以在已打印订单中查询打印数据，新增{0}条打印记录。", count), AppMessage.MSG0000, MessageBoxButtons.OK);
                 }
                 else
                 {
-                    XtraMessageBox.Show(string.Format("请注意:已经打印了面单,但是更新服务器数据有误,您可以直接点击上方发货操作,无需再次打印,错误信息:", msg), AppMessage.MSG0000, MessageBoxButtons.OK);
+                    XtraMessageBox.Show(string.Format("请注意:已经打印了面单,但是更新服务器数据有误,您可以直接点击上方发货操作,无需再次打印,错误信息:{0}", msg), AppMessage.MSG0000, MessageBoxButtons.OK);
                 }
             }
             this.DialogResult = DialogResult.OK;
@@ -690,7 +690,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 new KeyValuePair<string, string>("version", "1.0"),
             };
             StandardResult stReturn = http.HttpPostStringSync<StandardResult>(url, parameters.ToList());
-            // Returns the server's status flag. msg is only set to empty here.
+            // Returns the server's status flag; a failure passes the server's message out in msg.
+            if (!stReturn.status)
+            {
+                msg = stReturn.msg;
+            }
             return stReturn.status;
         }
 

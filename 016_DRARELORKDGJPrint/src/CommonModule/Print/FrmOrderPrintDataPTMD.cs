@@ -494,8 +494,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             int count = manager.PrintBillAndPostUpdate(_PrintSelectEntity);
             if (count > 0)
             {
-                UpdateOrderPrintState(_PrintSelectEntity, _OrderPrintOrSendModel.StoreId, out msg, _CurrentExpressName, _CurrentTemplateType);
-                if (string.IsNullOrEmpty(msg))
+                bool updated = UpdateOrderPrintState(_PrintSelectEntity, _OrderPrintOrSendModel.StoreId, out msg, _CurrentExpressName, _CurrentTemplateType);
+                if (updated && string.IsNullOrEmpty(msg))
                 {
                     XtraMessageBox.Show(string.Format("打印任务成功提交给打印机，打印{0}条数据。", count), AppMessage.MSG0000, MessageBoxButtons.OK);
                 }
