@@ -128,16 +128,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print {
         /// <param name="e"></param>
         private void btnPrint_Click(object sender, EventArgs e) {
             if (String.IsNullOrEmpty(cb_PrinterName.SelectedItem.ToString())) {
-                if (DialogResult.Yes ==
+                if (DialogResult.No ==
                     DevExpress.XtraEditors.XtraMessageBox.Show("模板存在问题，您确定还继续打印吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) {
                     cb_PrinterName.Focus();
                     return;
                 }
             }
-            // The template, order type and courier are read from the combo boxes inside the
-            // background task, not captured here.
+            // The template, order type, courier and batch selections are captured on the UI thread
+            // before the background task starts.
             OnlyOneClickWithDisableControl(sender, delegate {
                                                        AddBillForm_BeginEvent("云鹊打印", "正在处理...");
+                                                       object selectedTemplate = fuy.SelectedItem;
+                                                       object selectedOrderType = FQE317c6LB.SelectedItem;
+                                                       object selectedExpress = cb_Express.SelectedItem;
+                                                       bool batchChecked = chkBatch.Checked;
                                                        // The processing and the database writes run on a
                                                        // pool thread, so the click handler returns before
                                                        // printing finishes.
@@ -149,15 +153,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print {
                                                                    #region 处理批量的业务
 
                                                                    //预览时临时保存下面单数据
-                                                                   string templateName = fuy.SelectedItem.ToString();
+                                                                   string templateName = selectedTemplate.ToString();
                                                                    string templageID = mLstTemplateItem.Find(k => k.Key == templateName).Value;
-                                                                   DrarelorOrderTypeItem orderTypeItem = mLstComboDicOrderType.Find(c => c.TypeName == FQE317c6LB.SelectedItem.ToString());
+                                                                   DrarelorOrderTypeItem orderTypeItem = mLstComboDicOrderType.Find(c => c.TypeName == selectedOrderType.ToString());
                                                                    string orderID = orderTypeItem != null ? orderTypeItem.TypeId : "";
                                                                    // With batch checked, one record is written per
                                                                    // entry in mGlobalData.Template. Otherwise only the
                                                                    // first bill of bnTcgFZh3 is recorded, however many
                                                                    // the list holds.
-                                                                   if (chkBatch.Checked) {
+                                                                   if (batchChecked) {
                                                                        //批量打印
                                                                        List<DrarelorPrintBillCompleteEntity> lstData = new List<DrarelorPrintBillCompleteEntity>();
                                                                        foreach (BaseTemplateEntity template in mGlobalData.Template) {
@@ -189,7 +193,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print {
                                                                                saveData.ReceivePhone = dataModel.ReceivePhone;
                                                                                saveData.ReceiveDestination = dataModel.ReceiveDestination;
                                                                                saveData.GoodsName = dataModel.GoodsName;
-                                                                               saveData.Expressname = cb_Express.SelectedItem.ToString();
+                                                                               saveData.Expressname = selectedExpress.ToString();
                                                                                saveData.Templatename = templateName;
                                                                                saveData.Templateid = templageID;
                                                                                // The user name is fetched again for every record in
@@ -225,7 +229,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print {
                                                                        saveData.ReceivePhone = bnTcgFZh3[0].ReceivePhone;
                                                                        saveData.ReceiveDestination = bnTcgFZh3[0].ReceiveDestination;
                                                                        saveData.GoodsName = bnTcgFZh3[0].GoodsName;
-                                                                       saveData.Expressname = cb_Express.SelectedItem.ToString();
+                                                                       saveData.Expressname = selectedExpress.ToString();
                                                                        saveData.Templatename = templateName;
                                                                        saveData.Templateid = templageID;
                                                                        saveData.CreateUserName = ManagerHelper.GetElecUserInfoEntity().Kehuname;
