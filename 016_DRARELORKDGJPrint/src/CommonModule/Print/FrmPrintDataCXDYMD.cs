@@ -143,8 +143,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 // An item whose text is empty counts as no selection.
                 if (cmbElecTemplate.SelectedItem == null || cmbElecTemplate.SelectedItem.ToString() == "")
                 {
-                    cmbTemplate.Focus();
-                    TooltipHelper.ShowTip(cmbTemplate, "请选择电子面单模板", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    cmbElecTemplate.Focus();
+                    TooltipHelper.ShowTip(cmbElecTemplate, "请选择电子面单模板", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     return false;
                 }
                 if (cmbElecType.SelectedItem == null || cmbElecType.SelectedItem.ToString() == "")
