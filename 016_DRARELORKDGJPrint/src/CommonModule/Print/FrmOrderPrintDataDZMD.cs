@@ -317,11 +317,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 return;
 
             KeyValuePair<string, string> kv = dict.FirstOrDefault(k => { return k.Key == cboModel.SelectedItem.ToString(); });
-            // The display text is split on '-', and only parts [0] and [1] are used. For a name
-            // like "A-B-C", the express name becomes "A" and the template name "B", while the
-            // dictionary lookup still uses the full text.
+            // The display text is split at its first '-': for "A-B-C" the express name is "A"
+            // and the template name "B-C".
             expressName = cboModel.SelectedItem.ToString().Split('-')[0];
-            MouldType = cboModel.SelectedItem.ToString().Split('-')[1];
+            MouldType = cboModel.SelectedItem.ToString().Split(new[] { '-' }, 2)[1];
             if (!string.IsNullOrEmpty(kv.Key))
             {
                 // The dictionary value has the form "templateId|filePath|expressId", so index 1 is
@@ -766,7 +765,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             {
                 KeyValuePair<string, string> kv = dict.FirstOrDefault(k => { return k.Key == cboModel.SelectedItem.ToString(); });
                 _expressName = cboModel.SelectedItem.ToString().Split('-')[0];
-                _templateName = cboModel.SelectedItem.ToString().Split('-')[1];
+                _templateName = cboModel.SelectedItem.ToString().Split(new[] { '-' }, 2)[1];
                 if (!string.IsNullOrEmpty(kv.Key))
                 {
                     _Report.LoadFromFile(kv.Value.Split('|')[1]);

@@ -43,6 +43,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
         /// </summary>
         private Dictionary<string, string> dtTempales;
         /// <summary>
+        /// 模板对应的物流商名称和模板名称
+        /// </summary>
+        private readonly Dictionary<string, string[]> _templateNames = new Dictionary<string, string[]>();
+        /// <summary>
         /// 管理
         /// </summary>
         private readonly BaseExpressManager _mgr = new BaseExpressManager();
@@ -199,6 +203,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                         // "express-template" text. The value is "id|path", which the print
                         // handlers split on '|'.
                         dtTempales.Add(model.Name + "-" + temp.Name, temp.Id + "|" + temp.FilePath);
+                        _templateNames[model.Name + "-" + temp.Name] = new[] { model.Name, temp.Name };
                     }
                 }
             }
@@ -325,10 +330,18 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 // IsNullOrEmpty check below selects the built-in template.
                 KeyValuePair<string, string> template = dtTempales.FirstOrDefault(k => k.Key == cmbBillModule.SelectedItem.ToString());
                 // The combo text has the form "express-template", built in LoadExpressModuleInfo.
-                // "A-B" gives A and B here. If a name contains a further '-', only the first two
-                // segments are used.
-                _expressName = cmbBillModule.SelectedItem.ToString().Split('-')[0];
-                _templateName = cmbBillModule.SelectedItem.ToString().Split('-')[1];
+                // The names stored for that text are used, so a name containing '-' stays whole.
+                string[] names;
+                if (_templateNames.TryGetValue(cmbBillModule.SelectedItem.ToString(), out names))
+                {
+                    _expressName = names[0];
+                    _templateName = names[1];
+                }
+                else
+                {
+                    _expressName = cmbBillModule.SelectedItem.ToString().Split('-')[0];
+                    _templateName = cmbBillModule.SelectedItem.ToString().Split('-')[1];
+                }
                 if (!string.IsNullOrEmpty(template.Key))
                 {
                     // Loads the selected template file. Its path is also kept for the image
@@ -345,8 +358,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                     _gridppFileName = Application.StartupPath + "\\Template\\DRARELORBill.grf";
                 }
             }
-            // 256 is the Windows user-defined paper size, so the width and length set below take
-            // effect. Both come from this form's Width and Height.
+            // 256 is the Windows user-defined paper size. Width and length come from this form's
+            // Width and Height, but PrintAsDesignPaper below prints on the template's design paper.
             _rpt.Printer.PaperSize = 256;
             _rpt.Printer.PaperWidth = this.Width;
             _rpt.Printer.PaperLength = this.Height;
@@ -398,14 +411,6 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 XtraMessageBox.Show("请至少选中一条订单记录", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // Same paper setup as in printing. Preview sets it before the template is loaded,
-            // while printing sets it after.
-            _rpt.Printer.PaperSize = 256;
-            _rpt.Printer.PaperWidth = this.Width;
-            _rpt.Printer.PaperLength = this.Height;
-            _rpt.PrintAsDesignPaper = true;
-            _rpt.Printer.PaperOrientation = _rpt.DesignPaperOrientation;
-            _rpt.Printer.PrinterName = cmbPrintName.SelectedItem.ToString();
             if (null != cmbBillModule.SelectedItem)
             {
                 KeyValuePair<string, string> template = dtTempales.FirstOrDefault(k => k.Key == cmbBillModule.SelectedItem.ToString());
@@ -420,6 +425,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                     _gridppFileName = Application.StartupPath + "\\Template\\DRARELORBill.grf";
                 }
             }
+            // Same paper setup as in printing, set after the template is loaded.
+            _rpt.Printer.PaperSize = 256;
+            _rpt.Printer.PaperWidth = this.Width;
+            _rpt.Printer.PaperLength = this.Height;
+            _rpt.PrintAsDesignPaper = true;
+            _rpt.Printer.PaperOrientation = _rpt.DesignPaperOrientation;
+            _rpt.Printer.PrinterName = cmbPrintName.SelectedItem.ToString();
             // Preview numbers the orders the same way as printing but does not mark them printed
             // or set the express or template. A later print renumbers them from the box.
             long billCode = Convert.ToInt64(txtPrintBillCode.Text);
