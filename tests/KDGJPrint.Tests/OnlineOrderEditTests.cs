@@ -85,5 +85,33 @@ namespace KDGJPrint.Tests
             Assert.Equal("木渎镇2号", (string)stored["recAddress"]);
             Assert.Equal("T1", (string)stored["tid"]);
         }
+
+        /// <summary>An order with only a fixed phone (its mobile empty) shows that phone in the dialog and keeps it on saving.</summary>
+        [Fact]
+        public void FixedPhoneIsShownAndSavedWhenTheMobileIsEmpty()
+        {
+            SignInWithOrder();
+            JArray orders = JArray.Parse(File.ReadAllText(Orders));
+            orders[0]["recMobile"] = "";
+            orders[0]["recPhone"] = "0512-66000000";
+            File.WriteAllText(Orders, orders.ToString());
+            var order = orders[0].ToObject<DrarelorNewOrderPrintBillEntity>();
+            var dialog = new FrmNewOnLineOrderPrintEditData { entity = order };
+            Exception failure = null;
+            DialogResult result = DialogResult.None;
+            dialog.Shown += (s, e) =>
+            {
+                try
+                {
+                    Assert.Equal("0512-66000000", dialog.txtReceivePhone.Text);
+                    dialog.btnSaveBill.PerformClick();
+                }
+                catch (Exception ex) { failure = ex; dialog.Close(); }
+            };
+            result = dialog.ShowDialog();
+            if (failure != null) throw new Exception("edit dialog step failed", failure);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("0512-66000000", (string)((JObject)JArray.Parse(File.ReadAllText(Orders))[0])["recMobile"]);
+        }
     }
 }

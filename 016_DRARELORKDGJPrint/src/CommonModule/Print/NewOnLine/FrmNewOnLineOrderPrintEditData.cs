@@ -192,9 +192,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             }
 
             txtReceiveMan.Text = entityTemp.ReceiveMan;//收件姓名
-            // The mobile number wins whenever it is not null, even when it is an empty string; the
-            // fixed phone is used only when the mobile is null.
-            txtReceivePhone.Text = entityTemp.ReceiveMobile == null ? entityTemp.ReceivePhone : entityTemp.ReceiveMobile;
+            // The mobile number wins whenever it is filled in; the fixed phone is used when the
+            // mobile is null or empty.
+            txtReceivePhone.Text = string.IsNullOrEmpty(entityTemp.ReceiveMobile) ? entityTemp.ReceivePhone : entityTemp.ReceiveMobile;
             txtReceiveCompany.Text = entityTemp.ReceiveCompany;
             txtReceiveAddress.Text = entityTemp.ReceiveAddress; //收件人地址
             // Province, city and county are joined with "-" and all spaces are stripped, giving
