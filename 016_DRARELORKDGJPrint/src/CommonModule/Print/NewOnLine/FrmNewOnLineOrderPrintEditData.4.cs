@@ -41,10 +41,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             {
                 return;
             }
-            // The check is made on the trimmed text with "-" as the separator. A failed check
-            // shows a hint and returns before any splitting, so the indexing below only runs on
-            // text that passed.
-            bool notMatched = !uBcctiSKbKuTT1KC27ZO(dgvReceiveArea.Text.Trim(), "-");
+            // The check is made on the trimmed text with "-" as the separator, and the text must
+            // split into at least three pieces. A failed check shows a hint and returns before
+            // the indexing below.
+            bool notMatched = !uBcctiSKbKuTT1KC27ZO(dgvReceiveArea.Text.Trim(), "-") || dgvReceiveArea.Text.Split(new char[] { '-' }).Length < 3;
             if (notMatched)
             {
                 jUnLmfSKVl4us6FkPZ8t("请按照给定的格式填写", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -14,7 +14,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             {
                 return;
             }
-            if (!oaIC6hSldCCer0C2fgvC(m9eMq4SRYpwFq79paldB(GetControlText(dgvReceiveArea)), "-"))
+            if (!oaIC6hSldCCer0C2fgvC(m9eMq4SRYpwFq79paldB(GetControlText(dgvReceiveArea)), "-") || ((string[])SplitString(GetControlText(dgvReceiveArea), new char[] { '-' })).Length < 3)
             {
                 dta("请按照给定的格式填写", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -37,7 +37,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
             {
                 return;
             }
-            if (!oaIC6hSldCCer0C2fgvC(m9eMq4SRYpwFq79paldB(GetControlText(dgvSendArea)), "-"))
+            if (!oaIC6hSldCCer0C2fgvC(m9eMq4SRYpwFq79paldB(GetControlText(dgvSendArea)), "-") || ((string[])SplitString(GetControlText(dgvSendArea), new char[] { '-' })).Length < 3)
             {
                 dta("请按照给定的格式填写", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
