@@ -10,7 +10,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
     {
         private bool CheckInput()
         {
-            if (string.IsNullOrEmpty(cbmShop.SelectedItem.ToString()))
+            if (cbmShop.SelectedItem == null || string.IsNullOrEmpty(cbmShop.SelectedItem.ToString()))
             {
                 lblShopTip.Visible = true;
                 btnSaveBill.Enabled = true;
