@@ -77,7 +77,7 @@ namespace DRARELOR.KDGJPrint
                 // while 41 rows skips this branch entirely.
                 if (counts % pagesize == 0)
                 {
-                    page = counts / pagesize;
+                    page = Math.Max(counts / pagesize, 1);
                     bool bn = ((pageCtrl.PageIndex) > page);
                     if (bn)
                     {

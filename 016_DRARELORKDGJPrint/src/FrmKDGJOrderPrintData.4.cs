@@ -163,6 +163,8 @@ namespace DRARELOR.KDGJPrint
 
 
         //选择和取消勾选时,修改列表行颜色
+        private static readonly Font boldRowFont = new Font("宋体", 9, FontStyle.Bold);
+
         private void gridViewBillConstrl_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // These view-wide appearance settings are reapplied on every cell paint. The values
@@ -177,13 +179,13 @@ namespace DRARELOR.KDGJPrint
             {
                 // The focused row and checked rows get the same bold red font, so the focus branch
                 // is tested first and checked rows only use the else branch.
-                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.Font = boldRowFont;
                 e.Appearance.ForeColor = Color.Red;
             }
             //被选择行颜色
             else if (gridViewBills.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
-                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.Font = boldRowFont;
                 e.Appearance.ForeColor = Color.Red;
             }
         }

@@ -180,6 +180,8 @@ namespace DRARELOR.KDGJPrint
         }
 
 
+        private static readonly Font boldRowFont = new Font("宋体", 9, FontStyle.Bold);
+
         /// <summary>  
         /// 选中行一直为蓝色  
         /// </summary>  
@@ -196,7 +198,7 @@ namespace DRARELOR.KDGJPrint
             // The focused row is always bold. Other rows are bold only when ticked.
             if (e.RowHandle == gridView.FocusedRowHandle)
             {
-                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.Font = boldRowFont;
                 e.Appearance.ForeColor = Color.Black;
             }
             else
@@ -205,7 +207,7 @@ namespace DRARELOR.KDGJPrint
                 // null.
                 if (gridView.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
                 {
-                    e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                    e.Appearance.Font = boldRowFont;
                     e.Appearance.ForeColor = Color.Black;
                 }
             }

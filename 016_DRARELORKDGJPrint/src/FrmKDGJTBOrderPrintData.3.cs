@@ -144,6 +144,8 @@ namespace DRARELOR.KDGJPrint
             }
         }
 
+        private static readonly Font boldRowFont = new Font("宋体", 9f, FontStyle.Bold);
+
         private void gridView4_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // These view settings are applied again on every cell style event.
@@ -155,12 +157,12 @@ namespace DRARELOR.KDGJPrint
             // default look.
             if (e.RowHandle == this.gridViewBills.FocusedRowHandle)
             {
-                e.Appearance.Font = new Font("宋体", 9f, FontStyle.Bold);
+                e.Appearance.Font = boldRowFont;
                 e.Appearance.ForeColor = Color.Black;
             }
             else if (this.gridViewBills.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
-                e.Appearance.Font = new Font("宋体", 9f, FontStyle.Bold);
+                e.Appearance.Font = boldRowFont;
                 e.Appearance.ForeColor = Color.Black;
             }
         }

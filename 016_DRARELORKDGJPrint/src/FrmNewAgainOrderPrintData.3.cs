@@ -214,6 +214,8 @@ namespace DRARELOR.KDGJPrint
             }
         }
 
+        private static readonly Font boldRowFont = new Font("宋体", 9, FontStyle.Bold);
+
         void gridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             // These grid-wide appearance settings are applied again on every cell style request.
@@ -224,12 +226,12 @@ namespace DRARELOR.KDGJPrint
 
             if (e.RowHandle == gridViewOrder.FocusedRowHandle)
             {
-                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.Font = boldRowFont;
                 e.Appearance.ForeColor = Color.Blue;
             }
             else if (gridViewOrder.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
-                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.Font = boldRowFont;
                 e.Appearance.ForeColor = Color.Blue;
             }
         }

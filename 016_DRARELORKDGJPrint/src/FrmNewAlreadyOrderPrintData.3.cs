@@ -124,6 +124,8 @@ namespace DRARELOR.KDGJPrint
             gridView.SetRowCellValue(gridView.FocusedRowHandle, gridView.Columns["Check"], false);
         }
 
+        private static readonly Font boldRowFont = new Font("宋体", 9, FontStyle.Bold);
+
         void gvOrder_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             gridViewBills.Appearance.FocusedRow.BackColor = Color.LightBlue;
@@ -135,7 +137,7 @@ namespace DRARELOR.KDGJPrint
             // looks no different while it has focus.
             if (e.RowHandle == gridViewBills.FocusedRowHandle)
             {
-                e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                e.Appearance.Font = boldRowFont;
                 e.Appearance.ForeColor = Color.Red;
             }
             else
@@ -143,7 +145,7 @@ namespace DRARELOR.KDGJPrint
                 bool checkRow = gridViewBills.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true";
                 if (checkRow == true)
                 {
-                    e.Appearance.Font = new Font("宋体", 9, FontStyle.Bold);
+                    e.Appearance.Font = boldRowFont;
                     e.Appearance.ForeColor = Color.Red;
                 }
             }

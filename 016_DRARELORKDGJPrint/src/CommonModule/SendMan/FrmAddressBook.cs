@@ -80,7 +80,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
                 // Rounds up to whole pages, e.g. 250 rows at 100 per page gives 3 pages, 200 rows
                 // gives 2.
                 if (rows % pagesize == 0)
-                    p = rows / pagesize; //整页
+                    p = Math.Max(rows / pagesize, 1); //整页
                 else
                     p = rows / pagesize + 1;//非整页
                 if (SendManPageCtrl.PageIndex > p)
@@ -212,8 +212,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
                 dbParameters = parameters;
                 SendManDataBind();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ProcessException(ex);
                 btnOKSendManSearch.Enabled = true;
             }
             finally
@@ -235,6 +236,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
             txtMobileNum.Text = "";
         }
 
+        private static readonly System.Drawing.Font focusedRowFont = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
+
         private void gridViewSendMan_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
             gridViewSendMan.Appearance.OddRow.BackColor = Color.White;
@@ -246,7 +249,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.SendMan
             bool b = (e.RowHandle == gridViewSendMan.FocusedRowHandle);
             if (b)
             {
-                e.Appearance.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);//加粗
+                e.Appearance.Font = focusedRowFont;//加粗
             }
         }
 
