@@ -74,6 +74,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             this.txt_CollectMoney.Enabled = true;
             this.txt_Money.Enabled = true;
             this.txt_InsuranceValue.Enabled = true;
+            this.grid_Goods.Enabled = true;
+            this.gridView_Goods.OptionsBehavior.Editable = false;
 
             this.OrderData = OrderData_;
             // The modify button is hidden only for orders whose OrderSource is "1".
@@ -174,8 +176,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             {
                 this.rg_PayType.SelectedIndex = 1;
                 this.lbl_Money.Text = "代收金额";
-                // This value is replaced by ToPayMoney a few lines below, so in the end the box
-                // shows ToPayMoney even under the collect-on-delivery label.
+                // The box keeps CollectMoney under the collect-on-delivery label.
                 this.txt_Money.Text = OrderData.CollectMoney;
             }
             else if (OrderData.PayType == "3")
@@ -193,7 +194,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             // The pay type is display-only, whatever EditType allowed.
             this.rg_PayType.Enabled = false;
             this.txt_CollectMoney.Text = OrderData.CollectMoney;
-            this.txt_Money.Text = OrderData.ToPayMoney;
+            this.txt_Money.Text = OrderData.PayType == "1" ? OrderData.CollectMoney : OrderData.ToPayMoney;
             this.txt_InsuranceValue.Text = OrderData.InsuranceValue;
 
             // Every column is typed as string, so quantity and price are shown as text and sort as
@@ -225,8 +226,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                 }
             }
 
-            // Only the first item's picture is shown. When there is no picture, the previous
-            // order's image stays in place.
+            // Only the first item's picture is shown. When there is no picture, or it cannot be
+            // loaded, the picture box is left empty.
+            Image oldImage = this.pic_Goods.Image;
+            this.pic_Goods.Image = null;
             if (OrderData.GoodInfo != null && OrderData.GoodInfo.Count != 0 && OrderData.GoodInfo[0].PicPath != null)
             {
                 try
@@ -246,6 +249,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                 catch (Exception)
                 {
                 }
+            }
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
             }
 
             // A new Font object is created on every bind.
