@@ -53,9 +53,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             }
             order.RecipAddr = this.dbl.Text;
             List<DrarelorNewGoodsInfoEntity> goods = new List<DrarelorNewGoodsInfoEntity>();
-            // Goods rows are matched to OrderData.GoodInfo by position, so the grid must hold its
-            // rows in the same order and count as GoodInfo; a row beyond GoodInfo's count throws
-            // on the indexer.
+            // Goods rows are matched to OrderData.GoodInfo by their data source index, so sorting
+            // the grid keeps each picture with its goods; a row beyond GoodInfo's count gets none.
             for (int i = 0; i < QvO6rnYRG2.RowCount; i++)
             {
                 DrarelorNewGoodsInfoEntity info = new DrarelorNewGoodsInfoEntity();
@@ -67,8 +66,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                 info.Quantity = dr["数量"].ToString();
                 info.UnitPrice = dr["单价"].ToString();
                 // The picture is not shown in the grid, so it is carried over from the loaded
-                // order by row index.
-                info.RefercommodityImage = this.OrderData.GoodInfo[i].RefercommodityImage;
+                // order by data source row index.
+                int srcIndex = QvO6rnYRG2.GetDataSourceRowIndex(i);
+                info.RefercommodityImage = srcIndex >= 0 && srcIndex < this.OrderData.GoodInfo.Count ? this.OrderData.GoodInfo[srcIndex].RefercommodityImage : null;
                 goods.Add(info);
             }
             order.GoodInfo = goods;
@@ -108,8 +108,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         private void SetOrderWaybill(object sender, EventArgs e)
         {
             // Options 0 and 2 show the same fields: the collection fee pair is visible and
-            // C1x6quqd1R and dbl are hidden. Option 1 reverses the first three but leaves dbl's
-            // visibility unchanged.
+            // C1x6quqd1R and dbl are hidden. Option 1 reverses all four.
             if (this.Exh60gFrRL.SelectedIndex == 0)
             {
                 // Assigning the index it already holds raises no further change, so this handler
@@ -124,6 +123,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             {
                 this.Exh60gFrRL.SelectedIndex = 1;
                 this.C1x6quqd1R.Visible = true;
+                this.dbl.Visible = true;
                 this.n0N6633hsH.Visible = false;
                 this.wmE6N4tw3H.Visible = false;
             }
@@ -232,7 +232,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                             }
                             catch (Exception)
                             {
-
+                                this.apY6fsVar9.Image = null;
                             }
                         }
                     }
