@@ -226,9 +226,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                 if (comboBoxEdit.SelectedIndex > -1)
                 {
                     comboBoxEdit.Properties.ValidateOnEnter = true;
-                    // Each change that keeps a valid selection adds one more handler. Several
-                    // changes can therefore make Properties_Validated run several times for one
-                    // validation.
+                    // Any earlier subscription is removed first, so Properties_Validated runs once
+                    // for one validation.
+                    comboBoxEdit.Properties.Validated -= new EventHandler(Properties_Validated);
                     comboBoxEdit.Properties.Validated += new EventHandler(Properties_Validated);
                 }
                 else
@@ -363,12 +363,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         //选中行更改时联动操作
         private void gvList_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            DataRow dr = gvList.GetDataRow(e.FocusedRowHandle);
+            DrarelorNewOrderPrintBillEntity dr = gvList.GetRow(e.FocusedRowHandle) as DrarelorNewOrderPrintBillEntity;
             if (dr != null)
             {
                 // Rows with an empty ORDER_NO do not reload the fields when they gain focus. The
                 // fields keep showing the previous order.
-                if (!string.IsNullOrEmpty(dr["ORDER_NO"].ToString()))
+                if (!string.IsNullOrEmpty(dr.ORDER_NO))
                     InitOrderInfo(e.FocusedRowHandle); //点击
             }
         }
@@ -427,8 +427,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                 // menu is limited to data rows that carry an order number.
                 if (hitInfo.RowHandle >= 0)
                 {
-                    DataRow dr = view.GetDataRow(hitInfo.RowHandle);
-                    if (!string.IsNullOrEmpty(dr["ORDER_NO"].ToString()))
+                    DrarelorNewOrderPrintBillEntity dr = view.GetRow(hitInfo.RowHandle) as DrarelorNewOrderPrintBillEntity;
+                    if (dr != null && !string.IsNullOrEmpty(dr.ORDER_NO))
                         cMenuTipMessage.Show(view.GridControl, e.Location);
                 }
             }
