@@ -70,8 +70,16 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             TabPage aTabPage = new TabPage();
             aTabPage.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
 
-            // Each call adds a new browser control and never removes earlier ones, so repeated
-            // navigation stacks several browsers in the panel.
+            // Each call removes and disposes earlier browser controls before adding a new one.
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+            {
+                if (this.Controls[i] is CefWebBrowser)
+                {
+                    Control oldBrowser = this.Controls[i];
+                    this.Controls.RemoveAt(i);
+                    oldBrowser.Dispose();
+                }
+            }
             CefWebBrowser aCefWebBrowser = new CefWebBrowser();
             // 浏览器设置
             var settings = new Xilium.CefGlue.CefBrowserSettings();
@@ -97,6 +105,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             aCefWebBrowser.Dock = DockStyle.Fill;
             // Dock Fill makes the browser cover the whole user control.
             this.Controls.Add(aCefWebBrowser);
+            aCefWebBrowser.BringToFront();
         }
         #endregion
 
