@@ -151,7 +151,6 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             sendProvinceEdit.EditValueChanging += sendProvinceEdit_EditValueChanging;
             sendCityEdit.EditValueChanging += sendCityEdit_EditValueChanging;
             sendCountyEdit.EditValueChanging += sendCountyEdit_EditValueChanging;
-            remarkEdit.EditValueChanging += remarkEdit_EditValueChanging;
             totalNumberEdit.EditValueChanging += totalNumberEdit_EditValueChanging;
             receiveCompanyEdit.EditValueChanging += receiveCompanyEdit_EditValueChanging;
             xGridView5.ShowingEditor += xGridView5_ShowingEditor;
@@ -289,6 +288,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                     catch (Exception)
                     {
                         //加载图片失败
+                        pictureEdit1.Image = null;
                     }
                 }
             }
