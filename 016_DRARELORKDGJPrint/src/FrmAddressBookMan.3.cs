@@ -68,10 +68,10 @@ namespace DRARELOR.KDGJPrint
                         entityLocal.ContactPerson = (string)realResult[i].ContactPerson;
                         entityLocal.Address = (string)realResult[i].Address;
                         // Server times arrive as milliseconds since 1 January 1970. The base is
-                        // passed through the current time zone's ToUniversalTime before the offset
+                        // passed through the current time zone's ToLocalTime before the offset
                         // is added.
                         DateTime CreatePreDate = new System.DateTime(1970, 1, 1);
-                        DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToUniversalTime(CreatePreDate);
+                        DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToLocalTime(CreatePreDate);
                         // Appending "0000" multiplies the server's millisecond count by 10,000 to
                         // get .NET ticks, so "1500" becomes 15,000,000 ticks, which is 1.5 seconds
                         // after the base time.
@@ -108,7 +108,7 @@ namespace DRARELOR.KDGJPrint
                             entityLocal.ContactPerson = (string)realResult[i].ContactPerson;
                             entityLocal.Address = (string)realResult[i].Address;
                             DateTime CreatePreDate = new System.DateTime(1970, 1, 1);
-                            DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToUniversalTime(CreatePreDate);
+                            DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToLocalTime(CreatePreDate);
                             entityLocal.CreateOn = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].CreateOn + "0000")));
                             entityLocal.ModifiedOn = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].ModifiedOn + "0000")));
                             entityLocal.Modified = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].Modified + "0000")));
@@ -121,8 +121,9 @@ namespace DRARELOR.KDGJPrint
                             userManager.Update(entityLocal);
                             // Removing the matched item here means the add step below only sees
                             // server contacts that had no local company match. Each removal shifts
-                            // later items down one index while i still advances.
+                            // later items down one index, so i is stepped back to check the next one.
                             realResult.Remove(realResult[i]);
+                            i--;
                         }
                     }
                 }
@@ -153,7 +154,7 @@ namespace DRARELOR.KDGJPrint
                             entityLocal.ContactPerson = (string)realResult[i].ContactPerson;
                             entityLocal.Address = (string)realResult[i].Address;
                             DateTime CreatePreDate = new System.DateTime(1970, 1, 1);
-                            DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToUniversalTime(CreatePreDate);
+                            DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToLocalTime(CreatePreDate);
                             entityLocal.CreateOn = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].CreateOn + "0000")));
                             entityLocal.ModifiedOn = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].ModifiedOn + "0000")));
                             entityLocal.Modified = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].Modified + "0000")));
@@ -222,7 +223,7 @@ namespace DRARELOR.KDGJPrint
                             entityLocal.ContactPerson = (string)realResult[i].ContactPerson;
                             entityLocal.Address = (string)realResult[i].Address;
                             DateTime CreatePreDate = new System.DateTime(1970, 1, 1);
-                            DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToUniversalTime(CreatePreDate);
+                            DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToLocalTime(CreatePreDate);
                             entityLocal.CreateOn = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].CreateOn + "0000")));
                             entityLocal.ModifiedOn = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].ModifiedOn + "0000")));
                             entityLocal.Modified = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].Modified + "0000")));
@@ -234,6 +235,7 @@ namespace DRARELOR.KDGJPrint
                             // As in the download merge, the matched item is removed so the add
                             // pass skips it.
                             realResult.Remove(realResult[i]);
+                            i--;
                         }
                     }
                 }
@@ -266,7 +268,7 @@ namespace DRARELOR.KDGJPrint
                             entityLocal.ContactPerson = (string)realResult[i].ContactPerson;
                             entityLocal.Address = (string)realResult[i].Address;
                             DateTime CreatePreDate = new System.DateTime(1970, 1, 1);
-                            DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToUniversalTime(CreatePreDate);
+                            DateTime modifyPreDate = TimeZone.CurrentTimeZone.ToLocalTime(CreatePreDate);
                             entityLocal.CreateOn = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].CreateOn + "0000")));
                             entityLocal.ModifiedOn = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].ModifiedOn + "0000")));
                             entityLocal.Modified = modifyPreDate.Add(new TimeSpan(Convert.ToInt64(realResult[i].Modified + "0000")));
