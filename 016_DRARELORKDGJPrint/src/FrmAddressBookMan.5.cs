@@ -161,10 +161,13 @@ namespace DRARELOR.KDGJPrint
                 zue.IsDefault = isDefault;
                 zue.CreateBy = DotNet.Utilities.BaseSystemInfo.CurrentUserId;
                 zue.CreateOn = DateTime.Now;
-                // Each pass overwrites most fields of zue, including the values just read from the
-                // text boxes. After the loop zue holds the last item of localdata, so with a
-                // non-empty list the form input is replaced before Update. With an empty list the
-                // form values and CreateBy/CreateOn set above are kept.
+                zue.Id = Convert.ToDecimal(drarelorUserManager.GetMaxID()) + 1;
+                zue.Issendorreceive = "1";
+                // Each pass overwrites most fields of a separate entity with the values of an item
+                // of localdata. The entity holding the form values, the new Id and the receiver
+                // tag is restored after the loop and is the one passed to Add.
+                DrarelorUserEntity newZue = zue;
+                zue = new DrarelorUserEntity();
                 foreach (var item in localdata)
                 {
                     zue.Id = Convert.ToInt32(item.id);
@@ -194,9 +197,10 @@ namespace DRARELOR.KDGJPrint
                     zue.Department = item.department;
                     zue.IsEdit = item.isedit;
                 }
-                // Update receives the entity built above; its return value is not checked, so the
+                zue = newZue;
+                // Add receives the entity built above; its return value is not checked, so the
                 // success message shows whatever the result.
-                drarelorUserManager.Update(zue);
+                drarelorUserManager.Add(zue);
                 MessageBox.Show("新增收件人成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -280,9 +284,10 @@ namespace DRARELOR.KDGJPrint
                     }
                     DrarelorUserEntity zue = new DrarelorUserEntity();
 
-                    // Id is fixed at 1 and CreateBy is set twice; the second value from
-                    // BaseSystemInfo.CurrentUserId is the one kept.
-                    zue.Id = Convert.ToDecimal(1);
+                    // Id is the highest stored Id plus one and CreateBy is set twice; the second
+                    // value from BaseSystemInfo.CurrentUserId is the one kept.
+                    zue.Id = Convert.ToDecimal(drarelorUserManager.GetMaxID()) + 1;
+                    zue.Issendorreceive = "2";
                     zue.CreateBy = DotNet.Utilities.LoginOperator.Instance.ID;
                     zue.Realname = realname;
                     zue.Mobile = mobile;
@@ -297,7 +302,7 @@ namespace DRARELOR.KDGJPrint
                     zue.Modified = DateTime.Now;
                     zue.ModifiedOn = DateTime.Now;
 
-                    int valid = drarelorUserManager.Update(zue);
+                    drarelorUserManager.Add(zue);
                     MessageBox.Show("新增发件人成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
@@ -618,9 +623,10 @@ namespace DRARELOR.KDGJPrint
                         trans.CommitTransaction();
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         trans.RollbackTransaction();
+                        MessageBox.Show(this, "删除失败!" + ex.Message, "错误");
                     }
                     if (result > 0)
                     {
@@ -664,9 +670,10 @@ namespace DRARELOR.KDGJPrint
                         trans.CommitTransaction();
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         trans.RollbackTransaction();
+                        MessageBox.Show(this, "删除失败!" + ex.Message, "错误");
                     }
                     if (result > 0)
                     {
