@@ -98,8 +98,8 @@ namespace DRARELOR.KDGJPrint
                 foreach (var item in records)
                 {
 
-                    // Rows are collected into serviceList but never added to the tree, so station
-                    // entries do not appear under serviceRoot.
+                    // Rows are collected into serviceList and appended under serviceRoot after
+                    // the loop.
                     serviceList.Add(new List<object>(){item.UserName,item.Tel,item.CreateTime,item.Code,treeList1.Nodes.Count});
 
                     // Each top-level station triggers one more query by its SiteCode, one extra
@@ -116,9 +116,14 @@ namespace DRARELOR.KDGJPrint
                 }
                 
 
-            // The count shown in both titles is the padded text, not a number of people.
-            serviceRoot.SetValue("title", "服务站列表  (" + strAppendBlank("已加载") + "人)");
-            positionRoot.SetValue("title", "职务列表   (" + strAppendBlank("已加载") + "人)");
+                foreach (var row in serviceList)
+                {
+                    treeList1.AppendNode(row.ToArray(), serviceRoot);
+                }
+
+            // The count shown in both titles is the number of rows loaded under each root.
+            serviceRoot.SetValue("title", "服务站列表  (" + strAppendBlank(serviceList.Count.ToString()) + "人)");
+            positionRoot.SetValue("title", "职务列表   (" + strAppendBlank(result.Count.ToString()) + "人)");
         }
             #endregion
 
@@ -225,23 +230,20 @@ namespace DRARELOR.KDGJPrint
                 DrarelorUserEntity userEntity = null;
                 DrarelorUserEntity commitEntity = new DrarelorUserEntity();
 
-                // Nothing is saved unless a tree node is focused, in both add and edit mode.
-                if (treeList1.FocusedNodeIndex < 0)
+                // In edit mode nothing is saved unless a tree node is focused.
+                if (svest == EditState.Edit && treeList1.FocusedNodeIndex < 0)
                 {
                     return false;
                 }
 
-                // The duplicate lookup runs only when there is no remembered entity or the typed
-                // number differs from the remembered one; after a rejected number is stored in
-                // tempEntity, resubmitting that same number skips this lookup.
-                if (tempEntity ==null || !tempEntity.MobileNumber.Equals(this.txtTelephone.Text.ToString()))
+                // In add mode the duplicate lookup runs on every submit.
+                if (svest == EditState.Add)
                 {
                     userEntity = dal.GetMobileNumberByUserEntity(this.txtTelephone.Text.ToString());
                     if (userEntity != null)
                     {
                         MessageBox.Show("该手机号码已存在！请重新输入") ;
-                        // Remembers the rejected number so that a second submit with an unchanged
-                        // phone field does not show the same duplicate message again.
+                        // Remembers the rejected number.
                         tempEntity = new DrarelorUserEntity();
                         tempEntity.MobileNumber = this.txtTelephone.Text.ToString();
                         return false;
@@ -309,10 +311,9 @@ namespace DRARELOR.KDGJPrint
 
                     commitEntity.StaSiteCode = ((List<object>)comBoxStation.GetSelectValue())[2].ToString();
                     commitEntity.StaSiteName = this.comBoxStation.Text;
-                    // This second lookup runs only when the phone number is unchanged from the
-                    // selected record, so the record's own number is reported as already existing
-                    // if the lookup finds it.
-                    if (data.MobileNumber.Equals(this.txtTelephone.Text.ToString()) )
+                    // This lookup runs only when the phone number differs from the selected
+                    // record, so the record's own number is not reported as already existing.
+                    if (!data.MobileNumber.Equals(this.txtTelephone.Text.ToString()) )
                     {
                         userEntity = dal.GetMobileNumberByUserEntity(this.txtTelephone.Text.ToString());
                         if (userEntity != null)
