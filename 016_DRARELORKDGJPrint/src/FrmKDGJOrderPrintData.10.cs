@@ -47,7 +47,8 @@ namespace DRARELOR.KDGJPrint
         {
             // ShowDialog blocks, so the orders in avr are marked handled only after the export
             // window is closed.
-            new FrmExportOrderBillImage(avr, avt).ShowDialog();
+            using (var frm = new FrmExportOrderBillImage(avr, avt))
+                frm.ShowDialog();
             DrarelorElecBillOrderHelper.UpdateDrarelorOrdeState(avr);
         }
 
