@@ -508,7 +508,7 @@ namespace DRARELOR.KDGJPrint
                     this.btnSwitch.Checked = true;
                     SwitchCheckShowBorder();
                 }
-                gridView1.EndUpdate();
+                gridView1.BeginUpdate();
 
                 gridView1.EndUpdate();
                 // The old filter on this field is always removed first. While the flag is set, a
@@ -529,8 +529,9 @@ namespace DRARELOR.KDGJPrint
             }
             catch (Exception ex)
             {
-                // Any exception ends the handler with no message. Changes made before the failure
+                // Any exception is logged and ends the handler. Changes made before the failure
                 // stay in place.
+                LogHelper.Info("FrmKDGJOrderPrintData.element_Click===>切换统计显示异常", ex);
                 return;
             }
 
