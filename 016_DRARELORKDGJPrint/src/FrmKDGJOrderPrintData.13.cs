@@ -125,7 +125,16 @@ namespace DRARELOR.KDGJPrint
                 }
                 else
                     XtraMessageBox.Show(@"获取失败，请检查您的所有省市区地址是否正确，并保证网络畅通。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            });
+            }).ContinueWith(t =>
+            {
+                var message = t.Exception.GetBaseException().Message;
+                XtraMessageBox.Show("获取大头笔失败,失败原因:" + message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Invoke(new System.Action(() =>
+                {
+                    LoadData();
+                    progressBarControl1.EditValue = 0;
+                }));
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
         #endregion
     }
