@@ -95,7 +95,7 @@ namespace DRARELOR.KDGJPrint
             #endregion
             #region 设置显示格式
             GridColumn gc = gridViewBills.Columns["创建时间"];
-            gc.DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gc.DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             #endregion
             #region 设置合计栏
             // Count on the recipient name column counts rows, so the footer reads as the number of

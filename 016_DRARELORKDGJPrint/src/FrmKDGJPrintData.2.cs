@@ -133,7 +133,7 @@ namespace DRARELOR.KDGJPrint
             gridView.Columns["海外地址"].Width = 100;
             gridView.Columns["创建时间"].Width = 160;
             gridView.Columns["创建人"].Width = 100;
-            gridView.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gridView.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             #endregion
 
             #region 初始化选中

@@ -168,10 +168,10 @@ namespace DRARELOR.KDGJPrint
               gVRowTitle.Columns["买家备注"].Width = 100;
 
               gVRowTitle.Columns["下单时间"].Width = 160;
-              gVRowTitle.Columns["下单时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+              gVRowTitle.Columns["下单时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
 
               gVRowTitle.Columns["付款时间"].Width = 160;
-              gVRowTitle.Columns["付款时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+              gVRowTitle.Columns["付款时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
 
               List<int> checkedHandles = new List<int>();
               if (SelectedRows.Any())

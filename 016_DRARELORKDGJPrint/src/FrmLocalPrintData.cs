@@ -174,7 +174,7 @@ namespace DRARELOR.KDGJPrint
             C3U6x9Dgpo.Columns["备注"].Width = 100;
             C3U6x9Dgpo.Columns["创建时间"].Width = 160;
             C3U6x9Dgpo.Columns["创建人"].Width = 100;
-            C3U6x9Dgpo.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            C3U6x9Dgpo.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             #endregion
 
             #region 自动选中

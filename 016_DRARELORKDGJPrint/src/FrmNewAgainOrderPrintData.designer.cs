@@ -348,11 +348,11 @@ namespace DRARELOR.KDGJPrint
             gridViewOrder.Columns["代收金额"].Width = 80;
             gridViewOrder.Columns["到付金额"].Width = 80;
             gridViewOrder.Columns["下单时间"].Width = 160;
-            gridViewOrder.Columns["下单时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gridViewOrder.Columns["下单时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             gridViewOrder.Columns["付款时间"].Width = 160;
-            gridViewOrder.Columns["付款时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gridViewOrder.Columns["付款时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             gridViewOrder.Columns["打印时间"].Width = 160;
-            gridViewOrder.Columns["打印时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gridViewOrder.Columns["打印时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             gridViewOrder.Columns["买家备注"].Width = 100;
             gridViewOrder.Columns["发件人姓名"].Width = 80;
             gridViewOrder.Columns["发件电话"].Width = 100;

@@ -189,11 +189,11 @@ namespace DRARELOR.KDGJPrint
             gridViewBills.Columns["到付金额"].Width = 80;
             gridViewBills.Columns["下单时间"].Width = 160;
             // This display format applies to all three time columns.
-            gridViewBills.Columns["下单时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gridViewBills.Columns["下单时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             gridViewBills.Columns["付款时间"].Width = 160;
-            gridViewBills.Columns["付款时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gridViewBills.Columns["付款时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             gridViewBills.Columns["打印时间"].Width = 160;
-            gridViewBills.Columns["打印时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            gridViewBills.Columns["打印时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             gridViewBills.Columns["买家备注"].Width = 100;
             gridViewBills.Columns["发件人姓名"].Width = 80;
             gridViewBills.Columns["发件电话"].Width = 100;

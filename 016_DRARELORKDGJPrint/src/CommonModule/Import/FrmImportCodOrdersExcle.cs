@@ -150,7 +150,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             this.gridViewImportExcel.Columns["数量"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.gridViewImportExcel.Columns["数量"].SummaryItem.DisplayFormat = "{0}";
             this.gridViewImportExcel.Columns["备注"].Width = 100;
-            this.gridViewImportExcel.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd hh:mm:ss";
+            this.gridViewImportExcel.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             this.gridViewImportExcel.BestFitColumns();
         }
 
