@@ -90,6 +90,7 @@ namespace DRARELOR.KDGJPrint
             catch (Exception exception)
             {
                 this.ProcessException(exception);
+                return;
             }
             finally
             {
@@ -207,12 +208,17 @@ namespace DRARELOR.KDGJPrint
                     if (this.awc != 1)
                     {
                         this.awc = 1;
-                        if (!StringUtils.IsNullOrEmpty(this.oj4ImV1Bu4.Text))
+                        try
                         {
-                            this.MethodPrint();
+                            if (!StringUtils.IsNullOrEmpty(this.oj4ImV1Bu4.Text))
+                            {
+                                this.MethodPrint();
+                            }
                         }
-
-                        this.awc = 0;
+                        finally
+                        {
+                            this.awc = 0;
+                        }
                     }
                 }
             }
@@ -319,6 +325,7 @@ namespace DRARELOR.KDGJPrint
             catch (Exception exception)
             {
                 this.ProcessException(exception);
+                return;
             }
             finally
             {
