@@ -66,9 +66,9 @@ namespace DRARELOR.KDGJPrint
             {
                 progressBarControl1.BeginInvoke(new Action(UpdateRemarkProgress));
                 List<string> sendArea = new List<string>() { bill.SendProvince, bill.SendCity, bill.SendCounty };
-                // A harbor address must have at least three '-'-separated parts, or indexing
-                // throws. For example, "A-B-C" becomes the send area {"A","B","C"}.
-                if (!string.IsNullOrEmpty(bill.HarborName) && !string.IsNullOrEmpty(bill.HarborAddress))
+                // A harbor address is used only when it has at least three '-'-separated parts.
+                // For example, "A-B-C" becomes the send area {"A","B","C"}.
+                if (!string.IsNullOrEmpty(bill.HarborName) && !string.IsNullOrEmpty(bill.HarborAddress) && bill.HarborAddress.Split(new char[] { '-' }).Length >= 3)
                 {
                     List<string> harborArea = new List<string>();
                     harborArea.Add(bill.HarborAddress.Split(new char[] { '-' })[0]);
@@ -146,7 +146,8 @@ namespace DRARELOR.KDGJPrint
                     Action update = GetRemaike;
                     // GetRemaike is chained to the geocoding task separately. The continuation
                     // below does not wait for it, and it runs even if geocoding faulted.
-                    task.ContinueWith(t => update());
+                    task.ContinueWith(t => update()).ContinueWith(t => { t.Exception.Handle(e => true); MessageBox.Show("获取失败，请检查您的所有省市区地址是否正确，并保证网络畅通。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error); }, TaskContinuationOptions.OnlyOnFaulted);
+                    if (task.IsFaulted) throw task.Exception;
                 }).ContinueWith(task =>
                 {
                     this.Invoke(new Action(() =>
@@ -158,7 +159,11 @@ namespace DRARELOR.KDGJPrint
                         }
                     }));
                     // Here the task is the previous continuation, not the geocoding task.
-                    if (task.IsFaulted) MessageBox.Show("获取失败，请检查您的所有省市区地址是否正确，并保证网络畅通。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (task.IsFaulted)
+                    {
+                        task.Exception.Handle(e => true);
+                        MessageBox.Show("获取失败，请检查您的所有省市区地址是否正确，并保证网络畅通。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 });
 
             }
