@@ -59,7 +59,7 @@ namespace DRARELOR.KDGJPrint
             if (isBillSn)
             {
                 //所有订单号都需要转化位",“分隔,这样可以精确搜索.
-                string formatBillData = BillData.Replace("\n", ",");
+                string formatBillData = BillData.Replace("\r", "").Replace("\n", ",");
                 // Newlines are turned into commas first, so numbers may be separated by either
                 // one. Empty entries are kept, so a trailing separator still counts toward the
                 // limit of 500.
@@ -211,7 +211,7 @@ namespace DRARELOR.KDGJPrint
 
         private void btnUpload_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (AppContext.RegulatePasErr(156))
+            if (!AppContext.RegulatePasErr(156))
             {
                 try
                 {

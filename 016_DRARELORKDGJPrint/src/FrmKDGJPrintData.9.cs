@@ -53,7 +53,7 @@ namespace DRARELOR.KDGJPrint
             whereList.Add(" 1=1 ");
             // Newlines become commas, so "A\nB,C" yields three numbers; empty entries from stray
             // separators still count toward the 500 limit.
-            var orderNumbers = infoStr.Replace("\n", ",").Split(',');
+            var orderNumbers = infoStr.Replace("\r", "").Replace("\n", ",").Split(',');
             var dbHelper = DBConHelper.DbHelper;
             if (!string.IsNullOrEmpty(infoStr))
             {

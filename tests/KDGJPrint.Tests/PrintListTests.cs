@@ -1,8 +1,16 @@
+using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DotNet.Utilities;
+using DRARELOR.KDGJPrint;
+using DRARELOR.KDGJPrint.Manager;
+using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities;
+using DRARELOR.KDGJPrint.Utilities.Helper;
 using Xunit;
 
 namespace KDGJPrint.Tests
@@ -97,6 +105,27 @@ namespace KDGJPrint.Tests
             };
             KdgjStart.RunUntilClosed(main);
             Assert.Equal("http://127.0.0.1/Login/Index?checkCode=B", ((Xilium.CefGlue.WindowsForms.CefWebBrowser)shown).StartUrl);
+        }
+
+        /// <summary>打印数据 查询 by order numbers entered one a line (CR LF between them) lists every one of those bills.</summary>
+        [Fact]
+        public void QueryByOrderNumbersOneALineListsEachBill()
+        {
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            var manager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
+            foreach (string order in new[] { "DD2001", "DD2002", "DD2003" })
+                manager.Add(new DrarelorPrintBillEntity { OrderNumber = order, ReceiveMan = "张三", CreateOn = DateTime.Now }, true);
+            using (var form = new FrmKDGJPrintData())
+            {
+                const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((MemoEdit)typeof(FrmKDGJPrintData).GetField("memoEdit", flags).GetValue(form)).Text = "DD2001\r\nDD2003";
+                typeof(FrmKDGJPrintData).GetMethod("btnQuery_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(FrmKDGJPrintData).GetField("gridView", flags).GetValue(form);
+                Assert.Equal(2, view.RowCount);
+            }
         }
     }
 }
