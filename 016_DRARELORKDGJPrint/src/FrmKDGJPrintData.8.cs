@@ -68,6 +68,7 @@ namespace DRARELOR.KDGJPrint
                     catch (Exception ex)
                     {
                         ProcessException(ex);
+                        return;
                     }
                 }
                 // An empty list here means no row was ticked.
