@@ -89,8 +89,8 @@ namespace DRARELOR.KDGJPrint
                     for (var i = 0; i < gridView.RowCount; i++)
                     {
                         var check = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
-                        // Rows whose Check cell is null are skipped and never printed.
-                        if (check == null)
+                        // Rows whose Check cell is null or unticked are skipped and never printed.
+                        if (check == null || check is DBNull || !Convert.ToBoolean(check))
                             continue;
                         var id = gridView.GetRowCellValue(i, "Id");
                         var bigPen = gridView.GetRowCellValue(i, "大头笔");
@@ -110,6 +110,7 @@ namespace DRARELOR.KDGJPrint
                 catch (Exception ex)
                 {
                     ProcessException(ex);
+                    return;
                 }
             }
 
