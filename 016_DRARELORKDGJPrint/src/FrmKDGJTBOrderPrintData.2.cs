@@ -183,21 +183,18 @@ namespace DRARELOR.KDGJPrint
                       for (int i = 0; i < gVRowTitle.RowCount; i++)
                       {
                           // Matching is by the 订单号 text only.
-                          if (gVRowTitle.GetRowCellValue(i, "订单号").ToString() == selected.订单号)
+                          if (gVRowTitle.GetRowCellValue(gVRowTitle.GetRowHandle(i), "订单号").ToString() == selected.订单号)
                           {
-                              gVRowTitle.SetRowCellValue(i, gVRowTitle.Columns["Check"], true);
+                              gVRowTitle.SetRowCellValue(gVRowTitle.GetRowHandle(i), gVRowTitle.Columns["Check"], true);
                               // Converts the row index i into a row handle for the focus steps
                               // below, in the order SelectedRows lists them.
                               checkedHandles.Add(gVRowTitle.GetRowHandle(i));
                           }
                       }
                   }
-                  // When the number of checked rows equals the focused handle, focus steps back
-                  // one row instead of jumping to a checked row. For example, with focus on handle
-                  // 0 and no matches, the count 0 equals 0 and focus becomes handle -1.
-                  if (checkedHandles.Count == gVRowTitle.FocusedRowHandle)
+                  // When the focused row is already a checked order row, focus stays on it.
+                  if (checkedHandles.Contains(gVRowTitle.FocusedRowHandle))
                   {
-                      gVRowTitle.FocusedRowHandle = gVRowTitle.FocusedRowHandle - 1;
                   }
                   else if (checkedHandles.Count > 0)
                   {
@@ -207,13 +204,12 @@ namespace DRARELOR.KDGJPrint
                   }
                   else
                   {
-                      gVRowTitle.FocusedRowHandle = gVRowTitle.FocusedRowHandle - 1;
+                      // No order row is checked, so focus stays where it is.
                   }
               }
               else
               {
-                  // With no earlier selection, focus moves back one row, so handle 3 becomes 2.
-                  gVRowTitle.FocusedRowHandle = gVRowTitle.FocusedRowHandle - 1;
+                  // With no earlier selection, focus stays on the current row.
               }
           }
     }

@@ -190,7 +190,7 @@ namespace DRARELOR.KDGJPrint
                         if (C3U6x9Dgpo.GetRowCellValue(rowHandle, "订单号").ToString() == printBill.OrderNumber)
                         {
                             C3U6x9Dgpo.SetRowCellValue(rowHandle, C3U6x9Dgpo.Columns["Check"], true);
-                            seleltedIndex.Add(C3U6x9Dgpo.GetRowHandle(rowHandle));
+                            seleltedIndex.Add(rowHandle);
                         }
                     }
                 }
