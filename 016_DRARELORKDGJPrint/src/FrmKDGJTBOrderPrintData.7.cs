@@ -66,8 +66,8 @@ namespace DRARELOR.KDGJPrint
             dt.Columns.Add("PAY_DATE");
             dt.Columns.Add("EXPRESS_NAME");
             dt.Columns.Add("REMARK");
-            // With null or empty data the grid keeps its previous DataSource and layout untouched.
-            // Nothing is cleared.
+            // With null or empty data the grid is bound to the empty table and keeps its layout.
+            // The column setup below is skipped.
             if (data != null && data.Count>0)
             {
                 for (int i = 0; i < data.Count; i++)
@@ -203,12 +203,13 @@ namespace DRARELOR.KDGJPrint
                 gridViewData.Appearance.EvenRow.BackColor = Color.FromArgb(235, 245, 253);
 
                 //为最新打印入库数据，进行高亮显示
-                if (mMaxStoreRangeDic.ContainsKey(_selectCustomerId))
+                if (mMaxStoreRangeDic.ContainsKey(_selectCustomerId) && !mRowIndicatorHandlerAdded)
                 {
+                    mRowIndicatorHandlerAdded = true;
                     //获取状态，如果为标识最后打印，则进行背景颜色设定
                     gridViewData.CustomDrawRowIndicator += (sender, e) =>
                     {
-                        if (e.Info.IsRowIndicator)
+                        if (e.Info.IsRowIndicator && mMaxStoreRangeDic.ContainsKey(_selectCustomerId))
                         {
                             // mMaxStoreRangeDic holds, per customer, the row handle of the last
                             // printed row. Only that row gets the highlight and suffix.
@@ -228,7 +229,13 @@ namespace DRARELOR.KDGJPrint
                     };
                 }
             }
+            else
+            {
+                gridControlData.DataSource = dt;
+            }
         }
+
+        private bool mRowIndicatorHandlerAdded = false;
 
         /// <summary>
         /// 当前鼠标选中的 GridHitInfo 对象，通过它获取正在鼠标右击着的行号，以便将其选中
@@ -237,8 +244,8 @@ namespace DRARELOR.KDGJPrint
 
         private void gridViewData_MouseDown(object sender, MouseEventArgs e)
         {
-            // Any exception in mouse handling is swallowed, so a failed step leaves the menu or
-            // layout as far as it got.
+            // Any exception in mouse handling is shown to the user; the menu or layout stays as
+            // far as it got.
             try
             {
                 GridView gridView = (GridView)gridControlData.GetViewAt(e.Location);
@@ -361,7 +368,10 @@ namespace DRARELOR.KDGJPrint
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
 
