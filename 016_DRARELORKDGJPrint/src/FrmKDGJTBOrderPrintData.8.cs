@@ -113,7 +113,7 @@ namespace DRARELOR.KDGJPrint
                 StandardResult result = TBClientHelp.UpdateTBOrderBigPen(printOrderSendlist, "");
                 if (!result.status)
                 {
-                    XtraMessageBox.Show(string.Format("获取大头笔失败,失败原因:" + result.msg, printOrderSendlist.Count), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(string.Format("获取大头笔失败,失败原因:{0}", result.msg), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
