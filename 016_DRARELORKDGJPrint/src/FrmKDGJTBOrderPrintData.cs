@@ -272,12 +272,15 @@ namespace DRARELOR.KDGJPrint
 					DateTime begindate = Convert.ToDateTime(dtBeginDate.Text);
 					start_time = begindate.ToString("yyyy-MM-dd HH:mm:ss");
 
-					DateTime end = Convert.ToDateTime(dtEndDate.Text);
-					// The end day is widened to its last second, so a chosen end day becomes that
-					// day at 23:59:59 and its orders are included.
-					end = end.AddDays(1).AddSeconds(-1);
+					if (dtEndDate.Text != "")
+					{
+						DateTime end = Convert.ToDateTime(dtEndDate.Text);
+						// The end day is widened to its last second, so a chosen end day becomes that
+						// day at 23:59:59 and its orders are included.
+						end = end.AddDays(1).AddSeconds(-1);
 
-					end_time = end.ToString("yyyy-MM-dd HH:mm:ss");
+						end_time = end.ToString("yyyy-MM-dd HH:mm:ss");
+					}
 				}
 
 
