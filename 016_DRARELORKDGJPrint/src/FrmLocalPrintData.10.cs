@@ -147,9 +147,9 @@ namespace DRARELOR.KDGJPrint
                     //包含特殊符号的单号不允许进行拼单操作
                     if (DrarelorLabelPrinter.IsExitsPartSpecialChar(zpb.BillCode) == true)
                     {
-                        // A bill code with a special character ends the whole loop, so no bill
-                        // after it gets a grouping rule either.
-                        break;
+                        // A bill code with a special character is skipped; later bills still
+                        // get a grouping rule.
+                        continue;
                     }
 
                     //判断对象存不存在(对应单号是否已经匹配规则)
@@ -248,11 +248,11 @@ namespace DRARELOR.KDGJPrint
         #region 右键收件人地址
         private void ReceiveProvinceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.gridView1.SetFocusedRowCellValue("ReceiveProvince", this.ReceiveProvinceToolStripMenuItem.Text.Substring(4).Trim());
+            this.gridView1.SetFocusedRowCellValue("ReceiveProvince", this.ReceiveProvinceToolStripMenuItem.Text.Substring(2).Trim());
         }
         private void ReceiveCityToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.gridView1.SetFocusedRowCellValue("ReceiveCity", this.ReceiveCityToolStripMenuItem.Text.Substring(4).Trim());
+            this.gridView1.SetFocusedRowCellValue("ReceiveCity", this.ReceiveCityToolStripMenuItem.Text.Substring(2).Trim());
         }
         private void ReceiveCountyToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -260,7 +260,7 @@ namespace DRARELOR.KDGJPrint
         }
         private void ReceiveAddressToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.gridView1.SetFocusedRowCellValue("ReceiveAddress", this.ReceiveAddressToolStripMenuItem.Text.Substring(4).Trim());
+            this.gridView1.SetFocusedRowCellValue("ReceiveAddress", this.ReceiveAddressToolStripMenuItem.Text.Substring(2).Trim());
         }
         #endregion
 
