@@ -28,18 +28,23 @@ namespace DRARELOR.KDGJPrint
             {
                 try
                 {
+                    // The wait happens outside testLock, which is held only to read or clear
+                    // printstatus. A pending request is picked up at most once per
+                    // threadNextPrintTime interval.
+                    Thread.Sleep(KDGJModel.CS.WpfUser.GlobalStatic.threadNextPrintTime);
+                    bool pending;
                     lock (testLock)
                     {
-                        // The wait happens while testLock is held, so StartNewPrintThread blocks
-                        // until this pass ends. A pending request is picked up at most once per
-                        // threadNextPrintTime interval.
-                        Thread.Sleep(KDGJModel.CS.WpfUser.GlobalStatic.threadNextPrintTime);
-                        if (printstatus)
+                        pending = printstatus;
+                    }
+                    if (pending)
+                    {
+                        // DoPrint runs on the UI thread and this call blocks until it returns.
+                        // printstatus is cleared only if it returns without throwing;
+                        // otherwise the exception is logged and the next pass prints again.
+                        this.Invoke(new DelPrint(DoPrint), new object[] { true });
+                        lock (testLock)
                         {
-                            // DoPrint runs on the UI thread and this call blocks until it returns.
-                            // printstatus is cleared only if it returns without throwing;
-                            // otherwise the exception is logged and the next pass prints again.
-                            this.Invoke(new DelPrint(DoPrint), new object[] { true });
                             printstatus = false;
                         }
                     }
@@ -79,28 +84,41 @@ namespace DRARELOR.KDGJPrint
                 {
                     try
                     {
-                        ThreadPool.RegisterWaitForSingleObject(
-                        new EventWaitHandle(false, EventResetMode.ManualReset), new WaitOrTimerCallback((_obj, _tod) =>
+                        EventWaitHandle waitHandle = new EventWaitHandle(false, EventResetMode.ManualReset);
+                        RegisteredWaitHandle registeredWait = null;
+                        registeredWait = ThreadPool.RegisterWaitForSingleObject(
+                        waitHandle, new WaitOrTimerCallback((_obj, _tod) =>
                             {
-                                printThread.Suspend();
-                                printThread.Join();//停止
-                                if (printThread.IsAlive)
+                                try
                                 {
-                                    printThread.Abort();
-                                    int milliseconds = 5000;
-                                    while (printThread.IsAlive && milliseconds >= 0)
+                                    printThread.Join();//停止
+                                    if (printThread.IsAlive)
                                     {
-                                        milliseconds -= 100;
-                                        Thread.Sleep(100);
-                                    }
-                                    printThread.Join(5000);//结束
-                                    Thread.Sleep(500);
-                                    if (!printThread.IsAlive)
-                                    {
-                                        printThread = null;
+                                        printThread.Abort();
+                                        int milliseconds = 5000;
+                                        while (printThread.IsAlive && milliseconds >= 0)
+                                        {
+                                            milliseconds -= 100;
+                                            Thread.Sleep(100);
+                                        }
+                                        printThread.Join(5000);//结束
+                                        Thread.Sleep(500);
+                                        if (!printThread.IsAlive)
+                                        {
+                                            printThread = null;
+                                        }
                                     }
                                 }
-                            }), "Thread Print", 5 * 1000, false);
+                                catch (Exception aT)
+                                {
+                                    LogUtil.Writelog(aT);
+                                }
+                                finally
+                                {
+                                    if (registeredWait != null) registeredWait.Unregister(null);
+                                    waitHandle.Dispose();
+                                }
+                            }), "Thread Print", 5 * 1000, true);
 
                     }
                     catch (Exception aA)
