@@ -22,6 +22,8 @@ namespace DRARELOR.KDGJPrint
 {
     public partial class FrmLocalPrintData : DRARELOR.KDGJPrint.AddBillForm.BaseForm
     {
+        private static readonly Font BoldRowFont = new Font("宋体", 9f, FontStyle.Bold);
+
         /// <summary>
         /// 编辑当前选中的面单数据
         /// </summary>
@@ -41,8 +43,8 @@ namespace DRARELOR.KDGJPrint
             try
             {
                 DrarelorPrintBillManager manager = new DrarelorPrintBillManager(dbHelper);
-                // Each ticked row reloads the entity, so after the loop it holds the bill of the
-                // last ticked row in grid order.
+                // Each ticked row reloads the entity; the focused row's bill is loaded last, so it
+                // is the one kept.
                 for (int i = 0; i < C3U6x9Dgpo.RowCount; i++)
                 {
                     object checkValue = C3U6x9Dgpo.GetRowCellValue(i, C3U6x9Dgpo.Columns["Check"]);
@@ -59,6 +61,11 @@ namespace DRARELOR.KDGJPrint
                         object id = C3U6x9Dgpo.GetRowCellValue(i, "Id");
                         printBillEntity = (DrarelorPrintBillEntity)manager.GetObject(id.ToString());
                     }
+                }
+                object focusedId = C3U6x9Dgpo.GetFocusedRowCellValue("Id");
+                if (focusedId != null)
+                {
+                    printBillEntity = (DrarelorPrintBillEntity)manager.GetObject(focusedId.ToString());
                 }
             }
             catch (Exception ex)
@@ -89,7 +96,7 @@ namespace DRARELOR.KDGJPrint
             }
 
             // The dialog depends on two sources: the order type of the focused row, and the bill
-            // type of the entity loaded from the last ticked row. If the order type is empty or
+            // type of the entity loaded for the focused row. If the order type is empty or
             // the bill type is not "2|0", the local-data dialog opens.
             if (!string.IsNullOrEmpty(orderType) && printBillEntity.BillType == "2|0")
             {
@@ -135,7 +142,7 @@ namespace DRARELOR.KDGJPrint
             if (e.RowHandle == C3U6x9Dgpo.FocusedRowHandle
                 || C3U6x9Dgpo.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
-                e.Appearance.Font = new Font("宋体", 9f, FontStyle.Bold);
+                e.Appearance.Font = BoldRowFont;
                 e.Appearance.ForeColor = Color.Black;
             }
         }
