@@ -133,6 +133,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     ProcessException(ex);
                     this.Oqu6ROtUvu.Enabled = true;
+                    return;
                 }
             }
             bool is_have = selectList.Any();
@@ -176,10 +177,10 @@ namespace DRARELOR.KDGJPrint
                     this.Oqu6ROtUvu.Enabled = true;
                     UExqSCvY7d.SetWaitFormDescription(string.Format("上传数据失败", val));
                 }
-                if (UExqSCvY7d != null && UExqSCvY7d.IsSplashFormVisible)
-                {
-                    UExqSCvY7d.CloseWaitForm();
-                }
+            }
+            if (UExqSCvY7d != null && UExqSCvY7d.IsSplashFormVisible)
+            {
+                UExqSCvY7d.CloseWaitForm();
             }
             // The list is refreshed even when no order passed the check.
             BN_REFRESH_ItemClick(sender, e);

@@ -251,9 +251,12 @@ namespace DRARELOR.KDGJPrint
             }
             catch (Exception ex)
             {
-                // After a failure the records already read are still used below.
+                // After a failure nothing is looked up: the records read so far are only part of
+                // the ticked ones.
                 ProcessException(ex);
                 Oqu6ROtUvu.Enabled = true;
+                TdeqqDFx8A.Enabled = true;
+                return;
             }
             finally
             {
