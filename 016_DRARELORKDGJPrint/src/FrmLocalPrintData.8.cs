@@ -58,7 +58,9 @@ namespace DRARELOR.KDGJPrint
                         {
                             //如果地址为空，自动补全地址信息
                             if (string.IsNullOrEmpty(bill.ReceiveProvince) || string.IsNullOrEmpty(bill.ReceiveCity) ||
-                                string.IsNullOrEmpty(bill.ReceiveCounty))
+                                string.IsNullOrEmpty(bill.ReceiveCounty) ||
+                                (!string.IsNullOrEmpty(bill.BillCode) && bill.BillCode.StartsWith("2|") && (string.IsNullOrEmpty(bill.SendProvince) ||
+                                string.IsNullOrEmpty(bill.SendCity) || string.IsNullOrEmpty(bill.SendCounty))))
                             {
 
                                 if (string.IsNullOrEmpty(bill.ReceiveProvince) || string.IsNullOrEmpty(bill.ReceiveCity) ||
