@@ -63,8 +63,8 @@ namespace DRARELOR.KDGJPrint
                         #endregion
                         sw.Close();
                         fs.Close();
-                        parameterManager.SetParameter("IsBsExist", "DBConfig", "DBConfigCode", "false", false);
-                        parameterManager.SetParameter("IsBsExist", "DBConfig", "DBConfigCode", "false", true);
+                        parameterManager.SetParameter("IsBsExist", "DBConfig", "DBConfigCode", "true", false);
+                        parameterManager.SetParameter("IsBsExist", "DBConfig", "DBConfigCode", "true", true);
                     }
                 }
             }
@@ -120,15 +120,17 @@ namespace DRARELOR.KDGJPrint
                 {
                     DBVnXoCqA.CloseWaitForm();
                 }
-                // "loginBs" closes the login form; the message handling below still runs because
-                // "loginBs" is not empty.
+                // "loginBs" closes the login form; the message handling below is skipped for it.
                 if (sErrorMsg == "loginBs")
                 {
                     //关闭
-                    DBVnXoCqA.CloseWaitForm();
+                    if (DBVnXoCqA != null && DBVnXoCqA.IsSplashFormVisible)
+                    {
+                        DBVnXoCqA.CloseWaitForm();
+                    }
                     this.Close();
                 }
-                if (!string.IsNullOrEmpty(sErrorMsg))
+                else if (!string.IsNullOrEmpty(sErrorMsg))
                 {
                     // This code opens the password-reset page under the user-centre URL after the
                     // message is shown.
@@ -149,8 +151,11 @@ namespace DRARELOR.KDGJPrint
                         }
                     }
                 }
-                // Re-enabled in finally so the control is usable again after any outcome.
-                edoE5vK1J.Enabled = true;
+                // Re-enabled in finally so the control is usable again unless the form was closed.
+                if (sErrorMsg != "loginBs")
+                {
+                    edoE5vK1J.Enabled = true;
+                }
             }
         }
         #endregion
