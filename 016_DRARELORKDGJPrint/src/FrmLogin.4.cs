@@ -39,12 +39,9 @@ namespace DRARELOR.KDGJPrint
             // remembered-credentials save below is skipped.
             BaseSystemInfo.RememberPassword = Sf877NPfa.Checked;
             FormLoginInfo(user);
-            if (Sf877NPfa.Checked)
-            {
-                // The local credential rows are written only when the box is ticked; unticking it
-                // leaves any previously saved rows unchanged.
-                SetLoginInfoForCheck(user);
-            }
+            // The local credential rows are written on every login; when the box is unticked the
+            // saved password and the flag are cleared, which the next start reads as not remembered.
+            SetLoginInfoForCheck(user);
         }
 
         /// <summary>
@@ -97,11 +94,12 @@ namespace DRARELOR.KDGJPrint
             IDbHelper ih = DbHelperFactory.GetHelper(CurrentDbType.SQLite, constr);
             BaseParameterManager manager = new BaseParameterManager(ih, BaseUserInfo.CreateBaseUserInfo(), BaseParameterEntity.TableName);
             manager.UpdateConfig("UserName","DBUser", "DBUserCode", SetLoginInfoNoDataBase(user.USERNAME),true);
-            // The password saved here comes from the password box as typed, not from
-            // user.Password, which SetLoginInfoSession encrypts separately.
-            manager.UpdateConfig("Password","DBUser", "DBUserCode", SetLoginInfoNoDataBase(T5hyWNudg.Text), true);
-            // The flag is written as bool.ToString(), so the value stored is "True" or "False".
-            manager.UpdateConfig("RememberPassword","DBUser", "DBUserCode", isRemember.ToString(),true);
+            // The password saved here comes from the password box as typed (empty when the box is
+            // unticked), not from user.Password, which SetLoginInfoSession encrypts separately.
+            manager.UpdateConfig("Password","DBUser", "DBUserCode", SetLoginInfoNoDataBase(isRemember ? T5hyWNudg.Text : string.Empty), true);
+            // The flag is written as bool.ToString() ("True") when the box is ticked, and cleared
+            // (empty) when it is not.
+            manager.UpdateConfig("RememberPassword","DBUser", "DBUserCode", isRemember ? isRemember.ToString() : string.Empty,true);
         }
 
         private void FormLoginInfo(UserInfoEntity user)
