@@ -37,6 +37,8 @@ namespace DRARELOR.KDGJPrint
         {
             // The customer info and site are loaded from the typed user code, so that code must be
             // filled in. EditValue.ToString() throws when EditValue is null.
+            if (txtUserNo.EditValue == null)
+                return;
             DRARELOR.KDGJPrint.Utilities.Helper.ManagerHelper.SetDrarelorCustomerExtendInfo(txtUserNo.EditValue.ToString());
             DRARELOR.KDGJPrint.Utilities.Helper.ManagerHelper.siteBusiness = DRARELOR.KDGJPrint.Utilities.Helper.ManagerHelper.GetDrarelorBaseSite(DRARELOR.KDGJPrint.Utilities.Helper.ManagerHelper.drarelorElecUserInfoExtendEntity.siteCode);
             DRARELOR.KDGJPrint.Utilities.Helper.ManagerHelper.drarelorElecUserInfoExtendEntity.siteName = DRARELOR.KDGJPrint.Utilities.Helper.ManagerHelper.siteBusiness.SITENAME;
@@ -77,8 +79,9 @@ namespace DRARELOR.KDGJPrint
         #region 右上角按钮效果
         private void closeButton_Click(object sender, EventArgs e)
         {
-            // The Yes/No answer is not used here.
-            ShowYesNoAndTips("您确定退出登录吗?");
+            // Exits only when the user answers Yes.
+            if (ShowYesNoAndTips("您确定退出登录吗?") == DialogResult.Yes)
+                Application.Exit();
         }
         private void closeButton_MouseEnter(object sender, EventArgs e)
         {
