@@ -56,6 +56,7 @@ namespace DRARELOR.KDGJPrint
                             {
                                 WebBrowsers(GetCaptureFile(capture));
                             }
+                            capture.Dispose();
                             break;
                     }
                     break;
