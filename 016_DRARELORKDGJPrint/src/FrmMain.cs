@@ -436,7 +436,7 @@ namespace DRARELOR.KDGJPrint
         {
             // The token goes into the query string as checkStr; a null token is joined as empty
             // text, so the page still opens with no token in it.
-            ChildFormManagementHelper.Navigate(this, "http://customer-portal.example/SystemTwo/Main?checkStr=" + BaseSystemInfo.Token + "", "电子面单", "BrowserForm", "DRARELOR.KDGJPrint", false);
+            ChildFormManagementHelper.Navigate(this, "http://customer-portal.example/SystemTwo/Main?checkStr=" + Uri.EscapeDataString(BaseSystemInfo.Token ?? "") + "", "电子面单", "BrowserForm", "DRARELOR.KDGJPrint", false);
 
         }
         #endregion
