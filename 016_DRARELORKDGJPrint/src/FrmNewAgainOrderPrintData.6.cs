@@ -76,23 +76,29 @@ namespace DRARELOR.KDGJPrint
             DialogResult dr = new DialogResult();
 
             // When the start time still equals wayBillCodeSearchTime, the date checks are skipped
-            // and only the Yes/No warning is shown. The query then runs whichever button is
+            // and only the Yes/No warning is shown. The query then runs only when Yes is
             // pressed.
             if (this.txtStime.Text != wayBillCodeSearchTime)
             {
                 if (!KDGJExtent.IsNullOrEmtpy(this.txtStime.Text))
                 {
-                    // DateTime.Parse throws FormatException on text it cannot read. This runs
-                    // before the try block, so that exception leaves GridDataBind and is not
-                    // caught or shown as an alert here.
-                    DateTime dt = DateTime.Parse(this.txtStime.Text);
+                    // Text that DateTime.TryParse cannot read ends the search with a format
+                    // message before the try block.
+                    DateTime dt;
+                    if (!DateTime.TryParse(this.txtStime.Text, out dt))
+                    {
+                        splashScreenManager1.CloseWaitForm();
+                        MessageBox.Show("截止时间输入格式不正确,正确格式为:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "，请将截至时间修改正确！");
+                        this.txtStime.Focus();
+                        return;
+                    }
 
                     // Separators "-", " ", ":" and "." are stripped before the numeric test, so
                     // typed digits with those separators reduce to a pure digit string. Only text
-                    // that is not purely numeric after stripping goes on to the query, after the
-                    // Yes/No warning. Purely numeric text always stops the search: with ":" it
+                    // that is purely numeric after stripping goes on to the query, after the
+                    // Yes/No warning. Other text stops the search: with ":" it
                     // reports a format error, without ":" it asks for the time.
-                    if (!PubMethod.isNumeric(this.txtStime.Text
+                    if (PubMethod.isNumeric(this.txtStime.Text
                         .Replace("-", "").Replace(" ", "")
                         .Replace(":", "").Replace(".", "")))
                     {
@@ -129,6 +135,12 @@ namespace DRARELOR.KDGJPrint
             {
                 dr = XtraMessageBox.Show("订单号查询时，请慎用截至时间，不能截大截小！", "提示",
                                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            }
+
+            if (dr == DialogResult.No)
+            {
+                if (splashScreenManager1.IsSplashFormVisible) splashScreenManager1.CloseWaitForm();
+                return;
             }
 
             // The print button stays disabled for the whole query. It is re-enabled after the try
