@@ -408,9 +408,8 @@ namespace DRARELOR.KDGJPrint
                 else
                 {
                     var filesInTem = FileHelper.GetFilesInFolder(settingObj.DataSourcePath);
-                    // FirstOrDefault on an empty folder yields null, and reading FullName on it
-                    // throws.
-                    if (FileHelper.FileIsExists(filesInTem.FirstOrDefault().FullName))
+                    // An empty folder leaves the data source as it is.
+                    if (filesInTem.FirstOrDefault() != null && FileHelper.FileIsExists(filesInTem.FirstOrDefault().FullName))
                     {
                         var acc = facadeManager.BaseInfoManager.GetKDPrinterInfoSingle(GlobalStaticObj.UserInf.WarehouseCode,Agents.Code, temPrinterName);
                         var templetePath = FileHelper.GetDirectoryNameWithPath(filesInTem.FirstOrDefault().FullName);
@@ -474,6 +473,10 @@ namespace DRARELOR.KDGJPrint
             FileHelper.GetAbsolutePath(settingObj.DataSourcePath));
             var tempfile = new DirectoryInfo(tempPath);
             var modelFile = FileHelper.GetFilesInFolder(tempPath).FirstOrDefault();
+            if (modelFile == null)
+            {
+                return;
+            }
             var modelInfo = FileHelper.GetSplitFileByName(modelFile.FullName);
             // File names need at least four split parts, because the model code is read as the
             // third part from the end.
@@ -531,9 +534,9 @@ namespace DRARELOR.KDGJPrint
             {
                 return;
             }
-            // Replace swaps every occurrence of the last part's text, not only the trailing one.
+            // Only the trailing occurrence of the last part's text is swapped.
             // With code "07", "KD-X-01" becomes "KD-X-07".
-            var codeTempName = codeName.Replace(nameCodeInfo[nameCodeInfo.Count() - 1], tempModelCode);
+            var codeTempName = codeName.Substring(0, codeName.LastIndexOf(nameCodeInfo[nameCodeInfo.Count() - 1])) + tempModelCode;
             if (nameCodeInfo.Count() > 3)
             {
                 var dicInfo = new Dictionary<string, int>() { { "CB", 1 }, { "TT", 1 }, { "ZY", 1 }, { "GF", 1 }, { "DB", 1 } };
