@@ -120,7 +120,7 @@ namespace DRARELOR.KDGJPrint
 					XtraMessageBox.Show("生成底单成功，请在底单里面查看。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this.btnExportImage.Enabled = true;
 				}
-			});
+			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 
 		private void InitCommon()
