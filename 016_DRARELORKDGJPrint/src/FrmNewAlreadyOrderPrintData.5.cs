@@ -229,6 +229,7 @@ namespace DRARELOR.KDGJPrint {
                     {
                         string key = Convert.ToString(callback_errorlist[i]);
                         DataRow[] dataRows = table.Select(" 1=1 and pkx_keyid='" + key.Replace("'", "''") + "'");
+                        if (dataRows.Length == 0) continue;
                         DataRow row = dataRows[0];
                         row["OkNoOkDescribe"] = "4";
                         row["bill_status"] = "未发货";
@@ -323,6 +324,7 @@ namespace DRARELOR.KDGJPrint {
                     {
                         string key = Convert.ToString(callback_errorlist[i]);
                         DataRow[] dataRows = table.Select(" 1=1 and pkx_keyid='" + key.Replace("'", "''") + "'");
+                        if (dataRows.Length == 0) continue;
                         DataRow row = dataRows[0];
                         row["OkNoOkDescribe"] = "4";
                         row["bill_status"] = "未发货";
