@@ -26,10 +26,10 @@ namespace DRARELOR.KDGJPrint
         {
             if (RadioSelectDicIDCOD[this._GetPrintDataType] == "PrintDate")
             {
-                // One entity is built once and reused for every row. Fields that are set only
-                // under a condition keep the value from an earlier row unless the current row sets
-                // them again. This applies to the print_* flags, PUSH_PLACE, sorting_code,
-                // ewm_route_code, consolidation_code, shop_signs_no, circle_no and dc_site_code.
+                // A fresh entity is built for every row, so fields that are set only under a
+                // condition never carry a value over from an earlier row. This applies to the
+                // print_* flags, PUSH_PLACE, sorting_code, ewm_route_code, consolidation_code,
+                // shop_signs_no, circle_no and dc_site_code.
                 DrarelorNewOrderPrintBillEntity entity = new DrarelorNewOrderPrintBillEntity();
                 DrarelorNewGoodsInfoEntity goodInfoEntity = new DrarelorNewGoodsInfoEntity();
 
@@ -56,8 +56,9 @@ namespace DRARELOR.KDGJPrint
 
                     foreach (DataRow dr in orderPrintDataTable.Rows)
                     {
-                        // A fresh sequential GUID is made per row, so each posted record carries
-                        // its own ID even though the entity object is shared.
+                        // A fresh entity and sequential GUID are made per row, so each posted
+                        // record carries its own ID.
+                        entity = new DrarelorNewOrderPrintBillEntity();
                         entity.ID = DotNet.Utilities.SequentialGuid.NewGuid().ToString();
                         // DateTime.Now.ToString() formats with the current culture, so the stored
                         // text depends on the machine's regional settings.
@@ -191,7 +192,7 @@ namespace DRARELOR.KDGJPrint
                         JObject childrenObj = (JObject)incinfoObj["children"];
 
                         // For each key below, a missing key or one whose text is empty counts as
-                        // absent, and the entity field keeps its prior value.
+                        // absent, and the entity field stays unset.
                         if (childrenObj["terminalcode"] != null && childrenObj["terminalcode"].ToString()!="")
                         {
                             entity.TERMINAL_CODE = childrenObj["terminalcode"].ToString();
@@ -326,8 +327,8 @@ namespace DRARELOR.KDGJPrint
             if (RadioSelectDicIDCOD[this._GetPrintDataType] == "PrintDate")
             {
 
-                // The entity is shared across rows here too, so conditionally set fields carry
-                // over between rows.
+                // A fresh entity is built for every row here too, so conditionally set fields do
+                // not carry over between rows.
                 DrarelorNewOrderPrintBillEntity entity = new DrarelorNewOrderPrintBillEntity();
                 DrarelorNewGoodsInfoEntity goodInfoEntity = new DrarelorNewGoodsInfoEntity();
 
@@ -350,7 +351,8 @@ namespace DRARELOR.KDGJPrint
 
                     foreach (DataRow dr in orderPrintDataTable.Rows)
                     {
-                        // A new sequential GUID per row keeps the posted IDs distinct.
+                        // A new entity and sequential GUID per row keep the posted records distinct.
+                        entity = new DrarelorNewOrderPrintBillEntity();
                         entity.ID = DotNet.Utilities.SequentialGuid.NewGuid().ToString();
                         entity.CREATE_DATE = DateTime.Now.ToString();
                         entity.CREATE_USERNAME = BaseSystemInfo.UserName;
