@@ -166,7 +166,7 @@ namespace DRARELOR.KDGJPrint
                 // PtGSQJuuf("0") runs only after the error dialog closes.
                 PtGSQJuuf("0");
             }
-            else if (!DataUtil.IsNullorEmptyorWhiteSpace(drarelorOrder2.wlbbillcode) || !DataUtil.IsNullorEmptyorWhiteSpace(drarelorOrder2.BigPen))
+            else if (!DataUtil.IsNullorEmptyorWhiteSpace(selectList.wlbbillcode) || !DataUtil.IsNullorEmptyorWhiteSpace(selectList.BigPen))
             {
                 XtraMessageBox.Show("修改订单信息成功！亲~请重更新运单号和大头笔", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
