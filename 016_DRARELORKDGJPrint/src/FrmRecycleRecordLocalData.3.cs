@@ -159,9 +159,9 @@ namespace DRARELOR.KDGJPrint
                 // ContinueWith is attached. The query therefore always starts after the load.
                 Task task = new Task(new Action(ChangeControlText1));
                 task.RunSynchronously();
-                // The continuation is queued on the default task scheduler, not on the form's
-                // message loop.
-                task.ContinueWith((t) => { SimpleButtonQuery_Click(null, null); });
+                // The continuation is queued on the form's message loop through the current
+                // synchronization context.
+                task.ContinueWith((t) => { SimpleButtonQuery_Click(null, null); }, TaskScheduler.FromCurrentSynchronizationContext());
                 alertControl.Show(this, "提醒消息", "所有删除的数据都在这里，误删除也可以恢复，老板再也不用担心数据误删了");
             }
             catch (Exception ex)
