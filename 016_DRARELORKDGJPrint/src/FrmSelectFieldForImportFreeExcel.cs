@@ -369,7 +369,7 @@ namespace DRARELOR.KDGJPrint
 
                         int rowIndex = 0;
                         // Checked once for the whole sheet, not per row.
-                        if (_dt.Columns.Contains("订单号") || _dt.Columns.Contains("单号"))
+                        if (_dt.Columns.Contains("订单号"))
                         {
                             isFreeExcel = true;
                         }
@@ -402,7 +402,7 @@ namespace DRARELOR.KDGJPrint
                                 }
                                 else
                                 {
-                                    if ((fieldCaption == "发件人姓名" || fieldCaption == "发件电话" || fieldCaption == "发件人详细地址"
+                                    if ((fieldCaption == "发件人姓名" || fieldCaption == "发件电话" || fieldCaption == "发件详细地址"
                                          || fieldCaption == "收件人姓名" || fieldCaption == "收件电话" || fieldCaption == "收件人详细地址")
                                         && string.IsNullOrEmpty(value))
                                     {
@@ -445,7 +445,7 @@ namespace DRARELOR.KDGJPrint
                                     {
                                         errorMsg += "发件电话长度最大为32位,";
                                     }
-                                    else if (fieldCaption == "发件人详细地址" && value.Length > 256)
+                                    else if (fieldCaption == "发件详细地址" && value.Length > 256)
                                     {
                                         errorMsg += "收件人详细地址度最大为256位,";
                                     }
@@ -619,7 +619,7 @@ namespace DRARELOR.KDGJPrint
                                 // gives 3 parts.
                                 var cOrderNumList = orderNumber.Split('_');
                                 //判断导入的订单号是否重复（时间的关系只能在导入时判断，不能因为导入以后修改订单号造成重复）
-                                if (cOrderNumList.Length > sqlnewsql.Count())
+                                if (cOrderNumList.Length > 1)
                                 {
                                     // Stops before the last part, which is the empty string after
                                     // the trailing '_'.
@@ -651,6 +651,7 @@ namespace DRARELOR.KDGJPrint
                                     catch (Exception)
                                     {
                                         dbHelper.RollbackTransaction();
+                                        throw;
                                     }
                                 }
                                 dbHelper.CommitTransaction();

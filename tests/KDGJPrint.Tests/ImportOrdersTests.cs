@@ -192,5 +192,36 @@ namespace KDGJPrint.Tests
             Assert.Equal("郑二|浙江省|杭州市|王三|吴中区",
                 Query("SELECT SEND_MAN || '|' || SEND_PROVINCE || '|' || SEND_CITY || '|' || RECEIVE_MAN || '|' || RECEIVE_COUNTY FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'TT7002'"));
         }
+
+        /// <summary>打印数据 导入Excel (FrmSelectFieldForImportFreeExcel): an order number already stored stops the import, also when
+        /// another row has no order number.</summary>
+        [Fact]
+        public void FreeExcelImportRefusesAStoredOrderNumber()
+        {
+            SignIn();
+            typeof(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            BaseSystemInfo.CurrentUserName = "13800138000";
+            Query("INSERT INTO DRARELOR_PRINT_BILL (ORDER_NUMBER, RECEIVE_MAN) VALUES ('DD1', '张三')");
+            var sheet = new System.Data.DataTable();
+            string[] columns = { "订单号", "收件人姓名", "收件电话", "收件人详细地址", "发件人姓名", "发件电话", "发件详细地址" };
+            foreach (string column in columns) sheet.Columns.Add(column);
+            sheet.Rows.Add("DD1", "李四", "13900000002", "文三路2号", "王五", "13900000003", "文三路3号");
+            sheet.Rows.Add("", "赵六", "13900000004", "文三路4号", "王五", "13900000003", "文三路3号");
+            var form = new DRARELOR.KDGJPrint.FrmSelectFieldForImportFreeExcel(sheet, columns.ToList());
+            Func<string, object> field = name => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Answering(form, () =>
+            {
+                ((CheckBox)field("ckUseDefaultSendMan")).Checked = false;
+                foreach (string column in columns)
+                {
+                    ((ListBox)field("lbSource")).SelectedItem = column;
+                    ((ListBox)field("lbTarget")).SelectedItem = column;
+                    form.GetType().GetMethod("butAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                form.GetType().GetMethod("butImport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                return true;
+            });
+            Assert.Equal("1", Query("SELECT COUNT(1) FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'DD1'"));
+        }
     }
 }
