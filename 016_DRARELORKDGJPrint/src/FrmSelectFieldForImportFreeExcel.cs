@@ -203,8 +203,13 @@ namespace DRARELOR.KDGJPrint
         {
             if (lbTarget.Items.Count > 0 && lbSource.Items.Count > 0)
             {
-                // Existing pairs are cleared without returning their names to the source and
-                // target lists.
+                // Existing pairs are cleared and their names go back to the end of the source and
+                // target lists before everything is paired again.
+                foreach (var pair in lbOpposite.Items)
+                {
+                    lbSource.Items.Add(pair.ToString().Split('-')[0]);
+                    lbTarget.Items.Add(pair.ToString().Split('-')[1]);
+                }
                 lbOpposite.Items.Clear();
                 int sourceCount = lbSource.Items.Count;
                 int targetCount = lbTarget.Items.Count;

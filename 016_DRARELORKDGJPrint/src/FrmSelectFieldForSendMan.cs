@@ -202,8 +202,8 @@ namespace DRARELOR.KDGJPrint
                                             MessageBoxIcon.Question);
                             return;
                         }
-                        // Only one of 手机 and 电话 has to be paired here, but the per-row check
-                        // further down reads both spreadsheet columns by name.
+                        // Only one of 手机 and 电话 has to be paired here, and the per-row check
+                        // further down reads whichever of them are paired.
                         if (keyValues.All(j => j.Value != "手机") &&
                             keyValues.All(j => j.Value != "电话"))
                         {
@@ -282,12 +282,9 @@ namespace DRARELOR.KDGJPrint
                             lisField.Add(DrarelorUserEntity.FieldCreateOn);
                             lisValues.Add(DateTime.Now.ToString());
 
-                            // This reads the columns named 电话 and 手机 straight from the
-                            // spreadsheet, not through the pairings. If the spreadsheet has no
-                            // column with either name, the indexer throws and the outer catch
-                            // shows its message.
-                            if (string.IsNullOrEmpty(dr["电话"].ToString().Trim()) &&
-                                string.IsNullOrEmpty(dr["手机"].ToString().Trim()))
+                            // This reads the spreadsheet columns paired with 电话 and 手机.
+                            if (keyValues.Where(j => j.Value == "电话" || j.Value == "手机")
+                                         .All(j => string.IsNullOrEmpty(dr[j.Key].ToString().Trim())))
                             {
                                 XtraMessageBox.Show(string.Format("第{0}行电话或者手机不能同时为空,导入失败", rowCount),
                                                     AppMessage.MSG0000,
@@ -331,6 +328,7 @@ namespace DRARELOR.KDGJPrint
                                     catch (Exception)
                                     {
                                         helper.RollbackTransaction();
+                                        throw;
                                     }
                                 }
 
@@ -397,8 +395,13 @@ namespace DRARELOR.KDGJPrint
         {
             if (lbTarget.Items.Count > 0 && lbSource.Items.Count > 0)
             {
-                // The existing pairings are cleared without their names going back to the source
-                // and target lists, so those names are no longer in any list.
+                // The existing pairings are cleared and their names go back to the end of the
+                // source and target lists before everything is paired again.
+                foreach (var pair in lbOpposite.Items)
+                {
+                    lbSource.Items.Add(pair.ToString().Split('-')[0]);
+                    lbTarget.Items.Add(pair.ToString().Split('-')[1]);
+                }
                 lbOpposite.Items.Clear();
 
                 int sourceCount = lbSource.Items.Count;

@@ -371,5 +371,39 @@ namespace KDGJPrint.Tests
                 dialog.Hide();
             }
         }
+
+        /// <summary>地址簿 导入Excel: a sheet with a 手机 column and no 电话 column is imported once its columns are paired.</summary>
+        [Fact]
+        public void AddressBookSheetWithoutTelephoneColumnIsImported()
+        {
+            UseFreshDatabase();
+            typeof(ConStrHelper).GetField("BillPrintConnectionString").SetValue(null, BaseSystemInfo.BusinessDbConnection);
+            BaseSystemInfo.CurrentUserName = "13800138000";
+            var sheet = new DataTable();
+            foreach (string column in new[] { "姓名", "手机", "省份", "城市", "区县", "详细地址" }) sheet.Columns.Add(column);
+            sheet.Rows.Add("李四", "13900000002", "浙江省", "杭州市", "西湖区", "文三路2号");
+            bool done = false;
+            new Thread(() =>
+            {
+                while (!done)
+                {
+                    Thread.Sleep(700);
+                    foreach (string id in KdgjStart.Run("xdotool", "search --name ^OK$").Split('\n').Where(i => i.Trim().Length > 0))
+                        KdgjStart.Run("xdotool", "mousemove --window " + id.Trim() + " 5 5 click 1");
+                }
+            }) { IsBackground = true }.Start();
+            using (var form = new FrmSelectFieldForSendMan(sheet))
+            {
+                form.Show();
+                foreach (DataColumn column in sheet.Columns)
+                {
+                    Field<System.Windows.Forms.ListBox>(form, "lbSource").SelectedItem = column.ColumnName;
+                    Field<System.Windows.Forms.ListBox>(form, "lbTarget").SelectedItem = column.ColumnName;
+                    Invoke(form, "butOnAdd_Click");
+                }
+                try { Invoke(form, "ImprnBut_Click"); } finally { done = true; }
+            }
+            Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrForSendUserCouunt, " REALNAME = '李四' ", "13800138000")));
+        }
     }
 }
