@@ -45,6 +45,7 @@ namespace DRARELOR.KDGJPrint
                     startY < Control.MousePosition.Y ? startY : Control.MousePosition.Y,
                     selectWidth + 1,
                     selectHeight + 1);
+                graphics.Dispose();
             }
         }
 
@@ -57,16 +58,16 @@ namespace DRARELOR.KDGJPrint
 
         private void FrmSnapScreen_MouseUp(object sender, MouseEventArgs e)
         {
-            // The +1 includes the pixel under the cursor. A drag from 10 to 19 gives endX 20 and a
-            // width of 10.
-            endX = Control.MousePosition.X + 1;
-            endY = Control.MousePosition.Y + 1;
+            // The +1 on the width and height includes the pixel under the cursor. A drag from 10 to
+            // 19 gives a width of 10.
+            endX = Control.MousePosition.X;
+            endY = Control.MousePosition.Y;
             // Taking the smaller start and end values lets a drag in any direction give a positive
             // width and height.
             Image image = Snap(startX < endX ? startX : endX,
                 startY < endY ? startY : endY,
-                Math.Abs(endX - startX),
-                Math.Abs(endY - startY));
+                Math.Abs(endX - startX) + 1,
+                Math.Abs(endY - startY) + 1);
             Clipboard.SetImage(image);
             if (richEdit != null)
             {
@@ -84,8 +85,10 @@ namespace DRARELOR.KDGJPrint
         public Image Snap(int x1, int y1, int width1, int height1)
         {
             Bitmap c = new Bitmap(width1, height1);
-            Graphics d = Graphics.FromImage(c);
-            d.CopyFromScreen(x1, y1, 0, 0, new Size(selectWidth, selectHeight));
+            using (Graphics d = Graphics.FromImage(c))
+            {
+                d.CopyFromScreen(x1, y1, 0, 0, new Size(width1, height1));
+            }
             return c;
         }
 
