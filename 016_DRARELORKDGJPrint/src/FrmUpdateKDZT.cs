@@ -102,7 +102,7 @@ namespace DRARELOR.KDGJPrint
             {
                 // PadLeft makes the server type two digits: "5" → "05". orderType is sent with the
                 // same value as businessType.
-                string upUrl = DRARELOR.KDGJUtil.Helper._Config["updateOrderUrl"] + "?companyCode=" + SystemManage.CompanyCode + "&businessType=" + strbusinessType + "&kindType=" + strKindType + "&orderType=" + strbusinessType + "&serverType=" + strServerType.PadLeft(2, '0') + "&payType=" + strPayType + "&sendMan=" + this.selectRow.SendMan2 + "&address=" + this.selectRow.Prov + "/" + this.selectRow.city + "/" + this.selectRow.SendAddress + "&limitType=&remark=" + this.txtMarkDestination.Text;
+                string upUrl = DRARELOR.KDGJUtil.Helper._Config["updateOrderUrl"] + "?companyCode=" + Uri.EscapeDataString(SystemManage.CompanyCode + "") + "&businessType=" + Uri.EscapeDataString(strbusinessType) + "&kindType=" + Uri.EscapeDataString(strKindType) + "&orderType=" + Uri.EscapeDataString(strbusinessType) + "&serverType=" + Uri.EscapeDataString(strServerType.PadLeft(2, '0')) + "&payType=" + Uri.EscapeDataString(strPayType) + "&sendMan=" + Uri.EscapeDataString(this.selectRow.SendMan2 + "") + "&address=" + Uri.EscapeDataString(this.selectRow.Prov + "/" + this.selectRow.city + "/" + this.selectRow.SendAddress) + "&limitType=&remark=" + Uri.EscapeDataString(this.txtMarkDestination.Text + "");
                 string strResult = HttpRequest.HttpPost(DRARELOROrderManage.CreateInstance().GetCombinedOpenUrl(upUrl));
                 // A null or empty reply is treated as a failed connection.
                 if (strResult == null || strResult == "")
@@ -144,8 +144,7 @@ namespace DRARELOR.KDGJPrint
             sys_order.updateTime = DateTime.Now;
             sys_order.updateUserId = SystemManage.NowSystemUserId;
             // The price is only recalibrated when the server type actually changes. If strError is
-            // set or the list is empty, staffCash and orgCode stay unset and the update still goes
-            // ahead.
+            // set or the list is empty, a message is shown and the update does not go ahead.
             if (sys_order.serverType != selectRow.serverType)
             {
                 Dictionary<string, string> objhash = new Dictionary<string, string>();
@@ -179,6 +178,16 @@ namespace DRARELOR.KDGJPrint
                         sys_order.staffCash = rr[0].Amount + "";
                         sys_order.orgCode = rr[0].OrgCode;
                     }
+                    else
+                    {
+                        MessageBox.Show("校准价格失败，请稍后再试");
+                        return;
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(strError);
+                    return;
                 }
             }
             sys_order.masterOrderId = this.selectRow.billCode;
