@@ -110,9 +110,8 @@ namespace DRARELOR.KDGJPrint.Manager
             string returnValue = string.Empty;
             Identity = identity;
             ReturnId = returnId;
-            // The dataSource argument is not passed on here; the recycle record is always written
-            // with "0".
-            returnValue = AddObject(entity, "0");
+            // The dataSource argument is passed on and written with the recycle record.
+            returnValue = AddObject(entity, dataSource);
             return returnValue;
         }
 
@@ -384,9 +383,10 @@ namespace DRARELOR.KDGJPrint.Manager
                 }
                 catch (Exception e)
                 {
-                    // Any failure undoes the whole batch, yet the count of updates tried before
-                    // the error is still returned, so a non-zero result does not prove a commit.
+                    // Any failure undoes the whole batch and the count is reset to 0, so a
+                    // non-zero result means the batch was committed.
                     helper.RollbackTransaction();
+                    returnValue = 0;
                 }
             }
             // An empty list commits an empty transaction and returns 0.
