@@ -77,5 +77,25 @@ namespace KDGJPrint.Tests
             bills.Add(recycled);
             Assert.Equal("R1", bills.GetObject("1").OrderNumber);
         }
+
+        /// <summary>Job 3: a batch of print records that fails on its second bill (never sent, no send date) is rolled
+        /// back whole and reports no record saved, so the print dialog does not claim new records.</summary>
+        [Fact]
+        public void FailedPrintRecordBatchReportsNoneSaved()
+        {
+            DrarelorPrintBillManager bills = Manager();
+            typeof(DRARELOR.KDGJPrint.Utilities.Helper.ConStrHelper).GetField("BillPrintConnectionString").SetValue(null, bills.DbHelper.ConnectionString);
+            bills.AddHistory(new List<DrarelorPrintBillEntity> { Bill("7301", "P1"), Bill("7302", "P2") }, null);
+            var printed = new List<DrarelorPrintBillEntity> { bills.GetObject("1"), bills.GetObject("2") };
+            printed[0].SendDate = "2026-12-18 10:00:00";
+            var completes = new List<DrarelorPrintBillCompleteEntity>
+            {
+                new DrarelorPrintBillCompleteEntity { BillCode = "7301", OrderNumber = "P1" },
+                new DrarelorPrintBillCompleteEntity { BillCode = "7302", OrderNumber = "P2" },
+            };
+
+            Assert.Equal(0, bills.PrintBillDataComplete(printed, completes));
+            Assert.Equal("0", bills.DbHelper.ExecuteScalar("SELECT COUNT(*) FROM DRARELOR_PRINT_BILL_COMPLETE").ToString());
+        }
     }
 }

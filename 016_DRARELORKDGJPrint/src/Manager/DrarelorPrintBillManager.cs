@@ -93,8 +93,7 @@ namespace DRARELOR.KDGJPrint.Manager
         /// <summary>
         /// Writes each bill's update and its completion record in one SQLite transaction. The
         /// return value counts rows handled before commit. On any exception everything is rolled
-        /// back, but the count reached so far is still returned, so a non-zero result does not by
-        /// itself prove the data was saved.
+        /// back and 0 is returned.
         /// </summary>
         public int PrintBillDataComplete(List<DrarelorPrintBillEntity> list, List<DrarelorPrintBillCompleteEntity> completeList)
         {
@@ -125,6 +124,7 @@ namespace DRARELOR.KDGJPrint.Manager
                 catch (Exception)
                 {
                     helper.RollbackTransaction();
+                    result = 0;
                 }
             }
             return result;
@@ -159,6 +159,7 @@ namespace DRARELOR.KDGJPrint.Manager
                 catch (Exception)
                 {
                     helper.RollbackTransaction();
+                    result = 0;
                 }
             }
             return result;
@@ -264,8 +265,8 @@ namespace DRARELOR.KDGJPrint.Manager
         {
             this.Identity = identity;
             this.ReturnId = returnId;
-            // The dataSource argument is ignored, and "0" is always passed on.
-            return this.AddObject(entity, "0");
+            // The dataSource argument is passed on to be stored with the record.
+            return this.AddObject(entity, dataSource);
         }
         #endregion
 
