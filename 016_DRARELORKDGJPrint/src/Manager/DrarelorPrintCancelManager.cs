@@ -78,10 +78,12 @@ namespace DRARELOR.KDGJPrint.Manager
 			string result = string.Empty;
 			Identity = identity;
 			ReturnId = returnId;
-			this.AddObject(entity);
-			// This returns entity.Id, not the value AddObject returns, so on SQL Server or Access
-			// a database-generated id is not seen here unless it was written back into the entity.
-			result = entity.Id.ToString();
+			result = this.AddObject(entity);
+			// When AddObject returns no id, entity.Id is returned instead.
+			if (string.IsNullOrEmpty(result))
+			{
+				result = entity.Id.ToString();
+			}
 			return result;
 		}
 		#endregion
