@@ -119,13 +119,16 @@ namespace DRARELOR.KDGJPrint.UserControl
                 //abstract成员- SmoothingMode：获取或者设置Graphics的呈现质量  
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 
-                // The geometry here uses ClipRectangle, but the text uses the control's Width and
+                // The geometry here uses ClientRectangle, and the text uses the control's Width and
                 // Height.
                 if (this.val == 100)
                 {
                     // At 100 the circle is filled instead of drawing a full arc. The grey ring
                     // drawn next is stroked over the filled circle's edge.
-                    e.Graphics.FillEllipse(new System.Drawing.SolidBrush(this.mainColor), new Rectangle(new Point(e.ClipRectangle.X + this.penSize / 2, e.ClipRectangle.Y + this.penSize / 2), new Size(e.ClipRectangle.Width - 1 - this.penSize, e.ClipRectangle.Height - 1 - this.penSize)));//显示 圆形部分 
+                    using (SolidBrush fillBrush = new SolidBrush(this.mainColor))
+                    {
+                        e.Graphics.FillEllipse(fillBrush, new Rectangle(new Point(this.ClientRectangle.X + this.penSize / 2, this.ClientRectangle.Y + this.penSize / 2), new Size(this.ClientRectangle.Width - 1 - this.penSize, this.ClientRectangle.Height - 1 - this.penSize)));//显示 圆形部分 
+                    }
                 }
 
 
@@ -139,13 +142,13 @@ namespace DRARELOR.KDGJPrint.UserControl
                     // Inset by half the pen width so the thick stroke stays inside the bounds.
                     // With penSize 16 the ellipse starts 8 pixels in and is 17 pixels smaller than
                     // the area in each dimension.
-                    e.Graphics.DrawEllipse(pen0, new Rectangle(new Point(e.ClipRectangle.X + this.penSize / 2, e.ClipRectangle.Y + this.penSize / 2), new Size(e.ClipRectangle.Width - 1 - this.penSize, e.ClipRectangle.Height - 1 - this.penSize)));//显示 圆形部分 
+                    e.Graphics.DrawEllipse(pen0, new Rectangle(new Point(this.ClientRectangle.X + this.penSize / 2, this.ClientRectangle.Y + this.penSize / 2), new Size(this.ClientRectangle.Width - 1 - this.penSize, this.ClientRectangle.Height - 1 - this.penSize)));//显示 圆形部分 
                 }
 
 
                 if (this.val < 100) //显示 进度条 部分 
                 {
-                    using (Pen pen = new Pen(new SolidBrush(this.mainColor), this.penSize))
+                    using (Pen pen = new Pen(this.mainColor, this.penSize))
                     {
                         pen.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
 
@@ -153,26 +156,34 @@ namespace DRARELOR.KDGJPrint.UserControl
                         // The arc starts at 45 degrees, measured clockwise from the positive x
                         // axis. The sweep is Value * 3.6 degrees, so a Value of 25 sweeps 90
                         // degrees.
-                        e.Graphics.DrawArc(pen, new Rectangle(new Point(e.ClipRectangle.X + this.penSize / 2, e.ClipRectangle.Y + this.penSize / 2), new Size(e.ClipRectangle.Width - 1 - this.penSize, e.ClipRectangle.Height - 1 - this.penSize)), 45f, (float)(this.val * 3.6));
+                        e.Graphics.DrawArc(pen, new Rectangle(new Point(this.ClientRectangle.X + this.penSize / 2, this.ClientRectangle.Y + this.penSize / 2), new Size(this.ClientRectangle.Width - 1 - this.penSize, this.ClientRectangle.Height - 1 - this.penSize)), 45f, (float)(this.val * 3.6));
                     }
                 }
 
 
                 if (this.val == 100) //显示  “%” 符号 
                 {
-                    SizeF size = e.Graphics.MeasureString(this.val.ToString(), new Font("黑体", 15, FontStyle.Bold));
-                    // The number is white so it reads against the filled circle. Below 100 it is
-                    // drawn in dim grey on the background.
-                    e.Graphics.DrawString(this.val.ToString(), new Font("黑体", 15, FontStyle.Bold), new SolidBrush(Color.White), (PointF)new Point(this.Width / 2 - (int)size.Width / 2 - 1, this.Height / 2 - (int)size.Height / 2 + 2));
-                    // The "%" sign sits just right of the number's measured width and higher up,
-                    // like a superscript.
-                    e.Graphics.DrawString("%", new Font("华文新魏", 9, FontStyle.Bold), new SolidBrush(Color.White), (PointF)new Point(this.Width / 2 + (int)size.Width / 2 - 8, this.Height / 2 - (int)size.Height + 8));
+                    using (Font numFont = new Font("黑体", 15, FontStyle.Bold))
+                    using (Font signFont = new Font("华文新魏", 9, FontStyle.Bold))
+                    {
+                        SizeF size = e.Graphics.MeasureString(this.val.ToString(), numFont);
+                        // The number is white so it reads against the filled circle. Below 100 it is
+                        // drawn in dim grey on the background.
+                        e.Graphics.DrawString(this.val.ToString(), numFont, Brushes.White, (PointF)new Point(this.Width / 2 - (int)size.Width / 2 - 1, this.Height / 2 - (int)size.Height / 2 + 2));
+                        // The "%" sign sits just right of the number's measured width and higher up,
+                        // like a superscript.
+                        e.Graphics.DrawString("%", signFont, Brushes.White, (PointF)new Point(this.Width / 2 + (int)size.Width / 2 - 8, this.Height / 2 - (int)size.Height + 8));
+                    }
                 }
                 else
                 {
-                    SizeF size = e.Graphics.MeasureString(this.val.ToString(), new Font("黑体", 15, FontStyle.Bold));
-                    e.Graphics.DrawString(this.val.ToString(), new Font("黑体", 15, FontStyle.Bold), new SolidBrush(Color.DimGray), (PointF)new Point(this.Width / 2 - (int)size.Width / 2 - 1, this.Height / 2 - (int)size.Height / 2 + 2));
-                    e.Graphics.DrawString("%", new Font("华文新魏", 9, FontStyle.Bold), new SolidBrush(Color.DimGray), (PointF)new Point(this.Width / 2 + (int)size.Width / 2 - 8, this.Height / 2 - (int)size.Height + 8));
+                    using (Font numFont = new Font("黑体", 15, FontStyle.Bold))
+                    using (Font signFont = new Font("华文新魏", 9, FontStyle.Bold))
+                    {
+                        SizeF size = e.Graphics.MeasureString(this.val.ToString(), numFont);
+                        e.Graphics.DrawString(this.val.ToString(), numFont, Brushes.DimGray, (PointF)new Point(this.Width / 2 - (int)size.Width / 2 - 1, this.Height / 2 - (int)size.Height / 2 + 2));
+                        e.Graphics.DrawString("%", signFont, Brushes.DimGray, (PointF)new Point(this.Width / 2 + (int)size.Width / 2 - 8, this.Height / 2 - (int)size.Height + 8));
+                    }
                 }
             }
             catch
