@@ -71,21 +71,23 @@ namespace DRARELOR.KDGJPrint.UserControl
         {
             // Only a value of exactly 100 shows CompleteText; every other value, including any
             // above 100, shows DoingText.
+            using (Font font = new Font("微软雅黑", 12))
+            using (SolidBrush brush = new SolidBrush(Color.Gray))
             if (Value == 100)
             {
                 // The same font is used to measure and to draw, so the centring matches. For
                 // example, width 200 and text width 60 give x = 100 - 30 - 1 = 69.
-                SizeF sizefComplete = e.Graphics.MeasureString(completeText, new Font("微软雅黑", 12));
+                SizeF sizefComplete = e.Graphics.MeasureString(completeText, font);
 
                 // The caption's bottom sits 5 pixels above the control's bottom edge.
-                e.Graphics.DrawString(completeText, new Font("微软雅黑", 12), new SolidBrush(Color.Gray),
+                e.Graphics.DrawString(completeText, font, brush,
                     new Point((this.Width / 2) - (int)(sizefComplete.Width / 2) - 1,
                     (this.Height - (int)sizefComplete.Height) - 5));
             }
             else
             {
-                SizeF sizefDoing = e.Graphics.MeasureString(doingText, new Font("微软雅黑", 12));
-                e.Graphics.DrawString(doingText, new Font("微软雅黑", 12), new SolidBrush(Color.Gray),
+                SizeF sizefDoing = e.Graphics.MeasureString(doingText, font);
+                e.Graphics.DrawString(doingText, font, brush,
                     new Point((this.Width / 2) - (int)(sizefDoing.Width / 2) - 1,
                     (this.Height - (int)sizefDoing.Height) - 5));
             }
