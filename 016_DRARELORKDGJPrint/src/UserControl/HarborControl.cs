@@ -332,6 +332,7 @@ namespace DRARELOR.KDGJPrint.UserControl
 
             // A separate SQLite helper is used so the deletion runs inside its own transaction.
             IDbHelper dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, DRARELOR.KDGJPrint.Utilities.Helper.ConStrHelper.BillPrintConnectionString);
+            bool committed = false;
             try
             {
                 dbHelper.BeginTransaction();
@@ -343,6 +344,7 @@ namespace DRARELOR.KDGJPrint.UserControl
                 if (retcount > 0)
                 {
                     dbHelper.CommitTransaction();
+                    committed = true;
                     // The rebind runs after the commit, so the grid reloads the rows that were
                     // kept.
                     HarBorataBind();
@@ -355,11 +357,15 @@ namespace DRARELOR.KDGJPrint.UserControl
                     XtraMessageBox.Show("删除失败", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // Any exception rolls back and returns without a message; the finally block still
-                // disposes the helper.
-                dbHelper.RollbackTransaction();
+                // Any exception rolls back an uncommitted deletion and shows the error; the finally
+                // block still disposes the helper.
+                if (!committed)
+                {
+                    dbHelper.RollbackTransaction();
+                }
+                XtraMessageBox.Show(ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             finally
@@ -433,9 +439,11 @@ namespace DRARELOR.KDGJPrint.UserControl
         {
             if (gvHarBor.GetFocusedDataRow() == null)
                 return;
-            // The cell is looked up by the column caption, so this works only while a caption
-            // matches its field name.
-            Clipboard.SetText(gvHarBor.GetFocusedRowCellValue(gvHarBor.FocusedColumn.GetCaption()).ToString());
+            // The cell is looked up by the focused column itself; an empty value is not copied.
+            string cellText = Convert.ToString(gvHarBor.GetFocusedRowCellValue(gvHarBor.FocusedColumn));
+            if (string.IsNullOrEmpty(cellText))
+                return;
+            Clipboard.SetText(cellText);
         }
         #endregion
 
@@ -578,9 +586,8 @@ namespace DRARELOR.KDGJPrint.UserControl
                 DrarelorHarborManager har = new DrarelorHarborManager(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper.DbHelper);
                 decimal harbor = BaseBusinessLogic.ConvertToDecimal(gvHarBor.GetRowCellValue(i, "Id").ToString());
 
-                // In chooser mode the loop keeps going after a match. Each further ticked row
-                // repeats the reset and closes the host form again, so the last ticked row becomes
-                // the default and the value left in HarborId.
+                // In chooser mode the first ticked row becomes the default and the value left in
+                // HarborId, and the method ends after closing the host form.
                 if (HarborId == "-1")
                 {
                     this.HarborId = harbor.ToString();
@@ -593,7 +600,7 @@ namespace DRARELOR.KDGJPrint.UserControl
                     {
                         ParentForm.Close();
                     }
-                    continue;
+                    return;
                 }
 
                 Console.WriteLine(har.ExecuteNonQuery("update drarelor_harbor set ISDEFAULT=0"));
