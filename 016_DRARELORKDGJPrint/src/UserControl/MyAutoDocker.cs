@@ -221,7 +221,7 @@ namespace DRARELOR.KDGJPrint.UserControl
                     dockStatus = FormDockHideStatus.Hide;
                 }
             }
-            else if(this.needDockedForm.Left < Screen.PrimaryScreen.Bounds.Width - this.needDockedForm.Width)
+            else if(this.needDockedForm.Left < Screen.PrimaryScreen.Bounds.Width - this.needDockedForm.Width || !Screen.FromControl(this.needDockedForm).Primary)
             {
                 this.DockHideType = DockHideType.None;
                 dockStatus = FormDockHideStatus.ShowNormally;
