@@ -82,7 +82,11 @@ namespace DRARELOR.KDGJPrint.UserControl
                     baiduAddressEntity.result.addressComponent.city.Clone(),
                     baiduAddressEntity.result.addressComponent.district.Clone()
                 });
-                this.dgvReceiveArea.Text = value;
+                bool flagParts = !baiduAddressEntity.result.addressComponent.province.IsNullOrEmpty() && !baiduAddressEntity.result.addressComponent.city.IsNullOrEmpty() && !baiduAddressEntity.result.addressComponent.district.IsNullOrEmpty();
+                if (flagParts)
+                {
+                    this.dgvReceiveArea.Text = value;
+                }
                 bool flag3 = this.dgvReceiveArea.Text.IsNullOrEmpty();
                 if (flag3)
                 {

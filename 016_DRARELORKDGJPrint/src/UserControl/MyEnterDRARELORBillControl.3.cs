@@ -252,7 +252,12 @@
                   Convert.ToString(addEntity.result.addressComponent.province),
                   Convert.ToString(addEntity.result.addressComponent.city),
                   Convert.ToString(addEntity.result.addressComponent.district));
-              dgvSendArea.EditValue = areaText;
+              if (!string.IsNullOrEmpty(Convert.ToString(addEntity.result.addressComponent.province))
+                  && !string.IsNullOrEmpty(Convert.ToString(addEntity.result.addressComponent.city))
+                  && !string.IsNullOrEmpty(Convert.ToString(addEntity.result.addressComponent.district)))
+              {
+                  dgvSendArea.EditValue = areaText;
+              }
               // 地区仍为空时根据区县名称查询地区库
               if (string.IsNullOrEmpty(dgvSendArea.Text))
               {

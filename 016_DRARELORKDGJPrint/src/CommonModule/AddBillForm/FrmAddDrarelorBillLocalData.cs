@@ -272,7 +272,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             if (baiduAddressEntity != null)
             {
                 string areaName = string.Format("{0}-{1}-{2}", baiduAddressEntity.result.addressComponent.province.Trim(), baiduAddressEntity.result.addressComponent.city.Trim(), baiduAddressEntity.result.addressComponent.district.Trim());
-                dgvReceiveArea.Text = areaName;
+                if (!areaName.Split('-').Any(string.IsNullOrEmpty))
+                {
+                    dgvReceiveArea.Text = areaName;
+                }
                 if (string.IsNullOrEmpty(dgvReceiveArea.Text))
                 {
                     var areaManger = new DotNet.Business.BaseAreaManager(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper.DbHelper);

@@ -37,7 +37,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
             if (oAddress != null)
             {
-                dgvReceiveArea.SetText(oAddress.result.addressComponent.province + "-" + oAddress.result.addressComponent.city + "-" + oAddress.result.addressComponent.district);
+                if (!string.IsNullOrEmpty(oAddress.result.addressComponent.province) && !string.IsNullOrEmpty(oAddress.result.addressComponent.city) && !string.IsNullOrEmpty(oAddress.result.addressComponent.district))
+                {
+                    dgvReceiveArea.SetText(oAddress.result.addressComponent.province + "-" + oAddress.result.addressComponent.city + "-" + oAddress.result.addressComponent.district);
+                }
 
                 if (string.IsNullOrEmpty(dgvReceiveArea.Text))
                 {

@@ -72,10 +72,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 return;
             }
             var component = address.result.addressComponent;
-            this.dgvReceiveArea.Text = string.Format("{0}-{1}-{2}", component.province, component.city, component.district);
-            // The map result is joined as "province-city-district" and written unconditionally, so
-            // once this point is reached the text is non-empty (at least "--") and this check
-            // always returns; the local area-table lookup below runs only if that changes.
+            // The map result is joined as "province-city-district" only when it has all three
+            // parts; otherwise the local area-table lookup below runs.
+            if (!string.IsNullOrEmpty(component.province) && !string.IsNullOrEmpty(component.city) && !string.IsNullOrEmpty(component.district))
+            {
+                this.dgvReceiveArea.Text = string.Format("{0}-{1}-{2}", component.province, component.city, component.district);
+            }
             if (!string.IsNullOrEmpty(this.dgvReceiveArea.Text))
             {
                 return;
@@ -111,9 +113,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 return;
             }
             var component = address.result.addressComponent;
-            this.dgvSendArea.Text = string.Format("{0}-{1}-{2}", component.province, component.city, component.district);
-            // As with the receiver, this text is never empty after the join, so the area-table
-            // fallback below is not reached.
+            // As with the receiver, the joined text is written only when it has all three parts;
+            // otherwise the area-table fallback below runs.
+            if (!string.IsNullOrEmpty(component.province) && !string.IsNullOrEmpty(component.city) && !string.IsNullOrEmpty(component.district))
+            {
+                this.dgvSendArea.Text = string.Format("{0}-{1}-{2}", component.province, component.city, component.district);
+            }
             if (!string.IsNullOrEmpty(this.dgvSendArea.Text))
             {
                 return;
