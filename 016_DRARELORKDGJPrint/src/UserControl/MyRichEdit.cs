@@ -28,6 +28,7 @@ namespace DRARELOR.KDGJPrint.UserControl
             graphics = Graphics.FromImage(bitmap);
             //截屏                                 
             graphics.CopyFromScreen(x, y, 0, 0, new Size(width, height));
+            graphics.Dispose();
             //将bitmap赋给image，返回图像               
 
             image = bitmap;
