@@ -20,7 +20,10 @@ namespace DRARELOR.KDGJPrint.Utilities.Business
             if (cache["AreaDt"] != null)
             {
                 dt = cache["AreaDt"] as DataTable;
-                return dt;
+                if (!isGetId || (dt != null && dt.Columns.Contains(DotNet.Model.BaseAreaEntity.FieldId)))
+                {
+                    return dt;
+                }
             }
 
             dt = new DataTable();
