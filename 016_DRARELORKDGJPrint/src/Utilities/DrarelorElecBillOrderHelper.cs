@@ -135,10 +135,9 @@ namespace DRARELOR.KDGJPrint.Utilities
             {
                 if (isBillCodeNullRequest && !KDGJExtent.IsNullOrEmtpy(item.BigPen) && !KDGJExtent.IsNullOrEmtpy(item.BillCode))
                 {
-                    // Only when isBillCodeNullRequest is set, reaching an order that already has
-                    // both a BigPen and a BillCode ends the collection loop; the orders before it
-                    // are still requested.
-                    break;
+                    // Only when isBillCodeNullRequest is set, an order that already has both a
+                    // BigPen and a BillCode is skipped; the other orders are still requested.
+                    continue;
                 }
 
                 DrarelorOrderBatchEntity drarelorOrderBatchEntity = new DrarelorOrderBatchEntity { Id = item.OrderNumber };

@@ -330,11 +330,10 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
             {
                 if (isBillCodeNullRequest)
                 {
-                    // break ends the whole loop, not just this order. The first order that already
-                    // has both BIG_PEN and BILLCODE stops every order after it from being
-                    // requested.
+                    // An order that already has both BIG_PEN and BILLCODE is skipped; the orders
+                    // after it are still requested.
                     if (!KDGJExtent.IsNullOrEmtpy(drarelorPrintBillEntity.BIG_PEN) && !KDGJExtent.IsNullOrEmtpy(drarelorPrintBillEntity.BILLCODE))
-                        break;
+                        continue;
                 }
                 entity = new DRARELOR.KDGJPrint.Model.DrarelorOrderBatchEntity();
                 entity.Id = drarelorPrintBillEntity.ORDER_NUMBER;
