@@ -73,16 +73,17 @@ namespace DRARELOR.KDGJPrint
         {
             try
             {
-                Process p = new Process();
-                p.StartInfo.Arguments = args;
-                // If the executable is missing from the program folder, nothing starts and no
-                // error is logged.
-                if (File.Exists(Application.StartupPath + "\\" + processName + ".exe"))
+                using (Process p = new Process())
                 {
-                    p.StartInfo.FileName = Application.StartupPath + "\\" + processName + ".exe";
-                    p.Start();
+                    p.StartInfo.Arguments = args;
+                    // If the executable is missing from the program folder, nothing starts and no
+                    // error is logged.
+                    if (File.Exists(Application.StartupPath + "\\" + processName + ".exe"))
+                    {
+                        p.StartInfo.FileName = Application.StartupPath + "\\" + processName + ".exe";
+                        p.Start();
+                    }
                 }
-                p.Dispose();
             }
             catch (System.Exception ex)
             {
