@@ -70,14 +70,14 @@ namespace DRARELOR.KDGJPrint.Utilities
                     // are spaced out.
                     Thread.Sleep(100);
                     var tempList = DRARELORRequest(drarelorPrintBillEntity, drarelorElecUserInfoEntity, shopAddressInfo, _shopSelect, _sordersource, ref errorList);
-                    // A null result means the request failed. The orders gathered from earlier
-                    // batches are returned as they are. In that case the error dialog is not shown
-                    // and the callback is not invoked.
+                    // A null result means the request failed. Batching then stops, and the orders
+                    // gathered from earlier batches go on to the error dialog and the callback
+                    // below. With no earlier orders, null is returned without either.
                     if (tempList == null)
                     {
                         if (allList.Any())
                         {
-                            return allList;
+                            break;
                         }
                         return null;
                     }
@@ -93,7 +93,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                     allList.AddRange(tempList);
                 }
                 // Errors from all batches are gathered in the shared errorList and shown once,
-                // after the last batch.
+                // after batching ends.
                 if (errorList.Any())
                 {
                     var frmImportError = new FrmImportError() { errorList = errorList };
@@ -277,10 +277,9 @@ namespace DRARELOR.KDGJPrint.Utilities
                                         }
                                         else
                                         {
-                                            // The error text comes from the first key in the
-                                            // response, not from the matched one.
+                                            // The error text comes from the matched key.
                                             if (responseModel.Keys != null)
-                                                errorList.Add(new { id = model.TID, errorMsg = GetDict(responseModel.Keys[0].keys), Remark = responseModel.Keys[0].Remark });
+                                                errorList.Add(new { id = model.TID, errorMsg = GetDict(key.keys), Remark = key.Remark });
                                             else errorList.Add(new { id = model.TID, errorMsg = "请确认电子面单账号密码正确", Remark = "" });
                                         }
                                     }
@@ -305,7 +304,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                             {
                                 foreach (var item in list)
                                 {
-                                    errorList.Add(new { id = item.TID, errorMsg = string.Format("更新订单信息失败,请重新操作！{0}", returnResult.msg) });
+                                    errorList.Add(new { id = drarelorPrintBillEntities.Where(o => o.ID == item.ID).Select(o => o.TID).FirstOrDefault(), errorMsg = string.Format("更新订单信息失败,请重新操作！{0}", returnResult.msg) });
                                 }
                                 return new List<DrarelorNewOrderPrintBillEntity>();
                             }
@@ -468,10 +467,9 @@ namespace DRARELOR.KDGJPrint.Utilities
                                         }
                                         else
                                         {
-                                            // The error text uses the first response key, not the
-                                            // matched one.
+                                            // The error text comes from the matched key.
                                             if(responseModel.Keys!=null)
-                                            errorList.Add(new { id = model.TID, errorMsg = GetDict(responseModel.Keys[0].keys),Remark = responseModel.Keys[0].Remark });
+                                            errorList.Add(new { id = model.TID, errorMsg = GetDict(key.keys),Remark = key.Remark });
                                             else errorList.Add(new { id = model.TID, errorMsg = "请确认电子面单账号密码正确", Remark = "" });
                                         }
                                     }
@@ -579,13 +577,13 @@ namespace DRARELOR.KDGJPrint.Utilities
                     var drarelorPrintBillEntity = orderList.drarelorPrintBillEntities.Skip(10 * i).Take(10).ToList();
                     Thread.Sleep(100);
                     var tempList = TBRequest(drarelorPrintBillEntity, shopInfo, EXPRESS_NO, shopAddressInfo, _shopSelect, _sordersource, ref errorList);
-                    // Null from TBRequest stops batching and returns what was collected so far,
-                    // without the dialog or the callback.
+                    // Null from TBRequest stops batching; what was collected so far goes on to the
+                    // dialog and the callback below.
                     if (tempList == null)
                     {
                         if (allList.Any())
                         {
-                            return allList;
+                            break;
                         }
                         return null;
                     }
@@ -739,7 +737,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                                     {
                                         var SendAddress = new List<string> { model.SEND_PROVINCE, model.SEND_CITY, model.SEND_COUNTY };
                                         var ReceiveAddress = new List<string> { model.REC_PROVINCE, model.REC_CITY, model.REC_COUNTY };
-                                        DRARELORRemaikeResult result = PrintBiz.GetDrarelorPrintMark(string.Join(",", SendAddress), model.SEND_TOWN + model.SEND_ADDRESS, string.Join(",", ReceiveAddress), model.REC_TOWN + model.REC_ADDRESS); if (result != null)
+                                        DRARELORRemaikeResult result = PrintBiz.GetDrarelorPrintMark(string.Join(",", SendAddress), model.SEND_TOWN + model.SEND_ADDRESS, string.Join(",", ReceiveAddress), model.REC_TOWN + model.REC_ADDRESS); if (result != null && result.result != null)
                                         {
                                             tempModel.BIGPEN = result.result.mark;
                                             tempModel.SEND_SITENAME = result.result.bagAddr;
@@ -771,7 +769,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                     {
                         foreach (var item in list)
                         {
-                            errorList.Add(new { id = item.TID, errorMsg = string.Format("更新订单信息失败,请重新操作！{0}", returnResult.msg) });
+                            errorList.Add(new { id = drarelorPrintBillEntities.Where(o => o.ID == item.ID).Select(o => o.TID).FirstOrDefault(), errorMsg = string.Format("更新订单信息失败,请重新操作！{0}", returnResult.msg) });
                         }
                         return new List<DrarelorNewOrderPrintBillEntity>();
                     }
@@ -889,7 +887,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                                     {
                                         var SendAddress = new List<string>() { model.SEND_PROVINCE, model.SEND_CITY, model.SEND_COUNTY };
                                         var ReceiveAddress = new List<string>() { model.REC_PROVINCE, model.REC_CITY, model.REC_COUNTY };
-                                        DRARELORRemaikeResult result = PrintBiz.GetDrarelorPrintMark(string.Join(",", SendAddress), model.SEND_TOWN + model.SEND_ADDRESS, string.Join(",", ReceiveAddress), model.REC_TOWN + model.REC_ADDRESS); if (result != null)
+                                        DRARELORRemaikeResult result = PrintBiz.GetDrarelorPrintMark(string.Join(",", SendAddress), model.SEND_TOWN + model.SEND_ADDRESS, string.Join(",", ReceiveAddress), model.REC_TOWN + model.REC_ADDRESS); if (result != null && result.result != null)
                                         {
                                             tempModel.BIGPEN = result.result.mark;
                                             tempModel.SEND_SITENAME = result.result.bagAddr;
@@ -1021,15 +1019,16 @@ namespace DRARELOR.KDGJPrint.Utilities
             string sitename = null;
             string sitecode = null;
             // Orders without a number get "GJ" + a 16-digit timestamp + a 10-digit zero-padded
-            // random number, 28 characters in total. Each new Random is seeded from the clock, so
-            // calls in the same tick can produce the same random part.
+            // random number, 28 characters in total. One Random serves the whole loop, so orders
+            // numbered in the same tick get different random parts.
+            var random = new Random();
             foreach (var item in EntityPrintBillList)
             {
                 if (string.IsNullOrEmpty(item.OrderNumber))
                 {
                     item.OrderNumber =
                         "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") +
-                        new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
+                        random.Next(1, 1000000000).ToString().PadLeft(10, '0');
                 }
             }
 
@@ -1093,9 +1092,9 @@ namespace DRARELOR.KDGJPrint.Utilities
                             {
                                 foreach (var updateNO in strMessage)
                                 {
-                                    // The local entity's Id, as a string, is compared with the
+                                    // The local entity's order number is compared with the
                                     // bill ID to copy the mark and bill number back.
-                                    if (updateCode.Id.ToString() == updateNO.ID)
+                                    if (updateCode.OrderNumber == updateNO.ID)
                                     {
                                         updateCode.BigPen = updateNO.BIGPEN;
                                         updateCode.BillCode = updateNO.BILL_CODE;
@@ -1136,13 +1135,14 @@ namespace DRARELOR.KDGJPrint.Utilities
 
             string sitename = null;
             string sitecode = null;
+            var random = new Random();
             foreach (var item in EntityPrintBillList)
             {
                 if (string.IsNullOrEmpty(item.OrderNumber))
                 {
                     item.OrderNumber =
                         "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") +
-                        new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
+                        random.Next(1, 1000000000).ToString().PadLeft(10, '0');
                 }
             }
 
@@ -1157,13 +1157,23 @@ namespace DRARELOR.KDGJPrint.Utilities
                 {
                     resultOrderList = AddNewOrderInfoEntity(EntityPrintBillList, ExpressName, shortName, ListgoodInfo, drarelorElecUserInfoEntity);
                 }
-                // shortName is passed as the carrier code. Errors from this request are not shown
-                // here. They reach the dialog only through FrmPrintDataAction1.
+                // shortName is passed as the carrier code. Errors from this request are shown
+                // below when no bill comes back, and otherwise through FrmPrintDataAction1.
                 var strMessage = TBTwoRequest(resultOrderList, shopInfo, shortName, shopAddressInfo,ref errorList);
 
                 try
                 {
-                    // With no bills, nothing is saved and the callback is not invoked.
+                    // With no bills, nothing is saved; the errors are shown and the callback gets
+                    // the failure text.
+                    if (strMessage == null || !strMessage.Any())
+                    {
+                        if (errorList.Any())
+                        {
+                            var frmImportError = new FrmImportError() { errorList = errorList };
+                            frmImportError.ShowDialog();
+                        }
+                        FrmPrintDataAction(resultOrderList, "获取运单号失败!");
+                    }
                     if (strMessage != null && strMessage.Any())
                     {
                         foreach (var search in resultOrderList)
@@ -1186,7 +1196,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                             {
                                 foreach (var updateNO in strMessage)
                                 {
-                                    if (updateCode.Id.ToString() == updateNO.ID)
+                                    if (updateCode.OrderNumber == updateNO.ID)
                                     {
                                         updateCode.BigPen = updateNO.BIGPEN;
                                         updateCode.BillCode = updateNO.BILL_CODE;
@@ -1396,13 +1406,13 @@ namespace DRARELOR.KDGJPrint.Utilities
                     if (isUpdate)
                     {
                         search.Surplus3 = "2";
-                        // The record written is always the first entry of list.
-                        printBillManager.Update(list.FirstOrDefault());
+                        // The record written is the current order.
+                        printBillManager.Update(search);
                     }
                     else
                     {
                         search.Surplus3 = "2";
-                        printBillManager.Add(list.FirstOrDefault(), true, false);
+                        printBillManager.Add(search, true, false);
                     }
                    
                 }
@@ -1415,8 +1425,8 @@ namespace DRARELOR.KDGJPrint.Utilities
             {
                 // On failure the local record is saved as well, but Surplus3 is not set to "2".
                 // The service message is added to the errors shown.
-                exc = standardResults.message;
-                result = standardResults.status;
+                exc = standardResults != null ? standardResults.message : null;
+                result = standardResults != null ? standardResults.status : false;
 
                 if (!isUpdate)
                 {
@@ -1470,8 +1480,8 @@ namespace DRARELOR.KDGJPrint.Utilities
             }
             else
             {
-                exc = standardResults.message;
-                result = standardResults.status;
+                exc = standardResults != null ? standardResults.message : null;
+                result = standardResults != null ? standardResults.status : false;
 
                 if (!isUpdate)
                 {
@@ -1709,8 +1719,8 @@ namespace DRARELOR.KDGJPrint.Utilities
                     {
                         // On upload failure, the service message is shown with any earlier errors,
                         // and the callback gets an empty entity.
-                        exc = standardResult.message;
-                        result = standardResult.status;
+                        exc = standardResult != null ? standardResult.message : null;
+                        result = standardResult != null && standardResult.status;
 
                         if (!string.IsNullOrEmpty(exc))
                         {
