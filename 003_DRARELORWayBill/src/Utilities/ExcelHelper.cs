@@ -283,13 +283,13 @@ namespace DRARELOR.WayBill.Utilities
                             return dtTable;
                         }
                         int cellCount = HeadRow.LastCellNum;
-                        // For .xls the 14-cell header is checked, yet columnCount columns are
-                        // created, so the row data index must stay within columnCount.
+                        // For .xls the 14-cell header is checked, and at least that many columns
+                        // are created, so every row data index has a column.
                         if (cellCount != 14)
                         {
                             return dtTable;
                         }
-                        for (int j = 0; j < columnCount; j++)
+                        for (int j = 0; j < Math.Max(columnCount, cellCount); j++)
                         {
                             dtTable.Columns.Add(j.ToString());
                         }
@@ -441,8 +441,8 @@ namespace DRARELOR.WayBill.Utilities
                         for (int j = 0; j < cellCount; j++)
                         {
                             HSSFCell cell = (HSSFCell)HeadRow.GetCell(j);
-                            // Null header cells add no column, so later columns shift left
-                            // relative to their sheet index.
+                            // Null header cells get a default-named column, so later columns
+                            // keep their sheet index.
                             if (cell != null)
                             {
                                 string cellValue = cell.ToString();
@@ -458,6 +458,10 @@ namespace DRARELOR.WayBill.Utilities
                                     }
                                 }
                                 dtTable.Columns.Add(cellValue, typeof(string));
+                            }
+                            else
+                            {
+                                dtTable.Columns.Add();
                             }
                         }
 
@@ -522,6 +526,10 @@ namespace DRARELOR.WayBill.Utilities
                                     }
                                 }
                                 dtTable.Columns.Add(cellValue, typeof(string));
+                            }
+                            else
+                            {
+                                dtTable.Columns.Add();
                             }
                         }
 
@@ -793,7 +801,6 @@ namespace DRARELOR.WayBill.Utilities
             bool blnSave = false;
             if (kk.ShowDialog() == DialogResult.OK)
             {
-                FileStream fi = new FileStream(kk.FileName, FileMode.Create, FileAccess.Write);
                 HSSFWorkbook workbook = new HSSFWorkbook(); //创建表格
                 MemoryStream mstream = new MemoryStream();//转流  
                 HSSFSheet sheet = (HSSFSheet)workbook.CreateSheet();
@@ -874,9 +881,16 @@ namespace DRARELOR.WayBill.Utilities
                 byte[] data = mstream.ToArray();
                 mstream.Flush();
                 mstream.Close();
-                fi.Write(data, 0, data.Length);
-                fi.Flush();
-                fi.Close();
+                FileStream fi = new FileStream(kk.FileName, FileMode.Create, FileAccess.Write);
+                try
+                {
+                    fi.Write(data, 0, data.Length);
+                    fi.Flush();
+                }
+                finally
+                {
+                    fi.Close();
+                }
                 if (isOpen)
                 {
                     if (IsExcelInstalled())

@@ -72,6 +72,10 @@ namespace DRARELOR.KDGJPrint.Utilities
                         {
                             HeadRow = (HSSFRow)sheet.GetRow(crossRow);
                         }
+                        if (HeadRow == null)
+                        {
+                            return dtTable;
+                        }
                         // LastCellNum is one past the last cell index, so a header filled from A
                         // to AE gives 31.
                         int cellCount = HeadRow.LastCellNum;
@@ -82,7 +86,7 @@ namespace DRARELOR.KDGJPrint.Utilities
                         {
                             return dtTable;
                         }
-                        for (int j = 0; j < columnCount; j++)
+                        for (int j = 0; j < Math.Max(columnCount, cellCount); j++)
                         {
                             dtTable.Columns.Add(j.ToString());
                         }
@@ -138,6 +142,10 @@ namespace DRARELOR.KDGJPrint.Utilities
                     {
                         //标题栏数据
                         XSSFRow HeadRow = (XSSFRow)sheet.GetRow(0);
+                        if (HeadRow == null)
+                        {
+                            return dtTable;
+                        }
                         int cellCount = HeadRow.LastCellNum;
                         for (int j = 0; j < cellCount; j++)
                         {
@@ -390,13 +398,13 @@ namespace DRARELOR.KDGJPrint.Utilities
                             return dtTable;
                         }
                         int cellCount = HeadRow.LastCellNum;
-                        // For .xls the 14-cell header is checked, yet columnCount columns are
-                        // created, so the row data index must stay within columnCount.
+                        // For .xls the 14-cell header is checked, and at least that many columns
+                        // are created, so every row data index has a column.
                         if (cellCount != 14)
                         {
                             return dtTable;
                         }
-                        for (int j = 0; j < columnCount; j++)
+                        for (int j = 0; j < Math.Max(columnCount, cellCount); j++)
                         {
                             dtTable.Columns.Add(j.ToString());
                         }
@@ -548,8 +556,8 @@ namespace DRARELOR.KDGJPrint.Utilities
                         for (int j = 0; j < cellCount; j++)
                         {
                             HSSFCell cell = (HSSFCell)HeadRow.GetCell(j);
-                            // Null header cells add no column, so later columns shift left
-                            // relative to their sheet index.
+                            // Null header cells get a default-named column, so later columns
+                            // keep their sheet index.
                             if (cell != null)
                             {
                                 string cellValue = cell.ToString();
@@ -565,6 +573,10 @@ namespace DRARELOR.KDGJPrint.Utilities
                                     }
                                 }
                                 dtTable.Columns.Add(cellValue, typeof(string));
+                            }
+                            else
+                            {
+                                dtTable.Columns.Add();
                             }
                         }
 
@@ -629,6 +641,10 @@ namespace DRARELOR.KDGJPrint.Utilities
                                     }
                                 }
                                 dtTable.Columns.Add(cellValue, typeof(string));
+                            }
+                            else
+                            {
+                                dtTable.Columns.Add();
                             }
                         }
 
@@ -914,7 +930,6 @@ namespace DRARELOR.KDGJPrint.Utilities
             bool blnSave = false;
             if (kk.ShowDialog() == DialogResult.OK)
             {
-                FileStream fi = new FileStream(kk.FileName, FileMode.Create, FileAccess.Write);
                 HSSFWorkbook workbook = new HSSFWorkbook(); //创建表格
                 MemoryStream mstream = new MemoryStream();//转流  
                 HSSFSheet sheet = (HSSFSheet)workbook.CreateSheet();
@@ -995,9 +1010,16 @@ namespace DRARELOR.KDGJPrint.Utilities
                 byte[] data = mstream.ToArray();
                 mstream.Flush();
                 mstream.Close();
-                fi.Write(data, 0, data.Length);
-                fi.Flush();
-                fi.Close();
+                FileStream fi = new FileStream(kk.FileName, FileMode.Create, FileAccess.Write);
+                try
+                {
+                    fi.Write(data, 0, data.Length);
+                    fi.Flush();
+                }
+                finally
+                {
+                    fi.Close();
+                }
                 if (isOpen)
                 {
                     if (IsExcelInstalled())
