@@ -150,7 +150,7 @@ namespace DRARELOR.AutoUpdate.Client
                     _nDownloadedTotal += _current;
                     SystemInfoHelper.DownloadForm.Invoke(new Action(() =>
                                  {
-                                     SystemInfoHelper.DownloadForm.TotalProgress.Value = (int)(_nDownloadedTotal * 100 / _total);
+                                     SystemInfoHelper.DownloadForm.TotalProgress.Value = Math.Min((int)(_nDownloadedTotal * 100 / _total), SystemInfoHelper.DownloadForm.TotalProgress.Maximum);
                                  }));
                     
                     if (fs != null)

@@ -18,8 +18,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
             try
             {
                 string grfPath = Application.StartupPath + "\\template\\" + tempName + ".grf";
-                FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-                folderBrowserDialog.Description = @"选择保存模板的目录";
+                using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog { Description = @"选择保存模板的目录" })
                 if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
                 {
                     string selectFilePath = folderBrowserDialog.SelectedPath;
