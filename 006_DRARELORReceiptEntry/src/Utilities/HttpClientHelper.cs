@@ -34,9 +34,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
                     //respEncode“下级主机”接受数据编码格式；
                     //reqEncode，请求网址编码类型
                     byte[] responseData = httpWeb.UploadData(strUrl, "POST", postData);//得到返回字符流 
-                    // The response is decoded with reqEncode, and respEncode is never used. Pass
-                    // the encoding you want the reply read with as the last argument.
-                    return reqEncode.GetString(responseData);
+                    return respEncode.GetString(responseData);
                 }
                 catch (Exception e)
                 {

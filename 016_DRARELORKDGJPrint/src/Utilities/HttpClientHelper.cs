@@ -33,7 +33,7 @@ namespace DRARELOR.KDGJPrint.Utilities
 
                 resultBytes = clientHelper.UploadData(strUrl, "POST", postData);
 
-                string response = reqEncode.GetString(resultBytes);
+                string response = respEncode.GetString(resultBytes);
                 return response;
             }
             catch (Exception ex)
@@ -122,22 +122,24 @@ namespace DRARELOR.KDGJPrint.Utilities
             // Unlike the POST helpers, this has no catch: network and HTTP errors propagate to the
             // caller.
             System.Net.WebRequest webRequest = WebRequest.Create(url);
-            System.Net.WebResponse webResponse = webRequest.GetResponse();
-            System.IO.Stream postData = webResponse.GetResponseStream();
-            bool bolPostData = postData != null;
-            StreamReader reader;
-
-            if (bolPostData)
+            using (System.Net.WebResponse webResponse = webRequest.GetResponse())
             {
-                // The body is always decoded as UTF-8, whatever charset the server declares.
-                reader = new System.IO.StreamReader(postData, Encoding.GetEncoding("UTF-8"));
-                string strResult = reader.ReadToEnd();
-                reader.Close();
+                System.IO.Stream postData = webResponse.GetResponseStream();
+                bool bolPostData = postData != null;
+                StreamReader reader;
 
-                strReturn = strResult;
+                if (bolPostData)
+                {
+                    // The body is always decoded as UTF-8, whatever charset the server declares.
+                    reader = new System.IO.StreamReader(postData, Encoding.GetEncoding("UTF-8"));
+                    string strResult = reader.ReadToEnd();
+                    reader.Close();
+
+                    strReturn = strResult;
+                }
+                else
+                    strReturn = null;
             }
-            else
-                strReturn = null;
 
             return strReturn;
         }
