@@ -42,7 +42,8 @@ namespace DRARELOR.KDGJPrint.Utilities
                 // 端口号("port"):587/25
 
                 // 邮箱的服务对象
-                SmtpClient smtpClient = new SmtpClient();
+                using (SmtpClient smtpClient = new SmtpClient())
+                {
 
                 // 【第一个坑】smtp服务器
                 smtpClient.Host = host;
@@ -57,7 +58,8 @@ namespace DRARELOR.KDGJPrint.Utilities
                 smtpClient.Credentials = new NetworkCredential(fromUserEmailAccount, fromUserEmailPassword);
 
                 // 邮件对象
-                MailMessage mailMessage = new MailMessage();
+                using (MailMessage mailMessage = new MailMessage())
+                {
 
                 // 【第三个坑】发送方出现小红色警告块:设置邮件的优先级
                 mailMessage.Priority = MailPriority.High;
@@ -128,6 +130,8 @@ namespace DRARELOR.KDGJPrint.Utilities
 
                 // 成功
                 isSend = true;
+                }
+                }
             }
             catch (Exception)
             {
