@@ -173,12 +173,12 @@ namespace DRARELOR.KDGJPrint.Utilities
                                     if ((intProvinceIndex > -1))
                                     {
                                         // Municipality branch removes only the first occurrence,
-                                        // and only two characters, because the province and city
+                                        // and only the province's own length, because the province and city
                                         // names usually repeat for these regions and a full
                                         // Replace would also strip the city part. Example:
                                         // province "上海", address "上海上海市..." keeps "上海市...". The
                                         // Insert of an empty string changes nothing.
-                                        strAddress = strAddress.Remove(intProvinceIndex, 2).Insert(intProvinceIndex, "");
+                                        strAddress = strAddress.Remove(intProvinceIndex, bill.SEND_PROVINCE.Length).Insert(intProvinceIndex, "");
                                     }
                                 }
                                 else

@@ -363,7 +363,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                                 int index = cf.IndexOf(zt.SEND_PROVINCE);
                                 if (index > -1)
                                 {
-                                    cf = cf.Remove(index, 2).Insert(index, "");
+                                    cf = cf.Remove(index, zt.SEND_PROVINCE.Length).Insert(index, "");
                                 }
                             }
                             else
