@@ -212,10 +212,15 @@ namespace DRARELOR.KDGJPrint.Utilities.PrinterHelperExtend
             // exist, and flags 0 mean the handle is not overlapped, so reads and writes run
             // synchronously.
             m_hFile = CreateFile(lpFileName, GENERIC_READ | GENERIC_WRITE, 0, 0, OPEN_EXISTING, 0, 0);
+            if (m_hFile == INVALID_HANDLE_VALUE)
+            {
+                return result;
+            }
             #endregion
 
             // Watches for received characters on the port.
             SetCommMask(m_hFile, EV_RXCHAR);
+            m_blnOpened = true;
             result = true;
             return result;
 
@@ -298,7 +303,7 @@ namespace DRARELOR.KDGJPrint.Utilities.PrinterHelperExtend
                 // The current timeouts are read first so that any fields not set below keep their
                 // values.
                 GetCommTimeouts(m_hFile, ref timeouts);
-                timeouts.ReadIntervalTimeout = int.MaxValue;
+                timeouts.ReadIntervalTimeout = unchecked((int)0xFFFFFFFF);
                 timeouts.ReadTotalTimeoutConstant = 0;
                 timeouts.ReadTotalTimeoutMultiplier = 0;
                 // Total write timeout is 10 ms per byte plus 3000 ms. For example, a 200-byte
@@ -346,9 +351,10 @@ namespace DRARELOR.KDGJPrint.Utilities.PrinterHelperExtend
             ClearCommError(m_hFile, ref error, ref stat);
             if (error != 0)
             {
-                // After an error, the receive buffer is purged. The read below still uses the
-                // cbInQue value captured before the purge.
+                // After an error, the receive buffer is purged and the queue count is read
+                // again, so the read below uses the cbInQue value after the purge.
                 PurgeComm(m_hFile, PURGE_RXABORT | PURGE_RXCLEAR);
+                ClearCommError(m_hFile, ref error, ref stat);
             }
 
             if (stat.cbInQue > 0)
