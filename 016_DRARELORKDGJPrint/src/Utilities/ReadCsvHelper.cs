@@ -86,6 +86,7 @@ namespace DRARELOR.KDGJPrint.Utilities
             try
             {
                 resultTable.Clear();
+                resultTable.Columns.Clear();
 
                 //获取文件数据流FileStream
                 fs = new System.IO.FileStream(FilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
@@ -121,6 +122,11 @@ namespace DRARELOR.KDGJPrint.Utilities
                 // read here. Rows added before the failure stay in the table.
                 MessageBox.Show(string.Format("数据读取失败!失败原因：{0}", ex.Message), DotNet.Utilities.AppMessage.MSG0000,
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            finally
+            {
+                if (reader != null) reader.Close();
+                if (fs != null) fs.Close();
             }
         }
 
@@ -244,7 +250,7 @@ namespace DRARELOR.KDGJPrint.Utilities
         /// </summary>
         public void CreateTable()
         {
-            // ReadCsv clears the rows before reading, but columns already added are kept.
+            // ReadCsv clears the rows and columns before reading.
             ReadCsv(_FilePath, headIndex, dataIndex);
         }
 
