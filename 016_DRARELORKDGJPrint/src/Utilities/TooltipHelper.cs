@@ -108,8 +108,8 @@ namespace DRARELOR.KDGJPrint.Utilities
                 title = string.IsNullOrEmpty(title) ? "" : title;
 
                 ToolTipController c = new ToolTipController();
-                // The args object from CreateShowArgs is only given AutoHide here and is never
-                // passed to ShowHint, so the setting has no effect on the hint that is shown.
+                // The args object is created again before showing, given AutoHide and passed to
+                // ShowHint, so the setting applies to the hint that is shown.
                 ToolTipControllerShowEventArgs d = (ToolTipControllerShowEventArgs)c.CreateShowArgs();
 
                 //提示类型
@@ -143,7 +143,12 @@ namespace DRARELOR.KDGJPrint.Utilities
                 c.HideHint();
                 // Content and title are passed again here. Placement follows tipLocation relative
                 // to ctl, not the mouse pointer as in the ToolTip overloads.
-                c.ShowHint(content, title, ctl, tipLocation);
+                d = (ToolTipControllerShowEventArgs)c.CreateShowArgs();
+                d.AutoHide = isAutoHide;
+                d.ToolTip = content;
+                d.Title = title;
+                d.ToolTipLocation = tipLocation;
+                c.ShowHint(d, ctl);
             }
             catch (Exception ex)
             {
@@ -201,7 +206,12 @@ namespace DRARELOR.KDGJPrint.Utilities
                 c.HideHint();
                 // Unlike the titled overload, content is not defaulted, so a null or empty content
                 // reaches ShowHint as is. The title is passed as null.
-                c.ShowHint(content, null, ctl, tipLocation);
+                d = (ToolTipControllerShowEventArgs)c.CreateShowArgs();
+                d.AutoHide = isAutoHide;
+                d.ToolTip = content;
+                d.Title = null;
+                d.ToolTipLocation = tipLocation;
+                c.ShowHint(d, ctl);
             }
             catch (Exception ex)
             {

@@ -177,6 +177,12 @@ namespace DevExpress.Utils
             else ShowHint(e.ToolTip ?? e.SuperTip?.ToString(), e.Title, Cursor.Position);
         }
 
+        public void ShowHint(ToolTipControllerShowEventArgs e, Control control)
+        {
+            BeforeShow?.Invoke(this, e);
+            ShowHint(e.ToolTip ?? e.SuperTip?.ToString(), e.Title, control, e.ToolTipLocation);
+        }
+
         public void ShowHint(ToolTipControllerShowEventArgs e, Point location)
         {
             BeforeShow?.Invoke(this, e);
