@@ -351,8 +351,8 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
             DrarelorShopInfo _shopSelect, string _sordersource, List<object> errorList, ref List<object> errorList2, out bool falg, string type_ = "3", string operateType_ = "2",
             string operateTypeName_ = "打印")
         {
-            // Defaults apply before the try block, so an exception still returns true with
-            // whatever res held at that point.
+            // Defaults apply before the try block. An exception sets the flag to false, reports
+            // each order through errorList2 and returns an empty list.
             falg = true;
             errorList = new List<object>();
             var res = new List<DrarelorNewOrderPrintBillEntity>();
@@ -385,10 +385,14 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                             Key = item1.TID,
                             Value = string.Format("更新订单信息失败,请重新操作！{0}", result.msg)
                         });
+                        errorList2.Add(new
+                        {
+                            Key = item1.TID,
+                            Value = string.Format("更新订单信息失败,请重新操作！{0}", result.msg)
+                        });
                     }
                     // On a failed status the batch yields an empty list, and its per-order
-                    // messages go to the local errorList only. errorList2 gets nothing for this
-                    // batch.
+                    // messages go to both errorList and errorList2.
                     return new List<DrarelorNewOrderPrintBillEntity>();
                 }
                 // Starts from every order in the batch. Entries are then removed as the response
@@ -396,7 +400,7 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                 res.AddRange(selectList);
 
                 var _bill = result.data;
-                foreach (DrarelorQueryUpdateInfo item in _bill)
+                foreach (DrarelorQueryUpdateInfo item in _bill ?? Enumerable.Empty<DrarelorQueryUpdateInfo>())
                 {
                     errorList2.Add(new
                     {
@@ -414,7 +418,19 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                     res.RemoveAll(r => r.ID == item.orderId);
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                falg = false;
+                foreach (DrarelorNewOrderPrintBillEntity item1 in selectList)
+                {
+                    errorList2.Add(new
+                    {
+                        Key = item1.TID,
+                        Value = string.Format("更新订单信息失败,请重新操作！{0}", ex.Message)
+                    });
+                }
+                res = new List<DrarelorNewOrderPrintBillEntity>();
+            }
             return res;
         }
 
