@@ -489,6 +489,13 @@ namespace DRARELOR.KDGJPrint.Utilities.YCH
                 {
 
                 }
+                finally
+                {
+                    if (Proc != null)
+                    {
+                        Proc.Dispose();
+                    }
+                }
             }
             catch (SystemException e)
             {
