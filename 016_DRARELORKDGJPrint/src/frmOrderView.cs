@@ -40,9 +40,8 @@ namespace DRARELOR.KDGJPrint
         //订单查询的时候调用，若订单不存在，查询上传表
         public frmOrderView(Row row)
         {
-            // Load runs after this constructor. It sets the business type, pay type, transport,
-            // function, invoice, order state and kind combos back to index 0, then returns because
-            // m_frm is null.
+            // Load runs after this constructor and returns because m_frm is null, so the combos
+            // keep the values set here.
             orderStatus = true;
             InitializeComponent();
             gridView1.GridControl.Enabled = false;
@@ -56,7 +55,7 @@ namespace DRARELOR.KDGJPrint
             cmbPayType.Text = row.htmlpayType;
             txtAddress.Text = row.city + row.SendAddress;
             cmbBusinessType.Text = row.htmlBusinessType;
-            txtReceiverAddress.Text = row.CompanyName + row.city + row.recAddress;
+            txtReceiverAddress.Text = row.CompanyName + row.recCity + row.recAddress;
             txtReceiverName.Text = row.recName;
             txtReceiverTel.Text = row.recPhone;
             txtReceiverProvince.Text = row.RecProv;
@@ -129,16 +128,19 @@ namespace DRARELOR.KDGJPrint
                 this.btnEdit.Visible = false;
                 this.btnPrint.Visible = false;
             }
-            cmbBusinessType.SelectedIndex = 0;
-            cmbPayType.SelectedIndex = 0;
-            cmbTransportType.SelectedIndex = 0;
-            cmbFunctionType.SelectedIndex = 0;
-            cmbInvoiceTitle.SelectedIndex = 0;
-            cmbInvoiceType.SelectedIndex = 0;
-            cmbOrderState.SelectedIndex = 0;
-            cmbKind.SelectedIndex = 0;
+            if (m_frm != null)
+            {
+                cmbBusinessType.SelectedIndex = 0;
+                cmbPayType.SelectedIndex = 0;
+                cmbTransportType.SelectedIndex = 0;
+                cmbFunctionType.SelectedIndex = 0;
+                cmbInvoiceTitle.SelectedIndex = 0;
+                cmbInvoiceType.SelectedIndex = 0;
+                cmbOrderState.SelectedIndex = 0;
+                cmbKind.SelectedIndex = 0;
+            }
             txtTemperatureZone.Text = "常温";
-            // Without a preview form only the defaults above apply.
+            // Without a preview form the combos keep the values set by the constructor.
             if (m_frm == null) return;
             ///电商平台来源,无法修改
             if (m_frm.orderSource == "EShop" || m_frm.orderSource == "HttpOriginalSite_1" ||
@@ -256,9 +258,9 @@ namespace DRARELOR.KDGJPrint
                     this.cmbPayType.SelectedIndex = CommonHelp.SetSelectIndex(m_frm._row.payType, this.cmbPayType);
                     this.cmbTransportType.SelectedIndex = CommonHelp.SetSelectIndex(m_frm._row.fangShi, this.cmbTransportType);
                     this.txtCodValue.Text = m_frm._row.codValue;
-                    // GetProtectValue parses the text already in txtDecValue, not the row's value.
-                    // So decValue is copied only when decType is "1" and that box already holds a
-                    // positive number.
+                    // GetProtectValue parses the text in txtDecValue, so the row's decValue is put
+                    // there first. It stays only when decType is "1" and it is a positive number.
+                    this.txtDecValue.Text = m_frm._row.decValue;
                     if (this.GetProtectValue(m_frm._row.decType.ToString()) > 0)
                     {
                         this.txtDecValue.Text = m_frm._row.decValue;
@@ -350,6 +352,7 @@ namespace DRARELOR.KDGJPrint
                 this.cmbPayType.Text = m_frm._row.htmlpayType;
                 this.cmbTransportType.Text = m_frm._row.htmlfangShi;
                 this.txtCodValue.Text = m_frm._row.codValue;
+                this.txtDecValue.Text = m_frm._row.decValue;
                 if (GetProtectValue(m_frm._row.decType) > 0)
                 {
                     this.txtDecValue.Text = m_frm._row.decValue;
@@ -436,6 +439,7 @@ namespace DRARELOR.KDGJPrint
         {
             // The sender is saved before the dialog opens. m_frm must be set here, because its
             // m_frm is passed to the dialog. The view closes only when the dialog returns OK.
+            if (m_frm == null) return;
             Serialization.SaveXMLMsg<Sender>(Print.senderList[0]);
             frmSenderOrderInfo frmso = new frmSenderOrderInfo(m_frm.m_frm, m_frm);
             if (frmso.ShowDialog() == DialogResult.OK)
@@ -451,6 +455,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (m_frm == null) return;
             frmSenderOrderInfo frmso = new frmSenderOrderInfo(m_frm.m_frm, m_frm);
             Serialization.SaveXMLMsg<Sender>(Print.senderList[0]);
             if (frmso.ShowDialog() == DialogResult.OK)
@@ -676,7 +681,7 @@ namespace DRARELOR.KDGJPrint
             {
                 // Substring(7, 13) takes the 13 characters starting at index 7, that is indexes
                 // 7–19 of the bill code.
-                if (txtBillCode.Text != null && txtBillCode.Text.Length >= 13)
+                if (txtBillCode.Text != null && txtBillCode.Text.Length >= 20)
                 {
                     WaybillManager wm = new WaybillManager();
                     this.txtKDCode.Text = wm.GetNextWaybillCode(txtBillCode.Text.Substring(7, 13), ce.Checked);
