@@ -24,7 +24,9 @@ namespace ControlRendering
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(f);
             // The QueryInterface result is an HRESULT; e receives the view-object interface
             // pointer used below.
-            object n = Marshal.QueryInterface(Marshal.GetIUnknownForObject(b), ref ComInterop.NativeInterfaces.ViewObjectIid, out e);
+            System.IntPtr u = Marshal.GetIUnknownForObject(b);
+            object n = Marshal.QueryInterface(u, ref ComInterop.NativeInterfaces.ViewObjectIid, out e);
+            Marshal.Release(u);
 
             try
             {                
@@ -37,8 +39,15 @@ namespace ControlRendering
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);                
+                g.Dispose();
+                f.Dispose();
                 // A bare throw keeps the original stack trace after the message is written.
                 throw;
+            }
+            finally
+            {
+                if (e != System.IntPtr.Zero)
+                    Marshal.Release(e);
             }
 
             g.Dispose();
