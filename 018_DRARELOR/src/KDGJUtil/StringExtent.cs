@@ -28,7 +28,7 @@ namespace DRARELOR.KDGJUtil
             array.Append(" ( ");
             for (int i = 0; i < parameters.Length; ++i)
             {
-                length += i;
+                length = startIndex + i;
                 if (i < parameters.Length - 1)
                 {
                     array.Append(("$" + parameterName) + "P" + length + ",");
@@ -54,7 +54,7 @@ namespace DRARELOR.KDGJUtil
             var length = startIndex;
             for (int i = 0; i < parameters.Length; ++i)
             {
-                length += i;
+                length = startIndex + i;
                 list.Add(new KeyValuePair<string, object>(("$" + parameterName) + "P" + length, parameters[i]));
             }
 
