@@ -15,7 +15,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         {
             // The text fields TransferNo, Provname, CenterName, TransferName, Remark and
             // ProvinceId are required, and so is the nullable CreateUserId. TransferId and
-            // CenterId are value types, so they always carry a value, 0 when unset. The time
+            // CenterId must be at least 1, so an unset 0 fails. The time
             // fields are plain strings with no format rule enforced here. This class has the same
             // fields as the update request, so any change to one usually needs the same change to
             // the other.
@@ -66,6 +66,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// 转运中心主键
         /// </summary> 
         [Required(ErrorMessage = "转运中心主键TransferId不能为空")]
+        [Range(1, int.MaxValue, ErrorMessage = "转运中心主键TransferId不能为空")]
         public int TransferId { get; set; }
 
         /// <summary>
@@ -108,6 +109,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// 中心主键
         /// </summary>
         [Required(ErrorMessage = "中心主键CenterId不能为空")]
+        [Range(1, long.MaxValue, ErrorMessage = "中心主键CenterId不能为空")]
         public long CenterId { get; set; }
 
         /// <summary>
