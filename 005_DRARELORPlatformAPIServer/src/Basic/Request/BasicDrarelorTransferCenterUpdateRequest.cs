@@ -15,7 +15,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         {
             // The fields and required rules match the add request exactly. TransferNo, Provname,
             // CenterName, TransferName, Remark, ProvinceId and CreateUserId must be present, while
-            // TransferId and CenterId default to 0 when unset. This request carries no separate
+            // TransferId and CenterId must be at least 1. This request carries no separate
             // record key, so the record is matched by the values sent.
             return "basic.ztotransfercenter.update";
         }
@@ -64,6 +64,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// 转运中心主键
         /// </summary> 
         [Required(ErrorMessage = "转运中心主键TransferId不能为空")]
+        [Range(1, int.MaxValue, ErrorMessage = "转运中心主键TransferId不能为空")]
         public int TransferId { get; set; }
 
         /// <summary>
@@ -106,6 +107,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// 中心主键
         /// </summary>
         [Required(ErrorMessage = "中心主键CenterId不能为空")]
+        [Range(typeof(long), "1", "9223372036854775807", ErrorMessage = "中心主键CenterId不能为空")]
         public long CenterId { get; set; }
 
         /// <summary>

@@ -39,6 +39,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// </summary>
         public string CreateDate { get; set; }
         [Required(ErrorMessage = "转运中心主键TransferId不能为空")]
+        [Range(1, int.MaxValue, ErrorMessage = "转运中心主键TransferId不能为空")]
         public int TransferId { get; set; }
         public string StartTime { get; set; }
         public string EndTime { get; set; }
@@ -49,6 +50,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         [Required(ErrorMessage = "省主键ProvinceId不能为空")]
         public string ProvinceId { get; set; }
         [Required(ErrorMessage = "中心主键CenterId不能为空")]
+        [Range(typeof(long), "1", "9223372036854775807", ErrorMessage = "中心主键CenterId不能为空")]
         public long CenterId { get; set; }
         public bool Enabled { get; set; }
         public string OneDispDate { get; set; }
