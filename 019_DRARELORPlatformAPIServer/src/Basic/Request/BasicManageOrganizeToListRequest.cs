@@ -138,7 +138,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// 每页数据量
         /// </summary>
         [Required(AllowEmptyStrings = false, ErrorMessage = "{0}不能为空")]
-        [Range(1, 501, ErrorMessage = "{0}范围为1-500")]
+        [Range(1, 500, ErrorMessage = "{0}范围为1-500")]
         public int PageSize
         {
             // PageSize is checked by Range; 0, the default, fails, so a caller must set it.
