@@ -15,7 +15,6 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// <summary>
         /// Serialization that reads properties by reflection can still see it; it stays null.
         /// </summary>
-        [Required(ErrorMessage = "{0}不能为空")]
         [Obsolete("移除的查询条件参数", error: true)]
         public ParameterEnum? ParameterEnum { get; set; }
     }
