@@ -21,11 +21,11 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
 
 		#region 参数
             /// <summary>
-            /// Range(1, 501) is inclusive, so 501 passes although the message says 1-500. Required
+            /// Range(1, 500) is inclusive, matching the message 1-500. Required
             /// adds nothing on a non-nullable int.
             /// </summary>
             [Required(ErrorMessage="{0}不能为空")]
-			[Range(1,501, ErrorMessage = "{0}范围为1-500")]
+			[Range(1,500, ErrorMessage = "{0}范围为1-500")]
 			public Int32 PageSize { set; get; }
 
 			/// <summary>
