@@ -33,10 +33,10 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         public CompanyFilterEnum CompanyFilter { set; get; }
         
         /// <summary>
-        /// Range(1, 501) is inclusive, so 501 passes despite the 1-500 message.
+        /// Range(1, 500) is inclusive, matching the 1-500 message.
         /// </summary>
         [Required(ErrorMessage = "{0}不能为空")]
-        [Range(1, 501, ErrorMessage = "{0}范围为1-500")]
+        [Range(1, 500, ErrorMessage = "{0}范围为1-500")]
 		public Int32 PageSize { set; get; }
         
 		/// <summary>
