@@ -83,9 +83,9 @@ namespace DRARELOR.Platform.API.Gateway.Gw
         /// <returns></returns>
         private string ConvertTimestamp()
         {
-            // Milliseconds since 1970-01-01, taken from the local clock and rounded to a whole
+            // Milliseconds since 1970-01-01 UTC, taken from the UTC clock and rounded to a whole
             // number. A value such as 1700000000000.6 is sent as "1700000000001".
-            double val = DateTime.Now.Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds;
+            double val = DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
 
             return Math.Round(val, 0).ToString();
         }
