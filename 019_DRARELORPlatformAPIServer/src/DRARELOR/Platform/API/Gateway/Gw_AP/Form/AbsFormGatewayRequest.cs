@@ -47,7 +47,7 @@ namespace DRARELOR.Platform.API.Gateway.Gw_AP.Form
                 {
                     JsonPropertyAttribute attr = property.GetCustomAttributes(typeof(JsonPropertyAttribute), false).FirstOrDefault() as JsonPropertyAttribute;
                     // A JsonProperty name overrides the C# property name as the form key.
-                    string propertyName = attr != null ? attr.PropertyName : property.Name;
+                    string propertyName = attr != null && attr.PropertyName != null ? attr.PropertyName : property.Name;
                     var propertyValue = property.GetValue(this, null);
                     switch (propertyValue)
                     {
