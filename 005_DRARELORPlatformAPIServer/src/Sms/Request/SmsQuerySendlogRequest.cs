@@ -53,12 +53,12 @@ namespace DRARELOR.Platform.API.Server.Sms.Request
         /// <summary>
         /// 2012-09-14 00:00:00 检索数据起始时间
         /// </summary>
-        [Required(ErrorMessage = "检索数据起始时间不能为空")]
+        [RequiredDate(ErrorMessage = "检索数据起始时间不能为空")]
         public DateTime StartDate { get; set; }
         /// <summary>
         /// 2012-09-14 23:59:59  检索数据结束时间
         /// </summary>
-        [Required(ErrorMessage = "检索数据结束时间不能为空")]
+        [RequiredDate(ErrorMessage = "检索数据结束时间不能为空")]
         public DateTime EndDate { get; set; }
         /// <summary>
         /// 10  每页显示个数 (可选)
@@ -68,5 +68,13 @@ namespace DRARELOR.Platform.API.Server.Sms.Request
         /// 第几页 (可选)
         /// </summary>
         public int PageIndex { get; set; }
+
+        private sealed class RequiredDateAttribute : RequiredAttribute
+        {
+            public override bool IsValid(object value)
+            {
+                return base.IsValid(value) && !(value is DateTime && (DateTime)value == default(DateTime));
+            }
+        }
     }
 }

@@ -58,13 +58,13 @@ namespace DRARELOR.Platform.API.Server.CyvaVik.Request
         /// <summary>
         /// 开始日期
         /// </summary>
-        [Required(ErrorMessage = "检索数据起始时间不能为空")]
+        [RequiredDate(ErrorMessage = "检索数据起始时间不能为空")]
         public DateTime StartDate { get; set; }
 
         /// <summary>
         /// 结束日期
         /// </summary>
-        [Required(ErrorMessage = "检索数据结束时间不能为空")]
+        [RequiredDate(ErrorMessage = "检索数据结束时间不能为空")]
         public DateTime EndDate { get; set; }
 
         /// <summary>
@@ -83,5 +83,12 @@ namespace DRARELOR.Platform.API.Server.CyvaVik.Request
         [Required]
         public string Sign { get; set; }
 
+        private sealed class RequiredDateAttribute : RequiredAttribute
+        {
+            public override bool IsValid(object value)
+            {
+                return base.IsValid(value) && !(value is DateTime && (DateTime)value == default(DateTime));
+            }
+        }
     }
 }

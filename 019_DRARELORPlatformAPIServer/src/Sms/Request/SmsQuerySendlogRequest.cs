@@ -51,13 +51,13 @@ namespace DRARELOR.Platform.API.Server.Sms.Request
         /// <summary>
         /// 开始时间
         /// </summary>
-        [Required(ErrorMessage = "检索数据起始时间不能为空")]
+        [RequiredDate(ErrorMessage = "检索数据起始时间不能为空")]
         public DateTime StartDate { get; set; }
 
         /// <summary>
         /// 结束时间
         /// </summary>
-        [Required(ErrorMessage = "检索数据结束时间不能为空")]
+        [RequiredDate(ErrorMessage = "检索数据结束时间不能为空")]
         public DateTime EndDate { get; set; }
         /// <summary>
         /// 分页数量
@@ -68,5 +68,13 @@ namespace DRARELOR.Platform.API.Server.Sms.Request
         /// 查询页数
         /// </summary>
         public int PageIndex { get; set; }
+
+        private sealed class RequiredDateAttribute : RequiredAttribute
+        {
+            public override bool IsValid(object value)
+            {
+                return base.IsValid(value) && !(value is DateTime && (DateTime)value == default(DateTime));
+            }
+        }
     }
 }

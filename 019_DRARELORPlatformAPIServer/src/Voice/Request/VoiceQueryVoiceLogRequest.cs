@@ -22,13 +22,13 @@ namespace DRARELOR.Platform.API.Server.Voice.Request
         /// <summary>
         /// 起始时间
         /// </summary>
-        [Required(ErrorMessage = "检索数据起始时间不能为空")]
+        [RequiredDate(ErrorMessage = "检索数据起始时间不能为空")]
         public DateTime StartDate { get; set; }
 
         /// <summary>
         /// 结束时间
         /// </summary>
-        [Required(ErrorMessage = "检索数据结束时间不能为空")]
+        [RequiredDate(ErrorMessage = "检索数据结束时间不能为空")]
         public DateTime EndDate { get; set; }
         /// <summary>
         /// PageSize and PageIndex are not validated, so zero or negative values reach the gateway
@@ -47,5 +47,13 @@ namespace DRARELOR.Platform.API.Server.Voice.Request
         /// </summary>
         [Required(ErrorMessage = "业务员编号不能为空")]
         public string UserCode { get; set; }
+
+        private sealed class RequiredDateAttribute : RequiredAttribute
+        {
+            public override bool IsValid(object value)
+            {
+                return base.IsValid(value) && !(value is DateTime && (DateTime)value == default(DateTime));
+            }
+        }
     }
 }
