@@ -92,7 +92,7 @@ namespace DRARELOR.Scan.Client
         #endregion
 
         #region 构造函数
-        public BaseForm() { }
+        public BaseForm() { InitializeComponent(); }
 
         /// <param name="scan">扫描上传服务</param>
         public BaseForm(IScanService scan) : this()
@@ -535,9 +535,9 @@ namespace DRARELOR.Scan.Client
                                 {
                                     // The download bypasses any proxy, gives up after 5 seconds
                                     // and blocks the calling thread until it finishes.
-                                    var handler = new System.Net.Http.HttpClientHandler { UseProxy = false };
-                                    var client = new System.Net.Http.HttpClient(handler) { Timeout = new TimeSpan(0, 0, 0, 5, 0) };
-                                    var stream = client.GetStreamAsync(v).Result;
+                                    using (var handler = new System.Net.Http.HttpClientHandler { UseProxy = false })
+                                    using (var client = new System.Net.Http.HttpClient(handler) { Timeout = new TimeSpan(0, 0, 0, 5, 0) })
+                                    using (var stream = client.GetStreamAsync(v).Result)
                                     using (var fs = File.OpenWrite(filePath))
                                     {
                                         stream.CopyTo(fs);
@@ -559,6 +559,7 @@ namespace DRARELOR.Scan.Client
                             if (File.Exists(filePath))
                             {
                                 SoundAlert.PlayWAV(filePath);
+                                return;
                             }
                         }
                         else
