@@ -133,6 +133,8 @@ namespace DRARELOR.Scan.Client
         {
             // The failure can be raised off the UI thread, so the sound and the modal dialog are
             // marshalled to it.
+            if (this.IsDisposed || this.IsHandleCreated == false)
+                return;
             this.Invoke(new Action(() =>
             {
                 SoundAlert.PlayWrongSound();
@@ -155,9 +157,13 @@ namespace DRARELOR.Scan.Client
                     return;
                 }
 
-                var dlg = new FrmSplitMesBox($"复扫指令.\r\n当前登记 {model.Bill} \r\n原因:{message}\r\n请选择需要停靠的分拣线:");
-                var result = dlg.ShowDialog();
-                string layer = dlg.Layer;
+                DialogResult result;
+                string layer;
+                using (var dlg = new FrmSplitMesBox($"复扫指令.\r\n当前登记 {model.Bill} \r\n原因:{message}\r\n请选择需要停靠的分拣线:"))
+                {
+                    result = dlg.ShowDialog();
+                    layer = dlg.Layer;
+                }
 
                 // A non-numeric lane or one of 0 or less counts as no choice. For example "0"
                 // becomes "" and "3" is kept, so a resend needs OK plus a positive lane.
@@ -534,8 +540,10 @@ namespace DRARELOR.Scan.Client
         /// <summary>显示历史扫描界面</summary>
         public void ShowScanFromDilaog()
         {
-            var win = new FrmHistoryForm(4);
-            win.ShowDialog();
+            using (var win = new FrmHistoryForm(4))
+            {
+                win.ShowDialog();
+            }
         }
 
         private static readonly Dictionary<string, bool> _features = new Dictionary<string, bool>();
