@@ -138,7 +138,7 @@ namespace DRARELOR.Scan.Client.Common
         /// </summary>
         public static bool PlayFileName(string wavFile)
         {
-            if(wavFile.IsNotNull())
+            if(wavFile.IsNotNull() && wavFile.Length > 0)
             {
                 if(wavFile[0] =='[' && wavFile[wavFile.Length - 1] == ']')
                 {
