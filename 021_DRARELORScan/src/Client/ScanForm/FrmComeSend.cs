@@ -83,6 +83,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 RefreshDGV(false);
             };
             timer.Start();
+            this.Disposed += (s, args) => timer.Dispose();
         }
         private void OnTruckCompleted(string args)
         {
@@ -125,16 +126,6 @@ namespace DRARELOR.Scan.Client.ScanForm
         /// <returns>返回 true 继续，返回 false 中断</returns>
         public override bool Cus_Closing()
         {
-            // These are the handlers attached in the constructor. Removing them stops the combo
-            // boxes from registering message filters after closing.
-            cbGoods.MouseEnter -= cbGoods_MouseEnter;
-            cbGoods.MouseLeave -= cbGoods_MouseLeave;
-            cbGoods.LostFocus -= cbGoods_LostFocus;
-
-            cbClass.MouseEnter -= cbClass_MouseEnter;
-            cbClass.MouseLeave -= cbClass_MouseLeave;
-            cbClass.LostFocus -= cbClass_LostFocus;
-
             // Closing asks for confirmation while any record is still pending or failed. Answering
             // No keeps the form open before anything is saved or the scale released.
             var flag = 0;
@@ -144,6 +135,15 @@ namespace DRARELOR.Scan.Client.ScanForm
                 if (MessageBox.Show(msg, "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return false;
             }
+            // These are the handlers attached in the constructor. Removing them stops the combo
+            // boxes from registering message filters after closing.
+            cbGoods.MouseEnter -= cbGoods_MouseEnter;
+            cbGoods.MouseLeave -= cbGoods_MouseLeave;
+            cbGoods.LostFocus -= cbGoods_LostFocus;
+
+            cbClass.MouseEnter -= cbClass_MouseEnter;
+            cbClass.MouseLeave -= cbClass_MouseLeave;
+            cbClass.LostFocus -= cbClass_LostFocus;
             //用户可能会切换登陆人，先缓存当前页面操作信息。
             CommonScanFO fo = GetFO();
             // Saved per Feature. FrmComeSend_Load restores it only when it holds a next site code.

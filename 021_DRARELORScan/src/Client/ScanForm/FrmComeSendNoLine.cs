@@ -90,6 +90,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             System.Timers.Timer timer = new System.Timers.Timer(3000);
             timer.Elapsed += Timer_Elapsed;
             timer.Start();
+            this.Disposed += (s, args) => timer.Dispose();
         }
 
         private void Timer_Elapsed(object sender, ElapsedEventArgs e)
@@ -167,17 +168,17 @@ namespace DRARELOR.Scan.Client.ScanForm
         /// </summary>
         public override bool Cus_Closing()
         {
+            int num = DataService.Ready + DataService.Fail;
+            if (num > 0 && MessageBox.Show(string.Format("本操作台缓存中有[{0}]单，关闭窗口将可能导致单号丢失，确定要关闭窗口吗？", num), "退出警告", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                return false;
+            }
             cbGoods.MouseEnter -= cbGoods_MouseEnter;
             cbGoods.MouseLeave -= cbGoods_MouseLeave;
             cbGoods.LostFocus -= cbGoods_LostFocus;
             cbClass.MouseEnter -= cbClass_MouseEnter;
             cbClass.MouseLeave -= cbClass_MouseLeave;
             cbClass.LostFocus -= cbClass_LostFocus;
-            int num = DataService.Ready + DataService.Fail;
-            if (num > 0 && MessageBox.Show(string.Format("本操作台缓存中有[{0}]单，关闭窗口将可能导致单号丢失，确定要关闭窗口吗？", num), "退出警告", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-            {
-                return false;
-            }
             // The selections are saved before the scale is released so the next open can restore
             // them through SetFO.
             CommonScanFO model = GetFO();
@@ -1130,7 +1131,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         #region 偶合API
         /// <summary>
         /// The scale is released before the scale settings dialog opens so the dialog can use the
-        /// port. It is reopened only if automatic weighing was on and the dialog returned OK.
+        /// port. It is reopened afterwards if automatic weighing was on.
         /// </summary>
         private void btn_setbalance_Click(object sender, EventArgs e)
         {
@@ -1142,7 +1143,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 }
                 WeightStatic.Dispose();
                 DialogResult dr = new FrmElectronicWeigher(Device, Factory).ShowDialog();
-                if (cb_benable.Checked && dr == DialogResult.OK)
+                if (cb_benable.Checked)
                 {
                     cb_benable_CheckedChanged(null, null);
                 }

@@ -162,17 +162,17 @@ namespace DRARELOR.Scan.Client.ScanForm
 
     public override bool Cus_Closing()
     {
+      // Counts Ready plus Fail entries and leaves Fatal ones out. Answering No returns false,
+      // which keeps the form open.
+      int num = this.DataService.Ready + this.DataService.Fail;
+      if (num > 0 && MessageBox.Show(string.Format("您还有{0}单没有上传成功，是否确认关闭！", (object) num), "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        return false;
       this.cbGoods.MouseEnter -= new EventHandler(this.cbGoods_MouseEnter);
       this.cbGoods.MouseLeave -= new EventHandler(this.cbGoods_MouseLeave);
       this.cbGoods.LostFocus -= new EventHandler(this.cbGoods_LostFocus);
       this.cbClass.MouseEnter -= new EventHandler(this.cbClass_MouseEnter);
       this.cbClass.MouseLeave -= new EventHandler(this.cbClass_MouseLeave);
       this.cbClass.LostFocus -= new EventHandler(this.cbClass_LostFocus);
-      // Counts Ready plus Fail entries and leaves Fatal ones out. Answering No returns false,
-      // which keeps the form open.
-      int num = this.DataService.Ready + this.DataService.Fail;
-      if (num > 0 && MessageBox.Show(string.Format("您还有{0}单没有上传成功，是否确认关闭！", (object) num), "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-        return false;
       CommonScanFO commonScanFo = this.GetFO();
       ScanFormHistoryService.Set(this.Feature, commonScanFo);
       return true;

@@ -97,15 +97,6 @@ namespace DRARELOR.Scan.Client.ScanForm
 
 		public override bool Cus_Closing()
 		{
-			// These undo the subscriptions made in the constructor. The return below can still
-			// cancel the close, but the handlers stay detached after that.
-			cbGoods.MouseEnter -= new EventHandler(cbGoods_MouseEnter);
-			cbGoods.MouseLeave -= new EventHandler(cbGoods_MouseLeave);
-			cbGoods.LostFocus -= new EventHandler(cbGoods_LostFocus);
-			cbClass.MouseEnter -= new EventHandler(cbClass_MouseEnter);
-			cbClass.MouseLeave -= new EventHandler(cbClass_MouseLeave);
-			cbClass.LostFocus -= new EventHandler(cbClass_LostFocus);
-
 			// Only Ready and Fail items count as unsent here. Fatal items do not trigger the
 			// prompt.
 			int haveBillCount = DataService.Ready + DataService.Fail;
@@ -121,6 +112,14 @@ namespace DRARELOR.Scan.Client.ScanForm
 					return false;
 				}
 			}
+
+			// These undo the subscriptions made in the constructor, once the close is confirmed.
+			cbGoods.MouseEnter -= new EventHandler(cbGoods_MouseEnter);
+			cbGoods.MouseLeave -= new EventHandler(cbGoods_MouseLeave);
+			cbGoods.LostFocus -= new EventHandler(cbGoods_LostFocus);
+			cbClass.MouseEnter -= new EventHandler(cbClass_MouseEnter);
+			cbClass.MouseLeave -= new EventHandler(cbClass_MouseLeave);
+			cbClass.LostFocus -= new EventHandler(cbClass_LostFocus);
 
 			// The form state is saved only after the operator confirms closing. Load restores it
 			// through SetFO.

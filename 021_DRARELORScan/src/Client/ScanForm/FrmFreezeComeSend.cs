@@ -104,12 +104,13 @@ namespace DRARELOR.Scan.Client.ScanForm
             cbClass.LostFocus += new System.EventHandler(cbClass_LostFocus);
             Setting2 = Setting2.Current;
             panel15.Visible = true;
-            // The timer is only a local variable and is never stopped here, so its 3-second
-            // refresh keeps running after the form closes. It fires on a thread-pool thread, not
+            // The timer is only a local variable and is disposed together with the form, which
+            // stops its 3-second refresh. It fires on a thread-pool thread, not
             // the UI thread.
             System.Timers.Timer timer = new System.Timers.Timer(3000);
             timer.Elapsed += OnRefreshTimerElapsed;
             timer.Start();
+            this.Disposed += (s, args) => timer.Dispose();
         }
 
         #endregion 构造函数
@@ -187,18 +188,11 @@ namespace DRARELOR.Scan.Client.ScanForm
         
 
         /// <summary>
-        /// Returns false to cancel closing. The combo handlers are unhooked before the prompt, so
-        /// if the operator chooses No they stay detached for the rest of the session.
+        /// Returns false to cancel closing. The combo handlers are unhooked only after the
+        /// operator confirms the close.
         /// </summary>
         public override bool Cus_Closing()
         {
-            this.cbGoods.MouseEnter -= new System.EventHandler(this.cbGoods_MouseEnter);
-            this.cbGoods.MouseLeave -= new System.EventHandler(this.cbGoods_MouseLeave);
-            this.cbGoods.LostFocus -= new System.EventHandler(this.cbGoods_LostFocus);
-
-            this.cbClass.MouseEnter -= new System.EventHandler(this.cbClass_MouseEnter);
-            this.cbClass.MouseLeave -= new System.EventHandler(this.cbClass_MouseLeave);
-            this.cbClass.LostFocus -= new System.EventHandler(this.cbClass_LostFocus);
             // Ready plus Fail is the count of records not yet on the server. Closing with any of
             // them asks for confirmation first.
             var d = DataService.Ready + DataService.Fail;
@@ -207,6 +201,14 @@ namespace DRARELOR.Scan.Client.ScanForm
             {
                 return false;
             }
+
+            this.cbGoods.MouseEnter -= new System.EventHandler(this.cbGoods_MouseEnter);
+            this.cbGoods.MouseLeave -= new System.EventHandler(this.cbGoods_MouseLeave);
+            this.cbGoods.LostFocus -= new System.EventHandler(this.cbGoods_LostFocus);
+
+            this.cbClass.MouseEnter -= new System.EventHandler(this.cbClass_MouseEnter);
+            this.cbClass.MouseLeave -= new System.EventHandler(this.cbClass_MouseLeave);
+            this.cbClass.LostFocus -= new System.EventHandler(this.cbClass_LostFocus);
 
             // State is saved only when the close goes ahead, so SetFO restores it next time the
             // form loads.
@@ -1667,7 +1669,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 WeightStatic.Dispose();
 
                 var a = new FrmElectronicWeigher(Device, Factory).ShowDialog();
-                if (cb_benable.Checked && DialogResult.OK == a)
+                if (cb_benable.Checked)
                 {
                     cb_benable_CheckedChanged(null, null);
                 }

@@ -76,6 +76,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 RefreshDGV();
             };
             refreshTimer.Start();
+            this.Disposed += (s, args) => refreshTimer.Dispose();
         }
         string LastSource = "";
 
@@ -160,13 +161,6 @@ namespace DRARELOR.Scan.Client.ScanForm
         /// <returns></returns>
         public override bool Cus_Closing()
         {
-            cbGoods.MouseEnter -= cbGoods_MouseEnter;
-            cbGoods.MouseLeave -= cbGoods_MouseLeave;
-            cbGoods.LostFocus -= cbGoods_LostFocus;
-            cbClass.MouseEnter -= cbClass_MouseEnter;
-            cbClass.MouseLeave -= cbClass_MouseLeave;
-            cbClass.LostFocus -= cbClass_LostFocus;
-
             var uploading = (DataService.Ready + DataService.Fail);
             // Waiting and failed uploads both count. Answering No keeps the form open.
             if (uploading > 0
@@ -175,6 +169,13 @@ namespace DRARELOR.Scan.Client.ScanForm
             {
                 return false;
             }
+
+            cbGoods.MouseEnter -= cbGoods_MouseEnter;
+            cbGoods.MouseLeave -= cbGoods_MouseLeave;
+            cbGoods.LostFocus -= cbGoods_LostFocus;
+            cbClass.MouseEnter -= cbClass_MouseEnter;
+            cbClass.MouseLeave -= cbClass_MouseLeave;
+            cbClass.LostFocus -= cbClass_LostFocus;
 
             CommonScanFO vo = GetFO();
             ScanFormHistoryService.Set(Feature, vo);
@@ -1402,7 +1403,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             try
             {
                 // The scale is released before the settings dialog opens. It is reopened through
-                // the checkbox handler only when it was enabled and the dialog returned OK.
+                // the checkbox handler when it was enabled, however the dialog was closed.
                 if (cb_benable.Checked)
                 {
                     DRARELOR.Scan.ClientData.Utilities.WeightStatic.WeightChanged -= GetWeight;
@@ -1410,7 +1411,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 DRARELOR.Scan.ClientData.Utilities.WeightStatic.Dispose();
                 FrmElectronicWeigher frmWeigh = new FrmElectronicWeigher(Device, Factory);
                 var dialogresult = frmWeigh.ShowDialog();
-                if (cb_benable.Checked && DialogResult.OK == dialogresult)
+                if (cb_benable.Checked)
                 {
                     cb_benable_CheckedChanged(null, null);
                 }

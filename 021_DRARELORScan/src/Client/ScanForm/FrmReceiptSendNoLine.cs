@@ -1102,13 +1102,13 @@ namespace DRARELOR.Scan.Client.ScanForm
                 //关闭称重模块后再打开电子平衡块
                 if (this.cb_benable.Checked)
                 {
-                    // The weight feed is closed before the balance dialog opens and reopened only
-                    // if that dialog returns OK while the scale is enabled.
+                    // The weight feed is closed before the balance dialog opens and reopened
+                    // afterwards while the scale is enabled.
                     WeightStatic.WeightChanged -= GetWeight;
                 }
                 WeightStatic.Dispose();
                 var result = new FrmElectronicWeigher(this.Device, this.Factory).ShowDialog();
-                if (this.cb_benable.Checked && DialogResult.OK == result)
+                if (this.cb_benable.Checked)
                 {
                     this.cb_benable_CheckedChanged(null, null);
                 }

@@ -172,14 +172,6 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         public override bool Cus_Closing()
         {
-            cbGoods.MouseEnter -= cbGoods_MouseEnter;
-            cbGoods.MouseLeave -= cbGoods_MouseLeave;
-            cbGoods.LostFocus -= cbGoods_LostFocus;
-
-            cbClass.MouseEnter -= cbClass_MouseEnter;
-            cbClass.MouseLeave -= cbClass_MouseLeave;
-            cbClass.LostFocus -= cbClass_LostFocus;
-
             // Counts pending and failed scans only. Fatal ones do not trigger the exit prompt.
             var count = DataService.Ready + DataService.Fail;
             if (count > 0 &&
@@ -189,6 +181,14 @@ namespace DRARELOR.Scan.Client.ScanForm
                 // Returning false cancels the close.
                 return false;
             }
+
+            cbGoods.MouseEnter -= cbGoods_MouseEnter;
+            cbGoods.MouseLeave -= cbGoods_MouseLeave;
+            cbGoods.LostFocus -= cbGoods_LostFocus;
+
+            cbClass.MouseEnter -= cbClass_MouseEnter;
+            cbClass.MouseLeave -= cbClass_MouseLeave;
+            cbClass.LostFocus -= cbClass_LostFocus;
 
             // State is saved before the scale is released, so the courier, site, goods, shift and
             // upload interval come back on the next open.
@@ -1574,8 +1574,8 @@ namespace DRARELOR.Scan.Client.ScanForm
                 var dr = new FrmElectronicWeigher(Device, Factory).ShowDialog();
 
 
-                // Reopened only when the scale box is checked and the dialog returned OK.
-                if (cb_benable.Checked && DialogResult.OK == dr)
+                // Reopened when the scale box is checked, however the dialog was closed.
+                if (cb_benable.Checked)
                 {
                     cb_benable_CheckedChanged(null, null);
                 }

@@ -191,12 +191,6 @@ namespace DRARELOR.Scan.Client.ScanForm
     /// </summary>
     public override bool Cus_Closing()
     {
-      this.cbGoods.MouseEnter -= this.cbGoods_MouseEnter;
-      this.cbGoods.MouseLeave -= this.cbGoods_MouseLeave;
-      this.cbGoods.LostFocus -= this.cbGoods_LostFocus;
-      this.cbClass.MouseEnter -= this.cbClass_MouseEnter;
-      this.cbClass.MouseLeave -= this.cbClass_MouseLeave;
-      this.cbClass.LostFocus -= this.cbClass_LostFocus;
       var count = DataService.Ready + DataService.Fail;
       if (count > 0)
       {
@@ -206,6 +200,12 @@ namespace DRARELOR.Scan.Client.ScanForm
           return false;
         }
       }
+      this.cbGoods.MouseEnter -= this.cbGoods_MouseEnter;
+      this.cbGoods.MouseLeave -= this.cbGoods_MouseLeave;
+      this.cbGoods.LostFocus -= this.cbGoods_LostFocus;
+      this.cbClass.MouseEnter -= this.cbClass_MouseEnter;
+      this.cbClass.MouseLeave -= this.cbClass_MouseLeave;
+      this.cbClass.LostFocus -= this.cbClass_LostFocus;
       var fo = GetFO();
       ScanFormHistoryService.Set(Feature, fo);
       WeightStatic.WeightChanged -= GetWeight;
@@ -1138,7 +1138,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
     /// <summary>
     /// The scale is released before the settings dialog opens. It is reopened through the checkbox
-    /// handler only if auto weight is on and the dialog returns OK.
+    /// handler if auto weight is on, however the dialog was closed.
     /// </summary>
     private void btn_setbalance_Click(object sender, EventArgs e)
     {
@@ -1150,7 +1150,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         }
         WeightStatic.Dispose();
         var _res = new FrmElectronicWeigher(Device, Factory).ShowDialog();
-        if (cb_benable.Checked && _res == DialogResult.OK)
+        if (cb_benable.Checked)
         {
           cb_benable_CheckedChanged(null, null);
         }

@@ -121,18 +121,19 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         public override bool Cus_Closing()
         {
-            this.cbGoods.MouseEnter -= this.cbGoods_MouseEnter;
-            this.cbGoods.MouseLeave -= this.cbGoods_MouseLeave;
-            this.cbGoods.LostFocus -= this.cbGoods_LostFocus;
-            this.cbClass.MouseEnter -= this.cbClass_MouseEnter;
-            this.cbClass.MouseLeave -= this.cbClass_MouseLeave;
-            this.cbClass.LostFocus -= this.cbClass_LostFocus;
             // Bills still waiting or failed are counted, and returning false keeps the form open.
             int fatal = DataService.Ready + DataService.Fail;
             if (fatal > 0 && MessageBox.Show(string.Format("当前有{0}件单号未上传成功，如果继续退出则不能再次上传成功运单数据，确定要关闭吗？", fatal), "退出提醒", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return false;
             }
+
+            this.cbGoods.MouseEnter -= this.cbGoods_MouseEnter;
+            this.cbGoods.MouseLeave -= this.cbGoods_MouseLeave;
+            this.cbGoods.LostFocus -= this.cbGoods_LostFocus;
+            this.cbClass.MouseEnter -= this.cbClass_MouseEnter;
+            this.cbClass.MouseLeave -= this.cbClass_MouseLeave;
+            this.cbClass.LostFocus -= this.cbClass_LostFocus;
 
             // The current goods, shift, next stop, upload interval and truck line are saved so the
             // next opening restores them through SetFO.

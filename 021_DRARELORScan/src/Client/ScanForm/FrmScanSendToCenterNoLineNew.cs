@@ -171,13 +171,6 @@ namespace DRARELOR.Scan.Client.ScanForm
         }
         public override bool Cus_Closing()
         {
-            cbGoods.MouseEnter -= cbGoods_MouseEnter;
-            cbGoods.MouseLeave -= cbGoods_MouseLeave;
-            cbGoods.LostFocus -= cbGoods_LostFocus;
-            cbClass.MouseEnter -= cbClass_MouseEnter;
-            cbClass.MouseLeave -= cbClass_MouseLeave;
-            cbClass.LostFocus -= cbClass_LostFocus;
-
             // Closing asks for confirmation while waiting or failed bills remain. Answering No
             // keeps the form open, and nothing is saved or released.
             int count = DataService.Ready + DataService.Fail;
@@ -185,6 +178,13 @@ namespace DRARELOR.Scan.Client.ScanForm
             {
                 if (MessageBox.Show($"当前尚有{count}件单据未上传，确定要退出业务吗？", "退出提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return false;
             }
+
+            cbGoods.MouseEnter -= cbGoods_MouseEnter;
+            cbGoods.MouseLeave -= cbGoods_MouseLeave;
+            cbGoods.LostFocus -= cbGoods_LostFocus;
+            cbClass.MouseEnter -= cbClass_MouseEnter;
+            cbClass.MouseLeave -= cbClass_MouseLeave;
+            cbClass.LostFocus -= cbClass_LostFocus;
 
             // The current goods, shift, site and interval are saved for the next time this screen
             // opens. The scale is then released.

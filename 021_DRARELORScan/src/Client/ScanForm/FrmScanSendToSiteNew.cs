@@ -213,6 +213,14 @@ namespace DRARELOR.Scan.Client.ScanForm
         /// <returns>true可以关闭打印窗口 false线程退出</returns>
         public override bool Cus_Closing()
         {
+            // Pending and failed items are counted. Answering No keeps the form open so uploading
+            // can go on.
+            var count = DataService.Ready + DataService.Fail;
+            if (count > 0 && MessageBox.Show(string.Format("当前还有『{0}』件单号未上传，是否现在退出" +
+                Const.LINE1 + "点击【否】将继续上传", count),
+                "数据确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                return false;
+
             // 解绑事件
             cbGoods.MouseEnter -= cbGoods_MouseEnter;
             cbGoods.MouseLeave -= cbGoods_MouseLeave;
@@ -221,14 +229,6 @@ namespace DRARELOR.Scan.Client.ScanForm
             this.cbClass.MouseEnter -= this.cbClass_MouseEnter;
             this.cbClass.MouseLeave -= this.cbClass_MouseLeave;
             this.cbClass.LostFocus -= cbClass_LostFocus;
-
-            // Pending and failed items are counted. Answering No keeps the form open so uploading
-            // can go on.
-            var count = DataService.Ready + DataService.Fail;
-            if (count > 0 && MessageBox.Show(string.Format("当前还有『{0}』件单号未上传，是否现在退出" +
-                Const.LINE1 + "点击【否】将继续上传", count),
-                "数据确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-                return false;
 
             var fo = GetFO();
 
@@ -1159,9 +1159,9 @@ namespace DRARELOR.Scan.Client.ScanForm
                 var electronicWeigher = new FrmElectronicWeigher(Device, Factory);
                 DialogResult result = electronicWeigher.ShowDialog();
 
-                // The scale is reopened only if reading was switched on and the settings dialog
-                // returned OK. Otherwise it stays released.
-                if (cb_benable.Checked && DialogResult.OK == result)
+                // The scale is reopened if reading was switched on, however the settings dialog
+                // was closed. Otherwise it stays released.
+                if (cb_benable.Checked)
                 {
                     cb_benable_CheckedChanged(null, null);
                 }

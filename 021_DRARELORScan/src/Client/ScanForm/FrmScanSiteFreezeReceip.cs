@@ -1143,8 +1143,8 @@ namespace DRARELOR.Scan.Client.ScanForm
         {
             try
             {
-                // The scale is released before the settings dialog opens. It is reconnected only
-                // if linkage is on and the dialog returns OK. The handler is detached first, so
+                // The scale is released before the settings dialog opens. It is reconnected
+                // afterwards if linkage is on. The handler is detached first, so
                 // reconnecting subscribes it once.
                 if (cb_benable.Checked)
                 {
@@ -1152,7 +1152,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 }
                 DRARELOR.Scan.ClientData.Utilities.WeightStatic.Dispose();
                 var dialog = new FrmElectronicWeigher(this.Device, this.Factory).ShowDialog();
-                if (cb_benable.Checked && dialog == DialogResult.OK)
+                if (cb_benable.Checked)
                 {
                     cb_benable_CheckedChanged(null, null);
                 }
