@@ -446,7 +446,7 @@ namespace ScanClient.Tests
             File.WriteAllText(Path.Combine(folder, "plugins.json"),
                 "[{\"ID\":7,\"PlugName\":\"电子秤插件\",\"AppName\":\"DahuaWeightReaderLib.exe\",\"FileFolder\":\"DahuaWeight\",\"Category\":\"插件下载\",\"Version\":\"1.0.0\"," +
                 "\"DownLoadPath\":\"http://127.0.0.1:" + ScanClientFixture.Port + "/plugins/DahuaWeight.zip\"}]");
-            var package = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "正在下载文件:DahuaWeightReaderLib.exe.zip");
+            var package = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DahuaWeightReaderLib.exe.zip");
             File.Delete(package);
             using (new MessageBoxes(DialogResult.OK))
             using (var form = new FrmPlugin(new ScanDBService(f.Factory)) { Factory = f.Factory, Basic = new BasicDataService(f.Factory), MenuAttr = Extensions.GetAttr<MenuAttribute>(MenuEnum.SiteSettings) })

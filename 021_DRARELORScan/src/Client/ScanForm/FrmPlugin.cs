@@ -568,7 +568,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 button.Enabled = true;
                 button.Text = "正在下载插件包";
                 button.Enabled = false;
-                var message = "正在下载文件:" + appName + ".zip";
+                var message = appName + ".zip";
                 message = PathHelper.GetFullPath(message);
                 var file = new FileInfo(message);
                 if (!file.Directory.Exists)
@@ -580,12 +580,15 @@ namespace DRARELOR.Scan.Client.ScanForm
                 var dr = fm.ShowDialog();
                 if (dr == DialogResult.No)
                 {
-                    throw new Exception("下载文件\r\n原因:" + fm.LastError + "\r\n\r\n插件安装取消");
+                    var lastError = fm.LastError;
+                    fm.Dispose();
+                    throw new Exception("下载文件\r\n原因:" + lastError + "\r\n\r\n插件安装取消");
                 }
                 if (dr == DialogResult.OK)
                 {
                     fm.Close();
                 }
+                fm.Dispose();
                 #endregion
 
                 var saveFileName = PathHelper.GetFullPath(dirName);
@@ -861,7 +864,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                     btn.Enabled = false;
                 }
 
-                string downFileName = "正在下载文件:" + appName + ".zip";
+                string downFileName = appName + ".zip";
                 // 兼容不存在目录
                 downFileName = PathHelper.GetFullPath(downFileName);
                 var file = new FileInfo(downFileName);
