@@ -78,11 +78,12 @@ namespace DRARELOR.Scan.Client.ScanForm
             cbClass.LostFocus += cbClass_LostFocus;
             Setting2 = Setting2.Current;
 
-            // This timer runs on a thread-pool thread and is never stopped or disposed by this
-            // form. RefreshDGV is called every 3 seconds for the form's whole lifetime.
+            // This timer runs on a thread-pool thread and is stopped and disposed when the form
+            // is disposed. RefreshDGV is called every 3 seconds for the form's whole lifetime.
             var refreshDgvTime = new System.Timers.Timer(3000);
             refreshDgvTime.Elapsed += new System.Timers.ElapsedEventHandler((s, e) => RefreshDGV(false));
             refreshDgvTime.Start();
+            this.Disposed += (s, e) => { refreshDgvTime.Stop(); refreshDgvTime.Dispose(); };
         }
 
         private void ScanReceipt_Load(object sender, EventArgs e)
@@ -160,19 +161,18 @@ namespace DRARELOR.Scan.Client.ScanForm
         /// </summary>
         public override bool Cus_Closing()
         {
-            // These handlers are detached before the confirmation box. If the user then cancels
-            // the close, the combo boxes no longer add or remove wheel filters.
+            // Ready and Fail together are the records not yet accepted by the server. Fatal is not
+            // counted.
+            var NotUpload = DataService.Ready + DataService.Fail;
+            if (NotUpload > 0 && MessageBox.Show(string.Format("还有{0}件未上传完成，仍要退出？", NotUpload), "确认退出", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+                return false;
+            // These handlers are detached only after the close is confirmed.
             cbGoods.MouseEnter -= cbGoods_MouseEnter;
             cbGoods.MouseLeave -= cbGoods_MouseLeave;
             cbGoods.LostFocus -= cbGoods_LostFocus;
             cbClass.MouseEnter -= cbClass_MouseEnter;
             cbClass.MouseLeave -= cbClass_MouseLeave;
             cbClass.LostFocus -= cbClass_LostFocus;
-            // Ready and Fail together are the records not yet accepted by the server. Fatal is not
-            // counted.
-            var NotUpload = DataService.Ready + DataService.Fail;
-            if (NotUpload > 0 && MessageBox.Show(string.Format("还有{0}件未上传完成，仍要退出？", NotUpload), "确认退出", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
-                return false;
             var fo = GetFO();
             ScanFormHistoryService.Set(this.Feature, fo);
             WeightStatic.WeightChanged -= GetWeight;
@@ -566,9 +566,9 @@ namespace DRARELOR.Scan.Client.ScanForm
                 if (bisManName.IsNullOrWhiteSpace())
                 { nextsdr.Focus(); return; }
 
-                // The tag is read here as a 3-item tuple, but a confirmed courier is stored as a
-                // 2-item tuple further down. This cast therefore yields null for courier tags.
-                var oldCodeOjb = sdr.Tag as Tuple<string, string, bool>;
+                // The tag is read here as the same 2-item tuple that a confirmed courier is
+                // stored as further down.
+                var oldCodeOjb = sdr.Tag as Tuple<string, string>;
                 if (oldCodeOjb != null && oldCodeOjb.Item2.EqualIgnoreCase(new string[] { bisManName }))
                 {
                     nextsdr.SelectAll();
