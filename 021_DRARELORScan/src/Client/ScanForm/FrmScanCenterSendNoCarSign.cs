@@ -117,13 +117,6 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         public override bool Cus_Closing()
         {
-            this.cbGoods.MouseEnter -= cbGoods_MouseEnter;
-            this.cbGoods.MouseLeave -= cbGoods_MouseLeave;
-            this.cbGoods.LostFocus -= cbGoods_LostFocus;
-            this.cbClass.MouseEnter -= cbClass_MouseEnter;
-            this.cbClass.MouseLeave -= cbClass_MouseLeave;
-            this.cbClass.LostFocus -= cbClass_LostFocus;
-
             // Only Ready and Fail bills block closing. Fatal and uploaded bills are not counted.
             var count = DataService.Ready + DataService.Fail;
             if (count > 0)
@@ -136,6 +129,13 @@ namespace DRARELOR.Scan.Client.ScanForm
                 }
             }
             
+            this.cbGoods.MouseEnter -= cbGoods_MouseEnter;
+            this.cbGoods.MouseLeave -= cbGoods_MouseLeave;
+            this.cbGoods.LostFocus -= cbGoods_LostFocus;
+            this.cbClass.MouseEnter -= cbClass_MouseEnter;
+            this.cbClass.MouseLeave -= cbClass_MouseLeave;
+            this.cbClass.LostFocus -= cbClass_LostFocus;
+
             // The form state is saved only when closing goes ahead, so a cancelled close saves
             // nothing.
             var fo = this.GetFO();
@@ -953,7 +953,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
             // Labels are named with the index 0 to 3. Messages beyond the last existing label find
             // no control and are skipped.
-            for (int i = 0; i < signWeightVO.dialogMessages.Count; i++)
+            for (int i = 0; i < (signWeightVO.dialogMessages?.Count ?? 0); i++)
             {
                 var lbs = gboxcarSign.Controls.Find("lbSignCount" + i.ToString(), true);
                 if (lbs.IsNotNull() && lbs.Length > 0)
@@ -964,7 +964,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 }
             }
 
-            for (int i = 0; i < signWeightVO.messages.Count; i++)
+            for (int i = 0; i < (signWeightVO.messages?.Count ?? 0); i++)
             {
                 var lbs = gboxCheckCarSign.Controls.Find("lbSignCheckCount" + i.ToString(), true);
                 if (lbs.IsNotNull() && lbs.Length > 0)
@@ -1136,6 +1136,12 @@ namespace DRARELOR.Scan.Client.ScanForm
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                refreshSignInfoTimer.Stop();
+                refreshSignInfoTimer.Elapsed -= RefreshSignInfoTimer_Elapsed;
+                refreshSignInfoTimer.Dispose();
             }
             base.Dispose(disposing);
         }
