@@ -756,7 +756,10 @@ namespace DRARELOR.Scan.Client.ScanForm
 			MBOX.Show("扫描模式根据账单模式设定，请修改账单模式为符合要求的模式进行导入");
 			if (MainFormNewService.ExistSubMenu(Text))
 			{
-				new FrmImport(ScanKinds.Normal, User, Basic, ScanService, Device, DataService, RefreshDGV).ShowDialog();
+				using (var frmImport = new FrmImport(ScanKinds.Normal, User, Basic, ScanService, Device, DataService, RefreshDGV))
+				{
+					frmImport.ShowDialog();
+				}
 			}
 		}
 

@@ -781,7 +781,10 @@ namespace DRARELOR.Scan.Client.ScanForm
             // exists, and it refreshes this list through the callback.
             if (MainFormNewService.ExistSubMenu("取件扫描"))
             {
-                new FrmImport(ScanKinds.ChaiFen, User, Basic, this.ScanService, Device, this.DataService, a => RefreshDGV(a)).ShowDialog();
+                using (var frmImport = new FrmImport(ScanKinds.ChaiFen, User, Basic, this.ScanService, Device, this.DataService, a => RefreshDGV(a)))
+                {
+                    frmImport.ShowDialog();
+                }
             }
         }
 

@@ -1304,8 +1304,10 @@ namespace DRARELOR.Scan.Client.ScanForm
             System.MBOX.Show("切换后会清空数据，请切换前确保数据已上传。", "提示", false);
             if (MainFormNewService.ExistSubMenu("3.0仓批量"))
             {
-                var importForm = new FrmImport(ScanKinds.Receipt, User, Basic, this.ScanService, this.Device, this.DataService, RefreshDGV);
-                importForm.ShowDialog();
+                using (var importForm = new FrmImport(ScanKinds.Receipt, User, Basic, this.ScanService, this.Device, this.DataService, RefreshDGV))
+                {
+                    importForm.ShowDialog();
+                }
             }
         }
 

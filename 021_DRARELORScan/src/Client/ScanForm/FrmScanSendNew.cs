@@ -667,7 +667,10 @@ namespace DRARELOR.Scan.Client.ScanForm
       MBOX.Show("导出数据", "提示", false);
       if (MainFormNewService.ExistSubMenu(FeatureList.Menu_ImportData))
       {
-        new FrmImport(ScanKinds.Send, User, Basic, ScanService, Device, DataService, b => RefreshDGV(b)).ShowDialog();
+        using (var frmImport = new FrmImport(ScanKinds.Send, User, Basic, ScanService, Device, DataService, b => RefreshDGV(b)))
+        {
+          frmImport.ShowDialog();
+        }
       }
     }
 

@@ -641,7 +641,10 @@ namespace DRARELOR.Scan.Client.ScanForm
 
             if (MainFormNewService.ExistSubMenu(CommonMenuNames.ImportDeleteBills))
             {
-                new FrmImport(ScanKinds.Send, User, Basic, ScanService, Device, DataService, RefreshDGV).ShowDialog();
+                using (var frmImport = new FrmImport(ScanKinds.Send, User, Basic, ScanService, Device, DataService, RefreshDGV))
+                {
+                    frmImport.ShowDialog();
+                }
             }
         }
 

@@ -703,7 +703,10 @@ namespace DRARELOR.Scan.Client.ScanForm
 
             if (MainFormNewService.ExistSubMenu("filedimport"))
             {
-                new FrmImport(ScanKinds.发件扫描, User, Basic, ScanService, Device, DataService, RefreshDGV).ShowDialog();
+                using (var frmImport = new FrmImport(ScanKinds.发件扫描, User, Basic, ScanService, Device, DataService, RefreshDGV))
+                {
+                    frmImport.ShowDialog();
+                }
             }
         }
 

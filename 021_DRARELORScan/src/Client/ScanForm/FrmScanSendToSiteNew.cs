@@ -740,7 +740,10 @@ namespace DRARELOR.Scan.Client.ScanForm
             // shown in every case.
             if (MainFormNewService.ExistSubMenu("发件补录"))
             {
-                new FrmImport(ScanKinds.SendToSite, User, Basic, ScanService, Device, DataService, RefreshDGV).ShowDialog();
+                using (var frmImport = new FrmImport(ScanKinds.SendToSite, User, Basic, ScanService, Device, DataService, RefreshDGV))
+                {
+                    frmImport.ShowDialog();
+                }
             }
         }
 

@@ -809,9 +809,11 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            var import = new FrmImport(ScanKinds.SigningInOut, User, Basic, base.ScanService, Device, base.DataService,
-                            new Action<bool>(this.RefreshDGV));
-            import.ShowDialog();
+            using (var import = new FrmImport(ScanKinds.SigningInOut, User, Basic, base.ScanService, Device, base.DataService,
+                            new Action<bool>(this.RefreshDGV)))
+            {
+                import.ShowDialog();
+            }
         }
 
         private void FrmScanReceiptNew_Resize(object sender, EventArgs e)

@@ -751,7 +751,10 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            new FrmImport(ScanKinds.SiteReceipt, this.User, Basic, ScanService, Device, DataService, RefreshDGV).ShowDialog();
+            using (var frmImport = new FrmImport(ScanKinds.SiteReceipt, this.User, Basic, ScanService, Device, DataService, RefreshDGV))
+            {
+                frmImport.ShowDialog();
+            }
         }
 
         private void FrmScanReceiptNew_Resize(object sender, EventArgs e)
