@@ -1195,7 +1195,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                             item.SubItems[11].Text = "";
                         }
 
-                        if (isCheckedRealName && item.SubItems[2].Text.EqualIgnoreCase("×") && view.Result == ResultKinds.OK)
+                        if (isCheckedRealName && item.SubItems[2].Text.EqualIgnoreCase("✖") && view.Result == ResultKinds.OK)
                         {
                             view.Result = ResultKinds.Error;
                         }
