@@ -700,7 +700,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                         // Weight is in grams and shown in kg, e.g. 1250 shows as 1.250.
                         li.SubItems.Add($"{(view.Weight / 1000d):n3}");
                         li.SubItems.Add($"{view.Time.ToFullString()}");
-                        li.SubItems.Add($"{view.LinkName}-{view.LinkCode}的明细中选中的货物");
+                        li.SubItems.Add($"{view.LinkName}-{view.LinkCode}");
                         li.SubItems.Add($"{view.LWH}");
                         li.SubItems.Add($"{view.GoodsName}");
                         li.SubItems.Add($"{view.ClassName}");
@@ -873,8 +873,8 @@ namespace DRARELOR.Scan.Client.ScanForm
         {
             try
             {
-                // The scale is closed before the settings dialog, and if it was enabled and the
-                // dialog returns OK, rerunning the handler reopens it with the new settings.
+                // The scale is closed before the settings dialog, and if it was enabled, rerunning
+                // the handler reopens it afterwards, with the new settings when the dialog returns OK.
                 if (cb_benable.Checked)
                 {
                     WeightStatic.WeightChanged -= GetWeight;
@@ -883,7 +883,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
                 var frm = new FrmElectronicWeigher(Device, Factory);
                 var da = frm.ShowDialog();
-                if (cb_benable.Checked && DialogResult.OK == da)
+                if (cb_benable.Checked)
                 {
                     cb_benable_CheckedChanged(null, null);
                 }
