@@ -1043,13 +1043,13 @@ namespace DRARELOR.Scan.Client.ScanForm
             {
                 if (cb_benable.Checked)
                 {
-                    // The scale is released before the settings dialog opens. It is reopened only
-                    // if scale mode is still on and the dialog returned OK.
+                    // The scale is released before the settings dialog opens. It is reopened
+                    // afterwards if scale mode is still on, however the dialog was closed.
                     WeightStatic.WeightChanged -= GetWeight;
                 }
                 WeightStatic.Dispose();
                 var result = new FrmElectronicWeigher(Device, Factory).ShowDialog();
-                if (cb_benable.Checked && DialogResult.OK == result)
+                if (cb_benable.Checked)
                 {
                     cb_benable_CheckedChanged(null, null);
                 }
