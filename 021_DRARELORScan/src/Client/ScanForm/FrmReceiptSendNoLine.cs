@@ -571,6 +571,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 var oldCodeOjb = sdr.Tag as Tuple<string, string>;
                 if (oldCodeOjb != null && oldCodeOjb.Item2.EqualIgnoreCase(new string[] { bisManName }))
                 {
+                    sdr.Text = oldCodeOjb.Item2;
                     nextsdr.SelectAll();
                     nextsdr.Focus(); return;
                 }

@@ -883,6 +883,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                     // The same name as the confirmed one skips the remote lookup.
                     if (show_OldBisManInfo != null && show_OldBisManInfo.Item2.EqualIgnoreCase(bisManName))
                     {
+                        tbx.Text = show_OldBisManInfo.Item2;
                         txt.SelectAll();
                         txt.Focus();
                         return;

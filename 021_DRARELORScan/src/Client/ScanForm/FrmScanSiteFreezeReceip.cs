@@ -128,6 +128,20 @@ namespace DRARELOR.Scan.Client.ScanForm
         #region 窗体 Closing
         public override bool Cus_Closing()
         {
+            // Waiting and failed records are not kept after closing, and answering No cancels the
+            // close. Form state is saved only when the close goes ahead.
+            var total = DataService.Ready + DataService.Fail;
+            if (total > 0 && MessageBox.Show($"关闭后将丢失{total}条记录，是否继续操作", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                return false;
+            }
+
+            if (cb_benable.Checked)
+            {
+                DRARELOR.Scan.ClientData.Utilities.WeightStatic.WeightChanged -= GetWeight;
+                DRARELOR.Scan.ClientData.Utilities.WeightStatic.Dispose();
+            }
+
             // Detaches the handlers attached in the service constructor.
             cbGoods.MouseEnter -= cbGoods_MouseEnter;
             cbGoods.MouseLeave -= cbGoods_MouseLeave;
@@ -137,14 +151,6 @@ namespace DRARELOR.Scan.Client.ScanForm
             cbClass.MouseEnter -= cbClass_MouseEnter;
             cbClass.MouseLeave -= cbClass_MouseLeave;
             cbClass.LostFocus -= cbClass_LostFocus;
-
-            // Waiting and failed records are not kept after closing, and answering No cancels the
-            // close. Form state is saved only when the close goes ahead.
-            var total = DataService.Ready + DataService.Fail;
-            if (total > 0 && MessageBox.Show($"关闭后将丢失{total}条记录，是否继续操作", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-            {
-                return false;
-            }
 
             var dto = GetFO();
             ScanFormHistoryService.Set(Feature, dto);
@@ -479,6 +485,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 // A name that is already resolved skips the lookup.
                 if (tag != null && tag.Item2.EqualIgnoreCase(bisManName))
                 {
+                    tbx.Text = tag.Item2;
                     txt.SelectAll();
                     txt.Focus();
                     return;
@@ -649,7 +656,8 @@ namespace DRARELOR.Scan.Client.ScanForm
                             return;
                         }
 
-                        var rule1 = CommonTools.GetCircleItem(Feature, row.Code);
+                        var warmLayerItem = cbWarmLayer.Items.OfType<DRARELORBasicVO>().FirstOrDefault(x => x.Name == row.WarmLayer || x.Code?.Trim() == row.WarmLayer);
+                        var rule1 = CommonTools.GetCircleItem(Feature, row.Code + warmLayerItem?.Code);
                         CircleArr.Remove(rule1);
                         BillOperationService.DeleteModel(new BillModel() { Id = row.Id, Code = row.Code });
                         DataService.Remove(row);

@@ -458,6 +458,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 // A name that was already resolved needs no new lookup.
                 if (trv != null && trv.Item2.EqualIgnoreCase(bisManName))
                 {
+                    tbx.Text = trv.Item2;
                     txtCode.SelectAll();
                     txtCode.Focus();
                     return;
