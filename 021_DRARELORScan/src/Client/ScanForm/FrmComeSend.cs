@@ -307,6 +307,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             //小于空格的ASCII码。
             if (!InputTBXHelper.Rule1(e.KeyChar))
             {
+                e.Handled = !char.IsControl(e.KeyChar);
                 return;
             }
             //扫描枪支持常用Control，这些就不做任何处理了。

@@ -285,6 +285,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         {
             if (!InputTBXHelper.Rule1(e.KeyChar))
             {
+                e.Handled = !char.IsControl(e.KeyChar);
                 return;
             }
             // _KeyPressStart marks the first character of a new code. A year before 2000 means it

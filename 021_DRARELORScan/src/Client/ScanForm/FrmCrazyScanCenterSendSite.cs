@@ -181,7 +181,10 @@ namespace DRARELOR.Scan.Client.ScanForm
     private void TxtCode_KeyPress(object sender, KeyPressEventArgs e)
     {
       if (!InputTBXHelper.Rule1(e.KeyChar))
+      {
+        e.Handled = !char.IsControl(e.KeyChar);
         return;
+      }
       // The default DateTime has year 1, so a year below 2000 counts as "not started" and timing
       // restarts with the first character.
       if (this.txtCode.Text.IsNullOrEmpty() || this._KeyPressStart.Year < 2000)

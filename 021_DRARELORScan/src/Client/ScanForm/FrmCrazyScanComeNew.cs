@@ -218,6 +218,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 		{
 			if (!InputTBXHelper.Rule1(e.KeyChar))
 			{
+				e.Handled = !char.IsControl(e.KeyChar);
 				return;
 			}
 			// Year < 2000 treats the default DateTime as "not started", so timing also restarts

@@ -258,7 +258,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         /// <param name="e"></param>
         private void txtCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!InputTBXHelper.Rule1(e.KeyChar)) return;
+            if (!InputTBXHelper.Rule1(e.KeyChar)) { e.Handled = !char.IsControl(e.KeyChar); return; }
 
             // The keystroke timer restarts on the first character of a new code. It also restarts
             // when the start time is still unset, detected by a year before 2000.

@@ -152,7 +152,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         /// <param name="e"></param>
         private void TxtCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!InputTBXHelper.Rule1(e.KeyChar)) return;
+            if (!InputTBXHelper.Rule1(e.KeyChar)) { e.Handled = !char.IsControl(e.KeyChar); return; }
             // A year before 2000 means the start time was never set (default DateTime). Timing
             // restarts at the first character of each new code.
             if (this.txtCode.Text.IsNullOrEmpty() || this._KeyPressStart.Year < 2000)

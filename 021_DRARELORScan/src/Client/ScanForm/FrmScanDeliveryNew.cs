@@ -382,6 +382,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         {
             if (!InputTBXHelper.Rule1(e.KeyChar))
             {
+                e.Handled = !char.IsControl(e.KeyChar);
                 return;
             }
             // _KeyPressStart marks the first key of a code. The year check catches the default

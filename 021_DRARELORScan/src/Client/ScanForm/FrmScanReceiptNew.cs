@@ -308,10 +308,11 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         private void txtCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Keys rejected by Rule1 skip the timing and submit logic below, but Handled is not
-            // set, so the key still reaches the box.
+            // Keys rejected by Rule1 skip the timing and submit logic below and, except control
+            // keys, are kept out of the box.
             if (!InputTBXHelper.Rule1(e.KeyChar))
             {
+                e.Handled = !char.IsControl(e.KeyChar);
                 return;
             }
             // The timer restarts on the first key of a new code, or when it was never set (the

@@ -216,6 +216,7 @@ namespace DRARELOR.Scan.Client.ScanForm
     {
       if (!InputTBXHelper.Rule1(e.KeyChar))
       {
+        e.Handled = !char.IsControl(e.KeyChar);
         return;
       }
 

@@ -234,7 +234,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         private void TxtCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!InputTBXHelper.Rule1(e.KeyChar)) return;
+            if (!InputTBXHelper.Rule1(e.KeyChar)) { e.Handled = !char.IsControl(e.KeyChar); return; }
 
             // 处理输入中的事件
             if (txtCode.Text.IsNullOrEmpty()

@@ -281,7 +281,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         #region ---事件----
         private void TxtCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!InputTBXHelper.Rule1(e.KeyChar)) return;
+            if (!InputTBXHelper.Rule1(e.KeyChar)) { e.Handled = !char.IsControl(e.KeyChar); return; }
 
             // The timing start is reset when the box is empty, or when it was never set (the
             // default DateTime has year 1). Keystroke timing therefore always measures from the

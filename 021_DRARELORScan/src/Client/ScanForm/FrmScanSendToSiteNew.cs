@@ -323,7 +323,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         private void TxtCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!InputTBXHelper.Rule1(e.KeyChar)) return;
+            if (!InputTBXHelper.Rule1(e.KeyChar)) { e.Handled = !char.IsControl(e.KeyChar); return; }
 
             // This restarts the keystroke timer when the box is empty or the timer was never set.
             // A year before 2000 means it still holds a default DateTime.

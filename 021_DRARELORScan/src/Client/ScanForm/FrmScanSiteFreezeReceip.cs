@@ -211,6 +211,10 @@ namespace DRARELOR.Scan.Client.ScanForm
                     }
                 }
             }
+            else
+            {
+                e.Handled = !char.IsControl(e.KeyChar);
+            }
         }
         #endregion
 

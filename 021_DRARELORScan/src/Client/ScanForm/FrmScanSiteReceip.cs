@@ -124,12 +124,6 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         public override bool Cus_Closing()
         {
-            cbGoods.MouseEnter -= new System.EventHandler(this.cbGoods_MouseEnter);
-            cbGoods.MouseLeave -= new System.EventHandler(this.cbGoods_MouseLeave);
-            cbGoods.LostFocus -= new System.EventHandler(this.cbGoods_LostFocus);
-            cbClass.MouseEnter -= new System.EventHandler(this.cbClass_MouseEnter);
-            cbClass.MouseLeave -= new System.EventHandler(this.cbClass_MouseLeave);
-            cbClass.LostFocus -= new System.EventHandler(this.cbClass_LostFocus);
             // Ready plus Fail is what would be lost. Fatal rows are not counted in this prompt.
             var unUpCount = DataService.Ready + DataService.Fail;
             if (unUpCount > 0)
@@ -142,6 +136,12 @@ namespace DRARELOR.Scan.Client.ScanForm
                 }
 
             }
+            cbGoods.MouseEnter -= new System.EventHandler(this.cbGoods_MouseEnter);
+            cbGoods.MouseLeave -= new System.EventHandler(this.cbGoods_MouseLeave);
+            cbGoods.LostFocus -= new System.EventHandler(this.cbGoods_LostFocus);
+            cbClass.MouseEnter -= new System.EventHandler(this.cbClass_MouseEnter);
+            cbClass.MouseLeave -= new System.EventHandler(this.cbClass_MouseLeave);
+            cbClass.LostFocus -= new System.EventHandler(this.cbClass_LostFocus);
             var fo = this.GetFO();
             ScanFormHistoryService.Set(this.Feature, fo);
 
@@ -155,6 +155,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             //屏蔽中文
             if (!InputTBXHelper.Rule1(e.KeyChar))
             {
+                e.Handled = !char.IsControl(e.KeyChar);
                 return;
             }
 

@@ -79,7 +79,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
         private void txtCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!InputTBXHelper.Rule1(e.KeyChar)) return;
+            if (!InputTBXHelper.Rule1(e.KeyChar)) { e.Handled = !char.IsControl(e.KeyChar); return; }
             if (StringHelper.IsNullOrEmpty(txtCode.Text) || _KeyPressStart.Year < 2000) _KeyPressStart = DateTime.Now;
             if (e.KeyChar != 13) return;
             e.Handled = true;
