@@ -473,6 +473,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             catch (Exception ex)
             {
                 XTrace.WriteException(ex);
+                MBOX.Show("清除默认扫描用户代码失败：" + ex.Message);
             }
         }
 
