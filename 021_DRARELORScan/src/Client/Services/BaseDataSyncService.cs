@@ -98,9 +98,8 @@ namespace DRARELOR.Scan.Client.Services
                 if (basic != null)
                 {
                     SyncRegex(basic);
-                    // Set whenever SyncRegex does not throw, which includes the case where the
-                    // fetched set failed CheckRegex and GlobalCfg.Regex stayed null.
-                    ok = true;
+                    // Set only when SyncRegex stored a set that passed CheckRegex.
+                    ok = GlobalCfg.Regex != null;
                 }
                 else
                 {
@@ -139,7 +138,7 @@ namespace DRARELOR.Scan.Client.Services
             var virDto = dto.FirstOrDefault(s => s.Name == "CarSignCodeVir");   // 车签签收 CarSignCode正则 虚拟终端操作
             var companyRegexDto = dto.FirstOrDefault(s => s.Name == "OtherWaybillPattern");   // 外单抓单对应的公司正则匹配规则
             // Throws only when all five core entries are missing. A partial set falls through,
-            // fails CheckRegex and is silently not stored, so the caller sees success.
+            // fails CheckRegex and is silently not stored.
             if (ementDto == null && emeBagDto == null && allDto == null && bagDto == null && valueDto == null)
             {
                 throw new Exception("基础数据同步-终端正则-获取规则为空*");
@@ -184,6 +183,7 @@ namespace DRARELOR.Scan.Client.Services
             var valueDto = dto.FirstOrDefault(s => s.Name == "FeePattern");
             var trainDto = dto.FirstOrDefault(s => s.Name == "TrainFeePattern");
             var loopDto = dto.FirstOrDefault(s => s.Name == "LoopBagRule");
+            var companyRegexDto = dto.FirstOrDefault(s => s.Name == "OtherWaybillPattern");   // 外单抓单对应的公司正则匹配规则
 
             var regexVO = new DRARELORRegexVO
             {
@@ -193,7 +193,8 @@ namespace DRARELOR.Scan.Client.Services
                 BagBill = bagDto?.Content,
                 GoodsPay = valueDto?.Content,
                 CarBillRule = trainDto?.Content,
-                LoopBagRule = loopDto?.Content
+                LoopBagRule = loopDto?.Content,
+                OtherCompanyPattern = companyRegexDto?.Content
             };
             // The built set is returned to the caller even when it fails this check; only a
             // passing set is stored globally.
