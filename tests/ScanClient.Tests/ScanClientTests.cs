@@ -652,6 +652,33 @@ namespace ScanClient.Tests
             Assert.All(rows, r => Assert.Contains("退件", r));
         }
 
+        /// <summary>
+        /// 导出 of a scan screen (DataService.ExportData): the save dialog offers a file name the operator can keep, one
+        /// with no path separators or colons in it.
+        /// </summary>
+        [Fact]
+        public void Export_ScanScreenSuggestsAPlainFileName()
+        {
+            var data = new DataService();
+            data.Add(new BillView { Code = ValidCode("70089898989"), Kind = ScanKinds.Back });
+            string name = null;
+            var dialogs = new System.Windows.Forms.Timer { Interval = 200 };
+            dialogs.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.Modal).ToList())
+                {
+                    var box1 = Descendants(box).OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith("退件扫描数据"));
+                    if (box1 != null) name = box1.Text;
+                    box.DialogResult = DialogResult.Cancel;
+                }
+            };
+            dialogs.Start();
+            try { data.ExportData("10001", "退件扫描"); }
+            finally { dialogs.Stop(); dialogs.Dispose(); }
+            Assert.NotNull(name);
+            Assert.True(name.IndexOfAny(new[] { '/', '\\', ':' }) < 0, name);
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 

@@ -120,7 +120,7 @@ namespace DRARELOR.Scan.Client.Services
                 // Null entries are left out of the stored list.
                 this._Data.AddRange(views.Where(d => d != null));
 
-                Interlocked.Add(ref _Ready, views.Count());
+                Interlocked.Add(ref _Ready, views.Count(d => d != null && d.IsStatistics));
             }
         }
 
@@ -150,32 +150,35 @@ namespace DRARELOR.Scan.Client.Services
         {
             if (view == null) throw new ArgumentNullException("view");
 
-            // Removal is by reference. A row that is not in the list leaves the counters
-            // untouched.
-            if (!_Data.Remove(view)) return;
-            if (!view.IsStatistics) return;
-
-            switch (view.Status)
+            lock (locks)
             {
-                case BillStatus.Ready:
-                    // The guards keep each counter from dropping below zero.
-                    if (Ready > 0) _Ready--;
-                    break;
-                case BillStatus.Success:
-                    if (Success > 0) _Success--;
-                    break;
-                case BillStatus.Fail:
-                    if (Fail > 0) _Fail--;
-                    break;
-                case BillStatus.Fatal:
-                    // Taking away a Fatal row also takes one from Success, undoing the pair added
-                    // for the intercept.
-                    if (Fatal > 0)
-                    {
-                        _Fatal--;
-                        _Success--;
-                    }
-                    break;
+                // Removal is by reference. A row that is not in the list leaves the counters
+                // untouched.
+                if (!_Data.Remove(view)) return;
+                if (!view.IsStatistics) return;
+
+                switch (view.Status)
+                {
+                    case BillStatus.Ready:
+                        // The guards keep each counter from dropping below zero.
+                        if (Ready > 0) _Ready--;
+                        break;
+                    case BillStatus.Success:
+                        if (Success > 0) _Success--;
+                        break;
+                    case BillStatus.Fail:
+                        if (Fail > 0) _Fail--;
+                        break;
+                    case BillStatus.Fatal:
+                        // Taking away a Fatal row also takes one from Success, undoing the pair added
+                        // for the intercept.
+                        if (Fatal > 0)
+                        {
+                            _Fatal--;
+                            _Success--;
+                        }
+                        break;
+                }
             }
         }
 
@@ -194,6 +197,7 @@ namespace DRARELOR.Scan.Client.Services
             }
 
             _Fail = 0;
+            _Fatal = 0;
             _Success = 0;
             _Ready = 0;
 
@@ -215,7 +219,7 @@ namespace DRARELOR.Scan.Client.Services
             save.Filter = "CSV文件 (*.csv)|*.csv";
             save.FilterIndex = 1;
             save.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-            save.FileName = string.Format("{0}数据{1}", feature, DateTime.Now);
+            save.FileName = string.Format("{0}数据{1}", feature, DateTime.Now.ToString("yyyyMMddHHmmss"));
             DialogResult diaRe = save.ShowDialog();
             if (diaRe == DialogResult.OK)
             {
@@ -255,113 +259,113 @@ namespace DRARELOR.Scan.Client.Services
             Int32 count = 0;
             if (!results.Any()) return count;
 
-            // Works on a snapshot. Rows added during the loop are not matched, but matched rows
-            // are live objects and are modified in place.
-            var datas = _Data.ToArray();
-            if (!datas.Any()) return count;
-
-            foreach (var item in results)
+            lock (locks)
             {
-                // A result with no matching row is skipped and not counted. It is logged unless
-                // the applied status is Fail.
-                var view = datas.FirstOrDefault(e => e.Id == item.Id);
-                if (view == null)
-                {
-                    if (status != BillStatus.Fail)
-                        XTrace.WriteLine("应用结果 {0} {1} 时，该数据不存在。", item.Code, status);
-                    continue;
-                }
+                // Works on a snapshot taken under the lock; matched rows are live objects and are
+                // modified in place.
+                var datas = _Data.ToArray();
+                if (!datas.Any()) return count;
 
-                // 有些数据不统计，就不应用统计逻辑
-                if (!view.IsStatistics)
+                foreach (var item in results)
                 {
-                    // Uncounted rows take the new status and result directly, with no counter
-                    // changes.
+                    // A result with no matching row is skipped and not counted. It is logged unless
+                    // the applied status is Fail.
+                    var view = datas.FirstOrDefault(e => e.Id == item.Id);
+                    if (view == null)
+                    {
+                        if (status != BillStatus.Fail)
+                            XTrace.WriteLine("应用结果 {0} {1} 时，该数据不存在。", item.Code, status);
+                        continue;
+                    }
+
+                    // 有些数据不统计，就不应用统计逻辑
+                    if (!view.IsStatistics)
+                    {
+                        // Uncounted rows take the new status and result directly, with no counter
+                        // changes.
+                        view.Status = status;
+                        view.Copy(item);
+                        count++;
+                        continue;
+                    }
+
+                    // Each branch moves one unit from the old status's counter to the new one, and an
+                    // intercept also adds to Success. Example: Ready to Fatal with Ready=3, Fatal=0,
+                    // Success=5 gives 2, 1, 6.
+                    switch (status)
+                    {
+                        case BillStatus.Success: // 加载数据后默认是成功状态
+                            if (view.Status == BillStatus.Ready)
+                            {
+                                Interlocked.Decrement(ref _Ready);
+                                Interlocked.Increment(ref _Success);
+                            }
+                            else if (view.Status == BillStatus.Fail)
+                            {
+                                Interlocked.Decrement(ref _Fail);
+                                Interlocked.Increment(ref _Success);
+                            }
+                            else
+                            {
+                                XTrace.WriteLine("应用结果 {0} {1} {2} 时，当前状态不管是其它的状态，请联系开发确认。", view.Status, status, item.Code);
+                            }
+                            break;
+                        case BillStatus.Fail:
+                            if (view.Status == BillStatus.Ready)
+                            {
+                                Interlocked.Decrement(ref _Ready);
+                                Interlocked.Increment(ref _Fail);
+                            }
+                            else if (view.Status == BillStatus.Fatal)
+                            {
+                                Interlocked.Decrement(ref _Fatal);
+                                Interlocked.Decrement(ref _Success);
+                                Interlocked.Increment(ref _Fail);
+                            }
+                            else if (view.Status == BillStatus.Fail)
+                            {
+                                //修复推单失败但是不停止单号推送的问题
+                            }
+                            else
+                            {
+                                XTrace.WriteLine("应用结果 {0} {1} {2} 时，当前状态不管是其它的状态，请联系开发确认。", view.Status, status, item.Code);
+                            }
+                            break;
+                        case BillStatus.Fatal:
+                            if (view.Status == BillStatus.Ready)
+                            {
+                                Interlocked.Decrement(ref _Ready);
+                                Interlocked.Increment(ref _Fatal);
+                                Interlocked.Increment(ref _Success);
+                            }
+                            else if (view.Status == BillStatus.Fatal)
+                            {
+                                //重复的拦截数据，这是因为中转服务会重推数据
+                            }
+                            else if (view.Status == BillStatus.Fail)
+                            {
+                                Interlocked.Decrement(ref _Fail);
+                                Interlocked.Increment(ref _Fatal);
+                                Interlocked.Increment(ref _Success);
+                            }
+                            else
+                            {
+                                XTrace.WriteLine("应用结果 {0} {1} {2} 时，当前状态不管是其它的状态，请联系开发确认。", view.Status, status, item.Code);
+                            }
+                            break;
+                        default:
+                            XTrace.WriteLine("应用结果时，当前状态不管是其它的状态，请联系开发确认。当前状态{0},应用的状态{1},应用的单号{2}", view.Status, status, item.Code);
+                            break;
+                    }
+                    // Status and result are overwritten even for transitions that were only logged,
+                    // and those rows are still included in the returned count.
                     view.Status = status;
                     view.Copy(item);
                     count++;
-                    continue;
                 }
 
-                // Each branch moves one unit from the old status's counter to the new one, and an
-                // intercept also adds to Success. Example: Ready to Fatal with Ready=3, Fatal=0,
-                // Success=5 gives 2, 1, 6.
-                switch (status)
-                {
-                    case BillStatus.Success: // 加载数据后默认是成功状态
-                        if (view.Status == BillStatus.Ready)
-                        {
-                            Interlocked.Decrement(ref _Ready);
-                            Interlocked.Increment(ref _Success);
-                        }
-                        else if (view.Status == BillStatus.Fail)
-                        {
-                            Interlocked.Decrement(ref _Fail);
-                            Interlocked.Increment(ref _Success);
-                        }
-                        else
-                        {
-                            XTrace.WriteLine("应用结果 {0} {1} {2} 时，当前状态不管是其它的状态，请联系开发确认。", view.Status, status, item.Code);
-                        }
-                        break;
-                    case BillStatus.Fail:
-                        if (view.Status == BillStatus.Ready)
-                        {
-                            Interlocked.Decrement(ref _Ready);
-                            Interlocked.Increment(ref _Fail);
-                        }
-                        else if (view.Status == BillStatus.Fatal)
-                        {
-                            Interlocked.Decrement(ref _Fail);
-                            Interlocked.Increment(ref _Fatal);
-                            Interlocked.Increment(ref _Success);
-                        }
-                        else if (view.Status == BillStatus.Fail)
-                        {
-                            //修复推单失败但是不停止单号推送的问题
-                        }
-                        else
-                        {
-                            XTrace.WriteLine("应用结果 {0} {1} {2} 时，当前状态不管是其它的状态，请联系开发确认。", view.Status, status, item.Code);
-                        }
-                        break;
-                    case BillStatus.Fatal:
-                        if (view.Status == BillStatus.Ready)
-                        {
-                            Interlocked.Decrement(ref _Ready);
-                            Interlocked.Increment(ref _Fatal);
-                            Interlocked.Increment(ref _Success);
-                        }
-                        else if (view.Status == BillStatus.Fatal)
-                        {
-                            //重复的拦截数据，这是因为中转服务会重推数据
-                            Interlocked.Decrement(ref _Ready);
-                            Interlocked.Increment(ref _Fatal);
-                            Interlocked.Increment(ref _Success);
-                        }
-                        else if (view.Status == BillStatus.Fail)
-                        {
-                            Interlocked.Decrement(ref _Fail);
-                            Interlocked.Increment(ref _Fatal);
-                            Interlocked.Increment(ref _Success);
-                        }
-                        else
-                        {
-                            XTrace.WriteLine("应用结果 {0} {1} {2} 时，当前状态不管是其它的状态，请联系开发确认。", view.Status, status, item.Code);
-                        }
-                        break;
-                    default:
-                        XTrace.WriteLine("应用结果时，当前状态不管是其它的状态，请联系开发确认。当前状态{0},应用的状态{1},应用的单号{2}", view.Status, status, item.Code);
-                        break;
-                }
-                // Status and result are overwritten even for transitions that were only logged,
-                // and those rows are still included in the returned count.
-                view.Status = status;
-                view.Copy(item);
-                count++;
+                return count;
             }
-
-            return count;
         }
 
         /// <summary>
@@ -380,7 +384,10 @@ namespace DRARELOR.Scan.Client.Services
             // gives 600 seconds.
             var earliestQueryData = GlobalCfg.GetSystemCurrentDate().AddSeconds(-60 * setting2.WarningDataPeriod);
 
-            foreach (var data in _Data.ToArray())
+            BillView[] snapshot;
+            lock (locks) snapshot = _Data.ToArray();
+
+            foreach (var data in snapshot)
             {
                 // 扫描是异步操作。
                 // 1，可能在本地处理过程中，已收到接口结果
@@ -405,7 +412,7 @@ namespace DRARELOR.Scan.Client.Services
                 }
             }
 
-            // Rows are chosen from a snapshot without the lock; only the removal itself is locked.
+            // Rows are chosen from a snapshot without the lock; only the copy and the removal are locked.
             lock (locks)
             {
                 foreach (var viw in list)
