@@ -36,10 +36,11 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload {
             if (instance == null) {
                 lock (i_locks) {
                     if (instance == null) {
-                        instance = new PictureUploadCDNService(channel, isScanClientUpload);
+                        var created = new PictureUploadCDNService(channel, isScanClientUpload);
                         // The constructor passes the flag only to the base class. This field,
                         // which UploadToVenus and the heartbeat read, is set here.
-                        instance.IsScanClientUpload = isScanClientUpload;
+                        created.IsScanClientUpload = isScanClientUpload;
+                        instance = created;
                     }
                 }
             }
@@ -61,6 +62,7 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload {
         /// </summary>
         public void ReloadConfig(string channel, bool isDrarelorSCanClient) {
             LoadSetting(channel, false, isDrarelorSCanClient);
+            IsScanClientUpload = isDrarelorSCanClient;
         }
 
         #region 上传图片以及转发URL
@@ -125,13 +127,13 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload {
                         // This blocks until the upload finishes, so items are handled one at a
                         // time in input order.
                         var uploadResult = UploadPicture(request).Result;
+                        if (uploadResult.IsNotNull() && uploadResult.IsForbidden) {
+                            pictureUploadResultDetail.status = false;
+                            break;
+                        }
                         if (uploadResult.IsNull() || uploadResult.ImageUrl.IsNull()) {
                             pictureUploadResultDetail.status = false;
                             continue;
-                        }
-                        if (uploadResult.IsForbidden) {
-                            pictureUploadResultDetail.status = false;
-                            break;
                         }
 
                         request.picUrl = uploadResult.ImageUrl;
