@@ -164,7 +164,7 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload
                 {
                     return currentRegex;
                 }
-                currentRegex = new DRARELORRegexVO()
+                DRARELORRegexVO regex = new DRARELORRegexVO()
                 {
                     AllBillRule = @"[A-Za-z0-9]{12,15}|[A-Za-z0-9]{18}",
                     BagBill = @"[A-Za-z0-9]{10,15}",
@@ -176,24 +176,24 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload
                 };
                 try
                 {
-                    List<RegularDetail> regulars = VenusService.GetVenusRegulars(ChannelTools.GetVenusUrl(Channel));
+                    List<RegularDetail> regulars = VenusService.GetVenusRegulars(GetVenusUrl());
                     if (Extensions.IsNotNull(regulars))
                     {
                         var allBill = regulars.FirstOrDefault(item => item.Name == "PDANORMAL");
                         if (Extensions.IsNotNull(allBill) && Extensions.IsNotNull(allBill.Content))
                         {
-                            currentRegex.AllBillRule = allBill.Content;
+                            regex.AllBillRule = allBill.Content;
                         }
 
                         allBill = regulars.FirstOrDefault(item => item.Name == "BAGNORMAL");
                         if (Extensions.IsNotNull(allBill) && Extensions.IsNotNull(allBill.Content))
                         {
-                            currentRegex.BagBill = allBill.Content;
+                            regex.BagBill = allBill.Content;
                         }
                         allBill = regulars.FirstOrDefault(item => item.Name == "VIOLATIONELEC");
                         if (Extensions.IsNotNull(allBill) && Extensions.IsNotNull(allBill.Content))
                         {
-                            currentRegex.ElecBill = allBill.Content;
+                            regex.ElecBill = allBill.Content;
                         }
                     }
                 }
@@ -201,6 +201,7 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload
                 {
                     XLogHelper.WriteLine(ex.Message, LogLevelEnum.Info);
                 }
+                currentRegex = regex;
                 return currentRegex;
             }
         }
@@ -302,7 +303,7 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload
                 catch { }
             }
 
-            if (Extensions.IsNull(DrarelorClientSetting.SiteCode) || Extensions.IsNull(DrarelorClientSetting.DeviceKey))
+            if (Extensions.IsNull(DrarelorClientSetting) || Extensions.IsNull(DrarelorClientSetting.SiteCode) || Extensions.IsNull(DrarelorClientSetting.DeviceKey))
             {
                 throw new Exception("未获取到ZTO扫描客户端工具中的配置");
             }
@@ -425,7 +426,12 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload
         /// <returns></returns>
         private Setting GetScanClientSetting()
         {
-            string fileName = System.IO.Path.Combine(System.IO.Directory.GetParent(Environment.CurrentDirectory).FullName, "DrarelorScanClient\\Setting.config");
+            System.IO.DirectoryInfo parentDir = new System.IO.DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent;
+            if (parentDir == null)
+            {
+                return null;
+            }
+            string fileName = System.IO.Path.Combine(parentDir.FullName, "DrarelorScanClient\\Setting.config");
             if (Extensions.IsNull(fileName))
             {
                 return null;
