@@ -38,7 +38,9 @@ namespace DRARELOR.Scan.Client.Services
             // not kept for clients who subscribe later.
             if (_topics.TryGetValue(topic, out clients))
             {
-                foreach (var item in clients)
+                String[] items;
+                lock (clients) items = clients.ToArray();
+                foreach (var item in items)
                 {
                     // Each subscriber has its own queue; for example, topic "P1" and client "c9"
                     // give the key "P1@c9".
@@ -62,7 +64,7 @@ namespace DRARELOR.Scan.Client.Services
         {
             var clients = _topics.GetOrAdd(topic, k => new List<String>());
             // A duplicate clientId is not added twice, and the method always reports true.
-            if (!clients.Contains(clientId)) clients.Add(clientId);
+            lock (clients) if (!clients.Contains(clientId)) clients.Add(clientId);
             return true;
         }
 
@@ -75,11 +77,13 @@ namespace DRARELOR.Scan.Client.Services
         public Boolean UnSubscribe(String clientId, String topic)
         {
             IList<String> clients;
-            if (_topics.TryGetValue(topic, out clients) && clients.Contains(clientId))
+            if (_topics.TryGetValue(topic, out clients))
             {
                 // The client's queue is left in the cache with whatever it still holds.
-                clients.Remove(clientId);
-                return true;
+                lock (clients)
+                {
+                    if (clients.Remove(clientId)) return true;
+                }
             }
 
             return false;
@@ -96,7 +100,7 @@ namespace DRARELOR.Scan.Client.Services
         {
             IList<String> clients;
             // Only current subscribers can read; anyone else gets an empty array.
-            if (_topics.TryGetValue(topic, out clients) && clients.Contains(clientId))
+            if (_topics.TryGetValue(topic, out clients) && ContainsLocked(clients, clientId))
             {
                 var queue = topic + "@" + clientId;
                 var q = Cache.GetQueue<String>(queue);
@@ -105,6 +109,11 @@ namespace DRARELOR.Scan.Client.Services
             }
 
             return new String[0];
+        }
+
+        private static Boolean ContainsLocked(IList<String> clients, String clientId)
+        {
+            lock (clients) return clients.Contains(clientId);
         }
     }
 }
