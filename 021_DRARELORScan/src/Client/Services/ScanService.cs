@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using NewLife;
 using NewLife.Collections;
@@ -35,6 +36,7 @@ namespace DRARELOR.Scan.Client.Services
 
         private TimerX _timer;
         private TimerX _errTimer;
+        private Task _loadTask;
 
         private readonly BillDb _runtime = new BillDb { FileName = _RuntimeFileName };
 
@@ -65,6 +67,7 @@ namespace DRARELOR.Scan.Client.Services
             base.Dispose(disposing);
 
             _timer.TryDispose();
+            _errTimer.TryDispose();
         }
 
         private volatile Int32 _id;
@@ -84,12 +87,14 @@ namespace DRARELOR.Scan.Client.Services
                         // 3000 ms.
                         if (p < 100) p = 1000;
 
+                        // Runs once, when the timers are first created, to restore saved scans.
+                        // AddToQueue waits for it before it stores new bills.
+                        _loadTask = Task.Run(() => { try { DoLoadRuntime(); } catch (Exception ex) { XTrace.WriteException(ex); } });
+
                         _timer = new TimerX(DoUpload, null, p, p, "Scanning");
                         // Runs first after one second, then every 30 seconds, moving failed and
                         // Retry bills back into the ready queue.
                         _errTimer = new TimerX(DoLoadError, null, 1000, 30_000, "Scanning") { Async = true };
-                        // Runs once, when the timers are first created, to restore saved scans.
-                        ThreadPoolX.QueueUserWorkItem(DoLoadRuntime);
 
                         //默认10秒上报标准时间限制时
                         _timer.Scheduler.MaxCost = 10_000;
@@ -235,6 +240,8 @@ namespace DRARELOR.Scan.Client.Services
             // Bills that fail the check are dropped here; the check logs why.
             models = models.Where(e => _CheckBillModel(e)).ToArray();
 
+            InitTimer();
+            _loadTask.Wait();
             try
             {
                 // A storage failure is only logged. The bills are still queued in memory.
@@ -375,11 +382,14 @@ namespace DRARELOR.Scan.Client.Services
             // The export is the ready queue followed by the backup queue. Bills inside a batch
             // being posted are in neither.
             BillModel[] list = _ReadyQueue.ToArray();
-            XTrace.WriteLine($"导出运行数据: {list.Length}, 异常数据:{_BackupQueue.Count}");
-
             var ls = new List<BillModel>();
-            ls.AddRange(list);
-            if (_BackupQueue.Any()) ls.AddRange(_BackupQueue);
+            lock (_BackupQueue)
+            {
+                XTrace.WriteLine($"导出运行数据: {list.Length}, 异常数据:{_BackupQueue.Count}");
+
+                ls.AddRange(list);
+                if (_BackupQueue.Any()) ls.AddRange(_BackupQueue);
+            }
 
             return ls.ToArray();
         }
