@@ -222,11 +222,15 @@ namespace DRARELOR.Scan.Client.Services
                         Timeout = TimeSpan.FromMilliseconds(TimeoutMsec),
                     };
 
-                    client.BaseAddress = new Uri(item.Address);
-                    client.Timeout = TimeSpan.FromMilliseconds(TimeoutMsec);
-                    client.DefaultRequestHeaders.Add("User-Agent", pname);
+                    ServiceModel data1;
+                    using (client)
+                    {
+                        client.BaseAddress = new Uri(item.Address);
+                        client.Timeout = TimeSpan.FromMilliseconds(TimeoutMsec);
+                        client.DefaultRequestHeaders.Add("User-Agent", pname);
 
-                    var data1 = await ApiHelper.GetAsync<ServiceModel>(client, "Config/Query", req);
+                        data1 = await ApiHelper.GetAsync<ServiceModel>(client, "Config/Query", req);
+                    }
                     
                         if (data1 != null)
                         {
