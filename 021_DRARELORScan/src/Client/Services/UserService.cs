@@ -66,7 +66,7 @@ namespace DRARELOR.Scan.Client.Services
 
                 var now = DateTime.Now;
                 if (us.ServerTime.IsNullOrEmpty()) XTrace.WriteLine("login fun 远程时间为空");
-                var remoteTime = us.ServerTime == null ? now : us.ServerTime.ToDateTime();
+                var remoteTime = us.ServerTime.IsNullOrEmpty() ? now : us.ServerTime.ToDateTime();
                 sw.Stop();
                 var remoteTick = sw.ElapsedMilliseconds;
                 // Half the login round trip is taken as one-way delay: 240 ms elapsed stores 120
