@@ -123,6 +123,12 @@ namespace DRARELOR.Scan.Client
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.timer.Stop();
+                this.timer.Elapsed -= Timer_Elapsed;
+                this.timer.Dispose();
+            }
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
