@@ -203,8 +203,16 @@ namespace DRARELOR.Scan.Client
         {
             try
             {
-                // Waits at most one second for the network check before refreshing the display.
-                CheckNetWorkCoast().Wait(1000);
+                // Waits at most one second for the network check before refreshing the display;
+                // a failed check is logged and the display is still refreshed.
+                try
+                {
+                    CheckNetWorkCoast().Wait(1000);
+                }
+                catch (AggregateException ex)
+                {
+                    XTrace.WriteException(ex);
+                }
 
                 // The timer fires on a pool thread, so every label and track bar update is
                 // marshalled to the UI thread.
@@ -288,7 +296,7 @@ namespace DRARELOR.Scan.Client
                         SystemCoast = stopWatch.ElapsedMilliseconds.ToInt();
                     }
                 }
-            });
+            }).Unwrap();
         }
 
 
