@@ -133,8 +133,10 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
                     if (BarCodeXml.Event.EqualIgnoreCase(node.Name))
                     {
                         // The Event node itself goes to SetXml, unlike the common section, whose
-                        // children are passed one by one. This mirrors how GetView reads it.
+                        // children are passed one by one. Its value attribute then gets
+                        // CamPixelType, which is where GetView reads it.
                         BarCodeXml.SetXml<CameraVo>(camera, node);
+                        (node as XmlElement)?.SetAttribute("value", camera.CamPixelType);
                     }
                 }
 
