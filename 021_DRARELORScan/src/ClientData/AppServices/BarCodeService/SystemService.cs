@@ -67,8 +67,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
         }
         public static SystemVo GetView(string xmlTxt)
         {
-            // Any failure, including malformed XML or no System node, returns null with nothing
-            // logged, because the catch below is empty.
+            // Any failure, including malformed XML or no System node, is logged and returns null.
             try
             {
                 XmlDocument doc = new XmlDocument();
@@ -79,7 +78,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
                 {
                     throw new Exception("未找到XML节点:" + select + "\r\nxml文件内容:" + xmlTxt);
                 }
-                // One SystemVo gathers values from all six groups. Element names match without
+                // One SystemVo gathers values from all eight groups. Element names match without
                 // regard to case, and any other child of System is ignored.
                 SystemVo roller = new SystemVo();
                 // Only the first System element is read, so later System elements in the file have
@@ -104,7 +103,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
 
                         BarCodeXml.GetXml(roller, list);
                     }
-                    if (node.Name.EqualIgnoreCase("savimg"))
+                    if (node.Name.EqualIgnoreCase("savimg") || node.Name.EqualIgnoreCase("savepath") || node.Name.EqualIgnoreCase("imageSavePath"))
                     {
                         var list = node.ChildNodes.Cast<XmlNode>().ToList();
 
@@ -126,9 +125,9 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
                 }
                 return roller;
             }
-            catch
+            catch (Exception ex)
             {
-
+                XTrace.WriteException(ex);
             }
             return null;
         }
@@ -164,8 +163,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
                 }
                 // Only groups already present in the file are written, and a VO value with no
                 // matching element is dropped. The savepath and imageSavePath groups are written
-                // here but GetView never reads them, so values held only there are not loaded
-                // back.
+                // here and read back by GetView.
                 foreach (XmlNode node in nodeList[0].ChildNodes)
                 {
                     if (node.Name.EqualIgnoreCase("camera"))
