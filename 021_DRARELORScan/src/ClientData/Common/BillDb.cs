@@ -274,6 +274,7 @@ namespace DRARELOR.Scan.ClientData.Common
                                 {
                                     var temp = Path.GetTempFileName();
                                     XTrace.WriteLine("移动被进程占用的文件到：{0}", temp);
+                                    File.Delete(temp);
                                     File.Move(file, temp);
                                 }
                                 catch { }
@@ -361,7 +362,7 @@ namespace DRARELOR.Scan.ClientData.Common
                             // another comma, each optionally padded with whitespace. For example,
                             // Id 5 and Code "AB1" match " 5 , AB1 ,x". Only models whose Code
                             // passes IsNotNull take part. A matching line is dropped and counted.
-                            if (models.Where(item => item.Code.IsNotNull()).FirstOrDefault(item => Regex.Match(str, $@"^(\s+)?{item.Id}(\s+)?,(\s+)?{item.Code.Trim()}(\s+)?,").Success).IsNotNull())
+                            if (models.Where(item => item.Code.IsNotNull()).FirstOrDefault(item => Regex.Match(str, $@"^(\s+)?{item.Id}(\s+)?,(\s+)?{Regex.Escape(item.Code.Trim())}(\s+)?,").Success).IsNotNull())
                             {
                                 count++;
                                 continue;
@@ -374,6 +375,7 @@ namespace DRARELOR.Scan.ClientData.Common
                     {
 
                         XTrace.WriteException(ex);
+                        return 0;
 
                     }
                     finally
@@ -451,15 +453,15 @@ namespace DRARELOR.Scan.ClientData.Common
                                 continue;
                             }
                             // Unlike the line-based Remove, Code is used untrimmed here.
-                            match = Regex.Match(str, $@"^(\s+)?{model.Id}(\s+)?,(\s+)?{model.Code}(\s+)?,").Success;
+                            match = Regex.Match(str, $@"^(\s+)?{model.Id}(\s+)?,(\s+)?{Regex.Escape(model.Code ?? "")}(\s+)?,").Success;
 
 
                             if (match)
                             {
-                                // Values are joined with plain commas in GetPropertyInfos order,
-                                // the same order CreatWrite uses for the header, so the columns
-                                // line up.
-                                str = pis.Select(e => e.GetValue(model, null)).Join(",");
+                                // Values are joined with commas, quoted where needed, in
+                                // GetPropertyInfos order, the same order CreatWrite uses for the
+                                // header, so the columns line up.
+                                str = pis.Select(e => ToCsvField(e.GetValue(model, null))).Join(",");
                                 count++;
                             }
                             s.AppendLine(str);
@@ -471,6 +473,7 @@ namespace DRARELOR.Scan.ClientData.Common
 
 
                         XTrace.WriteException(ex);
+                        return 0;
 
                     }
                     finally
@@ -519,6 +522,7 @@ namespace DRARELOR.Scan.ClientData.Common
                     {
                         var temp = Path.GetTempFileName();
                         XTrace.WriteLine("移动被进程占用的文件到：{0}", temp);
+                        File.Delete(temp);
                         File.Move(file, temp);
                     }
                     catch { }
@@ -664,6 +668,16 @@ namespace DRARELOR.Scan.ClientData.Common
         {
             // The path is Data\bill combined with FileName, made absolute by GetFullPath.
             return @"Data\bill".CombinePath(FileName).GetFullPath();
+        }
+
+        private static string ToCsvField(object value)
+        {
+            var str = value + "";
+            if (str.Contains("\"") || str.Contains(",") || str.Contains("\r") || str.Contains("\n"))
+            {
+                return "\"" + str.Replace("\"", "\"\"") + "\"";
+            }
+            return str;
         }
     }
 }

@@ -180,6 +180,7 @@ namespace DRARELOR.Scan.ClientData.Common
 							{
 								var tmp = System.IO.Path.GetTempFileName();
 								XTrace.WriteLine("改名旧数据为：{0}", tmp);
+								System.IO.File.Delete(tmp);
 								System.IO.File.Move(file, tmp);
 							}
 							catch { }
@@ -320,6 +321,7 @@ namespace DRARELOR.Scan.ClientData.Common
 					{
 						var tmp = System.IO.Path.GetTempFileName();
 						XTrace.WriteLine("改名旧数据为：{0}", tmp);
+						System.IO.File.Delete(tmp);
 						System.IO.File.Move(file, tmp);
 					}
 					catch { }
