@@ -57,6 +57,7 @@ namespace DRARELOR.Scan.ClientData.Common
             catch (Exception ex)
             {
                 XTrace.WriteLine("保存{0}发生异常：{1}", FileName, ex);
+                throw;
             }
         }
 
@@ -158,7 +159,7 @@ namespace DRARELOR.Scan.ClientData.Common
             var sw = Stopwatch.StartNew();
             try
             {
-                lock (this)
+                lock (filelock)
                 {
                     var all = FindAll();
                     if (all.Count == 0) return 0;
@@ -187,6 +188,7 @@ namespace DRARELOR.Scan.ClientData.Common
                                 {
                                     var file2 = Path.GetTempFileName();
                                     XTrace.WriteLine("直接移走草垛文件：{0}", file2);
+                                    File.Delete(file2);
                                     File.Move(file, file2);
                                 }
                                 catch { }
@@ -229,9 +231,10 @@ namespace DRARELOR.Scan.ClientData.Common
                     {
                         var file2 = Path.GetTempFileName();
                         XTrace.WriteLine("直接移走草垛文件：{0}", file2);
+                        File.Delete(file2);
                         File.Move(file, file2);
                     }
-                    catch { }
+                    catch { throw; }
                 }
             }
         }
