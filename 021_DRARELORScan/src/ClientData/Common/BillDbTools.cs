@@ -60,7 +60,7 @@ namespace DRARELOR.Scan.ClientData.Common
             {
                 XTrace.WriteLine("发生错误：" + file + "被进程占用 " + ex.Message);
                 XTrace.WriteException(ex);
-                var temp = Path.GetTempFileName();
+                var temp = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
                 try
                 {
                     XTrace.WriteLine("移动被进程占用的文件到：{0}", temp);
