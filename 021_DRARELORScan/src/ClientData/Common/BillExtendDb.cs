@@ -154,7 +154,7 @@ namespace DRARELOR.Scan.ClientData.Common
 		{
 			if (models == null || !models.Any()) return 0;
 
-			lock (this)
+			lock (filelock)
 			{
 				var arr = FindAll(null);
 				if (arr.Count == 0) return 0;
