@@ -35,6 +35,7 @@ namespace DRARELOR.Scan.ClientData.Common
         }
         public void Restart(int delay_ms)
         {
+            _startTime = GlobalCfg.GetWindowCurrentTicks();
             _timeOut = _startTime + delay_ms;
             SetState(CustomizeTimer.CustomizeTimerState.TM_ST_BUSY);
             _duration = delay_ms;
