@@ -62,11 +62,8 @@ namespace DRARELOR.Scan.ClientData.Common
         /// </summary>
         private static void ConfigureServicePointManager()
         {
-            // 启用SSL3、TLS 1.0、TLS 1.1和TLS 1.2安全协议
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 |
-                                                   SecurityProtocolType.Tls |
-                                                   SecurityProtocolType.Tls11 |
-                                                   SecurityProtocolType.Tls12;
+            // 启用TLS 1.2安全协议
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
             // 全局证书验证设置（影响HTTPS，不影响HTTP）
             ServicePointManager.ServerCertificateValidationCallback = CheckValidationResult;
