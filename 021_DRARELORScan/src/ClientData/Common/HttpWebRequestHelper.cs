@@ -80,19 +80,23 @@ namespace DRARELOR.Scan.ClientData.Common
                 request.ContentLength = postData.Length;
                 request.ContentType = "application/json";
 
-                Stream newStream = request.GetRequestStream();
-                newStream.Write(postData, 0, postData.Length);
+                using (Stream newStream = request.GetRequestStream())
+                {
+                    newStream.Write(postData, 0, postData.Length);
+                    newStream.Close();
+                }
 
-                WebResponse response = request.GetResponse();
-                Stream responseStream = response.GetResponseStream();
-                StreamReader sr = new StreamReader(responseStream);
-                string results = sr.ReadToEnd();
+                using (WebResponse response = request.GetResponse())
+                using (Stream responseStream = response.GetResponseStream())
+                using (StreamReader sr = new StreamReader(responseStream))
+                {
+                    string results = sr.ReadToEnd();
 
-                newStream.Close();
-                responseStream.Close();
-                sr.Close();
-                response.Close();
-                return results;
+                    responseStream.Close();
+                    sr.Close();
+                    response.Close();
+                    return results;
+                }
             }
             catch (Exception)
             {
@@ -117,19 +121,23 @@ namespace DRARELOR.Scan.ClientData.Common
                 request.ContentLength = postData.Length;
                 request.ContentType = "application/json";
 
-                Stream newStream = request.GetRequestStream();
-                newStream.Write(postData, 0, postData.Length);
+                using (Stream newStream = request.GetRequestStream())
+                {
+                    newStream.Write(postData, 0, postData.Length);
+                    newStream.Close();
+                }
 
-                WebResponse response = request.GetResponse();
-                Stream responseStream = response.GetResponseStream();
-                StreamReader sr = new StreamReader(responseStream);
-                string results = sr.ReadToEnd();
+                using (WebResponse response = request.GetResponse())
+                using (Stream responseStream = response.GetResponseStream())
+                using (StreamReader sr = new StreamReader(responseStream))
+                {
+                    string results = sr.ReadToEnd();
 
-                newStream.Close();
-                responseStream.Close();
-                sr.Close();
-                response.Close();
-                return results;
+                    responseStream.Close();
+                    sr.Close();
+                    response.Close();
+                    return results;
+                }
             }
             catch (Exception)
             {
@@ -149,22 +157,28 @@ namespace DRARELOR.Scan.ClientData.Common
                 addHeader(request, header);
                 request.KeepAlive = false;
                 request.Method = "POST";
+                request.Timeout = timeout;
+                request.ReadWriteTimeout = timeout;
                 request.ContentLength = postData.Length;
                 request.ContentType = "application/json";
 
-                Stream newStream = request.GetRequestStream();
-                newStream.Write(postData, 0, postData.Length);
+                using (Stream newStream = request.GetRequestStream())
+                {
+                    newStream.Write(postData, 0, postData.Length);
+                    newStream.Close();
+                }
                 //读取响应
-                var httpResponse = (Stream)request.GetResponse().GetResponseStream();
+                using (WebResponse response = request.GetResponse())
+                using (var httpResponse = (Stream)response.GetResponseStream())
+                using (StreamReader sr = new StreamReader(httpResponse))
+                {
+                    string results = sr.ReadToEnd();
 
-                StreamReader sr = new StreamReader(httpResponse);
-                string results = sr.ReadToEnd();
+                    httpResponse.Close();
+                    sr.Close();
 
-                newStream.Close();
-                httpResponse.Close();
-                sr.Close();
-
-                return JsonNetHelper.DeserializeObject<T>(results);
+                    return JsonNetHelper.DeserializeObject<T>(results);
+                }
             }
             catch (Exception)
             {
@@ -194,7 +208,7 @@ namespace DRARELOR.Scan.ClientData.Common
 
                 using (Stream memStream = httpWebRequest.GetRequestStream())
                 {
-                    var formdataTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}";
+                    var formdataTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
                     if (data != null)
                     {
                         foreach (string key in data.Keys)
@@ -224,6 +238,8 @@ namespace DRARELOR.Scan.ClientData.Common
                                     memStream.Write(buffer, 0, bytesRead);
                                 }
                             }
+                            byte[] crlfBytes = System.Text.Encoding.ASCII.GetBytes("\r\n");
+                            memStream.Write(crlfBytes, 0, crlfBytes.Length);
                         }
                     }
                     memStream.Write(newLineBytes, 0, newLineBytes.Length);
@@ -266,7 +282,7 @@ namespace DRARELOR.Scan.ClientData.Common
 
                 using (Stream memStream = httpWebRequest.GetRequestStream())
                 {
-                    var formdataTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}";
+                    var formdataTemplate = "Content-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
                     if (data != null)
                     {
                         foreach (string key in data.Keys)
@@ -288,6 +304,8 @@ namespace DRARELOR.Scan.ClientData.Common
                             byte[] headerbytes = System.Text.Encoding.UTF8.GetBytes(header);
                             memStream.Write(headerbytes, 0, headerbytes.Length);
                             memStream.Write(file.Content, 0, file.Content.Length);
+                            byte[] crlfBytes = System.Text.Encoding.ASCII.GetBytes("\r\n");
+                            memStream.Write(crlfBytes, 0, crlfBytes.Length);
                         }
                     }
                     memStream.Write(newLineBytes, 0, newLineBytes.Length);
@@ -498,7 +516,7 @@ namespace DRARELOR.Scan.ClientData.Common
             {
                 var parms = getParamaters(parameters);
 
-                HttpWebRequest webrequest = CreateRequest(string.Format("{0}?{1}", url, parms));
+                HttpWebRequest webrequest = CreateRequest(string.Format("{0}{1}", url, parms));
                 addHeader(webrequest, header);
                 webrequest.KeepAlive = false;
                 webrequest.Method = "GET";
@@ -624,7 +642,7 @@ namespace DRARELOR.Scan.ClientData.Common
             if (url.StartsWith("https", StringComparison.OrdinalIgnoreCase))
             {
                 ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 request = WebRequest.Create(url) as HttpWebRequest;
                 request.ProtocolVersion = HttpVersion.Version10;
             }
