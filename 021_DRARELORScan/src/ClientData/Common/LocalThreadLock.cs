@@ -12,6 +12,7 @@ namespace DRARELOR.Scan.ClientData.Common
         private static readonly object locker = new object();
         private static readonly Dictionary<string, int> threadIdCollection = new Dictionary<string, int>();
         private static int currentThreadId = 0;
+        private bool acquired;
 
         /// <summary>
         /// locktimeout is in milliseconds and bounds the spin; the default 3000 allows about 600
@@ -35,8 +36,8 @@ namespace DRARELOR.Scan.ClientData.Common
                 var currThreadId = Thread.CurrentThread.ManagedThreadId;
                 int threadId;
                 var spinTimeout = 0;
-                // The spin runs while the static locker is held, so other threads calling
-                // AcquireLock queue behind it.
+                // The spin waits on the static locker, releasing it between checks so the
+                // holder can release the key.
                 while (threadIdCollection.TryGetValue(lockKey, out threadId) && threadId != currThreadId)
                 {
                     spinTimeout += 5;
@@ -44,13 +45,14 @@ namespace DRARELOR.Scan.ClientData.Common
                     {
                         break;                              //跳出自旋，直接返回失败
                     }
-                    Thread.Sleep(5);
+                    Monitor.Wait(locker, 5);
                 }
                 if (!threadIdCollection.ContainsKey(lockKey))
                 {
                     currentThreadId = currThreadId;
                     threadIdCollection.Add(lockKey, currentThreadId);
                     flag = true;
+                    acquired = true;
                 }
             }
             return flag;
@@ -58,9 +60,13 @@ namespace DRARELOR.Scan.ClientData.Common
 
         public void ReleaseLock()
         {
-            if (threadIdCollection.ContainsValue(currentThreadId))
+            lock (locker)
             {
-                threadIdCollection.Remove(lockKey);
+                if (acquired)
+                {
+                    threadIdCollection.Remove(lockKey);
+                    acquired = false;
+                }
             }
         }
 
@@ -76,6 +82,7 @@ namespace DRARELOR.Scan.ClientData.Common
         public void Dispose()
         {
             ReleaseLock();
+            GC.SuppressFinalize(this);
         }
     }
 }
