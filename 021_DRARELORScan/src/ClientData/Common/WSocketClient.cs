@@ -30,6 +30,16 @@ namespace DRARELOR.Scan.ClientData.Common
         Thread thread;
 
         /// <summary>
+        /// 发送锁
+        /// </summary>
+        private readonly SemaphoreSlim sendLock = new SemaphoreSlim(1, 1);
+
+        /// <summary>
+        /// 连接锁
+        /// </summary>
+        private readonly object connectLock = new object();
+
+        /// <summary>
         /// 状态
         /// </summary>
         public WebSocketState? State { get { return this.wsClient?.State; } }
@@ -105,7 +115,15 @@ namespace DRARELOR.Scan.ClientData.Common
             Task.Run(async () =>
             {
                 var outbuffer = Encoding.UTF8.GetBytes(mess);
-                await wsClient.SendAsync(new ArraySegment<byte>(outbuffer), WebSocketMessageType.Text, true, CancellationToken.None);
+                await this.sendLock.WaitAsync();
+                try
+                {
+                    await wsClient.SendAsync(new ArraySegment<byte>(outbuffer), WebSocketMessageType.Text, true, CancellationToken.None);
+                }
+                finally
+                {
+                    this.sendLock.Release();
+                }
             });
 
             return true;
@@ -218,19 +236,26 @@ namespace DRARELOR.Scan.ClientData.Common
             this.timesStamp = DateTime.Now;
             Task.Run(async () =>
             {
-                // The heartbeat may call this while a connection is still being set up. Returning
-                // early keeps a second socket from replacing one that is connecting or already
-                // open.
-                if (this.wsClient.State == WebSocketState.Connecting || this.wsClient.State == WebSocketState.Open)
-                    return;
-
                 try
                 {
-                    // A new socket is created on every attempt because a socket that has been
-                    // closed or aborted is not connected again here.
-                    this.wsClient = new ClientWebSocket();
-                    this.wsClient.Options.KeepAliveInterval = TimeSpan.FromSeconds(60.0);
-                    await this.wsClient.ConnectAsync(this.uri, CancellationToken.None);
+                    Task connectTask;
+                    lock (this.connectLock)
+                    {
+                        // The heartbeat may call this while a connection is still being set up. Returning
+                        // early keeps a second socket from replacing one that is connecting or already
+                        // open.
+                        if (this.wsClient.State == WebSocketState.Connecting || this.wsClient.State == WebSocketState.Open)
+                            return;
+
+                        // A new socket is created on every attempt because a socket that has been
+                        // closed or aborted is not connected again here.
+                        this.wsClient?.Abort();
+                        this.wsClient?.Dispose();
+                        this.wsClient = new ClientWebSocket();
+                        this.wsClient.Options.KeepAliveInterval = TimeSpan.FromSeconds(60.0);
+                        connectTask = this.wsClient.ConnectAsync(this.uri, CancellationToken.None);
+                    }
+                    await connectTask;
 
                     this.OnOpen?.Invoke(this.wsClient, new EventArgs());
 
