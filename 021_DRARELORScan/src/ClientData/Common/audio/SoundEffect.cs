@@ -55,6 +55,7 @@ namespace DRARELOR.Scan.ClientData.Common.audio
 				return;
 			}
 
+			_isStopped = false;
 			_soundThread = new Thread(PlayThread);
 			_soundThread.Start();
 		}
