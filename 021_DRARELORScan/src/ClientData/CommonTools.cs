@@ -67,12 +67,12 @@ namespace DRARELOR.Scan.ClientData
 		
 		public static string GenerateUUID()
 		{
-			// Sixteen factors of 1–256 overflow long and wrap, because arithmetic is unchecked by
+			// Folding the sixteen bytes overflows long and wraps, because arithmetic is unchecked by
 			// default. The result after subtracting ticks is printed as up to 16 hex digits.
 			long i = 1L;
 			foreach (byte b in Guid.NewGuid().ToByteArray())
 			{
-				i *= (int)b + 1;
+				i = i * 31 + b;
 			}
 			return string.Format("{0:x}", i - DateTime.Now.Ticks);
 		}
