@@ -299,6 +299,7 @@ namespace DRARELOR.Scan.ClientData.Dao.Query
             }
             var timer = new System.Diagnostics.Stopwatch();
             timer.Start();
+            Action closeConnection = null;
             try
             {
                 StringBuilder sqlBuilder = new StringBuilder(@"SELECT Id ,Code,Kind,Status,Message,CreateTime FROM BillInfo t WHERE 1=1 ");
@@ -359,6 +360,7 @@ namespace DRARELOR.Scan.ClientData.Dao.Query
                 var con = SQLiteDataContext.Context.GetReaderConnection("根据条件 获取符合当前条件的条码信息集合");
 
                 var command = con.CreateCommand();
+                closeConnection = () => { command.Dispose(); con.Close(); };
                 command.CommandText = sql;
                 foreach (var item in sqlParamList)
                 {
@@ -388,7 +390,7 @@ namespace DRARELOR.Scan.ClientData.Dao.Query
                 }
 
                 var ids = models.Select(item => item.Id);
-                string idsStr = NewLife.StringHelper.Join(ids, "'",null);
+                string idsStr = NewLife.StringHelper.Join(ids, "','",null);
                 IDataReader sdrdetail = null;
 
                 // Detail rows are matched on SequenceId against the Id of each BillInfo row read
@@ -422,6 +424,7 @@ end as 'Value' from BillInfoDetail where SequenceId  in ('{0}')  ", idsStr);
             }
             finally
             {
+                closeConnection?.Invoke();
                 timer.Stop();
                 if (timer.ElapsedMilliseconds > 20)
                 {
@@ -516,12 +519,11 @@ end as 'Value' from BillInfoDetail where SequenceId  in ('{0}')  ", idsStr);
 
                 var ids = models.Select(item => item.Id);
 
-                string idsStr = NewLife.StringHelper.Join(ids, ",", null);
+                string idsStr = NewLife.StringHelper.Join(ids, "','", null);
 
                 IDataReader sdrdetail = null;
 
-                // This uses the same detail projection as GetFullyBillModelList. Only the
-                // separator passed to Join differs.
+                // This uses the same detail projection as GetFullyBillModelList.
                 string sqlDetail = string.Format(@"select  SequenceId  '_Column',
 Name  '_Property' ,
 case PropertyType when 1 then Value_Int
