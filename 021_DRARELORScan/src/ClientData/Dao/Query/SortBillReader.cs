@@ -61,17 +61,27 @@ namespace DRARELOR.Scan.ClientData.Dao.Query
                 strQuery.Append(" from T_Sorting where BillCode=@BillCode");
                 strQuery.Append(" order by BillId DESC LIMIT 0,1 ");
                 IDbConnection con = SQLiteDataContext.Context.GetReaderConnection("GetBillIdByBill");
-                IDbCommand command = con.CreateCommand();
-                command.CommandText = strQuery.ToString();
-                command.Parameters.Add(new SQLiteParameter("@BillCode", Bill));
-                var dataReader = command.ExecuteReader();
-                if (dataReader.Read())
+                try
                 {
-                    ret = dataReader.GetString(0);
+                    using (IDbCommand command = con.CreateCommand())
+                    {
+                        command.CommandText = strQuery.ToString();
+                        command.Parameters.Add(new SQLiteParameter("@BillCode", Bill));
+                        using (var dataReader = command.ExecuteReader())
+                        {
+                            if (dataReader.Read())
+                            {
+                                ret = dataReader.GetString(0);
+                            }
+                            dataReader.Close();
+                        }
+                        command.Dispose();
+                    }
                 }
-                dataReader.Close();
-                command.Dispose();
-                con.Close();
+                finally
+                {
+                    con.Close();
+                }
             }
             catch (Exception e)
             {
@@ -124,7 +134,7 @@ namespace DRARELOR.Scan.ClientData.Dao.Query
             try
             {
                 StringBuilder strQuery = new StringBuilder("select *");
-                strQuery.Append(" from T_Sorting T");
+                strQuery.Append(" from T_Sorting T WHERE 1=1");
                 List<SQLiteParameter> SQLiteParameters = new List<SQLiteParameter>();
                 //加上时间
                 if (request.ScanTime.IsNotNull())
@@ -132,9 +142,9 @@ namespace DRARELOR.Scan.ClientData.Dao.Query
                     string paramName = "@ScanTimeStart";
                     SQLiteParameter param = new SQLiteParameter(paramName, request.ScanTime);
                     SQLiteParameters.Add(param);
-                    // This is the only clause that adds WHERE. The end-time and result filters
-                    // below append AND, so they rely on a start time being set.
-                    strQuery.Append(" WHERE Time >=" + paramName);
+                    // The WHERE is added with the table above, so every filter appends AND
+                    // and each one may be used on its own.
+                    strQuery.Append(" AND Time >=" + paramName);
                 }
                 //如果要结束时间，则加上
                 if (request.EndScanTime.IsNotNull())
@@ -173,16 +183,26 @@ namespace DRARELOR.Scan.ClientData.Dao.Query
 
 								#region 本地代码
 								IDbConnection con = SQLiteDataContext.Context.GetReaderConnection("GetBillModelList");
-                IDbCommand command = con.CreateCommand();
-                command.CommandText = strQuery.ToString();
-                foreach (SQLiteParameter item in SQLiteParameters)
+                try
                 {
-                    command.Parameters.Add(item);
+                    using (IDbCommand command = con.CreateCommand())
+                    {
+                        command.CommandText = strQuery.ToString();
+                        foreach (SQLiteParameter item in SQLiteParameters)
+                        {
+                            command.Parameters.Add(item);
+                        }
+                        using (var dataReader = command.ExecuteReader())
+                        {
+                            ret = DataReaderConverter.Fill<SortLineDataDetailModel>(dataReader);
+                        }
+                        command.Dispose();
+                    }
                 }
-                var dataReader = command.ExecuteReader();
-                ret = DataReaderConverter.Fill<SortLineDataDetailModel>(dataReader);
-                command.Dispose();
-                con.Close(); 
+                finally
+                {
+                    con.Close();
+                }
                 #endregion
             }
             catch (Exception e)
