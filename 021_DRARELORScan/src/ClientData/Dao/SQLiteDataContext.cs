@@ -338,7 +338,7 @@ namespace DRARELOR.Scan.ClientData.Dao
 
                 List<string> tols_indexnames = new List<string>();
                 tols_indexnames.Add("Index_CLEARDATA");
-                tols_indexnames.Add("Index_CLEARDATA");
+                tols_indexnames.Add("Index_CLEARDATA_ZTONO");
                 tols_indexnames.Add("Index_LMS_LOG");
                 if (!ClientData.Common.SqlHelper.SQLiteHelper.CheckIndex(dbConnection, tols_indexnames, "2008"))
                 {
@@ -517,17 +517,17 @@ namespace DRARELOR.Scan.ClientData.Dao
                     try
                     {
                         IDbCommand dbCmd1 = dbConnection.CreateCommand();
-                        dbCmd1.CommandText = "Create Index CLEARDATA ON CLEARDATA(LMSNO)";
+                        dbCmd1.CommandText = "Create Index Index_CLEARDATA ON CLEARDATA(LMSNO)";
                         dbCmd1.ExecuteNonQuery();
                         dbCmd1.Dispose();
 
                         IDbCommand dbCmd2 = dbConnection.CreateCommand();
-                        dbCmd2.CommandText = "Create Index CLEARDATA ON CLEARDATA(ZTONO)";
+                        dbCmd2.CommandText = "Create Index Index_CLEARDATA_ZTONO ON CLEARDATA(ZTONO)";
                         dbCmd2.ExecuteNonQuery();
                         dbCmd2.Dispose();
 
                         IDbCommand dbCmd3 = dbConnection.CreateCommand();
-                        dbCmd3.CommandText = "Create Index LMS_LOG ON LMS_LOG(SENDERROR asc)";
+                        dbCmd3.CommandText = "Create Index Index_LMS_LOG ON LMS_LOG(SENDERROR asc)";
                         dbCmd3.ExecuteNonQuery();
                         dbCmd3.Dispose();
 
