@@ -38,7 +38,7 @@ namespace DRARELOR.Scan.ClientData
                     var cfg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Intermec\Intelligent Device Library\Symbol");
                     // Falls back to the 32-bit registry view when the native key is absent.
                     if (cfg == null) cfg = Registry.LocalMachine.OpenSubKey(@"Software\WOW6432Node\Intermec\Intelligent Device Library\Symbol");
-                    if (cfg != null)
+                    if (cfg != null) using (cfg)
                     {
                         // A missing value becomes an empty string rather than null.
                         var vol = cfg.GetValue("SymbolVolume")?.ToString() ?? "";
@@ -52,7 +52,7 @@ namespace DRARELOR.Scan.ClientData
                 {
                     var cfg = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\HONEYWELL\BarCode Manager");
                     if (cfg == null) cfg = Registry.LocalMachine.OpenSubKey(@"Software\WOW6432Node\HONEYWELL\BarCode Manager");
-                    if (cfg != null)
+                    if (cfg != null) using (cfg)
                     {
                         var vol = cfg.GetValue("BSN_EXECUTABLE_DIRECTORY")?.ToString() ?? "";
                         if (File.Exists(vol.CombinePath("symbol2019.bin"))) bsn = vol.CombinePath("symbol2019.bin");
