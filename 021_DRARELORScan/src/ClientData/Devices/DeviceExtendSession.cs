@@ -191,7 +191,7 @@ namespace DRARELOR.Scan.ClientData.Devices
                     Host.Manager.ImagePath = imageLocalPath;
                     if (!Directory.Exists(imageLocalPath))
                     {
-                        imageLocalPath = imageLocalPath.Substring(imageLocalPath.LastIndexOf("\\") - 1);
+                        imageLocalPath = Path.GetDirectoryName(imageLocalPath);
                     }
 
                     if (Directory.Exists(imageLocalPath))
@@ -234,9 +234,9 @@ namespace DRARELOR.Scan.ClientData.Devices
                 OriginalWeight = input.Weight,
                 InputMode = (int)InputModes.扫描,
                 LWH = input.LWH,
-                Source = Info?.Name,
+                Source = _sessionInfo?.Name,
             };
-            var output = handler.OnDeviceScan(Info?.Name, bill);
+            var output = handler.OnDeviceScan(_sessionInfo?.Name, bill);
             if (output == null) return null;
 
             var reply = message.CreateReply();
