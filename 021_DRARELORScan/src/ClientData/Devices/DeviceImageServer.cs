@@ -1,5 +1,6 @@
 using NewLife;
 using NewLife.IO;
+using NewLife.Log;
 using System;
 using System.IO;
 using DRARELOR.Scan.ClientData.Common;
@@ -33,7 +34,7 @@ namespace DRARELOR.Scan.ClientData.Devices
                 };
                 OnSendImage(imageModel, stream3);
             }
-            catch { }
+            catch (Exception ex) { XTrace.WriteException(ex); }
         }
 
         protected virtual void OnSendImage(ImageReceiveModel imageModel, byte[] streamArray)
@@ -44,7 +45,9 @@ namespace DRARELOR.Scan.ClientData.Devices
             if (imageModel == null) return;
 
             MemoryStream stream3 = new MemoryStream(streamArray);
-            imageModel.ImageSource = System.Drawing.Image.FromStream(stream3);
+            var sourceImage = System.Drawing.Image.FromStream(stream3);
+            imageModel.ImageSource = new System.Drawing.Bitmap(sourceImage);
+            sourceImage.Dispose();
             stream3.Dispose();
             handler.OnReceiveImage(imageModel);
         }
