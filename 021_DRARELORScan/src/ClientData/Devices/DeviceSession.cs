@@ -186,10 +186,10 @@ namespace DRARELOR.Scan.ClientData.Devices
                     Host.Manager.Mandate = mandate;
                     if (!mandate) throw new ApiException(501, "客户端授权失败！");
                 }
-
-                Info = inf;
-                _sessionInfo = inf;
             }
+
+            Info = inf;
+            _sessionInfo = inf;
 
 
             //赋值设备编码
@@ -230,9 +230,9 @@ namespace DRARELOR.Scan.ClientData.Devices
                 Code = bill1.Code?.Trim(),
                 Weight = (int)(bill1.Weight * 1000),
                 LWH = bill1.LWH,
-                Source = Info?.Name
+                Source = _sessionInfo?.Name
             };
-            var result = bill.OnDeviceScan(Info?.Name, model);
+            var result = bill.OnDeviceScan(_sessionInfo?.Name, model);
             if (result == null) throw new Exception("服务器处理出错！");
 
             var message1 = message.CreateReply();
