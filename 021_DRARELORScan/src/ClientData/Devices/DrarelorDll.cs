@@ -52,6 +52,9 @@ namespace DRARELOR.Scan.ClientData.Devices
                 {
                     _threadWrite.Abort();
                 }
+                ((object)_reader as IDisposable)?.Dispose();
+                ((object)_writer as IDisposable)?.Dispose();
+                _event.Close();
             }
             catch (Exception ex)
             {
