@@ -211,7 +211,7 @@ namespace DRARELOR.Scan.ClientData.Devices
                     // 默认使用小数点获取
                     else
                     {
-                        var splitList = new string[] { "\r\n" };
+                        var splitList = new string[] { "\r\n", "=" };
                         var splitList2 = new string[] { "=", "kg", "k9", "Kg" };
                         // 内脏秤数据
                         if (text.Contains("="))
@@ -330,8 +330,9 @@ namespace DRARELOR.Scan.ClientData.Devices
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XTrace.WriteException(ex);
                 }
                 finally
                 {
