@@ -69,11 +69,20 @@ namespace DRARELOR.Scan.ClientData.Devices
         /// <param name="e"></param>
         private void Sp_DataReceived(Object sender, SerialDataReceivedEventArgs e)
         {
-            // Frames arriving within WaitInterval ms of the last handled reading are ignored but
-            // not read. Their bytes stay in the port buffer and come back through ReadExisting
-            // with the next accepted frame.
+            // Frames arriving within WaitInterval ms of the last handled reading are read and
+            // dropped, so their bytes do not come back with the next accepted frame.
             if (this.lastSendTime.AddMilliseconds(this.Setting.WaitInterval) > DateTime.Now)
             {
+                try
+                {
+                    var skipPort = sender as SerialPort;
+                    if (skipPort != null && skipPort.IsOpen)
+                        skipPort.ReadExisting();
+                }
+                catch (Exception ex)
+                {
+                    XTrace.WriteException(ex);
+                }
                 return;
             }
 
@@ -205,10 +214,12 @@ namespace DRARELOR.Scan.ClientData.Devices
                         var name = "";
                         foreach (var UsbSubKeyName in UsbRk.GetSubKeyNames())
                         {
-                            var tmpUsbSubKey = UsbRk.OpenSubKey(UsbSubKeyName);
+                            using (var tmpUsbSubKey = UsbRk.OpenSubKey(UsbSubKeyName))
                             foreach (var tmpUsbSubKeyName in tmpUsbSubKey.GetSubKeyNames())
                             {
-                                var tmp = tmpUsbSubKey.OpenSubKey(tmpUsbSubKeyName).GetValue("FriendlyName")?.ToString() ?? "";
+                                String tmp;
+                                using (var tmpDevKey = tmpUsbSubKey.OpenSubKey(tmpUsbSubKeyName))
+                                    tmp = tmpDevKey.GetValue("FriendlyName")?.ToString() ?? "";
                                 // A USB FriendlyName such as "USB Serial Device (COM3)" gives the
                                 // name "USB Serial Device".
                                 if (tmp.Contains(String.Format("({0})", key)))

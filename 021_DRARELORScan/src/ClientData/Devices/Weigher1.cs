@@ -103,8 +103,14 @@ namespace DRARELOR.Scan.ClientData.Devices
         private void Sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             //等待时间 单位/ms
+            // Frames within the wait window are read and dropped, so they do not come back with the next frame.
             if (lastSendTime.AddMilliseconds(Setting.WaitInterval) > DateTime.Now)
+            {
+                var skip = sender as SerialPort;
+                try { if (skip != null && skip.IsOpen) skip.ReadExisting(); }
+                catch (Exception ex) { XTrace.WriteException(ex); }
                 return;
+            }
             try
             {
                 var sp = sender as SerialPort;
