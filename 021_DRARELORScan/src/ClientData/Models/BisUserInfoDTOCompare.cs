@@ -16,8 +16,8 @@ namespace DRARELOR.Scan.ClientData.Models
             {
                 return false;
             }
-            // A null Code on a non-null record throws here, while GetHashCode tolerates it.
-            if (x.Code.Trim() == y.Code.Trim())
+            // A null Code on a non-null record compares as null here, as GetHashCode tolerates it.
+            if (x.Code?.Trim() == y.Code?.Trim())
             {
                 return true;
             }
