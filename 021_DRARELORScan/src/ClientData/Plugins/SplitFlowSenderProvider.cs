@@ -48,6 +48,8 @@ namespace DRARELOR.Scan.ClientData.Plugins
 
         private static SplitFlowSenderProvider instace = null;
 
+        private CancellationTokenSource messageCts;
+
         public SplitPluginLocalConfig PluginLocalConfig
         {
             get { return _splitPluginLocalConfig; }
@@ -143,9 +145,12 @@ namespace DRARELOR.Scan.ClientData.Plugins
 
         private void MessageTask()
         {
+            messageCts?.Cancel();
+            var cts = new CancellationTokenSource();
+            messageCts = cts;
             Task.Run(() =>
             {
-                while (true)
+                while (!cts.IsCancellationRequested)
                 {
                     SplitFlowModelDetail sfm = null;
                     if (sendQueue.TryDequeue(out sfm))
@@ -161,6 +166,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
         {
             try
             {
+                messageCts?.Cancel();
                 if (Extensions.IsNotNull(SplitFlowSenderServer))
                 {
                     SplitFlowSenderServer.Dispose();
@@ -438,6 +444,11 @@ namespace DRARELOR.Scan.ClientData.Plugins
                 SplitFlowOperationEnum = splitFlowOperationEnum;
                 msg = "Success";
             }
+            else
+            {
+                status = 403;
+                msg = "authorize: MountSource is invalid";
+            }
             OauthFeedback(authData, status, msg);
         }
 
@@ -456,8 +467,8 @@ namespace DRARELOR.Scan.ClientData.Plugins
             }
             else
             {
-                string str = SplitFlowSenderServer.GetSplitConfig();
-                if (Extensions.IsNull(str))
+                string str = Authorized ? SplitFlowSenderServer.GetSplitConfig() : null;
+                if (Authorized && Extensions.IsNull(str))
                 {
                     splitFlowConfigModel.code = 401;
                     splitFlowConfigModel.message = @"服务器获取配置信息为空";
@@ -628,7 +639,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
 
             object obj = null;
             dict.TryGetValue("data", out obj);
-            if (Extensions.IsNotNull(obj))
+            if (Authorized && Extensions.IsNotNull(obj))
             {
                 PluginLocalConfig = JsonHelper.Convert<SplitPluginLocalConfig>(obj);
                 XTrace.WriteLine("插件配置信息修改成功");
