@@ -113,13 +113,13 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
                     else
                     {
                         XTrace.WriteLine("网络异常，入库失败");
-                        this.DialogResult = DialogResult.Cancel;
+                        this.Invoke(new Action(() => this.DialogResult = DialogResult.Cancel));
                     }
                 }
                 catch (Exception ex)
                 {
                     XTrace.WriteException(ex);
-                    this.DialogResult = DialogResult.Cancel;
+                    this.Invoke(new Action(() => this.DialogResult = DialogResult.Cancel));
                 }
             });
         }
