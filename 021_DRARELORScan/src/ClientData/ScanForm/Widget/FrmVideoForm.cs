@@ -92,9 +92,10 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
             if (totalCamera == 1)
             {
                 // 调整显示大小为一个图片显示区域大小
-                picOne.Width = Width;
+                picOne.Location = new Point(0, 0);
+                picOne.Width = ClientSize.Width;
                 // With one camera its box fills the whole window instead of one grid cell.
-                picOne.Height = Height;
+                picOne.Height = ClientSize.Height;
                 // 设置Padding
                 picOne.Padding = new Padding(3);
             }
@@ -127,6 +128,8 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
         /// <param name="e"></param>
         private void VideoForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+
+            if (e.CloseReason != CloseReason.UserClosing) return;
 
             var form = (Form)sender;
 
