@@ -153,7 +153,7 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
             if (MaxNumber > 0 && MaxNumber <= OpenNotifications.Count)
             {
                 ToastNotification currentToast;
-                if (OpenNotifications.TryDequeue(out currentToast))
+                if (OpenNotifications.TryPeek(out currentToast))
                 {
                     currentToast.Close();
                 }
@@ -214,18 +214,22 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
             {
                 case AlertType.Success:
                     // The fill is the theme colour at alpha 25, laid over white.
+                    sbg.Dispose(); sb.Dispose();
                     sbg = new SolidBrush(Color.FromArgb(25, ThemeColors.Success));
                     sb = new SolidBrush(ThemeColors.Success);
                     break;
                 case AlertType.Warning:
+                    sbg.Dispose(); sb.Dispose();
                     sbg = new SolidBrush(Color.FromArgb(25, ThemeColors.Warning));
                     sb = new SolidBrush(ThemeColors.Warning);
                     break;
                 case AlertType.info:
+                    sbg.Dispose(); sb.Dispose();
                     sbg = new SolidBrush(Color.FromArgb(25, ThemeColors.Info));
                     sb = new SolidBrush(ThemeColors.Info);
                     break;
                 case AlertType.Error:
+                    sbg.Dispose(); sb.Dispose();
                     sbg = new SolidBrush(Color.FromArgb(25, ThemeColors.Danger));
                     sb = new SolidBrush(ThemeColors.Danger);
                     break;
@@ -234,9 +238,11 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
 
             System.Drawing.Drawing2D.GraphicsPath p = DrawHelper.CreateRoundRect(0.5F, 0.5F, this.Width - 1, this.Height - 1, 3f);
             // White goes down first so the translucent tint always sits on white.
-            g.FillPath(new SolidBrush(Color.White), p);
+            using (SolidBrush white = new SolidBrush(Color.White))
+                g.FillPath(white, p);
             g.FillPath(sbg, p);
-            g.DrawPath(new Pen(sb, 1), p);
+            using (Pen outline = new Pen(sb, 1))
+                g.DrawPath(outline, p);
 
             // This draws the form's Text, not the title or body labels.
             g.DrawString(this.Text, this.Font, sb, new RectangleF(20, 0, this.Width - 40, this.Height), StringAlign.Left);
@@ -245,8 +251,13 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
             {
                 // The Marlett glyph in the 34×34 top-right square marks closing. A click anywhere
                 // on the form closes it anyway.
-                g.DrawString("r", new Font("Marlett", 10f), new SolidBrush(DrawHelper.DarkBackColor), new Rectangle(this.Width - 34, 0, 34, 34), StringAlign.Center);
+                using (Font marlett = new Font("Marlett", 10f))
+                using (SolidBrush closeBrush = new SolidBrush(DrawHelper.DarkBackColor))
+                    g.DrawString("r", marlett, closeBrush, new Rectangle(this.Width - 34, 0, 34, 34), StringAlign.Center);
             }
+            sbg.Dispose();
+            sb.Dispose();
+            p.Dispose();
         }
 
         #endregion
@@ -336,11 +347,16 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
                 {
                     if (openFrm == this)
                         break;
-                    openFrm.Top += Height;
+                    openFrm.Top += FormLocation == FormAnimator.FormLocation.Top ? -(Height + 2) : Height + 2;
                 }
                 ToastNotification unUsed = null;
-                // TryDequeue removes the head of the queue, which is the oldest entry.
-                OpenNotifications.TryDequeue(out unUsed);
+                // Every entry is taken off once and put back in order, except this toast.
+                int count = OpenNotifications.Count;
+                for (int i = 0; i < count && OpenNotifications.TryDequeue(out unUsed); i++)
+                {
+                    if (unUsed != this)
+                        OpenNotifications.Enqueue(unUsed);
+                }
 
 
             }
