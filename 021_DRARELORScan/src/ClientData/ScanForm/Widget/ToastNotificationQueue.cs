@@ -18,6 +18,7 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
         /// </summary>
         private static System.Timers.Timer queueTimer;
         private static int m_executing = 0;
+        private static System.Threading.SynchronizationContext toastContext;
 
         /// <summary>
         /// Starts the timer on first use of the class, such as the first AddNotification.
@@ -37,6 +38,7 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
                     // Checked again under the lock so only one timer is ever created.
                     if (queueTimer == null)
                     {
+                        StartToastThread();
                         queueTimer = new System.Timers.Timer();
                         queueTimer.Interval = 50; // 50毫秒
                         queueTimer.Elapsed += QueueTimer_Tick;
@@ -46,6 +48,24 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
                 }
             }
 
+        }
+
+        private static void StartToastThread()
+        {
+            using (var ready = new System.Threading.ManualResetEvent(false))
+            {
+                var thread = new System.Threading.Thread(() =>
+                {
+                    toastContext = new System.Windows.Forms.WindowsFormsSynchronizationContext();
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(toastContext);
+                    ready.Set();
+                    System.Windows.Forms.Application.Run();
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(System.Threading.ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
         }
 
         private static void QueueTimer_Tick(object sender, EventArgs e)
@@ -73,13 +93,16 @@ namespace DRARELOR.Scan.ClientData.ScanForm.Widget
                 NotificationInfo notificationInfo = null;
                 if (NotificationInfos.TryDequeue(out notificationInfo))
                 {
-                    ToastNotification toastNotification = new ToastNotification(notificationInfo.Title, notificationInfo.Body, notificationInfo.Duration, FormAnimator.AnimationMethod.Slide, FormAnimator.AnimationDirection.Down);
-                    if (notificationInfo.MaxNumber > 0)
+                    toastContext.Post(state =>
                     {
-                        toastNotification.MaxNumber = notificationInfo.MaxNumber;
-                    }
-                    toastNotification.ShowCloseButton = true;
-                    toastNotification.Show();
+                        ToastNotification toastNotification = new ToastNotification(notificationInfo.Title, notificationInfo.Body, notificationInfo.Duration, FormAnimator.AnimationMethod.Slide, FormAnimator.AnimationDirection.Down);
+                        if (notificationInfo.MaxNumber > 0)
+                        {
+                            toastNotification.MaxNumber = notificationInfo.MaxNumber;
+                        }
+                        toastNotification.ShowCloseButton = true;
+                        toastNotification.Show();
+                    }, null);
                 }
             }
             finally
