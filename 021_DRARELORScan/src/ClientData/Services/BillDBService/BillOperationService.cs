@@ -82,6 +82,10 @@ namespace DRARELOR.Scan.ClientData.Services.BillDBService
                 if (!insertSucceed)
                 {
                     XTrace.WriteLine("持久层更新单号信息失败：" + JsonNetHelper.SerializeObject(modelCol));
+                    foreach (var item in modelCol)
+                    {
+                        dbModelCol.TryAdd(item);
+                    }
                 }
                 else
                 {
