@@ -85,9 +85,9 @@ namespace DRARELOR.Scan.ClientData.Services
                     {
                         return "运单重量，超重（>=100KG）";
                     }
-                    // The weight is truncated to two decimals, then scaled by 1000 and cast to
+                    // The weight is truncated to two decimals, then scaled by 1000 and rounded to
                     // int. E.g. "1.5" gives "1.50", then 1500, and WeightKG becomes "1.5".
-                    var weight = (int)(round(m.WeightKG).ToDouble(0) * 1000);
+                    var weight = (int)Math.Round(round(m.WeightKG).ToDouble(0) * 1000);
                     if (weight < 0 || weight >= 100000)
                     {
                         weight = 0;
