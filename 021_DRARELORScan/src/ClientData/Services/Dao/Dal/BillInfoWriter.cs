@@ -112,7 +112,7 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                     IDbTransaction transaction = conn.BeginTransaction();
                     try
                     {
-                        IDbCommand cmd = conn.CreateCommand();
+                        using (IDbCommand cmd = conn.CreateCommand())
                         foreach (var item in insertList)
                         {
                             ExecuteStatement(cmd, item);
@@ -179,6 +179,10 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                 //--------获取要批量插入的运单详情数据
                 foreach (var billModel in billModels)
                 {
+                    if (billModel.Id < 1)
+                    {
+                        continue;
+                    }
                     insertList.AddRange(GetDetailCommandText(billModel));
                 }
 
@@ -251,11 +255,11 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
             {
                 List<string> updateList = new List<string>();
                 List<SQLiteParameter> parameters = new List<SQLiteParameter>();
+                int index = 0;
                  foreach (var item in billInfoResults)
                 {
                     if (Extensions.IsNotNull(item.BillResultList) && item.BillResultList.Count > 0)
                     {
-                        int index = 0;
                         foreach (var item1 in item.BillResultList)
                         {
                             // When a result has no message, only Status is set and the existing
@@ -302,6 +306,7 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                             updatedResult += cmd.ExecuteNonQuery();
                         }
                         transaction.Commit();
+                        excuteResult = true;
                     }
                     catch (Exception ex)
                     {
@@ -313,7 +318,6 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                         cmd.Dispose();
                         transaction.Dispose();
                     }
-                    excuteResult = true;
                 });
             }
             catch (Exception ex)
@@ -358,6 +362,7 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                             excuteResult += cmd.ExecuteNonQuery();
                         }
                         transaction.Commit();
+                        updatedResult = true;
                     }
                     catch (Exception ex)
                     {
@@ -369,7 +374,6 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                         transaction.Dispose();
                         cmd.Dispose();
                     }
-                    updatedResult = true;
                 });
 
             }
@@ -507,10 +511,18 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                     // The detail deletion statements select rows through BillInfo.SaveTime, so the
                     // BillInfo rows are removed only afterwards in the same transaction.
                     command.CommandText = "SELECT 'DELETE FROM ' || m.NAME ||' WHERE BillInfoId in (select DISTINCT id from BillInfo WHERE SaveTime < @time);' from sqlite_master m where type = 'table' and m.name like 'BillInfoDetail%';";
-                    if (command.ExecuteNonQuery() < 1)
+                    List<string> deleteList = new List<string>();
+                    using (IDataReader reader = command.ExecuteReader())
                     {
-                        deletedResult = true;
-                        return;
+                        while (reader.Read())
+                        {
+                            deleteList.Add(reader.GetString(0));
+                        }
+                    }
+                    foreach (var deleteSql in deleteList)
+                    {
+                        command.CommandText = deleteSql;
+                        command.ExecuteNonQuery();
                     }
                     command.CommandText = "DELETE FROM BillInfo WHERE SaveTime < @time";
                     command.ExecuteNonQuery();
