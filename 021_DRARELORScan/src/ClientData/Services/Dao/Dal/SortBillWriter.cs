@@ -74,9 +74,9 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                     // Each insert runs in its own transaction. Any failure rolls back and leaves
                     // insertResult false.
                     IDbTransaction tran = conn.BeginTransaction();
+                    IDbCommand command = conn.CreateCommand();
                     try
                     {
-                        var command = conn.CreateCommand();
                         command.CommandText = insertSqlScript;
                         foreach (var parameter in GetModelParameters(billModel))
                         {
@@ -93,6 +93,7 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                     }
                     finally
                     {
+                        command.Dispose();
                         tran.Dispose();
                     }
                 });
@@ -144,6 +145,7 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                         command.Parameters.Add(new SQLiteParameter("@msg", (object)modelDetail.Message ?? string.Empty));
                         count += command.ExecuteNonQuery();
                         tran.Commit();
+                        excuteResult = count > 0;
                     }
                     catch (Exception ex)
                     {
@@ -155,7 +157,6 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                         command.Dispose();
                         tran.Dispose();
                     }
-                    excuteResult = true;
                 });
             }
             catch (Exception ex)
@@ -299,6 +300,7 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                     command.CommandText = updateStr;
                     command.ExecuteNonQuery();
                     tran.Commit();
+                    deletedResult = true;
                 }
                 catch (Exception ex)
                 {
