@@ -56,15 +56,15 @@ namespace DRARELOR.Scan.ClientData.Services.ImgEnc
 
         public bool EncDrarelorFile(string srcfilePath, string destfilePath)
         {
-            byte[] srcfile = System.Text.Encoding.UTF8.GetBytes(srcfilePath);
-            byte[] destfile = System.Text.Encoding.UTF8.GetBytes(destfilePath);
+            byte[] srcfile = System.Text.Encoding.UTF8.GetBytes(srcfilePath + "\0");
+            byte[] destfile = System.Text.Encoding.UTF8.GetBytes(destfilePath + "\0");
             return 0 == Services.ImgEnc.ZTImgEnc32Helper.EncDrarelorFile(srcfile, destfile);
         }
 
         public bool DecDrarelorFile(string srcfilePath, string destfilePath)
         {
-            byte[] srcfile = System.Text.Encoding.UTF8.GetBytes(srcfilePath);
-            byte[] destfile = System.Text.Encoding.UTF8.GetBytes(destfilePath);
+            byte[] srcfile = System.Text.Encoding.UTF8.GetBytes(srcfilePath + "\0");
+            byte[] destfile = System.Text.Encoding.UTF8.GetBytes(destfilePath + "\0");
             return 0 == Services.ImgEnc.ZTImgEnc32Helper.DecDrarelorFile(srcfile, destfile);
         }
 
@@ -128,15 +128,15 @@ namespace DRARELOR.Scan.ClientData.Services.ImgEnc
 
         public bool EncDrarelorFile(string srcfilePath, string destfilePath)
         {
-            byte[] srcfile = System.Text.Encoding.UTF8.GetBytes(srcfilePath);
-            byte[] destfile = System.Text.Encoding.UTF8.GetBytes(destfilePath);
+            byte[] srcfile = System.Text.Encoding.UTF8.GetBytes(srcfilePath + "\0");
+            byte[] destfile = System.Text.Encoding.UTF8.GetBytes(destfilePath + "\0");
             return 0 == DRARELOR.Scan.ClientData.Services.ImgEnc.ZTImgEnc64Helper.EncDrarelorFile(srcfile, destfile);
         }
 
         public bool DecDrarelorFile(string srcfilePath, string destfilePath)
         {
-            byte[] srcfile = System.Text.Encoding.UTF8.GetBytes(srcfilePath);
-            byte[] destfile = System.Text.Encoding.UTF8.GetBytes(destfilePath);
+            byte[] srcfile = System.Text.Encoding.UTF8.GetBytes(srcfilePath + "\0");
+            byte[] destfile = System.Text.Encoding.UTF8.GetBytes(destfilePath + "\0");
             return 0 == DRARELOR.Scan.ClientData.Services.ImgEnc.ZTImgEnc64Helper.DecDrarelorFile(srcfile, destfile);
         }
 
