@@ -38,8 +38,8 @@ namespace DRARELOR.Scan.ClientData.Services.Log
         {
             serviceFactory = factory;
 
-            // The refresh loop overwrites drarelorLogStorage on every pass. So the DoubleWrite that
-            // InitLog sets from OnlineUploadLog lasts only until the next pass.
+            // The refresh loop overwrites drarelorLogStorage on every pass. Without a remote
+            // setting it falls back to the DoubleWrite that OnlineUploadLog asks for.
             RefreshConfig();
             InitLog();
             InitTask();
@@ -88,7 +88,7 @@ namespace DRARELOR.Scan.ClientData.Services.Log
                     try
                     {
                         //本地日志兜底
-                        drarelorLogStorage = LogStorageEnum.Disk;
+                        drarelorLogStorage = DRARELOR.Scan.Client.Setting2.Current.OnlineUploadLog > 0 ? LogStorageEnum.DoubleWrite : LogStorageEnum.Disk;
 
                         string remoteLogStorage = DictionaryInfoService.GetWithoutCache("LogStorage");
                         if (remoteLogStorage.IsNotNull() && Enum.TryParse(remoteLogStorage, out LogStorageEnum logStorage))
@@ -197,13 +197,9 @@ namespace DRARELOR.Scan.ClientData.Services.Log
             }
             catch (Exception ex)
             {
-                // Storage is switched to Disk while the failure is logged, so the exception goes
-                // only to file and is not queued for upload again. The previous mode is restored
-                // afterwards.
-                var storageTemp = drarelorLogStorage;
-                drarelorLogStorage = LogStorageEnum.Disk;
-                XTrace.WriteException(ex);
-                drarelorLogStorage = storageTemp;
+                // The failure is written straight to file, so the exception is not queued for
+                // upload again.
+                base.Write(LogLevel.Error, "{0}", ex);
             }
         }
 
