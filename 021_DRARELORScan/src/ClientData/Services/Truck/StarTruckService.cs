@@ -211,8 +211,9 @@ namespace DRARELOR.Scan.ClientData.Services.Truck
             }
             catch (AggregateException aex)
             {
+                XTrace.WriteLine(string.Format("lineInfo转盘线路查询 req:{0},e:{1}", JsonNetHelper.SerializeObject(req), aex));
                 // GetApiException pulls the ApiException out of an aggregate; if there is none,
-                // this branch shows nothing and the method returns null silently.
+                // a system error message is shown and the method returns null.
                 var ex = aex.GetApiException();
                 if (ex.IsNotNull())
                 {
@@ -231,6 +232,10 @@ namespace DRARELOR.Scan.ClientData.Services.Truck
                     {
                         MBOX.Show($"转盘线路查询错误：" + ex.Message + "," + "请联系管理员", @"温馨提示", false);
                     }
+                }
+                else
+                {
+                    MBOX.Show($"转盘线路查询系统错误," + aex.Message + ",请联系管理员", @"温馨提示", false);
                 }
             }
             catch (Exception e)
