@@ -67,7 +67,7 @@ namespace DRARELOR.Scan.ClientData.Services
             // remains for CheckFile to read.
             if (File.Exists(PluginConsts.CheckVersionPath)) File.Delete(PluginConsts.CheckVersionPath);
             var uriPath = "/api/DispatchPower/CheckUpdate";
-            XLogHelper.LogInfo("baseUrl：" + baseUrl + uriPath + "请求参数: " + json);
+            XLogHelper.LogInfo("baseUrl：" + baseUrl + uriPath);
             var responseString = Post(uriPath, json);
             XLogHelper.LogInfo("===========检查升级返回：" + Regex.Unescape(responseString));
             if (!responseString.IsNullOrEmpty())
@@ -146,18 +146,22 @@ namespace DRARELOR.Scan.ClientData.Services
         /// <returns></returns>
         static string Post(string urlRes, string reqData)
         {
-            var content = new StringContent(reqData);
-            // StringContent defaults to text/plain with a UTF-8 charset. Only the media type is
-            // changed, so the charset stays UTF-8.
-            content.Headers.ContentType.MediaType = "application/json";
-            var client = hc.HttpClient;
-            // The async calls run on the thread pool and are blocked on with Result, so a caller
-            // on the UI thread does not wait on its own captured context. Failures arrive wrapped
-            // in AggregateException.
-            var resMsg = Task.Run(() => client.PostAsync(urlRes, content)).Result;
-            // A non-2xx status throws here, before any body is read.
-            resMsg.EnsureSuccessStatusCode();
-            return Task.Run(() => resMsg.Content.ReadAsStringAsync()).Result;
+            using (var content = new StringContent(reqData))
+            {
+                // StringContent defaults to text/plain with a UTF-8 charset. Only the media type is
+                // changed, so the charset stays UTF-8.
+                content.Headers.ContentType.MediaType = "application/json";
+                var client = hc.HttpClient;
+                // The async calls run on the thread pool and are blocked on with Result, so a caller
+                // on the UI thread does not wait on its own captured context. Failures arrive wrapped
+                // in AggregateException.
+                using (var resMsg = Task.Run(() => client.PostAsync(urlRes, content)).Result)
+                {
+                    // A non-2xx status throws here, before any body is read.
+                    resMsg.EnsureSuccessStatusCode();
+                    return Task.Run(() => resMsg.Content.ReadAsStringAsync()).Result;
+                }
+            }
         }
 
         /// <summary>

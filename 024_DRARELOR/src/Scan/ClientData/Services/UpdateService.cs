@@ -232,13 +232,17 @@ namespace DRARELOR.Scan.ClientData.Services
         {
             // StringContent defaults to text/plain with a UTF-8 charset. Only the media type is
             // replaced, so the header becomes application/json; charset=utf-8.
-            var content = new StringContent(reqData);
-            content.Headers.ContentType.MediaType = "application/json";
-            // This blocks the calling thread, and failures arrive wrapped in AggregateException.
-            // Non-2xx codes throw at the next line.
-            var response = hc.HttpClient.PostAsync(urlRes, content).Result;
-            response.EnsureSuccessStatusCode();
-            return response.Content.ReadAsStringAsync().Result;
+            using (var content = new StringContent(reqData))
+            {
+                content.Headers.ContentType.MediaType = "application/json";
+                // This blocks the calling thread, and failures arrive wrapped in AggregateException.
+                // Non-2xx codes throw at the next line.
+                using (var response = hc.HttpClient.PostAsync(urlRes, content).Result)
+                {
+                    response.EnsureSuccessStatusCode();
+                    return response.Content.ReadAsStringAsync().Result;
+                }
+            }
         }
     }
 }
