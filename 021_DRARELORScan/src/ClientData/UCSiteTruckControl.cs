@@ -35,6 +35,7 @@ namespace DRARELOR.Scan.ClientData
         public UCSiteTruckControl()
         {
             InitializeComponent();
+            this.Disposed += (sender, e) => BatchCarGridFrm?.Dispose();
         }
         /// <summary>
         /// 初始化页面
@@ -49,6 +50,7 @@ namespace DRARELOR.Scan.ClientData
             this.ucSiteTruckItemInfo.SetService(feature);
             this.ucSiteTruckItemInfo.ResetFrom();
 
+            this.BatchCarGridFrm?.Dispose();
             this.BatchCarGridFrm = new FrmBatchCarGrid(feature, this.ScanService, TruckService, false);
             this.BatchCarGridFrm.ClearForm();
 

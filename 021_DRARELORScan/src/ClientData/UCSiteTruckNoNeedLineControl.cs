@@ -66,6 +66,7 @@ namespace DRARELOR.Scan.ClientData
         public UCSiteTruckNoNeedLineControl()
         {
             InitializeComponent();
+            this.Disposed += (sender, e) => BatchCarGridFrm?.Dispose();
         }
 
         public void InitialationControl(string feature)
@@ -82,6 +83,7 @@ namespace DRARELOR.Scan.ClientData
 
             // The batch grid form is built once and reused; ResetFrom and SetDeliveriesResetForm
             // only clear its contents.
+            BatchCarGridFrm?.Dispose();
             BatchCarGridFrm = new FrmBatchCarNoLineGrid(feature, ScanService, TruckService, true);
             BatchCarGridFrm.ClearForm();
 

@@ -39,6 +39,7 @@ namespace DRARELOR.Scan.ClientData
         public UCSiteTruckNoNeedLineItem()
         {
             InitializeComponent();
+            this.Disposed += (sender, e) => BatchCarGridFrm?.Dispose();
         }
 
 
@@ -58,6 +59,7 @@ namespace DRARELOR.Scan.ClientData
             ucSiteTruckItemInfo.ResetFrom();
             // The grid form is created once per initialization and reused by later site changes
             // and resets.
+            BatchCarGridFrm?.Dispose();
             BatchCarGridFrm = new FrmBatchCarGrid(feature, ScanService, TruckService, true);
             BatchCarGridFrm.ClearForm();
             ucSiteTruckItemInfo.InputingTiggerAction = () =>

@@ -134,6 +134,7 @@ public class UCSiteTruckPreLoadControl : UserControl
     public UCSiteTruckPreLoadControl()
     {
         InitializeComponent();
+        Disposed += (sender, e) => BatchCarGridFrm?.Dispose();
     }
 
     /// <summary>
@@ -148,6 +149,7 @@ public class UCSiteTruckPreLoadControl : UserControl
         ucSiteTruckItemInfo.SetService(feature);
         ucSiteTruckItemInfo.ResetFrom();
         frmCarPreLoadCompleted = new FrmCarPreLoadCompleted();
+        BatchCarGridFrm?.Dispose();
         BatchCarGridFrm = new FrmBatchCarGrid(feature, ScanService, TruckService, false);
         BatchCarGridFrm.ClearForm();
         ucSiteTruckItemInfo.InputingTiggerAction = delegate
