@@ -184,7 +184,6 @@ namespace DRARELOR.Scan.ClientData
                 }
             });
             this.cbTruckLine.SelectedIndexChanged -= CbxTruckLineControl_SelectedIndexChanged;
-            this.cbTruckLine.SelectedIndexChanged += CbxTruckLineControl_SelectedIndexChanged;
             this.cbTruckLine.DataSource = lines;
             if (lines.Count > 0)
             {
@@ -195,12 +194,16 @@ namespace DRARELOR.Scan.ClientData
                     {
                         this.cbTruckLine.SelectedItem = lines[index];
                         this.cbTruckLine.SelectedIndex = index;
+                        this.cbTruckLine.SelectedIndexChanged += CbxTruckLineControl_SelectedIndexChanged;
+                        CbxTruckLineControl_SelectedIndexChanged(this.cbTruckLine, EventArgs.Empty);
                         return true;
                     }
                 }
                 this.cbTruckLine.SelectedItem = lines.FirstOrDefault();
                 this.cbTruckLine.SelectedIndex = 0;
             }
+            this.cbTruckLine.SelectedIndexChanged += CbxTruckLineControl_SelectedIndexChanged;
+            CbxTruckLineControl_SelectedIndexChanged(this.cbTruckLine, EventArgs.Empty);
             return true;
 
 

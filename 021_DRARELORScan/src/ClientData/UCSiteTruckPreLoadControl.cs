@@ -349,9 +349,8 @@ public class UCSiteTruckPreLoadControl : UserControl
         // on every site change; without it each call would stack another handler and create the
         // task repeatedly.
         cbTruckLine.SelectedIndexChanged -= CbxTruckLineControl_SelectedIndexChanged;
-        cbTruckLine.SelectedIndexChanged += CbxTruckLineControl_SelectedIndexChanged;
-        // Assigning DataSource can itself raise SelectedIndexChanged, so the handler must already
-        // be attached here for the first line to reach the truck item.
+        // Assigning DataSource can itself raise SelectedIndexChanged, so the handler stays detached
+        // while binding and selecting, and the chosen line is pushed to the truck item once below.
         cbTruckLine.DataSource = list;
         if (list.Count > 0)
         {
@@ -362,16 +361,20 @@ public class UCSiteTruckPreLoadControl : UserControl
                 int defaultIndex = list.FindIndex((SiteTruckLineVO x) => x.lineNumber == defaultLineNumber);
                 if (defaultIndex > -1)
                 {
-                    // Both SelectedItem and SelectedIndex are set so the index-changed handler
-                    // fires and pushes the chosen line into the truck item and batch grid.
+                    // Both SelectedItem and SelectedIndex are set, then the chosen line is pushed
+                    // into the truck item and batch grid.
                     cbTruckLine.SelectedItem = list[defaultIndex];
                     cbTruckLine.SelectedIndex = defaultIndex;
+                    cbTruckLine.SelectedIndexChanged += CbxTruckLineControl_SelectedIndexChanged;
+                    SetTruckLineToControl();
                     return true;
                 }
             }
             cbTruckLine.SelectedItem = list.FirstOrDefault();
             cbTruckLine.SelectedIndex = 0;
         }
+        cbTruckLine.SelectedIndexChanged += CbxTruckLineControl_SelectedIndexChanged;
+        SetTruckLineToControl();
         return true;
     }
 
@@ -469,6 +472,7 @@ public class UCSiteTruckPreLoadControl : UserControl
         lbOperationCode.Visible = false;
         ChangeChkMultipLocation(false);
         // A new dialog instance each reset so no truck from the previous task carries over.
+        frmCarPreLoadCompleted?.Dispose();
         frmCarPreLoadCompleted = new FrmCarPreLoadCompleted();
     }
 
