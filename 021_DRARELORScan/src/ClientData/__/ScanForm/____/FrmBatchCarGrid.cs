@@ -179,7 +179,9 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
             if (UCSiteTruckItems.IsNotNull()) UCSiteTruckItems.Clear();
             if (DeliverDirections.IsNotNull()) DeliverDirections.Clear();
             if (SiteTruckDeliveryLabels.IsNotNull()) SiteTruckDeliveryLabels.Clear();
+            var oldControls = pnlTruck.Controls.Cast<Control>().ToList();
             pnlTruck.Controls.Clear();
+            foreach (var control in oldControls) { control.Dispose(); }
         }
 
         /// <summary>

@@ -155,12 +155,21 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
         /// </summary>
         public void ClearForm()
         {
-            // Only the lists and the panel's children are cleared; the direction controls are not
-            // disposed here.
-            if (UCSiteTruckItems.IsNotNull()) { UCSiteTruckItems.Clear(); }
+            // The lists and the panel's children are cleared; the direction controls are disposed
+            // here.
+            if (UCSiteTruckItems.IsNotNull())
+            {
+                foreach (var item in UCSiteTruckItems)
+                {
+                    if (item.IsNotNull() && item.UCSiteTruckItemInfo.IsNotNull()) { item.UCSiteTruckItemInfo.CompletedAction -= CompletedInvoke; }
+                }
+                UCSiteTruckItems.Clear();
+            }
             if (DeliverDirections.IsNotNull()) { DeliverDirections.Clear(); }
             if (SiteTruckDeliveryLabels.IsNotNull()) { SiteTruckDeliveryLabels.Clear(); }
+            var oldControls = pnlTruck.Controls.Cast<Control>().ToList();
             pnlTruck.Controls.Clear();
+            foreach (var control in oldControls) { control.Dispose(); }
         }
 
         /// <summary>
@@ -222,8 +231,8 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
             ucsiteItemObj.SetCurrentTruckLine(deliverDirection.siteTruckLineVO, NoNeedTruckLine);
             ucsiteItemObj.SetSiteInfoResetForm(deliverDirection.siteCode, deliverDirection.siteName);
             ucsiteItemObj.SetService(Feature);
-            // The handler is added once for each new item; items removed by ClearForm keep their
-            // subscription.
+            // The handler is added once for each new item; ClearForm removes it from the items it
+            // clears.
             ucsiteItemObj.CompletedAction += CompletedInvoke;
             ucsiteItemObj.ResetFrom();
 
