@@ -146,7 +146,7 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
                 {
                     if (citem.InvokeRequired)
                     {
-                        IncreamentTag(citem);
+                        citem.Invoke(new Action(() => IncreamentTag(citem)));
                         return;
                     }
 
@@ -307,7 +307,17 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
 
             // Removing the panels from pnlTruck is what removes the lane rows from the screen;
             // clearing the lists alone would leave them visible.
+            var removedPanels = pnlTruck.Controls.Cast<Control>().ToArray();
             pnlTruck.Controls.Clear();
+            foreach (var removedPanel in removedPanels)
+            {
+                var fonts = removedPanel.Controls.OfType<Label>().Select(l => l.Font).ToArray();
+                removedPanel.Dispose();
+                foreach (var font in fonts)
+                {
+                    font.Dispose();
+                }
+            }
         }
 
         private bool AddItem(int index, DeliverSiteLineVO siteLine)
@@ -403,8 +413,12 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
 
         private void FrmBatchCenterCarGrid_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the lanes, trucks and counts survive and the same
+            // A user's close only hides the form, so the lanes, trucks and counts survive and the same
             // instance can be shown again.
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                return;
+            }
             e.Cancel = true;
             this.Visible = false;
         }

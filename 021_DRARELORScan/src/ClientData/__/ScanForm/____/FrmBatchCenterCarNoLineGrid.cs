@@ -114,7 +114,7 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
                 {
                     if (citem.InvokeRequired)
                     {
-                        IncreamentTag(citem);
+                        citem.Invoke(new Action(() => IncreamentTag(citem)));
                         return;
                     }
                     IncreamentTag(citem);
@@ -359,9 +359,13 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
 
         private void FrmBatchCenterCarGrid_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form is only hidden, so the same instance and its
+            // A user's close is cancelled and the form is only hidden, so the same instance and its
             // loading state are reused; Load therefore runs at most once and FormShowed stays
             // true.
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                return;
+            }
             e.Cancel = true;
             this.Visible = false;
         }
