@@ -259,6 +259,10 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
                 SiteTruckDeliveryLabels.Clear();
             }
 
+            foreach (Control ctl in pnlTruck.Controls.Cast<Control>().ToList())
+            {
+                ctl.Dispose();
+            }
             pnlTruck.Controls.Clear();
         }
 
@@ -298,6 +302,7 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
             lblCount.ForeColor = System.Drawing.SystemColors.MenuHighlight;
             lblCount.TabIndex = 70;
             lblCount.Text = "待卸0件";
+            lblCount.Tag = 0;
             //
             // lblDeliveryIndex
             //
@@ -340,7 +345,7 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
 
             // Only this label is registered in SiteTruckDeliveryLabels; GetSiteByBillAndSetTotal
             // searches that list by name.
-            SiteTruckDeliveryLabels.Add(lblSortPort);
+            SiteTruckDeliveryLabels.Add(lblCount);
             UCSiteTruckItems.Add(c);
 
             return true;
