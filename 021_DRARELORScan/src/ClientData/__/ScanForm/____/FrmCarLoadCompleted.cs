@@ -175,9 +175,28 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
                         }
                         CurrentTruckDto.isModified = true;
                     }
+                    else
+                    {
+                        cbTruckLine.SelectedIndexChanged -= cbTruckLine_SelectedIndexChanged;
+                        for (int i = 0; i < cbTruckLine.Items.Count; i++)
+                        {
+                            if (cbTruckLine.Items[i] is SiteTruckLineVO line && line.lineNumber == CurrentTruckDto.lineNumber)
+                            {
+                                cbTruckLine.SelectedIndex = i;
+                                break;
+                            }
+                        }
+                        cbTruckLine.SelectedIndexChanged += cbTruckLine_SelectedIndexChanged;
+                    }
                 }
                 else
                 {
+                    if (cbTruckLine.SelectedItem is SiteTruckLineVO originalItem)
+                    {
+                        CurrentTruckDto.lineId = originalItem.lineId;
+                        CurrentTruckDto.lineNumber = originalItem.lineNumber;
+                        CurrentTruckDto.lineName = originalItem.lineName;
+                    }
                     CurrentTruckDto.isModified = false;
                 }
             }
