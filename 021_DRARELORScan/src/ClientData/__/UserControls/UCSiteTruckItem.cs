@@ -176,7 +176,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
 
             SetTruckNeedOnlyTail(siteTruckLineVO);
 
-            if (txtTruckTaiCode.InvokeRequired && !noNeedTruckLine)
+            if (!txtTruckTaiCode.InvokeRequired && !noNeedTruckLine)
             {
                 txtTruckTaiCode.Focus();
             }
@@ -578,7 +578,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
             {
                 if (CurrentTruck.firstTruckType == siteTruckScanBillVO.truckNumberType)
                 {
-                    string carTail = siteTruckScanBillVO.truckNumberType == 1 ? "尾" : "头";
+                    string carTail = siteTruckScanBillVO.truckNumberType == 1 ? "头" : "尾";
                     MBOX.Show($"不支持扫描连续{carTail}车条码", "警告", false);
 
                     cxTruckCompletion.Text = string.Empty;
@@ -701,9 +701,12 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
 
             // The dialog can change CurrentTruck before the bill is built; cancelling it leaves
             // the task open.
-            if (new FrmCarLoadCompleted(CurrentTruck, !NoNeedTruckLine).ShowDialog() != DialogResult.OK)
+            using (var frmCompleted = new FrmCarLoadCompleted(CurrentTruck, !NoNeedTruckLine))
             {
-                return;
+                if (frmCompleted.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
             }
 
             // The id is made on this machine, so a bill queued after a failure keeps the same id
@@ -714,7 +717,7 @@ namespace DRARELOR.Scan.ClientData.窗体.UserControls
                 Kind = ScanKinds.确认卸车任务,
                 Code = CurrentTruck.loadOperateNo,
                 LinkCode = CurrentTruck.linkSiteCode,
-                Owner = CurrentTruck.carSign.Trim(),
+                Owner = CurrentTruck.carSign?.Trim(),
                 Time = GlobalCfg.GetSystemCurrentDate(),
                 TailBarCode = CurrentTruck.tailTruckCode,
                 TailNumber = CurrentTruck.tailTruckNumber,
