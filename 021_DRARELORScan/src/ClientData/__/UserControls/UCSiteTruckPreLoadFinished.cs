@@ -169,6 +169,10 @@ public class UCSiteTruckPreLoadFinished : System.Windows.Forms.UserControl
 		});
 		if (txtTruckTaiCode.InvokeRequired)
 		{
+			txtTruckTaiCode.Invoke(new Action(() => txtTruckTaiCode.Focus()));
+		}
+		else
+		{
 			txtTruckTaiCode.Focus();
 		}
 	}
@@ -355,7 +359,7 @@ public class UCSiteTruckPreLoadFinished : System.Windows.Forms.UserControl
 
 	private void cxFlatBtnCompltedTruckLoad_Click(object sender, EventArgs e)
 	{
-		if (CurrentTruck.loadStatus == LoadTruckStatus.CanStartTruck || CurrentTruck.loadStatus != LoadTruckStatus.StartEd)
+		if ((CurrentTruck.loadStatus == LoadTruckStatus.CanStartTruck || CurrentTruck.loadStatus != LoadTruckStatus.StartEd) && CurrentTruck.loadStatus != LoadTruckStatus.Ended)
 		{
 			MBOX.Show("\u0091\u008c\u0086\u0096\u0086\u0089\u009b\u008c\u0093\u008a\u0096\u009c\u0099\u0091\ufdee\ufded\ufde4\ufdec", "\u0099\u0096\u008a\u0091\u009c\u0089", false);
 		}
@@ -423,7 +427,7 @@ public class UCSiteTruckPreLoadFinished : System.Windows.Forms.UserControl
 				Kind = ScanKinds.LoadTruckTaskFinished,
 				Code = CurrentTruck.loadOperateNo,
 				LinkCode = CurrentTruck.linkSiteCode,
-				Owner = CurrentTruck.carSign.Trim(),
+				Owner = CurrentTruck.carSign?.Trim(),
 				Time = GlobalCfg.GetSystemCurrentDate(),
 				TailBarCode = CurrentTruck.tailTruckCode,
 				TailNumber = CurrentTruck.tailTruckNumber,
