@@ -65,7 +65,7 @@ namespace DRARELOR.Scan
             switch ((Keys)key)
             {
                 case Keys.Back:
-                case Keys.Delete:
+                case (Keys)127:
                 case Keys.Enter:
                     return true;
             }
