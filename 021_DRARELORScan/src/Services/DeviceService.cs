@@ -234,11 +234,11 @@ namespace DRARELOR.Scan.Services
             di.DiskID = mi.DiskID ?? "";
             try
             {
-                di.Processor = System.Text.RegularExpressions.Regex.Replace(di.Processor, @"[^\u4e00-\u9fa5]", "");
-                di.CpuID = System.Text.RegularExpressions.Regex.Replace(di.CpuID, @"[^\u4e00-\u9fa5]", "");
-                di.UUID = System.Text.RegularExpressions.Regex.Replace(di.UUID, @"[^\u4e00-\u9fa5]", "");
-                di.MachineGuid = System.Text.RegularExpressions.Regex.Replace(di.MachineGuid, @"[^\u4e00-\u9fa5]", "");
-                di.DiskID = System.Text.RegularExpressions.Regex.Replace(di.DiskID, @"[^\u4e00-\u9fa5]", "");
+                di.Processor = System.Text.RegularExpressions.Regex.Replace(di.Processor, @"[\u4e00-\u9fa5]", "");
+                di.CpuID = System.Text.RegularExpressions.Regex.Replace(di.CpuID, @"[\u4e00-\u9fa5]", "");
+                di.UUID = System.Text.RegularExpressions.Regex.Replace(di.UUID, @"[\u4e00-\u9fa5]", "");
+                di.MachineGuid = System.Text.RegularExpressions.Regex.Replace(di.MachineGuid, @"[\u4e00-\u9fa5]", "");
+                di.DiskID = System.Text.RegularExpressions.Regex.Replace(di.DiskID, @"[\u4e00-\u9fa5]", "");
 
                 JsonNetHelper.DeserializeObject<DeviceInfo>(JsonNetHelper.SerializeObject(di));
             }
@@ -299,6 +299,7 @@ namespace DRARELOR.Scan.Services
                 {
                     var version = reg.GetValue("Version")?.ToString() ?? "";
                     if (!version.IsNullOrEmpty()) di.Runtime = version;
+                    reg.Dispose();
                 }
             }
             di.Time = DateTime.Now;
@@ -306,6 +307,7 @@ namespace DRARELOR.Scan.Services
             var g = Graphics.FromHwnd(IntPtr.Zero);
             di.DpiX = g.DpiX;
             di.DpiY = g.DpiY;
+            g.Dispose();
 
             var scr = System.Windows.Forms.Screen.PrimaryScreen;
             di.ScreenWidth = scr.Bounds.Width;
@@ -354,7 +356,7 @@ namespace DRARELOR.Scan.Services
             if (id == 0) return;
 
             var client = GetClient();
-            await client.PostAsync<object>("api/dorbelia/v1/device/ReportV2/" + DeviceKey + "?id=" + id + "&command=" + command + "&args=" + args + "&exeResult=" + exeResult, data);
+            await client.PostAsync<object>("api/dorbelia/v1/device/ReportV2/" + DeviceKey + "?id=" + id + "&command=" + command + "&args=" + Uri.EscapeDataString(args ?? "") + "&exeResult=" + Uri.EscapeDataString(exeResult ?? ""), data);
 
             return;
         }
@@ -468,6 +470,7 @@ namespace DRARELOR.Scan.Services
 
                 XTrace.WriteLine("升级出错");
                 XTrace.WriteException(ex);
+                return false;
             }
 
             return true;
