@@ -202,8 +202,11 @@ namespace System
             try
                 {
                 // Add never stores duplicates, so one removal from each collection is enough.
-                HsArr.Remove(item);
-                Arr.Remove(item);
+                lock (this)
+                    {
+                    HsArr.Remove(item);
+                    Arr.Remove(item);
+                    }
                 }
             catch
                 {
