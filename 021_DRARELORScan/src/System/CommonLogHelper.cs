@@ -41,10 +41,10 @@ namespace System
         }
 
         /// <summary>
-        /// This event is static, so one Set wakes the writer loop of every logger. Each loop then
-        /// drains only its own queue.
+        /// Each logger has its own event, so a Set wakes only the writer loop of that logger, which
+        /// drains its own queue.
         /// </summary>
-        static ManualResetEvent manualReset = new ManualResetEvent(false);
+        ManualResetEvent manualReset = new ManualResetEvent(false);
 
         private readonly ConcurrentQueue<string> messageQueue = new ConcurrentQueue<string>();
 
@@ -185,24 +185,24 @@ namespace System
             while (true)
             {
                 manualReset.WaitOne();
-                write();
                 manualReset.Reset();
+                write();
                 Thread.Sleep(1);
             }
         }
 
         private void write()
         {
-            var logDir = GetPhysicalPath();
-            if (!System.IO.Directory.Exists(logDir))
-            {
-                System.IO.Directory.CreateDirectory(logDir);
-            }
-            // The file is named by the date of the write, not of the message. A line queued just
-            // before midnight can land in the next day's file.
-            var logPath = logDir + DateTime.Now.ToString("yyyyMMdd") + ".log";
             try
             {
+                var logDir = GetPhysicalPath();
+                if (!System.IO.Directory.Exists(logDir))
+                {
+                    System.IO.Directory.CreateDirectory(logDir);
+                }
+                // The file is named by the date of the write, not of the message. A line queued just
+                // before midnight can land in the next day's file.
+                var logPath = logDir + DateTime.Now.ToString("yyyyMMdd") + ".log";
                
                 // If the file cannot be opened, nothing is dequeued, and the messages wait for the
                 // next signal.
