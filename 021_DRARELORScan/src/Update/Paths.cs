@@ -18,7 +18,7 @@ namespace DRARELOR.Scan.Update
         {
             
             mainExe = "DRARELOR.Scan.Client.exe";
-            if (AppDomain.CurrentDomain.FriendlyName.ToLower().EndsWith(mainExe))
+            if (AppDomain.CurrentDomain.FriendlyName.EndsWith(mainExe, StringComparison.OrdinalIgnoreCase))
             {
                 _baseDirectory = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\');
             }
