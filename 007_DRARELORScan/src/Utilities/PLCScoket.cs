@@ -103,6 +103,11 @@ namespace DRARELOR.Scan.Utilities
             catch (Exception e)
             {
                 LogUtil.WriteInfo("建立连接错误:"+e.ToString());
+                if (sSocket != null)
+                {
+                    sSocket.Close();
+                    sSocket = null;
+                }
                 // Returns the exception text itself, so any non-null result means failure.
                 return e.ToString();
             }
@@ -128,8 +133,8 @@ namespace DRARELOR.Scan.Utilities
                 int count = serverSocket.Send(buff);                
                 if (count > 0)
                 {
-                    // The reply buffer is exactly two bytes, so GetErrorInfo always receives a
-                    // length-2 array and returns its ASCII text.
+                    // The reply is read into a two-byte buffer; GetErrorInfo decodes a status
+                    // byte and returns any other reply, such as "ok", as ASCII text.
                     bts = new byte[2];
                     count = serverSocket.Receive(bts);
                     if (count > 0)
@@ -296,19 +301,19 @@ namespace DRARELOR.Scan.Utilities
         /// </summary>
         static byte[] bts = null;
         /// <summary>
-        /// With a non-two-byte array, the low-case "x" format never matches the upper-case cases,
-        /// so every value except 2 gives an empty string.
+        /// A status byte (0x02, 0xB0 and above) gives its message; any other reply, such as
+        /// "ok", is returned as ASCII text.
         /// </summary>
         static string GetErrorInfo(byte[] bts)
         {
-            if (bts.Length == 2)
+            if (bts[0] != 0x02 && bts[0] < 0xB0)
             {
                 return System.Text.Encoding.ASCII.GetString(bts);
             }
             else
             {
                 string result = string.Empty;
-                switch (bts[0].ToString("x"))
+                switch (bts[0].ToString("X"))
                 {
                     case "B7":
                         result = "0";

@@ -49,6 +49,11 @@ namespace DRARELOR.Scan.Utilities
             catch (Exception ex)
             {
                 XLogHelper.LogError("PLC建立连接错误:" + ex.ToString());
+                if (PLCScoket.listenSocket != null)
+                {
+                    PLCScoket.listenSocket.Close();
+                    PLCScoket.listenSocket = null;
+                }
                 text = "PLC连接建立失败!";
             }
             return text;
@@ -187,12 +192,14 @@ namespace DRARELOR.Scan.Utilities
 
 		private static string DecodeStatus(byte[] data)
 		{
-			if (data.Length == 2)
+			// A status byte (0x02, 0xB0 and above) is decoded below; any other reply, such as "ok",
+			// is returned as ASCII text.
+			if (data[0] != 0x02 && data[0] < 0xB0)
 			{
 				return Encoding.ASCII.GetString(data);
 			}
 			string result = string.Empty;
-			string text = data[0].ToString("x");
+			string text = data[0].ToString("X");
 			switch (text)
 			{
 				case "B0":
