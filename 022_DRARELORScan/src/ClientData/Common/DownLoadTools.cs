@@ -30,9 +30,10 @@ namespace DRARELOR.Scan.ClientData.Common
 
             var streamTask = Task.Run(() => httpClient.GetStreamAsync(url));
 
-            var stream = streamTask.Result;
+            Stream stream = null;
             try
             {
+                stream = streamTask.Result;
                 using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None, bufArr.Length, true))
                 {
                     while (true)
@@ -60,6 +61,7 @@ namespace DRARELOR.Scan.ClientData.Common
             finally
             {
                 stream?.Dispose();
+                httpClient.Dispose();
             }
         }
 
@@ -79,9 +81,10 @@ namespace DRARELOR.Scan.ClientData.Common
             for (int i = 1; i <= maxTimes;i++)
             {
                 int timeout = retryTimesTimeout[i];
+                HttpClient tmpClient = null;
                 try
                 {
-                    var tmpClient = createClient(url, timeout);
+                    tmpClient = createClient(url, timeout);
                     var task = getFileSize(url, tmpClient);
                     var isComplete = task.Wait(timeout);
                     if (isComplete)
@@ -96,6 +99,10 @@ namespace DRARELOR.Scan.ClientData.Common
                     lastEx = ex;
                     XLogHelper.LogInfo($"getFileSizeWithRetry:{i}");
                 }
+                finally
+                {
+                    tmpClient?.Dispose();
+                }
             }
             if (lastEx != null)
                 throw lastEx;
@@ -107,10 +114,11 @@ namespace DRARELOR.Scan.ClientData.Common
             var task1 = Task.Run(() =>
             {
                 var reqMsg = new HttpRequestMessage(HttpMethod.Head, url);
+                HttpResponseMessage resp = null;
                 try
                 {
                     var respTask = Task.Run(() => client.SendAsync(reqMsg));
-                    var resp = respTask.Result;
+                    resp = respTask.Result;
                     if (resp.Content == null)
                         return -1;
                     var contentLength = resp.Content.Headers.ContentLength;
@@ -120,6 +128,7 @@ namespace DRARELOR.Scan.ClientData.Common
                 }
                 finally
                 {
+                    resp?.Dispose();
                     reqMsg?.Dispose();
                 }
             });
