@@ -185,15 +185,19 @@ namespace DRARELOR.Scan.ClientData.Services
         }
         private static string Post(string urlRes, string reqData)
         {
-            var reqContent = new StringContent(reqData);
+            using (var reqContent = new StringContent(reqData))
+            {
             reqContent.Headers.ContentType.MediaType = "application/json";
 
             var client = hc.HttpClient;
-            var result = client.PostAsync(urlRes, reqContent).Result;
+            using (var result = client.PostAsync(urlRes, reqContent).Result)
+            {
             result.EnsureSuccessStatusCode();
             var content = result.Content.ReadAsStringAsync().Result;
             
             return content;
+            }
+            }
         }
     }
 }
