@@ -178,7 +178,7 @@ namespace DRARELOR.Scan.Update
                     
                         // For example, with _current 30 and _total 120 the bar moves to 25; a
                         // _total of 0 throws here, and the catch turns that into false.
-                        SystemInfoHelper.DownloadForm.TotalProgress.Value = (int)((_nDownloadedTotal * 100) / (_total));
+                        SystemInfoHelper.DownloadForm.TotalProgress.Value = Math.Min((int)((_nDownloadedTotal * 100) / (_total)), SystemInfoHelper.DownloadForm.TotalProgress.Maximum);
                     }));
                     if (fs != null)
                     {
