@@ -75,6 +75,12 @@ namespace DRARELOR.Scan.Update
         /// <param name="e">包含 System.ComponentModel.AsyncCompletedEventArgs 事件数据</param>
         private void BgWorkerDownloadFileRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                SystemInfoHelper.IsStopSelfUpdate = true;
+                MessageBox.Show(this, e.Error.Message);
+            }
+
             // Success is read from the progress label's text, so it depends on that label being
             // written as exactly "100%".
             var downloadResultFlag = Txt_Progress.Text == "100%";
