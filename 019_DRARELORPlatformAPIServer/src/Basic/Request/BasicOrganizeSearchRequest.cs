@@ -22,8 +22,8 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         protected override string ApiName()
         {
             // This names the conditional search. Keyword must be non-empty. PageSize is
-            // range-checked from 1 to 501 inclusive, so a value of 501 passes even though the
-            // message says the range is 1 to 500. PageIndex must be at least 1, so an unset zero
+            // range-checked from 1 to 500 inclusive, as the message says. PageIndex must be
+            // at least 1, so an unset zero
             // fails. A null ProvinceIDs list passes validation.
             return "basic.organize.search";
         }
