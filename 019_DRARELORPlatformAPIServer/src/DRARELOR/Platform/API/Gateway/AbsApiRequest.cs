@@ -124,7 +124,8 @@ namespace DRARELOR.Platform.API.Gateway
         internal string Post(string bodyParam, Encoding encoding, int requestTimeout)
         {
             _requestBody = bodyParam;
-            return _responseBody=Request(AuthContract.GatewayUrl, bodyParam, Method, encoding, ContentType, requestTimeout);
+            _requestHeader = BuildeHeaderParameters();
+            return _responseBody=Request(GatewayUrl, bodyParam, Method, encoding, ContentType, requestTimeout);
         }
 
 
@@ -152,6 +153,16 @@ namespace DRARELOR.Platform.API.Gateway
                 request.ContentType = contentType ?? "application/x-www-form-urlencoded";
                 request.ContentLength = data.Length;
                 request.Timeout = requestTimeout > 0 ? requestTimeout : ReqTimeout;
+                if (_requestHeader != null)
+                {
+                    foreach (var header in _requestHeader)
+                    {
+                        if (string.Equals(header.Key, "Content-Type", StringComparison.OrdinalIgnoreCase))
+                            request.ContentType = header.Value;
+                        else
+                            request.Headers[header.Key] = header.Value;
+                    }
+                }
 
                 if (cookie != null)
                 {
