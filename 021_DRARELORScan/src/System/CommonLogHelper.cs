@@ -202,7 +202,7 @@ namespace System
                 }
                 // The file is named by the date of the write, not of the message. A line queued just
                 // before midnight can land in the next day's file.
-                var logPath = logDir + DateTime.Now.ToString("yyyyMMdd") + ".log";
+                var logPath = System.IO.Path.Combine(logDir, DateTime.Now.ToString("yyyyMMdd") + ".log");
                
                 // If the file cannot be opened, nothing is dequeued, and the messages wait for the
                 // next signal.
@@ -223,14 +223,9 @@ namespace System
             string LogBaseDir = AppDomain.CurrentDomain.BaseDirectory;
             if (!string.IsNullOrEmpty(logDir))
             {
-                // For "\\LogFile" this gives "LogFile", so the folder is BaseDirectory\LogFile\.
-                // If the last segment contains a dot, no trailing separator is added.
+                // For "\\LogFile" this gives "LogFile", so the folder is BaseDirectory\LogFile.
                 logDir = logDir.Replace("/", "").Replace("~", "").Replace("\\\\", "\\").TrimStart('\\').TrimEnd('\\');//处理空路径
-                int sIndex = logDir.LastIndexOf('\\') + 1;
-                int _num = logDir.Length - sIndex;
-                LogBaseDir = System.IO.Path.Combine(LogBaseDir,
-                    logDir.Substring(sIndex, _num).Contains(".") ? logDir : logDir + "\\"
-                    );
+                LogBaseDir = System.IO.Path.Combine(LogBaseDir, logDir);
             }
             return LogBaseDir;
         }

@@ -169,7 +169,7 @@ namespace System
 				Directory.CreateDirectory(logPath);
 			}
 			// One file per day, named by the local date in yyyyMMdd form.
-			logPath = $"{logPath}{DateTime.Now.ToString("yyyyMMdd")}.log";
+			logPath = Path.Combine(logPath, $"{DateTime.Now.ToString("yyyyMMdd")}.log");
 			try
 			{
 				_lock.EnterWriteLock();
@@ -194,10 +194,7 @@ namespace System
 			{
 				path = path.Replace(@"/", "").Replace(@"\", @"\")
 					.TrimStart(new char[1] { '\\' }).TrimEnd(new char[1] { '\\' });
-				int index = path.LastIndexOf('\\') + 1;
-				int length = path.Length - index;
-
-				newPath = Path.Combine(newPath, path.Substring(index, length).Contains(".") ? path : path + ".log");
+				newPath = Path.Combine(newPath, path);
 			}
 
 			return newPath;
