@@ -10,6 +10,7 @@ using DRARELOR.Platform.API;
 using DRARELOR.Platform.API.Gateway.Net;
 using DRARELOR.Platform.API.Server.Cainiao.Request;
 using DRARELOR.Platform.API.Server.CyvaVik.Request;
+using DRARELOR.Platform.API.Server.OrderCenter.Request;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -79,6 +80,45 @@ namespace PlatformApi.Tests
                 Assert.Equal("401", bad.StatusCode);
                 var good = GetCount("YOUR_APP_SECRET");  // answered by the method, or refused as unknown where no area serves it
                 Assert.True(good.StatusCode == "200" || good.StatusCode == "404", good.StatusCode + " " + good.StatusMessage);
+            }
+        }
+
+        [Fact]
+        public void AGwRequestGoesToItsApiWithItsSignedHeaders()
+        {
+            // The gateway's fixed host is reached through this test's port as a proxy.
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://*:" + Port + "/");
+            listener.Start();
+            var proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + Port + "/", true);
+            string path = null;
+            System.Collections.Specialized.NameValueCollection headers = null;
+            var serve = listener.GetContextAsync().ContinueWith(t =>
+            {
+                var ctx = t.Result;
+                path = ctx.Request.Url.AbsolutePath;
+                headers = ctx.Request.Headers;
+                var reply = Encoding.UTF8.GetBytes("{\"status\":true,\"errorCode\":\"\",\"errorMsg\":\"\",\"result\":{}}");
+                ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+                ctx.Response.Close();
+            });
+            try
+            {
+                var result = new DrarelorApiClient("YOUR_APP_ID", "YOUR_APP_SECRET").ConnectApi(new FindReceiveNameAndPhoneRequest { BillCode = "123456789012" });
+                Assert.True(serve.Wait(5000), result.StatusCode + " " + result.StatusMessage);
+
+                Assert.Equal("/omi_findReceiveNameAndPhone", path);
+                Assert.Equal("YOUR_APP_ID", headers["appid"]);
+                string plain = "req=123456789012&appId=YOUR_APP_ID&appKey=YOUR_APP_SECRET&timestampmillis=" + headers["timestampmillis"];
+                string sign = string.Concat(SHA1.Create().ComputeHash(Encoding.UTF8.GetBytes(plain)).Select(b => b.ToString("x2")));
+                Assert.Equal(sign, headers["secretkey"]);
+                Assert.True(result.Status);
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+                listener.Close();
             }
         }
 
