@@ -710,5 +710,21 @@ namespace ScanClient.Tests
         {
             Assert.True(new MainFormNewService(null).CheckArrears(f.Device, "网点批量收件"));
         }
+
+        [Fact]
+        public void Log_LineGoesToTheDailyFileInsideTheLogFolder()
+        {
+            string mark = "log-" + Guid.NewGuid().ToString("N");
+            XLogHelper.LogInfo(mark);
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, XLogHelper.logDir, DateTime.Now.ToString("yyyyMMdd") + ".log");
+            // Read shared for writing: a read open while the log's writer opens the file would make that write fail.
+            Func<bool> written = () =>
+            {
+                try { using (var read = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) return read.ReadToEnd().Contains(mark); }
+                catch (IOException) { return false; }
+            };
+            for (int i = 0; i < 100 && !written(); i++) Thread.Sleep(100);
+            Assert.True(written(), file);
+        }
     }
 }
