@@ -725,6 +725,82 @@ namespace ScanClient.Tests
             };
             for (int i = 0; i < 100 && !written(); i++) Thread.Sleep(100);
             Assert.True(written(), file);
+        /// <summary>
+        /// 网点收件 (FrmScanReceiptNew) with 实名 ticked: a bill whose sender the back office has not real-name checked is
+        /// marked in the list and, once its row is refreshed, counted as an error.
+        /// </summary>
+        [Fact]
+        public void ScanScreen_BillWithoutRealNameIsMarkedAsError()
+        {
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            f.RestoreSettings();
+            Setting2.Current = new Setting2();
+            var basic = new BasicDataService(f.Factory);
+            new BaseDataSyncService().SyncZBasicDictionary(basic);
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+            Directory.CreateDirectory(Path.Combine(f.DataDir, "ScanClient"));
+            File.WriteAllText(Path.Combine(f.DataDir, "ScanClient", "venus-real-names.json"), "[]");
+            var code = ValidCode("70091919191");
+            using (var form = new FrmScanReceiptNew(new ScanDBService(f.Factory)) { Factory = f.Factory, Basic = basic, User = user, CommonCheckService = new CommonCheckService(f.Factory), MenuType = MenuEnum.SiteReceipt })
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<CheckBox>(form, "checkbxRealName").Checked = true;
+                var receiver = Field<Control>(form, "tbxRecMan");
+                receiver.Text = "扫描员";
+                receiver.Tag = Tuple.Create("10001", "扫描员");
+                Field<Control>(form, "txtWeight").Text = "1.5";
+
+                Assert.Equal(ResultKinds.OK, form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" }).Result);
+                // The list is refreshed (its row made, then updated) before the upload answers.
+                var refresh = typeof(BaseScanForm).GetMethod("RefreshDGV", BindingFlags.Instance | BindingFlags.NonPublic);
+                refresh.Invoke(form, new object[] { true });
+                refresh.Invoke(form, new object[] { true });
+                var list = Field<ListView>(form, "listView1");
+                Assert.Equal("✖", list.Items.Cast<ListViewItem>().Single(r => r.SubItems[1].Text == code).SubItems[2].Text);
+                Assert.Equal(ResultKinds.Error, form.DataService.GetView().Single(v => v.Code == code).Result);
+            }
+        }
+
+        /// <summary>
+        /// 冷链网点收件 (FrmScanSiteFreezeReceip): a scan deleted from the list (删除, 确定) can be scanned again under the
+        /// same warm layer.
+        /// </summary>
+        [Fact]
+        public void ScanScreen_DeletedScanCanBeScannedAgain()
+        {
+            var user = new UserService(f.Factory);
+            user.Login4Async("10001", "123456", "password").Wait();
+            Setting2.Current = new Setting2();
+            var basic = new BasicDataService(f.Factory);
+            new BaseDataSyncService().SyncZBasicDictionary(basic);
+            Assert.True(BaseDataSyncService.GetRegexByFactory(f.Factory));
+            var code = ValidCode("70092929292");
+            // As ProgramService.SetupService puts it in place (删除 makes a BillInfoService, which asks for it).
+            ObjectContainer.Current.AddSingleton<DRARELOR.Scan.Client.Services.IServiceFactory>(f.Factory);
+            using (var form = new FrmScanSiteFreezeReceip(new ScanDBService(f.Factory)) { Factory = f.Factory, Basic = basic, User = user, CommonCheckService = new CommonCheckService(f.Factory), MenuType = MenuEnum.ScanSiteFreeze_Receipt })
+            {
+                form.Show();
+                Application.DoEvents();
+                var receiver = Field<Control>(form, "tbxRecMan");
+                receiver.Text = "扫描员";
+                receiver.Tag = Tuple.Create("10001", "扫描员");
+                Field<Control>(form, "txtWeight").Text = "1.5";
+                foreach (var box in new[] { "cbGoods", "cbClass", "cbWarmLayer" })
+                    if (Field<ComboBox>(form, box).SelectedItem == null) Field<ComboBox>(form, box).SelectedIndex = 0;
+
+                form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
+                var list = Field<ListView>(form, "listView1");
+                for (var i = 0; i < 50 && list.Items.Count == 0; i++) { Thread.Sleep(200); Application.DoEvents(); }
+                list.Items.Cast<ListViewItem>().Single(r => ((BillView)r.Tag).Code == code).Selected = true;
+                using (new MessageBoxes(DialogResult.OK))
+                    form.GetType().GetMethod("btnDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.DoesNotContain(form.DataService.GetView(), v => v.Code == code);
+
+                form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
+                Assert.Contains(form.DataService.GetView(), v => v.Code == code);
+            }
         }
     }
 }
