@@ -214,6 +214,26 @@ namespace ScanClient.Tests
             Assert.DoesNotContain(wrongCheckDigit, uploaded);
         }
 
+        /// <summary>
+        /// A scan made before the upload timers run (the first scan of a screen) is uploaded once: the restore of the
+        /// saved upload queue that this first scan starts does not read it back and queue it a second time.
+        /// </summary>
+        [Fact]
+        public void Scan_FirstScanBeforeTheTimersStartIsUploadedOnce()
+        {
+            var scan = new ScanDBService(f.Factory);
+            var recorder = new Recorder();
+            scan.ResultHandler = recorder;
+            var code = ValidCode("70055555555");
+
+            Assert.True(scan.AddToQueue(new BillModel { Id = scan.CreateId(), Code = code, Kind = ScanKinds.Receipt, Time = DateTime.Now, Source = "Keyboard", ScanSiteCode = "021001" }));
+
+            Assert.True(recorder.Uploaded.Wait(20_000), "the scan was not uploaded");
+            // Two more upload periods, in which a second copy would go out.
+            Thread.Sleep(7000);
+            Assert.Equal(1, f.ServerFile("scans.jsonl").Split('\n').Count(l => l.Contains(code)));
+        }
+
         private static T Field<T>(object form, string name) =>
             (T)(form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) ?? form.GetType().BaseType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)).GetValue(form);
 
