@@ -47,6 +47,27 @@ namespace ScanClient.Tests
             Assert.DoesNotContain(new BillDb { FileName = "runtime.csv" }.FindAll(), m => codes.Contains(m.Code.Trim()));
         }
 
+        /// <summary>
+        /// A queued scan rewritten in the upload queue with a remark that holds a comma reads back as it was written:
+        /// every field stays under its own header.
+        /// </summary>
+        [Fact]
+        public void UploadQueue_UpdatedScanWithACommaReadsBackWhole()
+        {
+            var db = new BillDb { FileName = "runtime-update.csv" };
+            db.Remove();
+            var bill = new BillModel { Id = 9001, Code = "700866666660", Kind = ScanKinds.Receipt, Time = DateTime.Now, Source = "扫描枪", Remark = "" };
+            db.Add(bill);
+
+            bill.Remark = "外包装破损,已拍照";
+            Assert.Equal(1, db.Update(bill));
+
+            var back = db.FindAll().Single(m => m.Id == 9001);
+            Assert.Equal(bill.Remark, back.Remark);
+            Assert.Equal(bill.Source, back.Source);
+            db.Remove();
+        }
+
         /// <summary>With the navigation bar collapsed, the status bar's expand button shows a mark, and a click on it asks for the bar again.</summary>
         [Fact]
         public void StatusBar_ExpandButtonIsVisibleAndShowsTheMenu()
