@@ -820,6 +820,59 @@ namespace ScanClient.Tests
 
                 form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
                 Assert.Contains(form.DataService.GetView(), v => v.Code == code);
+        /// <summary>The device information the device log-on sends carries the machine's identity (its machine GUID) as the machine reports it.</summary>
+        [Fact]
+        public void Device_LogOnCarriesTheMachineIdentity()
+        {
+            // The program's own exe is the entry assembly there (the test runner's AppDomain has none).
+            var entry = NewLife.Reflection.AssemblyX.Entry;
+            NewLife.Reflection.AssemblyX.Entry = NewLife.Reflection.AssemblyX.Create(typeof(DeviceService).Assembly);
+            try
+            {
+                var device = f.Device.GetDeviceInfo();
+                var machine = NewLife.MachineInfo.Current;
+                Assert.False(string.IsNullOrEmpty(machine.Guid));
+                Assert.Equal(machine.Guid, device.MachineGuid);
+            }
+            finally { NewLife.Reflection.AssemblyX.Entry = entry; }
+        }
+
+        /// <summary>
+        /// The chute controller answers a chute command with "ok" or a status byte (0xB6: overload): a status comes back
+        /// as its message, "ok" as "ok" (what the scan screens compare the answer with).
+        /// </summary>
+        [Fact]
+        public void Plc_ControllerAnswerIsOkOrTheStatusMessage()
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            PLCScoket.host = "127.0.0.1";
+            PLCScoket.port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var connect = System.Threading.Tasks.Task.Run(() => PLCScoket.Connection());
+            using (var plc = new System.Net.Sockets.TcpClient())
+            {
+                for (var i = 0; !plc.Connected; i++)
+                {
+                    try { plc.Connect("127.0.0.1", PLCScoket.port); }
+                    catch (System.Net.Sockets.SocketException) when (i < 50) { Thread.Sleep(100); }
+                }
+                Assert.True(connect.Wait(5000));
+                var stream = plc.GetStream();
+                Func<byte[], string> answer = reply =>
+                {
+                    var send = System.Threading.Tasks.Task.Run(() => PLCScoket.SendInstruct("5903"));
+                    var command = new byte[2];
+                    Assert.Equal(2, stream.Read(command, 0, 2));
+                    stream.Write(reply, 0, reply.Length);
+                    return send.Result;
+                };
+                try
+                {
+                    Assert.Equal("过载", answer(new byte[] { 0xB6 }));
+                    Assert.Equal("ok", answer(System.Text.Encoding.ASCII.GetBytes("ok")));
+                }
+                finally { PLCScoket.Close(); }
             }
         }
     }
