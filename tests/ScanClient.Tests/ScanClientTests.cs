@@ -873,6 +873,26 @@ namespace ScanClient.Tests
                     Assert.Equal("ok", answer(System.Text.Encoding.ASCII.GetBytes("ok")));
                 }
                 finally { PLCScoket.Close(); }
+        /// <summary>
+        /// The 实时上传日志 switch (OnlineUploadLog) of the settings screen: where the back office publishes no log storage,
+        /// the log service writes to file and uploads, also after its settings loop has read the back end.
+        /// </summary>
+        [Fact]
+        public void Log_OnlineUploadSwitchKeepsUploadingAfterTheSettingsRead()
+        {
+            f.RestoreSettings();
+            var set = Setting2.Current;
+            var old = set.OnlineUploadLog;
+            set.OnlineUploadLog = 1;
+            try
+            {
+                var log = new DRARELOR.Scan.ClientData.Services.Log.DrarelorLogService(f.Factory);
+                Thread.Sleep(2000); // the settings loop's first pass asks the back end for LogStorage
+                Assert.Equal(DRARELOR.Scan.ClientData.Common.Enums.LogStorageEnum.DoubleWrite, log.drarelorLogStorage);
+            }
+            finally
+            {
+                set.OnlineUploadLog = old;
             }
         }
     }
