@@ -234,6 +234,40 @@ namespace ScanClient.Tests
             Assert.Equal(1, f.ServerFile("scans.jsonl").Split('\n').Count(l => l.Contains(code)));
         }
 
+        /// <summary>
+        /// The start's clean-up of the local store (MainFormNewService.ClearOldData): bills saved before the given time
+        /// are removed from BillInfo together with their BillInfoDetail rows.
+        /// </summary>
+        [Fact]
+        public void LocalStore_DeleteByTimeRemovesOlderBillsAndTheirDetails()
+        {
+            var scan = new ScanDBService(f.Factory);
+            var bill = new BillModel { Id = scan.CreateId(), Code = ValidCode("70044444444"), Kind = ScanKinds.Receipt, Time = DateTime.Now, Source = "Keyboard" };
+            Assert.True(DRARELOR.Scan.ClientData.Services.Dao.Dal.BillInfoWriter.Instance.Insert(bill));
+            Func<string, long> count = sql =>
+            {
+                using (var con = SQLiteHelper.GetSimpleConnection("default", "AnyClient.db3", "2008"))
+                using (var cmd = new SQLiteCommand(sql, con))
+                {
+                    cmd.Parameters.AddWithValue("@id", bill.Id);
+                    return Convert.ToInt64(cmd.ExecuteScalar());
+                }
+            };
+            Assert.Equal(1, count("select count(*) from BillInfo where Id = @id"));
+            Assert.NotEqual(0, count("select count(*) from BillInfoDetail where BillInfoId = @id"));
+            DateTime saved;
+            using (var con = SQLiteHelper.GetSimpleConnection("default", "AnyClient.db3", "2008"))
+            using (var cmd = new SQLiteCommand("select SaveTime from BillInfo where Id = @id", con))
+            {
+                cmd.Parameters.AddWithValue("@id", bill.Id);
+                saved = Convert.ToDateTime(cmd.ExecuteScalar());
+            }
+
+            Assert.True(DRARELOR.Scan.ClientData.Services.Dao.Dal.BillInfoWriter.Instance.DeleteByTime(saved.AddSeconds(1)));
+            Assert.Equal(0, count("select count(*) from BillInfo where Id = @id"));
+            Assert.Equal(0, count("select count(*) from BillInfoDetail where BillInfoId = @id"));
+        }
+
         private static T Field<T>(object form, string name) =>
             (T)(form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) ?? form.GetType().BaseType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)).GetValue(form);
 
@@ -745,6 +779,8 @@ namespace ScanClient.Tests
             };
             for (int i = 0; i < 100 && !written(); i++) Thread.Sleep(100);
             Assert.True(written(), file);
+        }
+
         /// <summary>
         /// 网点收件 (FrmScanReceiptNew) with 实名 ticked: a bill whose sender the back office has not real-name checked is
         /// marked in the list and, once its row is refreshed, counted as an error.
@@ -820,6 +856,9 @@ namespace ScanClient.Tests
 
                 form.OnDeviceScan("扫描枪", new BillModel { Code = code, Source = "扫描枪" });
                 Assert.Contains(form.DataService.GetView(), v => v.Code == code);
+            }
+        }
+
         /// <summary>The device information the device log-on sends carries the machine's identity (its machine GUID) as the machine reports it.</summary>
         [Fact]
         public void Device_LogOnCarriesTheMachineIdentity()
@@ -873,6 +912,9 @@ namespace ScanClient.Tests
                     Assert.Equal("ok", answer(System.Text.Encoding.ASCII.GetBytes("ok")));
                 }
                 finally { PLCScoket.Close(); }
+            }
+        }
+
         /// <summary>
         /// The 实时上传日志 switch (OnlineUploadLog) of the settings screen: where the back office publishes no log storage,
         /// the log service writes to file and uploads, also after its settings loop has read the back end.
