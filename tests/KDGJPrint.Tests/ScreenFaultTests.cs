@@ -405,5 +405,32 @@ namespace KDGJPrint.Tests
             }
             Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrForSendUserCouunt, " REALNAME = '李四' ", "13800138000")));
         }
+
+        /// <summary>地址簿 导入Excel reads the sheet (ExcelHelper.ExcelToDataTable) with a blank header cell among its 10: each
+        /// value stays under its own header.</summary>
+        [Fact]
+        public void AddressBookSheetWithABlankHeaderCellKeepsItsColumns()
+        {
+            string xls = Path.Combine(Path.GetTempPath(), "kdgj-sendman-" + Guid.NewGuid().ToString("N") + ".xls");
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = book.CreateSheet("地址簿");
+            string[][] rows =
+            {
+                new[] { "姓名", "手机", null, "省份", "城市", "区县", "详细地址", "邮编", "公司", "备注" },
+                new[] { "李四", "13900000002", null, "浙江省", "杭州市", "西湖区", "文三路2号", "310000", "某公司", null },
+            };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (int c = 0; c < 10; c++) if (rows[r][c] != null) row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (var file = File.Create(xls)) book.Write(file);
+
+            DataTable table = ExcelHelper.ExcelToDataTable(xls, 0, null);
+
+            Assert.Equal(1, table.Rows.Count);
+            Assert.Equal("浙江省", Convert.ToString(table.Rows[0]["省份"]));
+            Assert.Equal("文三路2号", Convert.ToString(table.Rows[0]["详细地址"]));
+        }
     }
 }
