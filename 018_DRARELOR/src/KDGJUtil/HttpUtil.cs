@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -45,6 +47,13 @@ namespace DRARELOR.KDGJUtil
 
         private static string Send(string url, string form)
         {
+            // Mono queues a socket write or read that waits for the one before it on TaskScheduler.Current. Called from a task
+            // on a window's scheduler (the recycle bin's query after Activated), that would be the window thread this call
+            // blocks, so the request then runs on the default scheduler.
+            if (TaskScheduler.Current != TaskScheduler.Default)
+            {
+                return Task.Factory.StartNew(() => Send(url, form), CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default).GetAwaiter().GetResult();
+            }
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = form == null ? "GET" : "POST";
             if (form != null)
