@@ -89,6 +89,7 @@ public partial class FrmCheckUpdate : Form
             // A new form is used because this one is hidden. ShowUpdateSuccessControl runs before
             // ShowDialog, so its Load shows the downloaded version.
             var f = new FrmCheckUpdate(currentVersion);            
+            Task startMain = null;
             if(SystemInfoHelper.UpgradeHasError)
             {
                 f.ShowErr(SystemInfoHelper.UpgradeErrorMsg);
@@ -102,9 +103,9 @@ public partial class FrmCheckUpdate : Form
                 f.ShowUpdateSuccessControl(this.VersionEntity.editionNum);
                 XLogHelper.LogInfo("升级成功，启动主程序");
                 // The success dialog shown below closes itself: after about 2 seconds this starts
-                // the main client and exits the process. So the ShowDialog call and the exit after
-                // it only finish first if the user closes the dialog sooner.
-                Task.Run(() =>
+                // the main client and exits the process. If the user closes the dialog sooner, the
+                // code after the ShowDialog call waits for this task.
+                startMain = Task.Run(() =>
                 {
                     Thread.Sleep(2000);
                     ToolProcess.Start(PluginConsts.MainPath, "2");
@@ -112,6 +113,7 @@ public partial class FrmCheckUpdate : Form
                 });
             }
             f.ShowDialog();
+            startMain?.Wait();
             XLogHelper.LogInfo("更新操作完成，关闭更新程序");
 
             Environment.Exit(0);
@@ -119,6 +121,8 @@ public partial class FrmCheckUpdate : Form
         catch (Exception ex)
         {
             XLogHelper.LogInfo($"开始更新发生错误{ex}");
+            ToolProcess.Start(PluginConsts.MainPath, "2");
+            Environment.Exit(0);
         }
     }
     //点击重新更新
