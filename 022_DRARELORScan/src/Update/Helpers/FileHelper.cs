@@ -46,15 +46,15 @@ namespace DRARELOR.Scan.Update.Helpers
                 StartInfo =
                     {
                         FileName = "handle.exe",
-                        Arguments = fileName + " /accepteula",
+                        Arguments = "\"" + fileName + "\" /accepteula",
                         UseShellExecute = false,
                         RedirectStandardOutput = true,
                     }
             };
             handleProcess.Start();
+            var outputText = handleProcess.StandardOutput.ReadToEnd();
             handleProcess.WaitForExit();
 
-            var outputText = handleProcess.StandardOutput.ReadToEnd();
             // Captures the digits after "pid:" in each line of handle.exe's output.
             var matchPattern = @"(?<=\s+pid:\s+)\b(\d+)\b(?=\s+)";
             foreach (Match match in Regex.Matches(outputText, matchPattern))
