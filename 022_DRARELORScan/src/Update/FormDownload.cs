@@ -85,8 +85,8 @@ namespace DRARELOR.Scan.Update
             // written as exactly "100%".
             var downloadResultFlag = Txt_Progress.Text == "100%";
 
-            // IsFileValidated is true when a hash check failed; it is reset in the else branch so
-            // the next run starts clean.
+            // IsFileValidated is true when a hash check or an extraction failed; it is reset in
+            // the else branch so the next run starts clean.
             if (SystemInfoHelper.IsFileValidated == false && SystemInfoHelper.IsStopSelfUpdate==false && downloadResultFlag==true)
             {
                 MessageBox.Show(this, @"更新成功！");

@@ -135,7 +135,10 @@ namespace DRARELOR.Scan.Update.Helpers
                 {
                     // Only a file whose hash matches is extracted; the target path includes the
                     // archive name, but only its directory is used as the extraction root.
-                    UnZip(filePath, SystemInfoHelper.TemporaryFolderPath + "/" + Path.GetFileName(filePath));
+                    if (UnZip(filePath, SystemInfoHelper.TemporaryFolderPath + "/" + Path.GetFileName(filePath)) != 0)
+                    {
+                        SystemInfoHelper.IsFileValidated = true;
+                    }
                 }
                 else
                 {
@@ -242,7 +245,9 @@ namespace DRARELOR.Scan.Update.Helpers
                 case ConvertType.GZip:
                     return new GZipOutputStream(inputStream);
                 case ConvertType.Zip:
-                    return new ZipOutputStream(inputStream);
+                    var zipOutputStream = new ZipOutputStream(inputStream);
+                    zipOutputStream.PutNextEntry(new ZipEntry("data"));
+                    return zipOutputStream;
                 default:
                     return new GZipOutputStream(inputStream);
             }
@@ -262,7 +267,9 @@ namespace DRARELOR.Scan.Update.Helpers
                 case ConvertType.GZip:
                     return new GZipInputStream(inputStream);
                 case ConvertType.Zip:
-                    return new ZipInputStream(inputStream);
+                    var zipInputStream = new ZipInputStream(inputStream);
+                    zipInputStream.GetNextEntry();
+                    return zipInputStream;
                 default:
                     return new GZipInputStream(inputStream);
             }
