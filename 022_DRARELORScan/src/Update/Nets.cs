@@ -46,8 +46,9 @@ namespace DRARELOR.Scan.Update
             //证书验证
             if (url.ToLower().StartsWith("https"))
             {
-                // The handler is added on every https call and never removed, so it stacks up on
-                // the process-wide callback list.
+                // The handler is removed before it is added, so it appears only once on the
+                // process-wide callback list.
+                ServicePointManager.ServerCertificateValidationCallback -= RemoteCertificateValidate;
                 ServicePointManager.ServerCertificateValidationCallback += RemoteCertificateValidate;
             }
 
