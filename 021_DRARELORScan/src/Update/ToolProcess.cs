@@ -68,22 +68,24 @@ namespace DRARELOR.Scan.Update
         {
             try
             {
-                Process p = new Process
+                using (Process p = new Process
                 {
                     StartInfo =
                     {
                         FileName = filePath,
                         Arguments = args,
                     }
-                };
-                // A missing file returns false without trying to start. Start errors are logged at
-                // Info level and also return false.
-                if (File.Exists(filePath))
+                })
                 {
-                    p.Start();
-                    return true;
+                    // A missing file returns false without trying to start. Start errors are logged at
+                    // Info level and also return false.
+                    if (File.Exists(filePath))
+                    {
+                        p.Start();
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception e)
             {

@@ -80,21 +80,23 @@ namespace DRARELOR.Scan.Update
         {
             try
             {
-                Process add = new Process()
+                using (Process add = new Process()
                 {
                     StartInfo = {
                         FileName = filePath,
                         Arguments = args
                     }
-                };
-                // A missing file returns false without trying to start, so callers can tell
-                // absence from a failed launch only by the log.
-                if (File.Exists(filePath))
+                })
                 {
-                    add.Start();
-                    return true;
+                    // A missing file returns false without trying to start, so callers can tell
+                    // absence from a failed launch only by the log.
+                    if (File.Exists(filePath))
+                    {
+                        add.Start();
+                        return true;
+                    }
+                    return false;
                 }
-                return false;
             }
             catch (Exception e1)
             { 

@@ -75,19 +75,21 @@ namespace DRARELOR.Scan.Update
         {
             try
             {
-                var process = new Process(); //创建进程对象    
-                process.StartInfo.FileName = filePath;  // 设定需要执行的文件名    
-                process.StartInfo.Arguments = args; //设定参数    
-
-                // A missing file returns false without an attempt. Any start failure is logged and
-                // also returns false, never thrown.
-                if (File.Exists(filePath))
+                using (var process = new Process()) //创建进程对象    
                 {
-                    //初始化该进程的新实例，启动指定的进程
-                    process.Start();
-                    return true;
+                    process.StartInfo.FileName = filePath;  // 设定需要执行的文件名    
+                    process.StartInfo.Arguments = args; //设定参数    
+
+                    // A missing file returns false without an attempt. Any start failure is logged and
+                    // also returns false, never thrown.
+                    if (File.Exists(filePath))
+                    {
+                        //初始化该进程的新实例，启动指定的进程
+                        process.Start();
+                        return true;
+                    }
+                    else { return false; }
                 }
-                else { return false; }
             }
             catch (Exception e)
             {
