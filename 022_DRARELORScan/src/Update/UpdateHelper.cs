@@ -29,15 +29,15 @@ namespace DRARELOR.Scan.Update
                 return null;
             }
 
-            // A file holding only "null" parses to null, and the next line then throws instead of
-            // returning null.
+            // A file holding only "null" parses to null, which is treated like the other invalid
+            // cases and returns null.
             var model = System.JsonNetHelper.DeserializeObject<CheckVersionRes>(result);
 
             // The marker file uses the same shape as the server's inner payload, so both paths
             // yield a VersionEntity.
-            if (!model.status || model.result == null)
+            if (model == null || !model.status || model.result == null)
             {
-                XLogHelper.LogInfo($"响应参数异常status={model.status} result={model.result}");
+                XLogHelper.LogInfo($"响应参数异常status={model?.status} result={model?.result}");
                 return null;
             }
             XLogHelper.LogInfo("检查完成，标记文件完整");

@@ -94,9 +94,9 @@ namespace DRARELOR.Scan.ClientData.Services
                 return false;
             }
             var checkVersionRes = JsonConvert.DeserializeObject<CheckVersionRes>(txt);
-            if (!checkVersionRes.status || checkVersionRes.result == null)
+            if (checkVersionRes == null || !checkVersionRes.status || checkVersionRes.result == null)
             {
-                XLogHelper.LogInfo($"响应参数异常status={checkVersionRes.status} result={checkVersionRes.result}");
+                XLogHelper.LogInfo($"响应参数异常status={checkVersionRes?.status} result={checkVersionRes?.result}");
                 return false;
             }
             verEntity = checkVersionRes.result;
