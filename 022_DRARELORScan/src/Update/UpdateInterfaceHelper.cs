@@ -9,7 +9,7 @@ namespace DRARELOR.Scan.Update
 {
     /// <summary>
     /// Wraps the update server's check endpoint; each instance replaces the shared static client,
-    /// so the last constructed base address wins for every instance.
+    /// but every request is sent to the calling instance's own BaseUrl.
     /// </summary>
     public class UpdateInterfaceHelper
     {
@@ -49,7 +49,7 @@ namespace DRARELOR.Scan.Update
             // The logged URL is BaseUrl plus ACTION joined with no separator, so the base address
             // needs its trailing slash for the log to match the real request.
             XLogHelper.LogInfo($"请求信息:url={BaseUrl}{ACTION} json={reqData}");
-            var resData = Post(ACTION, reqData);
+            var resData = Post(new Uri(new Uri(BaseUrl), ACTION).ToString(), reqData);
             // Logged before the empty check, so an empty body is logged as blank before the throw
             // below.
             XLogHelper.LogInfo($"请求结果:{System.Text.RegularExpressions.Regex.Unescape(resData)}");
@@ -68,9 +68,8 @@ namespace DRARELOR.Scan.Update
                 return d.result;
 
             }
-            // Reached with a null d when data parses to null, and then building this message
-            // itself throws.
-            throw new Exception($"更新接口返回失败 status={d.status}  result={d.result}");
+            // Reached with a null d when data parses to null; the message then shows empty values.
+            throw new Exception($"更新接口返回失败 status={d?.status}  result={d?.result}");
         }
 
 

@@ -44,7 +44,7 @@ namespace DRARELOR.Scan.ClientData.Services
                 var resultModel = JsonNetHelper.DeserializeObject<ZALRORELModel>(res);
                 if (resultModel.data.IsNullOrEmpty()) throw new Exception("检查版本接口失败响应为空");
                 var checkVersionRes = JsonNetHelper.DeserializeObject<CheckVersionRes>(resultModel.data);
-                if (checkVersionRes.status && checkVersionRes.result != null)
+                if (checkVersionRes != null && checkVersionRes.status && checkVersionRes.result != null)
                 {
                     checkVersionRes.result.RequestTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     checkVersionRes.result.CurrentVertion = softVersion;
@@ -63,7 +63,7 @@ namespace DRARELOR.Scan.ClientData.Services
                 {
                     XLogHelper.LogInfo("设备管理检测无需更新，正常使用");
 
-                    throw new Exception($"检查版本接口失败status={checkVersionRes.status} result={checkVersionRes.result}");
+                    throw new Exception($"检查版本接口失败status={checkVersionRes?.status} result={checkVersionRes?.result}");
                 }
             }
             else
