@@ -78,12 +78,12 @@ namespace DRARELOR.Scan.ClientData.Common.csvHelper
                             // Each cell is wrapped in tab characters on both sides, so a value
                             // like 007 comes out as tab-007-tab, which stops a spreadsheet reading
                             // it as the number 7.
-                            rowstr.Append('\t' + (obj != null ? obj.ToString() : null) + "\t");
+                            rowstr.Append(EscapeCsvCell('\t' + (obj != null ? obj.ToString() : null) + "\t"));
                         }
                         else
                         {
                             rowstr.Append(",");
-                            rowstr.Append('\t' + (obj != null ? obj.ToString() : null) + "\t");
+                            rowstr.Append(EscapeCsvCell('\t' + (obj != null ? obj.ToString() : null) + "\t"));
                         }
                     }
 
@@ -158,6 +158,12 @@ namespace DRARELOR.Scan.ClientData.Common.csvHelper
                 // declared in.
                 return xml.OrderBy(i => i.Key).Select(i => i.Value).ToList();
             });
+        }
+
+        private static string EscapeCsvCell(string text)
+        {
+            if (text == null || text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0) return text;
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
