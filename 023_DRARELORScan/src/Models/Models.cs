@@ -99,7 +99,17 @@ namespace DRARELOR.Scan.Models
             if (obj == null) return -1;
 
             //Calculate the hash code for the product.
-            return obj.message.GetHashCode() + obj.status.GetHashCode();
+            return StringComparer.OrdinalIgnoreCase.GetHashCode(obj.message.Trim()) + obj.status.GetHashCode();
+        }
+
+        public override int GetHashCode()
+        {
+            return GetHashCode(this);
+        }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as DeviceResult);
         }
     }
 
