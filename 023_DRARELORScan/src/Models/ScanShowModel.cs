@@ -906,28 +906,27 @@ namespace DRARELOR.Scan.Models
                 string[] versionArray = null;//当前版本
                 // A '.' is checked before '-', so a version holding both is split on '.' only. The
                 // '-' then stays inside a segment, that segment fails the number parse, and the
-                // result is -1. A version with neither separator leaves the array null; the
-                // exception from the loop is swallowed below, giving -1.
+                // result is -1. A version with neither separator is taken as a single segment.
                 if (this.Version.Contains(".")) versionArray = this.Version.Split('.');
                 else if (this.Version.Contains("-")) versionArray = this.Version.Split('-');
+                else versionArray = new string[] { this.Version };
                 for (int i = 0; i < versionArray.Length; i++)
                 {
                     string item = versionArray[i];
-                    // Each segment is left-padded to three digits so the joined string compares as
-                    // one number. For example, "1.10.2" becomes "001010002" (1010002) and "1.9.15"
-                    // becomes "001009015" (1009015), so the first is higher. Segments longer than
-                    // three characters are kept whole, not cut.
+                    // Each segment is left-padded to three digits and joined. The joined string is
+                    // only checked to be numeric; the versions are compared segment by segment.
+                    // Segments longer than three characters are kept whole, not cut.
                     item = item.PadLeft(3, '0');
                     ov += item;
                 }
 
                 string[] otherVersionArray = null;
                 string nv = "";
-                // The other version is turned into a number the same way. The two must have the
-                // same number of segments to line up. "1.2" gives 1002 but "1.2.0" gives 1002000,
-                // so the shorter form always compares lower.
+                // The other version is split and joined the same way. A missing segment counts as
+                // 0, so "1.2" and "1.2.0" are equal.
                 if (other.Version.Contains(".")) otherVersionArray = other.Version.Split('.');
                 else if (other.Version.Contains("-")) otherVersionArray = other.Version.Split('-');
+                else otherVersionArray = new string[] { other.Version };
                 for (int i = 0; i < otherVersionArray.Length; i++)
                 {
                     string item = otherVersionArray[i];
@@ -942,16 +941,23 @@ namespace DRARELOR.Scan.Models
                 // Either case returns -1.
                 if (long.TryParse(ov, out ovval) && long.TryParse(nv, out nvval))
                 {
-                    // A greater value on this instance than on the other returns 1. An equal or
-                    // lower value returns -1.
-                    if (ovval > nvval) return 1;
-                    else return -1;
+                    // Segments are compared as numbers from left to right. A higher segment on this
+                    // instance returns 1. An equal or lower version returns -1.
+                    int count = Math.Max(versionArray.Length, otherVersionArray.Length);
+                    for (int i = 0; i < count; i++)
+                    {
+                        long a = 0, b = 0;
+                        if (i < versionArray.Length) long.TryParse(versionArray[i], out a);
+                        if (i < otherVersionArray.Length) long.TryParse(otherVersionArray[i], out b);
+                        if (a != b) return a > b ? 1 : -1;
+                    }
+                    return -1;
                 }
                 else return -1;
             }
             catch { }
-            // This is reached only when splitting or padding threw, for example from a null split
-            // array. The failure is reported as -1, the same as "not newer".
+            // This is reached only when splitting or padding threw. The failure is reported as -1,
+            // the same as "not newer".
             return -1;
         }
     }
