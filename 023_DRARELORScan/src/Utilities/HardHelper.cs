@@ -93,25 +93,26 @@ namespace DRARELOR.Scan.Utilities
                 //添加https头
                 string httpHeader = "Accept: application/msword, application/vnd.ms-excel, application/vnd.ms-powerpoint, application/x-shockwave-flash, */*\r\nAccept-Language: zh-cn\r\nUser-Agent: Mozilla/5.0 (compatible; MSIE 9.0; Windows NT 6.1; WOW64; Trident/5.0)\r\n";
                 var hostEntry = Dns.GetHostAddresses(url);
-                IPAddress ipAddress = hostEntry[0];
+                IPAddress ipAddress = hostEntry.FirstOrDefault(a => a.AddressFamily == iPAddress.AddressFamily) ?? hostEntry[0];
                 using (TcpClient client = new TcpClient(iPAddress.AddressFamily))
                 {
+                    client.Client.Bind(new IPEndPoint(iPAddress, 0));
                     // Send and receive time out after 1000 ms, so a slow host fails quickly.
                     client.SendTimeout = 1000;
                     client.ReceiveTimeout = 1000;
-                    // The connection goes to the first address DNS returns, on port 443.
+                    // The connection goes to the first address DNS returns in the local address's family, on port 443.
                     client.Connect(ipAddress, 443);
                     using (SslStream sslStream = new SslStream(client.GetStream(), false,
                         new RemoteCertificateValidationCallback(ValidateServerCertificate), null))
                     {
                         sslStream.AuthenticateAsClient(url);
-                        string msg = "GET / HTTPS/1.1\r\n" + httpHeader + "Host: " + url + "\r\nConnection: Keep-Alive\r\n\r\n";
+                        string msg = "GET / HTTP/1.1\r\n" + httpHeader + "Host: " + url + "\r\nConnection: Keep-Alive\r\n\r\n";
                         byte[] msgRequest = Encoding.ASCII.GetBytes(msg);
                         sslStream.Write(msgRequest);
                         sslStream.Flush();
                         using (StreamReader reader = new StreamReader(sslStream, Encoding.UTF8))
                         {
-                            string message = reader.ReadToEnd();
+                            string message = reader.ReadLine() ?? "";
                             // Only an exact "HTTP/1.1 200 OK" status line counts as success. Any
                             // other reply or exception returns false.
                             if (message.StartsWith("HTTP/1.1 200 OK"))
@@ -271,23 +272,27 @@ namespace DRARELOR.Scan.Utilities
             try
             {
                 //通过.net class获取
-                ManagementClass adMClass = new ManagementClass("Win32_NetworkAdapterConfiguration");
-                ManagementObjectCollection adMObjectCln = adMClass.GetInstances();
-                List<String> mas = new List<string>();
-                foreach (ManagementObject adMObject in adMObjectCln)
+                using (ManagementClass adMClass = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+                using (ManagementObjectCollection adMObjectCln = adMClass.GetInstances())
                 {
-                    // Adapters whose description contains "Virtual" are skipped. Colons are
-                    // removed so each address is plain hex digits.
-                    if (!adMObject["Description"].ToString().Contains("Virtual"))
+                    List<String> mas = new List<string>();
+                    foreach (ManagementObject adMObject in adMObjectCln)
                     {
-                        if ((bool)adMObject["IPEnabled"])
+                        using (adMObject)
                         {
-                            mas.Add(adMObject["MacAddress"].ToString().Replace(":", ""));
+                            // Adapters whose description contains "Virtual" are skipped. Colons are
+                            // removed so each address is plain hex digits.
+                            if (!adMObject["Description"].ToString().Contains("Virtual"))
+                            {
+                                if ((bool)adMObject["IPEnabled"])
+                                {
+                                    mas.Add(adMObject["MacAddress"].ToString().Replace(":", ""));
+                                }
+                            }
                         }
-                        adMObject.Dispose();
                     }
+                    return mas.OrderBy(e => e).Join("");
                 }
-                return mas.OrderBy(e => e).Join("");
             }
             catch
             {
