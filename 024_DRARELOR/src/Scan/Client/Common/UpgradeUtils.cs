@@ -25,9 +25,8 @@ namespace DRARELOR.Scan.Client.Common
                 //更新程序不存在则删除临时文件夹并退出
                 if (!File.Exists(Path.Combine(srcFile, upExe)))
                 {
-                    // The non-recursive delete only removes an empty folder; a non-empty one
-                    // throws, which the outer catch logs.
-                    if (Directory.Exists(srcFile)) Directory.Delete(srcFile);
+                    // The recursive delete removes the folder together with any files left in it.
+                    if (Directory.Exists(srcFile)) Directory.Delete(srcFile, true);
                     // Throwing here leaves through the outer catch, which only logs, so callers
                     // never see it.
                     throw new Exception("ZTC,NewUpdate文件夹update.exe不存在无需移动");
