@@ -156,7 +156,7 @@ namespace DRARELOR.TruckWeight.Business
             }
             if (Identity == true && (DbHelper.CurrentDbType == CurrentDbType.Oracle || DbHelper.CurrentDbType == CurrentDbType.DM))
             {
-                identityId = entity.Id.ToString();
+                identityId = ReturnId ? entity.Id.ToString() : string.Empty;
             }
             return identityId;
         }

@@ -190,11 +190,11 @@ namespace DRARELOR.TruckWeight.Business
             {
                 sqlBuilder.EndInsert();
             }
-            // Oracle and DB2 with identity return entity.Id as a string. This throws if Id is
-            // null.
+            // Oracle and DB2 with identity return entity.Id as a string when it was written as the
+            // key (ReturnId); a key taken from the sequence returns an empty string.
             if (this.Identity && (this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.DB2))
             {
-                return entity.Id.ToString();
+                return this.ReturnId ? entity.Id.ToString() : string.Empty;
             }
             // This is the Id supplied on the entity, the value from EndInsert, or an empty string.
             return identityId;
