@@ -195,8 +195,7 @@ namespace DRARELOR.TruckWeight.Business
         /// </summary>
         private void SetObject(SQLBuilder sqlBuilder, DrarelorTruckEntity entity)
         {
-            // Driver, Phone, Address and IdentityCard are read by GetObject but are not written
-            // here, so add and update leave those columns untouched.
+            // Driver, Phone, Address and IdentityCard are read by GetObject and written here too.
             sqlBuilder.SetValue(DrarelorTruckEntity.FieldOwnerSite, entity.OwnerSite);
             sqlBuilder.SetValue(DrarelorTruckEntity.FieldModifiedOn, entity.ModifiedOn);
             sqlBuilder.SetValue(DrarelorTruckEntity.FieldCreateOn, entity.CreateOn);
@@ -218,6 +217,10 @@ namespace DRARELOR.TruckWeight.Business
             sqlBuilder.SetValue(DrarelorTruckEntity.FieldTruckName, entity.TruckName);
             sqlBuilder.SetValue(DrarelorTruckEntity.FieldTruckCarType, entity.TruckCarType);
             sqlBuilder.SetValue(DrarelorTruckEntity.FieldIsTrailer, entity.IsTrailer);
+            sqlBuilder.SetValue(DrarelorTruckEntity.FieldDriver, entity.Driver);
+            sqlBuilder.SetValue(DrarelorTruckEntity.FieldPhone, entity.Phone);
+            sqlBuilder.SetValue(DrarelorTruckEntity.FieldAddress, entity.Address);
+            sqlBuilder.SetValue(DrarelorTruckEntity.FieldIdentityCard, entity.IdentityCard);
         }
         #endregion
 
