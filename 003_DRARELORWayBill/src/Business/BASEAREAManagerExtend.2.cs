@@ -36,9 +36,10 @@ namespace DRARELOR.WayBill.Business
         /// 初始化
         /// </summary>
         public BASEAREAManagerExtend(string tableName)
+            : this()
 		{
-		    // This constructor sets only the table name; PrimaryKey and dbHelper keep whatever
-		    // BaseManager gives them.
+		    // This constructor chains to the default one for PrimaryKey and dbHelper, then sets
+		    // the given table name.
 		    CurrentTableName = tableName;
 		}
 

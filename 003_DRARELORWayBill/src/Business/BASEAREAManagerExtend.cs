@@ -39,9 +39,10 @@ namespace DRARELOR.WayBill.Business
         }
 
 		public BASEAREAManagerExtend(string tableName)
+			: this()
         {
-		// Only the table name is set here; dbHelper and PrimaryKey are not assigned by this
-		// constructor.
+		// dbHelper and PrimaryKey come from the default constructor; only the table name is set
+		// here.
 		CurrentTableName = tableName;
 
         }

@@ -26,10 +26,11 @@ namespace DRARELOR.WayBill.Business
         }
 
         /// <summary>
-        /// This overload sets only the table name; PrimaryKey and dbHelper are left as they are,
-        /// unlike the parameterless constructor.
+        /// This overload chains to the parameterless constructor for PrimaryKey and dbHelper, then
+        /// sets the given table name.
         /// </summary>
         public BASE_GOODSPAYMENT_SETTINGManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }

@@ -37,10 +37,10 @@ namespace DRARELOR.WayBill.Business
         }
         
         /// <summary>
-        /// Only the table name is set here; the key column and database helper stay as the base
-        /// constructor leaves them.
+        /// This overload chains to the default constructor for the key column and database helper,
+        /// then sets the given table name.
         /// </summary>
-        public BASE_GOODSPAYMENT_SETTINGManager(string tableName):base()
+        public BASE_GOODSPAYMENT_SETTINGManager(string tableName):this()
         {
             CurrentTableName = tableName;
          }

@@ -23,9 +23,10 @@ namespace DRARELOR.WayBill.Business
         }
 
         /// <summary>
-        /// This constructor sets neither DbHelper nor PrimaryKey.
+        /// This constructor takes DbHelper and PrimaryKey from the default one.
         /// </summary>
         public DRARELOR_BILL_GOODS_TYPEManager(string tableName)
+            : this()
         {
             this.CurrentTableName = tableName;
         }

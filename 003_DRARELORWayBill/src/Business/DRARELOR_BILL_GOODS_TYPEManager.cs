@@ -31,10 +31,10 @@ namespace DRARELOR.WayBill.Business
         }
 
         public DRARELOR_BILL_GOODS_TYPEManager(string tableName)
-            : base(tableName)
+            : this()
         {
-            // Unlike the parameterless constructor, this one assigns neither PrimaryKey nor the
-            // database helper.
+            // PrimaryKey and the database helper come from the parameterless constructor; this
+            // one sets the table name.
             this.CurrentTableName = tableName;
         }
 

@@ -38,10 +38,10 @@ namespace DRARELOR.WayBill.Business
         /// 构造函数
         /// </summary>
         public DRARELOR_BILL_PICTUREManager(string tableName)
-            :base()
+            :this()
         {
-            // This constructor never sets PrimaryKey or DbHelper, unlike the default one, so it
-            // relies on the base class for them.
+            // This constructor chains to the default one for PrimaryKey and DbHelper, then sets
+            // the given table name.
             this.CurrentTableName = tableName;
         }
 

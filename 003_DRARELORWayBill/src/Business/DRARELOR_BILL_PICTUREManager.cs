@@ -53,9 +53,10 @@ namespace DRARELOR.WayBill.Business
         /// </summary>
         /// <param name="tableName"></param>
         public DRARELOR_BILL_PICTUREManager(string tableName)
+            : this()
         {
-            // Unlike the parameterless constructor, neither the business-database helper nor
-            // PrimaryKey is assigned here.
+            // The business-database helper and PrimaryKey come from the parameterless
+            // constructor; only the table name is set here.
             CurrentTableName = tableName;
         }
         #endregion

@@ -35,6 +35,7 @@ namespace DRARELOR.WayBill.Business
         /// 构造函数
         /// </summary>
 		public DRARELOR_BILL_SUBManager(string tableName)
+			: this()
 		{
 			CurrentTableName = tableName;
 		}

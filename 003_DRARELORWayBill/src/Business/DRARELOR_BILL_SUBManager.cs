@@ -39,10 +39,11 @@ namespace DRARELOR.WayBill.Business
         }
 
         /// <summary>
-        /// Sets only the table name; the primary-key and database-helper assignments of the default
-        /// constructor are not made here.
+        /// Chains to the default constructor for the primary key and database helper, then sets the
+        /// table name.
         /// </summary>
         public DRARELOR_BILL_SUBManager(string tableName)
+            : this()
         {
             this.CurrentTableName = tableName;
         }

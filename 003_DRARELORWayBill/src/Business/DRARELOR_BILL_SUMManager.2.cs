@@ -42,9 +42,10 @@ namespace DRARELOR.WayBill.Business
         /// </summary>
         /// <param name="tableName">表名</param>
         public DRARELOR_BILL_SUMManager(string tableName)
+            : this()
         {
-            // This overload only sets the table name; it does not create a dbHelper or set
-            // PrimaryKey, so those must come from elsewhere before use.
+            // This overload chains to the default constructor for dbHelper and PrimaryKey, then
+            // sets the table name.
             this.CurrentTableName = tableName;
         }
         #endregion

@@ -41,6 +41,7 @@ namespace DRARELOR.WayBill.Business
         }
 
         public DRARELOR_BILL_SUMManager(string tableName)
+            : this()
         { 
             this.CurrentTableName = tableName;
         }

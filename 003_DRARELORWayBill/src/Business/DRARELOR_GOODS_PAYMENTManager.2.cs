@@ -38,9 +38,10 @@ namespace DRARELOR.WayBill.Business
         /// </summary>
         /// <param name="tableName"></param>
         public DRARELOR_GOODS_PAYMENTManager(string tableName)
+            : this()
         {
-            // Only the table name is set here, so PrimaryKey and dbHelper stay as the base class
-            // leaves them.
+            // PrimaryKey and dbHelper come from the default constructor; only the table name is
+            // set here.
             this.CurrentTableName = tableName;
         }
 

@@ -32,10 +32,11 @@ namespace DRARELOR.WayBill.Business
             this.PrimaryKey="BILL_CODE";
         }
         /// <summary>
-        /// Sets only the table name; unlike the parameterless constructor, it does not assign the
-        /// helper or the key column here.
+        /// Chains to the parameterless constructor for the helper and the key column, then sets the
+        /// table name.
         /// </summary>
         public DRARELOR_GOODS_PAYMENTManager(string tableName)
+            : this()
         {
             this.CurrentTableName=tableName;
         }

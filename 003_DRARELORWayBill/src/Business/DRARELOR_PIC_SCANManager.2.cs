@@ -36,9 +36,10 @@ namespace DRARELOR.WayBill.Business
 		/// </summary>
 		/// <param name="tableName">表名（默认为ZTO_PIC_SCANEntity.TableName)</param>
 		public DRARELOR_PIC_SCANManager(string tableName)
+			: this()
 		{
-		    // This overload sets only the table name; dbHelper and PrimaryKey are not set here as
-		    // they are in the parameterless constructor.
+		    // This overload chains to the parameterless constructor for dbHelper and PrimaryKey,
+		    // then sets the table name.
 		    CurrentTableName = tableName;
 		}
 

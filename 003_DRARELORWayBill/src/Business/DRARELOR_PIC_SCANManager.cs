@@ -46,9 +46,10 @@ namespace DRARELOR.WayBill.Business
         /// </summary>
         /// <param name="tableName">表名称</param>		
 		public DRARELOR_PIC_SCANManager(string tableName)
+			: this()
 		{
-			// Unlike the parameterless constructor, this sets neither the helper nor the key
-			// column name.
+			// The helper and the key column name come from the parameterless constructor; this
+			// sets the table name.
 			CurrentTableName = tableName;
 		}
 		

@@ -34,8 +34,8 @@ namespace DRARELOR.WayBill.Business
             {
                 CurrentTableName = DrarelorOrderThirdBillEntity.TableName;
             }
-            // Only this constructor sets the primary key. The table-name constructor leaves
-            // PrimaryKey and dbHelper as the base class has them.
+            // Only this constructor sets the primary key. The table-name constructor chains here
+            // for PrimaryKey and dbHelper.
             PrimaryKey = DrarelorOrderThirdBillEntity.FieldBillCode;
         }
 
@@ -43,6 +43,7 @@ namespace DRARELOR.WayBill.Business
         ///   构造函数
         /// </summary>
         public DrarelorOrderThirdBillManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }

@@ -43,10 +43,11 @@ namespace DRARELOR.WayBill.Business
         }
 
         /// <summary>
-        /// This constructor sets only the table name and does not chain to the parameterless one,
-        /// so neither dbHelper nor PrimaryKey is assigned here.
+        /// This constructor chains to the parameterless one for dbHelper and PrimaryKey, then sets
+        /// the table name.
         /// </summary>
         public DrarelorOrderThirdBillManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }

@@ -29,10 +29,10 @@ namespace DRARELOR.WayBill.Business
         }
 
         /// <summary>
-        /// This overload sets no primary key and does not pick a database helper, so both come from
-        /// the base class.
+        /// This overload chains to the default constructor for the primary key and database helper,
+        /// then sets the given table name.
         /// </summary>
-        public ITEMSGOODSTYPEManager(string tableName):base()
+        public ITEMSGOODSTYPEManager(string tableName):this()
         {
             CurrentTableName = tableName;
         }

@@ -46,11 +46,11 @@ namespace DRARELOR.WayBill.Business
 		}
 
         /// <summary>
-        /// Sets only the table name, leaving dbHelper and PrimaryKey as the base constructor set
-        /// them.
+        /// Chains to the default constructor for dbHelper and PrimaryKey, then sets the table
+        /// name.
         /// </summary>
         public ITEMSGOODSTYPEManager(string tableName)
-            : base()
+            : this()
         {
             CurrentTableName = tableName;
         }

@@ -36,9 +36,10 @@ namespace  DRARELOR.WayBill.Business
 		/// </summary>
         /// <param name="tableName">表名</param>
 		public TAB_TAOBAO_BILLManager( string tableName)
+			: this()
 		{
-			// This overload sets only the table name. PrimaryKey and the database helper are not
-			// assigned here.
+			// This overload chains to the default constructor for PrimaryKey and the database
+			// helper, then sets the table name.
 			this.CurrentTableName = tableName;
 		}
 		#endregion

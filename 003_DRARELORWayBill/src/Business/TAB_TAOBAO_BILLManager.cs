@@ -47,6 +47,7 @@ namespace DRARELOR.WayBill.Business
 		/// </summary>
 		/// <param name="tableName">表名</param>
 		public TAB_TAOBAO_BILLManager(string tableName)
+			: this()
 		{
 			CurrentTableName = tableName;
 		}

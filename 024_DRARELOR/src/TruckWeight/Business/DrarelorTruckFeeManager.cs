@@ -33,10 +33,11 @@ namespace DRARELOR.TruckWeight.Business
         }
 
         /// <summary>
-        /// This overload does not chain to the default constructor, so the database helper and the
-        /// Id primary key are not set here.
+        /// This overload chains to the default constructor for the database helper and the Id
+        /// primary key, then sets the given table name.
         /// </summary>
         public DrarelorTruckFeeManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }

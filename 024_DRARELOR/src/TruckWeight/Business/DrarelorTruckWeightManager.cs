@@ -16,8 +16,8 @@ namespace DRARELOR.TruckWeight.Business
     {
         #region 平台自动生成代码请勿修改
         /// <summary>
-        /// Default constructor. Only this constructor sets PrimaryKey. The overloads that chain
-        /// through this() inherit it, but the single tableName overload does not chain.
+        /// Default constructor. Only this constructor sets PrimaryKey. The overloads, the single
+        /// tableName one included, chain through this() and inherit it.
         /// </summary>
         public DrarelorTruckWeightManager()
         {
@@ -38,6 +38,7 @@ namespace DRARELOR.TruckWeight.Business
         }
 
         public DrarelorTruckWeightManager(string tableName)
+            : this()
         {
             CurrentTableName = tableName;
         }

@@ -18,8 +18,8 @@ namespace DRARELOR.TruckWeight.Business
         /// </summary>
         public DrarelorWeightPictureManager()
         {
-            // Only the first constructor fills a missing helper from the business connection
-            // settings; the table-name-only constructor leaves DbHelper and PrimaryKey unset.
+            // This constructor fills a missing helper from the business connection
+            // settings; the table-name-only constructor chains here as well.
             if (dbHelper == null)
             {
                 dbHelper = DbHelperFactory.GetHelper(BaseSystemInfo.BusinessDbType, BaseSystemInfo.BusinessDbConnection);
@@ -37,9 +37,10 @@ namespace DRARELOR.TruckWeight.Business
         /// 带有实际数据库表名构造函数
         /// </summary>
         public DrarelorWeightPictureManager(string tableName)
+            : this()
         {
-          // This overload does not chain to the default constructor, so a caller must supply the
-          // helper and the key column some other way.
+          // This overload chains to the default constructor for the helper and the key column,
+          // then sets the given table name.
           CurrentTableName = tableName;
         }
 
