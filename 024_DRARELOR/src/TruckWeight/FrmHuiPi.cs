@@ -183,6 +183,10 @@ namespace DRARELOR.TruckWeight
             TruckWeight.Model.WeightRequest request = this.SearchCondition();
             request.CurrentPage = 1;
             TruckWeight.Model.PageDTO<TruckWeight.Model.WeightDTO> modePage = this.BingDataSourse(request);
+            if (modePage == null)
+            {
+                return;
+            }
             this.lblCurrentPage.Text = 1 + "页";
             this.btnFirstPage.Enabled = true;
             this.btnFirstPage.BackColor = Color.CornflowerBlue;
@@ -221,6 +225,10 @@ namespace DRARELOR.TruckWeight
             int num = int.Parse(this.lblTotalPage.Text.Substring(0, this.lblTotalPage.Text.Length - 1));
             request.CurrentPage = num;
             TruckWeight.Model.PageDTO<TruckWeight.Model.WeightDTO> modePage = this.BingDataSourse(request);
+            if (modePage == null)
+            {
+                return;
+            }
             this.lblCurrentPage.Text = num + "页";
             this.btnFirstPage.Enabled = true;
             this.btnFirstPage.BackColor = Color.CornflowerBlue;
@@ -259,6 +267,10 @@ namespace DRARELOR.TruckWeight
             int num = int.Parse(this.lblCurrentPage.Text.Substring(0, this.lblCurrentPage.Text.Length - 1));
             request.CurrentPage = num + 1;
             TruckWeight.Model.PageDTO<TruckWeight.Model.WeightDTO> dto = this.BingDataSourse(request);
+            if (dto == null)
+            {
+                return;
+            }
             this.lblCurrentPage.Text = request.CurrentPage + "页";
             this.btnFirstPage.Enabled = true;
             this.btnFirstPage.BackColor = Color.CornflowerBlue;
@@ -296,6 +308,10 @@ namespace DRARELOR.TruckWeight
             int num = int.Parse(this.lblCurrentPage.Text.Substring(0, this.lblCurrentPage.Text.Length - 1));
             request.CurrentPage = num - 1;
             TruckWeight.Model.PageDTO<TruckWeight.Model.WeightDTO> modePage = this.BingDataSourse(request);
+            if (modePage == null)
+            {
+                return;
+            }
             this.lblCurrentPage.Text = request.CurrentPage + "页";
             this.btnFirstPage.Enabled = true;
             this.btnFirstPage.BackColor = Color.CornflowerBlue;
@@ -350,7 +366,7 @@ namespace DRARELOR.TruckWeight
                 Application.DoEvents();
                 this.splashScreen.SetWaitFormCaption("请稍后");
                 this.splashScreen.SetWaitFormDescription("正在查询数据…………");
-                // If anything in the try block throws, the exception is dropped and the method
+                // If anything in the try block throws, the exception is logged and the method
                 // returns null. The finally block still closes the wait form and re-enables
                 // search.
                 weightListByTare = this.loadometerService.GetWeightListByTare(WeightRequest);
@@ -372,8 +388,9 @@ namespace DRARELOR.TruckWeight
                 // through reflection. It reduces flicker when the bound page repaints.
                 this.dgvHuiPi.GetType().GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this.dgvHuiPi, true, null);
             }
-            catch
+            catch (Exception exception)
             {
+                new LogHelper().WriteLog(DateTime.Now.ToString() + ":" + exception.Message);
             }
             finally
             {
@@ -396,6 +413,10 @@ namespace DRARELOR.TruckWeight
                 TruckWeight.Model.WeightRequest request = this.SearchCondition();
                 request.CurrentPage = 1;
                 TruckWeight.Model.PageDTO<TruckWeight.Model.WeightDTO> modePage = this.BingDataSourse(request);
+                if (modePage == null)
+                {
+                    return;
+                }
                 this.lblCurrentPage.Text = 1 + "页";
                 this.btnFirstPage.Enabled = false;
                 this.btnFirstPage.BackColor = Color.LightGray;
@@ -582,6 +603,26 @@ namespace DRARELOR.TruckWeight
 
         protected override void Dispose(bool disposing)
         {
+            if (this.m_lRealHandle1 >= 0)
+            {
+                CHCNetSDK.NET_DVR_StopRealPlay(this.m_lRealHandle1);
+                this.m_lRealHandle1 = -1;
+            }
+            if (this.m_lRealHandle2 >= 0)
+            {
+                CHCNetSDK.NET_DVR_StopRealPlay(this.m_lRealHandle2);
+                this.m_lRealHandle2 = -1;
+            }
+            if (this.userId >= 0)
+            {
+                CHCNetSDK.NET_DVR_Logout(this.userId);
+                this.userId = -1;
+            }
+            if (this.userId2 >= 0)
+            {
+                CHCNetSDK.NET_DVR_Logout(this.userId2);
+                this.userId2 = -1;
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
@@ -1171,6 +1212,10 @@ namespace DRARELOR.TruckWeight
                 TruckWeight.Model.WeightRequest request = this.ReSearchCondition(weightRequest);
                 request.CurrentPage = 1;
                 TruckWeight.Model.PageDTO<TruckWeight.Model.WeightDTO> modePage = this.BingDataSourse(request);
+                if (modePage == null)
+                {
+                    return;
+                }
                 this.lblCurrentPage.Text = 1 + "页";
                 this.btnFirstPage.Enabled = false;
                 this.btnFirstPage.BackColor = Color.LightGray;
@@ -1263,13 +1308,14 @@ namespace DRARELOR.TruckWeight
                         num = CHCNetSDK.NET_DVR_GetLastError();
                         XtraMessageBox.Show("视频打开失败2。error code=" + num, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    if (this.userId >= 0)
+                    short channel1;
+                    if (this.userId >= 0 && short.TryParse(this.Chanel1, out channel1))
                     {
                         CHCNetSDK.NET_DVR_PREVIEWINFO lpPreviewInfo = new CHCNetSDK.NET_DVR_PREVIEWINFO();
                         lpPreviewInfo.hPlayWnd = this.panelVideo1.Handle;
-                        // short.Parse throws when the configured channel is empty or not a number,
-                        // and no preview then starts for this feed.
-                        lpPreviewInfo.lChannel = short.Parse(this.Chanel1);
+                        // When the configured channel is empty or not a number, the check above
+                        // fails and no preview then starts for this feed.
+                        lpPreviewInfo.lChannel = channel1;
                         lpPreviewInfo.dwStreamType = 0;
                         lpPreviewInfo.dwLinkMode = 0;
                         lpPreviewInfo.bBlocked = true;
@@ -1286,11 +1332,12 @@ namespace DRARELOR.TruckWeight
                             this.panelVideo1.Refresh();
                         }
                     }
-                    if (this.userId2 >= 0)
+                    short channel2;
+                    if (this.userId2 >= 0 && short.TryParse(this.Chanel2, out channel2))
                     {
                         CHCNetSDK.NET_DVR_PREVIEWINFO net_dvr_previewinfo2 = new CHCNetSDK.NET_DVR_PREVIEWINFO();
                         net_dvr_previewinfo2.hPlayWnd = this.panelVideo2.Handle;
-                        net_dvr_previewinfo2.lChannel = short.Parse(this.Chanel2);
+                        net_dvr_previewinfo2.lChannel = channel2;
                         net_dvr_previewinfo2.dwStreamType = 0;
                         net_dvr_previewinfo2.dwLinkMode = 0;
                         net_dvr_previewinfo2.bBlocked = true;
@@ -1316,6 +1363,7 @@ namespace DRARELOR.TruckWeight
                         // Resetting both handles to -1 marks this feed as off, so the next "开启"
                         // logs in again instead of reusing the old session. The handles are reset
                         // even when stopping failed.
+                        CHCNetSDK.NET_DVR_Logout(this.userId);
                         this.userId = -1;
                         this.m_lRealHandle1 = -1;
                         this.panelVideo1.Refresh();
@@ -1326,6 +1374,7 @@ namespace DRARELOR.TruckWeight
                         {
                             num = CHCNetSDK.NET_DVR_GetLastError();
                         }
+                        CHCNetSDK.NET_DVR_Logout(this.userId2);
                         this.userId2 = -1;
                         this.m_lRealHandle2 = -1;
                         this.panelVideo2.Refresh();

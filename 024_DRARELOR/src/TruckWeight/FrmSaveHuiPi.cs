@@ -145,11 +145,13 @@ namespace DRARELOR.TruckWeight
                 //JPEG图象抓图接口2 
                 sJpegPicFileName = this.GetPicturePath(truckTare.TruckBarcode + "_" + truckTare.Id + "_1" + ".jpg");
 
-                // A negative camera user id means that camera is not logged in, so its snapshot is
-                // skipped. Each camera is handled on its own.
-                if (ParamterEntity.UserId >= 0)
+                // A negative camera user id means that camera is not logged in; then, or when its
+                // channel is empty or not a number, its snapshot is skipped. Each camera is handled
+                // on its own.
+                int channel1;
+                if (ParamterEntity.UserId >= 0 && int.TryParse(ParamterEntity.Chanel1, out channel1))
                 {
-                    if (!CHCNetSDK.NET_DVR_CaptureJPEGPicture(ParamterEntity.UserId, int.Parse(ParamterEntity.Chanel1), ref lpJpegPara, sJpegPicFileName))
+                    if (!CHCNetSDK.NET_DVR_CaptureJPEGPicture(ParamterEntity.UserId, channel1, ref lpJpegPara, sJpegPicFileName))
                     {
                         CHCNetSDK.NET_DVR_GetLastError();
                     }
@@ -161,11 +163,12 @@ namespace DRARELOR.TruckWeight
                     }
                 }
 
-                if (ParamterEntity.UserId2 >= 0)
+                int channel2;
+                if (ParamterEntity.UserId2 >= 0 && int.TryParse(ParamterEntity.Chanel2, out channel2))
                 {
                     //JPEG图象抓图接口2 
                     sJpegPicFileName = this.GetPicturePath(truckTare.TruckBarcode + "_" + truckTare.Id + "_2" + ".jpg");
-                    if (!CHCNetSDK.NET_DVR_CaptureJPEGPicture(ParamterEntity.UserId2, int.Parse(ParamterEntity.Chanel2), ref lpJpegPara, sJpegPicFileName))
+                    if (!CHCNetSDK.NET_DVR_CaptureJPEGPicture(ParamterEntity.UserId2, channel2, ref lpJpegPara, sJpegPicFileName))
                     {
                         CHCNetSDK.NET_DVR_GetLastError();
                     }

@@ -67,6 +67,16 @@ public static class CHCNetSDK
         }
     }
 
+    public static bool NET_DVR_Logout(int iUserID)
+    {
+        lock (users)
+        {
+            if (users.Remove(iUserID)) return true;
+            Fail(3);
+            return false;
+        }
+    }
+
     /// <summary>Writes a blank picture (CIF, 352x288) as JPEG to sPicFileName.</summary>
     public static bool NET_DVR_CaptureJPEGPicture(int lUserID, int lChannel, ref NET_DVR_JPEGPARA lpJpegPara, string sPicFileName)
     {
