@@ -253,6 +253,7 @@ namespace DRARELOR.TruckWeight
         {
             //关闭电子秤的端口。
             SerialPortUtils.SerialPortManage.StopPoint();
+            SerialPortUtils.WeightChanged -= SerialPortUtils_WeightChanged;
             threadForGetPortData.Abort();
         }
 
@@ -285,10 +286,8 @@ namespace DRARELOR.TruckWeight
                 txtTareWeight.Properties.ReadOnly = true;
                 if (SerialPortUtils.SerialPortManage.OpenPoint())
                 {
-                    SerialPortUtils.WeightChanged += serialPortValue =>
-                    {
-                        txtTareWeight.Text = serialPortValue;
-                    };
+                    SerialPortUtils.WeightChanged -= SerialPortUtils_WeightChanged;
+                    SerialPortUtils.WeightChanged += SerialPortUtils_WeightChanged;
                 }
                 else
                 {
@@ -306,6 +305,11 @@ namespace DRARELOR.TruckWeight
                 txtTareWeight.Properties.ReadOnly = false;
                 SerialPortUtils.SerialPortManage.StopPoint();
             }
+        }
+
+        private void SerialPortUtils_WeightChanged(string serialPortValue)
+        {
+            txtTareWeight.Text = serialPortValue;
         }
 
         private void chkManualWeight_CheckedChanged(object sender, EventArgs e)
