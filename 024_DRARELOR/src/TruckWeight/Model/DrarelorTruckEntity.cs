@@ -405,20 +405,22 @@ namespace DRARELOR.TruckWeight.Model
             this.OwnerCenterId = BaseBusinessLogic.ConvertToDecimal(dr[FieldOwnerCenterId]);
             this.OwnerCenter = BaseBusinessLogic.ConvertToString(dr[FieldOwnerCenter]);
             this.CreateUserId = BaseBusinessLogic.ConvertToDecimal(dr[FieldCreateUserId]);
-            // ModifiedUserId is the only field read through the nullable decimal converter, so a
+            // ModifiedUserId is read through the nullable decimal converter, so a
             // missing modifier stays null instead of becoming a number.
             this.ModifiedUserId = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldModifiedUserId]);
             this.TruckType = BaseBusinessLogic.ConvertToDecimal(dr[FieldTruckType]);
             this.TruckName = BaseBusinessLogic.ConvertToString(dr[FieldTruckName]);
             this.Driver = BaseBusinessLogic.ConvertToString(dr[FieldDriver]);
-            // Phone is nullable but is read with ConvertToDecimal, so an empty column may not come
+            // Phone is nullable and is read with ConvertToNullableDecimal, so an empty column comes
             // back as null.
-            this.Phone = BaseBusinessLogic.ConvertToDecimal(dr[FieldPhone]);
+            this.Phone = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldPhone]);
             this.Address = BaseBusinessLogic.ConvertToString(dr[FieldAddress]);
             this.IdentityCard = BaseBusinessLogic.ConvertToString(dr[FieldIdentityCard]);
             this.TruckCarType = BaseBusinessLogic.ConvertToDecimal(dr[FieldTruckCarType]);
-            // TruckEndDate and TruckBeginDate have column names defined but are not read here, so
-            // they stay null after loading from a row.
+            // TruckEndDate and TruckBeginDate are read through the nullable date converter, so a
+            // missing date stays null.
+            this.TruckEndDate = BaseBusinessLogic.ConvertToNullableDateTime(dr[FieldTruckEndDate]);
+            this.TruckBeginDate = BaseBusinessLogic.ConvertToNullableDateTime(dr[FieldTruckBeginDate]);
             this.IsTrailer = BaseBusinessLogic.ConvertToDecimal(dr[FieldIsTrailer]);
             return this;
         }
