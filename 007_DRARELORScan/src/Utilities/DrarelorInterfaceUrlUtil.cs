@@ -3,8 +3,8 @@ using DotNet.Utilities;
 namespace DRARELOR.Scan.Utilities
 {
     /// <summary>
-    /// Service addresses. The first two properties reread the config each time, and the rest cache
-    /// the first non-blank lookup.
+    /// Service addresses. The first two properties read the config only while no value has been
+    /// assigned or loaded, and the rest cache the first non-blank lookup.
     /// </summary>
     public class DrarelorInterfaceUrlUtil
     {
@@ -18,10 +18,12 @@ namespace DRARELOR.Scan.Utilities
         {
             get
             {
-                string strinterfaceurl = ConfigurationHelper.AppSettings("JavaTaoBaoQueryUrl", BaseSystemInfo.EncryptDbConnection); //读取配置文件
-                // An empty setting falls back to the built-in address. Any value stored by the
-                // setter is replaced on the next get.
-                _taobaoBillUrl = string.IsNullOrEmpty(strinterfaceurl) ? "http://japi.courier.example/api/api_utf8/tbtbrec" : strinterfaceurl;
+                if (string.IsNullOrEmpty(_taobaoBillUrl))
+                {
+                    string strinterfaceurl = ConfigurationHelper.AppSettings("JavaTaoBaoQueryUrl", BaseSystemInfo.EncryptDbConnection); //读取配置文件
+                    // An empty setting falls back to the built-in address.
+                    _taobaoBillUrl = string.IsNullOrEmpty(strinterfaceurl) ? "http://japi.courier.example/api/api_utf8/tbtbrec" : strinterfaceurl;
+                }
                 return _taobaoBillUrl;
             }
             set { _taobaoBillUrl = value; }
@@ -31,9 +33,12 @@ namespace DRARELOR.Scan.Utilities
         {
             get
             {
-                string strinterfacesign = ConfigurationHelper.AppSettings("JavaKey", BaseSystemInfo.EncryptDbConnection); //读取配置文件
-                // Same fallback as above. The setter's value does not survive the next get.
-                _taobaoBillInterfaceSign = string.IsNullOrEmpty(strinterfacesign) ? "YOUR_JAVA_KEY" : strinterfacesign;
+                if (string.IsNullOrEmpty(_taobaoBillInterfaceSign))
+                {
+                    string strinterfacesign = ConfigurationHelper.AppSettings("JavaKey", BaseSystemInfo.EncryptDbConnection); //读取配置文件
+                    // Same fallback as above.
+                    _taobaoBillInterfaceSign = string.IsNullOrEmpty(strinterfacesign) ? "YOUR_JAVA_KEY" : strinterfacesign;
+                }
                 return _taobaoBillInterfaceSign;
             }
             set { _taobaoBillInterfaceSign = value; }

@@ -15,10 +15,12 @@ namespace DRARELOR.TruckWeight.Utilities
         {
             get
             {
-                // Configuration is read on every get, so an assigned value is overwritten by the
-                // next read and the setter does not take effect.
-                var PdaUrl = ConfigurationHelper.AppSettings("PDA", BaseSystemInfo.EncryptDbConnection);
-                _pdaUrl = String.IsNullOrEmpty(PdaUrl) ? "http://pda.example/handheld.service" : PdaUrl;
+                // Configuration is read only while no value has been assigned or loaded.
+                if (String.IsNullOrEmpty(_pdaUrl))
+                {
+                    var PdaUrl = ConfigurationHelper.AppSettings("PDA", BaseSystemInfo.EncryptDbConnection);
+                    _pdaUrl = String.IsNullOrEmpty(PdaUrl) ? "http://pda.example/handheld.service" : PdaUrl;
+                }
                 return _pdaUrl;
             }
             set
@@ -34,8 +36,11 @@ namespace DRARELOR.TruckWeight.Utilities
             get
             {
                 // The setting key is PicCloudUrl1, not PicCloudUrl.
-                var PicCloudUrl = ConfigurationHelper.AppSettings("PicCloudUrl1", BaseSystemInfo.EncryptDbConnection);
-                _picCloudUrl = String.IsNullOrEmpty(PicCloudUrl) ? "http://fs.example/CloudStore/servlet/UploadFile" : PicCloudUrl;
+                if (String.IsNullOrEmpty(_picCloudUrl))
+                {
+                    var PicCloudUrl = ConfigurationHelper.AppSettings("PicCloudUrl1", BaseSystemInfo.EncryptDbConnection);
+                    _picCloudUrl = String.IsNullOrEmpty(PicCloudUrl) ? "http://fs.example/CloudStore/servlet/UploadFile" : PicCloudUrl;
+                }
                 return _picCloudUrl;
             }
             set
