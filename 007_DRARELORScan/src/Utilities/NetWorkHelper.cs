@@ -59,15 +59,17 @@ namespace DRARELOR.Scan.Utilities
                     NetUrl = NetUrl.Substring(0, p);
                 }
 
-                var Request = new System.Net.NetworkInformation.Ping();
-                // The default ping timeout applies. An unresolvable host throws and is reported as
-                // false.
-                System.Net.NetworkInformation.PingReply Rt = Request.Send(NetUrl);
+                using (var Request = new System.Net.NetworkInformation.Ping())
+                {
+                    // The default ping timeout applies. An unresolvable host throws and is reported as
+                    // false.
+                    System.Net.NetworkInformation.PingReply Rt = Request.Send(NetUrl);
 
-                if (Rt != null)
-                    return Rt.Status == System.Net.NetworkInformation.IPStatus.Success;
-                else
-                    return false;
+                    if (Rt != null)
+                        return Rt.Status == System.Net.NetworkInformation.IPStatus.Success;
+                    else
+                        return false;
+                }
             }
             catch (Exception ex)
             {

@@ -49,17 +49,19 @@ namespace DRARELOR.TruckWeight.Utilities
         {
             try
             {
-                string host = url.Replace("http://", string.Empty).Replace("HTTP://", string.Empty);
+                string host = url.Replace("http://", string.Empty).Replace("HTTP://", string.Empty).Replace("https://", string.Empty).Replace("HTTPS://", string.Empty);
                 int i = host.IndexOf('/');
                 if (i > 0)
                 {
                     host = host.Substring(0, i);
                 }
-                Ping p = new Ping();
-                PingReply reply = p.Send(host);
-                if (reply != null)
+                using (Ping p = new Ping())
                 {
-                    return reply.Status == IPStatus.Success;
+                    PingReply reply = p.Send(host);
+                    if (reply != null)
+                    {
+                        return reply.Status == IPStatus.Success;
+                    }
                 }
                 return false;
             }
@@ -86,7 +88,7 @@ namespace DRARELOR.TruckWeight.Utilities
                     {
 
                         string fRegPath = "SYSTEM\\CurrentControlSet\\Control\\Network\\{4D36E972-E325-11CE-BFC1-08002BE10318}\\" + adapter.Id + "\\Connection";
-                        Microsoft.Win32.RegistryKey adapterRegistry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(fRegPath, false);
+                        using (Microsoft.Win32.RegistryKey adapterRegistry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(fRegPath, false))
                         if (adapterRegistry != null)
                         {
                             string pnpInstanceID = adapterRegistry.GetValue("PnpInstanceID", "").ToString();
@@ -118,7 +120,15 @@ namespace DRARELOR.TruckWeight.Utilities
         /// <returns></returns>
         public static bool IsChinaMobile()
         {
-            string text = GetIpInfo();
+            string text;
+            try
+            {
+                text = GetIpInfo();
+            }
+            catch (WebException)
+            {
+                return false;
+            }
             if (string.IsNullOrEmpty(text))
             {
                 return false;
@@ -160,10 +170,14 @@ namespace DRARELOR.TruckWeight.Utilities
             //注：如果不对发送到服务器的请求进行Timeout设置，默认是100秒。 
             httpWebRequest.Timeout = 5000;
             httpWebRequest.Method = "GET";
-            HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-            Encoding encoding = Encoding.GetEncoding("gb2312");
-            StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream(), encoding);
-            return reader.ReadToEnd();
+            using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+            {
+                Encoding encoding = Encoding.GetEncoding("gb2312");
+                using (StreamReader reader = new StreamReader(httpWebResponse.GetResponseStream(), encoding))
+                {
+                    return reader.ReadToEnd();
+                }
+            }
         }
 
         /// <summary>
@@ -176,8 +190,8 @@ namespace DRARELOR.TruckWeight.Utilities
             Regex regex1 = new Regex(@"<[^>]+>", RegexOptions.IgnoreCase | RegexOptions.Compiled);
             Regex regex2 = new Regex(@"\&nbsp\;", RegexOptions.IgnoreCase | RegexOptions.Compiled);
             Regex regex3 = new Regex(@"\s{2,}|\ \;", RegexOptions.IgnoreCase | RegexOptions.Compiled);
-            Regex regex4 = new Regex(@"<style(.*?)</style>", RegexOptions.IgnoreCase | RegexOptions.Compiled);//首先去掉STYLE，然后是SCRIPT
-            Regex regex5 = new Regex(@"<script(.*?)</script>", RegexOptions.IgnoreCase | RegexOptions.Compiled);  //首先去掉STYLE，然后是SCRIPT
+            Regex regex4 = new Regex(@"<style(.*?)</style>", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);//首先去掉STYLE，然后是SCRIPT
+            Regex regex5 = new Regex(@"<script(.*?)</script>", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);  //首先去掉STYLE，然后是SCRIPT
             htmlstring = regex4.Replace(htmlstring, string.Empty);
             htmlstring = regex5.Replace(htmlstring, string.Empty);
             htmlstring = regex1.Replace(htmlstring, string.Empty);
