@@ -199,6 +199,10 @@ namespace DRARELOR.TruckWeight.Utilities
                 //3.终止线程
                 if (readThread != null)
                 {
+                    if ((readThread.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
+                    {
+                        readThread.Resume();
+                    }
                     readThread.Abort();
                 }
 
@@ -222,10 +226,22 @@ namespace DRARELOR.TruckWeight.Utilities
                 if (serialPort1.IsOpen)
                 {
                     byte[] buf = new byte[buffersize];
-                    serialPort1.Read(buf, 0, buffersize);
+                    int count;
+                    try
+                    {
+                        count = serialPort1.Read(buf, 0, buffersize);
+                    }
+                    catch (Exception readErr)
+                    {
+                        new LogHelper().WriteLog(DateTime.Now.ToString() + ":" + readErr.Message);
+                        UpdateSerialPortValue("-1");
+                        Thread.Sleep(Space);
+                        continue;
+                    }
+                    Array.Resize(ref buf, count);
 
                     message = byteToHexStr(buf);
-                    int StartIndex = 0;
+                    int StartIndex = -1;
 
                     try
                     {
@@ -236,20 +252,20 @@ namespace DRARELOR.TruckWeight.Utilities
                         new LogHelper().WriteLog(DateTime.Now.ToString() + ":" + err.Message);
                     }
 
-                    if (message.ToUpper().IndexOf("2B", StringComparison.OrdinalIgnoreCase) > 0)
+                    if (FindMarker(message, "2B") >= 0)
                     {
-                        StartIndex = message.ToUpper().IndexOf("2B", StringComparison.OrdinalIgnoreCase);
+                        StartIndex = FindMarker(message, "2B");
                         message = message.Substring(StartIndex + 2, 12);
                         message = message.Substring(1, 1) + message.Substring(3, 1) + message.Substring(5, 1) + message.Substring(7, 1) + message.Substring(9, 1) + message.Substring(11, 1);
                     }
-                    else if (message.ToUpper().IndexOf("3D", StringComparison.OrdinalIgnoreCase) > 0)
+                    else if (FindMarker(message, "3D") >= 0)
                     {
-                        StartIndex = message.ToUpper().IndexOf("3D", StringComparison.OrdinalIgnoreCase);
+                        StartIndex = FindMarker(message, "3D");
                         message = message.Substring(StartIndex + 2, 12);
                         message = message.Substring(11, 1) + message.Substring(9, 1) + message.Substring(7, 1) + message.Substring(5, 1) + message.Substring(3, 1) + message.Substring(1, 1);
                     }
 
-                    if (StartIndex > 0)
+                    if (StartIndex >= 0)
                     {
                         try
                         {
@@ -282,6 +298,21 @@ namespace DRARELOR.TruckWeight.Utilities
 
 
             }
+        }
+
+        /// <summary>
+        /// 在字节边界上查找标记，且其后有完整的12个字符
+        /// </summary>
+        private static int FindMarker(string hex, string marker)
+        {
+            for (int i = 0; i + 14 <= hex.Length; i += 2)
+            {
+                if (string.Compare(hex, i, marker, 0, 2, StringComparison.OrdinalIgnoreCase) == 0)
+                {
+                    return i;
+                }
+            }
+            return -1;
         }
 
         /// <summary>
