@@ -144,9 +144,10 @@ namespace DRARELOR.TruckWeight.Utilities
                 SQLBuilder sqlBuilder = new SQLBuilder(dbHelper);
 
                 dbHelper.BeginTransaction();
-
+                try
+                {
                 string url = string.Empty;
-                url = BaseSystemInfo.WebHost + "WebAPIV42/API/Synchronous/GetTopLimitTable";
+                url = string.IsNullOrEmpty(downloadUrl) ? BaseSystemInfo.WebHost + "WebAPIV42/API/Synchronous/GetTopLimitTable" : downloadUrl;
 
                 WebClient client = new WebClient();
                 NameValueCollection postValues = new NameValueCollection();
@@ -160,6 +161,7 @@ namespace DRARELOR.TruckWeight.Utilities
                 postValues.Add("modifiedOn", modifiedOn.Value.ToString(BaseSystemInfo.DateTimeFormat));
                 byte[] responseArray = client.UploadValues(url, postValues);
                 string result = Encoding.UTF8.GetString(responseArray);
+                dataTable = new DataTable();
                 if (!string.IsNullOrEmpty(result) && result != "null")
                 {
                     dataTable = JsonConvert.DeserializeObject(result, typeof(DataTable)) as DataTable;
@@ -195,13 +197,12 @@ namespace DRARELOR.TruckWeight.Utilities
                     num++;
                 }
                 topCount = dataTable.Rows.Count;
-                try
-                {
                     dbHelper.CommitTransaction();
                 }
                 catch (Exception ex)
                 {
                     num = -1;
+                    topCount = 0;
                     FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
                     dbHelper.RollbackTransaction();
                 }
@@ -294,6 +295,7 @@ namespace DRARELOR.TruckWeight.Utilities
                     postValues.Add("modifiedOn", modifiedOn.Value.ToString(BaseSystemInfo.DateTimeFormat));
                     byte[] responseArray = client.UploadValues(downloadUrl, postValues);
                     string result = Encoding.UTF8.GetString(responseArray);
+                    dataTable = new DataTable();
                     if (!string.IsNullOrEmpty(result))
                     {
                         dataTable = JsonConvert.DeserializeObject(result, typeof(DataTable)) as DataTable;
@@ -315,7 +317,7 @@ namespace DRARELOR.TruckWeight.Utilities
                             sqlBuilder.EndDelete();
                         }
 
-                        if (DateTime.Parse(dataTable.Rows[j][BaseBusinessLogic.FieldModifiedOn].ToString()) > modifiedOn.Value)
+                        if (dataTable.Columns.Contains(BaseBusinessLogic.FieldModifiedOn) && DateTime.Parse(dataTable.Rows[j][BaseBusinessLogic.FieldModifiedOn].ToString()) > modifiedOn.Value)
                         {
                             modifiedOn = DateTime.Parse(dataTable.Rows[j][BaseBusinessLogic.FieldModifiedOn].ToString());
                         }
@@ -328,6 +330,7 @@ namespace DRARELOR.TruckWeight.Utilities
                 catch (Exception ex)
                 {
                     num = -1;
+                    topCount = 0;
                     FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
                     dbHelper.RollbackTransaction();
                 }
