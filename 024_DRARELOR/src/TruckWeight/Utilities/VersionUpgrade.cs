@@ -122,6 +122,23 @@ namespace DRARELOR.TruckWeight.Utilities
                         return "升级失败，请联系客服处理。";
                     }
                 }
+
+                if (!Upgrade620160526("DRARELOR_TRUCK", "TRUCK_CAR_TYPE"))
+                {
+                    return "升级失败，请联系客服处理。";
+                }
+                if (!Upgrade620160526("DRARELOR_TRUCK", "IS_TRAILER"))
+                {
+                    return "升级失败，请联系客服处理。";
+                }
+                if (!Upgrade620160526("DRARELOR_TRUCK_WEIGHT", "BATCH_NO"))
+                {
+                    return "升级失败，请联系客服处理。";
+                }
+                if (!Upgrade620160526("DRARELOR_TRUCK_WEIGHT", "IS_MANUAL"))
+                {
+                    return "升级失败，请联系客服处理。";
+                }
             }
             else
             {
@@ -180,9 +197,8 @@ namespace DRARELOR.TruckWeight.Utilities
                         return "升级失败，请联系客服处理。";
                     }
 
-                    // These columns and BATCH_NO and IS_MANUAL are added only on this branch; a
-                    // database with no stored version gets them only on the run after the version
-                    // is first recorded.
+                    // These columns and BATCH_NO and IS_MANUAL are also added on the no-version
+                    // branch above.
                     if (!Upgrade620160526("DRARELOR_TRUCK", "TRUCK_CAR_TYPE"))
                     {
                         return "升级失败，请联系客服处理。";
