@@ -452,8 +452,9 @@ namespace DRARELOR.TelmeRen
         {
             // Returns the number of rows inserted across all pages, or -1 after a failed commit.
             int result = 0;
-            // A null key list or an empty download address returns 0 before any request is sent.
-            if (primaryKeys == null || string.IsNullOrEmpty(downloadUrl))
+            // A null key list, only blank keys when deleting, or an empty download address returns
+            // 0 before any request is sent.
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)) || string.IsNullOrEmpty(downloadUrl))
             {
                 return result;
             }

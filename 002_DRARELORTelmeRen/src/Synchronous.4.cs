@@ -87,7 +87,7 @@ namespace DRARELOR.TelmeRen
             // Counts every downloaded row handled across all batches, whether or not it was
             // deleted.
             int result = 0;
-            if (primaryKeys == null)
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
             {
                 // Without key columns no delete could be built, so the server is never contacted.
                 return result;

@@ -6,13 +6,14 @@ namespace DRARELOR.JaltaRa
     {
         /// <summary>
         /// Copies one table in pages of 800 rows, each page in its own transaction. Returns rows
-        /// written, 0 when primaryKeys is null, or -1 once a page fails.
+        /// written, 0 when primaryKeys is null (or only blank when deleting), or -1 once a page
+        /// fails.
         /// </summary>
         public static int SynchronousTable(string tableName, string[] primaryKeys, DateTime startTime, DateTime endTime, DotNet.Utilities.CurrentDbType toDataBaseDbType, string dbConnection, bool delete = true)
         {
             var count = 0;
             var failed = false;
-            if (primaryKeys == null)
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
             {
                 return count;
             }

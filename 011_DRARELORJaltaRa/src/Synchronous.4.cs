@@ -28,7 +28,7 @@ namespace DRARELOR.JaltaRa
 
 			connectionString = connectionString.Replace("{StartupPath}", Application.StartupPath);
 
-			if(primaryKeys == null)
+			if(primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
 			{
 				return total;
 			}
@@ -88,8 +88,7 @@ namespace DRARELOR.JaltaRa
 						{
 							sqlBuilder.BeginDelete(TableName);
 
-							// Blank key names are skipped; if every key is blank, the delete has
-							// no condition.
+							// Blank key names are skipped; an all-blank key list returned 0 above.
 							foreach(string primaryKey in primaryKeys)
 							{
 								if(!string.IsNullOrWhiteSpace(primaryKey))

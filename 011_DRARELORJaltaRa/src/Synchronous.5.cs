@@ -81,8 +81,9 @@ namespace DRARELOR.JaltaRa
         public static int DeleteTable(string tableName, string[] primaryKeys, DateTime startTime, DateTime endTime, CurrentDbType toDataBaseDbType, string dbConnection, string toTableName, bool delete = true)
         {
             int successedSyncRecordCount = 0;
-            // A null key list returns 0 before the server is contacted.
-            if (primaryKeys == null)
+            // A null key list, or only blank keys when deleting, returns 0 before the server is
+            // contacted.
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
             {
                 return successedSyncRecordCount;
             }

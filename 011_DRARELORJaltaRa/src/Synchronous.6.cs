@@ -24,12 +24,12 @@ namespace DRARELOR.JaltaRa
         /// <returns></returns>
         public static int DeleteTablePrice(string tableName, string[] primaryKeys, System.DateTime startTime, System.DateTime endTime, string dbConnection, string toTableName, bool delete = true)
         {
-            // Returns the number of pulled rows handled, 0 when primaryKeys is null, and -1 once
-            // any page has failed.
+            // Returns the number of pulled rows handled, 0 when primaryKeys is null (or only blank
+            // when deleting), and -1 once any page has failed.
             int rowCount = 0;
             bool failed = false;
 
-            if (primaryKeys == null)
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
             {
                 return rowCount;
             }

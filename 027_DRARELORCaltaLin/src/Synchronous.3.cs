@@ -26,7 +26,7 @@ namespace DRARELOR.CaltaLin
             int res = 0;
             // Without keys the old row could not be matched for replacement, so nothing is synced
             // and 0 is returned.
-            if (primaryKeys == null)//每张表必须有主键，无主键退出
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, String.IsNullOrWhiteSpace)))//每张表必须有主键，无主键退出
             {
                 return res;
             }

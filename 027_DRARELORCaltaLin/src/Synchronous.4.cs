@@ -66,8 +66,9 @@ namespace DRARELOR.CaltaLin
         {
             int flag = 0;
 
-            // Null keys return 0 before any call to the central service is made.
-            if (primaryKeys == null)
+            // Null keys, or only blank keys when deleting, return 0 before any call to the
+            // central service is made.
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
             {
                 return flag;
             }

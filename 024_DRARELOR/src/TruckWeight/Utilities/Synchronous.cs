@@ -127,7 +127,7 @@ namespace DRARELOR.TruckWeight.Utilities
         public static int SynchronousTable(string downloadUrl, string fromDataBase, string tableName, string[] primaryKeys, DateTime? modifiedOn, CurrentDbType toDataBaseDbType, string dbConnection, string toTableName, int topLimit, bool delete = true)
         {
             int num = 0;
-            if (primaryKeys == null)
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
             {
                 return num;
             }
@@ -256,7 +256,7 @@ namespace DRARELOR.TruckWeight.Utilities
         public static int DeleteTable(string downloadUrl, string fromDataBase, string tableName, string[] primaryKeys, DateTime? modifiedOn, CurrentDbType toDataBaseDbType, string dbConnection, string toTableName, int topLimit, bool delete = true)
         {
             int num = 0;
-            if (primaryKeys == null)
+            if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
             {
                 return num;
             }
