@@ -81,6 +81,7 @@ namespace DRARELOR.JaltaRa
         public static int DeleteTable(string tableName, string[] primaryKeys, DateTime startTime, DateTime endTime, CurrentDbType toDataBaseDbType, string dbConnection, string toTableName, bool delete = true)
         {
             int successedSyncRecordCount = 0;
+            bool failed = false;
             // A null key list, or only blank keys when deleting, returns 0 before the server is
             // contacted.
             if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, string.IsNullOrWhiteSpace)))
@@ -154,8 +155,9 @@ namespace DRARELOR.JaltaRa
                 catch (Exception ex)
                 {
                     // On failure the count becomes -1 and only this page is rolled back. The loop
-                    // still goes on to the next page.
+                    // still goes on to the next page, but -1 is returned at the end.
                     successedSyncRecordCount = -1;
+                    failed = true;
                     FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
 
                     // 出现异常回滚事务
@@ -167,7 +169,7 @@ namespace DRARELOR.JaltaRa
                 }
             }
 
-            return successedSyncRecordCount;
+            return failed ? -1 : successedSyncRecordCount;
         }
     }
 }

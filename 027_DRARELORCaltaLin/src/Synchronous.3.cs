@@ -24,6 +24,7 @@ namespace DRARELOR.CaltaLin
         public static int SynchronousTable(string tableName, string[] primaryKeys, DateTime startTime, DateTime endTime, CurrentDbType toDataBaseDbType, string dbConnection, bool delete = true)
         {
             int res = 0;
+            bool failed = false;
             // Without keys the old row could not be matched for replacement, so nothing is synced
             // and 0 is returned.
             if (primaryKeys == null || (delete && Array.TrueForAll(primaryKeys, String.IsNullOrWhiteSpace)))//每张表必须有主键，无主键退出
@@ -90,9 +91,10 @@ namespace DRARELOR.CaltaLin
                     }
                     catch (Exception ex)
                     {
-                        // The -1 can be overwritten: later successful pages increment it again, so
-                        // the return value does not reliably signal that an error occurred.
+                        // A failed page marks the whole run as failed; later pages still run, but
+                        // -1 is returned at the end.
                         res = -1;
+                        failed = true;
                         FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
                         DbHelper.RollbackTransaction();
                     }
@@ -110,7 +112,7 @@ namespace DRARELOR.CaltaLin
                 }
                 pageIndex++;
             }
-            return res;
+            return failed ? -1 : res;
         }
     }
 }

@@ -59,12 +59,13 @@ namespace DRARELOR.CaltaLin
 
         /// <summary>
         /// Deletes local rows that match records pulled from the central service between startTime
-        /// and endTime, 500 at a time. Returns the number of records handled, or -1 when the last
-        /// page processed failed.
+        /// and endTime, 500 at a time. Returns the number of records handled, or -1 when any
+        /// page failed.
         /// </summary>
         public static int DeleteTable(string tableName, string[] primaryKeys, DateTime startTime, DateTime endTime, CurrentDbType toDataBaseDbType, string dbConnection, string toTableName,bool delete=true)
         {
             int flag = 0;
+            bool failed = false;
 
             // Null keys, or only blank keys when deleting, return 0 before any call to the
             // central service is made.
@@ -136,10 +137,10 @@ namespace DRARELOR.CaltaLin
                 }
                 catch (Exception ex)
                 {
-                    // A failed page sets the result to -1, but later pages still run and flag++
-                    // counts up again from -1, so -1 only survives if the failing page is the last
-                    // one processed.
+                    // A failed page marks the whole run as failed; later pages still run, but -1
+                    // is returned at the end.
                     flag = -1;
+                    failed = true;
                     FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
                     // Rolling back undoes only this page's deletes; pages already committed stay
                     // deleted.
@@ -154,7 +155,7 @@ namespace DRARELOR.CaltaLin
                 pageIndex++;
             }
 
-            return flag;
+            return failed ? -1 : flag;
         }
 
         #region 升级脚本
