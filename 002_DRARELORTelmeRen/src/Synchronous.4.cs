@@ -449,10 +449,11 @@ namespace DRARELOR.TelmeRen
 
             // 当数据库的类型发生变化时，这仅需要修改这里的连接字符串即可切换系统数据库
             dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, dbConnection);
-            // The statements run in order and each commits on its own. A failure partway leaves
-            // the earlier changes in place.
+            // The statements run in order in one transaction. A failure partway rolls back the
+            // earlier changes.
             try
             {
+                dbHelper.BeginTransaction();
                 // 数据库升级，只增加缺失字段
                 dbHelper.ExecuteNonQuery(" ALTER TABLE BaseArea ADD 'DelayDay' NUMBER(10); "); // 营业时效
                 dbHelper.ExecuteNonQuery(" ALTER TABLE BaseUser ADD 'DEPARTMENTCODE' VARCHAR2(50); "); // 员工编号
@@ -557,14 +558,19 @@ namespace DRARELOR.TelmeRen
                 // This value is written only after the drop, the rebuild and both new tables have
                 // all succeeded.
                 baseParameterManager.Update("User", "DBVersion", "Synchronous", "5.2015.03.08");
+                dbHelper.CommitTransaction();
                 dbHelper.Close();
                 return true;
             }
             catch (Exception ex)
             {
+                if (dbHelper.InTransaction)
+                {
+                    dbHelper.RollbackTransaction();
+                }
                 FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
-                // The caller receives false and the previous version stays recorded, although some
-                // of the changes above may already be applied.
+                // The caller receives false and the previous version stays recorded; the changes
+                // above are rolled back.
                 return false;
             }
             finally

@@ -24,15 +24,13 @@ namespace DRARELOR.JaltaRa
             // against a database without the expected tables.
             string connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
             connectionString = connectionString.Replace("{StartupPath}", Application.StartupPath);
-            // All statements run one by one with no transaction around them. Each one that
-            // succeeds stays applied even if a later one throws.
+            // All statements run in one transaction, so a failure partway rolls back the earlier
+            // changes and the upgrade can be run again from the start.
             using (IDbHelper dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionString))
             {
                 try
                 {
-                    // SQLite's ADD COLUMN throws if the column already exists. Running this step a
-                    // second time after these two lines have succeeded therefore ends in the catch
-                    // block and returns false.
+                    dbHelper.BeginTransaction();
                     dbHelper.ExecuteNonQuery(" ALTER TABLE BaseArea ADD 'DelayDay' NUMBER(10); ");
                     dbHelper.ExecuteNonQuery(" ALTER TABLE BaseUser ADD 'DEPARTMENTCODE' VARCHAR2(50); ");
 
@@ -140,6 +138,7 @@ namespace DRARELOR.JaltaRa
                     // version of 5.2015.03.08 therefore means all of the changes above were
                     // applied.
                     new BaseParameterManager(dbHelper, BaseSystemInfo.UserInfo).SetParameter("User", "DBVersion", "Synchronous", "5.2015.03.08");
+                    dbHelper.CommitTransaction();
 
                     dbHelper.Close();
 
@@ -148,8 +147,11 @@ namespace DRARELOR.JaltaRa
                 catch (Exception ex)
                 {
                     // Any failure is logged and reported to the caller as false. The using block
-                    // still disposes the helper, and whatever ran before the failure remains in
-                    // the file.
+                    // still disposes the helper, and whatever ran before the failure is rolled back.
+                    if (dbHelper.InTransaction)
+                    {
+                        dbHelper.RollbackTransaction();
+                    }
                     LogUtil.WriteException(ex);
                     return false;
                 }

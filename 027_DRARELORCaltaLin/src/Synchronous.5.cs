@@ -22,10 +22,9 @@ namespace DRARELOR.CaltaLin
             {
                 try
                 {
-                    // Each statement runs on its own, so a failure partway leaves the earlier
-                    // changes in place without the version stamp. Running the upgrade again then
-                    // repeats those steps: re-adding an existing column throws in SQLite, so the
-                    // retry stops here.
+                    // All statements run in one transaction, so a failure partway rolls back the
+                    // earlier changes and the upgrade can be run again from the start.
+                    dbHelper.BeginTransaction();
                     dbHelper.ExecuteNonQuery(" ALTER TABLE BaseArea ADD 'DelayDay' NUMBER(10); ");
                     dbHelper.ExecuteNonQuery(" ALTER TABLE BaseUser ADD 'DEPARTMENTCODE' VARCHAR2(50); ");
                     // DROP TABLE has no IF EXISTS, so BASECUSTOMER must already exist or this step
@@ -78,7 +77,7 @@ namespace DRARELOR.CaltaLin
 										[MODIFIEDUSERNAME] VARCHAR2(30), 
 										[MODIFIEDBY] VARCHAR2(20), 
 										[MODIFIEDUSERID] NUMBER(10,0), 
-										[MODIFIEDON] DATE DEFAULT sysdate NOT NULL , 
+										[MODIFIEDON] DATE DEFAULT (datetime('now','localtime')) NOT NULL , 
 										[ID] NUMBER(10,0)
 										); ");
 
@@ -135,6 +134,7 @@ namespace DRARELOR.CaltaLin
                     // run leaves the old version in place, so the caller can tell this upgrade did
                     // not complete.
                     parameterManager.SetParameter("User", "DBVersion", "Synchronous", "5.2015.03.08");
+                    dbHelper.CommitTransaction();
                     dbHelper.Close();
                     return true;
                 }
@@ -142,6 +142,10 @@ namespace DRARELOR.CaltaLin
                 {
                     // Errors are logged and turned into a false return, so the caller must check
                     // the result rather than rely on an exception.
+                    if (dbHelper.InTransaction)
+                    {
+                        dbHelper.RollbackTransaction();
+                    }
                     LogUtil.WriteException(ex);
                     return false;
                 }
