@@ -35,11 +35,9 @@ namespace DRARELOR.TelmeRen
             try
             {
                 // The Oracle-style type names are accepted because SQLite takes any declared type:
-                // VARCHAR2 gets text affinity and NUMBER gets numeric affinity. There is no IF NOT
-                // EXISTS, so running this against a database that already has the table raises an
-                // error. The catch then returns false, and none of the later tables or the version
-                // are written.
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_AREA(
+                // VARCHAR2 gets text affinity and NUMBER gets numeric affinity. With IF NOT EXISTS,
+                // running this against a database that already has the table leaves it as it is.
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_AREA(
 										ID           VARCHAR2(38 ) NOT NULL ,
 										AREA_NAME    VARCHAR2(100 ),
 										USE_SITE     VARCHAR2(30 ) NOT NULL ,
@@ -59,7 +57,7 @@ namespace DRARELOR.TelmeRen
 										);");
                 // This table links sites to an area through AREA_ID. The key is not declared in
                 // the schema, so SQLite does not check it against DRARELOR_QUOTE_AREA.
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_AREA_SUB(
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_AREA_SUB(
 										AREA_ID   VARCHAR2(38 ) NOT NULL ,
 										SITE_NAME VARCHAR2(1000 ) NOT NULL ,
 										SITE_ID   NUMBER(10,0),
@@ -74,7 +72,7 @@ namespace DRARELOR.TelmeRen
 										);");
                 // Rows are tied to a price record through QUOTE_ID. The START_WEIGHT and
                 // END_WEIGHT columns give the weight band that each row covers.
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_EXPRESSION(
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_EXPRESSION(
 										ID                   VARCHAR2(38 ) NOT NULL ,
 										QUOTE_ID             VARCHAR2(38 ) NOT NULL ,
 										START_WEIGHT         NUMBER(10,2) DEFAULT 0 NOT NULL ,
@@ -101,7 +99,7 @@ namespace DRARELOR.TelmeRen
 										);");
                 // WEIGHT_TYPE and PRICE_TYPE default to 1001, and PRICE_STATUS to 1, when an
                 // insert leaves them out.
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_PRICE(
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_PRICE(
 										QUOTE_NAME      VARCHAR2(50 ) NOT NULL ,
 										ID              VARCHAR2(38 ) NOT NULL ,
 										USE_SITE        VARCHAR2(30 ) NOT NULL ,
@@ -137,7 +135,7 @@ namespace DRARELOR.TelmeRen
 										);");
                 // BILL_CODE is the primary key, so the bill database can hold only one large-goods
                 // row per bill code. A second insert with the same code fails.
-                currentDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_BIG_GOODS (
+                currentDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_BIG_GOODS (
 										BILL_CODE TEXT(20) NOT NULL,
 										SEND_DATE date NOT NULL,
 										SEND_SITE TEXT(30) NOT NULL,
@@ -181,8 +179,8 @@ namespace DRARELOR.TelmeRen
 										DELTIONSTATE_CODE INTEGER NULL,
 										PRIMARY KEY (BILL_CODE) 
 										);");
-                // Unlike the tables above, this one is created only when sqlite_master has no
-                // table of that name. A repeated run therefore skips it instead of failing here.
+                // This one is created only when sqlite_master has no table of that name, so a
+                // repeated run skips it, as it does the tables above.
                 if (ToInt32(userCenterDbHelper.ExecuteScalar("SELECT COUNT(*) FROM sqlite_master WHERE type ='table' AND name='ITEMSZTOQUOTEFEETYPE'")) == 0)
                 {
                     userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE [ITEMSZTOQUOTEFEETYPE] (
@@ -212,10 +210,9 @@ namespace DRARELOR.TelmeRen
                 {
                     userCenterDbHelper.ExecuteNonQuery("DROP TABLE BASELOGINLOG;");
                 }
-                // The new table has a different name from the one just dropped. It is created
-                // without an existence check, so it fails like the earlier tables if it is already
-                // present.
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE [BASE_LOGINLOG] (
+                // The new table has a different name from the one just dropped. If it is already
+                // present, the CREATE leaves it as it is.
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [BASE_LOGINLOG] (
 											[ID] VARCHAR2(40) NOT NULL, 
 											[CREATEON] DATE, 
 											[USERNAME] VARCHAR2(65), 
@@ -243,8 +240,7 @@ namespace DRARELOR.TelmeRen
             }
             catch (Exception ex)
             {
-                // Any failure ends up here, including a table that already exists and a failed
-                // version write.
+                // Any failure ends up here, including a failed version write.
                 LogException(ex);
                 CloseDbHelper(userCenterDbHelper);
                 CloseDbHelper(currentDbHelper);

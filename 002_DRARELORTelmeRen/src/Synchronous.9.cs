@@ -370,7 +370,7 @@ namespace DRARELOR.TelmeRen
                 dbUserCenter.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_WANTED_BILL] (
                                               [ID] NVARCHAR2(38), 
                                               [BILL_CODE] NVARCHAR2(20) NOT NULL, 
-                                              [CREATE_DATE] DATE NOT NULL DEFAULT SYSDATE, 
+                                              [CREATE_DATE] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
                                               [SEND_CODE] VARCHAR2(20), 
                                               [SEND_NAME] VARCHAR2(64), 
                                               [SEND_ID] VARCHAR2(20), 

@@ -83,7 +83,7 @@ namespace DRARELOR.JaltaRa
 										[MODIFIEDUSERNAME] VARCHAR2(30), 
 										[MODIFIEDBY] VARCHAR2(20), 
 										[MODIFIEDUSERID] NUMBER(10,0), 
-										[MODIFIEDON] DATE DEFAULT sysdate NOT NULL , 
+										[MODIFIEDON] DATE DEFAULT (datetime('now','localtime')) NOT NULL , 
 										[ID] NUMBER(10,0)
 										); ");
 

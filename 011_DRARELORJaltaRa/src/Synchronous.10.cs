@@ -267,9 +267,8 @@ namespace DRARELOR.JaltaRa
 
                     dbBakHelper.ExecuteNonQuery(strSQl);
 
-                    // CREATEON defaults to sysdate, which SQLite does not treat as a time
-                    // function. The default is only used when an insert leaves CREATEON out, and
-                    // the copy below always supplies it.
+                    // CREATEON defaults to the local time of the insert. The default is only used
+                    // when an insert leaves CREATEON out, and the copy below always supplies it.
                     strSQl = @" create table DRARELOR_QUOTE_MAIN
                                 (
                                   QUOTENAME      VARCHAR2(50) not null,
@@ -294,7 +293,7 @@ namespace DRARELOR.JaltaRa
                                   CREATERCODE    VARCHAR2(30) not null,
                                   CREATERNAME    VARCHAR2(20) not null,
                                   CREATERSITE    VARCHAR2(30) not null,
-                                  CREATEON       DATE default sysdate not null,
+                                  CREATEON       DATE default (datetime('now','localtime')) not null,
                                   RESERVEVOL1    VARCHAR2(50),
                                   RESERVEVOL2    VARCHAR2(50),
                                   CONSTRAINT constraint_name PRIMARY KEY(ID)
@@ -564,7 +563,7 @@ QUOTENAME,
                                   CREATERCODE    VARCHAR2(30) not null,
                                   CREATERNAME    VARCHAR2(20) not null,
                                   CREATERSITE    VARCHAR2(30) not null,
-                                  CREATEON       DATE default sysdate not null,
+                                  CREATEON       DATE default (datetime('now','localtime')) not null,
                                   RESERVEVOL1    VARCHAR2(50),
                                   RESERVEVOL2    VARCHAR2(50),
                                   CONSTRAINT constraint_name PRIMARY KEY (ID)
@@ -608,7 +607,7 @@ QUOTENAME,
                                       CREATERNAME         VARCHAR2(30) not null,
                                       CREATERCODE         VARCHAR2(30) not null,
                                       CREATERSITE         VARCHAR2(30) not null,
-                                      CREATEON            text default sysdate not null,
+                                      CREATEON            text default (datetime('now','localtime')) not null,
                                       RESERVEVOL1         VARCHAR2(50),
                                       RESERVEVOL2         VARCHAR2(50),
                                       PRICETNAME          VARCHAR2(50),
@@ -640,7 +639,7 @@ QUOTENAME,
                                   REMARK        VARCHAR2(50),
                                   CREATERCODE  VARCHAR2(30) not null,
                                   CREATERNAME  VARCHAR2(20),
-                                  CREATEON     DATE default sysdate not null,
+                                  CREATEON     DATE default (datetime('now','localtime')) not null,
                                   RESERVEVOL1  VARCHAR2(50),
                                   RESERVEVOL2  VARCHAR2(50),
                                   STATUS        NUMBER(2) default 0 not null,
@@ -668,7 +667,7 @@ QUOTENAME,
                                   ITEMNAME    VARCHAR2(50) not null,
                                   STATUS       NUMBER(2) default 0 not null,
                                   USESITEID  NUMBER(10) not null,
-                                  CREATEON    DATE default sysdate not null,
+                                  CREATEON    DATE default (datetime('now','localtime')) not null,
                                   CREATERCODE VARCHAR2(50) not null,
                                   CREATERNAME VARCHAR2(50),
                                   RESERVEVOL1 VARCHAR2(50),

@@ -306,7 +306,7 @@ namespace DRARELOR.JaltaRa
                                         [DELETIONSTATECODE] NUMBER(1,0) DEFAULT 0, 
                                         [MODIFIEDUSERID] VARCHAR2(30 ), 
                                         [MODIFIEDBY] VARCHAR2(30 ), 
-                                        [CREATEON] DATE NOT NULL DEFAULT sysdate, 
+                                        [CREATEON] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
                                         [CREATEBY] VARCHAR2(30 ), 
                                         [CREATEUSERID] VARCHAR2(30 ), 
                                         CONSTRAINT [] PRIMARY KEY ([ID]) ON CONFLICT REPLACE);");
@@ -331,7 +331,7 @@ namespace DRARELOR.JaltaRa
                                         [CREATEBY] VARCHAR2(30 ) NOT NULL, 
                                         [CREATEUSERID] VARCHAR2(30 ) NOT NULL, 
                                         [CREATESITE] VARCHAR2(30 ) NOT NULL, 
-                                        [CREATEON] DATE NOT NULL DEFAULT sysdate, 
+                                        [CREATEON] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
                                         [MODIFIEDBY] VARCHAR2(30 ), 
                                         [MODIFIEDUSERID] VARCHAR2(30 ), 
                                         [MODIFIEDSITE] VARCHAR2(30 ), 

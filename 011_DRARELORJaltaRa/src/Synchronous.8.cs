@@ -86,7 +86,7 @@ namespace DRARELOR.JaltaRa
                 [MODIFIEDUSERNAME] VARCHAR2(30), 
                 [MODIFIEDBY] VARCHAR2(20), 
                 [MODIFIEDUSERID] NUMBER(10), 
-                [MODIFIEDON] DATE DEFAULT sysdate, 
+                [MODIFIEDON] DATE DEFAULT (datetime('now','localtime')), 
                 [ID] NUMBER(12) NOT NULL, 
                 CONSTRAINT [sqlite_autoindex_BASECUSTOMER_1] PRIMARY KEY ([ID]) ON CONFLICT REPLACE);
                 CREATE UNIQUE INDEX [baseCustomerIndex] ON [BASECUSTOMER] ([CUSTOMER_CODE], [SITE_ID]);");

@@ -58,7 +58,7 @@ namespace DRARELOR.JaltaRa
 										DELETIONSTATECODE NUMBER(1,0) DEFAULT 0,
 										MODIFIEDUSERID    VARCHAR2(30 ),
 										MODIFIEDBY        VARCHAR2(30 ),
-										CREATEON DATE DEFAULT sysdate NOT NULL ,
+										CREATEON DATE DEFAULT (datetime('now','localtime')) NOT NULL ,
 										CREATEBY     VARCHAR2(30 ),
 										CREATEUSERID VARCHAR2(30 )
 										);");
@@ -80,7 +80,7 @@ namespace DRARELOR.JaltaRa
 										CREATEBY             VARCHAR2(30 ) NOT NULL ,
 										CREATEUSERID         VARCHAR2(30 ) NOT NULL ,
 										CREATESITE           VARCHAR2(30 ) NOT NULL ,
-										CREATEON DATE DEFAULT sysdate NOT NULL ,
+										CREATEON DATE DEFAULT (datetime('now','localtime')) NOT NULL ,
 										MODIFIEDBY     VARCHAR2(30 ),
 										MODIFIEDUSERID VARCHAR2(30 ),
 										MODIFIEDSITE   VARCHAR2(30 ),

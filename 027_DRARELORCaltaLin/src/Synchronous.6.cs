@@ -27,12 +27,11 @@ namespace DRARELOR.CaltaLin
             // 运单运行数据库
             IDbHelper drarelorBill = DbHelperFactory.GetHelper(CurrentDbType.SQLite, DrarelorDataBaseUtil.DrarelorBillSqliteConnection);
             // Every step runs in order with no transaction, so a failure part-way leaves the
-            // earlier tables created; a second run then fails on the first unconditional CREATE
-            // TABLE and the method returns false.
+            // earlier tables created; a second run skips the tables that already exist.
             try
             {
                 // 加盟商报价区域
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_AREA(
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_AREA(
 										ID           VARCHAR2(38 ) NOT NULL ,
 										AREA_NAME    VARCHAR2(100 ),
 										USE_SITE     VARCHAR2(30 ) NOT NULL ,
@@ -51,7 +50,7 @@ namespace DRARELOR.CaltaLin
 										DELETIONSTATECODE NUMBER(1,0) DEFAULT 0
 										);");
                 // 加盟商报价细分区域
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_AREA_SUB(
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_AREA_SUB(
 										AREA_ID   VARCHAR2(38 ) NOT NULL ,
 										SITE_NAME VARCHAR2(1000 ) NOT NULL ,
 										SITE_ID   NUMBER(10,0),
@@ -60,14 +59,14 @@ namespace DRARELOR.CaltaLin
 										DELETIONSTATECODE NUMBER(1,0) DEFAULT 0,
 										MODIFIEDUSERID    VARCHAR2(30 ),
 										MODIFIEDBY        VARCHAR2(30 ),
-										CREATEON DATE DEFAULT sysdate NOT NULL ,
+										CREATEON DATE DEFAULT (datetime('now','localtime')) NOT NULL ,
 										CREATEBY     VARCHAR2(30 ),
 										CREATEUSERID VARCHAR2(30 )
 										);");
                 // Like the other quote tables, this uses Oracle-style types; SQLite accepts any
                 // type name and maps it through its type-affinity rules, so the DDL runs
                 // unchanged.
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_EXPRESSION(
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_EXPRESSION(
 										ID                   VARCHAR2(38 ) NOT NULL ,
 										QUOTE_ID             VARCHAR2(38 ) NOT NULL ,
 										START_WEIGHT         NUMBER(10,2) DEFAULT 0 NOT NULL ,
@@ -83,7 +82,7 @@ namespace DRARELOR.CaltaLin
 										CREATEBY             VARCHAR2(30 ) NOT NULL ,
 										CREATEUSERID         VARCHAR2(30 ) NOT NULL ,
 										CREATESITE           VARCHAR2(30 ) NOT NULL ,
-										CREATEON DATE DEFAULT sysdate NOT NULL ,
+										CREATEON DATE DEFAULT (datetime('now','localtime')) NOT NULL ,
 										MODIFIEDBY     VARCHAR2(30 ),
 										MODIFIEDUSERID VARCHAR2(30 ),
 										MODIFIEDSITE   VARCHAR2(30 ),
@@ -94,7 +93,7 @@ namespace DRARELOR.CaltaLin
 										);");
                 // The DEFAULT 1001 values and the CLASS default of 2 are stored as given when an
                 // insert omits those columns.
-                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE DRARELOR_QUOTE_PRICE(
+                userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_QUOTE_PRICE(
 										QUOTE_NAME      VARCHAR2(50 ) NOT NULL ,
 										ID              VARCHAR2(38 ) NOT NULL ,
 										USE_SITE        VARCHAR2(30 ) NOT NULL ,
@@ -131,7 +130,7 @@ namespace DRARELOR.CaltaLin
                 // This table goes into the waybill database, not the user center one; the two
                 // helpers hold separate connections, so the schema change spans two files that are
                 // updated independently.
-                drarelorBill.ExecuteNonQuery(@"CREATE TABLE DRARELOR_BIG_GOODS (
+                drarelorBill.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS DRARELOR_BIG_GOODS (
 										BILL_CODE TEXT(20) NOT NULL,
 										SEND_DATE date NOT NULL,
 										SEND_SITE TEXT(30) NOT NULL,
@@ -175,9 +174,8 @@ namespace DRARELOR.CaltaLin
 										DELTIONSTATE_CODE INTEGER NULL,
 										PRIMARY KEY (BILL_CODE) 
 										);");
-                // Only this table and the login log are checked in sqlite_master first; the four
-                // quote tables and the bulky goods table are created unconditionally, so this
-                // method assumes they do not exist yet.
+                // This table and the login log are checked in sqlite_master first; the four
+                // quote tables and the bulky goods table are created only if they do not exist yet.
                 if (Convert.ToInt32(userCenterDbHelper.ExecuteScalar(@"SELECT COUNT(*) FROM sqlite_master WHERE type ='table' AND name='ITEMSZTOQUOTEFEETYPE'")) == 0)
                 {
                     userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE [ITEMSZTOQUOTEFEETYPE] (
@@ -230,8 +228,8 @@ namespace DRARELOR.CaltaLin
                 {
                     // Without an old table the same structure is created directly, so both
                     // branches end with one BASE_LOGINLOG; if BASE_LOGINLOG already exists, this
-                    // CREATE throws and the method returns false.
-                    userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE [BASE_LOGINLOG] (
+                    // CREATE leaves it as it is.
+                    userCenterDbHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [BASE_LOGINLOG] (
 											[ID] VARCHAR2(40) NOT NULL, 
 											[CREATEON] DATE, 
 											[USERNAME] VARCHAR2(65), 
@@ -253,8 +251,8 @@ namespace DRARELOR.CaltaLin
                 // The version string is written only after every table step has succeeded, so a
                 // failed run leaves the version unrecorded.
                 baseParameterManager.SetParameter("User", "DBVersion", "Synchronous", "5.2015.04.16");
-                // The connections are closed only on success; on an exception the catch returns
-                // without closing them.
+                // The connections are closed here on success; on an exception the catch closes
+                // them before returning.
                 userCenterDbHelper.Close();
                 drarelorBill.Close();
                 return true;
@@ -264,6 +262,8 @@ namespace DRARELOR.CaltaLin
                 // The exception is logged and swallowed, so callers see only false and must read
                 // the log to learn which step failed.
                 LogUtil.WriteException(ex);
+                userCenterDbHelper.Close();
+                drarelorBill.Close();
                 return false;
             }
         }
