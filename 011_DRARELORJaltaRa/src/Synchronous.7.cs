@@ -388,8 +388,7 @@ namespace DRARELOR.JaltaRa
                 // "DBVersion", code "Synchronous" as the string "5.2015.05.05".
                 baseParameterManager.SetParameter("User", "DBVersion", "Synchronous", "5.2015.05.05");
 
-                // The helpers are closed only on the success path. When an exception occurs,
-                // control goes straight to the catch block and skips these lines.
+                // The helpers are closed here on success; the catch block closes them on failure.
                 userCenterDb.Close();
                 drarelorBillDbHelper.Close();
                 return true;
@@ -399,6 +398,8 @@ namespace DRARELOR.JaltaRa
                 // The exception is logged and not rethrown. The caller learns of the failure only
                 // from the false return value.
                 LogUtil.WriteException(exception);
+                userCenterDb.Close();
+                drarelorBillDbHelper.Close();
                 return false;
             }
         }

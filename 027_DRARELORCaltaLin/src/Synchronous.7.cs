@@ -29,7 +29,7 @@ namespace DRARELOR.CaltaLin
             IDbHelper dbHelper = DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionString);
 
             // This second helper opens the separate bill database through the shared connection
-            // string. It is closed on the success path together with the main helper.
+            // string. It is closed together with the main helper, on success and on failure.
             IDbHelper dbHelperUser = DbHelperFactory.GetHelper(CurrentDbType.SQLite, DrarelorDataBaseUtil.DrarelorBillSqliteConnection);
             try
             {
@@ -291,7 +291,7 @@ namespace DRARELOR.CaltaLin
                                         [DELETIONSTATECODE] NUMBER(1,0) DEFAULT 0, 
                                         [MODIFIEDUSERID] VARCHAR2(30 ), 
                                         [MODIFIEDBY] VARCHAR2(30 ), 
-                                        [CREATEON] DATE NOT NULL DEFAULT sysdate, 
+                                        [CREATEON] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
                                         [CREATEBY] VARCHAR2(30 ), 
                                         [CREATEUSERID] VARCHAR2(30 ), 
                                         CONSTRAINT [] PRIMARY KEY ([ID]) ON CONFLICT REPLACE);");
@@ -316,7 +316,7 @@ namespace DRARELOR.CaltaLin
                                         [CREATEBY] VARCHAR2(30 ) NOT NULL, 
                                         [CREATEUSERID] VARCHAR2(30 ) NOT NULL, 
                                         [CREATESITE] VARCHAR2(30 ) NOT NULL, 
-                                        [CREATEON] DATE NOT NULL DEFAULT sysdate, 
+                                        [CREATEON] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
                                         [MODIFIEDBY] VARCHAR2(30 ), 
                                         [MODIFIEDUSERID] VARCHAR2(30 ), 
                                         [MODIFIEDSITE] VARCHAR2(30 ), 
@@ -385,6 +385,8 @@ namespace DRARELOR.CaltaLin
                 // so the caller decides whether to retry or continue. Changes made before the
                 // failing statement remain in the database.
                 LogUtil.WriteException(ex);
+                dbHelper.Close();
+                dbHelperUser.Close();
                 return false;
             }
         }
