@@ -298,9 +298,9 @@ namespace DRARELOR.TelmeRen
             try
             {
                 // Dropping discards every row in the table, so the table is empty after the
-                // rebuild. If the table is missing, SQLite throws here, and the step returns false
-                // without running the later statements.
-                dbUserCenter.ExecuteNonQuery("DROP TABLE [ItemsDrarelorCurrencyTransfer];");
+                // rebuild. If the table is missing, IF EXISTS lets the drop pass and the later
+                // statements still run.
+                dbUserCenter.ExecuteNonQuery("DROP TABLE IF EXISTS [ItemsDrarelorCurrencyTransfer];");
                 // Recreated with the same columns, but the key now carries ON CONFLICT REPLACE. In
                 // SQLite this means an insert whose Id already exists deletes the old row and
                 // stores the new one, instead of failing.
@@ -319,8 +319,20 @@ namespace DRARELOR.TelmeRen
                 // If no such row exists, the delete affects zero rows and does not throw.
                 dbUserCenter.ExecuteNonQuery("DELETE FROM  [SYSTEMPARAMETER] WHERE [PARAMETERID] = 'ItemsDrarelorCurrencyTransfer';");
                 // Existing BASEUSER rows get NULL in the new COMPANYCode column, because no
-                // default is given.
-                dbUserCenter.ExecuteNonQuery("alter table BASEUSER add COMPANYCode VARCHAR2(50)");
+                // default is given. If COMPANYCode already exists, SQLite rejects the statement
+                // with a duplicate column error, which is passed over; any other error goes on to
+                // the catch block.
+                try
+                {
+                    dbUserCenter.ExecuteNonQuery("alter table BASEUSER add COMPANYCode VARCHAR2(50)");
+                }
+                catch (Exception alterError)
+                {
+                    if (alterError.Message.IndexOf("duplicate column", StringComparison.OrdinalIgnoreCase) < 0)
+                    {
+                        throw;
+                    }
+                }
 
                 BaseParameterManager bpm = new BaseParameterManager(dbUserCenter, BaseSystemInfo.UserInfo);
                 // The version is written last, after the drop, rebuild, delete and column addition
@@ -367,7 +379,7 @@ namespace DRARELOR.TelmeRen
                 // The string key ID carries ON CONFLICT REPLACE, so writing a row whose ID already
                 // exists replaces that row. STATUS defaults to 0 when an insert leaves it out.
                 // This table goes into the user-center database.
-                dbUserCenter.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_WANTED_BILL] (
+                dbUserCenter.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_WANTED_BILL] (
                                               [ID] NVARCHAR2(38), 
                                               [BILL_CODE] NVARCHAR2(20) NOT NULL, 
                                               [CREATE_DATE] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
@@ -396,7 +408,7 @@ namespace DRARELOR.TelmeRen
                         // BILL_CODE is the primary key with ON CONFLICT REPLACE, so the scan
                         // database keeps one row per bill. A later insert for the same bill code
                         // replaces the earlier row.
-                        dbHelperScanCenter.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_SCAN_RETURN] (
+                        dbHelperScanCenter.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_SCAN_RETURN] (
                                                       [BILL_CODE] VARCHAR2(20) NOT NULL ON CONFLICT REPLACE, 
                                                       [SCAN_MAN_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN] VARCHAR2(30 ) NOT NULL, 
@@ -444,7 +456,7 @@ namespace DRARELOR.TelmeRen
                         // Same columns as the scan-database table, but with no key or conflict
                         // clause. The backup copy therefore accepts several rows for one bill
                         // code.
-                        dbHelperBackup.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_SCAN_RETURN] (
+                        dbHelperBackup.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_SCAN_RETURN] (
                                                       [BILL_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN] VARCHAR2(30 ) NOT NULL, 
@@ -470,8 +482,8 @@ namespace DRARELOR.TelmeRen
                     }
                 }
                 #endregion
-                // Reached only after the user-center, scan and backup tables were all created. A
-                // failure in any of them returns false before this point.
+                // Reached only after the user-center, scan and backup tables all exist. A failure
+                // in any of them returns false before this point.
                 BaseParameterManager bpm = new BaseParameterManager(dbUserCenter, BaseSystemInfo.UserInfo);
                 bpm.SetParameter("User", "DBVersion", "Synchronous", "5.2016.01.18");
 
@@ -493,7 +505,7 @@ namespace DRARELOR.TelmeRen
                     dbUserCenter.Dispose();
                 }
             }
-            // True only when all three databases received their new table and the version was
+            // True only when all three databases have their new table and the version was
             // stored.
             return true;
         }

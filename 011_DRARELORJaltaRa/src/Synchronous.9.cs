@@ -21,9 +21,9 @@ namespace DRARELOR.JaltaRa
             {
                 try
                 {
-                    // This DROP throws if the table is absent. The catch then returns false, so
-                    // the new table, the column and the version below are never written.
-                    baseHelper.ExecuteNonQuery("DROP TABLE [ItemsDrarelorCurrencyTransfer];");
+                    // IF EXISTS lets this DROP pass when the table is absent, so the new table,
+                    // the column and the version below are still written.
+                    baseHelper.ExecuteNonQuery("DROP TABLE IF EXISTS [ItemsDrarelorCurrencyTransfer];");
                     // The new table starts empty. ON CONFLICT REPLACE on the Id key makes an
                     // insert with an existing Id overwrite that row rather than fail.
                     baseHelper.ExecuteNonQuery(@"CREATE TABLE [ItemsDrarelorCurrencyTransfer] (
@@ -40,10 +40,12 @@ namespace DRARELOR.JaltaRa
                     // Removes the SYSTEMPARAMETER row keyed by this table's name. It runs after
                     // the table is recreated empty.
                     baseHelper.ExecuteNonQuery("DELETE FROM  [SYSTEMPARAMETER] WHERE [PARAMETERID] = 'ItemsDrarelorCurrencyTransfer';");
-                    // SQLite has no "add column if missing", so a rerun after this step succeeded
-                    // throws here. That makes the method return false before the version is set
-                    // again.
-                    baseHelper.ExecuteNonQuery("alter table BASEUSER add COMPANYCode VARCHAR2(50)");
+                    // SQLite has no "add column if missing", so the column is checked first and a
+                    // rerun after this step succeeded skips the add.
+                    if (!CheckColumnExist(baseHelper, "BASEUSER", "COMPANYCode"))
+                    {
+                        baseHelper.ExecuteNonQuery("alter table BASEUSER add COMPANYCode VARCHAR2(50)");
+                    }
                     BaseParameterManager baseParameterManager = new BaseParameterManager(baseHelper, BaseSystemInfo.UserInfo);
                     // The version is written last, so it is recorded only when every statement
                     // above succeeded. Its form 5.yyyy.MM.dd matches the method name, e.g.
@@ -71,9 +73,9 @@ namespace DRARELOR.JaltaRa
             {
                 try
                 {
-                    // There is no existence check here. If the table already exists, CREATE
-                    // throws, the outer catch returns false and the version is not recorded.
-                    baseHelper.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_WANTED_BILL] (
+                    // IF NOT EXISTS leaves a table that already exists as it is, so a rerun goes
+                    // on to the next step.
+                    baseHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_WANTED_BILL] (
                                               [ID] NVARCHAR2(38), 
                                               [BILL_CODE] NVARCHAR2(20) NOT NULL, 
                                               [CREATE_DATE] DATE NOT NULL DEFAULT (datetime('now','localtime')), 
@@ -92,7 +94,7 @@ namespace DRARELOR.JaltaRa
                             // The scan database gets its own helper, opened and disposed inside
                             // the user-center one. BILL_CODE is the key with REPLACE, so this copy
                             // keeps only the latest return scan per bill.
-                            baseHelper1.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_SCAN_RETURN] (
+                            baseHelper1.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_SCAN_RETURN] (
                                                       [BILL_CODE] VARCHAR2(20) NOT NULL ON CONFLICT REPLACE, 
                                                       [SCAN_MAN_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN] VARCHAR2(30 ) NOT NULL, 
@@ -106,8 +108,8 @@ namespace DRARELOR.JaltaRa
                         {
                             LogUtil.WriteException(ex);
                             // Returning here leaves DRARELOR_WANTED_BILL already created in the
-                            // user-center database while the version stays unchanged. A rerun will
-                            // then fail at its CREATE.
+                            // user-center database while the version stays unchanged. A rerun
+                            // skips that table and tries this one again.
                             return false;
                         }
                     }
@@ -120,7 +122,7 @@ namespace DRARELOR.JaltaRa
                         {
                             // The backup copy has no key or conflict clause, so it keeps every
                             // return scan, duplicates included.
-                            baseHelper2.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_SCAN_RETURN] (
+                            baseHelper2.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_SCAN_RETURN] (
                                                       [BILL_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN] VARCHAR2(30 ) NOT NULL, 

@@ -28,7 +28,7 @@ namespace DRARELOR.CaltaLin
         try
         {
           //处理转账方式
-          helper.ExecuteNonQuery("DROP TABLE [ItemsDrarelorCurrencyTransfer];");
+          helper.ExecuteNonQuery("DROP TABLE IF EXISTS [ItemsDrarelorCurrencyTransfer];");
           helper.ExecuteNonQuery(@"CREATE TABLE [ItemsDrarelorCurrencyTransfer] (
                                                [Id] decimal(22,0) NOT NULL, 
                                                [ItemCode] TEXT(20), 
@@ -45,7 +45,10 @@ namespace DRARELOR.CaltaLin
           helper.ExecuteNonQuery("DELETE FROM  [SYSTEMPARAMETER] WHERE [PARAMETERID] = 'ItemsDrarelorCurrencyTransfer';");
 
           //处理台帐收费
-          helper.ExecuteNonQuery("alter table BASEUSER add COMPANYCode VARCHAR2(50)");
+          if (!CheckColumnExist(helper, "BASEUSER", "COMPANYCode"))
+          {
+            helper.ExecuteNonQuery("alter table BASEUSER add COMPANYCode VARCHAR2(50)");
+          }
           //处理完成更新一下数据库的版本号
           BaseParameterManager manager = new BaseParameterManager(helper, BaseSystemInfo.UserInfo);
           // The version is written only after every earlier statement has succeeded; any failure
@@ -78,10 +81,10 @@ namespace DRARELOR.CaltaLin
         try
         {
           //台单删除表
-          helper.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_WANTED_BILL] (
+          helper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_WANTED_BILL] (
                                               [ID] NVARCHAR2(38), 
                                               [BILL_CODE] NVARCHAR2(20) NOT NULL, 
-                                              [CREATE_DATE] DATE NOT NULL DEFAULT SYSDATE, 
+                                              [CREATE_DATE] DATE NOT NULL DEFAULT (datetime('now', 'localtime')), 
                                               [SEND_CODE] VARCHAR2(20), 
                                               [SEND_NAME] VARCHAR2(64), 
                                               [SEND_ID] VARCHAR2(20), 
@@ -97,7 +100,7 @@ namespace DRARELOR.CaltaLin
           {
             try
             {
-              scanHelper.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_SCAN_RETURN] (
+              scanHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_SCAN_RETURN] (
                                                       [BILL_CODE] VARCHAR2(20) NOT NULL ON CONFLICT REPLACE, 
                                                       [SCAN_MAN_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN] VARCHAR2(30 ) NOT NULL, 
@@ -126,7 +129,7 @@ namespace DRARELOR.CaltaLin
             {
               // The backup copy has no key and no conflict clause, so repeated bill codes are kept
               // as separate rows, unlike the scan table.
-              backHelper.ExecuteNonQuery(@"CREATE TABLE [DRARELOR_SCAN_RETURN] (
+              backHelper.ExecuteNonQuery(@"CREATE TABLE IF NOT EXISTS [DRARELOR_SCAN_RETURN] (
                                                       [BILL_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN_CODE] VARCHAR2(20 ) NOT NULL, 
                                                       [SCAN_MAN] VARCHAR2(30 ) NOT NULL, 
