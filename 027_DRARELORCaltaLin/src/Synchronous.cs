@@ -29,11 +29,12 @@ namespace DRARELOR.CaltaLin
 
             // Any failure in an upgrade is only logged, so login still proceeds; the upgrades
             // after the failing one are skipped until the next start.
+            IDbHelper dbUserCenter = null;
             try
             {
                 string connectionUserCenter = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
                 connectionUserCenter = connectionUserCenter.Replace("{StartupPath}", Application.StartupPath);
-                IDbHelper dbUserCenter = DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionUserCenter);
+                dbUserCenter = DbHelperFactory.GetHelper(CurrentDbType.SQLite, connectionUserCenter);
 
                 BaseParameterManager parameterManager = new BaseParameterManager(dbUserCenter, BaseSystemInfo.UserInfo);
                 string DBVersion = string.Empty;
@@ -167,6 +168,10 @@ namespace DRARELOR.CaltaLin
             }
             finally
             {
+                if (dbUserCenter != null)
+                {
+                    dbUserCenter.Dispose();
+                }
                 
             }
         }
