@@ -54,5 +54,21 @@ namespace TruckWeight.Tests
             Assert.Equal("w1", page.List[0].Id);
             Assert.Equal(9.5M, page.List[0].GrossWeight);
         }
+
+        [Fact]
+        public void TareListOpensWithAnEmptyCameraChannelAndTheOtherCameraPlays()
+        {
+            var parameters = new DotNet.Business.BaseParameterManager(new SqLiteHelper(TruckDb()), "BaseParameter");
+            parameters.SetParameter("User", "PortConfig", "DvrUrl", "192.0.2.1");
+            parameters.SetParameter("User", "PortConfig", "DvrUrl2", "192.0.2.2");
+            parameters.SetParameter("User", "PortConfig", "Channel1", "");
+            parameters.SetParameter("User", "PortConfig", "Channel2", "2");
+
+            using (var form = new DRARELOR.TruckWeight.FrmHuiPi())
+            {
+                Assert.Equal(-1, Member<int>(form, "m_lRealHandle1"));
+                Assert.True(Member<int>(form, "m_lRealHandle2") >= 0);
+            }
+        }
 }
 }
