@@ -71,6 +71,23 @@ namespace Updaters.Tests
             }
         }
 
+        [Fact]
+        public void ScanUpdaterReportsAPackageThatDoesNotUnzipAsFailed()
+        {
+            PublishScan("2.1.6", "UpdTest/new.txt", "v2.1.6");
+            File.WriteAllText(Path.Combine(serverDir, "ScanUpdate", "2.1.6.zip"), "not a zip");
+            try
+            {
+                new FrmDownloadProcess(new UpdateInterfaceHelper(Url).Check(new UpgradeModel { SoftVersion = "2.1.5", VersionMark = "0" })).ShowDialog();
+
+                Assert.True(SystemInfoHelper.UpgradeHasError);
+            }
+            finally
+            {
+                SystemInfoHelper.UpgradeHasError = SystemInfoHelper.IsFileValidated = false;
+            }
+        }
+
         // ---- DRARELOR.CyvaVik.Update (025 + 026): XML manifests, file by file ----
 
         private void PublishCyvaVik(string version, string province)
