@@ -15,7 +15,7 @@ using DRARELOR.Scan.Utilities;
 namespace DRARELOR.Scan
 {
     /// <summary>
-    /// 神州收件称重：字段、构造、加载、设备回调，以及 FrmHaseeRecWeighScan.4.cs 的 InitializeComponent 挂接的事件
+    /// 神州收件称重：字段、构造、加载、设备回调，以及 FrmHaseeRecWeighScan.Designer.cs 的 InitializeComponent 挂接的事件
     /// （字段和写法同网点收费扫描 FrmSiteFeeScan）
     /// </summary>
     public partial class FrmHaseeRecWeighScan

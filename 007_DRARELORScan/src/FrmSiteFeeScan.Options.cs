@@ -30,7 +30,7 @@ namespace DRARELOR.Scan
     public partial class FrmSiteFeeScan : DotNet.WinForm.BaseForm
     {
         #region 全局变量
-        // 语音音量 value：见 FrmSiteFeeScan.4.cs
+        // 语音音量 value：见 FrmSiteFeeScan.Delegates.cs
         #endregion
 
         /// <summary>
