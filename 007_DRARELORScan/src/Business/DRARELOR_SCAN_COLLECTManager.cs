@@ -123,8 +123,7 @@ namespace DRARELOR.Scan.Business
         {
             List<KeyValuePair<string, object>> parameters = new List<KeyValuePair<string, object>>();
             BaseManager manager = new BaseManager(dbHelper, DRARELOR_SCAN_COLLECTEntity.TableName);
-            DataTable dt = manager.GetDataTable(parameters, 0, DRARELOR_SCAN_COLLECTEntity.FieldSCAN_DATE);
-            return dt;
+            return manager.GetDataTable(parameters, 0, DRARELOR_SCAN_COLLECTEntity.FieldSCAN_DATE);
         }
         #endregion
 

@@ -123,8 +123,7 @@ namespace DRARELOR.Scan.Business
         {
             // Reads the rows whose primary key equals id and builds the entity from that table;
             // the key column is whatever PrimaryKey holds on this instance.
-            DRARELOR_SCAN_DISPEntity entity = BaseEntity.Create<DRARELOR_SCAN_DISPEntity>(GetDataTable(new KeyValuePair<string, object>(this.PrimaryKey, id)));
-            return entity;
+            return BaseEntity.Create<DRARELOR_SCAN_DISPEntity>(GetDataTable(new KeyValuePair<string, object>(this.PrimaryKey, id)));
         }
         #endregion
 

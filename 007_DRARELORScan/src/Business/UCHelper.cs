@@ -945,8 +945,7 @@ namespace DRARELOR.Scan.Business
             object JustNumRegex = dbHelperForDrarelorUserCenter.ExecuteScalar("SELECT PARAMETERCONTENT FROM SYSTEMPARAMETER WHERE PARAMETERCODE = 'AllBillRule'");
             // A missing AllBillRule parameter makes ExecuteScalar return null, and ToString then
             // throws NullReferenceException.
-            string Regex_JustNumRegex = JustNumRegex.ToString();
-            return Regex_JustNumRegex;
+            return JustNumRegex.ToString();
         }
         #endregion
 

@@ -120,8 +120,7 @@ namespace DRARELOR.Scan.Manager
             // The result is 9 minus (sum mod 9), so it is always in 1..9 and never 0. For the
             // digits 123456789: sum = 3+14+15+44+40+54+14+48+9 = 241, and 241 % 9 = 7, so the
             // check digit is 9 - 7 = 2.
-            int result = MAGIC_NUMBER - sum % MAGIC_NUMBER;
-            return result;
+            return MAGIC_NUMBER - sum % MAGIC_NUMBER;
         }
     }
 }

@@ -133,8 +133,7 @@ namespace DRARELOR.Scan.Utilities
             //定义格林威治时间
             DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
             TimeSpan toNow = dt.Subtract(startTime);
-            long timeStamp = (long)toNow.TotalMilliseconds;
-            return timeStamp;
+            return (long)toNow.TotalMilliseconds;
         }
 
 

@@ -179,9 +179,7 @@ namespace DRARELOR.Scan.Utilities
             //实例化一个md5对像
             MD5 md5 = new MD5CryptoServiceProvider();
             // 加密后是一个字节类型的数组，这里要注意编码UTF8/Unicode等的选择　
-            string sign = Convert.ToBase64String(md5.ComputeHash(Encoding.UTF8.GetBytes(@date)));
-
-            return sign;
+            return Convert.ToBase64String(md5.ComputeHash(Encoding.UTF8.GetBytes(@date)));
 
         }
 

@@ -139,8 +139,7 @@ namespace DRARELOR.Scan.Utilities
                     count = serverSocket.Receive(bts);
                     if (count > 0)
                     {
-                        string res = GetErrorInfo(bts);
-                        return res;
+                        return GetErrorInfo(bts);
                     }
                 }
                 #endregion 

@@ -289,8 +289,7 @@ namespace DRARELOR.Scan.Utilities
             return rotated;
         }
         public Image GetSourceImg(string filename){
-            Image bp = Image.FromFile(filename);
-            return bp;
+            return Image.FromFile(filename);
         }
      
  public Bitmap RotatePicLR(Bitmap mybm, int width, int height)

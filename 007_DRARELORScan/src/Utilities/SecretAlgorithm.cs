@@ -17,8 +17,7 @@ namespace DRARELOR.Scan.Utilities
                 byte[] bytes = Encoding.Default.GetBytes(sourceStr);
                 byte[] result = md5.ComputeHash(bytes);
 
-                string resultStr = System.Convert.ToBase64String(result);
-                return resultStr;
+                return System.Convert.ToBase64String(result);
             }
         }
 
@@ -34,8 +33,7 @@ namespace DRARELOR.Scan.Utilities
                 byte[] bytes = Encoding.Default.GetBytes(sourceStr);
                 byte[] result = md5.ComputeHash(bytes);
 
-                string resultStr = Encoding.Default.GetString(result);
-                return resultStr;
+                return Encoding.Default.GetString(result);
             }
         }
         #endregion

@@ -37,15 +37,13 @@ namespace DRARELOR.Scan.Upload.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool GetAttach(DependencyObject dp)
         {
-            var value = (bool)dp.GetValue(AttachProperty);
-            return value;
+            return (bool)dp.GetValue(AttachProperty);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetPassword(DependencyObject dp)
         {
-            var value = (string)dp.GetValue(PasswordProperty);
-            return value;
+            return (string)dp.GetValue(PasswordProperty);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -54,8 +52,7 @@ namespace DRARELOR.Scan.Upload.Utils
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool GetIsUpdating(DependencyObject dp)
         {
-            var value = (bool)dp.GetValue(IsUpdatingProperty);
-            return value;
+            return (bool)dp.GetValue(IsUpdatingProperty);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
