@@ -71,32 +71,32 @@ namespace DRARELOR.Scan.Business
                 // the final "。" returns 0.
                 case "读取数据成功。":
                     {
-                        b = 0;
+                        b = Success;
                         break;
                     }
                 case "加入ID号错误。":
                     {
-                        b = 1;
+                        b = AddIdError;
                         break;
                     }
                 case "打开通讯口错误。":
                     {
-                        b = 2;
+                        b = OpenError;
                         break;
                     }
                 case "数据上传错误。":
                     {
-                        b = 3;
+                        b = UploadError;
                         break;
                     }
                 case "传输错误：请检查连线、通迅座和终端是否正常。":
                     {
-                        b = 4;
+                        b = TransmitError;
                         break;
                     }
                 case "关闭通讯口错误。":
                     {
-                        b = 5;
+                        b = CloseError;
                         break;
                     }
             }
