@@ -6,15 +6,15 @@ namespace DRARELOR.Scan.EnumType
     /// </summary>
     public class EnumPictureUploadStates
     {
-        public const byte WaitUpload = (byte)0;
-        public const byte ZeroSize = (byte)1;
-        public const byte CheckFailed = (byte)3;
-        public const byte NoPicture = (byte)4;
-        public const byte PictureFailed = (byte)5;
-        public const byte PictureSizeError = (byte)7;
-        public const byte AutoThumbnail = (byte)8;
-        public const byte NeedHelp = (byte)9;
-        public const byte BillCodeError = (byte)10;
+        public const byte WaitUpload = 0;
+        public const byte ZeroSize = 1;
+        public const byte CheckFailed = 3;
+        public const byte NoPicture = 4;
+        public const byte PictureFailed = 5;
+        public const byte PictureSizeError = 7;
+        public const byte AutoThumbnail = 8;
+        public const byte NeedHelp = 9;
+        public const byte BillCodeError = 10;
 
         /// <summary>
         /// Maps a state code to its display text; null or any undefined code yields the unknown
@@ -63,7 +63,7 @@ namespace DRARELOR.Scan.EnumType
         {
             // Unmatched, empty or null text returns 0, which is the same as WaitUpload, and never
             // returns null despite the nullable return type.
-            byte type = (byte)0;
+            byte type = 0;
             switch (content)
             {
                 case "待上传":

@@ -5,9 +5,9 @@ namespace DRARELOR.Scan.EnumType
     /// </summary>
     public class EnumPictureUrlType
     {
-        public const byte Cloud1 = (byte)0;
-        public const byte Cloud2 = (byte)1;
-        public const byte PDA = (byte)2;
+        public const byte Cloud1 = 0;
+        public const byte Cloud2 = 1;
+        public const byte PDA = 2;
 
 
         public static string PictureUrlTypeShow(byte? type)
@@ -31,7 +31,7 @@ namespace DRARELOR.Scan.EnumType
         {
             // Unknown text falls back to 0, which is Cloud1, so it cannot be told apart from a
             // real Cloud1 match.
-            byte type = (byte)0;
+            byte type = 0;
             switch (content)
             {
                 case "湖州":
