@@ -1341,7 +1341,7 @@ namespace DRARELOR.Scan
                                 int decimalPlaces = DRARELOR.Scan.Utilities.CommonValidate.GetdDcimals(InputWeight);
                                 if (decimalPlaces > 2)
                                 {
-                                    this.voicePlayText = System.Math.Round((decimal)InputWeight, 1).ToString();
+                                    this.voicePlayText = System.Math.Round(InputWeight, 1).ToString();
                                 }
                                 else if (decimalPlaces >= 2)
                                 {

@@ -152,7 +152,7 @@ namespace DRARELOR.Scan.Business
             int pm = dblnum > 0 ? 5 : -5;
             // Math.Pow works in double before the cast, so numberprecision must stay small enough
             // that 10^(numberprecision+1) and the scaled value fit in decimal.
-            decimal x = (Math.Truncate(dblnum * (decimal)Math.Pow(10, numberprecision + 1)) + (decimal)pm);
+            decimal x = (Math.Truncate(dblnum * (decimal)Math.Pow(10, numberprecision + 1)) + pm);
             x = Math.Truncate(x / 10) / (decimal)Math.Pow(10, numberprecision);
             return x;
 
