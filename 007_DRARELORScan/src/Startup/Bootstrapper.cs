@@ -27,11 +27,11 @@ namespace Startup
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public Bootstrapper(string e, string g, string o)
+		public Bootstrapper(string primaryLabel, string displayName, string tag)
 		{
-			primaryLabel = e;
-			displayName = g;
-			tag = o;
+			this.primaryLabel = primaryLabel;
+			this.displayName = displayName;
+			this.tag = tag;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
