@@ -68,32 +68,32 @@ namespace DRARELOR.Scan.Business
             {
                 case "航班":
                     {
-                        b = 1;
+                        b = Flight;
                         break;
                     }
                 case "班车":
                     {
-                        b = 2;
+                        b = Car;
                         break;
                     }
                 case "早航班":
                     {
-                        b = 3;
+                        b = EarlyFlight;
                         break;
                     }
                 case "晚航班":
                     {
-                        b = 4;
+                        b = NightFlight;
                         break;
                     }
                 case "铁路":
                     {
-                        b = 5;
+                        b = Railway;
                         break;
                     }
                 case "同行":
                     {
-                        b = 6;
+                        b = Competitor;
                         break;
                     }
             }

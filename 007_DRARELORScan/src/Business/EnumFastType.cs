@@ -52,17 +52,17 @@ namespace DRARELOR.Scan.Business
             {
                 case "市内件":
                     {
-                        b = 1;
+                        b = City;
                         break;
                     }
                 case "江浙件":
                     {
-                        b = 2;
+                        b = HotArea;
                         break;
                     }
                 case "航空件":
                     {
-                        b = 3;
+                        b = Flight;
                         break;
                     }
             }

@@ -53,17 +53,17 @@ namespace DRARELOR.Scan.Business
             {
                 case "文件":
                     {
-                        b = 0;
+                        b = Files;
                         break;
                     }
                 case "物品":
                     {
-                        b = 1;
+                        b = Goods;
                         break;
                     }
                 case "混合":
                     {
-                        b = 2;
+                        b = Mix;
                         break;
                     }
             }
