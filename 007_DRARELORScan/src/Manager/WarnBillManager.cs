@@ -58,7 +58,7 @@ namespace DRARELOR.Scan.Manager
         {
             // Type 8 marks a promised-time waybill. The match is exact and case-sensitive on the
             // waybill number.
-            return WarnBillList.Exists(bill => bill.BillCode == billcode && bill.Type == 8);
+            return WarnBillList.Exists(bill => bill.BillCode == billcode && bill.Type == (int)WarnBillEnum.PromiseReach);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace DRARELOR.Scan.Manager
         {
             // Type 3 marks an intercepted waybill. A waybill may appear with several types and
             // match both checks.
-            return WarnBillList.Exists(bill => bill.BillCode == billcode && bill.Type == 3);
+            return WarnBillList.Exists(bill => bill.BillCode == billcode && bill.Type == (int)WarnBillEnum.WantedBill);
         }
     }
 
