@@ -8,7 +8,7 @@ namespace DRARELOR.Scan
 {
     public partial class FrmElectronicBalanceScan : BaseForm
     {
-        private static int value = 100;
+        private static int volume = 100;
     
 
         /// <summary>

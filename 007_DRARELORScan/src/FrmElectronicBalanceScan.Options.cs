@@ -192,7 +192,7 @@ namespace DRARELOR.Scan
                 //速度控制
                 speech.Rate = rate;
                 //音量控制
-                speech.Volume = value;
+                speech.Volume = volume;
             }
             catch (Exception ex)
             {
@@ -226,18 +226,18 @@ namespace DRARELOR.Scan
         {
             // The slider steps are scaled by 10 to give the 0–100 volume range. For example, step
             // 5 gives 50 and shows "(较小)", and step 10 gives 100 and shows "(最大)".
-            value = tkbVolumeControl.Value * 10;
-            if (value == 0)
+            volume = tkbVolumeControl.Value * 10;
+            if (volume == 0)
             {
                 lbV.Text = "(静音)";
                 lbV.ForeColor = Color.Black;
             }
-            else if (value > 0 && value <= 50)
+            else if (volume > 0 && volume <= 50)
             {
                 lbV.Text = "(较小)";
                 lbV.ForeColor = Color.Black;
             }
-            else if (value > 50 && value < 100)
+            else if (volume > 50 && volume < 100)
             {
                 lbV.Text = "(较大)";
                 lbV.ForeColor = Color.Black;

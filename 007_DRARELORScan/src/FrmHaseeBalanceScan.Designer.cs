@@ -17,7 +17,7 @@ namespace DRARELOR.Scan
     /// </summary>
     public partial class FrmHaseeBalanceScan
     {
-        private static int value = 100;
+        private static int volume = 100;
         private static int rate;
         private SpeechSynthesizer speech;
         private RadioButton rdbSDK;

@@ -248,7 +248,7 @@ namespace DRARELOR.Scan
             try
             {
                 speech.Rate = rate;
-                speech.Volume = value;
+                speech.Volume = volume;
             }
             catch (Exception oException)
             {
@@ -306,18 +306,18 @@ namespace DRARELOR.Scan
         {
             // The trackbar step is scaled by ten to the 0 to 100 range that
             // SpeechSynthesizer.Volume accepts, e.g. position 7 gives volume 70.
-            value = tkbVolumeControl.Value * 10;
-            if (value == 0)
+            volume = tkbVolumeControl.Value * 10;
+            if (volume == 0)
             {
                 lbV.Text = "(静音)";
                 lbV.ForeColor = System.Drawing.Color.Black;
             }
-            else if (value > 0 && value <= 50)
+            else if (volume > 0 && volume <= 50)
             {
                 lbV.Text = "(较小)";
                 lbV.ForeColor = System.Drawing.Color.Black;
             }
-            else if (value > 50 && value < 100)
+            else if (volume > 50 && volume < 100)
             {
                 lbV.Text = "(较大)";
                 lbV.ForeColor = System.Drawing.Color.Black;

@@ -13,7 +13,7 @@ namespace DRARELOR.Scan
 {
     public partial class FrmHaseeRecWeighScan : BaseForm
     {
-        private static int value = 100;
+        private static int volume = 100;
 
         /// <summary>
         /// Callback carrying a scan's barcode, weight and picture path together; weight is passed

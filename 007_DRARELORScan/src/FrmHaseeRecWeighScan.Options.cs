@@ -242,7 +242,7 @@ namespace DRARELOR.Scan
             try
             {
                 speech.Rate = rate;
-                speech.Volume = value;
+                speech.Volume = volume;
                 
                 speech.SpeakAsync(voicePlayText);
             }
@@ -288,19 +288,19 @@ namespace DRARELOR.Scan
         {
             // The trackbar steps map to SpeechSynthesizer volume in tens. For example, step 5
             // gives 50, shown as "较小", and step 10 gives 100, shown in red as "最大".
-            value = tkbVolumeControl.Value * 10;
+            volume = tkbVolumeControl.Value * 10;
 
-            if (value == 0)
+            if (volume == 0)
             {
                 lbV.Text = "(静音)";
                 lbV.ForeColor = Color.Black;
             }
-            else if (value > 0 && value <= 50)
+            else if (volume > 0 && volume <= 50)
             {
                 lbV.Text = "(较小)";
                 lbV.ForeColor = Color.Black;
             }
-            else if (value > 50 && value < 100)
+            else if (volume > 50 && volume < 100)
             {
                 lbV.Text = "(较大)";
                 lbV.ForeColor = Color.Black;

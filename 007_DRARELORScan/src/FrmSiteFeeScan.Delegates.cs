@@ -28,7 +28,7 @@ namespace DRARELOR.Scan
 
 		public delegate void ElecBalanceFaultHandle();
 
-		private static int value = 100;
+		private static int volume = 100;
 
 		/// <summary>
 		/// Shared by every form instance because it is static.

@@ -30,7 +30,7 @@ namespace DRARELOR.Scan
     public partial class FrmSiteFeeScan : DotNet.WinForm.BaseForm
     {
         #region 全局变量
-        // 语音音量 value：见 FrmSiteFeeScan.Delegates.cs
+        // 语音音量 volume：见 FrmSiteFeeScan.Delegates.cs
         #endregion
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace DRARELOR.Scan
                 // Errors from the speech engine are swallowed, so a missing voice never interrupts
                 // a scan.
                 speech.Rate = rate;//朗读速度  
-                speech.Volume = value;//音量大小  
+                speech.Volume = volume;//音量大小  
                 speech.SpeakAsync(voicePlayText);//调用实例Speak播放内容  
             }
             catch (Exception)
@@ -355,18 +355,18 @@ namespace DRARELOR.Scan
         {
             // The track bar steps are scaled by 10 to fit SpeechSynthesizer.Volume, which accepts
             // 0 to 100. A step of 5 gives 50, shown as "较小".
-            value = tkbVolumeControl.Value * 10;
-            if (value == 0)
+            volume = tkbVolumeControl.Value * 10;
+            if (volume == 0)
             {
                 lbV.Text = "(静音)";
                 lbV.ForeColor = Color.Black;
             }
-            else if (value > 0 && value <= 50)
+            else if (volume > 0 && volume <= 50)
             {
                 lbV.Text = "(较小)";
                 lbV.ForeColor = Color.Black;
             }
-            else if (value > 50 && value < 100)
+            else if (volume > 50 && volume < 100)
             {
                 lbV.Text = "(较大)";
                 lbV.ForeColor = Color.Black;
