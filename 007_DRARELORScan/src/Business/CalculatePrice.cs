@@ -174,22 +174,22 @@ namespace DRARELOR.Scan.Business
             {
                 // 进行浮点运算的小数转换为整数部分，确保除尽
                 decimal xiaoshu_ = GetRound((price - Math.Floor(price)) * (decimal)Math.Pow(10, numberPrecision), numberPrecision);
-                decimal xxx = new decimal();
+                decimal carriedFraction = new decimal();
                 // 除尽
                 if ((xiaoshu_ % (carry * (decimal)Math.Pow(10, numberPrecision))) == 0)
                 {
                     // Fraction is already a whole multiple of carry: 2.5 with carry 0.5 stays 2.5.
-                    xxx = ((xiaoshu_ / (carry * (decimal)Math.Pow(10, numberPrecision))) * carry);
+                    carriedFraction = ((xiaoshu_ / (carry * (decimal)Math.Pow(10, numberPrecision))) * carry);
 
                 }
                 else
                 {
                     // Otherwise go up to the next multiple: 2.3 with carry 0.5 gives 1 * 0.5 added
                     // to 2, so 2.5; with carry 0.25 it gives 2.5 as well.
-                    xxx = ((Math.Floor(xiaoshu_ / (carry * (decimal)Math.Pow(10, numberPrecision))) + 1) * carry);
+                    carriedFraction = ((Math.Floor(xiaoshu_ / (carry * (decimal)Math.Pow(10, numberPrecision))) + 1) * carry);
 
                 }
-                actuPrice = (xxx + Math.Floor(price));
+                actuPrice = (carriedFraction + Math.Floor(price));
             }
             // 无小数部分
             else if ((price - Math.Floor(price)) == 0)

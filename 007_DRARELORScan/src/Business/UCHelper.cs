@@ -275,7 +275,7 @@ namespace DRARELOR.Scan.Business
             // "1000000006" gives 1*3 = 3, and 9 - 3 = 6. Any length other than 10 returns false.
             bool result = false;
 
-            int[] cc = { 3, 7, 5, 11, 8, 9, 2, 6, 1 };
+            int[] digitWeights = { 3, 7, 5, 11, 8, 9, 2, 6, 1 };
 
             if (billcode.Length == 10)
             {
@@ -291,7 +291,7 @@ namespace DRARELOR.Scan.Business
                     // A non-digit among the first nine characters makes Convert.ToInt32 throw
                     // FormatException. Nothing here catches it, so it reaches the caller.
                     int a = Convert.ToInt32(code.ToString()[i].ToString());
-                    int b = cc[i];
+                    int b = digitWeights[i];
                     cap = cap + (a * b);
                 }
 
