@@ -1239,8 +1239,8 @@ namespace DRARELOR.Scan
                        
                         #endregion
                         #region 保存当前单据扫描信息到本地数据库
-                        DRARELOR_SCAN_HASEERECEntity drarelor_SCAN_SITE_FEE_DATAEntity = new DRARELOR_SCAN_HASEERECEntity();
-                        drarelor_SCAN_SITE_FEE_DATAEntity.BILL_CODE = this.strBillCode;
+                        DRARELOR_SCAN_HASEERECEntity scanEntity = new DRARELOR_SCAN_HASEERECEntity();
+                        scanEntity.BILL_CODE = this.strBillCode;
                         // The dictionary keys count up from scanCount. A bill seen before keeps
                         // its first entry and is not counted again.
                         if (!myDictionary.ContainsValue(strBillCode))
@@ -1249,80 +1249,80 @@ namespace DRARELOR.Scan
                             myDictionary.Add(scanCount, strBillCode);
                         }
                         // Success is written back before the record is queued.
-                        drarelorCom.WritebackDRARELORWriterSingleStatus(drarelor_SCAN_SITE_FEE_DATAEntity.BILL_CODE, true, "单号正确，正常录入");
+                        drarelorCom.WritebackDRARELORWriterSingleStatus(scanEntity.BILL_CODE, true, "单号正确，正常录入");
                         
-                        drarelor_SCAN_SITE_FEE_DATAEntity.REAL_NAME_STATUS = strReal;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.OWNER_BAG_NO = this.strBagNo;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.SCAN_TYPE = this.currentlyScanType;
+                        scanEntity.REAL_NAME_STATUS = strReal;
+                        scanEntity.OWNER_BAG_NO = this.strBagNo;
+                        scanEntity.SCAN_TYPE = this.currentlyScanType;
                         if (!string.IsNullOrEmpty(customerId))
                         {
-                            drarelor_SCAN_SITE_FEE_DATAEntity.CUSTOMER_ID = Convert.ToDecimal(this.customerId);
-                            drarelor_SCAN_SITE_FEE_DATAEntity.CUSTOMER_CODE = customerCode;
-                            drarelor_SCAN_SITE_FEE_DATAEntity.CUSTOMER_NAME = customerName;
+                            scanEntity.CUSTOMER_ID = Convert.ToDecimal(this.customerId);
+                            scanEntity.CUSTOMER_CODE = customerCode;
+                            scanEntity.CUSTOMER_NAME = customerName;
                         }
-                        drarelor_SCAN_SITE_FEE_DATAEntity.CLASS = this.className;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.CLASS_CODE = this.classCode;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.SCAN_DATE = System.DateTime.Now;
+                        scanEntity.CLASS = this.className;
+                        scanEntity.CLASS_CODE = this.classCode;
+                        scanEntity.SCAN_DATE = System.DateTime.Now;
                         // For arrival scans with an upper site, the upper-site fields are written
                         // as 0 and empty values.
                         if (currentlyScanType == ScanTypeHelper.EnumScanType.称重到件扫描.ToString().Substring(2, 2))
                         {
                             if (!string.IsNullOrEmpty(upperSiteId))
                             {
-                                drarelor_SCAN_SITE_FEE_DATAEntity.PRE_STATION_ID = 0;
-                                drarelor_SCAN_SITE_FEE_DATAEntity.PRE_STATION_CODE = string.Empty;
-                                drarelor_SCAN_SITE_FEE_DATAEntity.PRE_STATION = string.Empty;
+                                scanEntity.PRE_STATION_ID = 0;
+                                scanEntity.PRE_STATION_CODE = string.Empty;
+                                scanEntity.PRE_STATION = string.Empty;
                             }
                         }
                         // The clerk is stored only for receiving scans, using the same
                         // two-character form as at 126.
                         if (currentlyScanType == ScanTypeHelper.EnumScanType.称重收件扫描.ToString().Substring(2, 2))
                         {
-                            drarelor_SCAN_SITE_FEE_DATAEntity.RECVICE_MAN_CODE = this.receiveManCode;
-                            drarelor_SCAN_SITE_FEE_DATAEntity.RECVICE_MAN = this.receiveMan;
+                            scanEntity.RECVICE_MAN_CODE = this.receiveManCode;
+                            scanEntity.RECVICE_MAN = this.receiveMan;
                         }
                         // When a dispatch site is set, the dispatch fields are written from it.
                         if (!string.IsNullOrEmpty(dispatchSiteId))
                         {
-                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE_ID = Convert.ToDecimal(dispatchSiteId);
-                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE_CODE = dispatchSiteCode;
-                            drarelor_SCAN_SITE_FEE_DATAEntity.DISPATCH_SITE = dispatchSite;
+                            scanEntity.DISPATCH_SITE_ID = Convert.ToDecimal(dispatchSiteId);
+                            scanEntity.DISPATCH_SITE_CODE = dispatchSiteCode;
+                            scanEntity.DISPATCH_SITE = dispatchSite;
                         }
-                        drarelor_SCAN_SITE_FEE_DATAEntity.PIECE = this.piece;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.GOODS_TYPE = this.goodsTypeName;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.GOODS_TYPE_CODE = this.goodsTypeCode;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.FAST_TYPE = this.fastType;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.SCAN_MAN_CODE = this.UserInfo.Code;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.SCAN_MAN = this.UserInfo.RealName;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.SCAN_SITE_ID = Convert.ToDecimal(this.UserInfo.CompanyId);
-                        drarelor_SCAN_SITE_FEE_DATAEntity.SCAN_SITE_CODE = this.UserInfo.CompanyCode;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.SCAN_SITE = this.UserInfo.CompanyName;
+                        scanEntity.PIECE = this.piece;
+                        scanEntity.GOODS_TYPE = this.goodsTypeName;
+                        scanEntity.GOODS_TYPE_CODE = this.goodsTypeCode;
+                        scanEntity.FAST_TYPE = this.fastType;
+                        scanEntity.SCAN_MAN_CODE = this.UserInfo.Code;
+                        scanEntity.SCAN_MAN = this.UserInfo.RealName;
+                        scanEntity.SCAN_SITE_ID = Convert.ToDecimal(this.UserInfo.CompanyId);
+                        scanEntity.SCAN_SITE_CODE = this.UserInfo.CompanyCode;
+                        scanEntity.SCAN_SITE = this.UserInfo.CompanyName;
                         if (!string.IsNullOrEmpty(customerId))
                         {
-                            drarelor_SCAN_SITE_FEE_DATAEntity.CUSTOMER_ID = Convert.ToDecimal(this.customerId);
+                            scanEntity.CUSTOMER_ID = Convert.ToDecimal(this.customerId);
                         }
-                        drarelor_SCAN_SITE_FEE_DATAEntity.REMARK = this.remark;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.WEIGHT = Convert.ToDecimal(weight.ToString());
-                        drarelor_SCAN_SITE_FEE_DATAEntity.TRANSFER_FEE = 0;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.SCAN_FEE = 0;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.PAIJIAN_FEE = 0;
+                        scanEntity.REMARK = this.remark;
+                        scanEntity.WEIGHT = Convert.ToDecimal(weight.ToString());
+                        scanEntity.TRANSFER_FEE = 0;
+                        scanEntity.SCAN_FEE = 0;
+                        scanEntity.PAIJIAN_FEE = 0;
                         if (DotNet.Utilities.BaseSystemInfo.OnInternet)
                         {
-                            drarelor_SCAN_SITE_FEE_DATAEntity.ON_INTERNET = onInternet;
+                            scanEntity.ON_INTERNET = onInternet;
                         }
                         else
                         {
-                            drarelor_SCAN_SITE_FEE_DATAEntity.ON_INTERNET = 0;
+                            scanEntity.ON_INTERNET = 0;
                         }
-                        drarelor_SCAN_SITE_FEE_DATAEntity.IS_INSUREVALUEBILL = this.isInsureValueBill;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.RFID = this.RFID;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.FACT_WEIGHT = serialFactValue1;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.VOLUME_WEIGHT = this.volumeWeight;
-                        drarelor_SCAN_SITE_FEE_DATAEntity.GOODS_LWH = this.lwh;
+                        scanEntity.IS_INSUREVALUEBILL = this.isInsureValueBill;
+                        scanEntity.RFID = this.RFID;
+                        scanEntity.FACT_WEIGHT = serialFactValue1;
+                        scanEntity.VOLUME_WEIGHT = this.volumeWeight;
+                        scanEntity.GOODS_LWH = this.lwh;
                         // The same entity goes to the local client queue and to the server upload
                         // queue, tagged with this form's name.
-                        TaskQueue.AddClientQueue<DRARELOR_SCAN_HASEERECEntity>(drarelor_SCAN_SITE_FEE_DATAEntity, this.Name, null, TaskQueue.ModifyFlag.Add);
-                        TaskQueue.AddSerQueue<DRARELOR_SCAN_HASEERECEntity>(drarelor_SCAN_SITE_FEE_DATAEntity, this.Name, null);
+                        TaskQueue.AddClientQueue<DRARELOR_SCAN_HASEERECEntity>(scanEntity, this.Name, null, TaskQueue.ModifyFlag.Add);
+                        TaskQueue.AddSerQueue<DRARELOR_SCAN_HASEERECEntity>(scanEntity, this.Name, null);
                         
                         #endregion
                         #region 语音播报
