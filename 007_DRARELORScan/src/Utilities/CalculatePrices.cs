@@ -163,9 +163,8 @@ namespace DRARELOR.Scan.Utilities
         {
             // WEIGHTTYPE is read through decimal and then truncated to int, so "1002.0" still
             // selects mode 1002.
-            decimal finalWeight = QuotePriceUtil.mathWeight((int)Convert.ToDecimal(formulaCacheBO["WEIGHTTYPE"]), weight,
+            return QuotePriceUtil.mathWeight((int)Convert.ToDecimal(formulaCacheBO["WEIGHTTYPE"]), weight,
                 Convert.ToDecimal(formulaCacheBO["CARRIESNUMBER"]), Convert.ToDecimal(formulaCacheBO["DiscardsNumber"]));
-            return finalWeight;
         }
 
 

@@ -217,9 +217,8 @@ namespace DRARELOR.Scan.Utilities
 
             // With every setting blank this gives "53" followed by nine "00" pairs, which is 10
             // bytes.
-            string value = Speed + delaytime1 + runtime1 + runningspeed1 + delaytime2 + runtime2 + runningspeed2
+            return Speed + delaytime1 + runtime1 + runningspeed1 + delaytime2 + runtime2 + runningspeed2
                 + delaytime3 + runtime3 + runningspeed3;
-            return value;
 
             }
             catch (Exception e)
