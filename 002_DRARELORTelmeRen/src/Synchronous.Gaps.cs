@@ -1,6 +1,6 @@
 /*
  * The members that BeforeLogOn and the upgrade steps call and that no other piece of Synchronous
- * holds: the ApplyUpgrade forwarders (like the CheckUpgrade ones in Synchronous.10.cs), the
+ * holds: the ApplyUpgrade forwarders (like the CheckUpgrade ones in Synchronous.CallProxies.cs), the
  * database-helper and user accessors, and the version parameter writer.
  */
 using System;
