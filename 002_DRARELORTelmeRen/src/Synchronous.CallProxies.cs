@@ -90,11 +90,11 @@ namespace DRARELOR.TelmeRen
             return Upgrade20160901();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void WriteUserException(object o, object @as, object by)
+        internal static void WriteUserException(object userInfo, object exception, object fileName)
         {
             // The arguments must be, in order, a BaseUserInfo, an Exception and a string; a null
             // passes each cast as null.
-            FileUtil.WriteException((BaseUserInfo)o, (Exception)@as, (string)by);
+            FileUtil.WriteException((BaseUserInfo)userInfo, (Exception)exception, (string)fileName);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AlwaysTrue()
@@ -112,24 +112,24 @@ namespace DRARELOR.TelmeRen
         /// second time throws ThreadStateException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void StartThread(object o)
+        internal static void StartThread(object thread)
         {
-            ((Thread)o).Start();
+            ((Thread)thread).Start();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DateTime ParseDateTime(object o)
+        internal static DateTime ParseDateTime(object text)
         {
             // DateTime.Parse reads the text with the current culture; a null string throws
             // ArgumentNullException and unreadable text throws FormatException.
-            return DateTime.Parse((string)o);
+            return DateTime.Parse((string)text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ExecuteNonQuery2(object o, object @as)
+        internal static int ExecuteNonQuery2(object dbHelper, object commandText)
         {
             // Runs the command text on the helper it is given and returns the count the helper
             // reports; the helper is neither opened nor closed here, so its owner must call
             // CloseDbHelper.
-            return ((IDbHelper)o).ExecuteNonQuery((string)@as);
+            return ((IDbHelper)dbHelper).ExecuteNonQuery((string)commandText);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetCurrentDateTime()
@@ -138,31 +138,31 @@ namespace DRARELOR.TelmeRen
             return DateTime.Now;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConcatStrings(object o)
+        internal static object ConcatStrings(object values)
         {
             // The argument must be a string array; string.Concat treats null elements as empty, so
             // {"a", null, "b"} gives "ab".
-            return string.Concat((String[])o);
+            return string.Concat((String[])values);
         }
         /// <summary>
         /// A null argument throws NullReferenceException when Dispose is called.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DisposeObject(object o)
+        internal static void DisposeObject(object disposable)
         {
-            ((IDisposable)o).Dispose();
+            ((IDisposable)disposable).Dispose();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCompanyId(object o)
+        internal static object GetCompanyId(object userInfo)
         {
             // The id is returned as object, and a null user throws NullReferenceException.
-            return ((BaseUserInfo)o).CompanyId;
+            return ((BaseUserInfo)userInfo).CompanyId;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ConcatThreeStrings(object o, object @as, object by)
+        internal static object ConcatThreeStrings(object first, object second, object third)
         {
             // Null parts count as empty, so ("x", null, "y") yields "xy".
-            return string.Concat((string)o, (string)@as, (string)by);
+            return string.Concat((string)first, (string)second, (string)third);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetWebHost()
@@ -174,16 +174,16 @@ namespace DRARELOR.TelmeRen
         /// finished with that helper.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CloseDbHelper(object o)
+        internal static void CloseDbHelper(object dbHelper)
         {
-            ((IDbHelper)o).Close();
+            ((IDbHelper)dbHelper).Close();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LogException(object o)
+        internal static void LogException(object exception)
         {
             // Logs through LogUtil with no user context, unlike WriteUserException, which also
             // passes a BaseUserInfo and a string.
-            LogUtil.WriteException((Exception)o);
+            LogUtil.WriteException((Exception)exception);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string GetBillSqliteConnection()
@@ -193,17 +193,17 @@ namespace DRARELOR.TelmeRen
             return DrarelorDataBaseUtil.DrarelorBillSqliteConnection;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ExecuteScalar2(object o, object @as)
+        internal static object ExecuteScalar2(object dbHelper, object commandText)
         {
             // Returns the query's scalar result as object; pass it to ToInt32 for a number.
-            return ((IDbHelper)o).ExecuteScalar((string)@as);
+            return ((IDbHelper)dbHelper).ExecuteScalar((string)commandText);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ToInt32(object o)
+        internal static int ToInt32(object value)
         {
             // Convert.ToInt32 maps null to 0, rounds halves to even (2.5 gives 2, 3.5 gives 4) and
             // throws InvalidCastException for DBNull.Value.
-            return Convert.ToInt32(o);
+            return Convert.ToInt32(value);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InvokeLegacyInitializer()
