@@ -99,7 +99,7 @@ namespace DRARELOR.TelmeRen
             ((Control)control).Show();
         }
 
-        internal static void HideControl2(object control)
+        internal static void HideControl(object control)
         {
             ((Control)control).Hide();
         }
@@ -232,7 +232,7 @@ namespace DRARELOR.TelmeRen
 
         /// <summary>
         /// Returns a new Process component for this program, which holds handles until it is
-        /// disposed, for example through DisposeComponent2.
+        /// disposed, for example through DisposeComponent.
         /// </summary>
         internal static object GetCurrentProcessInfo()
         {
@@ -259,7 +259,7 @@ namespace DRARELOR.TelmeRen
             return Process.Start((ProcessStartInfo)startInfo);
         }
 
-        internal static void DisposeComponent2(object component)
+        internal static void DisposeComponent(object component)
         {
             ((Component)component).Dispose();
         }
@@ -297,7 +297,7 @@ namespace DRARELOR.TelmeRen
             Thread.Sleep(milliseconds);
         }
 
-        internal static object GetProblemMessage2(object remind)
+        internal static object GetProblemMessage(object remind)
         {
             return ((Remind)remind).GetProblemMessage();
         }
@@ -506,7 +506,7 @@ namespace DRARELOR.TelmeRen
             ((Control)control).Size = size;
         }
 
-        internal static void SetRibbonStatusBar2(object ribbon, object statusBar)
+        internal static void SetRibbonStatusBar(object ribbon, object statusBar)
         {
             ((RibbonControl)ribbon).StatusBar = (RibbonStatusBar)statusBar;
         }

@@ -124,7 +124,7 @@ namespace DRARELOR.TelmeRen
             return DateTime.Parse((string)text);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int ExecuteNonQuery2(object dbHelper, object commandText)
+        internal static int ExecuteNonQuery(object dbHelper, object commandText)
         {
             // Runs the command text on the helper it is given and returns the count the helper
             // reports; the helper is neither opened nor closed here, so its owner must call
@@ -170,7 +170,7 @@ namespace DRARELOR.TelmeRen
             return BaseSystemInfo.WebHost;
         }
         /// <summary>
-        /// Closes the helper it is given, so call it after ExecuteNonQuery2 or ExecuteScalar2 have
+        /// Closes the helper it is given, so call it after ExecuteNonQuery or ExecuteScalar have
         /// finished with that helper.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -193,7 +193,7 @@ namespace DRARELOR.TelmeRen
             return DrarelorDataBaseUtil.DrarelorBillSqliteConnection;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object ExecuteScalar2(object dbHelper, object commandText)
+        internal static object ExecuteScalar(object dbHelper, object commandText)
         {
             // Returns the query's scalar result as object; pass it to ToInt32 for a number.
             return ((IDbHelper)dbHelper).ExecuteScalar((string)commandText);
