@@ -107,7 +107,7 @@ namespace DRARELOR.TruckWeight
         /// </summary>
         private int userId = -1;
         private int userId2 = -1;
-        private GridControl gvTruckSearch2;
+        private GridControl gcSearchSite;
         public FrmHuiPi()
         {
             this.InitializeComponent();
@@ -575,7 +575,7 @@ namespace DRARELOR.TruckWeight
             }
             if (e.KeyCode == Keys.Escape)
             {
-                this.gvTruckSearch2.Visible = false;
+                this.gcSearchSite.Visible = false;
                 this.txtCenter.Focus();
             }
         }
@@ -637,7 +637,7 @@ namespace DRARELOR.TruckWeight
             ComponentResourceManager manager = new ComponentResourceManager(typeof(FrmHuiPi));
             this.panel1 = new Panel();
             this.panel3 = new Panel();
-            this.gvTruckSearch2 = new GridControl();
+            this.gcSearchSite = new GridControl();
             this.gridSearchSite = new GridView();
             this.gridColumn5 = new GridColumn();
             this.gridColumn6 = new GridColumn();
@@ -701,7 +701,7 @@ namespace DRARELOR.TruckWeight
             this.gridColumn4 = new GridColumn();
             this.panel1.SuspendLayout();
             this.panel3.SuspendLayout();
-            ((ISupportInitialize)this.gvTruckSearch2).BeginInit();
+            ((ISupportInitialize)this.gcSearchSite).BeginInit();
             ((ISupportInitialize)this.gridSearchSite).BeginInit();
             ((ISupportInitialize)this.gridTruckSearch).BeginInit();
             ((ISupportInitialize)this.gvSearchCenter).BeginInit();
@@ -721,7 +721,7 @@ namespace DRARELOR.TruckWeight
             this.panel1.Size = new Size(0x4cd, 0x231);
             this.panel1.TabIndex = 0;
             this.panel3.BackColor = Color.FromArgb(0xcf, 0xdd, 0xee);
-            this.panel3.Controls.Add(this.gvTruckSearch2);
+            this.panel3.Controls.Add(this.gcSearchSite);
             this.panel3.Controls.Add(this.gridTruckSearch);
             this.panel3.Controls.Add(this.dgvHuiPi);
             this.panel3.Controls.Add(this.panel5);
@@ -733,7 +733,7 @@ namespace DRARELOR.TruckWeight
             this.panel3.Name = "panel3";
             this.panel3.Size = new Size(0x378, 0x231);
             this.panel3.TabIndex = 0xf7;
-            this.gvTruckSearch2.Location = new Point(0x1ad, 0x9b);
+            this.gcSearchSite.Location = new Point(0x1ad, 0x9b);
             this.gridColumn5.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn5.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
             this.gridColumn5.Caption = "所属网点";
@@ -746,15 +746,15 @@ namespace DRARELOR.TruckWeight
             this.gridColumn6.Caption = "Id";
             this.gridColumn6.FieldName = "Id";
             this.gridColumn6.Name = "gridColumn6";
-            this.gvTruckSearch2.MainView = this.gridSearchSite;
-            this.gvTruckSearch2.Name = "gvTruckSearch2";
-            this.gvTruckSearch2.Size = new Size(0xc6, 0xda);
-            this.gvTruckSearch2.TabIndex = 0x149;
-            this.gvTruckSearch2.ViewCollection.AddRange(new BaseView[] { this.gridSearchSite });
-            this.gvTruckSearch2.Visible = false;
+            this.gcSearchSite.MainView = this.gridSearchSite;
+            this.gcSearchSite.Name = "gcSearchSite";
+            this.gcSearchSite.Size = new Size(0xc6, 0xda);
+            this.gcSearchSite.TabIndex = 0x149;
+            this.gcSearchSite.ViewCollection.AddRange(new BaseView[] { this.gridSearchSite });
+            this.gcSearchSite.Visible = false;
             this.gridSearchSite.Columns.AddRange(new GridColumn[] { this.gridColumn5, this.gridColumn6 });
             this.gridSearchSite.FocusRectStyle = DrawFocusRectStyle.RowFocus;
-            this.gridSearchSite.GridControl = this.gvTruckSearch2;
+            this.gridSearchSite.GridControl = this.gcSearchSite;
             this.gridSearchSite.IndicatorWidth = 20;
             this.gridSearchSite.Name = "gridSearchSite";
             this.gridSearchSite.OptionsBehavior.AllowAddRows = DefaultBoolean.False;
@@ -1181,7 +1181,7 @@ namespace DRARELOR.TruckWeight
             this.panel1.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
-            ((ISupportInitialize)this.gvTruckSearch2).EndInit();
+            ((ISupportInitialize)this.gcSearchSite).EndInit();
             ((ISupportInitialize)this.gridSearchSite).EndInit();
             ((ISupportInitialize)this.gridTruckSearch).EndInit();
             ((ISupportInitialize)this.gvSearchCenter).EndInit();
@@ -1402,7 +1402,7 @@ namespace DRARELOR.TruckWeight
             string str = this.gridSearchSite.GetRowCellValue(focusedDataSourceRowIndex, "Id").ToString();
             this.txtSite.Text = this.gridSearchSite.GetRowCellValue(focusedDataSourceRowIndex, "FullName").ToString();
             this.lblSiteId.Text = str;
-            this.gvTruckSearch2.Visible = false;
+            this.gcSearchSite.Visible = false;
         }
 
         private TruckWeight.Model.WeightRequest SearchCondition()
@@ -1492,12 +1492,12 @@ namespace DRARELOR.TruckWeight
                     // The site list is looked up from the service using the typed text, only when
                     // Enter is pressed. Blank input opens no popup.
                     List<BaseOrganizeDTO> baseOrganizeBySearch = this.loadometerService.GetBaseOrganizeBySearch(name);
-                    this.gvTruckSearch2.DataSource = baseOrganizeBySearch;
-                    this.gvTruckSearch2.Visible = true;
-                    this.gvTruckSearch2.Left = this.txtSite.Left;
+                    this.gcSearchSite.DataSource = baseOrganizeBySearch;
+                    this.gcSearchSite.Visible = true;
+                    this.gcSearchSite.Left = this.txtSite.Left;
                     // Places the popup 22 pixels below the site box so it opens under the box.
-                    this.gvTruckSearch2.Top = this.txtSite.Top + 0x16;
-                    this.gvTruckSearch2.Focus();
+                    this.gcSearchSite.Top = this.txtSite.Top + 0x16;
+                    this.gcSearchSite.Focus();
                 }
             }
         }
@@ -1507,7 +1507,7 @@ namespace DRARELOR.TruckWeight
             // Clearing the site box also closes any open site popup.
             if (this.txtSite.Text == "")
             {
-                this.gvTruckSearch2.Visible = false;
+                this.gcSearchSite.Visible = false;
             }
         }
 
