@@ -19,8 +19,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
         public static bool IsBillCode(string billCode)
         {
             string regex = GetBillRule();
-            bool isOK = Regex.IsMatch(billCode, regex);
-            return isOK;
+            return Regex.IsMatch(billCode, regex);
         }
 
         /// <summary>
@@ -86,8 +85,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
 
         public static bool IsBillCode(string billCode, string regex)
         {
-            bool isOK = Regex.IsMatch(billCode, regex);
-            return isOK;
+            return Regex.IsMatch(billCode, regex);
         }
 
         public static string GetBillCodeRegex()
@@ -104,8 +102,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
         {
             // Removes runs of CJK ideographs, letters and digits, so the result is the unwanted
             // characters, not the cleaned text: "AB-12 3" gives "- ".
-            var re = Regex.Replace(inputValue, @"[\u4e00-\u9fffa-zA-Z0-9]+", "", RegexOptions.IgnoreCase);
-            return re;
+            return Regex.Replace(inputValue, @"[\u4e00-\u9fffa-zA-Z0-9]+", "", RegexOptions.IgnoreCase);
         }
 
         /// <summary>
@@ -117,8 +114,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
         {
             // Removes the digits, so the result is the unwanted characters: "AB-12" gives
             // "AB-".
-            var re = Regex.Replace(inputValue, @"[0-9]+", "", RegexOptions.IgnoreCase);
-            return re;
+            return Regex.Replace(inputValue, @"[0-9]+", "", RegexOptions.IgnoreCase);
         }
 
         /// <summary>

@@ -31,8 +31,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
             //参数对象
             BaseParameterManager paramDal = new BaseParameterManager(sqlHelper, BaseSystemInfo.UserInfo, "BaseParameter");
             //检查系统版本
-            string curVersion = paramDal.GetParameter("BaseParameter", "User", "DBVersion", "Synchronous");
-            return curVersion;
+            return paramDal.GetParameter("BaseParameter", "User", "DBVersion", "Synchronous");
         }
 
 
