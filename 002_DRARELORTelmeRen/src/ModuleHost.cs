@@ -14,7 +14,7 @@ namespace ModuleHost
 namespace Startup2
 {
     /// <summary>
-    /// 模块初始化挂钩（Synchronous.InvokeLegacyCleanup 调用；代码中无其他内容：不做任何事）。
+    /// 模块初始化挂钩（Synchronous.InvokeBootstrapInitializer 调用；代码中无其他内容：不做任何事）。
     /// </summary>
     public static class BootstrapInitializer
     {

@@ -213,7 +213,7 @@ namespace DRARELOR.TelmeRen
             ModuleHost.AppBootstrap.Initialize();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InvokeLegacyCleanup()
+        internal static void InvokeBootstrapInitializer()
         {
             Startup2.BootstrapInitializer.Initialize();
         }
