@@ -57,7 +57,7 @@ namespace DRARELOR.TruckWeight
         private GridColumn gridColumn5;
         private GridColumn gridColumn6;
         private GridView gridSearchSite;
-        private GridControl gridTruckSearch;
+        private GridControl gcSearchCenter;
         private GridView gvSearchCenter;
         private DataGridViewTextBoxColumn Id;
         private DataGridViewTextBoxColumn InserTypeStr;
@@ -596,7 +596,7 @@ namespace DRARELOR.TruckWeight
             }
             if (e.KeyCode == Keys.Escape)
             {
-                this.gridTruckSearch.Visible = false;
+                this.gcSearchCenter.Visible = false;
                 this.txtCenter.Focus();
             }
         }
@@ -641,7 +641,7 @@ namespace DRARELOR.TruckWeight
             this.gridSearchSite = new GridView();
             this.gridColumn5 = new GridColumn();
             this.gridColumn6 = new GridColumn();
-            this.gridTruckSearch = new GridControl();
+            this.gcSearchCenter = new GridControl();
             this.gvSearchCenter = new GridView();
             this.gridColumn2 = new GridColumn();
             this.gridColumn1 = new GridColumn();
@@ -703,7 +703,7 @@ namespace DRARELOR.TruckWeight
             this.panel3.SuspendLayout();
             ((ISupportInitialize)this.gcSearchSite).BeginInit();
             ((ISupportInitialize)this.gridSearchSite).BeginInit();
-            ((ISupportInitialize)this.gridTruckSearch).BeginInit();
+            ((ISupportInitialize)this.gcSearchCenter).BeginInit();
             ((ISupportInitialize)this.gvSearchCenter).BeginInit();
             ((ISupportInitialize)this.dgvHuiPi).BeginInit();
             this.panel5.SuspendLayout();
@@ -722,7 +722,7 @@ namespace DRARELOR.TruckWeight
             this.panel1.TabIndex = 0;
             this.panel3.BackColor = Color.FromArgb(0xcf, 0xdd, 0xee);
             this.panel3.Controls.Add(this.gcSearchSite);
-            this.panel3.Controls.Add(this.gridTruckSearch);
+            this.panel3.Controls.Add(this.gcSearchCenter);
             this.panel3.Controls.Add(this.dgvHuiPi);
             this.panel3.Controls.Add(this.panel5);
             this.panel3.Controls.Add(this.panel2);
@@ -767,7 +767,7 @@ namespace DRARELOR.TruckWeight
             this.gridSearchSite.OptionsView.ShowGroupPanel = false;
             this.gridSearchSite.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.gridSearchSite_CustomDrawRowIndicator);
             this.gridSearchSite.KeyUp += new KeyEventHandler(this.gvSearchSite_KeyUp);
-            this.gridTruckSearch.Location = new Point(0x47, 190);
+            this.gcSearchCenter.Location = new Point(0x47, 190);
             this.gridColumn2.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn2.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
             this.gridColumn2.Caption = "所属中心";
@@ -780,15 +780,15 @@ namespace DRARELOR.TruckWeight
             this.gridColumn1.Caption = "Id";
             this.gridColumn1.FieldName = "Id";
             this.gridColumn1.Name = "gridColumn1";
-            this.gridTruckSearch.MainView = this.gvSearchCenter;
-            this.gridTruckSearch.Name = "gridTruckSearch";
-            this.gridTruckSearch.Size = new Size(0x13b, 0xb7);
-            this.gridTruckSearch.TabIndex = 0x147;
-            this.gridTruckSearch.ViewCollection.AddRange(new BaseView[] { this.gvSearchCenter });
-            this.gridTruckSearch.Visible = false;
+            this.gcSearchCenter.MainView = this.gvSearchCenter;
+            this.gcSearchCenter.Name = "gcSearchCenter";
+            this.gcSearchCenter.Size = new Size(0x13b, 0xb7);
+            this.gcSearchCenter.TabIndex = 0x147;
+            this.gcSearchCenter.ViewCollection.AddRange(new BaseView[] { this.gvSearchCenter });
+            this.gcSearchCenter.Visible = false;
             this.gvSearchCenter.Columns.AddRange(new GridColumn[] { this.gridColumn2, this.gridColumn1 });
             this.gvSearchCenter.FocusRectStyle = DrawFocusRectStyle.RowFocus;
-            this.gvSearchCenter.GridControl = this.gridTruckSearch;
+            this.gvSearchCenter.GridControl = this.gcSearchCenter;
             this.gvSearchCenter.IndicatorWidth = 20;
             this.gvSearchCenter.Name = "gvSearchCenter";
             this.gvSearchCenter.OptionsBehavior.AllowAddRows = DefaultBoolean.False;
@@ -1183,7 +1183,7 @@ namespace DRARELOR.TruckWeight
             this.panel3.PerformLayout();
             ((ISupportInitialize)this.gcSearchSite).EndInit();
             ((ISupportInitialize)this.gridSearchSite).EndInit();
-            ((ISupportInitialize)this.gridTruckSearch).EndInit();
+            ((ISupportInitialize)this.gcSearchCenter).EndInit();
             ((ISupportInitialize)this.gvSearchCenter).EndInit();
             ((ISupportInitialize)this.dgvHuiPi).EndInit();
             this.panel5.ResumeLayout(false);
@@ -1391,7 +1391,7 @@ namespace DRARELOR.TruckWeight
             string str = this.gvSearchCenter.GetRowCellValue(focusedDataSourceRowIndex, "Id").ToString();
             this.txtCenter.Text = this.gvSearchCenter.GetRowCellValue(focusedDataSourceRowIndex, "FullName").ToString();
             this.lblCenterId.Text = str;
-            this.gridTruckSearch.Visible = false;
+            this.gcSearchCenter.Visible = false;
         }
 
         public void SetSiteInfo()
@@ -1469,11 +1469,11 @@ namespace DRARELOR.TruckWeight
                     List<BaseOrganizeEntity> list = new List<BaseOrganizeEntity>();
                     list.Add(item);
                     list.Add(entity);
-                    this.gridTruckSearch.DataSource = list;
-                    this.gridTruckSearch.Visible = true;
-                    this.gridTruckSearch.Left = this.txtCenter.Left;
-                    this.gridTruckSearch.Top = this.txtCenter.Top + 0x19;
-                    this.gridTruckSearch.Focus();
+                    this.gcSearchCenter.DataSource = list;
+                    this.gcSearchCenter.Visible = true;
+                    this.gcSearchCenter.Left = this.txtCenter.Left;
+                    this.gcSearchCenter.Top = this.txtCenter.Top + 0x19;
+                    this.gcSearchCenter.Focus();
                 }
             }
         }
