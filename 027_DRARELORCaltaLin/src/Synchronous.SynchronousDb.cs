@@ -43,12 +43,10 @@ namespace DRARELOR.CaltaLin
 				{
 					BaseParameterManager baseParameterManager = new BaseParameterManager(helper, BaseSystemInfo.UserInfo);
 					text2 = "DRARELOR_WANTED_BILL";
-					bool flag2 = !delete;
-					if (flag2)
+					if (!delete)
 					{
 						@string = baseParameterManager.GetParameter("System", "DRARELOR_WANTED_BILL", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId);
-						bool flag3 = !string.IsNullOrEmpty(@string);
-						if (flag3)
+						if (!string.IsNullOrEmpty(@string))
 						{
 							// The stored value comes from
 							// now.ToString(BaseSystemInfo.DateTimeFormat); DateTime.Parse throws
@@ -56,8 +54,7 @@ namespace DRARELOR.CaltaLin
 							dateTime = new DateTime?(DateTime.Parse(@string));
 						}
 					}
-					bool flag4 = delete;
-					if (flag4)
+					if (delete)
 					{
 						text = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
 						connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
@@ -73,8 +70,7 @@ namespace DRARELOR.CaltaLin
 					}, dateTime.Value, now, "UserCenter", true);
 					// The last-sync time only advances when rows came back, so an empty or failed
 					// pull keeps the old window for the next run.
-					bool flag5 = num > 0;
-					if (flag5)
+					if (num > 0)
 					{
                         baseParameterManager.SetParameter("System", "DRARELOR_WANTED_BILL", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId, now.ToString(BaseSystemInfo.DateTimeFormat));
 					}
@@ -100,11 +96,9 @@ namespace DRARELOR.CaltaLin
 		/// </summary>
 		public static void SynchronousDb()
 		{
-			bool flag = !BaseSystemInfo.Synchronous;
-			if (!flag)
+			if (BaseSystemInfo.Synchronous)
 			{
-				bool onInternet = BaseSystemInfo.OnInternet;
-				if (onInternet)
+				if (BaseSystemInfo.OnInternet)
 				{
 					try
 					{
@@ -130,8 +124,7 @@ namespace DRARELOR.CaltaLin
 			string text = string.Empty;
 			string text2 = string.Empty;
             CurrentDbType currentDbType = CurrentDbType.Sqlite;
-			bool flag = toDataBase.Equals("UserCenter");
-			if (flag)
+			if (toDataBase.Equals("UserCenter"))
 			{
 				text = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
 				text = text.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
@@ -139,8 +132,7 @@ namespace DRARELOR.CaltaLin
 			}
 			else
 			{
-				bool flag2 = toDataBase.Equals("Bill");
-				if (flag2)
+				if (toDataBase.Equals("Bill"))
 				{
 					text2 = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.Bill.db";
 					text = "Data Source={StartupPath}/DataBase/DRARELOR.BILL.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
@@ -148,8 +140,7 @@ namespace DRARELOR.CaltaLin
 				}
 				else
 				{
-					bool flag3 = toDataBase.Equals("TruckWeight");
-					if (flag3)
+					if (toDataBase.Equals("TruckWeight"))
 					{
 						text2 = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.TruckWeight.db";
 						text = "Data Source={StartupPath}/DataBase/DRARELOR.TruckWeight.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
@@ -158,8 +149,7 @@ namespace DRARELOR.CaltaLin
 				}
 			}
 			int result;
-			bool flag4 = !File.Exists(text2);
-			if (flag4)
+			if (!File.Exists(text2))
 			{
 				result = num;
 			}
