@@ -22,8 +22,8 @@ namespace DRARELOR.CaltaLin
 		public static int SynchronousWantedBill(bool delete = false)
 		{
 			int num = 0;
-			string text = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
-			bool flag = !File.Exists(text);
+			string dbFilePath = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
+			bool flag = !File.Exists(dbFilePath);
 			int result;
 			if (flag)
 			{
@@ -31,8 +31,8 @@ namespace DRARELOR.CaltaLin
 			}
 			else
 			{
-				string text2 = string.Empty;
-				string @string = string.Empty;
+				string tableName = string.Empty;
+				string lastModifiedOn = string.Empty;
 				// Default lower bound for the sync window, kept when no last-sync time is stored
 				// or when delete is set.
 				DateTime? dateTime = new DateTime?(new DateTime(2010, 1, 1));
@@ -42,29 +42,29 @@ namespace DRARELOR.CaltaLin
 				using (IDbHelper helper = DbHelperFactory.GetHelper(CurrentDbType.Sqlite, connectionString))
 				{
 					BaseParameterManager baseParameterManager = new BaseParameterManager(helper, BaseSystemInfo.UserInfo);
-					text2 = "DRARELOR_WANTED_BILL";
+					tableName = "DRARELOR_WANTED_BILL";
 					if (!delete)
 					{
-						@string = baseParameterManager.GetParameter("System", "DRARELOR_WANTED_BILL", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId);
-						if (!string.IsNullOrEmpty(@string))
+						lastModifiedOn = baseParameterManager.GetParameter("System", "DRARELOR_WANTED_BILL", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId);
+						if (!string.IsNullOrEmpty(lastModifiedOn))
 						{
 							// The stored value comes from
 							// now.ToString(BaseSystemInfo.DateTimeFormat); DateTime.Parse throws
 							// if that format does not parse back under the current culture.
-							dateTime = new DateTime?(DateTime.Parse(@string));
+							dateTime = new DateTime?(DateTime.Parse(lastModifiedOn));
 						}
 					}
 					if (delete)
 					{
-						text = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
+						dbFilePath = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
 						connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
 						connectionString = connectionString.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
 						using (IDbHelper helper2 = DbHelperFactory.GetHelper(CurrentDbType.Sqlite, connectionString))
 						{
-							helper2.ExecuteNonQuery("DELETE FROM " + text2);
+							helper2.ExecuteNonQuery("DELETE FROM " + tableName);
 						}
 					}
-					num = SynchronousTable(text2, new string[]
+					num = SynchronousTable(tableName, new string[]
 					{
 						"Id"
 					}, dateTime.Value, now, "UserCenter", true);
@@ -74,7 +74,7 @@ namespace DRARELOR.CaltaLin
 					{
                         baseParameterManager.SetParameter("System", "DRARELOR_WANTED_BILL", "Synchronous" + BaseSystemInfo.UserInfo.CompanyId, now.ToString(BaseSystemInfo.DateTimeFormat));
 					}
-					text = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
+					dbFilePath = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
 					connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
 					connectionString = connectionString.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
 					using (IDbHelper helper3 = DbHelperFactory.GetHelper(CurrentDbType.Sqlite, connectionString))
@@ -82,7 +82,7 @@ namespace DRARELOR.CaltaLin
                         // Runs after every sync, including one that returned 0. It removes rows
                         // whose CREATE_DATE is more than 15 days before local time, truncated to
                         // the minute; e.g. a row created 15 days and 1 hour ago goes.
-                        helper3.ExecuteNonQuery("delete from " + text2 + " where (julianday(strftime('%Y-%m-%d %H:%M',datetime('now','localtime')))-julianday(datetime([CREATE_DATE]))) > 15");
+                        helper3.ExecuteNonQuery("delete from " + tableName + " where (julianday(strftime('%Y-%m-%d %H:%M',datetime('now','localtime')))-julianday(datetime([CREATE_DATE]))) > 15");
 					}
 				}
 				result = num;
@@ -121,41 +121,41 @@ namespace DRARELOR.CaltaLin
 		public static int SynchronousTable(string tableName, string[] primaryKeys, DateTime startTime, DateTime endTime, string toDataBase, bool delete = true)
 		{
 			int num = 0;
-			string text = string.Empty;
-			string text2 = string.Empty;
+			string connectionString = string.Empty;
+			string dbFilePath = string.Empty;
             CurrentDbType currentDbType = CurrentDbType.Sqlite;
 			if (toDataBase.Equals("UserCenter"))
 			{
-				text = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
-				text = text.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
-				text2 = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
+				connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
+				connectionString = connectionString.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
+				dbFilePath = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db";
 			}
 			else
 			{
 				if (toDataBase.Equals("Bill"))
 				{
-					text2 = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.Bill.db";
-					text = "Data Source={StartupPath}/DataBase/DRARELOR.BILL.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
-					text = text.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
+					dbFilePath = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.Bill.db";
+					connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.BILL.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
+					connectionString = connectionString.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
 				}
 				else
 				{
 					if (toDataBase.Equals("TruckWeight"))
 					{
-						text2 = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.TruckWeight.db";
-						text = "Data Source={StartupPath}/DataBase/DRARELOR.TruckWeight.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
-						text = text.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
+						dbFilePath = System.Windows.Forms.Application.StartupPath + "\\DataBase\\DRARELOR.TruckWeight.db";
+						connectionString = "Data Source={StartupPath}/DataBase/DRARELOR.TruckWeight.db;Pooling=true;FailIfMissing=false;Password=YOUR_DB_PASSWORD";
+						connectionString = connectionString.Replace("{StartupPath}", System.Windows.Forms.Application.StartupPath);
 					}
 				}
 			}
 			int result;
-			if (!File.Exists(text2))
+			if (!File.Exists(dbFilePath))
 			{
 				result = num;
 			}
 			else
 			{
-				result = SynchronousTable(tableName, primaryKeys, startTime, endTime, currentDbType, text, delete);
+				result = SynchronousTable(tableName, primaryKeys, startTime, endTime, currentDbType, connectionString, delete);
 			}
 			return result;
 		}
