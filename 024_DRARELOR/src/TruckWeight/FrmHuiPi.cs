@@ -1273,18 +1273,18 @@ namespace DRARELOR.TruckWeight
             else
             {
                 uint num;
-                string parameter = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrUrl");
-                string str2 = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrUrl2");
-                short result = 0x1f40;
-                short num3 = 0x1f40;
-                short.TryParse(manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrPort"), out result);
-                short.TryParse(manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrPort2"), out num3);
-                short lPort = result;
-                short num5 = num3;
+                string dvrUrl = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrUrl");
+                string dvrUrl2 = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrUrl2");
+                short port = 0x1f40;
+                short port2 = 0x1f40;
+                short.TryParse(manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrPort"), out port);
+                short.TryParse(manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrPort2"), out port2);
+                short lPort = port;
+                short lPort2 = port2;
                 string sDVRUserName = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrUserName");
-                string str4 = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrUserName2");
+                string sDVRUserName2 = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrUserName2");
                 string sDVRPassword = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrPassword");
-                string str6 = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrPassword2");
+                string sDVRPassword2 = manager.GetParameter("BaseParameter", "User", "PortConfig", "DvrPassword2");
                 this.Chanel1 = manager.GetParameter("BaseParameter", "User", "PortConfig", "Channel1");
                 this.Chanel2 = manager.GetParameter("BaseParameter", "User", "PortConfig", "Channel2");
                 // Index 0 is the first radio item, "开启" (value 1), so this branch starts video.
@@ -1292,12 +1292,12 @@ namespace DRARELOR.TruckWeight
                 if (this.radioListVideo.SelectedIndex == 0)
                 {
                     CHCNetSDK.NET_DVR_DEVICEINFO_V30 struDeviceInfo = new CHCNetSDK.NET_DVR_DEVICEINFO_V30();
-                    CHCNetSDK.NET_DVR_DEVICEINFO_V30 net_dvr_deviceinfo_v2 = new CHCNetSDK.NET_DVR_DEVICEINFO_V30();
+                    CHCNetSDK.NET_DVR_DEVICEINFO_V30 struDeviceInfo2 = new CHCNetSDK.NET_DVR_DEVICEINFO_V30();
                     // Both logins are tried before either result is checked, so one unreachable
                     // recorder does not prevent the other feed from playing. A negative value
                     // means the login failed.
-                    this.userId = CHCNetSDK.NET_DVR_Login_V30(parameter, lPort, sDVRUserName, sDVRPassword, ref struDeviceInfo);
-                    this.userId2 = CHCNetSDK.NET_DVR_Login_V30(str2, num5, str4, str6, ref net_dvr_deviceinfo_v2);
+                    this.userId = CHCNetSDK.NET_DVR_Login_V30(dvrUrl, lPort, sDVRUserName, sDVRPassword, ref struDeviceInfo);
+                    this.userId2 = CHCNetSDK.NET_DVR_Login_V30(dvrUrl2, lPort2, sDVRUserName2, sDVRPassword2, ref struDeviceInfo2);
                     if (this.userId < 0)
                     {
                         num = CHCNetSDK.NET_DVR_GetLastError();
