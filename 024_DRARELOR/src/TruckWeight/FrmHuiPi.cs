@@ -449,34 +449,34 @@ namespace DRARELOR.TruckWeight
         private void DeleteBackUpPicture()
         {
             // Each day's backup photos live under bak\pic\yyyy-MM-dd beside the executable.
-            string str = Application.StartupPath + @"\bak\pic\";
+            string backupFolder = Application.StartupPath + @"\bak\pic\";
             ArrayList list = new ArrayList();
             // Keeps the folders for today and the 29 days before it, 30 in all. Any other dated
             // folder loses its TruckTare subfolder.
             for (int i = 0; i < 30; i++)
             {
-                string str2 = str + DateTime.Now.AddDays((double)-i).ToString("yyyy-MM-dd");
-                list.Add(str2);
+                string dayFolder = backupFolder + DateTime.Now.AddDays((double)-i).ToString("yyyy-MM-dd");
+                list.Add(dayFolder);
             }
-            if (Directory.Exists(str))
+            if (Directory.Exists(backupFolder))
             {
-                string[] directories = Directory.GetDirectories(str);
-                foreach (string str3 in directories)
+                string[] directories = Directory.GetDirectories(backupFolder);
+                foreach (string directory in directories)
                 {
                     // The comparison is on full paths. GetDirectories returns entries prefixed
-                    // with str, so str must keep its trailing backslash for the names to match.
-                    if (!list.Contains(str3))
+                    // with backupFolder, so backupFolder must keep its trailing backslash for the names to match.
+                    if (!list.Contains(directory))
                     {
                         // Only the TruckTare subfolder is removed. The dated folder and any other
                         // content in it stay in place.
-                        string str4 = str3 + @"\TruckTare";
-                        if (Directory.Exists(str4))
+                        string tareFolder = directory + @"\TruckTare";
+                        if (Directory.Exists(tareFolder))
                         {
                             try
                             {
                                 // A deletion failure, such as a file still in use, is ignored and
                                 // the folder is tried again on the next run.
-                                Directory.Delete(str4, true);
+                                Directory.Delete(tareFolder, true);
                             }
                             catch (Exception)
                             {
@@ -498,11 +498,11 @@ namespace DRARELOR.TruckWeight
                     // InitializeComponent must keep Id, OwnerSiteId, OwnerSite, TruckId and
                     // TruckNumber at positions 0 to 4. Clicking the button cell makes its row the
                     // CurrentRow.
-                    string str2 = this.dgvHuiPi.CurrentRow.Cells[0].Value.ToString();
-                    string str3 = this.dgvHuiPi.CurrentRow.Cells[1].Value.ToString();
-                    string str4 = this.dgvHuiPi.CurrentRow.Cells[2].Value.ToString();
-                    string str5 = this.dgvHuiPi.CurrentRow.Cells[3].Value.ToString();
-                    string str6 = this.dgvHuiPi.CurrentRow.Cells[4].Value.ToString();
+                    string weightId = this.dgvHuiPi.CurrentRow.Cells[0].Value.ToString();
+                    string ownerSiteId = this.dgvHuiPi.CurrentRow.Cells[1].Value.ToString();
+                    string ownerSite = this.dgvHuiPi.CurrentRow.Cells[2].Value.ToString();
+                    string truckId = this.dgvHuiPi.CurrentRow.Cells[3].Value.ToString();
+                    string truckNumber = this.dgvHuiPi.CurrentRow.Cells[4].Value.ToString();
                     // The dialog receives this form, the current filters reset to page 1, and the
                     // current video logins and channels. The logins are -1 when video is off.
                     TruckWeight.Model.WeightRequest weightSearch = this.SearchCondition();
@@ -521,11 +521,11 @@ namespace DRARELOR.TruckWeight
                     // Places the dialog at one-third of the primary screen. On 1920x1080 that is
                     // (640, 360).
                     pi.Location = new Point(width / 3, height / 3);
-                    pi.txtWeightId.Text = str2;
-                    pi.txtTruckId.Text = str5;
-                    pi.txtTruckNumber.Text = str6;
-                    pi.txtSiteId.Text = str3;
-                    pi.txtOwnerSite.Text = str4;
+                    pi.txtWeightId.Text = weightId;
+                    pi.txtTruckId.Text = truckId;
+                    pi.txtTruckNumber.Text = truckNumber;
+                    pi.txtSiteId.Text = ownerSiteId;
+                    pi.txtOwnerSite.Text = ownerSite;
                     // The ID boxes are hidden but still carry the row's keys into the dialog.
                     pi.txtTruckId.Visible = false;
                     pi.txtSiteId.Visible = false;
