@@ -455,7 +455,7 @@ namespace DRARELOR.TruckWeight
             // folder loses its TruckTare subfolder.
             for (int i = 0; i < 30; i++)
             {
-                string dayFolder = backupFolder + DateTime.Now.AddDays((double)-i).ToString("yyyy-MM-dd");
+                string dayFolder = backupFolder + DateTime.Now.AddDays(-i).ToString("yyyy-MM-dd");
                 list.Add(dayFolder);
             }
             if (Directory.Exists(backupFolder))
