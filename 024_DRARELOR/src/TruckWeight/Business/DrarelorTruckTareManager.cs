@@ -333,8 +333,8 @@ namespace DRARELOR.TruckWeight.Business
             List<KeyValuePair<string, Object>> update = new List<KeyValuePair<string, object>>();
             // Code 1 and its display text are written together, so the stored code and the shown
             // state stay consistent.
-            update.Add(new KeyValuePair<string, object>(DrarelorTruckTareEntity.FieldDataStateCode, (byte)1));
-            update.Add(new KeyValuePair<string, object>(DrarelorTruckTareEntity.FieldDataState, EnumUploadStates.UploadStatesShow((byte)1)));
+            update.Add(new KeyValuePair<string, object>(DrarelorTruckTareEntity.FieldDataStateCode, (byte)DataStates.Uploaded));
+            update.Add(new KeyValuePair<string, object>(DrarelorTruckTareEntity.FieldDataState, EnumUploadStates.UploadStatesShow((byte)DataStates.Uploaded)));
 
             // The update goes to the local SQLite tare table, independent of this instance's
             // DbHelper.

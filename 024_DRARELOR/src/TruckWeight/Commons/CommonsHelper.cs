@@ -76,7 +76,7 @@ namespace DRARELOR.TruckWeight.Commons
             M.TareWeight = vo.WeightCar;
             M.NetWeight = vo.WeightReal;
             //同步状态(0未同步1已同步2异常)
-            M.DataState = EnumUploadStates.UploadStatesShow(0);
+            M.DataState = EnumUploadStates.UploadStatesShow((byte)DataStates.NoUpload);
             M.DataStateCode = ((byte)DataStates.NoUpload).ToString();
 
             // Truck archive data is applied first so that the form's company values below override
@@ -170,7 +170,7 @@ namespace DRARELOR.TruckWeight.Commons
             M.TareWeight = vo.WeightPi;
 
             //同步状态(0未同步1已同步2异常)
-            M.DataState = EnumUploadStates.UploadStatesShow(0);
+            M.DataState = EnumUploadStates.UploadStatesShow((byte)DataStates.NoUpload);
             M.DataStateCode = ((byte)DataStates.NoUpload).ToString();
 
             if (truck != null)
