@@ -130,11 +130,11 @@ namespace DRARELOR.ReceiptEntry.Manager
             // batch upload gets the same code whatever the sign type; the shown state follows it.
             if (signType == ((Byte)SIGN_TYPE.SIGN_MAN.GetHashCode()))
             {
-                properties.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldDATA_STATE_CODE, (Byte)5));
+                properties.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldDATA_STATE_CODE, EnumSignUpload_States.Uploaded));
             }
             else
             {
-                properties.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldDATA_STATE_CODE, (Byte)5));
+                properties.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldDATA_STATE_CODE, EnumSignUpload_States.Uploaded));
             }
             properties.Add(new KeyValuePair<string, object>(DRARELOR_SIGNEntity.FieldDATA_STATE, EnumSignUpload_States.SignUpload_StatesShow(EnumSignUpload_States.Uploaded)));
             new BaseManager(new SqLiteHelper(DRARELORDataBaseUtil.DRARELORSignSqliteConnection), DRARELOR_SIGNEntity.TableName).SetProperty(filters, properties);

@@ -53,7 +53,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
             {
                 // Verification always runs first. An upload only happens when the gateway allows
                 // this bill to be signed.
-                string result = CheckSign(Url, signEntity, 2); //2==拍照签收
+                string result = CheckSign(Url, signEntity, EnumSign_Type.Scan); //2==拍照签收
 
                 //返回的不是空值，那么拍照签收验证失败
                 if (!string.IsNullOrEmpty(result)) return result;
@@ -64,7 +64,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
                     result = PicturePost(signEntity, isThumbnail); //-------------上传图片主逻辑代码（获取图片操作，返回图片的base64的string,至此返回xml格式的String）
                     if (!string.IsNullOrEmpty(result)) return result;
 
-                    result = DataPost(signEntity, 2); //拍照签收数据结果是成功的话返回空，否则返回result
+                    result = DataPost(signEntity, EnumSign_Type.Scan); //拍照签收数据结果是成功的话返回空，否则返回result
                     if (!string.IsNullOrEmpty(result)) return result;
                 }
                 else if (urlType == EnumPictureUrlType.Cloud1)
@@ -95,11 +95,11 @@ namespace DRARELOR.ReceiptEntry.Utilities
             Url = pdaUrl;
             try
             {
-                string result = CheckSign(Url, signEntity, 1); //1==签收
+                string result = CheckSign(Url, signEntity, EnumSign_Type.Manual); //1==签收
                 //返回的不是空值，那么签收验证失败
                 if (!string.IsNullOrEmpty(result)) return result;
 
-                result = DataPost(signEntity, 1);
+                result = DataPost(signEntity, EnumSign_Type.Manual);
 
                 return result;
             }
@@ -284,7 +284,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
                 string naCouponText = string.Empty;
 
                 //签收类型（界面录入0，拍照1）
-                if (signType == 1) naCouponText = string.IsNullOrEmpty(entity.SIGN_MAN) ? "界面录入签收" : entity.SIGN_MAN;
+                if (signType == EnumSign_Type.Manual) naCouponText = string.IsNullOrEmpty(entity.SIGN_MAN) ? "界面录入签收" : entity.SIGN_MAN;
                 else naCouponText = "拍照签收";
 
                 // Key=value pairs joined by "*". A field value that contains "*" would corrupt the
@@ -383,7 +383,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
             if (string.IsNullOrEmpty(result))
             {
                 //签收类型（界面录入0，拍照1）
-                if (signType == 1)
+                if (signType == EnumSign_Type.Manual)
                     return EnumSignUpload_States.SignUpload_StatesShow((byte)EnumSignUpload_States.SignUpload_States.ValUnknown);
 
                 return EnumPictureUpload_States.PictureUpload_StatesShow((byte)EnumSignUpload_States.SignUpload_States.ValUnknown);
@@ -403,7 +403,7 @@ namespace DRARELOR.ReceiptEntry.Utilities
                     // For signType 1 the codes 1 and 2 are a successful check and return "", so
                     // UploadSignSingle goes on to DataPost. ValSucess and ValFail share one text,
                     // so a text could not tell them apart.
-                    if (signType == 1)
+                    if (signType == EnumSign_Type.Manual)
                     {
                         switch (d) //验证结果0-验证码未知 1-验证成功 2-已拍照签收 4-已签收
                         {
