@@ -187,20 +187,20 @@ namespace DRARELOR.TelmeRen
         {
             // Each database file controls its own group of items. A missing file leaves that group
             // as it was and never disables it.
-            bool IsRun = System.IO.File.Exists(DotNet.Utilities.BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.Scan.db");
-            if (IsRun)
+            bool databaseExists = System.IO.File.Exists(DotNet.Utilities.BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.Scan.db");
+            if (databaseExists)
             {
-                ribbonButton42.Enabled = IsRun;
-                ribbonButton88.Enabled = IsRun;
-                ribbonButton43.Enabled = IsRun;
-                dataItem.Enabled = IsRun;
-                ribbonButton128.Enabled = IsRun;
+                ribbonButton42.Enabled = databaseExists;
+                ribbonButton88.Enabled = databaseExists;
+                ribbonButton43.Enabled = databaseExists;
+                dataItem.Enabled = databaseExists;
+                ribbonButton128.Enabled = databaseExists;
             }
 
             // The items for this file are not set directly; each one goes through
             // ApplyItemPermission.
-            IsRun = System.IO.File.Exists(DotNet.Utilities.BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.TruckWeight.db");
-            if (IsRun)
+            databaseExists = System.IO.File.Exists(DotNet.Utilities.BaseSystemInfo.StartupPath + "\\DataBase\\DRARELOR.TruckWeight.db");
+            if (databaseExists)
             {
                 ApplyItemPermission(refreshItem);
                 ApplyItemPermission(helpItem);
