@@ -80,7 +80,7 @@ namespace DRARELOR.TruckWeight.Utilities
         /// </summary>
         private int SynTruck(DateTime? modifiedOn = null)
         {
-            int cou = 0;
+            int pulledCount = 0;
             int count = this.GetTruckCount(modifiedOn);
             XLogHelper.LogInfo(string.Format("SynTruck {0:yyyy-MM-dd HH:mm:ss} count {1}", (modifiedOn ?? DateTime.MinValue), count));
             if (count > 0)
@@ -105,7 +105,7 @@ namespace DRARELOR.TruckWeight.Utilities
                         XLogHelper.WriteLine(i + "——" + lstTruck.Count);
                         if (!lstTruck.Any())
                             return;
-                        System.Threading.Interlocked.Add(ref cou, lstTruck.Count);
+                        System.Threading.Interlocked.Add(ref pulledCount, lstTruck.Count);
                         if (modifiedOn.HasValue)
                             InsertTruck(lstTruck);
                         else
@@ -117,7 +117,7 @@ namespace DRARELOR.TruckWeight.Utilities
                     }
                 });
             }
-            return cou;
+            return pulledCount;
         }
 
         /// <summary>
