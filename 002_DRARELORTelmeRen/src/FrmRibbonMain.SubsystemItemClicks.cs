@@ -178,10 +178,10 @@ namespace DRARELOR.TelmeRen
                 ExitApplication();
                 return;
             }
-            // menu holds the company code and userRole the user code; both are hashed into the
+            // The company code and the user code are both hashed into the
             // ticket and also sent as the bid and eid query parameters.
-            string menu = (string)GetUserCompanyCode(GetCurrentUserInfo());
-            string userRole = (string)GetUserCode(GetCurrentUserInfo());
+            string companyCode = (string)GetUserCompanyCode(GetCurrentUserInfo());
+            string userCode = (string)GetUserCode(GetCurrentUserInfo());
             DateTime timeNow = GetNow();
             // Formats to fourteen digits, year through seconds on a 24-hour clock, so 2:05:09 PM
             // contributes 140509 at the end.
@@ -189,10 +189,10 @@ namespace DRARELOR.TelmeRen
             // The ticket input joins company code, user code, timestamp and sign key with no
             // separators before MD5 hashing; the same time string goes into the query, so both use
             // the one GetNow value.
-            string userKey = string.Concat(menu, userRole, time, "YOUR_SIGN_KEY");
+            string userKey = string.Concat(companyCode, userCode, time, "YOUR_SIGN_KEY");
             userKey = (string)ComputeMd5Hash(userKey);
-            string reqUrl = "http://wdadmin.kuaidihelp.com/wdreg/sign?partner=YOUR_PARTNER_ID" + "&bid=" + menu
-                            + "&eid=" + userRole + "&time=" + time + "&ticket=" + userKey;
+            string reqUrl = "http://wdadmin.kuaidihelp.com/wdreg/sign?partner=YOUR_PARTNER_ID" + "&bid=" + companyCode
+                            + "&eid=" + userCode + "&time=" + time + "&ticket=" + userKey;
             // The string GetUserParameterValue returns replaces the request URL before the browser
             // opens it.
             reqUrl = (string)GetUserParameterValue(GetCurrentUserInfo(), reqUrl, null);
