@@ -210,10 +210,10 @@ namespace DRARELOR.TelmeRen
         {
             if (orderCount > 0)
             {
-                String meesge1 = string.Empty;
+                String orderMessage = string.Empty;
                 DateTime messageTime = DateTime.Now;
-                meesge1 = messageTime.ToString("HH:mm") + " 订单提醒：" + orderCount.ToString() + "<br>\n";
-                CallMessager(false).ShowRemind(meesge1);
+                orderMessage = messageTime.ToString("HH:mm") + " 订单提醒：" + orderCount.ToString() + "<br>\n";
+                CallMessager(false).ShowRemind(orderMessage);
             }
         }
 
@@ -238,32 +238,32 @@ namespace DRARELOR.TelmeRen
                     this.lastCheckTime = DateTime.Now;
 
                     Remind remind = new Remind();
-                    string meesge1 = string.Empty;
+                    string orderMessage = string.Empty;
                     orderCount = remind.GetOrderCount(lastTime);
                     if (orderCount > 0)
                     {
-                        DateTime messageTime11 = DateTime.Now;
-                        meesge1 = messageTime11.ToString("HH:mm") + " 订单提醒：" + orderCount.ToString() + "<br>\n";
+                        DateTime orderMessageTime = DateTime.Now;
+                        orderMessage = orderMessageTime.ToString("HH:mm") + " 订单提醒：" + orderCount.ToString() + "<br>\n";
                     }
 
-                    string meesge2 = remind.GetManRemind();
-                    if (!string.IsNullOrEmpty(meesge2))
+                    string problemMessage = remind.GetManRemind();
+                    if (!string.IsNullOrEmpty(problemMessage))
                     {
-                        DateTime messageTime1 = DateTime.Now;
-                        meesge2 = messageTime1.ToString("HH:mm") + " 问题件提醒：" + meesge2 + "<br>\n";
+                        DateTime problemMessageTime = DateTime.Now;
+                        problemMessage = problemMessageTime.ToString("HH:mm") + " 问题件提醒：" + problemMessage + "<br>\n";
                     }
 
-                    string meesge3 = remind.GetDeclareRemind();
-                    if (!string.IsNullOrEmpty(meesge3))
+                    string declareMessage = remind.GetDeclareRemind();
+                    if (!string.IsNullOrEmpty(declareMessage))
                     {
-                        DateTime messageTime2 = DateTime.Now;
-                        meesge3 = messageTime2.ToString("HH:mm") + " 违规快件申报提醒：" + meesge3 + "<br>\n";
+                        DateTime declareMessageTime = DateTime.Now;
+                        declareMessage = declareMessageTime.ToString("HH:mm") + " 违规快件申报提醒：" + declareMessage + "<br>\n";
                     }
 
                     // Empty parts add nothing, so a pass with no reminders shows nothing; otherwise
                     // the message form is brought forward, because CallMessager is
                     // called with its default show value.
-                    string remindMessage = meesge1 + meesge2 + meesge3;
+                    string remindMessage = orderMessage + problemMessage + declareMessage;
                     // Invoke runs the update on the UI thread, since this loop is not on it; it
                     // blocks until the form has taken the text.
                     if (!string.IsNullOrEmpty(remindMessage))
