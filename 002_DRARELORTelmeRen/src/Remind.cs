@@ -50,7 +50,7 @@ namespace DRARELOR.TelmeRen
         public string GetIrregularExpress()
         {
             // Stays empty when the switch is off or any step throws.
-            string resoult = String.Empty;
+            string irregularExpressText = String.Empty;
 
             try
             {
@@ -92,7 +92,7 @@ namespace DRARELOR.TelmeRen
                     // The values are posted form-encoded, and the reply is decoded as UTF-8 and
                     // returned without parsing.
                     byte[] responseBuffer = client.UploadValues(url, "POST", values);
-                    resoult = System.Text.Encoding.UTF8.GetString(responseBuffer);
+                    irregularExpressText = System.Text.Encoding.UTF8.GetString(responseBuffer);
                     }
                 }
             }
@@ -100,7 +100,7 @@ namespace DRARELOR.TelmeRen
             {
                 FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
             }
-            return resoult;
+            return irregularExpressText;
         }
 
         public Remind()
@@ -114,7 +114,7 @@ namespace DRARELOR.TelmeRen
         public int GetOrderCount(DateTime? orderCheckTime = null)
         {
             // Stays zero when the switch is off, the reply has no count, or any step throws.
-            int resoult = 0;
+            int orderCount = 0;
             try
             {
                 if (!NetworkOrderRemind.HasValue)
@@ -154,7 +154,7 @@ namespace DRARELOR.TelmeRen
                     // A reply whose count is null leaves the result at zero.
                     if (result.Data.Count.HasValue)
                     {
-                        resoult = result.Data.Count.Value;
+                        orderCount = result.Data.Count.Value;
                     }
                 }
             }
@@ -162,7 +162,7 @@ namespace DRARELOR.TelmeRen
             {
                 FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
             }
-            return resoult;
+            return orderCount;
         }
 
 
@@ -172,7 +172,7 @@ namespace DRARELOR.TelmeRen
         /// <returns></returns>
         public string GetProblemMessage()
         {
-            string resoult = String.Empty;
+            string problemMessage = String.Empty;
 
             try
             {
@@ -212,7 +212,7 @@ namespace DRARELOR.TelmeRen
                     byte[] responseBuffer = client.UploadValues(url, "POST", values);
                     // The raw UTF-8 reply text is returned as it stands, for the caller to
                     // interpret.
-                    resoult = System.Text.Encoding.UTF8.GetString(responseBuffer);
+                    problemMessage = System.Text.Encoding.UTF8.GetString(responseBuffer);
                     }
                 }
             }
@@ -221,7 +221,7 @@ namespace DRARELOR.TelmeRen
                 FileUtil.WriteException(BaseSystemInfo.UserInfo, ex);
             }
 
-            return resoult;
+            return problemMessage;
         }
 
         /// <summary>
