@@ -165,7 +165,7 @@ namespace DRARELOR.Scan.Client.ScanForm
       // Counts Ready plus Fail entries and leaves Fatal ones out. Answering No returns false,
       // which keeps the form open.
       int num = this.DataService.Ready + this.DataService.Fail;
-      if (num > 0 && MessageBox.Show(string.Format("您还有{0}单没有上传成功，是否确认关闭！", (object) num), "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+      if (num > 0 && MessageBox.Show(string.Format("您还有{0}单没有上传成功，是否确认关闭！", num), "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         return false;
       this.cbGoods.MouseEnter -= new EventHandler(this.cbGoods_MouseEnter);
       this.cbGoods.MouseLeave -= new EventHandler(this.cbGoods_MouseLeave);
@@ -247,28 +247,28 @@ namespace DRARELOR.Scan.Client.ScanForm
       // rules and the stored model.
       string billPre = InputTBXHelper.ReplaceUnsafeCharacter(str);
             this.lblCode.Text = $"单号：{billPre}";
-      XTrace.WriteLine(string.Format("{0} W:{1} I:{2} S:{3}", (object) billPre, (object) model.Weight, (object) model.Id, (object) model.Source));
+      XTrace.WriteLine(string.Format("{0} W:{1} I:{2} S:{3}", billPre, model.Weight, model.Id, model.Source));
       // Set before any validation, so ScanStat reports the source even when this scan is rejected.
       this.LastSource = model.Source;
 
       DRARELORBasicVO selectedClass = this.cbClass.SelectedItem as DRARELORBasicVO;
       if (selectedClass == null)
-        throw this.CreateError(model.Source, (Control) this.txtCode, billPre, 503, "", "请选择班次", true, true);
+        throw this.CreateError(model.Source, this.txtCode, billPre, 503, "", "请选择班次", true, true);
 
       DRARELORBasicVO selectedGoods = this.cbGoods.SelectedItem as DRARELORBasicVO;
       if (selectedGoods == null)
-        throw this.CreateError(model.Source, (Control) this.txtCode, billPre, 503, "", "请选择货物", true, true);
+        throw this.CreateError(model.Source, this.txtCode, billPre, 503, "", "请选择货物", true, true);
 
       string carSign = this.txtCarSign.Text.Trim();
       if (!carSign.IsNullOrEmpty() && !BaseDataUtil.IsCarSign(carSign, GlobalCfg.Regex))
-        throw this.CreateError(model.Source, (Control) this.txtCarSign, billPre, 503, "", "请输入正确格式车号", true, true);
+        throw this.CreateError(model.Source, this.txtCarSign, billPre, 503, "", "请输入正确格式车号", true, true);
 
       string str2 = this.txtNextSite.Text?.Trim();
       Tuple<string, string> tag = this.txtNextSite.Tag as Tuple<string, string>;
       // The next station must be bound by a (code, name) Tag whose name equals the current text
       // exactly. Editing the text after the lookup without pressing Enter fails here.
       if (tag == null || tag.Item1.IsNullOrEmpty() || (str2.IsNullOrEmpty() || tag.Item2.IsNullOrEmpty()) || tag.Item2 != str2)
-        throw this.CreateError(model.Source, (Control)this.txtNextSite, billPre, 503, "", "下一站信息不匹配,请清空该单号重新输入", true, true);
+        throw this.CreateError(model.Source, this.txtNextSite, billPre, 503, "", "下一站信息不匹配,请清空该单号重新输入", true, true);
 
       // Entries with the "加载" source bypass a failed duplicate check. When the check returns an
       // existing BillModel, that record is updated further down instead of a new one being added.
@@ -282,9 +282,9 @@ namespace DRARELOR.Scan.Client.ScanForm
         // unrecognised code gets the second error.
         Tuple<bool, bool> tuple = BaseDataUtil.CheckBillRules3(billPre, GlobalCfg.Regex);
         if (!tuple.Item1)
-          throw this.CreateError(model.Source, (Control) this.txtCode, billPre, 500, "", "运单号[" + billPre + "]格式错误", true, false);
+          throw this.CreateError(model.Source, this.txtCode, billPre, 500, "", "运单号[" + billPre + "]格式错误", true, false);
         if (tuple.Item1 && !tuple.Item2)
-          throw this.CreateError(model.Source, (Control) this.txtCode, billPre, 500, "", "运单号[" + billPre + "]格式无法识别，暂不接受", true, true);
+          throw this.CreateError(model.Source, this.txtCode, billPre, 500, "", "运单号[" + billPre + "]格式无法识别，暂不接受", true, true);
         // Codes matching the loop bag rule skip the remote check, are excluded from statistics and
         // play no success sound.
         bool flag = BaseDataUtil.IsLoopBagRule(billPre, GlobalCfg.Regex);
@@ -298,7 +298,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         model.ClassType = selectedClass.Code.Trim();
 
         BillView billView = new BillView();
-        billView.UserName = (string) null;
+        billView.UserName = null;
         billView.LinkName = tag.Item2;
         billView.GoodsName = selectedGoods.Name;
         billView.ClassName = selectedClass.Name;
@@ -388,7 +388,7 @@ namespace DRARELOR.Scan.Client.ScanForm
       }
       // Reached only when the duplicate check fails for a source other than "加载". Its message is
       // shown without a message box.
-      throw this.CreateError(model.Source, (Control) this.txtCode, billPre, 500, "", index.Message, false, true);
+      throw this.CreateError(model.Source, this.txtCode, billPre, 500, "", index.Message, false, true);
     }
 
         public override void ProcessResult(BillStatus status, BillModel[] bills, BillResult[] results)
@@ -412,7 +412,7 @@ namespace DRARELOR.Scan.Client.ScanForm
       if (str.IsNullOrEmpty())
       {
         control.Text = "";
-        control.Tag = (object) null;
+        control.Tag = null;
         txtCode?.Focus();
       }
       else
@@ -442,7 +442,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             throw new Exception("下一站不能选择航空分拨中心");
           control.Text = siteInfo.Name;
           // This (Code, Name) pair is what OnBuildModel, GetFO and GetDeviceMonitorData read.
-          control.Tag = (object) Tuple.Create<string, string>(siteInfo.Code, siteInfo.Name);
+          control.Tag = Tuple.Create<string, string>(siteInfo.Code, siteInfo.Name);
           this.txtCarSign.Focus();
         }
         catch (Exception ex)
@@ -452,7 +452,7 @@ namespace DRARELOR.Scan.Client.ScanForm
           // Text and Tag are cleared together so a failed lookup cannot leave an older binding in
           // place.
           control.Text = "";
-          control.Tag = (object) null;
+          control.Tag = null;
           control.Focus();
         }
       }
@@ -473,12 +473,12 @@ namespace DRARELOR.Scan.Client.ScanForm
       if (siteByParam == null || siteByParam.Count == 0)
       {
         this.txtNextSite.BindingMaps = (Dictionary<string, string>) null;
-        this.txtNextSite.DataSource = (object) null;
+        this.txtNextSite.DataSource = null;
       }
       else
       {
         this.txtNextSite.SplitString = "～";
-        this.txtNextSite.DataSource = (object) siteByParam;
+        this.txtNextSite.DataSource = siteByParam;
         // ToDictionary throws on a duplicate key, so Distinct with the BaseSiteVO comparer runs
         // first. Display values look like name～code, or name～code～(不可用) when Enable is 0.
         this.txtNextSite.BindingMaps = siteByParam.Distinct<BaseSiteVO>((IEqualityComparer<BaseSiteVO>) new BaseSiteVO()).Select<BaseSiteVO, KeyValuePair<string, string>>((Func<BaseSiteVO, KeyValuePair<string, string>>) (item => new KeyValuePair<string, string>(item.SiteCode, item.SiteName + tbx.SplitString + item.SiteCode + (item.Enable == 0 ? tbx.SplitString + "(不可用)" : "")))).ToDictionary<KeyValuePair<string, string>, string, string>((Func<KeyValuePair<string, string>, string>) (x => x.Key), (Func<KeyValuePair<string, string>, string>) (x => x.Value));
@@ -504,7 +504,7 @@ namespace DRARELOR.Scan.Client.ScanForm
           return;
       }
       control.Text = "";
-      control.Tag = (object) null;
+      control.Tag = null;
     }
 
     private void btnDelete_Click(object sender, EventArgs e)
@@ -537,12 +537,12 @@ namespace DRARELOR.Scan.Client.ScanForm
           });
           this.DataService.Remove(tag);
           this.RefreshDGV(false);
-          XTrace.WriteLine(string.Format("*****{0}*****[{1}]使用删除按钮（Remove),结果:{2}", (object) num, (object) 0, (object) JsonNetHelper.SerializeObject((object) deleteBillReqModel)));
+          XTrace.WriteLine(string.Format("*****{0}*****[{1}]使用删除按钮（Remove),结果:{2}", num, 0, JsonNetHelper.SerializeObject(deleteBillReqModel)));
         }
       }
       catch (Exception ex)
       {
-        XTrace.WriteException(new Exception(string.Format("错误信息:{0}", (object) ex)));
+        XTrace.WriteException(new Exception(string.Format("错误信息:{0}", ex)));
         MessageBox.Show("错误，请联系管理人员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
     }
@@ -735,7 +735,7 @@ namespace DRARELOR.Scan.Client.ScanForm
       int num = (this.comBoxUploadSecond.SelectedItem?.ToString() ?? "").ToInt();
       if (num > 0)
         defaultUploadTimeTick = num;
-      XTrace.WriteLine(string.Format("*****设置上传等待时间{0}", (object) defaultUploadTimeTick));
+      XTrace.WriteLine(string.Format("*****设置上传等待时间{0}", defaultUploadTimeTick));
       this.SetUploadSeconds(defaultUploadTimeTick);
     }
 
@@ -764,15 +764,15 @@ namespace DRARELOR.Scan.Client.ScanForm
       // The next station is restored only when both code and name were saved.
       if (!fo.NextSiteCode.IsNullOrEmpty() && !fo.NextSiteName.IsNullOrEmpty())
       {
-        this.txtNextSite.Tag = (object) Tuple.Create<string, string>(fo.NextSiteCode, fo.NextSiteName);
+        this.txtNextSite.Tag = Tuple.Create<string, string>(fo.NextSiteCode, fo.NextSiteName);
         this.txtNextSite.Text = fo.NextSiteName;
       }
       if (fo.CarCode.IsNotNull())
         this.txtCarSign.Text = fo.CarCode;
-      this.cbGoods.SelectedItem = (object) fo.Goods;
-      this.cbClass.SelectedItem = (object) fo.Classes;
+      this.cbGoods.SelectedItem = fo.Goods;
+      this.cbClass.SelectedItem = fo.Classes;
       // IndexOf gives -1 when the saved value is not listed, which clears the selection.
-      this.comBoxUploadSecond.SelectedIndex = this.comBoxUploadSecond.Items.IndexOf((object) (fo.UploadTimeTick.ToString() ?? ""));
+      this.comBoxUploadSecond.SelectedIndex = this.comBoxUploadSecond.Items.IndexOf(fo.UploadTimeTick.ToString() ?? "");
     }
 
     private void cxFlatBtnExport_Click(object sender, EventArgs e)
@@ -790,11 +790,11 @@ namespace DRARELOR.Scan.Client.ScanForm
         if (this.Setting2.CheckCenterPackageError == num)
           return;
         this.Setting2.CheckCenterPackageError = num;
-        Device.SetConfig("DeviceSetting2", (object) this.Setting2);
+        Device.SetConfig("DeviceSetting2", this.Setting2);
       }
       catch (Exception ex)
       {
-        XTrace.WriteException(new Exception("航空分拨中心手持机设置线路检查时出错" + (object) ex));
+        XTrace.WriteException(new Exception("航空分拨中心手持机设置线路检查时出错" + ex));
         // Rethrown after logging, so a failed save still surfaces.
         throw;
       }
@@ -926,11 +926,11 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.imageList1.TransparentColor = Color.Transparent;
       this.imageList1.Images.SetKeyName(0, "");
       this.imageList1.Images.SetKeyName(1, "");
-      this.panel3.Controls.Add((Control) this.listView1);
-      this.panel3.Controls.Add((Control) this.panel2);
-      this.panel3.Controls.Add((Control) this.panel5);
-      this.panel3.Controls.Add((Control) this.panel6);
-      this.panel3.Controls.Add((Control) this.panel4);
+      this.panel3.Controls.Add(this.listView1);
+      this.panel3.Controls.Add(this.panel2);
+      this.panel3.Controls.Add(this.panel5);
+      this.panel3.Controls.Add(this.panel6);
+      this.panel3.Controls.Add(this.panel4);
       this.panel3.Dock = DockStyle.Fill;
       this.panel3.Location = new Point(0, 259);
       this.panel3.Margin = new Padding(3, 4, 3, 4);
@@ -996,19 +996,19 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.col扫描时间.TextAlign = HorizontalAlignment.Center;
       this.col扫描时间.Width = 160;
       this.panel2.BackColor = Color.White;
-      this.panel2.Controls.Add((Control) this.panelrolling);
-      this.panel2.Controls.Add((Control) this.panel7);
+      this.panel2.Controls.Add(this.panelrolling);
+      this.panel2.Controls.Add(this.panel7);
       this.panel2.Dock = DockStyle.Top;
       this.panel2.Location = new Point(22, 0);
       this.panel2.Margin = new Padding(30, 4, 3, 4);
       this.panel2.Name = "panel2";
       this.panel2.Size = new Size(1625, 62);
       this.panel2.TabIndex = 81;
-      this.panelrolling.Controls.Add((Control) this.ctxHistory);
-      this.panelrolling.Controls.Add((Control) this.cxFlatBtnExport);
-      this.panelrolling.Controls.Add((Control) this.lblCode);
-      this.panelrolling.Controls.Add((Control) this.labelEnd);
-      this.panelrolling.Controls.Add((Control) this.labelStart);
+      this.panelrolling.Controls.Add(this.ctxHistory);
+      this.panelrolling.Controls.Add(this.cxFlatBtnExport);
+      this.panelrolling.Controls.Add(this.lblCode);
+      this.panelrolling.Controls.Add(this.labelEnd);
+      this.panelrolling.Controls.Add(this.labelStart);
       this.panelrolling.Dock = DockStyle.Left;
       this.panelrolling.Location = new Point(800, 0);
       this.panelrolling.Margin = new Padding(4);
@@ -1069,10 +1069,10 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.labelStart.Size = new Size(426, 18);
       this.labelStart.TabIndex = 0;
       this.labelStart.Text = "";
-      this.panel7.Controls.Add((Control) this.panel12);
-      this.panel7.Controls.Add((Control) this.label9);
-      this.panel7.Controls.Add((Control) this.label8);
-      this.panel7.Controls.Add((Control) this.label6);
+      this.panel7.Controls.Add(this.panel12);
+      this.panel7.Controls.Add(this.label9);
+      this.panel7.Controls.Add(this.label8);
+      this.panel7.Controls.Add(this.label6);
       this.panel7.Dock = DockStyle.Left;
       this.panel7.Location = new Point(0, 0);
       this.panel7.Margin = new Padding(4);
@@ -1080,14 +1080,14 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.panel7.Size = new Size(800, 62);
       this.panel7.TabIndex = 7;
       this.panel12.BackColor = Color.White;
-      this.panel12.Controls.Add((Control) this.lblUploadFail);
-      this.panel12.Controls.Add((Control) this.label13);
-      this.panel12.Controls.Add((Control) this.lblUnUpload);
-      this.panel12.Controls.Add((Control) this.label15);
-      this.panel12.Controls.Add((Control) this.lblUploaded);
-      this.panel12.Controls.Add((Control) this.label17);
-      this.panel12.Controls.Add((Control) this.lblUploadFatal);
-      this.panel12.Controls.Add((Control) this.label7);
+      this.panel12.Controls.Add(this.lblUploadFail);
+      this.panel12.Controls.Add(this.label13);
+      this.panel12.Controls.Add(this.lblUnUpload);
+      this.panel12.Controls.Add(this.label15);
+      this.panel12.Controls.Add(this.lblUploaded);
+      this.panel12.Controls.Add(this.label17);
+      this.panel12.Controls.Add(this.lblUploadFatal);
+      this.panel12.Controls.Add(this.label7);
       this.panel12.Dock = DockStyle.Left;
       this.panel12.Location = new Point(0, 0);
       this.panel12.Margin = new Padding(4);
@@ -1204,18 +1204,18 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.panel4.Size = new Size(22, 724);
       this.panel4.TabIndex = 77;
       this.panel1.BackColor = Color.White;
-      this.panel1.Controls.Add((Control) this.txtCarSign);
-      this.panel1.Controls.Add((Control) this.label3);
-      this.panel1.Controls.Add((Control) this.textBox2);
-      this.panel1.Controls.Add((Control) this.textBox1);
-      this.panel1.Controls.Add((Control) this.panel9);
-      this.panel1.Controls.Add((Control) this.txtNextSite);
-      this.panel1.Controls.Add((Control) this.label12);
-      this.panel1.Controls.Add((Control) this.label2);
-      this.panel1.Controls.Add((Control) this.txtCode);
-      this.panel1.Controls.Add((Control) this.label11);
-      this.panel1.Controls.Add((Control) this.label1);
-      this.panel1.Controls.Add((Control) this.textBox4);
+      this.panel1.Controls.Add(this.txtCarSign);
+      this.panel1.Controls.Add(this.label3);
+      this.panel1.Controls.Add(this.textBox2);
+      this.panel1.Controls.Add(this.textBox1);
+      this.panel1.Controls.Add(this.panel9);
+      this.panel1.Controls.Add(this.txtNextSite);
+      this.panel1.Controls.Add(this.label12);
+      this.panel1.Controls.Add(this.label2);
+      this.panel1.Controls.Add(this.txtCode);
+      this.panel1.Controls.Add(this.label11);
+      this.panel1.Controls.Add(this.label1);
+      this.panel1.Controls.Add(this.textBox4);
       this.panel1.Dock = DockStyle.Top;
       this.panel1.Location = new Point(0, 0);
       this.panel1.Margin = new Padding(3, 4, 3, 4);
@@ -1267,17 +1267,17 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.textBox1.ReadOnly = true;
       this.textBox1.Size = new Size(1669, 2);
       this.textBox1.TabIndex = 71;
-      this.panel9.Controls.Add((Control) this.chkBoxRouteCheck);
-      this.panel9.Controls.Add((Control) this.label18);
-      this.panel9.Controls.Add((Control) this.comBoxUploadSecond);
-      this.panel9.Controls.Add((Control) this.label19);
-      this.panel9.Controls.Add((Control) this.label16);
-      this.panel9.Controls.Add((Control) this.label14);
-      this.panel9.Controls.Add((Control) this.btnDelete);
-      this.panel9.Controls.Add((Control) this.cbGoods);
-      this.panel9.Controls.Add((Control) this.label4);
-      this.panel9.Controls.Add((Control) this.label5);
-      this.panel9.Controls.Add((Control) this.cbClass);
+      this.panel9.Controls.Add(this.chkBoxRouteCheck);
+      this.panel9.Controls.Add(this.label18);
+      this.panel9.Controls.Add(this.comBoxUploadSecond);
+      this.panel9.Controls.Add(this.label19);
+      this.panel9.Controls.Add(this.label16);
+      this.panel9.Controls.Add(this.label14);
+      this.panel9.Controls.Add(this.btnDelete);
+      this.panel9.Controls.Add(this.cbGoods);
+      this.panel9.Controls.Add(this.label4);
+      this.panel9.Controls.Add(this.label5);
+      this.panel9.Controls.Add(this.cbClass);
       this.panel9.Dock = DockStyle.Top;
       this.panel9.Location = new Point(0, 0);
       this.panel9.Margin = new Padding(4);
@@ -1306,11 +1306,11 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.comBoxUploadSecond.FormattingEnabled = true;
       this.comBoxUploadSecond.Items.AddRange(new object[5]
       {
-        (object) "5",
-        (object) "",
-        (object) "",
-        (object) "",
-        (object) ""
+        "5",
+        "",
+        "",
+        "",
+        ""
       });
       this.comBoxUploadSecond.Location = new Point(1061, 25);
       this.comBoxUploadSecond.Margin = new Padding(4);
@@ -1363,10 +1363,10 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.cbGoods.ItemHeight = 30;
       this.cbGoods.Items.AddRange(new object[4]
       {
-        (object) "5",
-        (object) "",
-        (object) "",
-        (object) ""
+        "5",
+        "",
+        "",
+        ""
       });
       this.cbGoods.Location = new Point(123, 18);
       this.cbGoods.Margin = new Padding(4);
@@ -1398,10 +1398,10 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.cbClass.ItemHeight = 30;
       this.cbClass.Items.AddRange(new object[4]
       {
-        (object) "",
-        (object) "",
-        (object) "",
-        (object) ""
+        "",
+        "",
+        "",
+        ""
       });
       this.cbClass.Location = new Point(516, 18);
       this.cbClass.Margin = new Padding(4);
@@ -1414,7 +1414,7 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.txtNextSite.BindingMaps = (Dictionary<string, string>) null;
       this.txtNextSite.CustomHeight = 0;
       this.txtNextSite.CustomLeft = 0;
-      this.txtNextSite.DataSource = (object) null;
+      this.txtNextSite.DataSource = null;
       this.txtNextSite.Font = new Font("", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 134);
       this.txtNextSite.ForeColor = Color.Gainsboro;
       this.txtNextSite.Hint = "";
@@ -1432,7 +1432,7 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.txtNextSite.SelectionLength = 0;
       this.txtNextSite.SelectionStart = 0;
       this.txtNextSite.Size = new Size(258, 48);
-      this.txtNextSite.SplitString = (string) null;
+      this.txtNextSite.SplitString = null;
       this.txtNextSite.TabIndex = 0;
       this.txtNextSite.TabStop = false;
       this.txtNextSite.UseSystemPasswordChar = false;
@@ -1502,12 +1502,12 @@ namespace DRARELOR.Scan.Client.ScanForm
       this.AutoScaleDimensions = new SizeF(9f, 18f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new Size(1669, 983);
-      this.Controls.Add((Control) this.panel3);
-      this.Controls.Add((Control) this.panel1);
+      this.Controls.Add(this.panel3);
+      this.Controls.Add(this.panel1);
       this.Margin = new Padding(3, 2, 3, 2);
       this.Name = "FrmCrazyScanCenterSendSite";
       this.Text = "";
-      this.toolTip1.SetToolTip((Control) this, "");
+      this.toolTip1.SetToolTip(this, "");
       this.Load += new EventHandler(this.FrmScanCenterSend_Load);
       this.Resize += new EventHandler(this.FrmScanSendNew_Resize);
       this.panel3.ResumeLayout(false);
