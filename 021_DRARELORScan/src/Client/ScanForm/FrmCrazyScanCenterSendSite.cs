@@ -481,7 +481,7 @@ namespace DRARELOR.Scan.Client.ScanForm
         this.txtNextSite.DataSource = siteByParam;
         // ToDictionary throws on a duplicate key, so Distinct with the BaseSiteVO comparer runs
         // first. Display values look like name～code, or name～code～(不可用) when Enable is 0.
-        this.txtNextSite.BindingMaps = siteByParam.Distinct<BaseSiteVO>((IEqualityComparer<BaseSiteVO>) new BaseSiteVO()).Select<BaseSiteVO, KeyValuePair<string, string>>((Func<BaseSiteVO, KeyValuePair<string, string>>) (item => new KeyValuePair<string, string>(item.SiteCode, item.SiteName + tbx.SplitString + item.SiteCode + (item.Enable == 0 ? tbx.SplitString + "(不可用)" : "")))).ToDictionary<KeyValuePair<string, string>, string, string>((Func<KeyValuePair<string, string>, string>) (x => x.Key), (Func<KeyValuePair<string, string>, string>) (x => x.Value));
+        this.txtNextSite.BindingMaps = siteByParam.Distinct<BaseSiteVO>(new BaseSiteVO()).Select<BaseSiteVO, KeyValuePair<string, string>>(item => new KeyValuePair<string, string>(item.SiteCode, item.SiteName + tbx.SplitString + item.SiteCode + (item.Enable == 0 ? tbx.SplitString + "(不可用)" : ""))).ToDictionary<KeyValuePair<string, string>, string, string>(x => x.Key, x => x.Value);
       }
     }
 

@@ -112,7 +112,7 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
                 {
                     MessageBox.Show(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-(-1124286806) ^ 1124316048), SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-540432300 >> 5 ^ -16884006), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (Enumerable.Any<SiteTruckLineVO>((IEnumerable<SiteTruckLineVO>)list, (Func<SiteTruckLineVO, bool>)(item => item.serverError)))
+                else if (Enumerable.Any<SiteTruckLineVO>(list, item => item.serverError))
                 {
                     MessageBox.Show(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1564161376 ^ -1564198788), SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-930822250 - 105736991 ^ -1036562449), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
