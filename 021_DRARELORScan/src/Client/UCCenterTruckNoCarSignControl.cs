@@ -233,7 +233,7 @@ namespace DRARELOR.Scan.Client
             this.CurrentTruck.firstLoadSite = false;
             // A key that Rule1 rejects, or any key while the box is empty, wipes the box and its
             // Tag.
-            if (!InputTBXHelper.Rule1(e.KeyChar) || ((Control)this.txtTruckTaiCode).Text.IsNullOrEmpty())
+            if (!InputTBXHelper.Rule1(e.KeyChar) || this.txtTruckTaiCode.Text.IsNullOrEmpty())
             {
                 this.txtTruckTaiCode.Text = string.Empty;
                 this.txtTruckTaiCode.Tag = null;

@@ -75,7 +75,7 @@ namespace DRARELOR.Scan.ClientData.Devices
 				Parity = set.Parity,
 				StopBits = set.StopBits
 			};
-			XTrace.WriteLine(string.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1678321815 >> 3 ^ -209721109), (object)port.Encoding, (object)port.PortName, (object)port.BaudRate) + string.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(994108424 ^ 994170464), (object)port.DataBits, (object)port.Parity, (object)port.StopBits));
+			XTrace.WriteLine(string.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(-1678321815 >> 3 ^ -209721109), port.Encoding, port.PortName, port.BaudRate) + string.Format(SG9KiyIbtdgGDf12qr.z2jc63fLkugS1X8Q9N.tE1kD1vbB(994108424 ^ 994170464), port.DataBits, port.Parity, port.StopBits));
 			port.DataReceived += new SerialDataReceivedEventHandler(this.Sp_DataReceived);
 			port.ErrorReceived += new SerialErrorReceivedEventHandler(this.Sp_ErrorReceived);
 			port.Open();
