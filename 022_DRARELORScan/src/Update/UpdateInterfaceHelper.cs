@@ -88,8 +88,7 @@ namespace DRARELOR.Scan.Update
             var resMsg = Task.Run(() => client.PostAsync(urlRes, srCnt)).Result;
             // Any non-success status throws here, before the body is read.
             resMsg.EnsureSuccessStatusCode();
-            var resStr = Task.Run(() => resMsg.Content.ReadAsStringAsync()).Result;
-            return resStr;
+            return Task.Run(() => resMsg.Content.ReadAsStringAsync()).Result;
         }
     }
 }

@@ -144,8 +144,7 @@ namespace DRARELOR.Scan.Update
             // thread cannot deadlock; exceptions arrive wrapped in AggregateException.
             var resMsg = Task.Run(() => hc.PostAsync(urlRes, content)).Result;
             resMsg.EnsureSuccessStatusCode();
-            var info = Task.Run(() => resMsg.Content.ReadAsStringAsync()).Result;
-            return info;
+            return Task.Run(() => resMsg.Content.ReadAsStringAsync()).Result;
         }
     }
 }

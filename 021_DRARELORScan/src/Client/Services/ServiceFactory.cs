@@ -281,8 +281,7 @@ namespace DRARELOR.Scan.Client.Services
         /// <returns></returns>
         public IList<ServiceItem> GetWeb()
         {
-            var list = Items.Where(e => e.Kind.EqualIgnoreCase("rel")).ToList();
-            return list;
+            return Items.Where(e => e.Kind.EqualIgnoreCase("rel")).ToList();
         }
 
         /// <summary>
@@ -291,8 +290,7 @@ namespace DRARELOR.Scan.Client.Services
         /// <returns></returns>
         public IList<ServiceItem> GetGateway()
         {
-            var list = Items.Where(e => e.Kind.EqualIgnoreCase("gateway")).ToList();
-            return list;
+            return Items.Where(e => e.Kind.EqualIgnoreCase("gateway")).ToList();
         }
 
         /// <summary>

@@ -89,8 +89,7 @@ namespace DRARELOR.Scan.ClientData.Common
                     var isComplete = task.Wait(timeout);
                     if (isComplete)
                     {
-                        var res = task.Result;
-                        return res;
+                        return task.Result;
                     }
                 }
                 catch(Exception ex)

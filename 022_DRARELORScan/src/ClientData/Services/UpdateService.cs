@@ -150,8 +150,7 @@ namespace DRARELOR.Scan.ClientData.Services
                     if (verEntity.upgrade == true)
                     {
                         XLogHelper.LogInfo("需要更新，准备启动更新程序");
-                        var result = ProcesstUpdProc(verEntity.force);
-                        return result;
+                        return ProcesstUpdProc(verEntity.force);
                     }
                     else
                     {

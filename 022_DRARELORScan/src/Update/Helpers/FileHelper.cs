@@ -29,8 +29,7 @@ namespace DRARELOR.Scan.Update.Helpers
         /// <returns></returns>
         public static bool Exists(string fileName)
         {
-            var fileIsExists = File.Exists(fileName);
-            return fileIsExists;
+            return File.Exists(fileName);
         }
 
         /// <summary>

@@ -376,8 +376,7 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload {
             // The high nibble comes first, so 0x3C becomes "3C" and 0x05 becomes "05". Every byte
             // always gives exactly two characters.
             char[] tmp = { digit[(b >> 4) & 0x0F], digit[b & 0x0F] };
-            String s = new String(tmp);
-            return s;
+            return new String(tmp);
         }
         #endregion
 

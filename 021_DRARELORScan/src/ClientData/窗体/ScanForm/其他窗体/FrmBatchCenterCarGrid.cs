@@ -60,8 +60,7 @@ namespace DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体
 
             SetWindowLocation();
 
-            var result = InitUcSiteDirection();
-            return result;
+            return InitUcSiteDirection();
         }
 
         /// <summary>
