@@ -207,8 +207,8 @@ namespace DRARELOR.Scan.Client
             {
                 return DeviceTypeEnum.Scaner;
             }
-            // Menus not listed below return the enum's zero value, not Scaner or ScanAndWeighter.
-            DeviceTypeEnum deviceType = 0;
+            // Menus not listed below return Default, not Scaner or ScanAndWeighter.
+            DeviceTypeEnum deviceType = DeviceTypeEnum.Default;
             switch (MenuType)
             {
                 case MenuEnum.Arrive:

@@ -760,8 +760,8 @@ namespace DRARELOR.Scan.Client
                 //现在不从内存中取数据了，因为内存数据是分页数据，导出出现问题
                 var form = (BaseForm)MenuTabControl.TabPages[1].Controls[0];
 
-                // Only rows with a non-zero Result are exported from the open form, ordered by Id.
-                datas.AddRange(form.DataService.GetView().Where(item => item.Result != 0).OrderBy(s => s.Id));
+                // Only rows whose Result is not Info are exported from the open form, ordered by Id.
+                datas.AddRange(form.DataService.GetView().Where(item => item.Result != ResultKinds.Info).OrderBy(s => s.Id));
             }
             if (data0 != null)
             {

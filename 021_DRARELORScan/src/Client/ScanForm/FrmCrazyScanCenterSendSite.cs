@@ -356,9 +356,9 @@ namespace DRARELOR.Scan.Client.ScanForm
             model
           });
         }
-        // checkResponse is null for loop bag codes. Only a non-zero ResultKind goes through
+        // checkResponse is null for loop bag codes. Only a ResultKind other than Info goes through
         // ProcessResult, and everything else plays the success sound unless it is a loop bag.
-        if (checkResponse.IsNotNull() && checkResponse.ResultKind != 0)
+        if (checkResponse.IsNotNull() && checkResponse.ResultKind != ResultKinds.Info)
         {
           this.ProcessResult(billView.Status, new BillModel[1]
           {
