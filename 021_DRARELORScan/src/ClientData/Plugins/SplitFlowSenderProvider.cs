@@ -267,8 +267,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
 
                 if (Enum.TryParse(action.ToString(), out SplitActionTypeEnum))
                 {
-                    bool v = (int)SplitActionTypeEnum > 6;
-                    if (v)
+                    if (SplitActionTypeEnum > SplitActionTypeEnum.transsorting)
                         OtherEvent?.Invoke(SplitActionTypeEnum, jObject);
                     else
                         DoAction(SplitActionTypeEnum, jObject);

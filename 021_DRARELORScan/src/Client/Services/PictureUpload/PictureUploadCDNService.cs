@@ -289,7 +289,7 @@ namespace DRARELOR.Scan.Client.Services.PictureUpload {
                     // The "as" cast gives null when the exception carries no HTTP response, such
                     // as on a timeout. Only an HTTP 403 sets IsForbidden.
                     HttpWebResponse webRes = wex.Response as HttpWebResponse;
-                    if (webRes.IsNotNull() && (int)webRes.StatusCode == 403) {
+                    if (webRes.IsNotNull() && webRes.StatusCode == HttpStatusCode.Forbidden) {
                         result.IsForbidden = true;
                     }
                     XTrace.WriteLine($"上传图片出错{item.billCode}：图片大小{item.fileBuffer.Length}， {wex}");
