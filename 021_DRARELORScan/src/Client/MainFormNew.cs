@@ -284,7 +284,7 @@ namespace DRARELOR.Scan.Client
                         // If the plugin config lists any entry whose ID is not 2019, the old
                         // barcode switch is turned off and saved, so StartDevice below is skipped
                         // on this and later starts.
-                        if (PluginManagerTools.GetCfgData().Where(d => d.ID != 2019).Any())
+                        if (PluginManagerTools.GetCfgData().Where(d => d.ID != PluginManagerTools.BARCODE2019ID).Any())
                         {
                             set.OldBarCodeSwitch = 0;
                             set.Save();

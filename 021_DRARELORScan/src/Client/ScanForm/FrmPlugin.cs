@@ -119,7 +119,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 XLogHelper.LogDebug($"已安装插件:" + JsonNetHelper.SerializeObject(hasPlugins));
                 var installItems = new List<ScanPluginModel>();
                 // 读取本地数据；跳过自己
-                foreach (var item in hasPlugins.Where(d => d.ID != 2019).GroupBy(d => d.ID))
+                foreach (var item in hasPlugins.Where(d => d.ID != PluginManagerTools.BARCODE2019ID).GroupBy(d => d.ID))
                 {
                     var old = item.ToList().First();
                     installItems.Add(old);

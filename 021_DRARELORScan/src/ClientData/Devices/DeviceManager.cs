@@ -133,7 +133,7 @@ namespace DRARELOR.Scan.ClientData.Devices
             {
                 foreach (var plugin in PluginManagerTools.GetCfgData())
                 {
-                    if (plugin.ID == 2019) continue;
+                    if (plugin.ID == PluginManagerTools.BARCODE2019ID) continue;
                     if (plugin.AutoStart)
                     {
                         if (!plugin.InstallPath.IsNullOrEmpty() && File.Exists(plugin.InstallPath))
