@@ -201,7 +201,7 @@ namespace DRARELOR.Scan.Client
                     model.MenuType = this.MenuType;
                 }
 
-                if (model.Source == "Keyboard")
+                if (model.Source == BillSource.Keyboard)
                 {
                     // A keyboard scan becomes a handheld scan when no key-down time was recorded
                     // (still MinValue) or the whole code arrived within 500 ms of it. Resetting

@@ -321,7 +321,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             {
                 // The box is cleared only after a successful build. On failure the code stays
                 // selected so it can be corrected and entered again.
-                BuildModel(new BillModel() { Source = "Keyboard" });
+                BuildModel(new BillModel() { Source = BillSource.Keyboard });
                 txtCode.Clear();
             }
             catch (Exception ex)
@@ -488,7 +488,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
             // The overflow check applies only to scans whose Source is not "Keyboard". Entries
             // from txtCode_KeyPress carry that source and skip it.
-            if (!model.Source.EqualIgnoreCase(new[] { "Keyboard" }))
+            if (!model.Source.EqualIgnoreCase(new[] { BillSource.Keyboard }))
                 SetWeightCheckOverFlowThrowException(txtWeight, model, Setting2.WeightOverFlow == 1);
 
             var view = new BillView

@@ -330,7 +330,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 {
                     BuildModel(new BillModel()
                     {
-                        Source = "手动输入"
+                        Source = BillModel.SourceManual
                     });
                     // Cleared only on success. On failure the text stays so it can be selected and
                     // scanned again.

@@ -175,7 +175,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 
             try
             {
-                var model = new BillModel { Source = "Keyboard" };
+                var model = new BillModel { Source = BillSource.Keyboard };
                 this.BuildModel(model);
 
                 //光标在条码框

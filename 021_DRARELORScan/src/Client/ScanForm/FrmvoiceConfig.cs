@@ -40,7 +40,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             Setting2.CompanyVoice = value;
             try
             {
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
             }
             catch (Exception ex)
             {
@@ -53,7 +53,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             Setting2.Intercept = value;
             try
             {
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
             }
             catch (Exception ex)
             {
@@ -67,7 +67,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             Setting2.CheckDispatchBusiness = value;
             try
             {
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
             }
             catch (Exception ex)
             {
@@ -84,7 +84,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             Setting2.SyncTime = value;
             try
             {
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                 XTrace.WriteLine(string.Format("设置同步时间{0}", value));
             }
             catch (Exception ex)
@@ -99,7 +99,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             Setting2.LevelVoice = value;
             try
             {
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
             }
             catch (Exception ex)
             {
@@ -113,7 +113,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             Setting2.CrazyPlayWrongVoice = value;
             try
             {
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
             }
             catch (Exception ex)
             {
@@ -196,7 +196,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 db_minWeight = minWeight.ToDouble(0);
 
                 this.Setting2.MinWeight = db_minWeight;
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                 lblMinWeight.Text = $"重量提醒：{this.Setting2.MinWeight}";
                 tbxMinWeight.Clear();
                 MBOX.Show("最低重量提醒值成功");
@@ -215,7 +215,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 // 0 turns the low alert off; the save handlers treat values of 0 or below as
                 // unset.
                 this.Setting2.MinWeight = 0;
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                 lblMinWeight.Text = $"重量提醒：{this.Setting2.MinWeight}";
             }
             catch (Exception ex)
@@ -274,7 +274,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 MaxWeight = DRARELOR.Scan.ClientData.Services.CommonCheck.round(MaxWeight);
                 db_MaxWeight = MaxWeight.ToDouble(0);
                 this.Setting2.MaxWeight = db_MaxWeight;
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                 lblMaxWeight.Text = $"最大重量：{this.Setting2.MaxWeight}";
                 tbxMaxWeight.Clear();
 
@@ -295,7 +295,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 // Resetting to 0 lets any low value be saved again, because the low check only
                 // applies when MaxWeight > 0.
                 this.Setting2.MaxWeight = 0;
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                 lblMaxWeight.Text = $"最大重量：{this.Setting2.MaxWeight}";
             }
             catch (Exception ex)
@@ -367,7 +367,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 // Every code except 10 is saved without a check; code 10 needs
                 // SplitFlowSenderProvider.Authorized.
                 Setting2.BaoCengType = vle;
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
             }
         }
 
@@ -443,7 +443,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 if (tbxDispMan.Tag.IsNotNull())
                 {
                     this.Setting2.DefaultScanUserCode = tbxDispMan.Tag.ToString();
-                    Device.SetConfig("Setting2", Setting2);
+                    Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                     MBOX.Show("默认扫描用户代码设置成功");
                 }
                 else
@@ -467,7 +467,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 tbxDispMan.Tag = null;
                 tbxDispMan.Text = "";
                 this.Setting2.DefaultScanUserCode = "";
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                 MBOX.Show("默认扫描用户代码清除成功");
             }
             catch (Exception ex)
@@ -497,7 +497,7 @@ namespace DRARELOR.Scan.Client.ScanForm
                 var localMouth = tbxLocalMouth.Text?.Trim();
 
                 this.Setting2.LocalMouth = localMouth;
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                 lblLocalMouth.Text = localMouth;
                 MBOX.Show("本地网点设置成功");
             }
@@ -513,7 +513,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             try
             {
                 this.Setting2.LocalMouth = "";
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
                 lblLocalMouth.Text = "";
             }
             catch (Exception ex)
@@ -567,7 +567,7 @@ namespace DRARELOR.Scan.Client.ScanForm
             if (this.tbxWarnPeriod.Text.IsNotNull() && int.TryParse(this.tbxWarnPeriod.Text, out var period))
             {
                 this.Setting2.WarningDataPeriod = period;
-                Device.SetConfig("Setting2", Setting2);
+                Device.SetConfig(SettingConfigKeys.Setting2, Setting2);
             }
         }
 

@@ -22,7 +22,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
         {
             try
             {
-                var xmlpath = Path.Combine(path, "DRARELOR.Scan.BarCodeConfig.xml");
+                var xmlpath = Path.Combine(path, BarCodeXml.XMLPath);
                 if (!File.Exists(xmlpath))
                 {
                     throw new FileNotFoundException(xmlpath);
@@ -50,7 +50,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
                 // Resolves against the process working directory, which can differ from the
                 // executable folder when started from a shortcut or service.
                 var path = Environment.CurrentDirectory;
-                var xmlpath = Path.Combine(path, "DRARELOR.Scan.BarCodeConfig.xml");
+                var xmlpath = Path.Combine(path, BarCodeXml.XMLPath);
                 if (!File.Exists(xmlpath))
                 {
                     throw new FileNotFoundException(xmlpath);
@@ -112,7 +112,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
         {
             try
             {
-                string xmlpath = Path.Combine(path, "DRARELOR.Scan.BarCodeConfig.xml");
+                string xmlpath = Path.Combine(path, BarCodeXml.XMLPath);
                 if (!File.Exists(xmlpath))
                 {
                     XTrace.WriteLine("文件不存在" + xmlpath);

@@ -18,7 +18,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
         {
             try
             {
-                var xmlpath = Path.Combine(path, "DRARELOR.Scan.BarCodeConfig.xml");
+                var xmlpath = Path.Combine(path, BarCodeXml.XMLPath);
                 if (!File.Exists(xmlpath))
                 {
                     // Unlike the FTP service, a missing file returns null silently without
@@ -83,7 +83,7 @@ namespace DRARELOR.Scan.ClientData.AppServices.BarCodeService
         {
             try
             {
-                string xmlpath = Path.Combine(path, "DRARELOR.Scan.BarCodeConfig.xml");
+                string xmlpath = Path.Combine(path, BarCodeXml.XMLPath);
                 if (!File.Exists(xmlpath))
                 {
                     XTrace.WriteLine("文件不存在" + xmlpath);
