@@ -460,7 +460,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
 
             if (Extensions.IsNull(sequence))
             {
-                splitFlowConfigModel.code = 401;
+                splitFlowConfigModel.code = SplitFlowCode.InvalidRequest;
                 splitFlowConfigModel.message = @"sequence is null";
                 XTrace.WriteLine("sequence is null");
             }
@@ -469,7 +469,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
                 string str = Authorized ? SplitFlowSenderServer.GetSplitConfig() : null;
                 if (Authorized && Extensions.IsNull(str))
                 {
-                    splitFlowConfigModel.code = 401;
+                    splitFlowConfigModel.code = SplitFlowCode.InvalidRequest;
                     splitFlowConfigModel.message = @"服务器获取配置信息为空";
                     XTrace.WriteLine("服务器获取配置信息为空");
                 }
@@ -477,7 +477,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
                 if (!Authorized)
                 {
                     XTrace.WriteLine("settingUow not authorize");
-                    splitFlowConfigModel.code = 403;
+                    splitFlowConfigModel.code = SplitFlowCode.UnAuthorize;
                     splitFlowConfigModel.message = @"settingUw not authorize";
                 }
 
@@ -503,7 +503,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
             if (Extensions.IsNull(sequence))
             {
                 msg = "sequence is null";
-                splitFlowConfigModel.code = 401;
+                splitFlowConfigModel.code = SplitFlowCode.InvalidRequest;
                 splitFlowConfigModel.message = msg;
                 XTrace.WriteLine(msg);
             }
@@ -513,7 +513,7 @@ namespace DRARELOR.Scan.ClientData.Plugins
                 {
                     msg = @"data is null";
                     XTrace.WriteLine(msg);
-                    splitFlowConfigModel.code = 401;
+                    splitFlowConfigModel.code = SplitFlowCode.InvalidRequest;
                     splitFlowConfigModel.message = msg;
                 }
                 else if (!Authorized)
@@ -521,14 +521,14 @@ namespace DRARELOR.Scan.ClientData.Plugins
                     msg = @"settingUser not authorize";
                     XTrace.WriteLine(msg);
                     splitFlowConfigModel.message = msg;
-                    splitFlowConfigModel.code = 403;
+                    splitFlowConfigModel.code = SplitFlowCode.UnAuthorize;
                 }
                 else if (!SplitFlowSenderServer.SetSplitConfig(data.ToString()))
                 {
                     msg = @"设置配置信息失败：";
                     XTrace.WriteLine(msg);
                     splitFlowConfigModel.message = msg;
-                    splitFlowConfigModel.code = 500;
+                    splitFlowConfigModel.code = SplitFlowCode.InnerException;
                 }
 
                 splitFlowConfigModel.data = data?.ToString();
