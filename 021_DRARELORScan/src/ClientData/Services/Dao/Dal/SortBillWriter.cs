@@ -142,7 +142,7 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
                         // Result is stored as its integer value in IsScanIn. A null message is
                         // stored as an empty string through the @msg parameter.
                         command.CommandText = string.Format("UPDATE SortLineData SET IsScanIn={0},msg=@msg WHERE BillID={1};", (int)modelDetail.Result, modelDetail.BillId);
-                        command.Parameters.Add(new SQLiteParameter("@msg", (object)modelDetail.Message ?? string.Empty));
+                        command.Parameters.Add(new SQLiteParameter("@msg", modelDetail.Message ?? string.Empty));
                         count += command.ExecuteNonQuery();
                         tran.Commit();
                         excuteResult = count > 0;
@@ -340,15 +340,15 @@ namespace DRARELOR.Scan.ClientData.Services.Dao.Dal
             // fixed-width form whose text order matches time order.
             return new[]
             {
-                new SQLiteParameter("@BillID", (object)model.BillId),
-                new SQLiteParameter("@Id", (object)model.Id),
+                new SQLiteParameter("@BillID", model.BillId),
+                new SQLiteParameter("@Id", model.Id),
                 new SQLiteParameter("@Sequence", (object)model.Sequence ?? string.Empty),
-                new SQLiteParameter("@Bill", (object)model.Bill ?? string.Empty),
-                new SQLiteParameter("@Weight", (object)model.Weight),
-                new SQLiteParameter("@SortingLine", (object)model.SortingLine),
-                new SQLiteParameter("@IsScanIn", (object)(int)model.Result),
-                new SQLiteParameter("@Source", (object)model.Source ?? string.Empty),
-                new SQLiteParameter("@Time", (object)model.Time.ToString("yyyy-MM-dd HH:mm:ss"))
+                new SQLiteParameter("@Bill", model.Bill ?? string.Empty),
+                new SQLiteParameter("@Weight", model.Weight),
+                new SQLiteParameter("@SortingLine", model.SortingLine),
+                new SQLiteParameter("@IsScanIn", (int)model.Result),
+                new SQLiteParameter("@Source", model.Source ?? string.Empty),
+                new SQLiteParameter("@Time", model.Time.ToString("yyyy-MM-dd HH:mm:ss"))
             };
         }
         #endregion
