@@ -21,8 +21,8 @@ namespace DRARELOR.Scan.ClientData.Services
     /// </summary>
     public class CommonCheck
     {
-        private static readonly ConcurrentDictionary<string, UserModel> _userCache2 = new ConcurrentDictionary<string, UserModel>();
-        private static readonly ConcurrentDictionary<string, SiteModel> _siteCache2 = new ConcurrentDictionary<string, SiteModel>();
+        private static readonly ConcurrentDictionary<string, UserModel> _userCache = new ConcurrentDictionary<string, UserModel>();
+        private static readonly ConcurrentDictionary<string, SiteModel> _siteCache = new ConcurrentDictionary<string, SiteModel>();
         /// <summary>
         /// Returns "" when the record passes, otherwise the first error message. On success it
         /// rewrites LWH, Weight, WeightKG and the goods and class fields of m.
@@ -194,7 +194,7 @@ namespace DRARELOR.Scan.ClientData.Services
             code = code?.Trim();
             if (code.IsNullOrEmpty()) return null;
 
-            if (_userCache2.TryGetValue(code, out var vo)) return vo;
+            if (_userCache.TryGetValue(code, out var vo)) return vo;
 
             var task = Task.Run(() =>
             {
@@ -204,7 +204,7 @@ namespace DRARELOR.Scan.ClientData.Services
                     XTrace.WriteLine($"获取客服工号[{code}]信息--> isNull:{rt == null}, name:{rt?.Name}");
                     // TryAdd does not overwrite, so an entry already stored by a timeout stays in
                     // place.
-                    _userCache2.TryAdd(code, rt);
+                    _userCache.TryAdd(code, rt);
                     return rt;
                 }
                 catch (Exception ex)
@@ -213,7 +213,7 @@ namespace DRARELOR.Scan.ClientData.Services
                     // A failed call caches an empty model, so the server is not asked again for
                     // this code.
                     var rt = new UserModel();
-                    _userCache2.TryAdd(code, rt);
+                    _userCache.TryAdd(code, rt);
                     return rt;
                 }
             });
@@ -230,7 +230,7 @@ namespace DRARELOR.Scan.ClientData.Services
             var dv = new UserModel();
             // After a timeout this empty model is cached for good, and the late server answer is
             // dropped by TryAdd.
-            _userCache2.TryAdd(code, dv);
+            _userCache.TryAdd(code, dv);
             return dv;
         }
 
@@ -242,7 +242,7 @@ namespace DRARELOR.Scan.ClientData.Services
             code = code?.Trim();
             if (code.IsNullOrEmpty()) return null;
 
-            if (_siteCache2.TryGetValue(code, out var vo)) return vo;
+            if (_siteCache.TryGetValue(code, out var vo)) return vo;
 
             var task = Task.Run(() =>
             {
@@ -250,14 +250,14 @@ namespace DRARELOR.Scan.ClientData.Services
                 {
                     var rt = client.GetSiteInfo(code);
                     XTrace.WriteLine($"获取站点Code[{code}]信息--> isNull:{rt == null}, name:{rt?.Name}");
-                    _siteCache2.TryAdd(code, rt);
+                    _siteCache.TryAdd(code, rt);
                     return rt;
                 }
                 catch (Exception ex)
                 {
                     XTrace.WriteLine($"获取客服工号信息异常--> {ex}");
                     var rt = new SiteModel();
-                    _siteCache2.TryAdd(code, rt);
+                    _siteCache.TryAdd(code, rt);
                     return rt;
                 }
             });
@@ -270,7 +270,7 @@ namespace DRARELOR.Scan.ClientData.Services
 
             XTrace.WriteLine("获取客服工号信息超时");
             var dv = new SiteModel();
-            _siteCache2.TryAdd(code, dv);
+            _siteCache.TryAdd(code, dv);
             return dv;
         }
     }
