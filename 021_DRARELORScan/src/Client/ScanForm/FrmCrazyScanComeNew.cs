@@ -317,8 +317,8 @@ namespace DRARELOR.Scan.Client.ScanForm
 			// The duplicate-history key is built from Feature and the code. The delete handler
 			// rebuilds it the same way to remove it, so both places must use the same formula or
 			// deleted codes stay blocked.
-			string billCode2 = CommonTools.GetCircleItem(Feature, billCode);
-			if (CircleArr.Contains(billCode2))
+			string circleItem = CommonTools.GetCircleItem(Feature, billCode);
+			if (CircleArr.Contains(circleItem))
 			{
 				throw CreateError(model.Source, txtCode, billCode, 500, "已扫描过该单号！", "已扫描过该单号！", false, true);
 			}
@@ -377,7 +377,7 @@ namespace DRARELOR.Scan.Client.ScanForm
 			// AutoComplete entries are never recorded.
 			if (!model.Source.EqualIgnoreCase(InputTriggerSource.AutoComplete.ToString()))
 			{
-				CircleArr.Add(billCode2);
+				CircleArr.Add(circleItem);
 			}
 			string owner = BaseDataUtil.IsBagBillCode(billCode, GlobalCfg.Regex) ? billCode : "";
 			model.Code = billCode;
