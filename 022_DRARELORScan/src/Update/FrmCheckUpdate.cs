@@ -75,9 +75,9 @@ public partial class FrmCheckUpdate : Form
     private void btnUpdate_Click(object sender, EventArgs e)
     {
         //查杀当前所有更新进程
-        ToolProcess.KillOther("DRARELOR.Scan.Update");
+        ToolProcess.KillOther(PluginConsts.UpdateFullName);
         //关闭主程序
-        ToolProcess.Kill("DRARELOR.JalsaZoLoadometer");
+        ToolProcess.Kill(PluginConsts.MainFullName);
         Visible= false;
         try
         {
@@ -130,9 +130,9 @@ public partial class FrmCheckUpdate : Form
     {
         XLogHelper.LogInfo("重新更新");
         //查杀当前所有更新进程
-        ToolProcess.KillOther("DRARELOR.Scan.Update");
+        ToolProcess.KillOther(PluginConsts.UpdateFullName);
         //关闭主程序
-        ToolProcess.Kill("DRARELOR.JalsaZoLoadometer");
+        ToolProcess.Kill(PluginConsts.MainFullName);
         Application.Restart();
     }
     //点击下次
@@ -140,7 +140,7 @@ public partial class FrmCheckUpdate : Form
     {
         XLogHelper.LogInfo("下次再说");
         //关闭主程序
-        ToolProcess.Kill("DRARELOR.JalsaZoLoadometer");
+        ToolProcess.Kill(PluginConsts.MainFullName);
         // Gives the killed client time to exit before it is started again.
         Thread.Sleep(500);
         //再启动主程序

@@ -48,9 +48,9 @@ namespace DRARELOR.Scan.Update
                 
                 // Ends older updater copies first, so only this one goes on to touch the client
                 // files.
-                ToolProcess.KillOther("DRARELOR.Scan.Update");
+                ToolProcess.KillOther(PluginConsts.UpdateFullName);
                 //先结束业务主程序，再开始升级 
-                ToolProcess.Kill("DRARELOR.JalsaZoLoadometer");
+                ToolProcess.Kill(PluginConsts.MainFullName);
 
                 VersionEntity result = new VersionEntity();
                 string currentVersion = string.Empty;

@@ -175,7 +175,7 @@ namespace DRARELOR.Scan.ClientData.Services
         /// <param name="forceUpd">是否强制更新</param>
         private bool ProcesstUpdProc(bool forceUpd)
         {
-            if (!ToolProcess.Start(PluginConsts.UpdatePath, "CheckVersion"))
+            if (!ToolProcess.Start(PluginConsts.UpdatePath, PluginConsts.CheckVersion))
             {
                 MessageBox.Show("更新程序启动失败，请检查", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return forceUpd;
