@@ -147,12 +147,12 @@ namespace DRARELOR.Scan.Update
 
                 // Kill returns before the process exits, so this waits once for five seconds and
                 // then gives up.
-                if (System.Diagnostics.Process.GetProcessesByName("DRARELOR.JalsaZoLoadometer").Length > 0)
+                if (System.Diagnostics.Process.GetProcessesByName(PluginConsts.MainFullName).Length > 0)
                 {
-                    XLogHelper.LogInfo($" 等待五秒 MainFullName={System.Diagnostics.Process.GetProcessesByName("DRARELOR.JalsaZoLoadometer").Length} ");
+                    XLogHelper.LogInfo($" 等待五秒 MainFullName={System.Diagnostics.Process.GetProcessesByName(PluginConsts.MainFullName).Length} ");
                     Thread.Sleep(5000);//等几秒再确认
 
-                    if (System.Diagnostics.Process.GetProcessesByName("DRARELOR.JalsaZoLoadometer").Length > 0)
+                    if (System.Diagnostics.Process.GetProcessesByName(PluginConsts.MainFullName).Length > 0)
                     {
                         var frm = new FrmCheckUpdate(currentVersion);
                         frm.ShowErr("进程未结束，无法升级，请手动结束后重试。更新前");
