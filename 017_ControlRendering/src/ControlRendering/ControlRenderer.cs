@@ -8,51 +8,51 @@ namespace ControlRendering
     internal class ControlRenderer
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public System.Drawing.Bitmap RenderToBitmap(object b, System.Drawing.Rectangle c)
+        public System.Drawing.Bitmap RenderToBitmap(object comObject, System.Drawing.Rectangle bounds)
         {
-            System.IntPtr e = new System.IntPtr();
+            System.IntPtr viewObjectPtr = new System.IntPtr();
 
             // Null or non-COM input returns null instead of throwing, so callers must check the
             // result.
-            if (b == null)
+            if (comObject == null)
                 return null;
-            if (!(Marshal.IsComObject(b)))
+            if (!(Marshal.IsComObject(comObject)))
                 return null;
 
-            ComInterop.NativeInterfaces.IViewObject d = null;
-            System.Drawing.Bitmap f = new System.Drawing.Bitmap(c.Width, c.Height);
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(f);
-            // The QueryInterface result is an HRESULT; e receives the view-object interface
+            ComInterop.NativeInterfaces.IViewObject viewObject = null;
+            System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(bounds.Width, bounds.Height);
+            System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
+            // The QueryInterface result is an HRESULT; viewObjectPtr receives the view-object interface
             // pointer used below.
-            System.IntPtr u = Marshal.GetIUnknownForObject(b);
-            object n = Marshal.QueryInterface(u, ref ComInterop.NativeInterfaces.ViewObjectIid, out e);
-            Marshal.Release(u);
+            System.IntPtr unknown = Marshal.GetIUnknownForObject(comObject);
+            object hresult = Marshal.QueryInterface(unknown, ref ComInterop.NativeInterfaces.ViewObjectIid, out viewObjectPtr);
+            Marshal.Release(unknown);
 
             try
             {                
-                d = Marshal.GetTypedObjectForIUnknown(e, typeof(ComInterop.NativeInterfaces.IViewObject)) as ComInterop.NativeInterfaces.IViewObject;
+                viewObject = Marshal.GetTypedObjectForIUnknown(viewObjectPtr, typeof(ComInterop.NativeInterfaces.IViewObject)) as ComInterop.NativeInterfaces.IViewObject;
 
-                // Draws into the bitmap's device context, within c converted to left, top, right
+                // Draws into the bitmap's device context, within bounds converted to left, top, right
                 // and bottom edges.
-                d.Draw(1, -1, System.IntPtr.Zero, null, System.IntPtr.Zero, g.GetHdc(), new InteropStructs.NativeStructs.NativeRect(c), null, System.IntPtr.Zero, 0);
+                viewObject.Draw(1, -1, System.IntPtr.Zero, null, System.IntPtr.Zero, graphics.GetHdc(), new InteropStructs.NativeStructs.NativeRect(bounds), null, System.IntPtr.Zero, 0);
             }
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);                
-                g.Dispose();
-                f.Dispose();
+                graphics.Dispose();
+                bitmap.Dispose();
                 // A bare throw keeps the original stack trace after the message is written.
                 throw;
             }
             finally
             {
-                if (e != System.IntPtr.Zero)
-                    Marshal.Release(e);
+                if (viewObjectPtr != System.IntPtr.Zero)
+                    Marshal.Release(viewObjectPtr);
             }
 
-            g.Dispose();
+            graphics.Dispose();
 
-            return f;
+            return bitmap;
         }
     }
 }

@@ -45,26 +45,26 @@ namespace InteropStructs {
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public NativeRect(Rectangle b) {
-				Left = b.X;
-				Top = b.Y;
+			public NativeRect(Rectangle rect) {
+				Left = rect.X;
+				Top = rect.Y;
 				// Right and Bottom are edges, not sizes: X 10 with Width 50 gives Right 60.
-				Right = b.Right;
-				Bottom = b.Bottom;
+				Right = rect.Right;
+				Bottom = rect.Bottom;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public NativeRect(int b, int c, int d, int e) {
-				Left = b;
-				Top = c;
-				Right = d;
-				Bottom = e;
+			public NativeRect(int left, int top, int right, int bottom) {
+				Left = left;
+				Top = top;
+				Right = right;
+				Bottom = bottom;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public static NativeRect FromLocationSize(Int32 b, Int32 c, Int32 d, Int32 e) {
+			public static NativeRect FromLocationSize(Int32 x, Int32 y, Int32 width, Int32 height) {
 				// Width and height become edges: (10, 20, 50, 30) gives Right 60 and Bottom 50.
-				return new NativeRect(b, c, b + d, c + e);
+				return new NativeRect(x, y, x + width, y + height);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

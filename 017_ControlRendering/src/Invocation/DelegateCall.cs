@@ -11,8 +11,8 @@ namespace Invocation {
 
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public DelegateCall(Delegate b, params object[] args) {
-			Target = b;
+		public DelegateCall(Delegate target, params object[] args) {
+			Target = target;
 			Arguments = args;
 		}
 	}
