@@ -44,8 +44,7 @@ namespace DRARELOR.GatewayAgent
 
             Byte[] clearBytes = Encoding.UTF8.GetBytes(paramStr.ToCharArray());
             Byte[] hashedBytes = MD5.Create().ComputeHash(clearBytes);
-            string result = Convert.ToBase64String(hashedBytes);
-            return result;
+            return Convert.ToBase64String(hashedBytes);
         }
 
         /// <summary>

@@ -67,8 +67,7 @@ namespace DRARELOR.Platform.API
             try
             {
                 request.Post(body, Encoding.UTF8, requestTimeout);
-                var result = request.CreateResponse();
-                return result;
+                return request.CreateResponse();
             }
             catch (Exception ex)
             {

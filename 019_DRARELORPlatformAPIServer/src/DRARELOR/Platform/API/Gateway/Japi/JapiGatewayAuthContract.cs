@@ -32,8 +32,7 @@ namespace DRARELOR.Platform.API.Gateway.Japi
             var provider = new System.Security.Cryptography.MD5CryptoServiceProvider();
             var data = encoding.GetBytes(str);
             byte[] hash = provider.ComputeHash(data);
-            var result = Convert.ToBase64String(hash);
-            return result;
+            return Convert.ToBase64String(hash);
         }
     }
 

@@ -74,8 +74,7 @@ namespace DRARELOR.Platform.API.Gateway.Java
             var md5 = MD5.Create();
             // 计算传入字符串哈希值
             var hashResult = md5.ComputeHash(encoding.GetBytes(str));
-            var base64 = Convert.ToBase64String(hashResult);
-            return base64;
+            return Convert.ToBase64String(hashResult);
         }
     }
 }
