@@ -23,7 +23,7 @@ namespace DRARELOR.Platform.API.Utils
             {
                 // The token text goes through long.Parse, so a fractional or non-numeric value
                 // throws.
-                return new DateTime(1970, 1, 1, 8, 0, 0).AddMilliseconds((double)long.Parse(reader.Value.ToString()));
+                return new DateTime(1970, 1, 1, 8, 0, 0).AddMilliseconds(long.Parse(reader.Value.ToString()));
             }
 
             return null;
