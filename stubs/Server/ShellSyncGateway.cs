@@ -80,7 +80,7 @@ namespace StubServer
         private static int? Int(JToken d, params string[] names)
         {
             var t = Field(d, names);
-            return t == null ? (int?)null : (int)t;
+            return t == null ? null : (int)t;
         }
 
         /// <summary>A window bound: a date, or milliseconds since 1970-01-01 local time (the 2019 quote requests).</summary>
@@ -90,7 +90,7 @@ namespace StubServer
             if (t == null) return null;
             if (t.Type == JTokenType.Integer) return new DateTime(1970, 1, 1).AddMilliseconds((long)t);
             DateTime value;
-            return DateTime.TryParse((string)t, CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : (DateTime?)null;
+            return DateTime.TryParse((string)t, CultureInfo.InvariantCulture, DateTimeStyles.None, out value) ? value : null;
         }
     }
 }

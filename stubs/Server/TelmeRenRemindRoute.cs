@@ -65,7 +65,7 @@ namespace StubServer
 
         private static DateTime? Time(string text)
         {
-            return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime t) ? t : (DateTime?)null;
+            return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime t) ? t : null;
         }
     }
 }

@@ -44,7 +44,7 @@ namespace StubServer
             // a table published for the shells' gateway sync under its method name (ItemsDrarelorClass: itemsztoclass) is served from that file
             if (!File.Exists(file) && ShellSyncGateway.TableMethods.TryGetValue(name.Replace("_", ""), out string method)) file = Path.Combine(Host.DataDir, "sync", method + ".json");
             if (!File.Exists(file)) return new JArray();
-            DateTime? after = DateTime.TryParse(modifiedOn, out DateTime t) ? t : (DateTime?)null;
+            DateTime? after = DateTime.TryParse(modifiedOn, out DateTime t) ? t : null;
             int limit = int.TryParse(topLimit, out int n) && n > 0 ? n : 200;
             var rows = JArray.Parse(File.ReadAllText(file)).OfType<JObject>()
                 .Select(r => new { Row = r, On = DateTime.TryParse((string)(r["MODIFIEDON"] ?? r["ModifiedOn"]), out DateTime m) ? m : (DateTime?)null })

@@ -105,7 +105,7 @@ namespace DevExpress.XtraBars
         /// <summary>A ToolStrip item showing this item (menu style inside menus and drop-downs).</summary>
         internal virtual ToolStripItem CreateView(BarItemLink link, bool inMenu, bool large)
         {
-            ToolStripItem v = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            ToolStripItem v = inMenu ? new ToolStripMenuItem() : new ToolStripButton();
             v.Click += (s, e) => PerformClick(link);
             return Register(v, link, large);
         }
@@ -139,7 +139,7 @@ namespace DevExpress.XtraBars
             foreach (var v in Views.ToArray())
             {
                 Control bar = v.Owner;
-                if (bar != null && bar.IsHandleCreated && bar.InvokeRequired) bar.BeginInvoke((Action)(() => ApplyTo(v)));
+                if (bar != null && bar.IsHandleCreated && bar.InvokeRequired) bar.BeginInvoke(() => ApplyTo(v));
                 else ApplyTo(v);
             }
         }
@@ -369,7 +369,7 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu, bool large)
         {
-            ToolStripDropDownItem v = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            ToolStripDropDownItem v = inMenu ? new ToolStripMenuItem() : new ToolStripDropDownButton();
             v.DropDownOpening += (s, e) =>
             {
                 Popup?.Invoke(this, EventArgs.Empty);

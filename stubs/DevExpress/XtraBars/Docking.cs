@@ -304,7 +304,7 @@ namespace DevExpress.XtraBars.Alerter
 
         public void Show(Form owner, AlertInfo info)
         {
-            if (owner != null && owner.InvokeRequired) { owner.BeginInvoke((Action)(() => Show(owner, info))); return; }
+            if (owner != null && owner.InvokeRequired) { owner.BeginInvoke(() => Show(owner, info)); return; }
             BeforeFormShow?.Invoke(this, EventArgs.Empty);
             var form = new Form
             {

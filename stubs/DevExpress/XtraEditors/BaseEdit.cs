@@ -136,7 +136,7 @@ namespace DevExpress.XtraEditors
             try { raise(); }
             finally { leaving = was; }
             BaseEdit target = refocus; refocus = null;
-            if (target != null && target.IsHandleCreated && !target.IsDisposed) { pending = target; target.BeginInvoke((Action)(() => target.Refocus())); }
+            if (target != null && target.IsHandleCreated && !target.IsDisposed) { pending = target; target.BeginInvoke(() => target.Refocus()); }
         }
 
         /// <summary>An editor of the form being left that is entered while the leave's handler runs (a Control.Focus() on it) is

@@ -205,7 +205,7 @@ namespace DevExpress.XtraEditors
             int idx = -1;
             for (int i = 0; i < Properties.Items.Count; i++) if (Convert.ToString(Properties.Items[i]) == text) { idx = i; break; }
             object old = EditValue;
-            SetEditValue(idx >= 0 ? Properties.Items[idx] : (object)text, false);
+            SetEditValue(idx >= 0 ? Properties.Items[idx] : text, false);
             if (idx >= 0 && Combo.SelectedIndex != idx)
             {
                 updating++;
@@ -611,7 +611,7 @@ namespace DevExpress.XtraEditors
             list.ItemCheck += (s, e) =>
             {
                 ((CheckedListBoxItem)list.Items[e.Index]).CheckState = e.NewValue;
-                BeginInvoke((Action)Sync);
+                BeginInvoke(Sync);
             };
             return list;
         }

@@ -186,7 +186,7 @@ namespace DevExpress.XtraGrid
             string ext = System.IO.Path.GetExtension(path).ToLowerInvariant();
             if (ext == ".xls" || ext == ".xlsx")
             {
-                NPOI.SS.UserModel.IWorkbook book = ext == ".xls" ? (NPOI.SS.UserModel.IWorkbook)new NPOI.HSSF.UserModel.HSSFWorkbook() : new NPOI.XSSF.UserModel.XSSFWorkbook();
+                NPOI.SS.UserModel.IWorkbook book = ext == ".xls" ? new NPOI.HSSF.UserModel.HSSFWorkbook() : new NPOI.XSSF.UserModel.XSSFWorkbook();
                 var sheet = book.CreateSheet("Sheet1");
                 var header = sheet.CreateRow(0);
                 for (int c = 0; c < cols.Count; c++) header.CreateCell(c).SetCellValue(cols[c].GetCaption());

@@ -870,8 +870,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 case SummaryItemType.Sum: return sum;
                 case SummaryItemType.Average: return count == 0 ? 0m : sum / count;
-                case SummaryItemType.Min: return count == 0 ? (object)null : min;
-                case SummaryItemType.Max: return count == 0 ? (object)null : max;
+                case SummaryItemType.Min: return count == 0 ? null : min;
+                case SummaryItemType.Max: return count == 0 ? null : max;
             }
             return null;
         }

@@ -155,12 +155,12 @@ namespace DotNet.Business
 
         public virtual DataTable GetDataTable()
         {
-            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)null, 0, null);
+            return GetDataTableCore(null, 0, null);
         }
 
         public virtual DataTable GetDataTable(int topLimit, string order)
         {
-            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)null, topLimit, order);
+            return GetDataTableCore(null, topLimit, order);
         }
 
         public virtual DataTable GetDataTable(KeyValuePair<string, object> parameter)
@@ -185,23 +185,23 @@ namespace DotNet.Business
 
         public virtual DataTable GetDataTable(KeyValuePair<string, object>[] parameters)
         {
-            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
+            return GetDataTableCore(parameters, 0, null);
         }
 
 
         public virtual DataTable GetDataTable(List<KeyValuePair<string, object>> parameters)
         {
-            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
+            return GetDataTableCore(parameters, 0, null);
         }
 
         public virtual DataTable GetDataTable(List<KeyValuePair<string, object>> parameters, int topLimit)
         {
-            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, null);
+            return GetDataTableCore(parameters, topLimit, null);
         }
 
         public virtual DataTable GetDataTable(List<KeyValuePair<string, object>> parameters, int topLimit, string order)
         {
-            return GetDataTableCore((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, order);
+            return GetDataTableCore(parameters, topLimit, order);
         }
 
         protected virtual DataTable GetDataTableCore(IEnumerable<KeyValuePair<string, object>> parameters, int topLimit, string order)
@@ -245,7 +245,7 @@ namespace DotNet.Business
 
         public virtual IDataReader ExecuteReader()
         {
-            return ExecuteReaderCore((IEnumerable<KeyValuePair<string, object>>)null, 0, null);
+            return ExecuteReaderCore(null, 0, null);
         }
 
         public virtual IDataReader ExecuteReader(KeyValuePair<string, object> parameter)
@@ -265,12 +265,12 @@ namespace DotNet.Business
 
         public virtual IDataReader ExecuteReader(List<KeyValuePair<string, object>> parameters)
         {
-            return ExecuteReaderCore((IEnumerable<KeyValuePair<string, object>>)parameters, 0, null);
+            return ExecuteReaderCore(parameters, 0, null);
         }
 
         public virtual IDataReader ExecuteReader(List<KeyValuePair<string, object>> parameters, int topLimit, string order)
         {
-            return ExecuteReaderCore((IEnumerable<KeyValuePair<string, object>>)parameters, topLimit, order);
+            return ExecuteReaderCore(parameters, topLimit, order);
         }
 
         protected virtual IDataReader ExecuteReaderCore(IEnumerable<KeyValuePair<string, object>> parameters, int topLimit, string order)
