@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Scan.Tests
 {
-    /// <summary>Job 5: 012's exports on the device side, the scan client on the other side of DRARELORCommissioned.</summary>
+    /// <summary>012's exports on the device side, the scan client on the other side of DRARELORCommissioned.</summary>
     public class DllExportsTests
     {
         [Fact]

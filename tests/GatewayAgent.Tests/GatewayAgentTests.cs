@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Scan.Tests
 {
-    /// <summary>Job 4: the GatewayAgent calls the scan program makes, against the back-end stand-in.</summary>
+    /// <summary>The GatewayAgent calls the scan program makes, against the back-end stand-in.</summary>
     public class GatewayAgentTests
     {
         public GatewayAgentTests() { Assert.NotNull(StandIn.Url); }
