@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Scan.Tests
 {
-    /// <summary>Job 3 (FrmCheck) and the device authorization of job 1 through the scan program's EquipmentAuthorization.</summary>
+    /// <summary>FrmCheck, and the scale scan's device authorization through the scan program's EquipmentAuthorization.</summary>
     public class CheckAndDeviceTests
     {
         public CheckAndDeviceTests() { Assert.NotNull(ScanDatabases.Dir); }

@@ -11,7 +11,7 @@ using Xunit;
 namespace Scan.Tests
 {
     /// <summary>
-    /// Job 2 on the two receive-weighing forms (courier typed as a code, then a bill with a weight), whose entity, table
+    /// The scale scan on the two receive-weighing forms (courier typed as a code, then a bill with a weight), whose entity, table
     /// and upload differ from the arrival forms'.
     /// </summary>
     public class PendingScanFormTests
