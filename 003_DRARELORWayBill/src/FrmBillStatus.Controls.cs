@@ -9,7 +9,7 @@ namespace DRARELOR.WayBill
 {
     public partial class FrmBillStatus
     {
-        // The controls InitializeComponent (FrmBillStatus.3.cs) creates and names.
+        // The controls InitializeComponent (FrmBillStatus.InitializeComponent.cs) creates and names.
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn waybillCodeColumn;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn signStatusColumn;
     }
