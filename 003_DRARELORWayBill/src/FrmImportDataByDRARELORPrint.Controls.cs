@@ -18,7 +18,7 @@ namespace DRARELOR.WayBill
 {
     public partial class FrmImportDataByDRARELORPrint
     {
-        // The controls InitializeComponent (FrmImportDataByDRARELORPrint-gMUrGI9Z.cs) creates and names.
+        // The controls InitializeComponent (FrmImportDataByDRARELORPrint.InitializeComponent.cs) creates and names.
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn waybillCodeColumn;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn departureAddressColumn;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand recipientBand;

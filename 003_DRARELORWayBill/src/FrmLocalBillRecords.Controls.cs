@@ -7,7 +7,7 @@ namespace DRARELOR.WayBill
 {
     public partial class FrmLocalBillRecords
     {
-        // The controls InitializeComponent (FrmLocalBillRecords.2.cs) creates and names.
+        // The controls InitializeComponent (FrmLocalBillRecords.InitializeComponent.cs) creates and names.
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryCheckEdit;
         private DevExpress.XtraEditors.PanelControl panelToolbar;
         private DevExpress.XtraEditors.ButtonEdit billNoSearch;

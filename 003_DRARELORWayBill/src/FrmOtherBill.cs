@@ -37,7 +37,7 @@ namespace DRARELOR.WayBill
         private string ImagePrefix;
 
         /// <summary>
-        /// Loaded once by the static constructor (FrmOtherBill.5.cs), from the user's company. Every
+        /// Loaded once by the static constructor (FrmOtherBill.StaticCtor.cs), from the user's company. Every
         /// form instance then shares it as the source of the province id on each crop record.
         /// </summary>
         private static readonly BaseOrganizeEntity baseOrganizeEntity;
