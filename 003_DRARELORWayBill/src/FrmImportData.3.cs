@@ -1,8 +1,0 @@
-using DotNet.WinForm;
-
-namespace DRARELOR.WayBill
-{
-    public partial class FrmImportData : BaseForm
-    {
-    }
-}
