@@ -155,7 +155,7 @@ namespace DRARELOR.WayBill
             // Revalidates the sender phone just written, passing this form as sender and no event
             // args.
             ValidateSenderPhone(this, null);
-            SetControlEnabled(PvZ9UmVIco, false);
+            SetControlEnabled(FreightEdit, false);
             // Focus moves on to the consignee mobile field once the sender data is copied in.
             FocusControl(ConsigneeMobileText);
             return DialogResult.OK;

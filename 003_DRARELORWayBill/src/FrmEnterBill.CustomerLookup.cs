@@ -2,7 +2,7 @@
  * Keyboard and button handlers for the waybill entry form that look up saved customers and fill in
  * the sender's fields. Enter in the customer-code box queries customers by code. Enter in the
  * sender field runs a server lookup behind a wait form, then queries by number. Each match copies
- * name, phone, region and address into the form, disables PvZ9UmVIco and calls
+ * name, phone, region and address into the form, disables FreightEdit and calls
  * ValidateSenderPhone. Focus then moves to the next field that needs input, often with a tooltip
  * prompt on the consignee phone field.
  */
@@ -168,7 +168,7 @@ namespace DRARELOR.WayBill
 
                     AddressEdit.Text = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS].ToString();
                     ValidateSenderPhone(this, null);
-                    PvZ9UmVIco.Enabled = false;
+                    FreightEdit.Enabled = false;
                 }
                 else
                 {
@@ -309,9 +309,9 @@ namespace DRARELOR.WayBill
                 resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_CITY] + "-" +
                 resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_DISTRICT];
             AddressEdit.Text = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS].ToString();
-            // Fields are filled first and PvZ9UmVIco is disabled, then ValidateSenderPhone runs on
+            // Fields are filled first and FreightEdit is disabled, then ValidateSenderPhone runs on
             // the final phone value.
-            PvZ9UmVIco.Enabled = false;
+            FreightEdit.Enabled = false;
             ValidateSenderPhone(this, null);
         }
     }

@@ -131,8 +131,8 @@ namespace DRARELOR.WayBill {
             ValidateSenderPhone(this, null);
             ValidateReceiverPhone(this, null);
 
-            // PvZ9UmVIco is enabled only when CustomerButton has no text.
-            PvZ9UmVIco.Enabled = string.IsNullOrEmpty(CustomerButton.Text);
+            // FreightEdit is enabled only when CustomerButton has no text.
+            FreightEdit.Enabled = string.IsNullOrEmpty(CustomerButton.Text);
 
             CommonValidate.InitEnable(this, true, false);
 

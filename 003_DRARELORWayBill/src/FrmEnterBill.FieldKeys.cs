@@ -221,18 +221,18 @@ namespace DRARELOR.WayBill
         private void ValidatePieceCountKeyDown(object sender, KeyEventArgs e)
         {
             // Piece count gets only the leading-"00" rule; no upper limit is applied.
-            if (GetStringLength(TrimString(GetControlText(PvZ9UmVIco))) <= 0)
+            if (GetStringLength(TrimString(GetControlText(FreightEdit))) <= 0)
             {
                 return;
             }
-            string text = (string)TrimString(GetControlText(PvZ9UmVIco));
+            string text = (string)TrimString(GetControlText(FreightEdit));
             if (GetStringLength(text) >= 2 && AreStringsEqual(SubstringRange(text, 0, 2), "00"))
             {
-                SetControlText(PvZ9UmVIco, "0");
+                SetControlText(FreightEdit, "0");
             }
-            SetSelectionStart(PvZ9UmVIco, GetStringLength(GetControlText(PvZ9UmVIco)) + 10);
-            SetSelectionLength(PvZ9UmVIco, 0);
-            ScrollTextToCaret(PvZ9UmVIco);
+            SetSelectionStart(FreightEdit, GetStringLength(GetControlText(FreightEdit)) + 10);
+            SetSelectionLength(FreightEdit, 0);
+            ScrollTextToCaret(FreightEdit);
         }
 
         #endregion

@@ -106,7 +106,7 @@ namespace DRARELOR.WayBill
         private TextEdit CustomerNameText;
         private ComboBoxEdit ServiceTypeCombo;
         private TextEdit QuantityEdit;
-        private TextEdit PvZ9UmVIco;
+        private TextEdit FreightEdit;
         private TextEdit GoodsPaymentText;
         private TextEdit FeeEdit;
         private TextEdit AmountEdit;
@@ -355,13 +355,13 @@ namespace DRARELOR.WayBill
             this.DetailsGroup.Controls.Add(new LabelControl { Text = "计费重量", Location = new Point(10, 115), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(76, 22) });
             this.QuantityEdit.KeyDown += new KeyEventHandler(this.ValidateQuantityKeyDown);
             this.DetailsGroup.Controls.Add(this.QuantityEdit);
-            this.PvZ9UmVIco = new TextEdit();
-            this.PvZ9UmVIco.Location = new Point(380, 112);
-            this.PvZ9UmVIco.Size = new Size(190, 22);
-            this.PvZ9UmVIco.TabIndex = 13;
+            this.FreightEdit = new TextEdit();
+            this.FreightEdit.Location = new Point(380, 112);
+            this.FreightEdit.Size = new Size(190, 22);
+            this.FreightEdit.TabIndex = 13;
             this.DetailsGroup.Controls.Add(new LabelControl { Text = "运费", Location = new Point(300, 115), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(76, 22) });
-            this.PvZ9UmVIco.KeyDown += new KeyEventHandler(this.ValidatePieceCountKeyDown);
-            this.DetailsGroup.Controls.Add(this.PvZ9UmVIco);
+            this.FreightEdit.KeyDown += new KeyEventHandler(this.ValidatePieceCountKeyDown);
+            this.DetailsGroup.Controls.Add(this.FreightEdit);
             this.GoodsPaymentText = new TextEdit();
             this.GoodsPaymentText.Location = new Point(670, 112);
             this.GoodsPaymentText.Size = new Size(190, 22);

@@ -72,8 +72,8 @@ namespace DRARELOR.WayBill
 
             // Each payment field is re-enabled here because FillForm may have disabled it for a
             // bill with a zero amount.
-            PvZ9UmVIco.Enabled = true;
-            PvZ9UmVIco.Text = string.Empty;
+            FreightEdit.Enabled = true;
+            FreightEdit.Text = string.Empty;
 
             GoodsPaymentText.Enabled = true;
             GoodsPaymentText.Text = string.Empty;
@@ -129,7 +129,7 @@ namespace DRARELOR.WayBill
             SetControlText(CustomerNameText, GetLoadDestination(model));
             SetControlText(ServiceTypeCombo, GetGoodsName(model));
             QuantityEdit.Text = model.FEE_WEIGHT.ToString();
-            PvZ9UmVIco.Text = model.TRAN_FEE.ToString();
+            FreightEdit.Text = model.TRAN_FEE.ToString();
 
             // If there is a goods payment, that field is kept and FeeEdit is blanked and locked.
             if (model.GOODS_PAYMENT > 0)

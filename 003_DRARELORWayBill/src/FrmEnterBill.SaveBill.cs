@@ -968,8 +968,8 @@ namespace DRARELOR.WayBill
                 // FEE_WEIGHT strips underscores, not hyphens, before conversion.
                 drareLor_BILLEntity.FEE_WEIGHT = string.IsNullOrEmpty(QuantityEdit.Text.Trim().Replace("_", string.Empty)) == true ? decimal.Zero :
                     ConvertToDecimal(QuantityEdit.Text.Trim().Replace("_", string.Empty));
-                drareLor_BILLEntity.TRAN_FEE = string.IsNullOrEmpty(PvZ9UmVIco.Text.Trim().Replace("_", string.Empty)) ? decimal.Zero :
-                    ConvertToDecimal(PvZ9UmVIco.Text.Trim().Replace("_", string.Empty));
+                drareLor_BILLEntity.TRAN_FEE = string.IsNullOrEmpty(FreightEdit.Text.Trim().Replace("_", string.Empty)) ? decimal.Zero :
+                    ConvertToDecimal(FreightEdit.Text.Trim().Replace("_", string.Empty));
                 drareLor_BILLEntity.BL_RETURN_BILL = ReceiverAddressText.Text.Trim().Length > 0 ? 1 : 0;
                 SetReturnBillCode(drareLor_BILLEntity, ReceiverAddressText.Text.Trim().Replace("_", string.Empty));
                 // An empty contact stores an empty string. TakeManCode comes from the contact

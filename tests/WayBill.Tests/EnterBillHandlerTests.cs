@@ -122,7 +122,7 @@ namespace WayBill.Tests
             using (var entry = new FrmEnterBill())
             {
                 var down = new KeyEventArgs(Keys.A);
-                Control freight = Field(entry, "PvZ9UmVIco"), cod = Field(entry, "GoodsPaymentText"), senderName = Field(entry, "ConsigneeNameText"),
+                Control freight = Field(entry, "FreightEdit"), cod = Field(entry, "GoodsPaymentText"), senderName = Field(entry, "ConsigneeNameText"),
                     receiverName = Field(entry, "ConsigneeMobileText"), senderAddress = Field(entry, "AddressEdit"), remark = Field(entry, "ReceiverAddressEdit");
                 freight.Text = "005";
                 Raise(freight, "OnKeyDown", down);

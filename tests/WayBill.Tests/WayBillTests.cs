@@ -131,7 +131,7 @@ namespace WayBill.Tests
                 customer.Text = "2101";
                 typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(customer, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
-                var freight = (DevExpress.XtraEditors.TextEdit)Field(form, "PvZ9UmVIco");
+                var freight = (DevExpress.XtraEditors.TextEdit)Field(form, "FreightEdit");
                 Assert.Equal("徐汇商行", ((System.Windows.Forms.Control)Field(form, "ConsigneeNameText")).Text);
                 Assert.False(freight.Enabled);
                 Assert.Equal(System.Drawing.SystemColors.Control, freight.InnerControl.BackColor);
@@ -170,7 +170,7 @@ namespace WayBill.Tests
                 ((System.Windows.Forms.Control)Field(form, "CompanyLookUp")).Text = "北京-北京市-海淀区";
                 ((System.Windows.Forms.Control)Field(form, "CustomerNameText")).Text = "中关村大街1号";
                 ((System.Windows.Forms.Control)Field(form, "ServiceTypeCombo")).Text = "文件";
-                ((System.Windows.Forms.Control)Field(form, "PvZ9UmVIco")).Text = "12";
+                ((System.Windows.Forms.Control)Field(form, "FreightEdit")).Text = "12";
                 Click(form, "OnSaveBarButtonItemClick"); // 保存
 
                 using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
