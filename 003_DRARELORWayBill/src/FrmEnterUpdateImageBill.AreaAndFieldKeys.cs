@@ -176,7 +176,7 @@ namespace DRARELOR.WayBill
 
         private void OnReceiverPhoneKeyUp(object sender, KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(Eye5OnibaN, true);
+            CommonValidate.FilterSpecialChar(ReceiveManEdit, true);
         }
 
         private void OnAmountKeyUp(object sender, KeyEventArgs e)

@@ -48,7 +48,7 @@ namespace DRARELOR.WayBill
         private TextEdit ContactPhoneCopyEdit;
         private TextEdit ContactPhoneEdit;
         private TextEdit CustomerCodeEdit;
-        private TextEdit Eye5OnibaN;
+        private TextEdit ReceiveManEdit;
         private TextEdit HiddenCodeEdit;
         private TextEdit NameEdit;
         private TextEdit PhoneEdit;
@@ -106,7 +106,7 @@ namespace DRARELOR.WayBill
             this.ContactPhoneCopyEdit = new TextEdit();
             this.ContactPhoneEdit = new TextEdit();
             this.CustomerCodeEdit = new TextEdit();
-            this.Eye5OnibaN = new TextEdit();
+            this.ReceiveManEdit = new TextEdit();
             this.HiddenCodeEdit = new TextEdit();
             this.NameEdit = new TextEdit();
             this.PhoneEdit = new TextEdit();
@@ -185,7 +185,7 @@ namespace DRARELOR.WayBill
             fields.Controls.Add(this.ContactPhoneCopyEdit);
             fields.Controls.Add(this.ContactPhoneEdit);
             fields.Controls.Add(this.CustomerCodeEdit);
-            fields.Controls.Add(this.Eye5OnibaN);
+            fields.Controls.Add(this.ReceiveManEdit);
             fields.Controls.Add(this.HiddenCodeEdit);
             fields.Controls.Add(this.NameEdit);
             fields.Controls.Add(this.PhoneEdit);
@@ -265,7 +265,7 @@ namespace DRARELOR.WayBill
             this.AddressEdit.KeyUp += new KeyEventHandler(this.OnSenderNameKeyUp);
             this.ReceiverNameBox.KeyUp += new KeyEventHandler(this.OnReceiverNameKeyUp);
             this.NameEdit.KeyUp += new KeyEventHandler(this.OnSenderPhoneKeyUp);
-            this.Eye5OnibaN.KeyUp += new KeyEventHandler(this.OnReceiverPhoneKeyUp);
+            this.ReceiveManEdit.KeyUp += new KeyEventHandler(this.OnReceiverPhoneKeyUp);
             this.amountEdit.KeyUp += new KeyEventHandler(this.OnAmountKeyUp);
             this.HiddenCodeEdit.KeyUp += new KeyEventHandler(this.OnInsuredAmountKeyUp);
             this.declaredValueEdit.KeyUp += new KeyEventHandler(this.OnDeclaredValueKeyUp);

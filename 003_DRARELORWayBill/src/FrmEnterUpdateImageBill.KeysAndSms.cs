@@ -72,10 +72,10 @@ namespace DRARELOR.WayBill {
 						SetControlText(CustomerLookUp, string.Concat(GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE).ToString(), "-", GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_CITY).ToString(), "-", GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_DISTRICT).ToString()));
 					}
 					SetControlText(AddressEdit, GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS).ToString());
-					// After a match HiddenCodeEdit is disabled, focus moves to Eye5OnibaN and the
+					// After a match HiddenCodeEdit is disabled, focus moves to ReceiveManEdit and the
 					// load handler runs again with null event args.
 					SetControlEnabled(HiddenCodeEdit, false);
-					FocusControl(Eye5OnibaN);
+					FocusControl(ReceiveManEdit);
 					HandleFormLoad(this, null);
 					break;
 				case Keys.Down:

@@ -73,7 +73,7 @@ namespace DRARELOR.WayBill
                 // The previous bill's fields are cleared and focus moves to the first input before
                 // the index advances.
                 ClearBillFields(false);
-                Eye5OnibaN.Focus();
+                ReceiveManEdit.Focus();
                 currentIndex++;
 
                 // Past the last row nothing is loaded; only the next-page label stays enabled.

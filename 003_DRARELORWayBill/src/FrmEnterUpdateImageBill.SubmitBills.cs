@@ -91,7 +91,7 @@ namespace DRARELOR.WayBill
             bille.RECEIVE_CITY_ID = CommonValidate.GetAreaId(strArray2[1], null);
             bille.RECEIVE_COUNTY = strArray2[2];
             bille.RECEIVE_COUNTY_ID = CommonValidate.GetAreaId(strArray2[2], null);
-            bille.RECEIVE_MAN = this.Eye5OnibaN.Text.Trim();
+            bille.RECEIVE_MAN = this.ReceiveManEdit.Text.Trim();
             bille.RECEIVE_PHONE = this.ReceiverEdit.Text.Trim();
             bille.RECEIVE_ADDRESS = this.DestinationLookUp.Text.Trim().Replace("-", "") + ((this.ReceiverNameBox.Text.Trim().Length > 50) ? this.ReceiverNameBox.Text.Trim().Substring(0, 50) : this.ReceiverNameBox.Text.Trim());
             // Empty amount fields become 0. Any other text goes through Convert.ToDecimal, which
@@ -299,12 +299,12 @@ namespace DRARELOR.WayBill
                 if (result)
                 {
                     // With a customer code, the fields are cleared with ClearBillFields(false) and
-                    // focus goes to Eye5OnibaN. Without one, nothing is cleared and focus goes to
+                    // focus goes to ReceiveManEdit. Without one, nothing is cleared and focus goes to
                     // NameEdit.
                     if (!string.IsNullOrEmpty(bile.CUSTOMER))
                     {
                         this.ClearBillFields(false);
-                        this.Eye5OnibaN.Focus();
+                        this.ReceiveManEdit.Focus();
                     }
                     else
                     {

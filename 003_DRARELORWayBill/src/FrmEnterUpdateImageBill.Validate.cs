@@ -47,7 +47,7 @@ namespace DRARELOR.WayBill
             {
                 return false;
             }
-            if (GetTextLength(TrimString(GetControlText(this.Eye5OnibaN))) == 0)
+            if (GetTextLength(TrimString(GetControlText(this.ReceiveManEdit))) == 0)
             {
                 return false;
             }
@@ -67,7 +67,7 @@ namespace DRARELOR.WayBill
             {
                 return false;
             }
-            // Reached only when all fields, including Eye5OnibaN, are non-empty.
+            // Reached only when all fields, including ReceiveManEdit, are non-empty.
             return true;
         }
     }

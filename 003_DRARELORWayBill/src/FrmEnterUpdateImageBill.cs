@@ -326,7 +326,7 @@ namespace DRARELOR.WayBill
             CustomerLookUp.Text = string.Concat(GetCustomerProvince(customer), "-", GetCustomerCity(customer), "-", GetCustomerDistrict(customer));
             AddressEdit.Text = GetCustomerAddress(customer);
             HiddenCodeEdit.Enabled = false;
-            Eye5OnibaN.Focus();
+            ReceiveManEdit.Focus();
             // After the fields are filled, HandleFormLoad is called with this form and null event
             // arguments.
             HandleFormLoad(this, null);
