@@ -144,7 +144,7 @@ namespace DRARELOR.WayBill
         private LabelControl StatusLabel;
         private LabelControl statusLabel;
         private LabelControl ipLabel;
-        private LabelControl VERTronEMp;
+        private LabelControl weatherLabel;
         private LabelControl TipLink;
         private DevExpress.XtraWaitForm.ProgressPanel ProgressPanel;
         private GridControl BillGrid;
@@ -639,9 +639,9 @@ namespace DRARELOR.WayBill
             this.ipLabel = new LabelControl();
             this.ipLabel.Location = new Point(410, 4);
             this.statusPanel.Controls.Add(this.ipLabel);
-            this.VERTronEMp = new LabelControl();
-            this.VERTronEMp.Location = new Point(610, 4);
-            this.statusPanel.Controls.Add(this.VERTronEMp);
+            this.weatherLabel = new LabelControl();
+            this.weatherLabel.Location = new Point(610, 4);
+            this.statusPanel.Controls.Add(this.weatherLabel);
             this.TipLink = new LabelControl();
             this.TipLink.Location = new Point(810, 4);
             this.TipLink.Text = "提示：";

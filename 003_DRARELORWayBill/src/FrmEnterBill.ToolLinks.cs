@@ -191,10 +191,10 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            // The lookups are skipped whenever VERTronEMp already has text. If the weather lookup
+            // The lookups are skipped whenever weatherLabel already has text. If the weather lookup
             // returned nothing, the label stays empty and the next visit to the bill tab tries
             // again.
-            if (!IsEmptyString(TrimString(GetControlText(VERTronEMp))))
+            if (!IsEmptyString(TrimString(GetControlText(weatherLabel))))
             {
                 return;
             }
@@ -202,7 +202,7 @@ namespace DRARELOR.WayBill
             string weather = (string)GetWeatherInfo();
             if (!IsEmptyString(weather))
             {
-                SetControlText(VERTronEMp, ConcatStrings("天气：", weather));
+                SetControlText(weatherLabel, ConcatStrings("天气：", weather));
             }
 
             // The IP lookup runs whether or not weather was found; an empty IP leaves ipLabel as
