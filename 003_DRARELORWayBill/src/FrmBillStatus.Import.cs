@@ -151,23 +151,23 @@ namespace DRARELOR.WayBill
             }
             currentPage++;
             if (status != null)
-                HEHJDAcov.Add(status);
+                billStatusList.Add(status);
         }
 
         private void RefreshProgress(object obj)
         {
-            for (int i = 0; i < HEHJDAcov.Count; i++)
+            for (int i = 0; i < billStatusList.Count; i++)
             {
                 // Only the whole code is removed, not the same digits inside a longer code.
-                billCodesMemo.Text = Regex.Replace(billCodesMemo.Text, @"(?<!\w)" + Regex.Escape(HEHJDAcov[i].BillCode) + @"(?!\w)", string.Empty).Trim();
+                billCodesMemo.Text = Regex.Replace(billCodesMemo.Text, @"(?<!\w)" + Regex.Escape(billStatusList[i].BillCode) + @"(?!\w)", string.Empty).Trim();
             }
 
             progressBar.Value = currentPage;
             countLabel.Text = string.Empty;
-            countLabel.Text = HEHJDAcov.Count.ToString();
+            countLabel.Text = billStatusList.Count.ToString();
             if (currentPage % 100 == 0 || currentPage == progressBar.Maximum)
             {
-                billGrid.DataSource = HEHJDAcov;
+                billGrid.DataSource = billStatusList;
                 billGrid.RefreshDataSource();
                 bandedView.MoveLast();
             }
@@ -211,13 +211,13 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            if (MessageBox.Show(string.Format("确定清空{0}条运单记录吗？", HEHJDAcov.Count), AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            if (MessageBox.Show(string.Format("确定清空{0}条运单记录吗？", billStatusList.Count), AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
             {
                 return;
             }
 
-            HEHJDAcov.Clear();
-            billGrid.DataSource = HEHJDAcov;
+            billStatusList.Clear();
+            billGrid.DataSource = billStatusList;
             billGrid.RefreshDataSource();
             bandedView.MoveFirst();
             countLabel.Text = "0";

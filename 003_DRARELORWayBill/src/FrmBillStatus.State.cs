@@ -11,7 +11,7 @@ namespace DRARELOR.WayBill
         private delegate void RefreshHandler(object state);
 
         /// <summary>The status rows shown in the grid, one per queried bill.</summary>
-        private readonly List<DrarelorBillStatus> HEHJDAcov = new List<DrarelorBillStatus>();
+        private readonly List<DrarelorBillStatus> billStatusList = new List<DrarelorBillStatus>();
 
         // Toolbar images (InitializeComponent).
         internal static Image GetArrowUpImage() { return Resources.arrow_up; }

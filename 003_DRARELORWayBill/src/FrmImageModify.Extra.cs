@@ -12,9 +12,6 @@ namespace DRARELOR.WayBill
     // The rest of what the image-modify form's files name.
     public partial class FrmImageModify
     {
-        /// <summary>The picture row being modified (the same object the fields show).</summary>
-        private DRARELOR_BILL_PicturedataEntity HEHJDAcov { get { return picEntity; } }
-
         /// <summary>Queued after a change of the receiver area: filter its popup by the typed text.</summary>
         private sealed class AreaChangingClosure
         {

@@ -28,7 +28,7 @@ namespace DRARELOR.WayBill
             bool saved = false;
             try
             {
-                string tableJson = JsonConvert.SerializeObject(this.HEHJDAcov);
+                string tableJson = JsonConvert.SerializeObject(this.picEntity);
                 DataTable dataTable = (DataTable)JsonConvert.DeserializeObject("[" + tableJson + "]", typeof(DataTable));
                 if (dataTable.Rows.Count <= 0)
                 {
@@ -81,77 +81,77 @@ namespace DRARELOR.WayBill
 
         public void GetUpdate()
         {
-            this.HEHJDAcov.ModifySendMan = this.AltValueEdit.Text == "" ? this.AltValueLabel.Text : this.AltValueEdit.Text;
+            this.picEntity.ModifySendMan = this.AltValueEdit.Text == "" ? this.AltValueLabel.Text : this.AltValueEdit.Text;
             if (!string.IsNullOrEmpty(this.CodeEdit.Text))
             {
-                this.HEHJDAcov.ModifySendPhone = this.CodeEdit.Text;
+                this.picEntity.ModifySendPhone = this.CodeEdit.Text;
             }
             else
             {
-                this.HEHJDAcov.ModifySendPhone = this.SecondCaptionLabel.Text;
+                this.picEntity.ModifySendPhone = this.SecondCaptionLabel.Text;
             }
             if (!string.IsNullOrEmpty(this.DimensionLookUp.Text))
             {
                 string[] strArray = this.DimensionLookUp.Text.Split(new char[] { '-' });
-                this.HEHJDAcov.ModifySendProvince = strArray[0];
-                this.HEHJDAcov.ModifySendCity = strArray[1];
-                this.HEHJDAcov.ModifySendCounty = strArray[2];
+                this.picEntity.ModifySendProvince = strArray[0];
+                this.picEntity.ModifySendCity = strArray[1];
+                this.picEntity.ModifySendCounty = strArray[2];
             }
             else
             {
                 string[] strArray2 = this.ThirdCaptionLabel.Text.Split(new char[] { '-' });
-                this.HEHJDAcov.ModifySendProvince = strArray2[0];
-                this.HEHJDAcov.ModifySendCity = strArray2[1];
-                this.HEHJDAcov.ModifySendCounty = strArray2[2];
+                this.picEntity.ModifySendProvince = strArray2[0];
+                this.picEntity.ModifySendCity = strArray2[1];
+                this.picEntity.ModifySendCounty = strArray2[2];
             }
             if (!string.IsNullOrEmpty(this.RemarkMemo.Text))
             {
-                this.HEHJDAcov.ModifyLoadDeparture = this.RemarkMemo.Text;
+                this.picEntity.ModifyLoadDeparture = this.RemarkMemo.Text;
             }
             else
             {
-                this.HEHJDAcov.ModifyLoadDeparture = this.FirstCaptionLabel.Text;
+                this.picEntity.ModifyLoadDeparture = this.FirstCaptionLabel.Text;
             }
             if (!string.IsNullOrEmpty(this.VolumeEdit.Text))
             {
-                this.HEHJDAcov.ModifyReceiveMan = this.VolumeEdit.Text;
+                this.picEntity.ModifyReceiveMan = this.VolumeEdit.Text;
             }
             else
             {
-                this.HEHJDAcov.ModifyReceiveMan = this.StatusLabel.Text;
+                this.picEntity.ModifyReceiveMan = this.StatusLabel.Text;
             }
             if (!string.IsNullOrEmpty(this.LengthEdit.Text))
             {
-                this.HEHJDAcov.ModifyReceivePhone = this.LengthEdit.Text;
+                this.picEntity.ModifyReceivePhone = this.LengthEdit.Text;
             }
             else
             {
-                this.HEHJDAcov.ModifyReceivePhone = this.SerialLabel.Text;
+                this.picEntity.ModifyReceivePhone = this.SerialLabel.Text;
             }
             if (!string.IsNullOrEmpty(this.CategoryLookUp.Text))
             {
                 string[] strArray3 = this.CategoryLookUp.Text.Split(new char[] { '-' });
-                this.HEHJDAcov.ModifyReceiveProvince = strArray3[0];
-                this.HEHJDAcov.ModifyReceiveCity = strArray3[1];
-                this.HEHJDAcov.ModifyReceiveCounty = strArray3[2];
+                this.picEntity.ModifyReceiveProvince = strArray3[0];
+                this.picEntity.ModifyReceiveCity = strArray3[1];
+                this.picEntity.ModifyReceiveCounty = strArray3[2];
             }
             else
             {
                 string[] strArray4 = this.TypeLabel.Text.Split(new char[] { '-' });
-                this.HEHJDAcov.ModifyReceiveProvince = strArray4[0];
-                this.HEHJDAcov.ModifyReceiveCity = strArray4[1];
-                this.HEHJDAcov.ModifyReceiveCounty = strArray4[2];
+                this.picEntity.ModifyReceiveProvince = strArray4[0];
+                this.picEntity.ModifyReceiveCity = strArray4[1];
+                this.picEntity.ModifyReceiveCounty = strArray4[2];
             }
             if (!string.IsNullOrEmpty(this.NoteMemo.Text))
             {
-                this.HEHJDAcov.ModifyLoadDestination = this.NoteMemo.Text;
+                this.picEntity.ModifyLoadDestination = this.NoteMemo.Text;
             }
             else
             {
-                this.HEHJDAcov.ModifyLoadDestination = this.ZoneLabel.Text;
+                this.picEntity.ModifyLoadDestination = this.ZoneLabel.Text;
             }
-            this.HEHJDAcov.ModifiedOn = DateTime.Now.ToString();
-            this.HEHJDAcov.DataState = "";
+            this.picEntity.ModifiedOn = DateTime.Now.ToString();
+            this.picEntity.DataState = "";
         }
 
         private void HandleCancel(object sender, EventArgs e)
