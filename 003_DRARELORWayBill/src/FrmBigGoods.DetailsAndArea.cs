@@ -85,7 +85,7 @@ namespace DRARELOR.WayBill
                         // because the area picker shows them. For example, with parts A, B, C and
                         // address "ABC Road 1", the box shows " Road 1". Replace removes every
                         // occurrence, not only a leading one.
-                        this.lASKI5vo6O.Text = bigGoodsEntity.LoadAddr.Replace(string.Concat(bigGoodsEntity.DispProv, bigGoodsEntity.DispCity, bigGoodsEntity.DispCoun), string.Empty);
+                        this.AddressEdit.Text = bigGoodsEntity.LoadAddr.Replace(string.Concat(bigGoodsEntity.DispProv, bigGoodsEntity.DispCity, bigGoodsEntity.DispCoun), string.Empty);
                         this.WeightEdit.Text = bigGoodsEntity.Weight.ToString();
                         this.LengthEdit.Text = bigGoodsEntity.GoodsLength.ToString();
                         this.ConsigneeEdit.Text = bigGoodsEntity.GoodsBreadth.ToString();

@@ -17,9 +17,6 @@ namespace DRARELOR.WayBill
     // shared with the other forms (DevControlHelper), and the site-balance lookups.
     public partial class FrmBigGoods
     {
-        /// <summary>The load-address detail editor (address without province/city/county).</summary>
-        private DevExpress.XtraEditors.TextEdit lASKI5vo6O { get { return AddressEdit; } }
-
         /// <summary>Helper factory the form's files name for "a DbHelper of this type on this connection".</summary>
         internal static class CurrentDbHelper
         {

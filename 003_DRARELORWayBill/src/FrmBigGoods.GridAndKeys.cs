@@ -147,10 +147,10 @@ namespace DRARELOR.WayBill
         }
         private void OnWeightKeyDown(object a, KeyEventArgs b)
         {
-            DRARELOR.WayBill.Utilities.CommonValidate.FilterSpecialChar(lASKI5vo6O, false);
-            lASKI5vo6O.SelectionStart = lASKI5vo6O.Text.Length + 10;
-            lASKI5vo6O.SelectionLength = 0;
-            lASKI5vo6O.ScrollToCaret();
+            DRARELOR.WayBill.Utilities.CommonValidate.FilterSpecialChar(AddressEdit, false);
+            AddressEdit.SelectionStart = AddressEdit.Text.Length + 10;
+            AddressEdit.SelectionLength = 0;
+            AddressEdit.ScrollToCaret();
             if (b.KeyCode == Keys.Return)
             {
                 this.LengthEdit.Focus();
@@ -187,7 +187,7 @@ namespace DRARELOR.WayBill
             if (b.KeyCode == Keys.Return)
             {
                 b.Handled = true;
-                this.lASKI5vo6O.Focus();
+                this.AddressEdit.Focus();
             }
         }
         private void FocusOnEnterSecond(object a, KeyEventArgs b)

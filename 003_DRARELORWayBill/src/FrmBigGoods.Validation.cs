@@ -43,7 +43,7 @@ namespace DRARELOR.WayBill
             this.CodeButtonEdit.Text = "1";
             this.GoodsNamesMemo.Text = string.Empty;
             this.AreaLookUpEdit.Text = string.Empty;
-            this.lASKI5vo6O.Text = string.Empty;
+            this.AddressEdit.Text = string.Empty;
             this.WeightEdit.Text = string.Empty;
             this.LengthEdit.Text = string.Empty;
             this.ConsigneeEdit.Text = string.Empty;
@@ -181,10 +181,10 @@ namespace DRARELOR.WayBill
             }
 
             //验证派件地址
-            if (StringUtil.GetByteLength(this.lASKI5vo6O.Text.Trim()) <= 0)
+            if (StringUtil.GetByteLength(this.AddressEdit.Text.Trim()) <= 0)
             {
-                TooltipHelper.ShowTip(this.lASKI5vo6O, null, "派件地址不能为空");
-                this.lASKI5vo6O.Focus();
+                TooltipHelper.ShowTip(this.AddressEdit, null, "派件地址不能为空");
+                this.AddressEdit.Focus();
                 return false;
             }
 

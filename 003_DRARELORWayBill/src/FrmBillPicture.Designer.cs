@@ -195,9 +195,9 @@ namespace DRARELOR.WayBill
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && J9HW9Wcor != null)
+            if (disposing && components != null)
             {
-                J9HW9Wcor.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -197,11 +197,11 @@ namespace DRARELOR.WayBill
                 this.folderTextEdit.Text = workFolder;
             }
             // Cancelling the dialog leaves both the stored parameter and the text box unchanged.
-            if (this.kLOKSTE1li.ShowDialog() != DialogResult.OK)
+            if (this.folderBrowserDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            string selectedPath = this.kLOKSTE1li.SelectedPath;
+            string selectedPath = this.folderBrowserDialog.SelectedPath;
             // The choice is saved before it is shown, so later loads pick it up.
             SetParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "WorkFloder", selectedPath);
             this.folderTextEdit.Text = selectedPath;

@@ -16,12 +16,6 @@ namespace DRARELOR.WayBill
     {
         private ToolStripSeparator menuSeparator;
 
-        /// <summary>The folder dialog (the files name it by both names).</summary>
-        private FolderBrowserDialog kLOKSTE1li { get { return folderBrowserDialog; } }
-
-        /// <summary>The form's component container (the files name it by both names).</summary>
-        private System.ComponentModel.IContainer J9HW9Wcor { get { return components; } }
-
         private delegate void RefreshCallback(object para);
 
         private partial class FlagHolder

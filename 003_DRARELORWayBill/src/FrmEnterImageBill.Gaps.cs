@@ -16,9 +16,6 @@ namespace DRARELOR.WayBill
     // The members the image-entry form's files call and no file held, written from their callers.
     public partial class FrmEnterImageBill
     {
-        /// <summary>The remark editor (the files name it by both names).</summary>
-        private TextEdit kLOKSTE1li { get { return remarkEdit; } }
-
         /// <summary>Queued after a change of the sender area: filter its popup by full name or simple spelling.</summary>
         private sealed class PendingInvoke
         {

@@ -62,11 +62,11 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void HandleBillNoButtonPressed(object sender, ButtonPressedEventArgs e)
         {
-            // Only a button tagged "Delete", in any letter case, clears kLOKSTE1li; other buttons
+            // Only a button tagged "Delete", in any letter case, clears remarkEdit; other buttons
             // on this editor do nothing here.
             if (string.Equals(e.Button.Tag.ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {
-                kLOKSTE1li.Text = string.Empty;
+                remarkEdit.Text = string.Empty;
             }
         }
 
@@ -242,7 +242,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void FilterBillNoKeyUp(object sender, KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(kLOKSTE1li, false);
+            CommonValidate.FilterSpecialChar(remarkEdit, false);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace DRARELOR.WayBill
                 // becomes "A" and "B" on separate lines.
                 billSearchButtonEdit.Tag = FrmSubBill.SUBBillCodeList;
                 billSearchButtonEdit.ToolTip = FrmSubBill.SUBBillCodeList.Replace("/", "\r\n");
-                kLOKSTE1li.Focus();
+                remarkEdit.Focus();
             }
             else
             {

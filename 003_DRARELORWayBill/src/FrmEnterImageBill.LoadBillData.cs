@@ -169,7 +169,7 @@ namespace DRARELOR.WayBill
                     }
 
 
-                    kLOKSTE1li.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldREMARK].ToString();
+                    remarkEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldREMARK].ToString();
                     amountEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldSTORE_PRICE].ToString();
                     amountEdit.Enabled = CommonValidate.IsStoreBillCode(billCodeEdit.Text, ref startBillCode);
 
@@ -304,7 +304,7 @@ namespace DRARELOR.WayBill
             // The amount stays disabled until LoadBillData checks the next bill code.
             amountEdit.Enabled = false;
             amountEdit.Text = "0";
-            kLOKSTE1li.Text = string.Empty;
+            remarkEdit.Text = string.Empty;
             // HandleFormLoad runs last with null event data, so any defaults it sets replace the
             // blanks written above.
             HandleFormLoad(this, null);

@@ -272,9 +272,9 @@ namespace DRARELOR.WayBill
                 {
                     ShowMessage("运单号不符合保价金额单号规则，无需填写", AppMessage.MSG0000);
                     // Resetting the amount to "0" makes the next validation skip this whole block.
-                    // Focus then moves to kLOKSTE1li.
+                    // Focus then moves to remarkEdit.
                     SetControlText(amountEdit, "0");
-                    FocusControl(kLOKSTE1li);
+                    FocusControl(remarkEdit);
                     return false;
                 }
                 // For example, with maxAmount 2000, an entered 2500 is refused and the message

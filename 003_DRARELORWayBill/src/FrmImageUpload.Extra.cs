@@ -9,11 +9,8 @@ namespace DRARELOR.WayBill
         /// <summary>The work-folder box the designer builds.</summary>
         private DevExpress.XtraEditors.TextEdit txtWorkFolder;
 
-        /// <summary>The work folder the pictures are read from (the same box).</summary>
-        private DevExpress.XtraEditors.TextEdit kLOKSTE1li { get { return txtWorkFolder; } }
-
         /// <summary>Lock object of the upload threads (made once by the static constructor).</summary>
-        private static object J9HW9Wcor;
+        private static object uploadLock;
 
         private readonly PictureLogHelper logHelper = new PictureLogHelper();
 

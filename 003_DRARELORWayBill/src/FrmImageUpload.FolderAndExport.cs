@@ -40,7 +40,7 @@ namespace DRARELOR.WayBill
             string sourcePath = (string)GetParameterValue(manager, "BaseParameter", "User", "BillPicture", "WorkFloder");
             if (!string.IsNullOrEmpty(sourcePath) && Directory.Exists(sourcePath))
             {
-                kLOKSTE1li.Text = sourcePath;
+                txtWorkFolder.Text = sourcePath;
             }
 
             string sourceFolder;
@@ -50,7 +50,7 @@ namespace DRARELOR.WayBill
             {
                 sourceFolder = FolderDialog.SelectedPath;
                 SaveParameterValue(manager, "BaseParameter", "User", "BillPicture", "WorkFloder", sourceFolder);
-                kLOKSTE1li.Text = sourceFolder;
+                txtWorkFolder.Text = sourceFolder;
             }
             //添加图片
             UploadPictures(this, null);
@@ -63,12 +63,12 @@ namespace DRARELOR.WayBill
         {
             // Both checks return before any control is disabled or the wait form is shown, so
             // nothing needs restoring on these paths.
-            if (kLOKSTE1li.Text == "")
+            if (txtWorkFolder.Text == "")
             {
                 XtraMessageBox.Show("请先设置工作目录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (!Directory.Exists(kLOKSTE1li.Text))
+            if (!Directory.Exists(txtWorkFolder.Text))
             {
                 XtraMessageBox.Show("工作目录错误，请重新设置工作目录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -76,7 +76,7 @@ namespace DRARELOR.WayBill
 
             // Each entry is used below as a full file path, both for the waybill number and for
             // FileInfo.
-            string[] aryFileInfos = (string[])GetDirectoryEntries(kLOKSTE1li.Text);
+            string[] aryFileInfos = (string[])GetDirectoryEntries(txtWorkFolder.Text);
             int fileNumber = aryFileInfos.Length, importNumberError = 0;//选择的文件数
             decimal siteId;
             // If the company id does not parse, TryParse leaves siteId at 0 and every row gets

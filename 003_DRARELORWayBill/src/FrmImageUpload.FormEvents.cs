@@ -175,7 +175,7 @@ namespace DRARELOR.WayBill
 			string workFolder = (string)GetParameterValue(billParameterManager, "User", "BillPicture", "WorkFloder");
 			// The saved work folder is shown only if it still exists on disk.
 			if (!IsNullOrEmptyString(workFolder) && DirectoryExists(workFolder)) {
-				SetControlText(kLOKSTE1li, workFolder);
+				SetControlText(txtWorkFolder, workFolder);
 			}
 			RequestKey = (string)GetParameterValue(systemParameterManager, "System", "DRARELOR", "PdaUrl");
 			// Falls back to a built-in default address when the parameter is blank.

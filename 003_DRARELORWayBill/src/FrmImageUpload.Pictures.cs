@@ -212,7 +212,7 @@ namespace DRARELOR.WayBill
             BaseParameterManager saveManager = new BaseParameterManager(new SqLiteHelper((string)GetBillSqliteConnection()), (BaseUserInfo)GetCurrentUserInfo(), BaseParameterEntity.TableName);
             SaveParameterValue(saveManager, "BaseParameter", "User", "BillPicture", "LastFolder", folder);
             SaveParameterValue(saveManager, "BaseParameter", "User", "BillPicture", "WorkFloder", folder);
-            SetControlText(kLOKSTE1li, folder);
+            SetControlText(txtWorkFolder, folder);
 
             SetBarItemEnabled(StartButton, true);
             SetBarItemEnabled(RetryButton, true);

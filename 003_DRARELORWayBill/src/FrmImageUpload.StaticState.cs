@@ -2,7 +2,7 @@
  * Holds the form's shared state and a set of small static wrappers around Windows Forms,
  * DevExpress, Json.NET and business-layer calls. The static constructor runs once, before any
  * member of the form type is used, and creates the result list, the picture manager and the
- * J9HW9Wcor object, which every instance then shares. Each helper takes and returns plain object,
+ * uploadLock object, which every instance then shares. Each helper takes and returns plain object,
  * casts to the concrete type and makes one call. A wrong argument type therefore fails at run time
  * with InvalidCastException rather than at compile time. The helpers keep no state of their own,
  * so callers chain them, for example reading a PictureStatus count, adding to it and writing it
@@ -43,9 +43,9 @@ namespace DRARELOR.WayBill
             // Helpers such as DeleteBillPictureRecords take a manager as an argument instead of
             // reading this field, so they work with whichever manager the caller passes.
             PictureManager = new DRARELOR_BILL_PICTUREManager();
-            // J9HW9Wcor is a bare object with no data, created once, so its reference stays the
+            // uploadLock is a bare object with no data, created once, so its reference stays the
             // same for the life of the process.
-            J9HW9Wcor = new object();
+            uploadLock = new object();
         }
 
         /// <summary>

@@ -12,9 +12,6 @@ namespace DRARELOR.WayBill
     // The rest of what the Taobao import form's files name.
     public partial class FrmImportTaoBaoData
     {
-        /// <summary>The memo the bill numbers are pasted into.</summary>
-        private DevExpress.XtraEditors.MemoEdit J9HW9Wcor { get { return billsMemo; } }
-
         /// <summary>Called on the form's thread after a worker mapped a bill.</summary>
         private delegate void RefreshCallback(object state);
 
@@ -39,10 +36,10 @@ namespace DRARELOR.WayBill
         /// <summary>The import needs pasted bill numbers; an empty memo shows a hint and stops.</summary>
         private static bool ValidateInput(FrmImportTaoBaoData form)
         {
-            if (string.IsNullOrEmpty(form.J9HW9Wcor.Text.Trim()))
+            if (string.IsNullOrEmpty(form.billsMemo.Text.Trim()))
             {
                 MessageBox.Show("请输入运单号码。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                form.J9HW9Wcor.Focus();
+                form.billsMemo.Focus();
                 return false;
             }
             return true;

@@ -5,7 +5,7 @@
  * record and removes it from billList, then rebinds the grid and lists the rejected orders in
  * FrmImportError. The progress bar doubles as the success counter, so its Value is read afterwards
  * for the summary and the daily entry count. The other handlers number grid rows, export to Excel,
- * count codes typed into J9HW9Wcor, switch a full-screen layout through a button caption, and
+ * count codes typed into billsMemo, switch a full-screen layout through a button caption, and
  * start one background batch per user and key.
  */
 using System;
@@ -244,13 +244,13 @@ namespace DRARELOR.WayBill
         {
             // When the box is empty or blank, the count label keeps its last value; only
             // ClearInput resets it to 0.
-            if (string.IsNullOrEmpty(J9HW9Wcor.Text.Trim()))
+            if (string.IsNullOrEmpty(billsMemo.Text.Trim()))
             {
                 return;
             }
             // The untrimmed text is split by SplitMobileNumbers, and only the number of resulting
             // codes is shown.
-            var billCodes = (string[])SplitMobileNumbers(J9HW9Wcor.Text, false, true);
+            var billCodes = (string[])SplitMobileNumbers(billsMemo.Text, false, true);
             countLabel.Text = billCodes.Length.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -278,10 +278,10 @@ namespace DRARELOR.WayBill
         {
             // Clears the box and resets both counters so the next entry starts from zero, then
             // returns focus for typing.
-            J9HW9Wcor.Text = string.Empty;
+            billsMemo.Text = string.Empty;
             countLabel.Text = "0";
             messageLabel.Text = "0";
-            J9HW9Wcor.Focus();
+            billsMemo.Focus();
         }
 
         /// <summary>

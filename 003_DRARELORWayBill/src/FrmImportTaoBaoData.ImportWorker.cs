@@ -122,7 +122,7 @@ namespace DRARELOR.WayBill
             {
                 foreach (var item in billList)
                 {
-                    J9HW9Wcor.Text = J9HW9Wcor.Text.Replace(item.BILLCODE, string.Empty).Trim();
+                    billsMemo.Text = billsMemo.Text.Replace(item.BILLCODE, string.Empty).Trim();
                 }
             }
             // The progress bar shows pendingCount, the number of records mapped so far.
@@ -184,7 +184,7 @@ namespace DRARELOR.WayBill
                 billGridView.MoveFirst();
                 messageLabel.Text = "0";
                 // countLabel is reset only when no codes remain in the code text box.
-                if (J9HW9Wcor.Text.Trim().Length == 0)
+                if (billsMemo.Text.Trim().Length == 0)
                 {
                     countLabel.Text = "0";
                 }

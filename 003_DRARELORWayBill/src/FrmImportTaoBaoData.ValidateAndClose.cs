@@ -1,5 +1,5 @@
 /*
- * Lets staff paste waybill numbers into the memo J9HW9Wcor and import them. The import command
+ * Lets staff paste waybill numbers into the memo billsMemo and import them. The import command
  * splits the text, filters each code through ValidateBillCodes, writes the accepted codes back
  * into the memo and shows the rejected ones in an error window. The grid shows the order type
  * column as text, and closing the form asks for confirmation first.
@@ -94,16 +94,16 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            var billCodeList = System.Linq.Enumerable.ToList((IEnumerable<string>)SplitMobileNumbers(J9HW9Wcor.Text, false, true));
+            var billCodeList = System.Linq.Enumerable.ToList((IEnumerable<string>)SplitMobileNumbers(billsMemo.Text, false, true));
             billCodeList = ValidateBillCodes(billCodeList);
             // When every code is rejected, the memo keeps the text that was pasted.
             if (System.Linq.Enumerable.Any(billCodeList))
             {
-                J9HW9Wcor.Text = string.Join("\r\n", billCodeList);
+                billsMemo.Text = string.Join("\r\n", billCodeList);
             }
             // Moves the caret to the end and scrolls so the last code is visible.
-            J9HW9Wcor.SelectionStart = J9HW9Wcor.Text.Length;
-            J9HW9Wcor.ScrollToCaret();
+            billsMemo.SelectionStart = billsMemo.Text.Length;
+            billsMemo.ScrollToCaret();
             // Called with null event arguments after the memo is rebuilt.
             MemoKeyDown(this, null);
         }
