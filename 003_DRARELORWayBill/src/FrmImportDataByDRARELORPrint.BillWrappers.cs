@@ -434,11 +434,11 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>
-        /// Calls cph on the BillCheckWorker and returns its result without inspecting it.
+        /// Calls GetImportState on the BillCheckWorker and returns its result without inspecting it.
         /// </summary>
-        internal static object ExecutePendingWork(object worker)
+        internal static object GetWorkerImportState(object worker)
         {
-            return ((BillCheckWorker)worker).cph();
+            return ((BillCheckWorker)worker).GetImportState();
         }
 
         /// <summary>
@@ -580,11 +580,11 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>
-        /// Calls xFWKhuKuX on the BillCheckWorker and returns its result as it is.
+        /// Calls GetCheckThread on the BillCheckWorker and returns its result as it is.
         /// </summary>
-        internal static dynamic GetPendingResult(object worker)
+        internal static dynamic GetWorkerCheckThread(object worker)
         {
-            return ((BillCheckWorker)worker).xFWKhuKuX();
+            return ((BillCheckWorker)worker).GetCheckThread();
         }
 
         /// <summary>

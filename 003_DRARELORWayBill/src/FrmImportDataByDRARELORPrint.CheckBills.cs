@@ -5,7 +5,7 @@
  * resets the shared progress counters and slices the list. StartBatchCheck registers one
  * BillCheckWorker per slice in CheckBillManager and starts its thread on CheckBillList. Every
  * worker adds entries to the shared importErrors list and adds each sub-batch size to
- * BillCodeIndex, then hands the result of ExecutePendingWork to ImportBills on the form's thread
+ * BillCodeIndex, then hands the result of GetWorkerImportState to ImportBills on the form's thread
  * through BeginInvoke.
  */
 using System;
@@ -185,14 +185,14 @@ namespace DRARELOR.WayBill
                                 });
                             }
                             // Progress advances by the whole sub-batch in every branch.
-                            // ExecutePendingWork runs here on the worker thread, because arguments
+                            // GetWorkerImportState runs here on the worker thread, because arguments
                             // are evaluated before BeginInvoke queues ImportBills on the form's
                             // thread.
                             lock (Obj)
                             {
                                 this.BillCodeIndex += tempList.Count;
                             }
-                            BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { ExecutePendingWork(checkThread) });
+                            BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { GetWorkerImportState(checkThread) });
                         }
                         else
                         {
@@ -241,7 +241,7 @@ namespace DRARELOR.WayBill
                                 {
                                     this.BillCodeIndex += tempList.Count;
                                 }
-                                BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { ExecutePendingWork(checkThread) });
+                                BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { GetWorkerImportState(checkThread) });
                             }
                             else
                             {
@@ -341,7 +341,7 @@ namespace DRARELOR.WayBill
                                 {
                                     this.BillCodeIndex += tempList.Count;
                                 }
-                                BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { ExecutePendingWork(checkThread) });
+                                BeginInvoke(new BillUpdateHandler(ImportBills), new object[] { GetWorkerImportState(checkThread) });
                             }
                         }
                     }

@@ -135,12 +135,12 @@ namespace DRARELOR.WayBill
             {
                 // A worker's thread is interrupted first only when it is running or waiting; abort
                 // is then requested in every case.
-                System.Threading.ThreadState threadState = GetThreadState(GetPendingResult(worker));
+                System.Threading.ThreadState threadState = GetThreadState(GetWorkerCheckThread(worker));
                 if (threadState == System.Threading.ThreadState.WaitSleepJoin || threadState == System.Threading.ThreadState.Running)
                 {
-                    InterruptThread(GetPendingResult(worker));
+                    InterruptThread(GetWorkerCheckThread(worker));
                 }
-                AbortThread(GetPendingResult(worker));
+                AbortThread(GetWorkerCheckThread(worker));
             }
             // Clearing the dictionary makes a later call return at the empty check.
             CheckBillManager.Clear();

@@ -20,10 +20,10 @@ namespace DRARELOR.WayBill
             public Thread CheckThreadWorker;
 
             /// <summary>The state handed to ImportBills: this worker.</summary>
-            public object cph() { return this; }
+            public object GetImportState() { return this; }
 
             /// <summary>The worker's thread.</summary>
-            public Thread xFWKhuKuX() { return CheckThreadWorker; }
+            public Thread GetCheckThread() { return CheckThreadWorker; }
         }
 
         /// <summary>The spreadsheet read back for the import.</summary>
