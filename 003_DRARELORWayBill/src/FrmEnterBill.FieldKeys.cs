@@ -338,7 +338,7 @@ namespace DRARELOR.WayBill
             SaveFormState();
             try
             {
-                LkKK9bidfo(null);
+                LoadFocusedBill(null);
             }
             catch (Exception ex)
             {

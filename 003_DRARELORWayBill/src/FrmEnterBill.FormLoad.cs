@@ -55,7 +55,7 @@ namespace DRARELOR.WayBill
                 {
                     // The upload is queued on the thread pool and the method continues at once, so
                     // ConfigureView is not called on this path.
-                    QueueWorkItem(new WaitCallback(y7q5bDZofe));
+                    QueueWorkItem(new WaitCallback(UploadLocalBillsInBackground));
                 }
                 else
                 {

@@ -858,13 +858,13 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>Loads the focused grid bill into the entry fields (the background part of LoadBillStatus).</summary>
-        private void LkKK9bidfo(object state)
+        private void LoadFocusedBill(object state)
         {
             LoadBillFromGrid();
         }
 
         /// <summary>Uploads the local bills in the background (queued at start when many are waiting).</summary>
-        private void y7q5bDZofe(object state)
+        private void UploadLocalBillsInBackground(object state)
         {
             BeginInvoke(new MethodInvoker(delegate { UploadBillsItemClick(this, null); }));
         }

@@ -45,11 +45,9 @@ namespace DRARELOR.WayBill
         /// <summary>Marks the uploaded bills in the local bill table before they are removed.</summary>
         private void MarkBillsUploaded(string[] billCodes) { CommonValidate.UpdateLocalBillState(billCodes, "上传成功"); }
 
-        // Handler names the code calls for the handlers it has: F2 and the register action submit the entered bills,
-        // and once the last bill of the list is saved the list is queried again.
+        // Handler names the code calls for the handlers it has: F2 and the register action submit the entered bills.
         private void OnF2Click(object sender, EventArgs e) { BtnSubmit_Click(sender, e); }
         private void BtnRegister_Click(object sender, EventArgs e) { BtnSubmit_Click(sender, e); }
-        private void W4VXDr1wk(object sender, EventArgs e) { OnQueryClick(sender, e); }
 
         /// <summary>Marks the checked bill's picture row in the local picture database (the grid row is marked alike).</summary>
         private int updateTable(DRARELOR_BILLEntityExtend bill)

@@ -311,19 +311,19 @@ namespace DRARELOR.WayBill
                         this.NameEdit.Focus();
                     }
                     // At or past the end of the table, Next is disabled. NextPage stays enabled
-                    // unless the table has a single row, and W4VXDr1wk is called before returning.
+                    // unless the table has a single row, and OnQueryClick is called before returning.
                     if (currentIndex >= BillTable.Rows.Count)
                     {
                         if (BillTable.Rows.Count == 1)
                         {
                             this.NextPageLabel.Enabled = false;
                             this.NextLabel.Enabled = false;
-                            this.W4VXDr1wk(this, null);
+                            this.OnQueryClick(this, null);
                             return;
                         }
                         this.NextPageLabel.Enabled = true;
                         this.NextLabel.Enabled = false;
-                        this.W4VXDr1wk(this, null);
+                        this.OnQueryClick(this, null);
                         return;
                     }
                     this.NextPageLabel.Enabled = true;

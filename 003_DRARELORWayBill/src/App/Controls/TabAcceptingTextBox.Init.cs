@@ -3,7 +3,7 @@ namespace App.Controls;
 internal partial class TabAcceptingTextBox
 {
     /// <summary>Construction hook: the text box needs no further set-up.</summary>
-    private static void fMk8oE5CPZ7QJSFBkB0f(TabAcceptingTextBox textBox)
+    private static void InitializeTextBox(TabAcceptingTextBox textBox)
     {
     }
 }

@@ -19,6 +19,6 @@ internal partial class TabAcceptingTextBox : TextBox
 
     public TabAcceptingTextBox()
     {
-        fMk8oE5CPZ7QJSFBkB0f(this);
+        InitializeTextBox(this);
     }
 }
