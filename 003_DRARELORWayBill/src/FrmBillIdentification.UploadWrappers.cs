@@ -338,7 +338,7 @@ namespace DRARELOR.WayBill
             ((PictureLogHelper)a).WriteLog((string)b);
         }
         /// <summary>
-        /// Returns whatever the worker's xqLjOhtMN method returns, boxed as object.
+        /// Returns the worker's Output, boxed as object.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static dynamic GetWorkerOutput(object a)
@@ -557,7 +557,7 @@ namespace DRARELOR.WayBill
             return ((IEnumerator)a).Current;
         }
         /// <summary>
-        /// Returns whatever the worker's BI4KqKVct method returns, boxed as object.
+        /// Returns whatever the worker's GetThreadTask method returns, boxed as object.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static dynamic GetWorkerProgress(object a)
