@@ -7,7 +7,7 @@ namespace DRARELOR.WayBill
     internal sealed class BillSelectors
     {
         /// <summary>The shared instance whose selectors order lists.</summary>
-        internal static readonly BillSelectors Default2 = new BillSelectors();
+        internal static readonly BillSelectors Default = new BillSelectors();
 
         internal static bool IsDifferentString(string left, string right)
         {
@@ -20,7 +20,7 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>Orders import errors by bill code.</summary>
-        internal string cpr(ApplicationErrorInfo error)
+        internal string SelectBillCode(ApplicationErrorInfo error)
         {
             return error.BillCode;
         }

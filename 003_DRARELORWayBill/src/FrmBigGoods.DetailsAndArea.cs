@@ -97,7 +97,7 @@ namespace DRARELOR.WayBill
                         {
                             // Each sub-waybill gives one line of the memo, joined with CRLF. With
                             // no sub-waybills the memo keeps whatever text it already had.
-                            this.GoodsNamesMemo.Text = string.Join("\r\n", subList.Select(new Func<DRARELOR_BILL_SUBEntity, string>(DelegateCache.BillCodeSelectors.axr)));
+                            this.GoodsNamesMemo.Text = string.Join("\r\n", subList.Select(new Func<DRARELOR_BILL_SUBEntity, string>(DelegateCache.BillCodeSelectors.SelectSubCode)));
                         }
                         this.WeightEdit.Focus();
                     }
@@ -213,7 +213,7 @@ namespace DRARELOR.WayBill
             {
                 // BeginInvoke queues the captured sender's callback to run after this Changing
                 // handler returns, once the editor has taken the new value.
-                this.BeginInvoke(new MethodInvoker(ss.axt));
+                this.BeginInvoke(new MethodInvoker(ss.ShowPopup));
             }
         }
 

@@ -51,7 +51,7 @@ namespace DRARELOR.WayBill
         {
             internal static class BillCodeSelectors
             {
-                public static string axr(DRARELOR_BILL_SUBEntity sub) { return sub.SUB_CODE; }
+                public static string SelectSubCode(DRARELOR_BILL_SUBEntity sub) { return sub.SUB_CODE; }
             }
         }
 
@@ -59,7 +59,7 @@ namespace DRARELOR.WayBill
         private class SenderClosure
         {
             public object sender;
-            public void axt()
+            public void ShowPopup()
             {
                 var edit = sender as DevExpress.XtraEditors.PopupBaseEdit;
                 if (edit != null && !edit.IsDisposed) edit.ShowPopup();

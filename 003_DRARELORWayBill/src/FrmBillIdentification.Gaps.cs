@@ -40,7 +40,7 @@ namespace DRARELOR.WayBill
         {
             public static class EnvironmentInitializer
             {
-                public static void ent() { Bootstrap.EmbeddedAssemblyLoader.EnsureInstalled(); }
+                public static void Initialize() { Bootstrap.EmbeddedAssemblyLoader.EnsureInstalled(); }
             }
         }
 

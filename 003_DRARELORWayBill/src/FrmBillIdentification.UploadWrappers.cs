@@ -90,13 +90,13 @@ namespace DRARELOR.WayBill
             return Delegate.Remove((Delegate)a, (Delegate)b);
         }
         /// <summary>
-        /// Calls RuntimeHost.EnvironmentInitializer.ent with no arguments; the static constructor
+        /// Calls RuntimeHost.EnvironmentInitializer.Initialize with no arguments; the static constructor
         /// calls this before it sets any other static field.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeBridge()
         {
-            RuntimeHost.EnvironmentInitializer.ent();
+            RuntimeHost.EnvironmentInitializer.Initialize();
         }
         /// <summary>
         /// Returns BillHelper.GetBillRule() boxed as object; callers cast it to the type they

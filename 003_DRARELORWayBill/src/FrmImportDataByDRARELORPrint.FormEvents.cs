@@ -55,19 +55,19 @@ namespace DRARELOR.WayBill
             {
                 int rowCount = batch.chooseDt.Rows.Count;
                 ImportState importState = new ImportState();
-                importState.cpy = batch;
+                importState.batch = batch;
                 for (importState.i = 0; importState.i < rowCount; importState.i++)
                 {
-                    // A row is dropped when any recorded error satisfies the importState.cpz
+                    // A row is dropped when any recorded error satisfies the importState.MatchesRowBillCode
                     // predicate for the current importState.i.
-                    if (importErrors.Any<ApplicationErrorInfo>(new Func<ApplicationErrorInfo, bool>(importState.cpz)))
+                    if (importErrors.Any<ApplicationErrorInfo>(new Func<ApplicationErrorInfo, bool>(importState.MatchesRowBillCode)))
                     {
                         // Removing a row shifts later rows up, so i is stepped back and rowCount
                         // refreshed; with rows 0–4 and row 2 removed, i becomes 1, the loop raises
                         // it to 2, and the former row 3 is examined next.
-                        importState.cpy.chooseDt.Rows.Remove(importState.cpy.chooseDt.Rows[importState.i]);
+                        importState.batch.chooseDt.Rows.Remove(importState.batch.chooseDt.Rows[importState.i]);
                         importState.i = importState.i - 1;
-                        rowCount = importState.cpy.chooseDt.Rows.Count;
+                        rowCount = importState.batch.chooseDt.Rows.Count;
                     }
                 }
             }
@@ -108,10 +108,10 @@ namespace DRARELOR.WayBill
                 {
                     splashManager.CloseWaitForm();
                 }
-                // Errors are listed in the order of the key given by BillSelectors.Default2.cpr.
+                // Errors are listed in the order of the key given by BillSelectors.Default.SelectBillCode.
                 ShowFormWithOwner(new FrmImportError
                 {
-                    ErrorList = importErrors.OrderBy<ApplicationErrorInfo, string>(new Func<ApplicationErrorInfo, string>(BillSelectors.Default2.cpr)).ToList<ApplicationErrorInfo>()
+                    ErrorList = importErrors.OrderBy<ApplicationErrorInfo, string>(new Func<ApplicationErrorInfo, string>(BillSelectors.Default.SelectBillCode)).ToList<ApplicationErrorInfo>()
                 }, this);
             }
 

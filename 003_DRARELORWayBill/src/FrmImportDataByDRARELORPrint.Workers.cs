@@ -35,14 +35,14 @@ namespace DRARELOR.WayBill
         /// <summary>Row-drop predicate: an error recorded for the bill code in row i (column 7).</summary>
         public class ImportState
         {
-            public BillBatch cpy;
+            public BillBatch batch;
             public int i;
 
-            public bool cpz(ApplicationErrorInfo error)
+            public bool MatchesRowBillCode(ApplicationErrorInfo error)
             {
-                if (error == null || cpy == null || cpy.chooseDt == null || i < 0 || i >= cpy.chooseDt.Rows.Count) return false;
-                DataRow row = cpy.chooseDt.Rows[i];
-                if (cpy.chooseDt.Columns.Count <= 7 || row[7] == DBNull.Value) return false;
+                if (error == null || batch == null || batch.chooseDt == null || i < 0 || i >= batch.chooseDt.Rows.Count) return false;
+                DataRow row = batch.chooseDt.Rows[i];
+                if (batch.chooseDt.Columns.Count <= 7 || row[7] == DBNull.Value) return false;
                 string code = row[7].ToString().Replace("\t", "").Replace(" ", "").Trim();
                 return string.Equals((error.BillCode ?? "").Replace(" ", ""), code, StringComparison.OrdinalIgnoreCase);
             }

@@ -896,7 +896,7 @@ namespace BillPictureUpload
             // public upload methods overwrite it with their argument.
             InitializeStartup();
             _webServiceUrl = (string)GetPdaUrl();
-            dlu(this);
+            InitializeInstance(this);
         }
         static BillPictureUploader()
         {
@@ -904,7 +904,7 @@ namespace BillPictureUpload
             // used, and loads the cloud address that all instances share.
             global::Bootstrap.EmbeddedAssemblyLoader.EnsureInstalled();
 #pragma warning disable CS0618
-            global::AppBootstrapper.Bootstrapper.ent();
+            global::AppBootstrapper.Bootstrapper.Initialize();
 #pragma warning restore CS0618
             //实例化
             _picCloudUrl = (string)GetPicCloudUrl();
@@ -1023,7 +1023,7 @@ namespace BillPictureUpload
         /// </summary>
         internal static object GetBaseParameter(object a,object b,object c,object d, object e) { return (((DotNet.Business.BaseParameterManager)a).GetParameter((string)b, (string)c, (string)d, (string)e)); }
         internal static object GetFileExtension(object a) { return (((FileSystemInfo)a).Extension); }
-        internal static void InitializeStartup() { global::AppBootstrapper.Bootstrapper.ent(); }
+        internal static void InitializeStartup() { global::AppBootstrapper.Bootstrapper.Initialize(); }
         internal static object GetPdaUrl() { return (DRARELOR.WayBill.Utilities.DrarelorInterfaceUrlUtil.PdaUrl); }
         internal static void InitializeServices() { global::Bootstrap.EmbeddedAssemblyLoader.EnsureInstalled(); }
         #endregion 

@@ -18,7 +18,7 @@ namespace AppBootstrapper
     internal static class Bootstrapper
     {
         /// <summary>Runtime set-up entry: nothing to set up in this build.</summary>
-        internal static void ent()
+        internal static void Initialize()
         {
         }
     }

@@ -51,11 +51,11 @@ namespace DRARELOR.WayBill.Model
             // This runs after every default above has been assigned, so it sees the entity with
             // empty strings in place of nulls. Moving it higher would hand it an object whose
             // string properties are still null.
-            ecz(this);
+            OnDefaultsSet(this);
         }
 
         /// <summary>Hook run after the defaults are set: nothing to do for this entity.</summary>
-        private static void ecz(DRARELOR_GOODS_PAYMENTEntity entity)
+        private static void OnDefaultsSet(DRARELOR_GOODS_PAYMENTEntity entity)
         {
         }
         #region Attributes

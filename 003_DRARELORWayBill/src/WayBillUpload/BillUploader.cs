@@ -497,7 +497,7 @@ namespace WayBillUpload
         MethodImplOptions.NoInlining)]
         internal static void InitializeComponents()
         {
-            AppBootstrapper.Bootstrapper.ent();
+            AppBootstrapper.Bootstrapper.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
