@@ -1,8 +1,0 @@
-namespace DRARELOR.WayBill
-{
-    using DotNet.WinForm;
-
-    public partial class FrmEnterUpdateImageBill : BaseForm
-    {
-    }
-}
