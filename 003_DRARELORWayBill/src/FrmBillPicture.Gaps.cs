@@ -11,7 +11,7 @@ using DRARELOR.WayBill.Utilities;
 namespace DRARELOR.WayBill
 {
     // The members the bill-picture form's files call and no file held, written from their callers
-    // (the one-line wrappers follow the other rendering, FrmBillPicture.6.2.cs).
+    // (the one-line wrappers follow the other rendering, FrmBillPicture.Wrappers.Alternate.cs).
     public partial class FrmBillPicture
     {
         private ToolStripSeparator menuSeparator;

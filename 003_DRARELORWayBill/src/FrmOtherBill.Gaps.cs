@@ -1,6 +1,6 @@
 // The members FrmOtherBill's files and designer name and no built file held, written from their callers. The toolbar
-// handlers, the bill-type check, the MD5 and the FTP send follow the alternate rendering (FrmOtherBill.4.2.cs,
-// FrmOtherBill.3.2.cs: ExportType*, NoOpClick, ImportBills, LoadWorkFolderSetting, GetBillTypeCode, ComputeFileMd5,
+// handlers, the bill-type check, the MD5 and the FTP send follow the alternate rendering (FrmOtherBill.ExportAndBillType.Alternate.cs,
+// FrmOtherBill.FormEvents.Alternate.cs: ExportType*, NoOpClick, ImportBills, LoadWorkFolderSetting, GetBillTypeCode, ComputeFileMd5,
 // UploadDailyBills) under the names this rendering's designer wires and with this rendering's controls.
 using System;
 using System.Collections.Generic;
