@@ -45,7 +45,7 @@ namespace DRARELOR.WayBill
             // a bool here and never a DBNull.
             for (int rowIndex = 0; rowIndex < GetCollectionCount(GetTableRows(pictureTable)); rowIndex++)
             {
-                SetDataRowValue(GetDataRowAt(GetTableRows(pictureTable), rowIndex), "Check", (object)false);
+                SetDataRowValue(GetDataRowAt(GetTableRows(pictureTable), rowIndex), "Check", false);
             }
             SetGridDataSource(gridControl, pictureTable);
             // The view column named Check is looked up only after binding, so this and the next
@@ -71,7 +71,7 @@ namespace DRARELOR.WayBill
             SetColumnOrdinal(GetDataColumnByName(GetTableColumns(pictureTable), "Check"), 0);
             for (rowIndex = 0; rowIndex < GetCollectionCount(GetTableRows(pictureTable)); rowIndex++)
             {
-            SetDataRowValue(GetDataRowAt(GetTableRows(pictureTable), rowIndex), "Check", (object)false);
+            SetDataRowValue(GetDataRowAt(GetTableRows(pictureTable), rowIndex), "Check", false);
             }
             SetGridDataSource(gridControl, pictureTable);
             // Unlike LoadTable, this refreshes the view's data right after binding.
@@ -107,7 +107,7 @@ namespace DRARELOR.WayBill
                 SetColumnOrdinal(GetDataColumnByName(GetTableColumns(pictureTable), "Check"), 0);
                 for (int rowIndex = 0; rowIndex < GetCollectionCount(GetTableRows(pictureTable)); rowIndex++)
                 {
-                    SetDataRowValue(GetDataRowAt(GetTableRows(pictureTable), rowIndex), "Check", (object)false);
+                    SetDataRowValue(GetDataRowAt(GetTableRows(pictureTable), rowIndex), "Check", false);
                 }
                 SetGridDataSource(gridControl, pictureTable);
                 SetColumnVisible(GetColumnByName2(GetViewColumns(bandedGridView), "Check"), true);
@@ -309,14 +309,14 @@ namespace DRARELOR.WayBill
         {
             for (int rowIndex = 0; rowIndex < GetDataRowCount(bandedGridView); rowIndex++)
             {
-                SetCellValueAt(bandedGridView, rowIndex, GetColumnByName2(GetViewColumns(bandedGridView), "Check"), (object)true);
+                SetCellValueAt(bandedGridView, rowIndex, GetColumnByName2(GetViewColumns(bandedGridView), "Check"), true);
             }
         }
         private void UncheckEachRow()
         {
             for (int rowIndex = 0; rowIndex < GetDataRowCount(bandedGridView); rowIndex++)
             {
-                SetCellValueAt(bandedGridView, rowIndex, GetColumnByName2(GetViewColumns(bandedGridView), "Check"), (object)false);
+                SetCellValueAt(bandedGridView, rowIndex, GetColumnByName2(GetViewColumns(bandedGridView), "Check"), false);
             }
         }
         /// <summary>
@@ -324,11 +324,11 @@ namespace DRARELOR.WayBill
         /// </summary>
         private void CheckAllRows()
         {
-            SetCellValueAt(bandedGridView, GetFocusedRowHandle(bandedGridView), GetColumnByName2(GetViewColumns(bandedGridView), "Check"), (object)true);
+            SetCellValueAt(bandedGridView, GetFocusedRowHandle(bandedGridView), GetColumnByName2(GetViewColumns(bandedGridView), "Check"), true);
         }
         private void UncheckFocusedRow()
         {
-            SetCellValueAt(bandedGridView, GetFocusedRowHandle(bandedGridView), GetColumnByName2(GetViewColumns(bandedGridView), "Check"), (object)false);
+            SetCellValueAt(bandedGridView, GetFocusedRowHandle(bandedGridView), GetColumnByName2(GetViewColumns(bandedGridView), "Check"), false);
         }
     }
 }

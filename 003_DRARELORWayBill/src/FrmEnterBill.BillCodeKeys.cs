@@ -164,7 +164,7 @@ namespace DRARELOR.WayBill
                     // stop. A value of 25.5 passes and fills the locked payment field.
                     if (!(IsGreaterThanDecimal(goodsValue.GetValueOrDefault(), default(decimal)) && goodsValue.HasValue))
                     {
-                        ShowMessageBox(FormatTextWithArg("此单为淘宝/拍拍COD订单，但代收金额为{0}元，无法录入，请及时联系客户！", (object)filter.tbBillEntity.GOODS_VALUE), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        ShowMessageBox(FormatTextWithArg("此单为淘宝/拍拍COD订单，但代收金额为{0}元，无法录入，请及时联系客户！", filter.tbBillEntity.GOODS_VALUE), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         EnterBillCodeText = false;
                         return;
                     }

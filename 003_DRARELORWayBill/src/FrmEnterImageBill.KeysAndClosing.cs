@@ -64,13 +64,13 @@ namespace DRARELOR.WayBill
                     }
                     else
                     {
-                        ShowMessage(FormatWithArg(@"请提交{0}条运单数据到服务器", (object)GetCollectionCount(GetTableRows(billTable))), AppMessage.MSG0000);
+                        ShowMessage(FormatWithArg(@"请提交{0}条运单数据到服务器", GetCollectionCount(GetTableRows(billTable))), AppMessage.MSG0000);
                         SetCancelFlag(e, true);
                     }
                 }
                 else if (AreStringsEqual(GetControlText(enteredCountLabel), "0"))
                 {
-                    string[] remainingContent = ((IEnumerable<DataRow>)SelectRows(billTable, ConcatObjects(@" RN >= ", (object)currentIndex)))
+                    string[] remainingContent = ((IEnumerable<DataRow>)SelectRows(billTable, ConcatObjects(@" RN >= ", currentIndex)))
                         .Select(p => BillFilterPredicates.GetRowValue(p, @"BILL_CODE").ToString())
                         .ToArray();
                     if (DRARELOR.WayBill.Utilities.CommonValidate.LockOrUnLockBill(remainingContent, false))
@@ -126,7 +126,7 @@ namespace DRARELOR.WayBill
                             // partial success shows nothing.
                             if (submitServerResult.Count == GetCollectionCount(GetTableRows(lockTable)))
                             {
-                                ShowMessage(FormatWithArg(@"成功上传{0}条,失败0条", (object)submitServerResult.Count), AppMessage.MSG0000);
+                                ShowMessage(FormatWithArg(@"成功上传{0}条,失败0条", submitServerResult.Count), AppMessage.MSG0000);
                             }
                         }
                     }
@@ -146,7 +146,7 @@ namespace DRARELOR.WayBill
                             if (DRARELOR.WayBill.Utilities.CommonValidate.SubmitServerBill(unlockTable, out faileData, out submitErrorTrace).Any())
                             {
                                 DeleteBillCodes(unlockContent);
-                                ShowMessage(FormatTextThreeArgs(@"成功上传{0}，解锁{1}条", (object)GetCollectionCount(GetTableRows(unlockTable)), (object)lockContent.Length), AppMessage.MSG0000);
+                                ShowMessage(FormatTextThreeArgs(@"成功上传{0}，解锁{1}条", GetCollectionCount(GetTableRows(unlockTable)), lockContent.Length), AppMessage.MSG0000);
                             }
                         }
                     }
@@ -271,11 +271,11 @@ namespace DRARELOR.WayBill
             // returns true.
             if (DRARELOR.WayBill.Utilities.CommonValidate.CheckProvinceToProvinceGoodsPayMent(senderAddressData[0], recevierAddressData[0], recevierAddressData[1], recevierAddressData[2], ref money))
             {
-                tipText = (string)ConcatStrings(tipText, FormatWithArg(@"收件区域支持代收货款，最大值为{0}元<br>", (object)money));
+                tipText = (string)ConcatStrings(tipText, FormatWithArg(@"收件区域支持代收货款，最大值为{0}元<br>", money));
                 SetControlEnabled(codAmountEdit, true);
                 // The tag keeps that maximum, so later code can compare the entered amount against
                 // it; clearing the tag removes the limit.
-                SetControlTag(codAmountEdit, (object)money);
+                SetControlTag(codAmountEdit, money);
             }
             else
             {
@@ -294,9 +294,9 @@ namespace DRARELOR.WayBill
                 // freight-collect box's tag.
                 if (DRARELOR.WayBill.Utilities.BillHelper.IsOpenToPayment(recevierAddressData[0], recevierAddressData[1], recevierAddressData[2], ref shijianhaofei))
                 {
-                    tipText = (string)ConcatStrings(tipText, FormatWithArg(@"收件区域支持到付款，最大值为{0}元", (object)shijianhaofei));
+                    tipText = (string)ConcatStrings(tipText, FormatWithArg(@"收件区域支持到付款，最大值为{0}元", shijianhaofei));
                     SetControlEnabled(freightCollectEdit, true);
-                    SetControlTag(freightCollectEdit, (object)shijianhaofei);
+                    SetControlTag(freightCollectEdit, shijianhaofei);
                 }
                 else
                 {

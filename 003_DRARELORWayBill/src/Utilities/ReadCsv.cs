@@ -85,7 +85,7 @@ namespace DRARELOR.WayBill.Utilities
             {
                 // A missing file, a duplicate column name or a row with more fields than columns
                 // all end the read here, and rows added before it stay in the table.
-                MessageBox.Show(string.Format("数据读取失败!失败原因：{0}", (object)ex.Message), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format("数据读取失败!失败原因：{0}", ex.Message), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
             {
