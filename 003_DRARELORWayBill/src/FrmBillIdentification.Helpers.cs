@@ -65,8 +65,7 @@ namespace DRARELOR.WayBill
 
         internal static dynamic GetColumns(object a)
         {
-            object a2 = ((DataTable)a).Columns;
-            return a2;
+            return ((DataTable)a).Columns;
         }
 
         internal static dynamic GetFocusedCellValue(object view, string fieldName)

@@ -226,8 +226,7 @@ namespace DRARELOR.WayBill
         internal static object GetRowValue(object a, object b)
         {
             // Throws ArgumentException if the row's table has no column with this name.
-            object a2 = ((DataRow)a)[(string)b];
-            return a2;
+            return ((DataRow)a)[(string)b];
         }
 
         internal static object GetSelectedCode(object form)
@@ -535,8 +534,7 @@ namespace DRARELOR.WayBill
         internal static object TrimString(object a)
         {
             // A null string throws NullReferenceException.
-            object a2 = ((string)a).Trim();
-            return a2;
+            return ((string)a).Trim();
         }
 
     

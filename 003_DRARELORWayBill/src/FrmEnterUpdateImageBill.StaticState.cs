@@ -122,16 +122,14 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static object CombineHandlers(object a, object b)
         {
-            object a2 = Delegate.Combine((Delegate)a, (Delegate)b);
-            return a2;
+            return Delegate.Combine((Delegate)a, (Delegate)b);
         }
 
         internal static object RemoveHandler(object a, object b)
         {
             // Removes the last occurrence of b's invocation list from a. The result is null when
             // nothing is left, and a is returned unchanged when b is not found.
-            object a2 = Delegate.Remove((Delegate)a, (Delegate)b);
-            return a2;
+            return Delegate.Remove((Delegate)a, (Delegate)b);
         }
 
         internal static void AddFormLoadHandler(object a, object b)
@@ -171,15 +169,13 @@ namespace DRARELOR.WayBill
         internal static dynamic GetRowValue(object a, object b)
         {
             // Throws ArgumentException if the row's table has no column with this name.
-            object a2 = ((DataRow)a)[(string)b];
-            return a2;
+            return ((DataRow)a)[(string)b];
         }
 
         internal static object TrimString(object a)
         {
             // A null string throws NullReferenceException.
-            object a2 = ((string)a).Trim();
-            return a2;
+            return ((string)a).Trim();
         }
 
         internal static void SetControlText(object a, object b)
@@ -191,20 +187,17 @@ namespace DRARELOR.WayBill
         {
             // Always returns a Match object, never null. When nothing matches, Success is false
             // and Value is empty, so GetCaptureValue gives an empty string.
-            object a2 = Regex.Match((string)a, (string)b);
-            return a2;
+            return Regex.Match((string)a, (string)b);
         }
 
         internal static dynamic GetCaptureValue(object a)
         {
-            object a2 = ((Capture)a).Value;
-            return a2;
+            return ((Capture)a).Value;
         }
 
         internal static bool IsNullOrEmptyString(object a)
         {
-            bool a2 = string.IsNullOrEmpty((string)a);
-            return a2;
+            return string.IsNullOrEmpty((string)a);
         }
 
         internal static void SetEditValue(object a, object b)
@@ -215,14 +208,12 @@ namespace DRARELOR.WayBill
         internal static object ConcatStrings(object a)
         {
             // Null elements in the array are treated as empty strings.
-            object a2 = string.Concat((string[])a);
-            return a2;
+            return string.Concat((string[])a);
         }
 
         internal static dynamic GetRows(object a)
         {
-            object a2 = ((DataTable)a).Rows;
-            return a2;
+            return ((DataTable)a).Rows;
         }
 
         internal static void ClearRows(object a)
@@ -232,36 +223,31 @@ namespace DRARELOR.WayBill
 
         internal static dynamic GetColumns(object a)
         {
-            object a2 = ((DataTable)a).Columns;
-            return a2;
+            return ((DataTable)a).Columns;
         }
 
         internal static bool ColumnExists(object a, object b)
         {
-            bool a2 = ((DataColumnCollection)a).Contains((string)b);
-            return a2;
+            return ((DataColumnCollection)a).Contains((string)b);
         }
 
         internal static object AddColumn(object a, object b, Type c)
         {
             // DataColumnCollection.Add throws DuplicateNameException when the name already exists,
             // so callers check ColumnExists first.
-            object a2 = ((DataColumnCollection)a).Add((string)b, c);
-            return a2;
+            return ((DataColumnCollection)a).Add((string)b, c);
         }
 
         internal static dynamic GetRowEnumerator(object a)
         {
             // The caller must call MoveNextItem before GetCurrentItem. Current is undefined until
             // the first MoveNext returns true.
-            object a2 = ((InternalDataCollectionBase)a).GetEnumerator();
-            return a2;
+            return ((InternalDataCollectionBase)a).GetEnumerator();
         }
 
         internal static dynamic GetCurrentItem(object a)
         {
-            object a2 = ((IEnumerator)a).Current;
-            return a2;
+            return ((IEnumerator)a).Current;
         }
 
         internal static void SetRowValue(object a, object b, object c)
@@ -273,8 +259,7 @@ namespace DRARELOR.WayBill
         {
             // Returns false once the rows are used up. The table must not be changed while it is
             // being enumerated.
-            bool a2 = ((IEnumerator)a).MoveNext();
-            return a2;
+            return ((IEnumerator)a).MoveNext();
         }
 
         internal static void DisposeObject(object a)
@@ -284,8 +269,7 @@ namespace DRARELOR.WayBill
 
         internal static int GetCollectionCount(object a)
         {
-            int a2 = ((InternalDataCollectionBase)a).Count;
-            return a2;
+            return ((InternalDataCollectionBase)a).Count;
         }
 
         internal static void SetControlEnabled(object a, bool b)
@@ -295,30 +279,26 @@ namespace DRARELOR.WayBill
 
         internal static dynamic GetPictureImage(object a)
         {
-            object a2 = ((PictureEdit)a).Image;
-            return a2;
+            return ((PictureEdit)a).Image;
         }
 
         internal static dynamic GetInvariantCulture()
         {
-            object a = CultureInfo.InvariantCulture;
-            return a;
+            return CultureInfo.InvariantCulture;
         }
 
         internal static bool FocusControl(object a)
         {
             // Returns false when the control cannot take focus, for example when it is hidden or
             // disabled.
-            bool a2 = ((Control)a).Focus();
-            return a2;
+            return ((Control)a).Focus();
         }
 
         internal static bool IsSplashVisible(object a)
         {
             // Lets callers check whether the wait form is already shown before calling
             // ShowWaitDialog or CloseWaitDialog.
-            bool a2 = ((SplashScreenManager)a).IsSplashFormVisible;
-            return a2;
+            return ((SplashScreenManager)a).IsSplashFormVisible;
         }
 
         internal static void ShowWaitDialog(object a)
@@ -342,20 +322,17 @@ namespace DRARELOR.WayBill
 
         internal static dynamic GetCurrentUser()
         {
-            object a = BaseSystemInfo.UserInfo;
-            return a;
+            return BaseSystemInfo.UserInfo;
         }
 
         internal static bool VerifyUserSignature(object a)
         {
-            bool a2 = ServiceUtil.VerifySignature((BaseUserInfo)a);
-            return a2;
+            return ServiceUtil.VerifySignature((BaseUserInfo)a);
         }
 
         internal static DialogResult ShowInfoMessage(object a, object b)
         {
-            DialogResult a2 = DotNet.WinForm.LoadingUtil.ShowInformationMessage((string)a, (string)b);
-            return a2;
+            return DotNet.WinForm.LoadingUtil.ShowInformationMessage((string)a, (string)b);
         }
 
         internal static void CloseForm(object a)
@@ -367,41 +344,35 @@ namespace DRARELOR.WayBill
         {
             // The filter uses DataTable expression syntax. When no row matches, the result is an
             // empty DataRow array.
-            object a2 = ((DataTable)a).Select((string)b);
-            return a2;
+            return ((DataTable)a).Select((string)b);
         }
 
         internal static int ParseInt(object a)
         {
             // Uses the current culture. Throws FormatException for non-numeric text,
             // OverflowException outside the Int32 range, and ArgumentNullException for null.
-            int a2 = int.Parse((string)a);
-            return a2;
+            return int.Parse((string)a);
         }
 
         internal static dynamic GetRowAt(object a, int b)
         {
             // An index below zero or at Count or above throws IndexOutOfRangeException.
-            object a2 = ((DataRowCollection)a)[b];
-            return a2;
+            return ((DataRowCollection)a)[b];
         }
 
         internal static dynamic GetLookUpDataSource(object a)
         {
-            object a2 = ((RepositoryItemLookUpEditBase)a).DataSource;
-            return a2;
+            return ((RepositoryItemLookUpEditBase)a).DataSource;
         }
 
         internal static dynamic GetDateProperties(object a)
         {
-            object a2 = ((DateEdit)a).Properties;
-            return a2;
+            return ((DateEdit)a).Properties;
         }
 
         internal static DateTime GetNow()
         {
-            DateTime a = DateTime.Now;
-            return a;
+            return DateTime.Now;
         }
 
         /// <summary>
@@ -429,8 +400,7 @@ namespace DRARELOR.WayBill
         internal static object ConcatThreeStrings(object a, object b, object c)
         {
             // String concatenation treats null parts as empty, so this never returns null.
-            object a2 = (string)a + (string)b + (string)c;
-            return a2;
+            return (string)a + (string)b + (string)c;
         }
 
         internal static void BindComboData(object a)
@@ -442,26 +412,22 @@ namespace DRARELOR.WayBill
         {
             // The callback runs on a thread-pool thread. Any control access inside it must go back
             // to the UI thread, for example through BeginInvokeDelegate.
-            bool a2 = ThreadPool.QueueUserWorkItem((WaitCallback)a);
-            return a2;
+            return ThreadPool.QueueUserWorkItem((WaitCallback)a);
         }
 
         internal static dynamic GetMobileRuleValue()
         {
-            object a = Utilities.BillHelper.GetMobileRule();
-            return a;
+            return Utilities.BillHelper.GetMobileRule();
         }
 
         internal static dynamic GetPhoneRuleValue()
         {
-            object a = Utilities.BillHelper.GetPhoneRule();
-            return a;
+            return Utilities.BillHelper.GetPhoneRule();
         }
 
         internal static dynamic GetControlTag(object a)
         {
-            object a2 = ((Control)a).Tag;
-            return a2;
+            return ((Control)a).Tag;
         }
 
         internal static void LogException(object a)
@@ -471,21 +437,18 @@ namespace DRARELOR.WayBill
 
         internal static DialogResult ShowMessageBox(object a, object b, MessageBoxButtons c, MessageBoxIcon d)
         {
-            DialogResult a2 = DevExpress.XtraEditors.XtraMessageBox.Show((string)a, (string)b, c, d);
-            return a2;
+            return DevExpress.XtraEditors.XtraMessageBox.Show((string)a, (string)b, c, d);
         }
 
         internal static dynamic GetPictureProperties(object a)
         {
-            object a2 = ((PictureEdit)a).Properties;
-            return a2;
+            return ((PictureEdit)a).Properties;
         }
 
         internal static int GetTrackBarValue(object a)
         {
             // The track bar value is passed to SetZoomPercent as the zoom level of the picture.
-            int a2 = ((TrackBarControl)a).Value;
-            return a2;
+            return ((TrackBarControl)a).Value;
         }
 
         internal static void SetZoomPercent(object a, int b)
@@ -495,22 +458,19 @@ namespace DRARELOR.WayBill
 
         internal static dynamic GetPressedButton(object a)
         {
-            object a2 = ((ButtonPressedEventArgs)a).Button;
-            return a2;
+            return ((ButtonPressedEventArgs)a).Button;
         }
 
         internal static dynamic GetButtonTag(object a)
         {
-            object a2 = ((EditorButton)a).Tag;
-            return a2;
+            return ((EditorButton)a).Tag;
         }
 
         internal static bool EqualsWithComparison(object a, object b, StringComparison c)
         {
             // The first argument must not be null, but the second may be null, and then the result
             // is false.
-            bool a2 = ((String)a).Equals((String)b, c);
-            return a2;
+            return ((String)a).Equals((String)b, c);
         }
 
         internal static void InitGridLookUp(object a, object b, object c, object d)
@@ -535,8 +495,7 @@ namespace DRARELOR.WayBill
 
         internal static dynamic GetControlText(object a)
         {
-            object a2 = ((Control)a).Text;
-            return a2;
+            return ((Control)a).Text;
         }
 
         internal static void ShowPopupEditor(object a)
@@ -554,42 +513,36 @@ namespace DRARELOR.WayBill
         {
             // DesignMode is true only when the form is sited in a designer. It reads false inside
             // the constructor, even in the designer.
-            bool a2 = ((FrmEnterUpdateImageBill)a).DesignMode;
-            return a2;
+            return ((FrmEnterUpdateImageBill)a).DesignMode;
         }
 
         internal static dynamic GetLookUpProperties(object a)
         {
-            object a2 = ((GridLookUpEdit)a).Properties;
-            return a2;
+            return ((GridLookUpEdit)a).Properties;
         }
 
         internal static dynamic GetDisplayMember(object a)
         {
-            object a2 = ((RepositoryItemLookUpEditBase)a).DisplayMember;
-            return a2;
+            return ((RepositoryItemLookUpEditBase)a).DisplayMember;
         }
 
         internal static dynamic GetDisplayValue(object a)
         {
-            object a2 = ((ProcessNewValueEventArgs)a).DisplayValue;
-            return a2;
+            return ((ProcessNewValueEventArgs)a).DisplayValue;
         }
 
         internal static object ReplaceText(object a, object b, object c)
         {
             // An empty old value throws ArgumentException, and a null old value throws
             // ArgumentNullException. A null new value removes every match.
-            object a2 = ((String)a).Replace((String)b, (String)c);
-            return a2;
+            return ((String)a).Replace((String)b, (String)c);
         }
 
         internal static object FormatText(object a, object b, object c)
         {
             // The format string may use only the placeholders {0} and {1}. A higher index throws
             // FormatException.
-            object a2 = String.Format((String)a, b, c);
-            return a2;
+            return String.Format((String)a, b, c);
         }
 
         /// <summary>
@@ -605,93 +558,79 @@ namespace DRARELOR.WayBill
         {
             // Queues the delegate on the control's UI thread and returns at once. The control's
             // handle must already exist, or InvalidOperationException is thrown.
-            object a2 = ((Control)a).BeginInvoke((Delegate)b);
-            return a2;
+            return ((Control)a).BeginInvoke((Delegate)b);
         }
 
         internal static bool AreStringsEqual(object a, object b)
         {
             // Ordinal, case-sensitive comparison. Two nulls are equal, and null does not equal an
             // empty string.
-            bool a2 = (String)a == (String)b;
-            return a2;
+            return (String)a == (String)b;
         }
 
         internal static DialogResult ShowDialogForm(object a)
         {
             // Blocks until the dialog closes. GetCustomerEntity is then read from the same
             // FrmCustomer instance.
-            DialogResult a2 = ((Form)a).ShowDialog();
-            return a2;
+            return ((Form)a).ShowDialog();
         }
 
         internal static dynamic GetCustomerEntity(object a)
         {
-            object a2 = ((FrmCustomer)a).CustomerEntity;
-            return a2;
+            return ((FrmCustomer)a).CustomerEntity;
         }
 
         internal static dynamic GetCustomerName(object a)
         {
             // This getter and the ones after it each read one field of the customer chosen in
             // FrmCustomer.
-            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_NAME;
-            return a2;
+            return ((Model.BASECUSTOMEREntity)a).CUSTOMER_NAME;
         }
 
         internal static dynamic GetCustomerLinkman(object a)
         {
-            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_LINKMAN;
-            return a2;
+            return ((Model.BASECUSTOMEREntity)a).CUSTOMER_LINKMAN;
         }
 
         internal static dynamic GetCustomerMobile(object a)
         {
-            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_MOBILE;
-            return a2;
+            return ((Model.BASECUSTOMEREntity)a).CUSTOMER_MOBILE;
         }
 
         internal static dynamic GetCustomerPhone(object a)
         {
-            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_PHONE;
-            return a2;
+            return ((Model.BASECUSTOMEREntity)a).CUSTOMER_PHONE;
         }
 
         internal static dynamic GetCustomerProvince(object a)
         {
-            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_PROVINCE;
-            return a2;
+            return ((Model.BASECUSTOMEREntity)a).CUSTOMER_PROVINCE;
         }
 
         internal static dynamic GetCustomerCity(object a)
         {
-            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_CITY;
-            return a2;
+            return ((Model.BASECUSTOMEREntity)a).CUSTOMER_CITY;
         }
 
         internal static dynamic GetCustomerDistrict(object a)
         {
-            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_DISTRICT;
-            return a2;
+            return ((Model.BASECUSTOMEREntity)a).CUSTOMER_DISTRICT;
         }
 
         internal static dynamic GetCustomerAddress(object a)
         {
-            object a2 = ((Model.BASECUSTOMEREntity)a).CUSTOMER_ADDRESS;
-            return a2;
+            return ((Model.BASECUSTOMEREntity)a).CUSTOMER_ADDRESS;
         }
 
         internal static dynamic GetCompanyCode(object a)
         {
-            object a2 = ((BaseUserInfo)a).CompanyCode;
-            return a2;
+            return ((BaseUserInfo)a).CompanyCode;
         }
 
         internal static DialogResult ShowMessageBoxSimple(object a, object b, MessageBoxButtons c)
         {
             // Like ShowMessageBox, but with no icon argument.
-            DialogResult a2 = DevExpress.XtraEditors.XtraMessageBox.Show((string)a, (string)b, c);
-            return a2;
+            return DevExpress.XtraEditors.XtraMessageBox.Show((string)a, (string)b, c);
         }
     }
 }

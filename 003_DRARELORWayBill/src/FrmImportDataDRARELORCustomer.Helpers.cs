@@ -251,8 +251,7 @@ namespace DRARELOR.WayBill
 
         internal static bool IsNullOrEmptyString(object a)
         {
-            bool a2 = string.IsNullOrEmpty((string)a);
-            return a2;
+            return string.IsNullOrEmpty((string)a);
         }
 
         internal static bool IsNumericValue(object value)
@@ -545,8 +544,7 @@ namespace DRARELOR.WayBill
         internal static object TrimString(object a)
         {
             // A null string throws NullReferenceException.
-            object a2 = ((string)a).Trim();
-            return a2;
+            return ((string)a).Trim();
         }
 
     }

@@ -377,8 +377,7 @@ namespace DRARELOR.WayBill
         internal static object TrimString(object a)
         {
             // A null string throws NullReferenceException.
-            object a2 = ((string)a).Trim();
-            return a2;
+            return ((string)a).Trim();
         }
 
     }

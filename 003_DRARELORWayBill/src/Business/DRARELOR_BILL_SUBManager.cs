@@ -189,8 +189,7 @@ namespace DRARELOR.WayBill.Business
                 db.MakeParameter("CREATE_DATE", entity.CREATE_DATE.ToString(BaseSystemInfo.DateFormat))
             };
             // This is the affected-row count, 1 for a single successful insert.
-            int i = db.ExecuteNonQuery( sql, parameters );
-            return i;
+            return db.ExecuteNonQuery( sql, parameters );
         }
 	}
 }

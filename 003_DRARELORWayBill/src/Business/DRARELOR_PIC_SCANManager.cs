@@ -87,8 +87,7 @@ public int Update(DRARELOR_PIC_SCANEntity entity)
 public DRARELOR_PIC_SCANEntity GetObject(string id)
         {
             // Builds the entity from the rows GetDataTable returns for a match on the key column.
-            var obj = DotNet.Model.BaseEntity.Create<DRARELOR_PIC_SCANEntity>(GetDataTable(new KeyValuePair<string, object>(PrimaryKey, id), 0, null));
-			return obj;
+            return DotNet.Model.BaseEntity.Create<DRARELOR_PIC_SCANEntity>(GetDataTable(new KeyValuePair<string, object>(PrimaryKey, id), 0, null));
         }
 
 

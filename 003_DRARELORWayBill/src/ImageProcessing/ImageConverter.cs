@@ -346,8 +346,7 @@ namespace ImageProcessing
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Image LoadImage(string pathFile)
         {
-            Image originalImg = Image.FromFile(pathFile);
-            return originalImg;
+            return Image.FromFile(pathFile);
         }
 
         //将bmp图像水平镜像

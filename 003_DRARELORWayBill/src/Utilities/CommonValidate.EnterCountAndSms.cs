@@ -107,8 +107,7 @@ namespace DRARELOR.WayBill.Utilities
 				catch (Exception ex)
 				{
 					LogUtil.WriteException(ex);
-					bool result = false;
-					return result;
+					return false;
 				}
 			}
 		}
@@ -309,11 +308,9 @@ namespace DRARELOR.WayBill.Utilities
 					if (dataTable.Rows.Count > 0)
 					{
 						// Column 0 is the only selected column, the item code.
-						string result = dataTable.Rows[0][0].ToString();
-						return result;
+						return dataTable.Rows[0][0].ToString();
 					}
-					string result2 = "1";
-					return result2;
+					return "1";
 				}
 				catch (Exception ex)
 				{

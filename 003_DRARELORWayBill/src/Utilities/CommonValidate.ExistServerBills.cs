@@ -65,8 +65,7 @@ namespace DRARELOR.WayBill.Utilities
                 // else falls through to the null return.
                 if (res != null && res["status"].ToString() == "True")
                 {     
-                     DataTable dataTable = (DataTable)JsonConvert.DeserializeObject(res["data"].ToString(),typeof(DataTable));       
-                     return dataTable;
+                     return (DataTable)JsonConvert.DeserializeObject(res["data"].ToString(),typeof(DataTable));
                 }
                  
             }

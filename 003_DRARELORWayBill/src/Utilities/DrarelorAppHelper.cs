@@ -46,8 +46,7 @@ namespace DRARELOR.WayBill.Utilities
                 JsonSerializerSettings setting = new JsonSerializerSettings();
                 // Any dates in the reply are converted to local time.
                 setting.DateTimeZoneHandling = DateTimeZoneHandling.Local;
-                PicModel pic = JsonConvert.DeserializeObject<PicModel>(str, setting);
-                return pic;
+                return JsonConvert.DeserializeObject<PicModel>(str, setting);
             }
             catch (Exception)
             {
