@@ -19,7 +19,7 @@ namespace DRARELOR.WayBill
 {
     public partial class FrmImportTaoBaoData
     {
-        // The controls InitializeComponent (FrmImportTaoBaoData-new.cs) creates and names.
+        // The controls InitializeComponent (FrmImportTaoBaoData.InitializeComponent.cs) creates and names.
         private DevExpress.XtraEditors.MemoEdit billsMemo;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand basicBand;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn toPaymentColumn;
