@@ -31,7 +31,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnBillCodeKeyDown2(object sender, KeyEventArgs e)
+        private void OnBillCodeKeyDown(object sender, KeyEventArgs e)
         {
             try
             {

@@ -256,7 +256,7 @@ namespace DRARELOR.WayBill
             this.BillCodeEdit.Size = new Size(190, 22);
             this.BillCodeEdit.TabIndex = 0;
             this.DetailsGroup.Controls.Add(new LabelControl { Text = "运单编号", Location = new Point(10, 31), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(76, 22) });
-            this.BillCodeEdit.KeyDown += new KeyEventHandler(this.OnBillCodeKeyDown2);
+            this.BillCodeEdit.KeyDown += new KeyEventHandler(this.OnBillCodeKeyDown);
             this.BillCodeEdit.Enter += new EventHandler(this.InitializeInputState);
             this.BillCodeEdit.EditValueChanging += new ChangingEventHandler(this.WaybillNoChanging);
             this.DetailsGroup.Controls.Add(this.BillCodeEdit);
