@@ -164,7 +164,7 @@ namespace DRARELOR.WayBill
                 this.CodeButtonEdit.Text = "";
                 return;
             }
-            string[] codes = (string[])this.SplitMobileNumber(this.GoodsNamesMemo.Text, false, true);
+            string[] codes = this.SplitMobileNumber(this.GoodsNamesMemo.Text, false, true);
             this.groupCountInfo.Text = string.Format("子单号-{0}条", codes.Length);
             this.CodeButtonEdit.Text = (codes.Length + 1).ToString();
         }

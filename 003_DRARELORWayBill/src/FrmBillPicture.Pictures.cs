@@ -49,7 +49,7 @@ namespace DRARELOR.WayBill
             string folderPath = string.Empty;
             // The folder remembered from the previous add opens the dialog there, but only if it
             // still exists on disk.
-            string lastFolder = (string)baseParameterManager.GetValue("BaseParameter", "User", "BillPicture", "LastFolder");
+            string lastFolder = baseParameterManager.GetValue("BaseParameter", "User", "BillPicture", "LastFolder");
             if (!string.IsNullOrEmpty(lastFolder) && Directory.Exists(lastFolder))
             {
                 this.openFileDialog.InitialDirectory = lastFolder;

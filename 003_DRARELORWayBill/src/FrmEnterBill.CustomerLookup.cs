@@ -271,13 +271,13 @@ namespace DRARELOR.WayBill
 
             if (Regex.IsMatch(inquery, str[0]))
             {
-                resultDate = (DataTable)Bll.SmsQueryFromSender(inquery, null);
+                resultDate = Bll.SmsQueryFromSender(inquery, null);
             }
 
             // When the pattern matches, this query's result replaces the one from the call above.
             if (Regex.IsMatch(inquery, str[1]))
             {
-                resultDate = (DataTable)Bll.SmsQueryFromSender(null, inquery);
+                resultDate = Bll.SmsQueryFromSender(null, inquery);
             }
 
             // Fields are filled only for exactly one match; zero or several rows leave the form

@@ -44,7 +44,7 @@ namespace DRARELOR.WayBill
             }
 
             LoadSmsDefaults();
-            DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip((Control)TipLink, null, (string)SubstringFrom(GetControlText(TipLink), 3), ToolTipLocation.TopRight, ToolTipType.Standard, 4000, true, ToolTipIconType.None, null, 0);
+            DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(TipLink, null, (string)SubstringFrom(GetControlText(TipLink), 3), ToolTipLocation.TopRight, ToolTipType.Standard, 4000, true, ToolTipIconType.None, null, 0);
 
             int billCount = GetBillTotal();
             // Only a count above 100 prompts. For example, 150 prompts, while exactly 100 goes
@@ -94,7 +94,7 @@ namespace DRARELOR.WayBill
                 DateTime currentTime = GetCurrentDateTime();
                 if (IsDateEarlier(currentTime, BaseSystemInfo.UserLogOnTime))
                 {
-                    message = (string)ConcatStrings(message, FormatString("\r\n\r\n3.电脑时间（{0}）小于登录时间（{1}），请进行调整，以免导致产生错误录单信息。", (object)currentTime, (object)BaseSystemInfo.UserLogOnTime));
+                    message = (string)ConcatStrings(message, FormatString("\r\n\r\n3.电脑时间（{0}）小于登录时间（{1}），请进行调整，以免导致产生错误录单信息。", currentTime, BaseSystemInfo.UserLogOnTime));
                     ShowMessage(message, AppMessage.MSG0000);
                 }
             }

@@ -391,7 +391,7 @@ namespace DRARELOR.WayBill
 		{
 			// Every int fits exactly in a decimal, so this conversion never loses precision or
 			// throws.
-			return (decimal)value;
+			return value;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

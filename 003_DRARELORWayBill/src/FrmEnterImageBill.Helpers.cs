@@ -57,7 +57,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static decimal ConvertIntToDecimal(int value)
         {
-            return (decimal)value;
+            return value;
         }
 
         /// <summary>

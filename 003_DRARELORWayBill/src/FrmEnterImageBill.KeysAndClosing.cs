@@ -221,11 +221,11 @@ namespace DRARELOR.WayBill
             // the last one sets the final state.
             foreach (Dictionary<string, bool> item in ControlRuleSets.Where(IsReceiverRuleMatch))
             {
-                SetCheckedState(ReceiverCheckEdit, item[(string)GetControlName(ReceiverCheckEdit)]);
+                SetCheckedState(ReceiverCheckEdit, item[GetControlName(ReceiverCheckEdit)]);
             }
             foreach (Dictionary<string, bool> item in ControlRuleSets.Where(IsSenderRuleMatch))
             {
-                SetCheckedState(SenderCheckEdit, item[(string)GetControlName(SenderCheckEdit)]);
+                SetCheckedState(SenderCheckEdit, item[GetControlName(SenderCheckEdit)]);
             }
             // Both boxes are re-enabled here, after the rule sets have been applied.
             SetControlEnabled(ReceiverCheckEdit, true);

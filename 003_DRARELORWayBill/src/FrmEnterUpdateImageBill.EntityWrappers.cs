@@ -113,7 +113,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static decimal ConvertIntToDecimal(int value)
         {
-            return (decimal)value;
+            return value;
         }
 
         internal static void SetReturnBillCode(object entity, object value)

@@ -64,7 +64,7 @@ namespace DRARELOR.WayBill
                 splashManager.SetWaitFormDescription(string.Format("正在检查{0}条运单记录.....", dt.Rows.Count));
                 if (Text != null)
                 {
-                    var dtWayBill = (DataTable)ExcelHelper.ExcelToDataTableSheetIndex(txtFilePath.Text.Trim(), 0, 0);
+                    var dtWayBill = ExcelHelper.ExcelToDataTableSheetIndex(txtFilePath.Text.Trim(), 0, 0);
                     var templateColumnNames = new[]
                     {
                         "运单编号", "月结客户", "订单类型", "发件人", "寄件电话", "寄件省份", "寄件城市", "寄件区县", "寄件详细地址",

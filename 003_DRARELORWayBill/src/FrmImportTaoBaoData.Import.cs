@@ -250,7 +250,7 @@ namespace DRARELOR.WayBill
             }
             // The untrimmed text is split by SplitMobileNumbers, and only the number of resulting
             // codes is shown.
-            var billCodes = (string[])SplitMobileNumbers(billsMemo.Text, false, true);
+            var billCodes = SplitMobileNumbers(billsMemo.Text, false, true);
             countLabel.Text = billCodes.Length.ToString(CultureInfo.InvariantCulture);
         }
 

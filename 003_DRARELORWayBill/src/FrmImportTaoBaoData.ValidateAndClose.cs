@@ -94,7 +94,7 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            var billCodeList = System.Linq.Enumerable.ToList((IEnumerable<string>)SplitMobileNumbers(billsMemo.Text, false, true));
+            var billCodeList = System.Linq.Enumerable.ToList(SplitMobileNumbers(billsMemo.Text, false, true));
             billCodeList = ValidateBillCodes(billCodeList);
             // When every code is rejected, the memo keeps the text that was pasted.
             if (System.Linq.Enumerable.Any(billCodeList))

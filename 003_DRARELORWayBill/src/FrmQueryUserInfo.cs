@@ -84,7 +84,7 @@ namespace DRARELOR.WayBill
         {
             try
             {
-                DataRow row = (DataRow) DotNet.WinForm.BaseInterfaceLogic.GetFocusedDataRow(this.gridViewQueryUserInfo);
+                DataRow row = DotNet.WinForm.BaseInterfaceLogic.GetFocusedDataRow(this.gridViewQueryUserInfo);
                 // With no focused row the dialog stays open and UserInfoEntity keeps its previous
                 // value.
                 if (row == null)

@@ -156,7 +156,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static void SetPanelAutoHeight(object  a, bool  b)
         {
-            ((DevExpress.XtraWaitForm.ProgressPanel)a).AutoHeight = (bool)b;
+            ((DevExpress.XtraWaitForm.ProgressPanel)a).AutoHeight = b;
         }
         /// <summary>
         /// Casting null to string is allowed, so a null caption reaches the panel unchanged; only a
@@ -195,7 +195,7 @@ namespace DRARELOR.WayBill
         }
         internal static void SetAppearanceBackColor(object  a, System.Drawing.Color  b)
         {
-            ((DevExpress.Utils.AppearanceObject)a).BackColor = (System.Drawing.Color)b;
+            ((DevExpress.Utils.AppearanceObject)a).BackColor = b;
         }
         internal static object  GetAppearanceOptions(object  a)
         {
@@ -203,7 +203,7 @@ namespace DRARELOR.WayBill
         }
         internal static void SetUseBackColor(object  a, bool  b)
         {
-            ((DevExpress.Utils.AppearanceOptions)a).UseBackColor = (bool)b;
+            ((DevExpress.Utils.AppearanceOptions)a).UseBackColor = b;
         }
         internal static object  GetCaptionAppearance(object  a)
         {
@@ -215,7 +215,7 @@ namespace DRARELOR.WayBill
         }
         internal static void SetUseFont(object  a, bool  b)
         {
-            ((DevExpress.Utils.AppearanceOptions)a).UseFont = (bool)b;
+            ((DevExpress.Utils.AppearanceOptions)a).UseFont = b;
         }
         internal static object  GetDescriptionAppearance(object  a)
         {
@@ -223,19 +223,19 @@ namespace DRARELOR.WayBill
         }
         internal static void SetDock(object  a, System.Windows.Forms.DockStyle  b)
         {
-            ((System.Windows.Forms.Control)a).Dock = (System.Windows.Forms.DockStyle)b;
+            ((System.Windows.Forms.Control)a).Dock = b;
         }
         internal static void SetImageHorzOffset(object  a, int  b)
         {
-            ((DevExpress.XtraWaitForm.ProgressPanel)a).ImageHorzOffset = (int)b;
+            ((DevExpress.XtraWaitForm.ProgressPanel)a).ImageHorzOffset = b;
         }
         internal static void SetLocation(object  a, System.Drawing.Point  b)
         {
-            ((System.Windows.Forms.Control)a).Location = (System.Drawing.Point)b;
+            ((System.Windows.Forms.Control)a).Location = b;
         }
         internal static void SetMargin(object  a, System.Windows.Forms.Padding  b)
         {
-            ((System.Windows.Forms.Control)a).Margin = (System.Windows.Forms.Padding)b;
+            ((System.Windows.Forms.Control)a).Margin = b;
         }
         internal static void SetControlName(object  a, object  b)
         {
@@ -243,27 +243,27 @@ namespace DRARELOR.WayBill
         }
         internal static void SetSize(object  a, System.Drawing.Size  b)
         {
-            ((System.Windows.Forms.Control)a).Size = (System.Drawing.Size)b;
+            ((System.Windows.Forms.Control)a).Size = b;
         }
         internal static void SetTabIndex(object  a, int  b)
         {
-            ((System.Windows.Forms.Control)a).TabIndex = (int)b;
+            ((System.Windows.Forms.Control)a).TabIndex = b;
         }
         internal static void SetAutoSize(object  a, bool  b)
         {
-            ((System.Windows.Forms.Control)a).AutoSize = (bool)b;
+            ((System.Windows.Forms.Control)a).AutoSize = b;
         }
         internal static void SetPanelAutoSizeMode(object  a, System.Windows.Forms.AutoSizeMode  b)
         {
-            ((System.Windows.Forms.Panel)a).AutoSizeMode = (System.Windows.Forms.AutoSizeMode)b;
+            ((System.Windows.Forms.Panel)a).AutoSizeMode = b;
         }
         internal static void SetBackColor(object  a, System.Drawing.Color  b)
         {
-            ((System.Windows.Forms.Control)a).BackColor = (System.Drawing.Color)b;
+            ((System.Windows.Forms.Control)a).BackColor = b;
         }
         internal static void SetColumnCount(object  a, int  b)
         {
-            ((System.Windows.Forms.TableLayoutPanel)a).ColumnCount = (int)b;
+            ((System.Windows.Forms.TableLayoutPanel)a).ColumnCount = b;
         }
         internal static object  GetColumnStyles(object  a)
         {
@@ -279,15 +279,15 @@ namespace DRARELOR.WayBill
         }
         internal static void AddControlToLayout(object  a, object  b, int  c, int  d)
         {
-            ((System.Windows.Forms.TableLayoutControlCollection)a).Add((System.Windows.Forms.Control)b, (int)c, (int)d);
+            ((System.Windows.Forms.TableLayoutControlCollection)a).Add((System.Windows.Forms.Control)b, c, d);
         }
         internal static void SetPadding(object  a, System.Windows.Forms.Padding  b)
         {
-            ((System.Windows.Forms.Control)a).Padding = (System.Windows.Forms.Padding)b;
+            ((System.Windows.Forms.Control)a).Padding = b;
         }
         internal static void SetRowCount(object  a, int  b)
         {
-            ((System.Windows.Forms.TableLayoutPanel)a).RowCount = (int)b;
+            ((System.Windows.Forms.TableLayoutPanel)a).RowCount = b;
         }
         internal static object  GetRowStyles(object  a)
         {
@@ -299,19 +299,19 @@ namespace DRARELOR.WayBill
         }
         internal static void SetAutoScaleDimensions(object  a, System.Drawing.SizeF  b)
         {
-            ((System.Windows.Forms.ContainerControl)a).AutoScaleDimensions = (System.Drawing.SizeF)b;
+            ((System.Windows.Forms.ContainerControl)a).AutoScaleDimensions = b;
         }
         internal static void SetAutoScaleMode(object  a, System.Windows.Forms.AutoScaleMode  b)
         {
-            ((System.Windows.Forms.ContainerControl)a).AutoScaleMode = (System.Windows.Forms.AutoScaleMode)b;
+            ((System.Windows.Forms.ContainerControl)a).AutoScaleMode = b;
         }
         internal static void SetFormAutoSizeMode(object  a, System.Windows.Forms.AutoSizeMode  b)
         {
-            ((System.Windows.Forms.Form)a).AutoSizeMode = (System.Windows.Forms.AutoSizeMode)b;
+            ((System.Windows.Forms.Form)a).AutoSizeMode = b;
         }
         internal static void SetClientSize(object  a, System.Drawing.Size  b)
         {
-            ((System.Windows.Forms.Form)a).ClientSize = (System.Drawing.Size)b;
+            ((System.Windows.Forms.Form)a).ClientSize = b;
         }
         internal static object  GetFormControls(object  a)
         {
@@ -327,7 +327,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static void SetDoubleBuffered(object  a, bool  b)
         {
-            ((FrmWait)a).DoubleBuffered = (bool)b;
+            ((FrmWait)a).DoubleBuffered = b;
         }
         internal static void SetFormName(object  a, object  b)
         {
@@ -335,7 +335,7 @@ namespace DRARELOR.WayBill
         }
         internal static void SetStartPosition(object  a, System.Windows.Forms.FormStartPosition  b)
         {
-            ((System.Windows.Forms.Form)a).StartPosition = (System.Windows.Forms.FormStartPosition)b;
+            ((System.Windows.Forms.Form)a).StartPosition = b;
         }
         internal static void SetText(object  a, object  b)
         {
@@ -348,11 +348,11 @@ namespace DRARELOR.WayBill
         /// </summary>
         internal static void ResumeControlLayout(object  a, bool  b)
         {
-            ((System.Windows.Forms.Control)a).ResumeLayout((bool)b);
+            ((System.Windows.Forms.Control)a).ResumeLayout(b);
         }
         internal static void ResumeFormLayout(object  a, bool  b)
         {
-            ((System.Windows.Forms.Control)a).ResumeLayout((bool)b);
+            ((System.Windows.Forms.Control)a).ResumeLayout(b);
         }
         internal static void PerformControlLayout(object  a)
         {

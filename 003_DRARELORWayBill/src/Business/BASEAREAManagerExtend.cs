@@ -114,7 +114,7 @@ namespace DRARELOR.WayBill.Business
 			    // When SortCode is unset or zero, a value is drawn from the table's sequence so
 			    // every new row gets an ordering key; Int32.Parse throws if the sequence returns a
 			    // non-numeric string.
-			    ret = (string)new BaseSequenceManager(this.DbHelper, Identity).Increment(CurrentTableName);
+			    ret = new BaseSequenceManager(this.DbHelper, Identity).Increment(CurrentTableName);
 			    entity.SortCode = Int32.Parse(ret);
 			}
 			// The default return is the caller's own ID; the identity branches below replace it
@@ -150,7 +150,7 @@ namespace DRARELOR.WayBill.Business
 					// When the caller wants the key back on Oracle or DB2, it is fetched from the
 					// sequence first and written into entity.ID, because these databases do not
 					// return it from the insert.
-					entity.ID = Int32.Parse((string)new BaseSequenceManager(this.DbHelper).Increment(CurrentTableName));
+					entity.ID = Int32.Parse(new BaseSequenceManager(this.DbHelper).Increment(CurrentTableName));
 					sqlBuilder.SetValue(PrimaryKey, entity.ID);
 				}
 			}

@@ -111,7 +111,7 @@ namespace DRARELOR.WayBill.Business
             // result of "17" gives SortCode 17. int.Parse throws if the result is not numeric.
             if (entity.SortCode == null || entity.SortCode == 0)
             {
-                result = (string)new BaseSequenceManager(this.DbHelper, this.Identity).Increment(this.CurrentTableName);
+                result = new BaseSequenceManager(this.DbHelper, this.Identity).Increment(this.CurrentTableName);
                 entity.SortCode = int.Parse(result);
             }
             // Returned by default, and replaced only for identity inserts on SqlServer or Access.
@@ -150,7 +150,7 @@ namespace DRARELOR.WayBill.Business
                     // When an ID is wanted back on Oracle or DB2, the key is drawn from the
                     // sequence first, so it is known before the insert and can be returned. Other
                     // database types leave the key out for the database to generate.
-                    entity.ID = int.Parse((string)new BaseSequenceManager(this.DbHelper).Increment(this.CurrentTableName));
+                    entity.ID = int.Parse(new BaseSequenceManager(this.DbHelper).Increment(this.CurrentTableName));
                     sb.SetValue(PrimaryKey, entity.ID);
                 }
             }

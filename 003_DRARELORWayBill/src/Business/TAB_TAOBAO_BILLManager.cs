@@ -56,7 +56,7 @@ namespace  DRARELOR.WayBill.Business
 			// key is produced and returned.
 			this.Identity = identity;
 			this.ReturnId = returnId;
-			return ( string )entity.GUID;
+			return entity.GUID;
 
 		}
         /// <summary>
@@ -160,7 +160,7 @@ namespace  DRARELOR.WayBill.Business
 			// the EndInsert result.
 			if ( this.Identity && ( this.DbHelper.CurrentDbType == CurrentDbType.Oracle || this.DbHelper.CurrentDbType == CurrentDbType.DB2 ) )
 			{
-                return (string)entity.GUID;
+                return entity.GUID;
 			}
 			return strValue;
 			#endregion
@@ -179,7 +179,7 @@ namespace  DRARELOR.WayBill.Business
 			// The row is matched on the primary key column against GUID cast to string. The cast
 			// throws if GUID holds a non-string value. The result is the affected row count, so 0
 			// means no row matched.
-			sb.SetWhere( this.PrimaryKey, (string)entity.GUID );
+			sb.SetWhere( this.PrimaryKey, entity.GUID );
 			return sb.EndUpdate();
         }
 

@@ -479,15 +479,15 @@ namespace DRARELOR.WayBill.Model
 			// Each line indexes the row by its static Field name and converts the raw value. Every
 			// listed column is read unconditionally, so the query that produced dr has to select
 			// all of them under exactly these names.
-			this.CUSTOMER_CODE = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_CODE]);
-			this.CUSTOMER_QQ = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_QQ]);
-			this.EMPLOYEE_CODE = (string)BaseBusinessLogic.ConvertToString(dr[FieldEMPLOYEE_CODE]);
-			this.CUSTOMER_LINKMAN = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_LINKMAN]);
-			this.CUSTOMER_FULL_NAME = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_FULL_NAME]);
-			this.CREATEUSERNAME = (string)BaseBusinessLogic.ConvertToString(dr[FieldCREATEUSERNAME]);
-			this.MODIFIEDUSERNAME = (string)BaseBusinessLogic.ConvertToString(dr[FieldMODIFIEDUSERNAME]);
-			this.CreateBy = (string)BaseBusinessLogic.ConvertToString(dr[FieldCreateBy]);
-			this.CUSTOMER_FAX = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_FAX]);
+			this.CUSTOMER_CODE = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_CODE]);
+			this.CUSTOMER_QQ = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_QQ]);
+			this.EMPLOYEE_CODE = BaseBusinessLogic.ConvertToString(dr[FieldEMPLOYEE_CODE]);
+			this.CUSTOMER_LINKMAN = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_LINKMAN]);
+			this.CUSTOMER_FULL_NAME = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_FULL_NAME]);
+			this.CREATEUSERNAME = BaseBusinessLogic.ConvertToString(dr[FieldCREATEUSERNAME]);
+			this.MODIFIEDUSERNAME = BaseBusinessLogic.ConvertToString(dr[FieldMODIFIEDUSERNAME]);
+			this.CreateBy = BaseBusinessLogic.ConvertToString(dr[FieldCreateBy]);
+			this.CUSTOMER_FAX = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_FAX]);
 			// ConvertToDecimal matches the non-nullable property type. What a null or empty column
 			// turns into here is decided by that helper, not by this class.
 			this.CreateUserId = BaseBusinessLogic.ConvertToDecimal(dr[FieldCreateUserId]);
@@ -495,51 +495,51 @@ namespace DRARELOR.WayBill.Model
 			// used for EMPLOYEE_ID, CUSTOMER_STREETID, ModifiedUserId and CUSTOMER_BALANCE_MODE
 			// below.
 			this.CUSTOMER_REBATE = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldCUSTOMER_REBATE]);
-			this.CUSTOMER_USERNAME = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_USERNAME]);
+			this.CUSTOMER_USERNAME = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_USERNAME]);
 			// Nullable read for ModifiedOn, in contrast to ConvertToDateTime for CreateOn further
 			// down. This matches the two property types.
 			this.ModifiedOn = BaseBusinessLogic.ConvertToNullableDateTime(dr[FieldModifiedOn]);
-			this.CUSTOMER_CITY = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_CITY]);
-			this.SOURCE_TYPE = (string)BaseBusinessLogic.ConvertToString(dr[FieldSOURCE_TYPE]);
-			this.CUSTOMER_MOBILE = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_MOBILE]);
+			this.CUSTOMER_CITY = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_CITY]);
+			this.SOURCE_TYPE = BaseBusinessLogic.ConvertToString(dr[FieldSOURCE_TYPE]);
+			this.CUSTOMER_MOBILE = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_MOBILE]);
 			this.EMPLOYEE_ID = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldEMPLOYEE_ID]);
 			this.CUSTOMER_STREETID = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldCUSTOMER_STREETID]);
-			this.CUSTOMER_EMAIL = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_EMAIL]);
+			this.CUSTOMER_EMAIL = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_EMAIL]);
 			// Site id, code and name are read from three independent columns. If the row's site
 			// columns disagree, this entity carries that disagreement as is.
 			this.SITE_ID = BaseBusinessLogic.ConvertToDecimal(dr[FieldSITE_ID]);
 			// Read as a string even though the other id columns use ConvertToDecimal, matching the
 			// string type of CUSTOMER_ID.
-			this.CUSTOMER_ID = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_ID]);
-			this.EMPLOYEE_NAME = (string)BaseBusinessLogic.ConvertToString(dr[FieldEMPLOYEE_NAME]);
-			this.CUSTOMER_DISTRICT = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_DISTRICT]);
-			this.DESCRIPTION = (string)BaseBusinessLogic.ConvertToString(dr[FieldDESCRIPTION]);
-			this.CUSTOMER_WANGWANG = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_WANGWANG]);
-			this.CUSTOMER_NAME = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_NAME]);
+			this.CUSTOMER_ID = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_ID]);
+			this.EMPLOYEE_NAME = BaseBusinessLogic.ConvertToString(dr[FieldEMPLOYEE_NAME]);
+			this.CUSTOMER_DISTRICT = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_DISTRICT]);
+			this.DESCRIPTION = BaseBusinessLogic.ConvertToString(dr[FieldDESCRIPTION]);
+			this.CUSTOMER_WANGWANG = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_WANGWANG]);
+			this.CUSTOMER_NAME = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_NAME]);
 			this.ModifiedUserId = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldModifiedUserId]);
-			this.SITE_NAME = (string)BaseBusinessLogic.ConvertToString(dr[FieldSITE_NAME]);
+			this.SITE_NAME = BaseBusinessLogic.ConvertToString(dr[FieldSITE_NAME]);
 			// The province, city and district ids all go through the non-nullable
 			// ConvertToDecimal, while the street id above went through the nullable variant. This
 			// order mirrors the property types, not any dependency between the reads.
 			this.CUSTOMER_DISTRICTID = BaseBusinessLogic.ConvertToDecimal(dr[FieldCUSTOMER_DISTRICTID]);
 			this.CUSTOMER_FROM = BaseBusinessLogic.ConvertToDecimal(dr[FieldCUSTOMER_FROM]);
-			this.POST_CODE = (string)BaseBusinessLogic.ConvertToString(dr[FieldPOST_CODE]);
+			this.POST_CODE = BaseBusinessLogic.ConvertToString(dr[FieldPOST_CODE]);
 			this.CUSTOMER_PROVINCEID = BaseBusinessLogic.ConvertToDecimal(dr[FieldCUSTOMER_PROVINCEID]);
 			// Non-nullable conversion for CreateOn. Its result for a null column is decided by
 			// ConvertToDateTime, whereas ModifiedOn would keep null.
 			this.CreateOn = BaseBusinessLogic.ConvertToDateTime(dr[FieldCreateOn]);
-			this.CUSTOMER_PHONE = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_PHONE]);
-			this.SITE_CODE = (string)BaseBusinessLogic.ConvertToString(dr[FieldSITE_CODE]);
-			this.CUSTOMER_ADDRESS = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_ADDRESS]);
-			this.EMPLOYEE_PHONE = (string)BaseBusinessLogic.ConvertToString(dr[FieldEMPLOYEE_PHONE]);
+			this.CUSTOMER_PHONE = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_PHONE]);
+			this.SITE_CODE = BaseBusinessLogic.ConvertToString(dr[FieldSITE_CODE]);
+			this.CUSTOMER_ADDRESS = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_ADDRESS]);
+			this.EMPLOYEE_PHONE = BaseBusinessLogic.ConvertToString(dr[FieldEMPLOYEE_PHONE]);
 			this.CUSTOMER_CITYID = BaseBusinessLogic.ConvertToDecimal(dr[FieldCUSTOMER_CITYID]);
-			this.CUSTOMER_STREET = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_STREET]);
-			this.CUSTOMER_PASSWORD = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_PASSWORD]);
-			this.CUSTOMER_PROVINCE = (string)BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_PROVINCE]);
+			this.CUSTOMER_STREET = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_STREET]);
+			this.CUSTOMER_PASSWORD = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_PASSWORD]);
+			this.CUSTOMER_PROVINCE = BaseBusinessLogic.ConvertToString(dr[FieldCUSTOMER_PROVINCE]);
 			// Nullable read, so a row without a billing mode leaves CUSTOMER_BALANCE_MODE null,
 			// not 0.
 			this.CUSTOMER_BALANCE_MODE = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldCUSTOMER_BALANCE_MODE]);
-			this.ModifiedBy = (string)BaseBusinessLogic.ConvertToString(dr[FieldModifiedBy]);
+			this.ModifiedBy = BaseBusinessLogic.ConvertToString(dr[FieldModifiedBy]);
 			// Returns this rather than a new object, so the instance GetFrom was called on is the
 			// one filled. The return type is BaseEntity, so callers needing BASECUSTOMEREntity
 			// members cast the result back.

@@ -38,21 +38,21 @@ namespace DRARELOR.WayBill.Model
 			// and ITEMNAME sets Id and Itemname, and Description stays the empty string.
 			if(dr.ContainsColumn(FieldId)) Id = BaseBusinessLogic.ConvertToDecimal(dr[FieldId]);
 			if(dr.ContainsColumn(FieldParentid))Parentid = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldParentid]);
-			if(dr.ContainsColumn(FieldDescription))Description =(string)BaseBusinessLogic.ConvertToString(dr[FieldDescription]);
+			if(dr.ContainsColumn(FieldDescription))Description =BaseBusinessLogic.ConvertToString(dr[FieldDescription]);
 			if(dr.ContainsColumn(FieldEnabled))Enabled = BaseBusinessLogic.ConvertToDecimal(dr[FieldEnabled]);
-			if(dr.ContainsColumn(FieldModifiedUserId))ModifiedUserId = (string)BaseBusinessLogic.ConvertToString(dr[FieldModifiedUserId]);
+			if(dr.ContainsColumn(FieldModifiedUserId))ModifiedUserId = BaseBusinessLogic.ConvertToString(dr[FieldModifiedUserId]);
 			if(dr.ContainsColumn(FieldSortCode))SortCode = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldSortCode]);
 			if(dr.ContainsColumn(FieldIspublic))Ispublic = BaseBusinessLogic.ConvertToDecimal(dr[FieldIspublic]);
-			if(dr.ContainsColumn(FieldCreateBy))CreateBy = (string)BaseBusinessLogic.ConvertToString(dr[FieldCreateBy]);
+			if(dr.ContainsColumn(FieldCreateBy))CreateBy = BaseBusinessLogic.ConvertToString(dr[FieldCreateBy]);
 			if(dr.ContainsColumn(FieldCreateOn))CreateOn = BaseBusinessLogic.ConvertToNullableDateTime(dr[FieldCreateOn]);
-			if(dr.ContainsColumn(FieldItemvalue))Itemvalue =(string)BaseBusinessLogic.ConvertToString(dr[FieldItemvalue]);
-			if(dr.ContainsColumn(FieldCreateUserId))CreateUserId =(string)BaseBusinessLogic.ConvertToString(dr[FieldCreateUserId]);
+			if(dr.ContainsColumn(FieldItemvalue))Itemvalue =BaseBusinessLogic.ConvertToString(dr[FieldItemvalue]);
+			if(dr.ContainsColumn(FieldCreateUserId))CreateUserId =BaseBusinessLogic.ConvertToString(dr[FieldCreateUserId]);
 			if(dr.ContainsColumn(FieldAllowdelete))Allowdelete = BaseBusinessLogic.ConvertToDecimal(dr[FieldAllowdelete]);
 			if(dr.ContainsColumn(FieldModifiedOn))ModifiedOn = BaseBusinessLogic.ConvertToNullableDateTime(dr[FieldModifiedOn]);
-			if(dr.ContainsColumn(FieldItemname))Itemname =(string)BaseBusinessLogic.ConvertToString(dr[FieldItemname]);
+			if(dr.ContainsColumn(FieldItemname))Itemname =BaseBusinessLogic.ConvertToString(dr[FieldItemname]);
 			if(dr.ContainsColumn(FieldAllowedit))Allowedit = BaseBusinessLogic.ConvertToDecimal(dr[FieldAllowedit]);
-			if(dr.ContainsColumn(FieldModifiedBy))ModifiedBy = (string)BaseBusinessLogic.ConvertToString(dr[FieldModifiedBy]);
-			if(dr.ContainsColumn(FieldItemcode))Itemcode = (string)BaseBusinessLogic.ConvertToString(dr[FieldItemcode]);
+			if(dr.ContainsColumn(FieldModifiedBy))ModifiedBy = BaseBusinessLogic.ConvertToString(dr[FieldModifiedBy]);
+			if(dr.ContainsColumn(FieldItemcode))Itemcode = BaseBusinessLogic.ConvertToString(dr[FieldItemcode]);
 			if(dr.ContainsColumn(FieldDeletionStateCode))DeletionStateCode = BaseBusinessLogic.ConvertToNullableDecimal(dr[FieldDeletionStateCode]);
 			 
 			// The row goes to GetFromExpand only after every standard column above has been

@@ -14,7 +14,7 @@ namespace RoundedRegions
     {
         public static void ApplyRoundedRegion(object control, Rectangle rect)
         {
-            GraphicsPath path = (GraphicsPath) GraphicsPathHelper.CreatePath(rect, 8, RoundStyle.All, false);
+            GraphicsPath path = GraphicsPathHelper.CreatePath(rect, 8, RoundStyle.All, false);
             try
             {
                 // A non-Control argument fails this cast with InvalidCastException after the path

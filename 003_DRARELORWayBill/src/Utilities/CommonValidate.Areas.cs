@@ -37,7 +37,7 @@ namespace DRARELOR.WayBill.Utilities
 
                     byte[] response = wc.UploadValues("http://usercenter.example/UserCenterV42/AreaService.ashx?Function=GetProvinceList", pc);
                     string result = Encoding.UTF8.GetString(response);
-                    return (List<BaseAreaEntity>)JsonConvert.DeserializeObject<List<BaseAreaEntity>>(result);
+                    return JsonConvert.DeserializeObject<List<BaseAreaEntity>>(result);
                 }
             }
             catch (Exception ex)
@@ -62,7 +62,7 @@ namespace DRARELOR.WayBill.Utilities
                     System.Collections.Specialized.NameValueCollection pc = new System.Collections.Specialized.NameValueCollection();
                     byte[] response = wc.UploadValues(url, pc);
                     string result = Encoding.UTF8.GetString(response);
-                    return (List<BaseAreaEntity>)JsonConvert.DeserializeObject<List<BaseAreaEntity>>(result);
+                    return JsonConvert.DeserializeObject<List<BaseAreaEntity>>(result);
                 }
             }
             catch (Exception ex)

@@ -465,7 +465,7 @@ namespace DRARELOR.WayBill.Utilities
         internal static decimal IntToDecimal(int value)
         {
             // Exact, since every int fits in decimal.
-            return (decimal)value;
+            return value;
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace DRARELOR.WayBill.Utilities
             {
                 // Re-read from app settings on every get. The second argument controls whether the
                 // stored value is decrypted.
-                string qq = (string)ConfigurationHelper.AppSettings("BillProjectManager", BaseSystemInfo.EncryptDbConnection);
+                string qq = ConfigurationHelper.AppSettings("BillProjectManager", BaseSystemInfo.EncryptDbConnection);
                 // An empty or missing setting falls back to the built-in default. The getter
                 // overwrites the backing field each time, so it never returns a value assigned
                 // through the setter.
@@ -37,7 +37,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
-                string userId = (string)ConfigurationHelper.AppSettings("BillProjectManagerUserId", BaseSystemInfo.EncryptDbConnection);
+                string userId = ConfigurationHelper.AppSettings("BillProjectManagerUserId", BaseSystemInfo.EncryptDbConnection);
                 // Same pattern as the QQ property: config first, default only when the setting is
                 // null or empty.
                 m_billProjectManagerUserId = string.IsNullOrEmpty(userId) ? "102403" : userId; //运单项目负责人
@@ -55,7 +55,7 @@ namespace DRARELOR.WayBill.Utilities
         {
             get
             {
-                string userId = (string)ConfigurationHelper.AppSettings("BillPictureProjectManagerUserId", BaseSystemInfo.EncryptDbConnection);
+                string userId = ConfigurationHelper.AppSettings("BillPictureProjectManagerUserId", BaseSystemInfo.EncryptDbConnection);
                 // Uses its own config key, separate from BillProjectManagerUserId, so the two ids
                 // can differ.
                 m_billPictureProjectManagerUserId = string.IsNullOrEmpty(userId) ? "206151" : userId; //运单图片项目负责人

@@ -80,7 +80,7 @@ namespace DRARELOR.WayBill.Utilities
                 if (m_DrarelorBillSqliteConnectionAssigned) return m_DrarelorBillSqliteConnection;
                 // The user config override is read on every access unless a value has been assigned. A null or empty value selects
                 // the bundled file under the startup folder.
-                string conn = (string)UserConfigHelper.GetValue("DrarelorBill", BaseSystemInfo.EncryptDbConnection);
+                string conn = UserConfigHelper.GetValue("DrarelorBill", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
                 {
                     // With FailIfMissing=false, SQLite creates the file if it is absent instead of
@@ -106,7 +106,7 @@ namespace DRARELOR.WayBill.Utilities
                 if (m_DRARELORBillPictureDataSqliteConnectionAssigned) return m_DRARELORBillPictureDataSqliteConnection;
                 // Reads the same "DrarelorBill" key as DrarelorBillSqliteConnection. When that
                 // override is set, both properties return the same string.
-                string conn = (string)UserConfigHelper.GetValue("DrarelorBill", BaseSystemInfo.EncryptDbConnection);
+                string conn = UserConfigHelper.GetValue("DrarelorBill", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
                 {
                     // A negative Cache Size is in KiB: -524288 means 512 MiB. Synchronous=Off with
@@ -132,7 +132,7 @@ namespace DRARELOR.WayBill.Utilities
             {
                 if (m_DrarelorBackUpSqliteConnectionAssigned) return m_DrarelorBackUpSqliteConnection;
                 // Has its own override key, "DrarelorBackUp".
-                string conn = (string)UserConfigHelper.GetValue("DrarelorBackUp", BaseSystemInfo.EncryptDbConnection);
+                string conn = UserConfigHelper.GetValue("DrarelorBackUp", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
                 {
                     // The default file is DRARELOR.Backup.db, the same file
@@ -157,7 +157,7 @@ namespace DRARELOR.WayBill.Utilities
             {
                 if (m_DrarelorBillPrintSqliteConnectionAssigned) return m_DrarelorBillPrintSqliteConnection;
                 // Has its own override key, "DrarelorBillPrint".
-                string conn = (string)UserConfigHelper.GetValue("DrarelorBillPrint", BaseSystemInfo.EncryptDbConnection);
+                string conn = UserConfigHelper.GetValue("DrarelorBillPrint", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
                 {
                     m_DrarelorBillPrintSqliteConnection = "Data Source=" + Application.StartupPath + "\\DataBase\\DRARELOR.BillPrint.db;Pooling=true;FailIfMissing=false;Password=DB_PASSWORD_PLACEHOLDER";
@@ -181,7 +181,7 @@ namespace DRARELOR.WayBill.Utilities
                 if (m_DrarelorScanSqliteConnectionAssigned) return m_DrarelorScanSqliteConnection;
                 // An override under "DrarelorScan" also replaces DrarelorScanBakSqliteConnection and
                 // DrarelorSqliteUserCenterConnection, because all three read this key.
-                string conn = (string)UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
+                string conn = UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
                 {
                     m_DrarelorScanSqliteConnection = "Data Source=" + Application.StartupPath + "\\DataBase\\DRARELOR.Scan.db;Pooling=true;FailIfMissing=false;Password=DB_PASSWORD_PLACEHOLDER";
@@ -206,7 +206,7 @@ namespace DRARELOR.WayBill.Utilities
                 if (m_DrarelorScanBakSqliteConnectionAssigned) return m_DrarelorScanBakSqliteConnection;
                 // Reads the same key as DrarelorScanSqliteConnection, so a single override points
                 // both at one database.
-                string conn = (string)UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
+                string conn = UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
                 {
                     m_DrarelorScanBakSqliteConnection = "Data Source=" + Application.StartupPath + "\\DataBase\\DRARELOR.Backup.db;Pooling=true;FailIfMissing=false;Password=DB_PASSWORD_PLACEHOLDER";
@@ -231,7 +231,7 @@ namespace DRARELOR.WayBill.Utilities
                 if (m_DrarelorSqliteUserCenterConnectionAssigned) return m_DrarelorSqliteUserCenterConnection;
                 // When "DrarelorScan" is set, this returns the scan connection string rather than
                 // the user store path.
-                string conn = (string)UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
+                string conn = UserConfigHelper.GetValue("DrarelorScan", BaseSystemInfo.EncryptDbConnection);
                 if (conn == null || conn == "")
                 {
                     m_DrarelorSqliteUserCenterConnection = "Data Source=" + Application.StartupPath + "\\DataBase\\DRARELOR.UserCenter.db;Pooling=true;FailIfMissing=false;Password=DB_PASSWORD_PLACEHOLDER";

@@ -30,7 +30,7 @@ namespace DRARELOR.WayBill.Utilities
             string quoteId = "24f17271-b7d2-475c-80e2-2e8042148625";
             string weightStr = weight.ToString();
             decimal weightDecimal = 0;
-            string sendSiteId = (string)BaseSystemInfo.UserInfo.CompanyId;
+            string sendSiteId = BaseSystemInfo.UserInfo.CompanyId;
             string sendTime = DateTime.Now.ToString(BaseSystemInfo.DateTimeFormat);
             // GetSiteProvince returns "0" for an unknown company, so the sending-area check then
             // only matches area rows whose SITE_ID is 0.

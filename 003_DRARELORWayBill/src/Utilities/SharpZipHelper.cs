@@ -34,7 +34,7 @@ namespace DRARELOR.WayBill.Utilities
                 Stream s = GetCompressionStream(ms);
                 s.Write(bytesToCompress, 0, bytesToCompress.Length);
                 s.Close();
-                byte[] compressedBytes = (byte[])ms.ToArray();
+                byte[] compressedBytes = ms.ToArray();
 
                 return (compressedBytes);
             }
@@ -136,7 +136,7 @@ namespace DRARELOR.WayBill.Utilities
                 }
             }
             s.Close();
-            compressedBytes = (byte[])outStream.ToArray();
+            compressedBytes = outStream.ToArray();
             outStream.Close();
             return compressedBytes;
 

@@ -368,7 +368,7 @@ namespace DRARELOR.WayBill.Utilities
                     REMARK = (string)REMARK,
                     CREATEUSERNAMEID = (string)CREATEUSERNAMEID,
                     CREATESITEID = (string)CREATESITEID,
-                    CreateOn = (string)CreateOn,
+                    CreateOn = CreateOn,
                     INER_NUM = (string)INER_NUM,
                     UserInfo_Code = e,
                     ORDER_TYPE = ((DRARELOR_BILLEntity)obj).ORDER_TYPE.ToString(),

@@ -36,7 +36,7 @@ namespace DRARELOR.WayBill.WinFormUtil
             RepositoryItemCheckEdit riCheckBox = e.Column.ColumnEdit as RepositoryItemCheckEdit;
             if (riCheckBox != null)
             {
-                Graphics g = (Graphics)e.Graphics;
+                Graphics g = e.Graphics;
                 Rectangle r = e.Bounds;
                 CheckEditViewInfo info = riCheckBox.CreateViewInfo() as CheckEditViewInfo;
                 CheckEditPainter painter = riCheckBox.CreatePainter() as CheckEditPainter;
