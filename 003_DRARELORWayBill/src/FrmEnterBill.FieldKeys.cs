@@ -190,7 +190,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ValidateFreightKeyDown(object sender, KeyEventArgs e)
+        private void ValidateFeeKeyDown(object sender, KeyEventArgs e)
         {
             decimal num;
             decimal num1;
@@ -218,9 +218,9 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ValidatePieceCountKeyDown(object sender, KeyEventArgs e)
+        private void ValidateFreightKeyDown(object sender, KeyEventArgs e)
         {
-            // Piece count gets only the leading-"00" rule; no upper limit is applied.
+            // Freight gets only the leading-"00" rule; no upper limit is applied.
             if (GetStringLength(TrimString(GetControlText(FreightEdit))) <= 0)
             {
                 return;

@@ -360,7 +360,7 @@ namespace DRARELOR.WayBill
             this.FreightEdit.Size = new Size(190, 22);
             this.FreightEdit.TabIndex = 13;
             this.DetailsGroup.Controls.Add(new LabelControl { Text = "运费", Location = new Point(300, 115), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(76, 22) });
-            this.FreightEdit.KeyDown += new KeyEventHandler(this.ValidatePieceCountKeyDown);
+            this.FreightEdit.KeyDown += new KeyEventHandler(this.ValidateFreightKeyDown);
             this.DetailsGroup.Controls.Add(this.FreightEdit);
             this.GoodsPaymentText = new TextEdit();
             this.GoodsPaymentText.Location = new Point(670, 112);
@@ -374,7 +374,7 @@ namespace DRARELOR.WayBill
             this.FeeEdit.Size = new Size(190, 22);
             this.FeeEdit.TabIndex = 15;
             this.DetailsGroup.Controls.Add(new LabelControl { Text = "到付款", Location = new Point(880, 115), AutoSizeMode = LabelAutoSizeMode.None, Size = new Size(76, 22) });
-            this.FeeEdit.KeyDown += new KeyEventHandler(this.ValidateFreightKeyDown);
+            this.FeeEdit.KeyDown += new KeyEventHandler(this.ValidateFeeKeyDown);
             this.DetailsGroup.Controls.Add(this.FeeEdit);
             this.AmountEdit = new TextEdit();
             this.AmountEdit.Location = new Point(90, 140);
