@@ -157,24 +157,24 @@ namespace DRARELOR.WayBill
             form.Dispose();
         }
 
-        private void OnSenderNameKeyUp(object sender, KeyEventArgs e)
+        private void OnSenderAddressKeyUp(object sender, KeyEventArgs e)
         {
             // The filtered control is AddressEdit. The boolean passed to FilterSpecialChar is
             // false here and for the sender code field, and true for the other filtered fields.
             CommonValidate.FilterSpecialChar(AddressEdit, false);
         }
 
-        private void OnReceiverNameKeyUp(object sender, KeyEventArgs e)
+        private void OnReceiverAddressKeyUp(object sender, KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(ReceiverNameBox, false);
+            CommonValidate.FilterSpecialChar(ReceiverAddressEdit, false);
         }
 
-        private void OnSenderPhoneKeyUp(object sender, KeyEventArgs e)
+        private void OnSenderNameKeyUp(object sender, KeyEventArgs e)
         {
             CommonValidate.FilterSpecialChar(NameEdit, false);
         }
 
-        private void OnReceiverPhoneKeyUp(object sender, KeyEventArgs e)
+        private void OnReceiverNameKeyUp(object sender, KeyEventArgs e)
         {
             CommonValidate.FilterSpecialChar(ReceiveManEdit, true);
         }

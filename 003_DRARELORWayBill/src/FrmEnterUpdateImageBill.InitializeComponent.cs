@@ -53,7 +53,7 @@ namespace DRARELOR.WayBill
         private TextEdit NameEdit;
         private TextEdit PhoneEdit;
         private TextEdit ReceiverEdit;
-        private TextEdit ReceiverNameBox;
+        private TextEdit ReceiverAddressEdit;
         private ButtonEdit UserSelectEdit;
         private TextEdit amountEdit;
         private TextEdit collectOnDeliveryEdit;
@@ -111,7 +111,7 @@ namespace DRARELOR.WayBill
             this.NameEdit = new TextEdit();
             this.PhoneEdit = new TextEdit();
             this.ReceiverEdit = new TextEdit();
-            this.ReceiverNameBox = new TextEdit();
+            this.ReceiverAddressEdit = new TextEdit();
             this.UserSelectEdit = new ButtonEdit();
             this.amountEdit = new TextEdit();
             this.collectOnDeliveryEdit = new TextEdit();
@@ -190,7 +190,7 @@ namespace DRARELOR.WayBill
             fields.Controls.Add(this.NameEdit);
             fields.Controls.Add(this.PhoneEdit);
             fields.Controls.Add(this.ReceiverEdit);
-            fields.Controls.Add(this.ReceiverNameBox);
+            fields.Controls.Add(this.ReceiverAddressEdit);
             fields.Controls.Add(this.UserSelectEdit);
             fields.Controls.Add(this.amountEdit);
             fields.Controls.Add(this.collectOnDeliveryEdit);
@@ -262,10 +262,10 @@ namespace DRARELOR.WayBill
             this.goodsTypeCombo.ButtonClick += new ButtonPressedEventHandler(this.GoodsTypeCombo_ButtonClick);
             this.goodsTypeCombo.KeyDown += new KeyEventHandler(this.GoodsTypeCombo_KeyDown);
             this.goodsTypeCombo.KeyUp += new KeyEventHandler(this.OnPaymentTypeKeyUp);
-            this.AddressEdit.KeyUp += new KeyEventHandler(this.OnSenderNameKeyUp);
-            this.ReceiverNameBox.KeyUp += new KeyEventHandler(this.OnReceiverNameKeyUp);
-            this.NameEdit.KeyUp += new KeyEventHandler(this.OnSenderPhoneKeyUp);
-            this.ReceiveManEdit.KeyUp += new KeyEventHandler(this.OnReceiverPhoneKeyUp);
+            this.AddressEdit.KeyUp += new KeyEventHandler(this.OnSenderAddressKeyUp);
+            this.ReceiverAddressEdit.KeyUp += new KeyEventHandler(this.OnReceiverAddressKeyUp);
+            this.NameEdit.KeyUp += new KeyEventHandler(this.OnSenderNameKeyUp);
+            this.ReceiveManEdit.KeyUp += new KeyEventHandler(this.OnReceiverNameKeyUp);
             this.amountEdit.KeyUp += new KeyEventHandler(this.OnAmountKeyUp);
             this.HiddenCodeEdit.KeyUp += new KeyEventHandler(this.OnInsuredAmountKeyUp);
             this.declaredValueEdit.KeyUp += new KeyEventHandler(this.OnDeclaredValueKeyUp);

@@ -118,7 +118,7 @@ namespace DRARELOR.WayBill
                     this.txtReceiveMan.Text = drArray[0]["RECEIVE_MAN"].ToString().Trim();
                     this.ReceiverEdit.Text = Regex.Match(drArray[0]["RECEIVE_PHONE"].ToString().Trim(), "[0-9]+").Value;
                     this.DestinationLookUp.Text = drArray[0]["RECEIVE_PROVINCE"].ToString().Trim() + "-" + drArray[0]["RECEIVE_CITY"].ToString().Trim() + "-" + drArray[0]["RECEIVE_COUNTY"].ToString().Trim();
-                    this.ReceiverNameBox.Text = drArray[0]["LOAD_DESTINATION"].ToString().Trim();
+                    this.ReceiverAddressEdit.Text = drArray[0]["LOAD_DESTINATION"].ToString().Trim();
                     // This path fills only sender, receiver and destination fields; goods, fees
                     // and sub-codes keep whatever the form held before.
                     return;
@@ -141,7 +141,7 @@ namespace DRARELOR.WayBill
                 this.txtReceiveMan.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_MAN].ToString();
                 this.ReceiverEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_PHONE].ToString();
                 this.DestinationLookUp.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_PROVINCE] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_CITY] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_COUNTY];
-                this.ReceiverNameBox.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldLOAD_DESTINATION].ToString();
+                this.ReceiverAddressEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldLOAD_DESTINATION].ToString();
                 this.goodsTypeCombo.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldGOODS_NAME].ToString();
                 this.amountEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldFEE_WEIGHT].ToString();
                 this.HiddenCodeEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldTRAN_FEE].ToString();
@@ -240,7 +240,7 @@ namespace DRARELOR.WayBill
                 ReceiverEdit.Text = string.IsNullOrEmpty(taoBaoObject.RECEIVER_TELEPHONE) ? taoBaoObject.RECEIVER_MOBILE : taoBaoObject.RECEIVER_TELEPHONE;
                 DestinationLookUp.Text = taoBaoObject.RECEIVER_STATE + "-" + taoBaoObject.RECEIVER_CITY + "-" + taoBaoObject.RECEIVER_DISTRICT;
                 // The destination box takes SENDER_DIVID from the order, not a receiver field.
-                ReceiverNameBox.Text = taoBaoObject.SENDER_DIVID;
+                ReceiverAddressEdit.Text = taoBaoObject.SENDER_DIVID;
                 goodsTypeCombo.Text = "淘宝物品";
                 // Focus moves to the field LoadBillDetails fills from FEE_WEIGHT, so entry
                 // continues there.
@@ -283,7 +283,7 @@ namespace DRARELOR.WayBill
             this.txtReceiveMan.Text = string.Empty;
             this.ReceiverEdit.Text = string.Empty;
             this.DestinationLookUp.Text = string.Empty;
-            this.ReceiverNameBox.Text = string.Empty;
+            this.ReceiverAddressEdit.Text = string.Empty;
             // Numeric fields are reset to "0" rather than empty, and editable fields are
             // re-enabled, undoing the enabled states LoadBillDetails may have set.
             this.goodsTypeCombo.Text = "物品";

@@ -84,7 +84,7 @@ namespace DRARELOR.WayBill
             // Removes the dashes from the area text and appends the address, cut to 50 characters,
             // so "A-B-C" plus "Road 1" becomes "ABCRoad 1".
             bille.SEND_ADDRESS = this.CustomerLookUp.Text.Trim().Replace("-", "") + ((this.AddressEdit.Text.Trim().Length > 50) ? this.AddressEdit.Text.Trim().Substring(0, 50) : this.AddressEdit.Text.Trim());
-            bille.LOAD_DESTINATION = this.ReceiverNameBox.Text.Trim();
+            bille.LOAD_DESTINATION = this.ReceiverAddressEdit.Text.Trim();
             bille.RECEIVE_PROVINCE = strArray2[0];
             bille.RECEIVE_PROVINCE_ID = CommonValidate.GetAreaId(strArray2[0], null);
             bille.RECEIVE_CITY = strArray2[1];
@@ -93,7 +93,7 @@ namespace DRARELOR.WayBill
             bille.RECEIVE_COUNTY_ID = CommonValidate.GetAreaId(strArray2[2], null);
             bille.RECEIVE_MAN = this.ReceiveManEdit.Text.Trim();
             bille.RECEIVE_PHONE = this.ReceiverEdit.Text.Trim();
-            bille.RECEIVE_ADDRESS = this.DestinationLookUp.Text.Trim().Replace("-", "") + ((this.ReceiverNameBox.Text.Trim().Length > 50) ? this.ReceiverNameBox.Text.Trim().Substring(0, 50) : this.ReceiverNameBox.Text.Trim());
+            bille.RECEIVE_ADDRESS = this.DestinationLookUp.Text.Trim().Replace("-", "") + ((this.ReceiverAddressEdit.Text.Trim().Length > 50) ? this.ReceiverAddressEdit.Text.Trim().Substring(0, 50) : this.ReceiverAddressEdit.Text.Trim());
             // Empty amount fields become 0. Any other text goes through Convert.ToDecimal, which
             // throws on non-numeric input.
             bille.TOPAYMENT = string.IsNullOrEmpty(this.paymentAmountEdit.Text.Trim()) ? 0m : Convert.ToDecimal(this.paymentAmountEdit.Text.Trim());

@@ -59,7 +59,7 @@ namespace DRARELOR.WayBill
             {
                 return false;
             }
-            if (GetTextLength(TrimString(GetControlText(this.ReceiverNameBox))) == 0)
+            if (GetTextLength(TrimString(GetControlText(this.ReceiverAddressEdit))) == 0)
             {
                 return false;
             }

@@ -208,22 +208,22 @@ namespace DRARELOR.WayBill
             }
 
             //收件人街道地址验证
-            if (this.ReceiverNameBox.Text.Trim().Length < 3)
+            if (this.ReceiverAddressEdit.Text.Trim().Length < 3)
             {
                 ShowMessageBox("请填写收件人街道地址，最少3个字，最多不能超过50个字，不能全部为数字或字母", AppMessage.MSG0000);
-                this.ReceiverNameBox.Focus();
+                this.ReceiverAddressEdit.Focus();
                 return false;
             }
-            if (IsNumericValue(this.ReceiverNameBox.Text.Trim()) || IsIntegerText(this.ReceiverNameBox.Text.Trim()) || IsDoubleValue(this.ReceiverNameBox.Text.Trim()))
+            if (IsNumericValue(this.ReceiverAddressEdit.Text.Trim()) || IsIntegerText(this.ReceiverAddressEdit.Text.Trim()) || IsDoubleValue(this.ReceiverAddressEdit.Text.Trim()))
             {
                 ShowMessageBox("收件人街道地址不能全部为数字", AppMessage.MSG0000);
-                this.ReceiverNameBox.Focus();
+                this.ReceiverAddressEdit.Focus();
                 return false;
             }
-            if (re1.IsMatch(this.ReceiverNameBox.Text.Trim()))
+            if (re1.IsMatch(this.ReceiverAddressEdit.Text.Trim()))
             {
                 ShowMessageBox("收件人街道地址不能全部为字母", AppMessage.MSG0000);
-                this.ReceiverNameBox.Focus();
+                this.ReceiverAddressEdit.Focus();
                 return false;
             }
 
