@@ -49,25 +49,25 @@ namespace DRARELOR.WayBill
             this.pictureInfoPanel = new System.Windows.Forms.Panel();
             this.pictureInfoGroup = new System.Windows.Forms.GroupBox();
             this.receiverPanel = new System.Windows.Forms.Panel();
-            this.FirstCaptionLabel = new DevExpress.XtraEditors.LabelControl();
-            this.ThirdCaptionLabel = new DevExpress.XtraEditors.LabelControl();
-            this.SecondCaptionLabel = new DevExpress.XtraEditors.LabelControl();
-            this.AltValueLabel = new DevExpress.XtraEditors.LabelControl();
+            this.LoadDepartureLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SendAreaLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SendPhoneLabel = new DevExpress.XtraEditors.LabelControl();
+            this.SendManLabel = new DevExpress.XtraEditors.LabelControl();
             this.pictureDateLabel = new DevExpress.XtraEditors.LabelControl();
             this.pictureSizeLabel = new DevExpress.XtraEditors.LabelControl();
             this.pictureTypeLabel = new DevExpress.XtraEditors.LabelControl();
             this.pictureNoLabel = new DevExpress.XtraEditors.LabelControl();
-            this.AltValueEdit = new DevExpress.XtraEditors.TextEdit();
-            this.CodeEdit = new DevExpress.XtraEditors.TextEdit();
+            this.SendManEdit = new DevExpress.XtraEditors.TextEdit();
+            this.SendPhoneEdit = new DevExpress.XtraEditors.TextEdit();
             this.billPanel = new System.Windows.Forms.Panel();
             this.senderGroup = new System.Windows.Forms.GroupBox();
-            this.DimensionLookUp = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.SendAreaLookUp = new DevExpress.XtraEditors.GridLookUpEdit();
             this.dimensionGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.countyColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.cityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.provinceColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.RemarkMemo = new DevExpress.XtraEditors.MemoEdit();
-            this.CategoryLookUp = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.LoadDepartureMemo = new DevExpress.XtraEditors.MemoEdit();
+            this.ReceiveAreaLookUp = new DevExpress.XtraEditors.GridLookUpEdit();
             this.areaGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.areaNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.areaCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -80,16 +80,16 @@ namespace DRARELOR.WayBill
             this.receiverAddressTitle = new DevExpress.XtraEditors.LabelControl();
             this.countyPanel = new System.Windows.Forms.Panel();
             this.countyGroup = new System.Windows.Forms.GroupBox();
-            this.NoteMemo = new DevExpress.XtraEditors.MemoEdit();
-            this.VolumeEdit = new DevExpress.XtraEditors.TextEdit();
-            this.LengthEdit = new DevExpress.XtraEditors.TextEdit();
+            this.LoadDestinationMemo = new DevExpress.XtraEditors.MemoEdit();
+            this.ReceiveManEdit = new DevExpress.XtraEditors.TextEdit();
+            this.ReceivePhoneEdit = new DevExpress.XtraEditors.TextEdit();
             this.areaPanel = new System.Windows.Forms.Panel();
             this.areaGroup = new System.Windows.Forms.GroupBox();
             this.footerPanel = new System.Windows.Forms.Panel();
-            this.ZoneLabel = new DevExpress.XtraEditors.LabelControl();
-            this.TypeLabel = new DevExpress.XtraEditors.LabelControl();
-            this.SerialLabel = new DevExpress.XtraEditors.LabelControl();
-            this.StatusLabel = new DevExpress.XtraEditors.LabelControl();
+            this.LoadDestinationLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ReceiveAreaLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ReceivePhoneLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ReceiveManLabel = new DevExpress.XtraEditors.LabelControl();
             this.signTitleLabel = new DevExpress.XtraEditors.LabelControl();
             this.signLabel = new DevExpress.XtraEditors.LabelControl();
             this.noteTitleLabel = new DevExpress.XtraEditors.LabelControl();
@@ -102,22 +102,22 @@ namespace DRARELOR.WayBill
             this.pictureInfoPanel.SuspendLayout();
             this.pictureInfoGroup.SuspendLayout();
             this.receiverPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.AltValueEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CodeEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SendManEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SendPhoneEdit.Properties)).BeginInit();
             this.billPanel.SuspendLayout();
             this.senderGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.DimensionLookUp.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SendAreaLookUp.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dimensionGridView)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.RemarkMemo.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CategoryLookUp.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LoadDepartureMemo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ReceiveAreaLookUp.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.areaGridView)).BeginInit();
             this.senderPanel.SuspendLayout();
             this.receiverGroup.SuspendLayout();
             this.countyPanel.SuspendLayout();
             this.countyGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.NoteMemo.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.VolumeEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.LengthEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LoadDestinationMemo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ReceiveManEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ReceivePhoneEdit.Properties)).BeginInit();
             this.areaPanel.SuspendLayout();
             this.areaGroup.SuspendLayout();
             this.footerPanel.SuspendLayout();
@@ -401,9 +401,9 @@ namespace DRARELOR.WayBill
             // pictureInfoGroup
             // 
             this.pictureInfoGroup.Controls.Add(this.receiverPanel);
-            this.pictureInfoGroup.Controls.Add(this.ThirdCaptionLabel);
-            this.pictureInfoGroup.Controls.Add(this.SecondCaptionLabel);
-            this.pictureInfoGroup.Controls.Add(this.AltValueLabel);
+            this.pictureInfoGroup.Controls.Add(this.SendAreaLabel);
+            this.pictureInfoGroup.Controls.Add(this.SendPhoneLabel);
+            this.pictureInfoGroup.Controls.Add(this.SendManLabel);
             this.pictureInfoGroup.Controls.Add(this.pictureDateLabel);
             this.pictureInfoGroup.Controls.Add(this.pictureSizeLabel);
             this.pictureInfoGroup.Controls.Add(this.pictureTypeLabel);
@@ -419,45 +419,45 @@ namespace DRARELOR.WayBill
             // 
             // receiverPanel
             // 
-            this.receiverPanel.Controls.Add(this.FirstCaptionLabel);
+            this.receiverPanel.Controls.Add(this.LoadDepartureLabel);
             this.receiverPanel.Location = new System.Drawing.Point(109, 102);
             this.receiverPanel.Name = "panel7";
             this.receiverPanel.Size = new System.Drawing.Size(159, 46);
             this.receiverPanel.TabIndex = 116;
             // 
-            // FirstCaptionLabel
+            // LoadDepartureLabel
             // 
-            this.FirstCaptionLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.FirstCaptionLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FirstCaptionLabel.Location = new System.Drawing.Point(0, 0);
-            this.FirstCaptionLabel.Name = "labelControl17";
-            this.FirstCaptionLabel.Size = new System.Drawing.Size(159, 14);
-            this.FirstCaptionLabel.TabIndex = 117;
-            this.FirstCaptionLabel.Text = "数据";
+            this.LoadDepartureLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.LoadDepartureLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LoadDepartureLabel.Location = new System.Drawing.Point(0, 0);
+            this.LoadDepartureLabel.Name = "labelControl17";
+            this.LoadDepartureLabel.Size = new System.Drawing.Size(159, 14);
+            this.LoadDepartureLabel.TabIndex = 117;
+            this.LoadDepartureLabel.Text = "数据";
             // 
-            // ThirdCaptionLabel
+            // SendAreaLabel
             // 
-            this.ThirdCaptionLabel.Location = new System.Drawing.Point(97, 76);
-            this.ThirdCaptionLabel.Name = "LBSEND_PROVINCE";
-            this.ThirdCaptionLabel.Size = new System.Drawing.Size(24, 14);
-            this.ThirdCaptionLabel.TabIndex = 113;
-            this.ThirdCaptionLabel.Text = "数据";
+            this.SendAreaLabel.Location = new System.Drawing.Point(97, 76);
+            this.SendAreaLabel.Name = "LBSEND_PROVINCE";
+            this.SendAreaLabel.Size = new System.Drawing.Size(24, 14);
+            this.SendAreaLabel.TabIndex = 113;
+            this.SendAreaLabel.Text = "数据";
             // 
-            // SecondCaptionLabel
+            // SendPhoneLabel
             // 
-            this.SecondCaptionLabel.Location = new System.Drawing.Point(97, 50);
-            this.SecondCaptionLabel.Name = "LBSEND_PHONE";
-            this.SecondCaptionLabel.Size = new System.Drawing.Size(24, 14);
-            this.SecondCaptionLabel.TabIndex = 112;
-            this.SecondCaptionLabel.Text = "数据";
+            this.SendPhoneLabel.Location = new System.Drawing.Point(97, 50);
+            this.SendPhoneLabel.Name = "LBSEND_PHONE";
+            this.SendPhoneLabel.Size = new System.Drawing.Size(24, 14);
+            this.SendPhoneLabel.TabIndex = 112;
+            this.SendPhoneLabel.Text = "数据";
             // 
-            // AltValueLabel
+            // SendManLabel
             // 
-            this.AltValueLabel.Location = new System.Drawing.Point(97, 24);
-            this.AltValueLabel.Name = "LBSEND_MAN";
-            this.AltValueLabel.Size = new System.Drawing.Size(24, 14);
-            this.AltValueLabel.TabIndex = 90;
-            this.AltValueLabel.Text = "数据";
+            this.SendManLabel.Location = new System.Drawing.Point(97, 24);
+            this.SendManLabel.Name = "LBSEND_MAN";
+            this.SendManLabel.Size = new System.Drawing.Size(24, 14);
+            this.SendManLabel.TabIndex = 90;
+            this.SendManLabel.Text = "数据";
             // 
             // pictureDateLabel
             // 
@@ -491,19 +491,19 @@ namespace DRARELOR.WayBill
             this.pictureNoLabel.TabIndex = 95;
             this.pictureNoLabel.Text = "寄件省市区：";
             // 
-            // AltValueEdit
+            // SendManEdit
             // 
-            this.AltValueEdit.Location = new System.Drawing.Point(19, 21);
-            this.AltValueEdit.Name = "txtSEND_MAN";
-            this.AltValueEdit.Size = new System.Drawing.Size(230, 20);
-            this.AltValueEdit.TabIndex = 107;
+            this.SendManEdit.Location = new System.Drawing.Point(19, 21);
+            this.SendManEdit.Name = "txtSEND_MAN";
+            this.SendManEdit.Size = new System.Drawing.Size(230, 20);
+            this.SendManEdit.TabIndex = 107;
             // 
-            // CodeEdit
+            // SendPhoneEdit
             // 
-            this.CodeEdit.Location = new System.Drawing.Point(19, 47);
-            this.CodeEdit.Name = "txtSEND_PHONE";
-            this.CodeEdit.Size = new System.Drawing.Size(230, 20);
-            this.CodeEdit.TabIndex = 105;
+            this.SendPhoneEdit.Location = new System.Drawing.Point(19, 47);
+            this.SendPhoneEdit.Name = "txtSEND_PHONE";
+            this.SendPhoneEdit.Size = new System.Drawing.Size(230, 20);
+            this.SendPhoneEdit.TabIndex = 105;
             // 
             // billPanel
             // 
@@ -515,10 +515,10 @@ namespace DRARELOR.WayBill
             // 
             // senderGroup
             // 
-            this.senderGroup.Controls.Add(this.DimensionLookUp);
-            this.senderGroup.Controls.Add(this.RemarkMemo);
-            this.senderGroup.Controls.Add(this.AltValueEdit);
-            this.senderGroup.Controls.Add(this.CodeEdit);
+            this.senderGroup.Controls.Add(this.SendAreaLookUp);
+            this.senderGroup.Controls.Add(this.LoadDepartureMemo);
+            this.senderGroup.Controls.Add(this.SendManEdit);
+            this.senderGroup.Controls.Add(this.SendPhoneEdit);
             this.senderGroup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.senderGroup.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.senderGroup.Location = new System.Drawing.Point(0, 0);
@@ -528,21 +528,21 @@ namespace DRARELOR.WayBill
             this.senderGroup.TabStop = false;
             this.senderGroup.Text = "核对寄件信息";
             // 
-            // DimensionLookUp
+            // SendAreaLookUp
             // 
-            this.DimensionLookUp.Location = new System.Drawing.Point(19, 73);
-            this.DimensionLookUp.Name = "dgvSearchSendArea";
-            this.DimensionLookUp.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
-            this.DimensionLookUp.Properties.Appearance.Options.UseBackColor = true;
-            this.DimensionLookUp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.SendAreaLookUp.Location = new System.Drawing.Point(19, 73);
+            this.SendAreaLookUp.Name = "dgvSearchSendArea";
+            this.SendAreaLookUp.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.SendAreaLookUp.Properties.Appearance.Options.UseBackColor = true;
+            this.SendAreaLookUp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.DimensionLookUp.Properties.MaxLength = 50;
-            this.DimensionLookUp.Properties.NullText = "";
-            this.DimensionLookUp.Properties.NullValuePrompt = "格式：湖北省-宜昌市-宜都市";
-            this.DimensionLookUp.Properties.NullValuePromptShowForEmptyValue = true;
-            this.DimensionLookUp.Properties.View = this.dimensionGridView;
-            this.DimensionLookUp.Size = new System.Drawing.Size(230, 20);
-            this.DimensionLookUp.TabIndex = 120;
+            this.SendAreaLookUp.Properties.MaxLength = 50;
+            this.SendAreaLookUp.Properties.NullText = "";
+            this.SendAreaLookUp.Properties.NullValuePrompt = "格式：湖北省-宜昌市-宜都市";
+            this.SendAreaLookUp.Properties.NullValuePromptShowForEmptyValue = true;
+            this.SendAreaLookUp.Properties.View = this.dimensionGridView;
+            this.SendAreaLookUp.Size = new System.Drawing.Size(230, 20);
+            this.SendAreaLookUp.TabIndex = 120;
             // 
             // dimensionGridView
             // 
@@ -579,29 +579,29 @@ namespace DRARELOR.WayBill
             this.provinceColumn.FieldName = "Id";
             this.provinceColumn.Name = "gridColumn3";
             // 
-            // RemarkMemo
+            // LoadDepartureMemo
             // 
-            this.RemarkMemo.EditValue = "";
-            this.RemarkMemo.Location = new System.Drawing.Point(19, 99);
-            this.RemarkMemo.Name = "txtLOAD_DEPARTURE";
-            this.RemarkMemo.Size = new System.Drawing.Size(230, 49);
-            this.RemarkMemo.TabIndex = 118;
+            this.LoadDepartureMemo.EditValue = "";
+            this.LoadDepartureMemo.Location = new System.Drawing.Point(19, 99);
+            this.LoadDepartureMemo.Name = "txtLOAD_DEPARTURE";
+            this.LoadDepartureMemo.Size = new System.Drawing.Size(230, 49);
+            this.LoadDepartureMemo.TabIndex = 118;
             // 
-            // CategoryLookUp
+            // ReceiveAreaLookUp
             // 
-            this.CategoryLookUp.Location = new System.Drawing.Point(19, 73);
-            this.CategoryLookUp.Name = "dgvSearchReceiveArea";
-            this.CategoryLookUp.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
-            this.CategoryLookUp.Properties.Appearance.Options.UseBackColor = true;
-            this.CategoryLookUp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.ReceiveAreaLookUp.Location = new System.Drawing.Point(19, 73);
+            this.ReceiveAreaLookUp.Name = "dgvSearchReceiveArea";
+            this.ReceiveAreaLookUp.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.ReceiveAreaLookUp.Properties.Appearance.Options.UseBackColor = true;
+            this.ReceiveAreaLookUp.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.CategoryLookUp.Properties.MaxLength = 50;
-            this.CategoryLookUp.Properties.NullText = "";
-            this.CategoryLookUp.Properties.NullValuePrompt = "格式：湖北省-宜昌市-宜都市";
-            this.CategoryLookUp.Properties.NullValuePromptShowForEmptyValue = true;
-            this.CategoryLookUp.Properties.View = this.areaGridView;
-            this.CategoryLookUp.Size = new System.Drawing.Size(230, 20);
-            this.CategoryLookUp.TabIndex = 120;
+            this.ReceiveAreaLookUp.Properties.MaxLength = 50;
+            this.ReceiveAreaLookUp.Properties.NullText = "";
+            this.ReceiveAreaLookUp.Properties.NullValuePrompt = "格式：湖北省-宜昌市-宜都市";
+            this.ReceiveAreaLookUp.Properties.NullValuePromptShowForEmptyValue = true;
+            this.ReceiveAreaLookUp.Properties.View = this.areaGridView;
+            this.ReceiveAreaLookUp.Size = new System.Drawing.Size(230, 20);
+            this.ReceiveAreaLookUp.TabIndex = 120;
             // 
             // areaGridView
             // 
@@ -703,10 +703,10 @@ namespace DRARELOR.WayBill
             // 
             // countyGroup
             // 
-            this.countyGroup.Controls.Add(this.CategoryLookUp);
-            this.countyGroup.Controls.Add(this.NoteMemo);
-            this.countyGroup.Controls.Add(this.VolumeEdit);
-            this.countyGroup.Controls.Add(this.LengthEdit);
+            this.countyGroup.Controls.Add(this.ReceiveAreaLookUp);
+            this.countyGroup.Controls.Add(this.LoadDestinationMemo);
+            this.countyGroup.Controls.Add(this.ReceiveManEdit);
+            this.countyGroup.Controls.Add(this.ReceivePhoneEdit);
             this.countyGroup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.countyGroup.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.countyGroup.Location = new System.Drawing.Point(0, 0);
@@ -716,27 +716,27 @@ namespace DRARELOR.WayBill
             this.countyGroup.TabStop = false;
             this.countyGroup.Text = "核对收件信息";
             // 
-            // NoteMemo
+            // LoadDestinationMemo
             // 
-            this.NoteMemo.EditValue = "";
-            this.NoteMemo.Location = new System.Drawing.Point(19, 99);
-            this.NoteMemo.Name = "txtLOAD_DESTINATION";
-            this.NoteMemo.Size = new System.Drawing.Size(230, 49);
-            this.NoteMemo.TabIndex = 118;
+            this.LoadDestinationMemo.EditValue = "";
+            this.LoadDestinationMemo.Location = new System.Drawing.Point(19, 99);
+            this.LoadDestinationMemo.Name = "txtLOAD_DESTINATION";
+            this.LoadDestinationMemo.Size = new System.Drawing.Size(230, 49);
+            this.LoadDestinationMemo.TabIndex = 118;
             // 
-            // VolumeEdit
+            // ReceiveManEdit
             // 
-            this.VolumeEdit.Location = new System.Drawing.Point(19, 21);
-            this.VolumeEdit.Name = "txtRECEIVE_MAN";
-            this.VolumeEdit.Size = new System.Drawing.Size(230, 20);
-            this.VolumeEdit.TabIndex = 107;
+            this.ReceiveManEdit.Location = new System.Drawing.Point(19, 21);
+            this.ReceiveManEdit.Name = "txtRECEIVE_MAN";
+            this.ReceiveManEdit.Size = new System.Drawing.Size(230, 20);
+            this.ReceiveManEdit.TabIndex = 107;
             // 
-            // LengthEdit
+            // ReceivePhoneEdit
             // 
-            this.LengthEdit.Location = new System.Drawing.Point(19, 47);
-            this.LengthEdit.Name = "txtRECEIVE_PHONE";
-            this.LengthEdit.Size = new System.Drawing.Size(230, 20);
-            this.LengthEdit.TabIndex = 105;
+            this.ReceivePhoneEdit.Location = new System.Drawing.Point(19, 47);
+            this.ReceivePhoneEdit.Name = "txtRECEIVE_PHONE";
+            this.ReceivePhoneEdit.Size = new System.Drawing.Size(230, 20);
+            this.ReceivePhoneEdit.TabIndex = 105;
             // 
             // areaPanel
             // 
@@ -749,9 +749,9 @@ namespace DRARELOR.WayBill
             // areaGroup
             // 
             this.areaGroup.Controls.Add(this.footerPanel);
-            this.areaGroup.Controls.Add(this.TypeLabel);
-            this.areaGroup.Controls.Add(this.SerialLabel);
-            this.areaGroup.Controls.Add(this.StatusLabel);
+            this.areaGroup.Controls.Add(this.ReceiveAreaLabel);
+            this.areaGroup.Controls.Add(this.ReceivePhoneLabel);
+            this.areaGroup.Controls.Add(this.ReceiveManLabel);
             this.areaGroup.Controls.Add(this.signTitleLabel);
             this.areaGroup.Controls.Add(this.signLabel);
             this.areaGroup.Controls.Add(this.noteTitleLabel);
@@ -767,44 +767,44 @@ namespace DRARELOR.WayBill
             // 
             // footerPanel
             // 
-            this.footerPanel.Controls.Add(this.ZoneLabel);
+            this.footerPanel.Controls.Add(this.LoadDestinationLabel);
             this.footerPanel.Location = new System.Drawing.Point(109, 102);
             this.footerPanel.Name = "panel8";
             this.footerPanel.Size = new System.Drawing.Size(159, 46);
             this.footerPanel.TabIndex = 116;
             // 
-            // ZoneLabel
+            // LoadDestinationLabel
             // 
-            this.ZoneLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.ZoneLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ZoneLabel.Location = new System.Drawing.Point(0, 0);
-            this.ZoneLabel.Name = "labelControl1";
-            this.ZoneLabel.Size = new System.Drawing.Size(159, 14);
-            this.ZoneLabel.TabIndex = 117;
-            this.ZoneLabel.Text = "数据";
+            this.LoadDestinationLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.LoadDestinationLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.LoadDestinationLabel.Location = new System.Drawing.Point(0, 0);
+            this.LoadDestinationLabel.Name = "labelControl1";
+            this.LoadDestinationLabel.Size = new System.Drawing.Size(159, 14);
+            this.LoadDestinationLabel.TabIndex = 117;
+            this.LoadDestinationLabel.Text = "数据";
             // 
-            // TypeLabel
+            // ReceiveAreaLabel
             // 
-            this.TypeLabel.Location = new System.Drawing.Point(97, 76);
-            this.TypeLabel.Name = "LBRECEIVE_PROVINCE";
-            this.TypeLabel.Size = new System.Drawing.Size(24, 14);
-            this.TypeLabel.TabIndex = 113;
-            this.TypeLabel.Text = "数据";
+            this.ReceiveAreaLabel.Location = new System.Drawing.Point(97, 76);
+            this.ReceiveAreaLabel.Name = "LBRECEIVE_PROVINCE";
+            this.ReceiveAreaLabel.Size = new System.Drawing.Size(24, 14);
+            this.ReceiveAreaLabel.TabIndex = 113;
+            this.ReceiveAreaLabel.Text = "数据";
             // 
-            // SerialLabel
+            // ReceivePhoneLabel
             // 
-            this.SerialLabel.Location = new System.Drawing.Point(97, 50);
-            this.SerialLabel.Name = "LBRECEIVE_PHONE";
-            this.SerialLabel.Size = new System.Drawing.Size(0, 14);
-            this.SerialLabel.TabIndex = 112;
+            this.ReceivePhoneLabel.Location = new System.Drawing.Point(97, 50);
+            this.ReceivePhoneLabel.Name = "LBRECEIVE_PHONE";
+            this.ReceivePhoneLabel.Size = new System.Drawing.Size(0, 14);
+            this.ReceivePhoneLabel.TabIndex = 112;
             // 
-            // StatusLabel
+            // ReceiveManLabel
             // 
-            this.StatusLabel.Location = new System.Drawing.Point(97, 24);
-            this.StatusLabel.Name = "LBRECEIVE_MAN";
-            this.StatusLabel.Size = new System.Drawing.Size(24, 14);
-            this.StatusLabel.TabIndex = 90;
-            this.StatusLabel.Text = "数据";
+            this.ReceiveManLabel.Location = new System.Drawing.Point(97, 24);
+            this.ReceiveManLabel.Name = "LBRECEIVE_MAN";
+            this.ReceiveManLabel.Size = new System.Drawing.Size(24, 14);
+            this.ReceiveManLabel.TabIndex = 90;
+            this.ReceiveManLabel.Text = "数据";
             // 
             // signTitleLabel
             // 
@@ -867,23 +867,23 @@ namespace DRARELOR.WayBill
             this.pictureInfoGroup.ResumeLayout(false);
             this.pictureInfoGroup.PerformLayout();
             this.receiverPanel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.AltValueEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CodeEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SendManEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SendPhoneEdit.Properties)).EndInit();
             this.billPanel.ResumeLayout(false);
             this.senderGroup.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.DimensionLookUp.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SendAreaLookUp.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dimensionGridView)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.RemarkMemo.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CategoryLookUp.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LoadDepartureMemo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ReceiveAreaLookUp.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.areaGridView)).EndInit();
             this.senderPanel.ResumeLayout(false);
             this.receiverGroup.ResumeLayout(false);
             this.receiverGroup.PerformLayout();
             this.countyPanel.ResumeLayout(false);
             this.countyGroup.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.NoteMemo.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.VolumeEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.LengthEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LoadDestinationMemo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ReceiveManEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ReceivePhoneEdit.Properties)).EndInit();
             this.areaPanel.ResumeLayout(false);
             this.areaGroup.ResumeLayout(false);
             this.areaGroup.PerformLayout();

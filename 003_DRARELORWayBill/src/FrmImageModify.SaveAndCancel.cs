@@ -81,74 +81,74 @@ namespace DRARELOR.WayBill
 
         public void GetUpdate()
         {
-            this.picEntity.ModifySendMan = this.AltValueEdit.Text == "" ? this.AltValueLabel.Text : this.AltValueEdit.Text;
-            if (!string.IsNullOrEmpty(this.CodeEdit.Text))
+            this.picEntity.ModifySendMan = this.SendManEdit.Text == "" ? this.SendManLabel.Text : this.SendManEdit.Text;
+            if (!string.IsNullOrEmpty(this.SendPhoneEdit.Text))
             {
-                this.picEntity.ModifySendPhone = this.CodeEdit.Text;
+                this.picEntity.ModifySendPhone = this.SendPhoneEdit.Text;
             }
             else
             {
-                this.picEntity.ModifySendPhone = this.SecondCaptionLabel.Text;
+                this.picEntity.ModifySendPhone = this.SendPhoneLabel.Text;
             }
-            if (!string.IsNullOrEmpty(this.DimensionLookUp.Text))
+            if (!string.IsNullOrEmpty(this.SendAreaLookUp.Text))
             {
-                string[] strArray = this.DimensionLookUp.Text.Split(new char[] { '-' });
+                string[] strArray = this.SendAreaLookUp.Text.Split(new char[] { '-' });
                 this.picEntity.ModifySendProvince = strArray[0];
                 this.picEntity.ModifySendCity = strArray[1];
                 this.picEntity.ModifySendCounty = strArray[2];
             }
             else
             {
-                string[] strArray2 = this.ThirdCaptionLabel.Text.Split(new char[] { '-' });
+                string[] strArray2 = this.SendAreaLabel.Text.Split(new char[] { '-' });
                 this.picEntity.ModifySendProvince = strArray2[0];
                 this.picEntity.ModifySendCity = strArray2[1];
                 this.picEntity.ModifySendCounty = strArray2[2];
             }
-            if (!string.IsNullOrEmpty(this.RemarkMemo.Text))
+            if (!string.IsNullOrEmpty(this.LoadDepartureMemo.Text))
             {
-                this.picEntity.ModifyLoadDeparture = this.RemarkMemo.Text;
+                this.picEntity.ModifyLoadDeparture = this.LoadDepartureMemo.Text;
             }
             else
             {
-                this.picEntity.ModifyLoadDeparture = this.FirstCaptionLabel.Text;
+                this.picEntity.ModifyLoadDeparture = this.LoadDepartureLabel.Text;
             }
-            if (!string.IsNullOrEmpty(this.VolumeEdit.Text))
+            if (!string.IsNullOrEmpty(this.ReceiveManEdit.Text))
             {
-                this.picEntity.ModifyReceiveMan = this.VolumeEdit.Text;
-            }
-            else
-            {
-                this.picEntity.ModifyReceiveMan = this.StatusLabel.Text;
-            }
-            if (!string.IsNullOrEmpty(this.LengthEdit.Text))
-            {
-                this.picEntity.ModifyReceivePhone = this.LengthEdit.Text;
+                this.picEntity.ModifyReceiveMan = this.ReceiveManEdit.Text;
             }
             else
             {
-                this.picEntity.ModifyReceivePhone = this.SerialLabel.Text;
+                this.picEntity.ModifyReceiveMan = this.ReceiveManLabel.Text;
             }
-            if (!string.IsNullOrEmpty(this.CategoryLookUp.Text))
+            if (!string.IsNullOrEmpty(this.ReceivePhoneEdit.Text))
             {
-                string[] strArray3 = this.CategoryLookUp.Text.Split(new char[] { '-' });
+                this.picEntity.ModifyReceivePhone = this.ReceivePhoneEdit.Text;
+            }
+            else
+            {
+                this.picEntity.ModifyReceivePhone = this.ReceivePhoneLabel.Text;
+            }
+            if (!string.IsNullOrEmpty(this.ReceiveAreaLookUp.Text))
+            {
+                string[] strArray3 = this.ReceiveAreaLookUp.Text.Split(new char[] { '-' });
                 this.picEntity.ModifyReceiveProvince = strArray3[0];
                 this.picEntity.ModifyReceiveCity = strArray3[1];
                 this.picEntity.ModifyReceiveCounty = strArray3[2];
             }
             else
             {
-                string[] strArray4 = this.TypeLabel.Text.Split(new char[] { '-' });
+                string[] strArray4 = this.ReceiveAreaLabel.Text.Split(new char[] { '-' });
                 this.picEntity.ModifyReceiveProvince = strArray4[0];
                 this.picEntity.ModifyReceiveCity = strArray4[1];
                 this.picEntity.ModifyReceiveCounty = strArray4[2];
             }
-            if (!string.IsNullOrEmpty(this.NoteMemo.Text))
+            if (!string.IsNullOrEmpty(this.LoadDestinationMemo.Text))
             {
-                this.picEntity.ModifyLoadDestination = this.NoteMemo.Text;
+                this.picEntity.ModifyLoadDestination = this.LoadDestinationMemo.Text;
             }
             else
             {
-                this.picEntity.ModifyLoadDestination = this.ZoneLabel.Text;
+                this.picEntity.ModifyLoadDestination = this.LoadDestinationLabel.Text;
             }
             this.picEntity.ModifiedOn = DateTime.Now.ToString();
             this.picEntity.DataState = "";

@@ -107,11 +107,11 @@ namespace DRARELOR.WayBill
         private LabelControl pictureTypeLabel;
         private LabelControl pictureSizeLabel;
         private LabelControl pictureDateLabel;
-        private TextEdit CodeEdit;
-        private TextEdit AltValueEdit;
-        private LabelControl AltValueLabel;
-        private LabelControl SecondCaptionLabel;
-        private LabelControl ThirdCaptionLabel;
+        private TextEdit SendPhoneEdit;
+        private TextEdit SendManEdit;
+        private LabelControl SendManLabel;
+        private LabelControl SendPhoneLabel;
+        private LabelControl SendAreaLabel;
         private GroupBox billGroup;
         private Panel billPanel;
         private GroupBox senderGroup;
@@ -122,31 +122,31 @@ namespace DRARELOR.WayBill
         private LabelControl receiverNameTitle;
         private LabelControl receiverAddressTitle;
         private Panel receiverPanel;
-        private LabelControl FirstCaptionLabel;
-        private MemoEdit RemarkMemo;
+        private LabelControl LoadDepartureLabel;
+        private MemoEdit LoadDepartureMemo;
         /// <summary>
         /// Bound to the area table in LoadAreaData; whether its data source already has rows
         /// decides whether that load runs again.
         /// </summary>
-        private GridLookUpEdit CategoryLookUp;
+        private GridLookUpEdit ReceiveAreaLookUp;
         private GridView areaGridView;
         private GridColumn areaNameColumn;
         private GridColumn areaCodeColumn;
         private GridColumn areaLevelColumn;
-        private MemoEdit NoteMemo;
+        private MemoEdit LoadDestinationMemo;
         private LabelControl noteLabel;
         private LabelControl noteTitleLabel;
         private LabelControl signLabel;
         private LabelControl signTitleLabel;
-        private LabelControl StatusLabel;
-        private LabelControl SerialLabel;
-        private LabelControl TypeLabel;
-        private LabelControl ZoneLabel;
+        private LabelControl ReceiveManLabel;
+        private LabelControl ReceivePhoneLabel;
+        private LabelControl ReceiveAreaLabel;
+        private LabelControl LoadDestinationLabel;
         private Panel footerPanel;
         private GroupBox areaGroup;
         private Panel areaPanel;
-        private TextEdit LengthEdit;
-        private TextEdit VolumeEdit;
+        private TextEdit ReceivePhoneEdit;
+        private TextEdit ReceiveManEdit;
         private GridColumn provinceColumn;
         private GridColumn cityColumn;
         private GridColumn countyColumn;
@@ -155,7 +155,7 @@ namespace DRARELOR.WayBill
         /// Second area picker bound to the same table instance as the category lookup; its handlers
         /// filter it or open it in the same way.
         /// </summary>
-        private GridLookUpEdit DimensionLookUp;
+        private GridLookUpEdit SendAreaLookUp;
         private GroupBox countyGroup;
         private Panel countyPanel;
         /// <summary>
@@ -205,18 +205,18 @@ namespace DRARELOR.WayBill
 
             labelFooterOne.Text = (string)GetBillCode(picture);
             labelFooterTwo.Text = (string)GetSendSite(picture);
-            AltValueLabel.Text = (string)GetSendMan(picture);
-            SecondCaptionLabel.Text = (string)GetSendPhone(picture);
+            SendManLabel.Text = (string)GetSendMan(picture);
+            SendPhoneLabel.Text = (string)GetSendPhone(picture);
             // Joins the three parts with hyphens, so province A, city B and county C give "A-B-C";
             // string.Concat treats a null part as empty, so a missing city gives "A--C".
-            ThirdCaptionLabel.Text = string.Concat((string)GetSendProvince(picture), "-", (string)GetSendCity(picture), "-", (string)GetSendCounty(picture));
-            FirstCaptionLabel.Text = (string)GetLoadDeparture(picture);
-            StatusLabel.Text = (string)GetReceiveMan(picture);
-            SerialLabel.Text = (string)GetReceivePhone(picture);
+            SendAreaLabel.Text = string.Concat((string)GetSendProvince(picture), "-", (string)GetSendCity(picture), "-", (string)GetSendCounty(picture));
+            LoadDepartureLabel.Text = (string)GetLoadDeparture(picture);
+            ReceiveManLabel.Text = (string)GetReceiveMan(picture);
+            ReceivePhoneLabel.Text = (string)GetReceivePhone(picture);
             // Builds the receiver's area text the same way as the sender's, with a null part again
             // giving an empty segment between hyphens.
-            TypeLabel.Text = string.Concat((string)GetReceiveProvince(picture), "-", (string)GetReceiveCity(picture), "-", (string)GetReceiveCounty(picture));
-            ZoneLabel.Text = (string)GetLoadDestination(picture);
+            ReceiveAreaLabel.Text = string.Concat((string)GetReceiveProvince(picture), "-", (string)GetReceiveCity(picture), "-", (string)GetReceiveCounty(picture));
+            LoadDestinationLabel.Text = (string)GetLoadDestination(picture);
             senderPhoneLabel.Text = (string)GetBillCode(picture);
             senderNameLabel.Text = (string)GetSendSite(picture);
 
@@ -236,7 +236,7 @@ namespace DRARELOR.WayBill
             {
                 // The category lookup's rows act as the already-loaded marker, so the area table
                 // is not fetched again and no handler is subscribed a second time.
-                DataTable dataSource = CategoryLookUp.Properties.DataSource as DataTable;
+                DataTable dataSource = ReceiveAreaLookUp.Properties.DataSource as DataTable;
                 if (dataSource != null && dataSource.Rows.Count > 0)
                 {
                     return;
@@ -249,17 +249,17 @@ namespace DRARELOR.WayBill
                 {
                     // Both lookups get the same table instance, with the full-name field passed
                     // for both field arguments.
-                    InitGridLookUpEdit(DimensionLookUp, areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
+                    InitGridLookUpEdit(SendAreaLookUp, areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
                     // The filter runs on KeyUp, after the key has been processed, so the lookup
                     // text already includes the character just typed.
-                    DimensionLookUp.EditValueChanging += new ChangingEventHandler(CountyChanging);
-                    DimensionLookUp.KeyUp += new KeyEventHandler(CountyKeyDown);
-                    DimensionLookUp.Enter += new EventHandler(ValidateCountyText);
+                    SendAreaLookUp.EditValueChanging += new ChangingEventHandler(CountyChanging);
+                    SendAreaLookUp.KeyUp += new KeyEventHandler(CountyKeyDown);
+                    SendAreaLookUp.Enter += new EventHandler(ValidateCountyText);
 
-                    InitGridLookUpEdit(CategoryLookUp, areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
-                    CategoryLookUp.KeyUp += new KeyEventHandler(AreaKeyDown);
-                    CategoryLookUp.EditValueChanging += new ChangingEventHandler(AreaChanging);
-                    CategoryLookUp.Enter += new EventHandler(ValidateAreaText);
+                    InitGridLookUpEdit(ReceiveAreaLookUp, areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
+                    ReceiveAreaLookUp.KeyUp += new KeyEventHandler(AreaKeyDown);
+                    ReceiveAreaLookUp.EditValueChanging += new ChangingEventHandler(AreaChanging);
+                    ReceiveAreaLookUp.Enter += new EventHandler(ValidateAreaText);
                 }
             }
             catch (Exception ex)
@@ -279,13 +279,13 @@ namespace DRARELOR.WayBill
         {
             // Non-empty text passes the full-name and simple-spelling fields to FilterLookup; an
             // empty box opens the whole list instead.
-            if (!string.IsNullOrEmpty(CategoryLookUp.Text))
+            if (!string.IsNullOrEmpty(ReceiveAreaLookUp.Text))
             {
                 FilterLookup(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
             }
             else
             {
-                CategoryLookUp.ShowPopup();
+                ReceiveAreaLookUp.ShowPopup();
             }
         }
 
@@ -301,7 +301,7 @@ namespace DRARELOR.WayBill
             // reads the text before the pending change.
             AreaChangingClosure closure = new AreaChangingClosure();
             closure.sender = sender;
-            if (!string.IsNullOrEmpty(CategoryLookUp.Text))
+            if (!string.IsNullOrEmpty(ReceiveAreaLookUp.Text))
             {
                 this.BeginInvoke(new MethodInvoker(closure.ApplyAreaNames));
             }
@@ -314,9 +314,9 @@ namespace DRARELOR.WayBill
         {
             // Only the exact format-hint text opens the popup on entry; any other text, including
             // empty, leaves it closed.
-            if (CategoryLookUp.Text == "格式：湖北省-宜昌市-宜都市")
+            if (ReceiveAreaLookUp.Text == "格式：湖北省-宜昌市-宜都市")
             {
-                CategoryLookUp.ShowPopup();
+                ReceiveAreaLookUp.ShowPopup();
             }
         }
 
@@ -331,7 +331,7 @@ namespace DRARELOR.WayBill
             // sender, and it is only queued when the county text is non-empty before the change.
             CountyChangingClosure closure = new CountyChangingClosure();
             closure.sender = sender;
-            if (!string.IsNullOrEmpty(DimensionLookUp.Text))
+            if (!string.IsNullOrEmpty(SendAreaLookUp.Text))
             {
                 this.BeginInvoke(new MethodInvoker(closure.ApplyAreaFilter));
             }
@@ -346,13 +346,13 @@ namespace DRARELOR.WayBill
         {
             // Mirrors AreaKeyDown for the county lookup, filtering on the same two fields or
             // opening the list when empty.
-            if (!string.IsNullOrEmpty(DimensionLookUp.Text))
+            if (!string.IsNullOrEmpty(SendAreaLookUp.Text))
             {
                 FilterLookup(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
             }
             else
             {
-                DimensionLookUp.ShowPopup();
+                SendAreaLookUp.ShowPopup();
             }
         }
 
@@ -362,9 +362,9 @@ namespace DRARELOR.WayBill
         private void ValidateCountyText(object sender, EventArgs e)
         {
             // Opens the county list on entry only when the box still shows the format hint.
-            if (DimensionLookUp.Text == "格式：湖北省-宜昌市-宜都市")
+            if (SendAreaLookUp.Text == "格式：湖北省-宜昌市-宜都市")
             {
-                DimensionLookUp.ShowPopup();
+                SendAreaLookUp.ShowPopup();
             }
         }
 
