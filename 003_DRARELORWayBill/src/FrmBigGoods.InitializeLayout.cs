@@ -14,29 +14,29 @@ namespace DRARELOR.WayBill
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
             this.subBillGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.subCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.subBillCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.subQuantityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.subStatusColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subSubCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subSiteNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subCreateDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.BigGoodsGrid = new DevExpress.XtraGrid.GridControl();
             this.BigGoodsBandedView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.detailBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.weightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.nameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.idColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.infoBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiverColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.volumeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendDateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.infoBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.provinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.cityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.countyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadAddrColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.summaryBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.freightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.dateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.subBillColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.goodsNumColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.weightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.weightFeeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.bigGoodsFeeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.subWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.subCountColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.subRemarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.lengthColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.breadthColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.heightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.remarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.checkEditRepository = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.checkEditRepository2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
@@ -86,8 +86,8 @@ namespace DRARELOR.WayBill
             this.addressLabel = new DevExpress.XtraEditors.LabelControl();
             this.AreaLookUpEdit = new DevExpress.XtraEditors.GridLookUpEdit();
             this.companyLookUpView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.companyCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.companyNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.areaFullNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.areaSimpleSpellingColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.companyLabel = new DevExpress.XtraEditors.LabelControl();
             this.weightHintLabel = new DevExpress.XtraEditors.LabelControl();
             this.senderLabel = new DevExpress.XtraEditors.LabelControl();
@@ -151,10 +151,10 @@ namespace DRARELOR.WayBill
             // subBillGridView
             // 
             this.subBillGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.subCodeColumn,
             this.subBillCodeColumn,
-            this.subQuantityColumn,
-            this.subStatusColumn});
+            this.subSubCodeColumn,
+            this.subSiteNameColumn,
+            this.subCreateDateColumn});
             this.subBillGridView.GridControl = this.BigGoodsGrid;
             this.subBillGridView.IndicatorWidth = 40;
             this.subBillGridView.Name = "gvSubBill";
@@ -162,41 +162,41 @@ namespace DRARELOR.WayBill
             this.subBillGridView.OptionsView.ShowGroupPanel = false;
             this.subBillGridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.DrawSubRowNumber);
             // 
-            // subCodeColumn
-            // 
-            this.subCodeColumn.Caption = "运单编号";
-            this.subCodeColumn.FieldName = "BILL_CODE";
-            this.subCodeColumn.Name = "gcBILL_CODE";
-            this.subCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count)});
-            this.subCodeColumn.Visible = true;
-            this.subCodeColumn.VisibleIndex = 0;
-            // 
             // subBillCodeColumn
             // 
-            this.subBillCodeColumn.Caption = "子单号";
-            this.subBillCodeColumn.FieldName = "SUB_CODE";
-            this.subBillCodeColumn.Name = "gcSUB_CODE";
+            this.subBillCodeColumn.Caption = "运单编号";
+            this.subBillCodeColumn.FieldName = "BILL_CODE";
+            this.subBillCodeColumn.Name = "gcBILL_CODE";
             this.subBillCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count)});
             this.subBillCodeColumn.Visible = true;
-            this.subBillCodeColumn.VisibleIndex = 1;
+            this.subBillCodeColumn.VisibleIndex = 0;
             // 
-            // subQuantityColumn
+            // subSubCodeColumn
             // 
-            this.subQuantityColumn.Caption = "网点名称";
-            this.subQuantityColumn.FieldName = "SITE_NAME";
-            this.subQuantityColumn.Name = "gcSITE_NAME";
-            this.subQuantityColumn.Visible = true;
-            this.subQuantityColumn.VisibleIndex = 2;
+            this.subSubCodeColumn.Caption = "子单号";
+            this.subSubCodeColumn.FieldName = "SUB_CODE";
+            this.subSubCodeColumn.Name = "gcSUB_CODE";
+            this.subSubCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count)});
+            this.subSubCodeColumn.Visible = true;
+            this.subSubCodeColumn.VisibleIndex = 1;
             // 
-            // subStatusColumn
+            // subSiteNameColumn
             // 
-            this.subStatusColumn.Caption = "创建日期";
-            this.subStatusColumn.FieldName = "CREATE_DATE";
-            this.subStatusColumn.Name = "gcCREATE_DATE";
-            this.subStatusColumn.Visible = true;
-            this.subStatusColumn.VisibleIndex = 3;
+            this.subSiteNameColumn.Caption = "网点名称";
+            this.subSiteNameColumn.FieldName = "SITE_NAME";
+            this.subSiteNameColumn.Name = "gcSITE_NAME";
+            this.subSiteNameColumn.Visible = true;
+            this.subSiteNameColumn.VisibleIndex = 2;
+            // 
+            // subCreateDateColumn
+            // 
+            this.subCreateDateColumn.Caption = "创建日期";
+            this.subCreateDateColumn.FieldName = "CREATE_DATE";
+            this.subCreateDateColumn.Name = "gcCREATE_DATE";
+            this.subCreateDateColumn.Visible = true;
+            this.subCreateDateColumn.VisibleIndex = 3;
             // 
             // BigGoodsGrid
             // 
@@ -227,20 +227,20 @@ namespace DRARELOR.WayBill
             this.infoBand,
             this.summaryBand});
             this.BigGoodsBandedView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.weightColumn,
-            this.nameColumn,
             this.idColumn,
             this.billCodeColumn,
-            this.senderColumn,
-            this.receiverColumn,
-            this.volumeColumn,
-            this.freightColumn,
-            this.dateColumn,
-            this.subBillColumn,
+            this.sendDateColumn,
+            this.provinceColumn,
+            this.cityColumn,
+            this.countyColumn,
+            this.loadAddrColumn,
+            this.goodsNumColumn,
+            this.weightColumn,
+            this.weightFeeColumn,
             this.bigGoodsFeeColumn,
-            this.subWeightColumn,
-            this.subCountColumn,
-            this.subRemarkColumn,
+            this.lengthColumn,
+            this.breadthColumn,
+            this.heightColumn,
             this.remarkColumn});
             this.BigGoodsBandedView.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
             this.BigGoodsBandedView.GridControl = this.BigGoodsGrid;
@@ -262,13 +262,158 @@ namespace DRARELOR.WayBill
             this.detailBand.AppearanceHeader.Options.UseTextOptions = true;
             this.detailBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.detailBand.Caption = "基本信息";
-            this.detailBand.Columns.Add(this.weightColumn);
-            this.detailBand.Columns.Add(this.nameColumn);
             this.detailBand.Columns.Add(this.idColumn);
+            this.detailBand.Columns.Add(this.billCodeColumn);
+            this.detailBand.Columns.Add(this.sendDateColumn);
             this.detailBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             this.detailBand.MinWidth = 250;
             this.detailBand.Name = "gbMainInfo";
             this.detailBand.Width = 250;
+            // 
+            // idColumn
+            // 
+            this.idColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.idColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.idColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.Caption = "序号";
+            this.idColumn.FieldName = "ID";
+            this.idColumn.Name = "dbID";
+            this.idColumn.OptionsColumn.ReadOnly = true;
+            this.idColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "ID", "总计:{0}条")});
+            this.idColumn.Width = 20;
+            // 
+            // billCodeColumn
+            // 
+            this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.Caption = "运单编号";
+            this.billCodeColumn.FieldName = "BILL_CODE";
+            this.billCodeColumn.Name = "dbBILL_CODE";
+            this.billCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count)});
+            this.billCodeColumn.Visible = true;
+            this.billCodeColumn.Width = 150;
+            // 
+            // sendDateColumn
+            // 
+            this.sendDateColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.Caption = "寄件日期";
+            this.sendDateColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.sendDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.sendDateColumn.FieldName = "SEND_DATE";
+            this.sendDateColumn.Name = "dbSEND_DATE";
+            this.sendDateColumn.ToolTip = "寄件时间";
+            this.sendDateColumn.Visible = true;
+            this.sendDateColumn.Width = 100;
+            // 
+            // infoBand
+            // 
+            this.infoBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.infoBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.infoBand.Caption = "派件信息";
+            this.infoBand.Columns.Add(this.provinceColumn);
+            this.infoBand.Columns.Add(this.cityColumn);
+            this.infoBand.Columns.Add(this.countyColumn);
+            this.infoBand.Columns.Add(this.loadAddrColumn);
+            this.infoBand.MinWidth = 400;
+            this.infoBand.Name = "gridBand3";
+            this.infoBand.Width = 400;
+            // 
+            // provinceColumn
+            // 
+            this.provinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.provinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.provinceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.provinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.provinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.provinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.provinceColumn.Caption = "省份";
+            this.provinceColumn.FieldName = "DISP_PROV";
+            this.provinceColumn.Name = "dbRECEIVE_PROVINCE";
+            this.provinceColumn.ToolTip = "收件省份";
+            this.provinceColumn.Visible = true;
+            this.provinceColumn.Width = 71;
+            // 
+            // cityColumn
+            // 
+            this.cityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.cityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.cityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.cityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.cityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.cityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.cityColumn.Caption = "城市";
+            this.cityColumn.FieldName = "DISP_CITY";
+            this.cityColumn.Name = "dbRECEIVE_CITY";
+            this.cityColumn.ToolTip = "收件城市";
+            this.cityColumn.Visible = true;
+            this.cityColumn.Width = 71;
+            // 
+            // countyColumn
+            // 
+            this.countyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.countyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.countyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.countyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.countyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.countyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.countyColumn.Caption = "区县";
+            this.countyColumn.FieldName = "DISP_COUN";
+            this.countyColumn.Name = "dbRECEIVE_COUNTY";
+            this.countyColumn.ToolTip = "收件区县";
+            this.countyColumn.Visible = true;
+            this.countyColumn.Width = 85;
+            // 
+            // loadAddrColumn
+            // 
+            this.loadAddrColumn.Caption = "详细地址";
+            this.loadAddrColumn.FieldName = "LOAD_ADDR";
+            this.loadAddrColumn.Name = "dbLOAD_DESTINATION";
+            this.loadAddrColumn.ToolTip = "收件详细地址";
+            this.loadAddrColumn.Visible = true;
+            this.loadAddrColumn.Width = 173;
+            // 
+            // summaryBand
+            // 
+            this.summaryBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.summaryBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.summaryBand.Caption = "其他";
+            this.summaryBand.Columns.Add(this.goodsNumColumn);
+            this.summaryBand.Columns.Add(this.weightColumn);
+            this.summaryBand.Columns.Add(this.weightFeeColumn);
+            this.summaryBand.Columns.Add(this.bigGoodsFeeColumn);
+            this.summaryBand.Columns.Add(this.lengthColumn);
+            this.summaryBand.Columns.Add(this.breadthColumn);
+            this.summaryBand.Columns.Add(this.heightColumn);
+            this.summaryBand.Columns.Add(this.remarkColumn);
+            this.summaryBand.MinWidth = 650;
+            this.summaryBand.Name = "gridBand4";
+            this.summaryBand.Width = 650;
+            // 
+            // goodsNumColumn
+            // 
+            this.goodsNumColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsNumColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNumColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNumColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsNumColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNumColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNumColumn.Caption = "件数";
+            this.goodsNumColumn.FieldName = "GOODS_NUM";
+            this.goodsNumColumn.Name = "dbINER_NUM";
+            this.goodsNumColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.goodsNumColumn.Visible = true;
+            this.goodsNumColumn.Width = 60;
             // 
             // weightColumn
             // 
@@ -278,175 +423,30 @@ namespace DRARELOR.WayBill
             this.weightColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.weightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.weightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.weightColumn.Caption = "序号";
-            this.weightColumn.FieldName = "ID";
-            this.weightColumn.Name = "dbID";
-            this.weightColumn.OptionsColumn.ReadOnly = true;
+            this.weightColumn.Caption = "实际重量";
+            this.weightColumn.FieldName = "WEIGHT";
+            this.weightColumn.Name = "dbFEE_WEIGHT";
             this.weightColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "ID", "总计:{0}条")});
-            this.weightColumn.Width = 20;
-            // 
-            // nameColumn
-            // 
-            this.nameColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.nameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.nameColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.nameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.nameColumn.Caption = "运单编号";
-            this.nameColumn.FieldName = "BILL_CODE";
-            this.nameColumn.Name = "dbBILL_CODE";
-            this.nameColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count)});
-            this.nameColumn.Visible = true;
-            this.nameColumn.Width = 150;
-            // 
-            // idColumn
-            // 
-            this.idColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.idColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.idColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.idColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.idColumn.Caption = "寄件日期";
-            this.idColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.idColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.idColumn.FieldName = "SEND_DATE";
-            this.idColumn.Name = "dbSEND_DATE";
-            this.idColumn.ToolTip = "寄件时间";
-            this.idColumn.Visible = true;
-            this.idColumn.Width = 100;
-            // 
-            // infoBand
-            // 
-            this.infoBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.infoBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.infoBand.Caption = "派件信息";
-            this.infoBand.Columns.Add(this.billCodeColumn);
-            this.infoBand.Columns.Add(this.senderColumn);
-            this.infoBand.Columns.Add(this.receiverColumn);
-            this.infoBand.Columns.Add(this.volumeColumn);
-            this.infoBand.MinWidth = 400;
-            this.infoBand.Name = "gridBand3";
-            this.infoBand.Width = 400;
-            // 
-            // billCodeColumn
-            // 
-            this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.billCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.billCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.billCodeColumn.Caption = "省份";
-            this.billCodeColumn.FieldName = "DISP_PROV";
-            this.billCodeColumn.Name = "dbRECEIVE_PROVINCE";
-            this.billCodeColumn.ToolTip = "收件省份";
-            this.billCodeColumn.Visible = true;
-            this.billCodeColumn.Width = 71;
-            // 
-            // senderColumn
-            // 
-            this.senderColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderColumn.Caption = "城市";
-            this.senderColumn.FieldName = "DISP_CITY";
-            this.senderColumn.Name = "dbRECEIVE_CITY";
-            this.senderColumn.ToolTip = "收件城市";
-            this.senderColumn.Visible = true;
-            this.senderColumn.Width = 71;
-            // 
-            // receiverColumn
-            // 
-            this.receiverColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiverColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiverColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiverColumn.Caption = "区县";
-            this.receiverColumn.FieldName = "DISP_COUN";
-            this.receiverColumn.Name = "dbRECEIVE_COUNTY";
-            this.receiverColumn.ToolTip = "收件区县";
-            this.receiverColumn.Visible = true;
-            this.receiverColumn.Width = 85;
-            // 
-            // volumeColumn
-            // 
-            this.volumeColumn.Caption = "详细地址";
-            this.volumeColumn.FieldName = "LOAD_ADDR";
-            this.volumeColumn.Name = "dbLOAD_DESTINATION";
-            this.volumeColumn.ToolTip = "收件详细地址";
-            this.volumeColumn.Visible = true;
-            this.volumeColumn.Width = 173;
-            // 
-            // summaryBand
-            // 
-            this.summaryBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.summaryBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.summaryBand.Caption = "其他";
-            this.summaryBand.Columns.Add(this.freightColumn);
-            this.summaryBand.Columns.Add(this.dateColumn);
-            this.summaryBand.Columns.Add(this.subBillColumn);
-            this.summaryBand.Columns.Add(this.bigGoodsFeeColumn);
-            this.summaryBand.Columns.Add(this.subWeightColumn);
-            this.summaryBand.Columns.Add(this.subCountColumn);
-            this.summaryBand.Columns.Add(this.subRemarkColumn);
-            this.summaryBand.Columns.Add(this.remarkColumn);
-            this.summaryBand.MinWidth = 650;
-            this.summaryBand.Name = "gridBand4";
-            this.summaryBand.Width = 650;
-            // 
-            // freightColumn
-            // 
-            this.freightColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.freightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.freightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.freightColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.freightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.freightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.freightColumn.Caption = "件数";
-            this.freightColumn.FieldName = "GOODS_NUM";
-            this.freightColumn.Name = "dbINER_NUM";
-            this.freightColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.freightColumn.Visible = true;
-            this.freightColumn.Width = 60;
+            this.weightColumn.ToolTip = "重量";
+            this.weightColumn.Visible = true;
+            this.weightColumn.Width = 60;
             // 
-            // dateColumn
+            // weightFeeColumn
             // 
-            this.dateColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.dateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.dateColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dateColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.dateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.dateColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.dateColumn.Caption = "实际重量";
-            this.dateColumn.FieldName = "WEIGHT";
-            this.dateColumn.Name = "dbFEE_WEIGHT";
-            this.dateColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.weightFeeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.weightFeeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.weightFeeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.weightFeeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.weightFeeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.weightFeeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.weightFeeColumn.Caption = "计费重量";
+            this.weightFeeColumn.FieldName = "WEIGHT_FEE";
+            this.weightFeeColumn.Name = "dbWEIGHT_FEE";
+            this.weightFeeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.dateColumn.ToolTip = "重量";
-            this.dateColumn.Visible = true;
-            this.dateColumn.Width = 60;
-            // 
-            // subBillColumn
-            // 
-            this.subBillColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.subBillColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.subBillColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.subBillColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.subBillColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.subBillColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.subBillColumn.Caption = "计费重量";
-            this.subBillColumn.FieldName = "WEIGHT_FEE";
-            this.subBillColumn.Name = "dbWEIGHT_FEE";
-            this.subBillColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.subBillColumn.Visible = true;
-            this.subBillColumn.Width = 60;
+            this.weightFeeColumn.Visible = true;
+            this.weightFeeColumn.Width = 60;
             // 
             // bigGoodsFeeColumn
             // 
@@ -464,47 +464,47 @@ namespace DRARELOR.WayBill
             this.bigGoodsFeeColumn.Visible = true;
             this.bigGoodsFeeColumn.Width = 50;
             // 
-            // subWeightColumn
+            // lengthColumn
             // 
-            this.subWeightColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.subWeightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.subWeightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.subWeightColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.subWeightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.subWeightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.subWeightColumn.Caption = "长";
-            this.subWeightColumn.FieldName = "LENGTH";
-            this.subWeightColumn.Name = "dbLENGTH";
-            this.subWeightColumn.Visible = true;
-            this.subWeightColumn.Width = 50;
+            this.lengthColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.lengthColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.lengthColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.lengthColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.lengthColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.lengthColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.lengthColumn.Caption = "长";
+            this.lengthColumn.FieldName = "LENGTH";
+            this.lengthColumn.Name = "dbLENGTH";
+            this.lengthColumn.Visible = true;
+            this.lengthColumn.Width = 50;
             // 
-            // subCountColumn
+            // breadthColumn
             // 
-            this.subCountColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.subCountColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.subCountColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.subCountColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.subCountColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.subCountColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.subCountColumn.Caption = "宽";
-            this.subCountColumn.FieldName = "BREADTH";
-            this.subCountColumn.Name = "dbBREADTH";
-            this.subCountColumn.Visible = true;
-            this.subCountColumn.Width = 50;
+            this.breadthColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.breadthColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.breadthColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.breadthColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.breadthColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.breadthColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.breadthColumn.Caption = "宽";
+            this.breadthColumn.FieldName = "BREADTH";
+            this.breadthColumn.Name = "dbBREADTH";
+            this.breadthColumn.Visible = true;
+            this.breadthColumn.Width = 50;
             // 
-            // subRemarkColumn
+            // heightColumn
             // 
-            this.subRemarkColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.subRemarkColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.subRemarkColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.subRemarkColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.subRemarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.subRemarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.subRemarkColumn.Caption = "高";
-            this.subRemarkColumn.FieldName = "HEIGHT";
-            this.subRemarkColumn.Name = "dbHEIGHT";
-            this.subRemarkColumn.Visible = true;
-            this.subRemarkColumn.Width = 50;
+            this.heightColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.heightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.heightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.heightColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.heightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.heightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.heightColumn.Caption = "高";
+            this.heightColumn.FieldName = "HEIGHT";
+            this.heightColumn.Name = "dbHEIGHT";
+            this.heightColumn.Visible = true;
+            this.heightColumn.Width = 50;
             // 
             // remarkColumn
             // 
@@ -1058,30 +1058,30 @@ namespace DRARELOR.WayBill
             // companyLookUpView
             // 
             this.companyLookUpView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.companyCodeColumn,
-            this.companyNameColumn});
+            this.areaFullNameColumn,
+            this.areaSimpleSpellingColumn});
             this.companyLookUpView.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
             this.companyLookUpView.Name = "gridLookUpEdit1View";
             this.companyLookUpView.OptionsSelection.EnableAppearanceFocusedCell = false;
             this.companyLookUpView.OptionsView.ShowGroupPanel = false;
             // 
-            // companyCodeColumn
+            // areaFullNameColumn
             // 
-            this.companyCodeColumn.Caption = "区域名称";
-            this.companyCodeColumn.FieldName = "FullName";
-            this.companyCodeColumn.Name = "dbFullName";
-            this.companyCodeColumn.Visible = true;
-            this.companyCodeColumn.VisibleIndex = 0;
-            this.companyCodeColumn.Width = 260;
+            this.areaFullNameColumn.Caption = "区域名称";
+            this.areaFullNameColumn.FieldName = "FullName";
+            this.areaFullNameColumn.Name = "dbFullName";
+            this.areaFullNameColumn.Visible = true;
+            this.areaFullNameColumn.VisibleIndex = 0;
+            this.areaFullNameColumn.Width = 260;
             // 
-            // companyNameColumn
+            // areaSimpleSpellingColumn
             // 
-            this.companyNameColumn.Caption = "区县简拼";
-            this.companyNameColumn.FieldName = "SimpleSpelling";
-            this.companyNameColumn.Name = "dbSimpleSpelling";
-            this.companyNameColumn.Visible = true;
-            this.companyNameColumn.VisibleIndex = 1;
-            this.companyNameColumn.Width = 124;
+            this.areaSimpleSpellingColumn.Caption = "区县简拼";
+            this.areaSimpleSpellingColumn.FieldName = "SimpleSpelling";
+            this.areaSimpleSpellingColumn.Name = "dbSimpleSpelling";
+            this.areaSimpleSpellingColumn.Visible = true;
+            this.areaSimpleSpellingColumn.VisibleIndex = 1;
+            this.areaSimpleSpellingColumn.Width = 124;
             // 
             // companyLabel
             // 
