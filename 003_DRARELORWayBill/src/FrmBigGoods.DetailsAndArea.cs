@@ -42,10 +42,10 @@ namespace DRARELOR.WayBill
             {
                 string billCode = null;
                 //设置按钮是否可用
+                this.AddButton.Enabled = false;
+                this.EditButton.Enabled = false;
                 this.DeleteButton.Enabled = false;
-                this.ClearButton.Enabled = false;
-                this.ExportItem.Enabled = false;
-                this.ClearItem.Enabled = true;
+                this.CancelEditButton.Enabled = true;
                 this.BillNoEdit.Enabled = false;
                 // Binds the area list before the stored area text is written below; later calls
                 // reuse the table that is already bound.
@@ -111,12 +111,12 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>
-        /// Does nothing while DeleteButton is enabled, and hides the segment box while the waybill
+        /// Does nothing while AddButton is enabled, and hides the segment box while the waybill
         /// number is blank.
         /// </summary>
         private void OnCodeSegmentChanging(object sender, ChangingEventArgs e)
         {
-            if (this.DeleteButton.Enabled)
+            if (this.AddButton.Enabled)
             {
                 return;
             }

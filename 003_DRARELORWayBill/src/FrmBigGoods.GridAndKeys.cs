@@ -108,35 +108,35 @@ namespace DRARELOR.WayBill
         }
         private void OnFormKeyDown(object a, KeyEventArgs b)
         {
-            if (this.DeleteButton.Enabled && b.KeyCode == Keys.F3)
+            if (this.AddButton.Enabled && b.KeyCode == Keys.F3)
             {
                 this.OnAddButtonClick(this, null);
             }
-            else if (this.ClearButton.Enabled && b.KeyCode == Keys.E && b.Modifiers == Keys.Control)
+            else if (this.EditButton.Enabled && b.KeyCode == Keys.E && b.Modifiers == Keys.Control)
             {
                 this.LoadGoodsDetails(this, null);
             }
-            else if (this.ExportItem.Enabled && b.KeyCode == Keys.D && b.Modifiers == Keys.Control)
+            else if (this.DeleteButton.Enabled && b.KeyCode == Keys.D && b.Modifiers == Keys.Control)
             {
                 this.DeleteSelectedBills(this, null);
             }
-            else if (this.btnCancelItem.Enabled && b.KeyCode == Keys.F2)
+            else if (this.SaveServerButton.Enabled && b.KeyCode == Keys.F2)
             {
                 this.UploadClick(this, null);
             }
-            else if (this.ClearItem.Enabled && b.KeyCode == Keys.Q && b.Modifiers == Keys.Control)
+            else if (this.CancelEditButton.Enabled && b.KeyCode == Keys.Q && b.Modifiers == Keys.Control)
             {
                 this.OnCancelButtonClick(this, null);
             }
-            else if (this.btnPrintItem.Enabled && b.KeyCode == Keys.I && b.Modifiers == Keys.Control)
+            else if (this.ImportItemButton.Enabled && b.KeyCode == Keys.I && b.Modifiers == Keys.Control)
             {
                 this.OnImportButtonClick(this, null);
             }
-            else if (this.btnNewItem.Enabled && b.KeyCode == Keys.B && b.Modifiers == Keys.Control)
+            else if (this.BugButton.Enabled && b.KeyCode == Keys.B && b.Modifiers == Keys.Control)
             {
                 this.OnFeedBackButtonClick(this, null);
             }
-            else if (this.btnSaveItem.Enabled && b.KeyCode == Keys.F5)
+            else if (this.RefreshButton.Enabled && b.KeyCode == Keys.F5)
             {
                 this.LoadBills(this, null);
             }
@@ -236,9 +236,9 @@ namespace DRARELOR.WayBill
         }
         private void OnToggleSendButton(object a, ItemClickEventArgs b)
         {
-            this.btnSendToggle.Enabled = false;
+            this.CheckSiteIsOpenButton.Enabled = false;
             this.LoadSiteBalance();
-            this.btnSendToggle.Enabled = true;
+            this.CheckSiteIsOpenButton.Enabled = true;
         }
     }
 }

@@ -47,30 +47,30 @@ namespace DRARELOR.WayBill
             this.CodeSegmentEdit = new DevExpress.XtraEditors.TextEdit();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.statusBar = new DevExpress.XtraBars.Bar();
+            this.AddButton = new DevExpress.XtraBars.BarButtonItem();
+            this.EditButton = new DevExpress.XtraBars.BarButtonItem();
             this.DeleteButton = new DevExpress.XtraBars.BarButtonItem();
-            this.ClearButton = new DevExpress.XtraBars.BarButtonItem();
-            this.ExportItem = new DevExpress.XtraBars.BarButtonItem();
-            this.ClearItem = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSaveItem = new DevExpress.XtraBars.BarButtonItem();
-            this.deleteButton = new DevExpress.XtraBars.BarButtonItem();
-            this.operationsMenu = new DevExpress.XtraBars.BarSubItem();
-            this.importButton = new DevExpress.XtraBars.BarButtonItem();
+            this.CancelEditButton = new DevExpress.XtraBars.BarButtonItem();
+            this.RefreshButton = new DevExpress.XtraBars.BarButtonItem();
+            this.UploadButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportDataMenu = new DevExpress.XtraBars.BarSubItem();
+            this.ExportWordButton = new DevExpress.XtraBars.BarButtonItem();
             this.exportButton = new DevExpress.XtraBars.BarButtonItem();
-            this.printButton = new DevExpress.XtraBars.BarButtonItem();
-            this.previewButton = new DevExpress.XtraBars.BarButtonItem();
-            this.settingsButton = new DevExpress.XtraBars.BarButtonItem();
-            this.searchButton = new DevExpress.XtraBars.BarButtonItem();
-            this.clearButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewItem = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSendToggle = new DevExpress.XtraBars.BarButtonItem();
-            this.exitBarButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportCsvButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportXlsButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportXlsxButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportHtmlButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ImportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.BugButton = new DevExpress.XtraBars.BarButtonItem();
+            this.CheckSiteIsOpenButton = new DevExpress.XtraBars.BarButtonItem();
+            this.TestFeeInterfaceButton = new DevExpress.XtraBars.BarButtonItem();
             this.topDockControl = new DevExpress.XtraBars.BarDockControl();
             this.bottomDockControl = new DevExpress.XtraBars.BarDockControl();
             this.leftDockControl = new DevExpress.XtraBars.BarDockControl();
             this.rightDockControl = new DevExpress.XtraBars.BarDockControl();
-            this.btnCancelItem = new DevExpress.XtraBars.BarButtonItem();
-            this.aboutButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnPrintItem = new DevExpress.XtraBars.BarButtonItem();
+            this.SaveServerButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ImportItemButton = new DevExpress.XtraBars.BarButtonItem();
             this.SaveButton = new DevExpress.XtraEditors.SimpleButton();
             this.freightLabel = new DevExpress.XtraEditors.LabelControl();
             this.countLabel = new DevExpress.XtraEditors.LabelControl();
@@ -636,26 +636,26 @@ namespace DRARELOR.WayBill
             this.barManager.DockControls.Add(this.rightDockControl);
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.AddButton,
+            this.EditButton,
             this.DeleteButton,
-            this.ClearButton,
-            this.ExportItem,
-            this.btnSaveItem,
-            this.btnCancelItem,
-            this.aboutButton,
-            this.btnPrintItem,
-            this.ClearItem,
-            this.btnNewItem,
-            this.clearButton,
-            this.deleteButton,
-            this.operationsMenu,
-            this.importButton,
+            this.RefreshButton,
+            this.SaveServerButton,
+            this.ExportButton,
+            this.ImportItemButton,
+            this.CancelEditButton,
+            this.BugButton,
+            this.ImportButton,
+            this.UploadButton,
+            this.ExportDataMenu,
+            this.ExportWordButton,
             this.exportButton,
-            this.printButton,
-            this.previewButton,
-            this.settingsButton,
-            this.searchButton,
-            this.btnSendToggle,
-            this.exitBarButton});
+            this.ExportCsvButton,
+            this.ExportXlsButton,
+            this.ExportXlsxButton,
+            this.ExportHtmlButton,
+            this.CheckSiteIsOpenButton,
+            this.TestFeeInterfaceButton});
             this.barManager.MaxItemId = 21;
             // 
             // statusBar
@@ -667,78 +667,78 @@ namespace DRARELOR.WayBill
             this.statusBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.statusBar.FloatLocation = new System.Drawing.Point(700, 246);
             this.statusBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.AddButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.EditButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.DeleteButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ClearButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ExportItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ClearItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnSaveItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.deleteButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.operationsMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnNewItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnSendToggle, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.exitBarButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.CancelEditButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.RefreshButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.UploadButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ExportDataMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ImportButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.BugButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.CheckSiteIsOpenButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.TestFeeInterfaceButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.statusBar.OptionsBar.AllowQuickCustomization = false;
             this.statusBar.OptionsBar.UseWholeRow = true;
             this.statusBar.Text = "工具";
             // 
+            // AddButton
+            // 
+            this.AddButton.Caption = "添加(F3)";
+            this.AddButton.Description = "";
+            this.AddButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
+            this.AddButton.Id = 0;
+            this.AddButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
+            this.AddButton.Name = "btnAdd";
+            this.AddButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddButtonClick);
+            // 
+            // EditButton
+            // 
+            this.EditButton.Caption = "编辑(E)";
+            this.EditButton.Description = "";
+            this.EditButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
+            this.EditButton.Id = 1;
+            this.EditButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
+            this.EditButton.Name = "btnEdit";
+            this.EditButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadGoodsDetails);
+            // 
             // DeleteButton
             // 
-            this.DeleteButton.Caption = "添加(F3)";
+            this.DeleteButton.Caption = "删除(D)";
             this.DeleteButton.Description = "";
-            this.DeleteButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
-            this.DeleteButton.Id = 0;
-            this.DeleteButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
-            this.DeleteButton.Name = "btnAdd";
-            this.DeleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddButtonClick);
+            this.DeleteButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
+            this.DeleteButton.Id = 2;
+            this.DeleteButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
+            this.DeleteButton.Name = "btnDelete";
+            this.DeleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedBills);
             // 
-            // ClearButton
+            // CancelEditButton
             // 
-            this.ClearButton.Caption = "编辑(E)";
-            this.ClearButton.Description = "";
-            this.ClearButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
-            this.ClearButton.Id = 1;
-            this.ClearButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
-            this.ClearButton.Name = "btnEdit";
-            this.ClearButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadGoodsDetails);
+            this.CancelEditButton.Caption = "取消(Q)";
+            this.CancelEditButton.Description = "";
+            this.CancelEditButton.Enabled = false;
+            this.CancelEditButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.page_cancel;
+            this.CancelEditButton.Id = 10;
+            this.CancelEditButton.Name = "btnCancel";
+            this.CancelEditButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCancelButtonClick);
             // 
-            // ExportItem
+            // RefreshButton
             // 
-            this.ExportItem.Caption = "删除(D)";
-            this.ExportItem.Description = "";
-            this.ExportItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
-            this.ExportItem.Id = 2;
-            this.ExportItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
-            this.ExportItem.Name = "btnDelete";
-            this.ExportItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedBills);
+            this.RefreshButton.Caption = "刷新(F5)";
+            this.RefreshButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
+            this.RefreshButton.Id = 3;
+            this.RefreshButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
+            this.RefreshButton.Name = "btnRefresh";
+            this.RefreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadBills);
             // 
-            // ClearItem
+            // UploadButton
             // 
-            this.ClearItem.Caption = "取消(Q)";
-            this.ClearItem.Description = "";
-            this.ClearItem.Enabled = false;
-            this.ClearItem.Glyph = global::DRARELOR.WayBill.Properties.Resources.page_cancel;
-            this.ClearItem.Id = 10;
-            this.ClearItem.Name = "btnCancel";
-            this.ClearItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCancelButtonClick);
-            // 
-            // btnSaveItem
-            // 
-            this.btnSaveItem.Caption = "刷新(F5)";
-            this.btnSaveItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
-            this.btnSaveItem.Id = 3;
-            this.btnSaveItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
-            this.btnSaveItem.Name = "btnRefresh";
-            this.btnSaveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadBills);
-            // 
-            // deleteButton
-            // 
-            this.deleteButton.Caption = "上传服务器(F2)";
-            this.deleteButton.Description = "";
-            this.deleteButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnUpload.Glyph")));
-            this.deleteButton.Id = 3;
-            this.deleteButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnUpload.LargeGlyph")));
-            this.deleteButton.Name = "btnUpload";
+            this.UploadButton.Caption = "上传服务器(F2)";
+            this.UploadButton.Description = "";
+            this.UploadButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnUpload.Glyph")));
+            this.UploadButton.Id = 3;
+            this.UploadButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnUpload.LargeGlyph")));
+            this.UploadButton.Name = "btnUpload";
             toolTipTitleItem1.Text = "系统提示";
             toolTipItem1.Appearance.Image = global::DRARELOR.WayBill.Properties.Resources.bullet_error;
             toolTipItem1.Appearance.Options.UseImage = true;
@@ -747,32 +747,32 @@ namespace DRARELOR.WayBill
             toolTipItem1.Text = "建议每次上传不超过100条";
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
-            this.deleteButton.SuperTip = superToolTip1;
-            this.deleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadClick);
+            this.UploadButton.SuperTip = superToolTip1;
+            this.UploadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadClick);
             // 
-            // operationsMenu
+            // ExportDataMenu
             // 
-            this.operationsMenu.Caption = "导出";
-            this.operationsMenu.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportData.Glyph")));
-            this.operationsMenu.Id = 9;
-            this.operationsMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.importButton),
+            this.ExportDataMenu.Caption = "导出";
+            this.ExportDataMenu.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportData.Glyph")));
+            this.ExportDataMenu.Id = 9;
+            this.ExportDataMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportWordButton),
             new DevExpress.XtraBars.LinkPersistInfo(this.exportButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.printButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.previewButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.settingsButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.searchButton)});
-            this.operationsMenu.Name = "btnExportData";
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportCsvButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportXlsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportXlsxButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportHtmlButton)});
+            this.ExportDataMenu.Name = "btnExportData";
             // 
-            // importButton
+            // ExportWordButton
             // 
-            this.importButton.Caption = "Word";
-            this.importButton.Enabled = false;
-            this.importButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.page_white_word;
-            this.importButton.Id = 10;
-            this.importButton.Name = "btnExportWord";
-            this.importButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.importButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportWord);
+            this.ExportWordButton.Caption = "Word";
+            this.ExportWordButton.Enabled = false;
+            this.ExportWordButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.page_white_word;
+            this.ExportWordButton.Id = 10;
+            this.ExportWordButton.Name = "btnExportWord";
+            this.ExportWordButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.ExportWordButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportWord);
             // 
             // exportButton
             // 
@@ -784,69 +784,69 @@ namespace DRARELOR.WayBill
             this.exportButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportExcel);
             // 
-            // printButton
+            // ExportCsvButton
             // 
-            this.printButton.Caption = "CSV";
-            this.printButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.csv;
-            this.printButton.Id = 12;
-            this.printButton.Name = "btnExportCSV";
-            this.printButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportCsv);
+            this.ExportCsvButton.Caption = "CSV";
+            this.ExportCsvButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.csv;
+            this.ExportCsvButton.Id = 12;
+            this.ExportCsvButton.Name = "btnExportCSV";
+            this.ExportCsvButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportCsv);
             // 
-            // previewButton
+            // ExportXlsButton
             // 
-            this.previewButton.Caption = "Excel(xls)";
-            this.previewButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.excel_2013_021;
-            this.previewButton.Id = 13;
-            this.previewButton.Name = "btnExportExcelForxls";
-            this.previewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportPdf);
+            this.ExportXlsButton.Caption = "Excel(xls)";
+            this.ExportXlsButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.excel_2013_021;
+            this.ExportXlsButton.Id = 13;
+            this.ExportXlsButton.Name = "btnExportExcelForxls";
+            this.ExportXlsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportPdf);
             // 
-            // settingsButton
+            // ExportXlsxButton
             // 
-            this.settingsButton.Caption = "Excel(xlsx)";
-            this.settingsButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.excel_2013_01;
-            this.settingsButton.Id = 14;
-            this.settingsButton.Name = "btnExcelForxlsx";
-            this.settingsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportHtml);
+            this.ExportXlsxButton.Caption = "Excel(xlsx)";
+            this.ExportXlsxButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.excel_2013_01;
+            this.ExportXlsxButton.Id = 14;
+            this.ExportXlsxButton.Name = "btnExcelForxlsx";
+            this.ExportXlsxButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportHtml);
             // 
-            // searchButton
+            // ExportHtmlButton
             // 
-            this.searchButton.Caption = "HTML";
-            this.searchButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.html;
-            this.searchButton.Id = 15;
-            this.searchButton.Name = "btnExportHTML";
-            this.searchButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportText);
+            this.ExportHtmlButton.Caption = "HTML";
+            this.ExportHtmlButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.html;
+            this.ExportHtmlButton.Id = 15;
+            this.ExportHtmlButton.Name = "btnExportHTML";
+            this.ExportHtmlButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportText);
             // 
-            // clearButton
+            // ImportButton
             // 
-            this.clearButton.Caption = "导入(I)";
-            this.clearButton.Description = "";
-            this.clearButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport.Glyph")));
-            this.clearButton.Id = 2;
-            this.clearButton.Name = "btnImport";
-            this.clearButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.clearButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnImportButtonClick);
+            this.ImportButton.Caption = "导入(I)";
+            this.ImportButton.Description = "";
+            this.ImportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport.Glyph")));
+            this.ImportButton.Id = 2;
+            this.ImportButton.Name = "btnImport";
+            this.ImportButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.ImportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnImportButtonClick);
             // 
-            // btnNewItem
+            // BugButton
             // 
-            this.btnNewItem.Caption = "Bug反馈(B)";
-            this.btnNewItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
-            this.btnNewItem.Id = 6;
-            this.btnNewItem.Name = "btnBug";
-            this.btnNewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFeedBackButtonClick);
+            this.BugButton.Caption = "Bug反馈(B)";
+            this.BugButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
+            this.BugButton.Id = 6;
+            this.BugButton.Name = "btnBug";
+            this.BugButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFeedBackButtonClick);
             // 
-            // btnSendToggle
+            // CheckSiteIsOpenButton
             // 
-            this.btnSendToggle.Caption = "检查网点开户";
-            this.btnSendToggle.Id = 19;
-            this.btnSendToggle.Name = "btnCheckSiteIsOpen";
-            this.btnSendToggle.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleSendButton);
+            this.CheckSiteIsOpenButton.Caption = "检查网点开户";
+            this.CheckSiteIsOpenButton.Id = 19;
+            this.CheckSiteIsOpenButton.Name = "btnCheckSiteIsOpen";
+            this.CheckSiteIsOpenButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleSendButton);
             // 
-            // exitBarButton
+            // TestFeeInterfaceButton
             // 
-            this.exitBarButton.Caption = "测试开户接口";
-            this.exitBarButton.Id = 20;
-            this.exitBarButton.Name = "btnTestFeeInterface";
-            this.exitBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBarItemClick);
+            this.TestFeeInterfaceButton.Caption = "测试开户接口";
+            this.TestFeeInterfaceButton.Id = 20;
+            this.TestFeeInterfaceButton.Name = "btnTestFeeInterface";
+            this.TestFeeInterfaceButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnBarItemClick);
             // 
             // topDockControl
             // 
@@ -876,27 +876,27 @@ namespace DRARELOR.WayBill
             this.rightDockControl.Location = new System.Drawing.Point(1008, 37);
             this.rightDockControl.Size = new System.Drawing.Size(0, 692);
             // 
-            // btnCancelItem
+            // SaveServerButton
             // 
-            this.btnCancelItem.Caption = "保存服务器";
-            this.btnCancelItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
-            this.btnCancelItem.Id = 8;
-            this.btnCancelItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
-            this.btnCancelItem.Name = "btnSave1";
+            this.SaveServerButton.Caption = "保存服务器";
+            this.SaveServerButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
+            this.SaveServerButton.Id = 8;
+            this.SaveServerButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
+            this.SaveServerButton.Name = "btnSave1";
             // 
-            // aboutButton
+            // ExportButton
             // 
-            this.aboutButton.Caption = "导出";
-            this.aboutButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
-            this.aboutButton.Id = 4;
-            this.aboutButton.Name = "btnExport";
+            this.ExportButton.Caption = "导出";
+            this.ExportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
+            this.ExportButton.Id = 4;
+            this.ExportButton.Name = "btnExport";
             // 
-            // btnPrintItem
+            // ImportItemButton
             // 
-            this.btnPrintItem.Caption = "导入";
-            this.btnPrintItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
-            this.btnPrintItem.Id = 5;
-            this.btnPrintItem.Name = "btnImport1";
+            this.ImportItemButton.Caption = "导入";
+            this.ImportItemButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
+            this.ImportItemButton.Id = 5;
+            this.ImportItemButton.Name = "btnImport1";
             // 
             // SaveButton
             // 

@@ -236,10 +236,10 @@ namespace DRARELOR.WayBill
                 SaveSubBills();
                 SetControlVisible(CodeSegmentEdit, false);
                 SetControlEnabled(CodeSegmentEdit, false);
+                SetBarItemEnabled(AddButton, true);
+                SetBarItemEnabled(EditButton, true);
                 SetBarItemEnabled(DeleteButton, true);
-                SetBarItemEnabled(ClearButton, true);
-                SetBarItemEnabled(ExportItem, true);
-                SetBarItemEnabled(ClearItem, false);
+                SetBarItemEnabled(CancelEditButton, false);
                 MoveGridRowBy(BigGoodsBandedView, GetFocusedRowIndex(BigGoodsBandedView));
                 SetControlEnabled(BillNoEdit, true);
                 CommonValidate.InitEnable(this, false, false);

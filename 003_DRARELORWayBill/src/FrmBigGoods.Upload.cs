@@ -114,7 +114,7 @@ namespace DRARELOR.WayBill
                 all = blByBillCodes.GetList<DrarelorBigGoodsEntity>(selectSql);
             }
 
-            deleteButton.Enabled = false;
+            UploadButton.Enabled = false;
 
             try
             {
@@ -224,7 +224,7 @@ namespace DRARELOR.WayBill
             finally
             {
                 splashManager.CloseWaitForm();
-                deleteButton.Enabled = true;
+                UploadButton.Enabled = true;
                 OnToggleSendButton(this, null);
             }
         }

@@ -51,29 +51,29 @@ namespace DRARELOR.WayBill
         private PanelControl bottomPanel;
         private Bar mainBar;
         private Bar statusBar;
+        private BarButtonItem AddButton;
+        private BarButtonItem EditButton;
         private BarButtonItem DeleteButton;
-        private BarButtonItem ClearButton;
-        private BarButtonItem ExportItem;
-        private BarButtonItem ClearItem;
-        private BarButtonItem btnSaveItem;
-        private BarButtonItem deleteButton;
-        private BarSubItem operationsMenu;
-        private BarButtonItem importButton;
+        private BarButtonItem CancelEditButton;
+        private BarButtonItem RefreshButton;
+        private BarButtonItem UploadButton;
+        private BarSubItem ExportDataMenu;
+        private BarButtonItem ExportWordButton;
         private BarButtonItem exportButton;
-        private BarButtonItem printButton;
-        private BarButtonItem previewButton;
-        private BarButtonItem settingsButton;
-        private BarButtonItem searchButton;
-        private BarButtonItem clearButton;
-        private BarButtonItem btnNewItem;
+        private BarButtonItem ExportCsvButton;
+        private BarButtonItem ExportXlsButton;
+        private BarButtonItem ExportXlsxButton;
+        private BarButtonItem ExportHtmlButton;
+        private BarButtonItem ImportButton;
+        private BarButtonItem BugButton;
         private BarManager barManager;
         private BarDockControl topDockControl;
         private BarDockControl bottomDockControl;
         private BarDockControl leftDockControl;
         private BarDockControl rightDockControl;
-        private BarButtonItem btnCancelItem;
-        private BarButtonItem aboutButton;
-        private BarButtonItem btnPrintItem;
+        private BarButtonItem SaveServerButton;
+        private BarButtonItem ExportButton;
+        private BarButtonItem ImportItemButton;
         private BandedGridColumn weightFeeColumn;
         private BandedGridColumn lengthColumn;
         private BandedGridColumn breadthColumn;
@@ -122,7 +122,7 @@ namespace DRARELOR.WayBill
         private GridBand infoBand;
         private GridBand summaryBand;
         private LabelControl statusLabel;
-        private BarButtonItem btnSendToggle;
+        private BarButtonItem CheckSiteIsOpenButton;
         private GroupControl sourceGroup;
         private LabelControl sourceLabel;
         private LabelControl lblBalance;
@@ -132,7 +132,7 @@ namespace DRARELOR.WayBill
         private LabelControl sourcePhoneLabel;
         private LabelControl TotalFeeLabel;
         private LabelControl feeLabel;
-        private BarButtonItem exitBarButton;
+        private BarButtonItem TestFeeInterfaceButton;
         private SplashScreenManager splashManager;
 
         /// <summary>
@@ -203,10 +203,10 @@ namespace DRARELOR.WayBill
         private void OnAddButtonClick(object sender, ItemClickEventArgs e)
         {
             DRARELOR.WayBill.Utilities.CommonValidate.InitEnable(this, true, false);
+            this.AddButton.Enabled = false;
+            this.EditButton.Enabled = false;
             this.DeleteButton.Enabled = false;
-            this.ClearButton.Enabled = false;
-            this.ExportItem.Enabled = false;
-            this.ClearItem.Enabled = true;
+            this.CancelEditButton.Enabled = true;
             this.BillNoEdit.Enabled = true;
             this.BillNoEdit.Text = string.Empty;
             this.BillNoEdit.Tag = null;
@@ -221,7 +221,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void OnCancelButtonClick(object sender, ItemClickEventArgs e)
         {
-            if (!this.ClearItem.Enabled)
+            if (!this.CancelEditButton.Enabled)
             {
                 return;
             }
@@ -230,10 +230,10 @@ namespace DRARELOR.WayBill
             {
                 this.CodeSegmentEdit.Visible = false;
                 this.CodeSegmentEdit.Enabled = false;
+                this.AddButton.Enabled = true;
+                this.EditButton.Enabled = true;
                 this.DeleteButton.Enabled = true;
-                this.ClearButton.Enabled = true;
-                this.ExportItem.Enabled = true;
-                this.ClearItem.Enabled = false;
+                this.CancelEditButton.Enabled = false;
                 this.BigGoodsBandedView.MoveBy(this.BigGoodsBandedView.FocusedRowHandle);
                 this.BillNoEdit.Enabled = true;
                 DRARELOR.WayBill.Utilities.CommonValidate.InitEnable(this, false, false);
@@ -315,7 +315,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void LoadBills(object sender, ItemClickEventArgs e)
         {
-            this.btnSaveItem.Enabled = false;
+            this.RefreshButton.Enabled = false;
             if (!splashManager.IsSplashFormVisible)
             {
                 splashManager.ShowWaitForm();
@@ -329,7 +329,7 @@ namespace DRARELOR.WayBill
             splashManager.SetWaitFormCaption(string.Format("成功加载{0}条运单记录", this.BigGoodsBandedView.RowCount));
             System.Threading.Thread.Sleep(1000);
             splashManager.CloseWaitForm();
-            this.btnSaveItem.Enabled = true;
+            this.RefreshButton.Enabled = true;
         }
 
         /// <summary>
