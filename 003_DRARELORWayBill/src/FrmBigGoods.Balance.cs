@@ -67,12 +67,12 @@ namespace DRARELOR.WayBill
             }
 
             lblBalance.Text = GetSiteBalanceMoney(model).ToString();
-            lblArrears.Text = GetSiteWatchMoney(model).ToString();
+            lblWatchMoney.Text = GetSiteWatchMoney(model).ToString();
             lblOpened.Text = IsSiteOpen(model) ? "是" : "否";
 
             // Available amount is balance minus arrears, so 500 and 200 give 300.
             decimal balanceTotal = GetSiteBalanceMoney(model) - GetSiteWatchMoney(model);
-            TotalFeeLabel.Text = balanceTotal.ToString();
+            availableBalanceValueLabel.Text = balanceTotal.ToString();
 
             // Zero counts as overdrawn and falls through to the arrears warning.
             if (balanceTotal > decimal.Zero)

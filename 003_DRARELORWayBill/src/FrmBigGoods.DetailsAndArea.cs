@@ -79,7 +79,7 @@ namespace DRARELOR.WayBill
                     if (bigGoodsEntity != null)
                     {
                         this.BillDateEdit.Text = bigGoodsEntity.SendDate.ToString(BaseSystemInfo.DateFormat);
-                        this.CodeButtonEdit.Text = bigGoodsEntity.ServiceId.ToString();
+                        this.GoodsNumEdit.Text = bigGoodsEntity.ServiceId.ToString();
                         this.AreaLookUpEdit.Text = string.Format("{0}-{1}-{2}", bigGoodsEntity.DispProv, bigGoodsEntity.DispCity, bigGoodsEntity.DispCoun);
                         // The province, city and county are stripped out of the load address,
                         // because the area picker shows them. For example, with parts A, B, C and
@@ -88,16 +88,16 @@ namespace DRARELOR.WayBill
                         this.AddressEdit.Text = bigGoodsEntity.LoadAddr.Replace(string.Concat(bigGoodsEntity.DispProv, bigGoodsEntity.DispCity, bigGoodsEntity.DispCoun), string.Empty);
                         this.WeightEdit.Text = bigGoodsEntity.Weight.ToString();
                         this.LengthEdit.Text = bigGoodsEntity.GoodsLength.ToString();
-                        this.ConsigneeEdit.Text = bigGoodsEntity.GoodsBreadth.ToString();
+                        this.BreadthEdit.Text = bigGoodsEntity.GoodsBreadth.ToString();
                         this.HeightEdit.Text = bigGoodsEntity.GoodsHeight.ToString();
-                        this.CustomerButtonEdit.Text = bigGoodsEntity.Remark;
+                        this.RemarkEdit.Text = bigGoodsEntity.Remark;
                         //子单信息
                         List<DRARELOR_BILL_SUBEntity> subList = new DRARELOR_BILL_SUBManager(dbHelper).GetList<DRARELOR_BILL_SUBEntity>(new KeyValuePair<string, object>(DRARELOR_BILL_SUBEntity.FieldBILL_CODE, bigGoodsEntity.BillCode), 0, null);
                         if (subList.Any())
                         {
                             // Each sub-waybill gives one line of the memo, joined with CRLF. With
                             // no sub-waybills the memo keeps whatever text it already had.
-                            this.GoodsNamesMemo.Text = string.Join("\r\n", subList.Select(new Func<DRARELOR_BILL_SUBEntity, string>(DelegateCache.BillCodeSelectors.SelectSubCode)));
+                            this.SubBillMemo.Text = string.Join("\r\n", subList.Select(new Func<DRARELOR_BILL_SUBEntity, string>(DelegateCache.BillCodeSelectors.SelectSubCode)));
                         }
                         this.WeightEdit.Focus();
                     }

@@ -158,15 +158,15 @@ namespace DRARELOR.WayBill
         }
         private void OnBillCodesKeyDown(object a, KeyEventArgs b)
         {
-            if (string.IsNullOrEmpty(this.GoodsNamesMemo.Text.Trim()))
+            if (string.IsNullOrEmpty(this.SubBillMemo.Text.Trim()))
             {
-                this.groupCountInfo.Text = "";
-                this.CodeButtonEdit.Text = "";
+                this.subBillGroup.Text = "";
+                this.GoodsNumEdit.Text = "";
                 return;
             }
-            string[] codes = this.SplitMobileNumber(this.GoodsNamesMemo.Text, false, true);
-            this.groupCountInfo.Text = string.Format("子单号-{0}条", codes.Length);
-            this.CodeButtonEdit.Text = (codes.Length + 1).ToString();
+            string[] codes = this.SplitMobileNumber(this.SubBillMemo.Text, false, true);
+            this.subBillGroup.Text = string.Format("子单号-{0}条", codes.Length);
+            this.GoodsNumEdit.Text = (codes.Length + 1).ToString();
         }
         private void FocusOnEnterFirst(object a, KeyEventArgs b)
         {
@@ -194,7 +194,7 @@ namespace DRARELOR.WayBill
         {
             if (b.KeyCode == Keys.Return)
             {
-                this.ConsigneeEdit.Focus();
+                this.BreadthEdit.Focus();
             }
         }
         private void FocusOnEnterThird(object a, KeyEventArgs b)
@@ -208,14 +208,14 @@ namespace DRARELOR.WayBill
         {
             if (b.KeyCode == Keys.Return)
             {
-                this.CustomerButtonEdit.Focus();
+                this.RemarkEdit.Focus();
             }
         }
         private void FocusOnEnterMemo(object a, KeyEventArgs b)
         {
             if (b.KeyCode == Keys.Return)
             {
-                this.GoodsNamesMemo.Focus();
+                this.SubBillMemo.Focus();
             }
         }
         private void DisableKsField(object a, EventArgs b)

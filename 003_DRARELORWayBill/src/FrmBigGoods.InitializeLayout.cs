@@ -72,15 +72,15 @@ namespace DRARELOR.WayBill
             this.ExportButton = new DevExpress.XtraBars.BarButtonItem();
             this.ImportItemButton = new DevExpress.XtraBars.BarButtonItem();
             this.SaveButton = new DevExpress.XtraEditors.SimpleButton();
-            this.freightLabel = new DevExpress.XtraEditors.LabelControl();
-            this.countLabel = new DevExpress.XtraEditors.LabelControl();
-            this.CustomerButtonEdit = new DevExpress.XtraEditors.ButtonEdit();
-            this.phoneLabel = new DevExpress.XtraEditors.LabelControl();
-            this.phoneLabel2 = new DevExpress.XtraEditors.LabelControl();
+            this.saveHintLabel = new DevExpress.XtraEditors.LabelControl();
+            this.remarkLabel = new DevExpress.XtraEditors.LabelControl();
+            this.RemarkEdit = new DevExpress.XtraEditors.ButtonEdit();
+            this.cmLabel = new DevExpress.XtraEditors.LabelControl();
+            this.heightLabel = new DevExpress.XtraEditors.LabelControl();
             this.HeightEdit = new DevExpress.XtraEditors.TextEdit();
-            this.contactLabel = new DevExpress.XtraEditors.LabelControl();
-            this.ConsigneeEdit = new DevExpress.XtraEditors.TextEdit();
-            this.noteLabel = new DevExpress.XtraEditors.LabelControl();
+            this.breadthLabel = new DevExpress.XtraEditors.LabelControl();
+            this.BreadthEdit = new DevExpress.XtraEditors.TextEdit();
+            this.lengthLabel = new DevExpress.XtraEditors.LabelControl();
             this.LengthEdit = new DevExpress.XtraEditors.TextEdit();
             this.LoadAddressEdit = new DevExpress.XtraEditors.TextEdit();
             this.addressLabel = new DevExpress.XtraEditors.LabelControl();
@@ -88,31 +88,31 @@ namespace DRARELOR.WayBill
             this.companyLookUpView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.areaFullNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.areaSimpleSpellingColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.companyLabel = new DevExpress.XtraEditors.LabelControl();
+            this.dispAreaLabel = new DevExpress.XtraEditors.LabelControl();
             this.weightHintLabel = new DevExpress.XtraEditors.LabelControl();
-            this.senderLabel = new DevExpress.XtraEditors.LabelControl();
-            this.billCodeLabel = new DevExpress.XtraEditors.LabelControl();
-            this.CodeButtonEdit = new DevExpress.XtraEditors.ButtonEdit();
-            this.dateLabel = new DevExpress.XtraEditors.LabelControl();
+            this.kgLabel = new DevExpress.XtraEditors.LabelControl();
+            this.goodsNumLabel = new DevExpress.XtraEditors.LabelControl();
+            this.GoodsNumEdit = new DevExpress.XtraEditors.ButtonEdit();
+            this.requiredMarkLabel = new DevExpress.XtraEditors.LabelControl();
             this.BillDateEdit = new DevExpress.XtraEditors.DateEdit();
             this.BillNoEdit = new DevExpress.XtraEditors.TextEdit();
-            this.volumeLabel = new DevExpress.XtraEditors.LabelControl();
+            this.billCodeLabel = new DevExpress.XtraEditors.LabelControl();
+            this.sendDateLabel = new DevExpress.XtraEditors.LabelControl();
             this.weightLabel = new DevExpress.XtraEditors.LabelControl();
-            this.receiverLabel = new DevExpress.XtraEditors.LabelControl();
             this.WeightEdit = new DevExpress.XtraEditors.TextEdit();
-            this.sourceGroup = new DevExpress.XtraEditors.GroupControl();
-            this.TotalFeeLabel = new DevExpress.XtraEditors.LabelControl();
+            this.openAccountGroup = new DevExpress.XtraEditors.GroupControl();
+            this.availableBalanceValueLabel = new DevExpress.XtraEditors.LabelControl();
             this.availableBalanceLabel = new DevExpress.XtraEditors.LabelControl();
-            this.countTitleLabel = new DevExpress.XtraEditors.LabelControl();
-            this.sourcePhoneLabel = new DevExpress.XtraEditors.LabelControl();
+            this.siteValueLabel = new DevExpress.XtraEditors.LabelControl();
+            this.siteLabel = new DevExpress.XtraEditors.LabelControl();
             this.lblBalance = new DevExpress.XtraEditors.LabelControl();
-            this.lblArrears = new DevExpress.XtraEditors.LabelControl();
+            this.lblWatchMoney = new DevExpress.XtraEditors.LabelControl();
             this.lblOpened = new DevExpress.XtraEditors.LabelControl();
-            this.sourceLabel = new DevExpress.XtraEditors.LabelControl();
-            this.statusLabel = new DevExpress.XtraEditors.LabelControl();
-            this.cancelReasonLabel = new DevExpress.XtraEditors.LabelControl();
-            this.groupCountInfo = new DevExpress.XtraEditors.GroupControl();
-            this.GoodsNamesMemo = new DevExpress.XtraEditors.MemoEdit();
+            this.openLabel = new DevExpress.XtraEditors.LabelControl();
+            this.watchMoneyLabel = new DevExpress.XtraEditors.LabelControl();
+            this.balanceMoneyLabel = new DevExpress.XtraEditors.LabelControl();
+            this.subBillGroup = new DevExpress.XtraEditors.GroupControl();
+            this.SubBillMemo = new DevExpress.XtraEditors.MemoEdit();
             this.mainBar = new DevExpress.XtraBars.Bar();
             this.splashManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DRARELOR.WayBill.WaitForm1), true, true);
             ((System.ComponentModel.ISupportInitialize)(this.subBillGridView)).BeginInit();
@@ -129,23 +129,23 @@ namespace DRARELOR.WayBill
             this.detailSplitContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.CodeSegmentEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CustomerButtonEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RemarkEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.HeightEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ConsigneeEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BreadthEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LengthEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LoadAddressEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.AreaLookUpEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.companyLookUpView)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CodeButtonEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GoodsNumEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BillDateEdit.Properties.VistaTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BillDateEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BillNoEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.WeightEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sourceGroup)).BeginInit();
-            this.sourceGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.groupCountInfo)).BeginInit();
-            this.groupCountInfo.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.GoodsNamesMemo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.openAccountGroup)).BeginInit();
+            this.openAccountGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.subBillGroup)).BeginInit();
+            this.subBillGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.SubBillMemo.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // subBillGridView
@@ -567,34 +567,34 @@ namespace DRARELOR.WayBill
             this.detailSplitContainer.Name = "splitContainerControl1";
             this.detailSplitContainer.Panel1.Controls.Add(this.CodeSegmentEdit);
             this.detailSplitContainer.Panel1.Controls.Add(this.SaveButton);
-            this.detailSplitContainer.Panel1.Controls.Add(this.freightLabel);
-            this.detailSplitContainer.Panel1.Controls.Add(this.countLabel);
-            this.detailSplitContainer.Panel1.Controls.Add(this.CustomerButtonEdit);
-            this.detailSplitContainer.Panel1.Controls.Add(this.phoneLabel);
-            this.detailSplitContainer.Panel1.Controls.Add(this.phoneLabel2);
+            this.detailSplitContainer.Panel1.Controls.Add(this.saveHintLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.remarkLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.RemarkEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.cmLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.heightLabel);
             this.detailSplitContainer.Panel1.Controls.Add(this.HeightEdit);
-            this.detailSplitContainer.Panel1.Controls.Add(this.contactLabel);
-            this.detailSplitContainer.Panel1.Controls.Add(this.ConsigneeEdit);
-            this.detailSplitContainer.Panel1.Controls.Add(this.noteLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.breadthLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.BreadthEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.lengthLabel);
             this.detailSplitContainer.Panel1.Controls.Add(this.LengthEdit);
             this.detailSplitContainer.Panel1.Controls.Add(this.LoadAddressEdit);
             this.detailSplitContainer.Panel1.Controls.Add(this.addressLabel);
             this.detailSplitContainer.Panel1.Controls.Add(this.AreaLookUpEdit);
-            this.detailSplitContainer.Panel1.Controls.Add(this.companyLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.dispAreaLabel);
             this.detailSplitContainer.Panel1.Controls.Add(this.weightHintLabel);
-            this.detailSplitContainer.Panel1.Controls.Add(this.senderLabel);
-            this.detailSplitContainer.Panel1.Controls.Add(this.billCodeLabel);
-            this.detailSplitContainer.Panel1.Controls.Add(this.CodeButtonEdit);
-            this.detailSplitContainer.Panel1.Controls.Add(this.dateLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.kgLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.goodsNumLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.GoodsNumEdit);
+            this.detailSplitContainer.Panel1.Controls.Add(this.requiredMarkLabel);
             this.detailSplitContainer.Panel1.Controls.Add(this.BillDateEdit);
             this.detailSplitContainer.Panel1.Controls.Add(this.BillNoEdit);
-            this.detailSplitContainer.Panel1.Controls.Add(this.volumeLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.billCodeLabel);
+            this.detailSplitContainer.Panel1.Controls.Add(this.sendDateLabel);
             this.detailSplitContainer.Panel1.Controls.Add(this.weightLabel);
-            this.detailSplitContainer.Panel1.Controls.Add(this.receiverLabel);
             this.detailSplitContainer.Panel1.Controls.Add(this.WeightEdit);
             this.detailSplitContainer.Panel1.Text = "Panel1";
-            this.detailSplitContainer.Panel2.Controls.Add(this.sourceGroup);
-            this.detailSplitContainer.Panel2.Controls.Add(this.groupCountInfo);
+            this.detailSplitContainer.Panel2.Controls.Add(this.openAccountGroup);
+            this.detailSplitContainer.Panel2.Controls.Add(this.subBillGroup);
             this.detailSplitContainer.Panel2.Text = "Panel2";
             this.detailSplitContainer.Size = new System.Drawing.Size(1004, 161);
             this.detailSplitContainer.SplitterPosition = 526;
@@ -909,49 +909,49 @@ namespace DRARELOR.WayBill
             this.SaveButton.Text = "保存本地(&S)";
             this.SaveButton.Click += new System.EventHandler(this.SaveBigGoods);
             // 
-            // freightLabel
+            // saveHintLabel
             // 
-            this.freightLabel.Appearance.ForeColor = System.Drawing.Color.Blue;
-            this.freightLabel.Location = new System.Drawing.Point(409, 138);
-            this.freightLabel.Name = "lblSaveInfo";
-            this.freightLabel.Size = new System.Drawing.Size(117, 14);
-            this.freightLabel.TabIndex = 856;
-            this.freightLabel.Text = "Ctrl + S 快速保存本地";
+            this.saveHintLabel.Appearance.ForeColor = System.Drawing.Color.Blue;
+            this.saveHintLabel.Location = new System.Drawing.Point(409, 138);
+            this.saveHintLabel.Name = "lblSaveInfo";
+            this.saveHintLabel.Size = new System.Drawing.Size(117, 14);
+            this.saveHintLabel.TabIndex = 856;
+            this.saveHintLabel.Text = "Ctrl + S 快速保存本地";
             // 
-            // countLabel
+            // remarkLabel
             // 
-            this.countLabel.Location = new System.Drawing.Point(31, 137);
-            this.countLabel.Name = "lblRemark";
-            this.countLabel.Size = new System.Drawing.Size(28, 14);
-            this.countLabel.TabIndex = 853;
-            this.countLabel.Text = "备注:";
+            this.remarkLabel.Location = new System.Drawing.Point(31, 137);
+            this.remarkLabel.Name = "lblRemark";
+            this.remarkLabel.Size = new System.Drawing.Size(28, 14);
+            this.remarkLabel.TabIndex = 853;
+            this.remarkLabel.Text = "备注:";
             // 
-            // CustomerButtonEdit
+            // RemarkEdit
             // 
-            this.CustomerButtonEdit.EnterMoveNextControl = true;
-            this.CustomerButtonEdit.Location = new System.Drawing.Point(65, 134);
-            this.CustomerButtonEdit.Name = "txtRemark";
-            this.CustomerButtonEdit.Properties.MaxLength = 50;
-            this.CustomerButtonEdit.Size = new System.Drawing.Size(243, 20);
-            this.CustomerButtonEdit.TabIndex = 854;
-            this.CustomerButtonEdit.TabStop = false;
-            this.CustomerButtonEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterMemo);
+            this.RemarkEdit.EnterMoveNextControl = true;
+            this.RemarkEdit.Location = new System.Drawing.Point(65, 134);
+            this.RemarkEdit.Name = "txtRemark";
+            this.RemarkEdit.Properties.MaxLength = 50;
+            this.RemarkEdit.Size = new System.Drawing.Size(243, 20);
+            this.RemarkEdit.TabIndex = 854;
+            this.RemarkEdit.TabStop = false;
+            this.RemarkEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterMemo);
             // 
-            // phoneLabel
+            // cmLabel
             // 
-            this.phoneLabel.Location = new System.Drawing.Point(287, 112);
-            this.phoneLabel.Name = "lblCM";
-            this.phoneLabel.Size = new System.Drawing.Size(16, 14);
-            this.phoneLabel.TabIndex = 852;
-            this.phoneLabel.Text = "CM";
+            this.cmLabel.Location = new System.Drawing.Point(287, 112);
+            this.cmLabel.Name = "lblCM";
+            this.cmLabel.Size = new System.Drawing.Size(16, 14);
+            this.cmLabel.TabIndex = 852;
+            this.cmLabel.Text = "CM";
             // 
-            // phoneLabel2
+            // heightLabel
             // 
-            this.phoneLabel2.Location = new System.Drawing.Point(213, 111);
-            this.phoneLabel2.Name = "lblHeight";
-            this.phoneLabel2.Size = new System.Drawing.Size(16, 14);
-            this.phoneLabel2.TabIndex = 850;
-            this.phoneLabel2.Text = "高:";
+            this.heightLabel.Location = new System.Drawing.Point(213, 111);
+            this.heightLabel.Name = "lblHeight";
+            this.heightLabel.Size = new System.Drawing.Size(16, 14);
+            this.heightLabel.TabIndex = 850;
+            this.heightLabel.Text = "高:";
             // 
             // HeightEdit
             // 
@@ -968,36 +968,36 @@ namespace DRARELOR.WayBill
             this.HeightEdit.TabStop = false;
             this.HeightEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterFourth);
             // 
-            // contactLabel
+            // breadthLabel
             // 
-            this.contactLabel.Location = new System.Drawing.Point(127, 111);
-            this.contactLabel.Name = "lblBreadth";
-            this.contactLabel.Size = new System.Drawing.Size(16, 14);
-            this.contactLabel.TabIndex = 848;
-            this.contactLabel.Text = "宽:";
+            this.breadthLabel.Location = new System.Drawing.Point(127, 111);
+            this.breadthLabel.Name = "lblBreadth";
+            this.breadthLabel.Size = new System.Drawing.Size(16, 14);
+            this.breadthLabel.TabIndex = 848;
+            this.breadthLabel.Text = "宽:";
             // 
-            // ConsigneeEdit
+            // BreadthEdit
             // 
-            this.ConsigneeEdit.EditValue = "";
-            this.ConsigneeEdit.EnterMoveNextControl = true;
-            this.ConsigneeEdit.Location = new System.Drawing.Point(152, 109);
-            this.ConsigneeEdit.Name = "txtBreadth";
-            this.ConsigneeEdit.Properties.Mask.BeepOnError = true;
-            this.ConsigneeEdit.Properties.Mask.EditMask = "[0-9]*";
-            this.ConsigneeEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.ConsigneeEdit.Properties.MaxLength = 4;
-            this.ConsigneeEdit.Size = new System.Drawing.Size(52, 20);
-            this.ConsigneeEdit.TabIndex = 849;
-            this.ConsigneeEdit.TabStop = false;
-            this.ConsigneeEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterThird);
+            this.BreadthEdit.EditValue = "";
+            this.BreadthEdit.EnterMoveNextControl = true;
+            this.BreadthEdit.Location = new System.Drawing.Point(152, 109);
+            this.BreadthEdit.Name = "txtBreadth";
+            this.BreadthEdit.Properties.Mask.BeepOnError = true;
+            this.BreadthEdit.Properties.Mask.EditMask = "[0-9]*";
+            this.BreadthEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.BreadthEdit.Properties.MaxLength = 4;
+            this.BreadthEdit.Size = new System.Drawing.Size(52, 20);
+            this.BreadthEdit.TabIndex = 849;
+            this.BreadthEdit.TabStop = false;
+            this.BreadthEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterThird);
             // 
-            // noteLabel
+            // lengthLabel
             // 
-            this.noteLabel.Location = new System.Drawing.Point(43, 110);
-            this.noteLabel.Name = "lblLength";
-            this.noteLabel.Size = new System.Drawing.Size(16, 14);
-            this.noteLabel.TabIndex = 846;
-            this.noteLabel.Text = "长:";
+            this.lengthLabel.Location = new System.Drawing.Point(43, 110);
+            this.lengthLabel.Name = "lblLength";
+            this.lengthLabel.Size = new System.Drawing.Size(16, 14);
+            this.lengthLabel.TabIndex = 846;
+            this.lengthLabel.Text = "长:";
             // 
             // LengthEdit
             // 
@@ -1083,13 +1083,13 @@ namespace DRARELOR.WayBill
             this.areaSimpleSpellingColumn.VisibleIndex = 1;
             this.areaSimpleSpellingColumn.Width = 124;
             // 
-            // companyLabel
+            // dispAreaLabel
             // 
-            this.companyLabel.Location = new System.Drawing.Point(7, 59);
-            this.companyLabel.Name = "lblDispArea";
-            this.companyLabel.Size = new System.Drawing.Size(52, 14);
-            this.companyLabel.TabIndex = 842;
-            this.companyLabel.Text = "派件区域:";
+            this.dispAreaLabel.Location = new System.Drawing.Point(7, 59);
+            this.dispAreaLabel.Name = "lblDispArea";
+            this.dispAreaLabel.Size = new System.Drawing.Size(52, 14);
+            this.dispAreaLabel.TabIndex = 842;
+            this.dispAreaLabel.Text = "派件区域:";
             // 
             // weightHintLabel
             // 
@@ -1100,47 +1100,47 @@ namespace DRARELOR.WayBill
             this.weightHintLabel.TabIndex = 841;
             this.weightHintLabel.Text = "注意信息";
             // 
-            // senderLabel
+            // kgLabel
             // 
-            this.senderLabel.Location = new System.Drawing.Point(322, 32);
-            this.senderLabel.Name = "lblKG";
-            this.senderLabel.Size = new System.Drawing.Size(15, 14);
-            this.senderLabel.TabIndex = 840;
-            this.senderLabel.Text = "KG";
+            this.kgLabel.Location = new System.Drawing.Point(322, 32);
+            this.kgLabel.Name = "lblKG";
+            this.kgLabel.Size = new System.Drawing.Size(15, 14);
+            this.kgLabel.TabIndex = 840;
+            this.kgLabel.Text = "KG";
             // 
-            // billCodeLabel
+            // goodsNumLabel
             // 
-            this.billCodeLabel.Location = new System.Drawing.Point(365, 33);
-            this.billCodeLabel.Name = "lblGoodsNum";
-            this.billCodeLabel.Size = new System.Drawing.Size(28, 14);
-            this.billCodeLabel.TabIndex = 836;
-            this.billCodeLabel.Text = "件数:";
+            this.goodsNumLabel.Location = new System.Drawing.Point(365, 33);
+            this.goodsNumLabel.Name = "lblGoodsNum";
+            this.goodsNumLabel.Size = new System.Drawing.Size(28, 14);
+            this.goodsNumLabel.TabIndex = 836;
+            this.goodsNumLabel.Text = "件数:";
             // 
-            // CodeButtonEdit
+            // GoodsNumEdit
             // 
-            this.CodeButtonEdit.EditValue = "1";
-            this.CodeButtonEdit.Enabled = false;
-            this.CodeButtonEdit.EnterMoveNextControl = true;
-            this.CodeButtonEdit.Location = new System.Drawing.Point(400, 30);
-            this.CodeButtonEdit.Name = "txtGoodsNum";
-            this.CodeButtonEdit.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
-            this.CodeButtonEdit.Properties.Appearance.Options.UseBackColor = true;
-            this.CodeButtonEdit.Properties.Mask.BeepOnError = true;
-            this.CodeButtonEdit.Properties.Mask.EditMask = "[0-9]*";
-            this.CodeButtonEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            this.CodeButtonEdit.Properties.MaxLength = 10;
-            this.CodeButtonEdit.Size = new System.Drawing.Size(55, 20);
-            this.CodeButtonEdit.TabIndex = 4;
-            this.CodeButtonEdit.TabStop = false;
+            this.GoodsNumEdit.EditValue = "1";
+            this.GoodsNumEdit.Enabled = false;
+            this.GoodsNumEdit.EnterMoveNextControl = true;
+            this.GoodsNumEdit.Location = new System.Drawing.Point(400, 30);
+            this.GoodsNumEdit.Name = "txtGoodsNum";
+            this.GoodsNumEdit.Properties.Appearance.BackColor = System.Drawing.Color.LemonChiffon;
+            this.GoodsNumEdit.Properties.Appearance.Options.UseBackColor = true;
+            this.GoodsNumEdit.Properties.Mask.BeepOnError = true;
+            this.GoodsNumEdit.Properties.Mask.EditMask = "[0-9]*";
+            this.GoodsNumEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.GoodsNumEdit.Properties.MaxLength = 10;
+            this.GoodsNumEdit.Size = new System.Drawing.Size(55, 20);
+            this.GoodsNumEdit.TabIndex = 4;
+            this.GoodsNumEdit.TabStop = false;
             // 
-            // dateLabel
+            // requiredMarkLabel
             // 
-            this.dateLabel.Appearance.ForeColor = System.Drawing.Color.Red;
-            this.dateLabel.Location = new System.Drawing.Point(187, 35);
-            this.dateLabel.Name = "labelControl28";
-            this.dateLabel.Size = new System.Drawing.Size(7, 14);
-            this.dateLabel.TabIndex = 833;
-            this.dateLabel.Text = "*";
+            this.requiredMarkLabel.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.requiredMarkLabel.Location = new System.Drawing.Point(187, 35);
+            this.requiredMarkLabel.Name = "labelControl28";
+            this.requiredMarkLabel.Size = new System.Drawing.Size(7, 14);
+            this.requiredMarkLabel.TabIndex = 833;
+            this.requiredMarkLabel.Text = "*";
             // 
             // BillDateEdit
             // 
@@ -1178,29 +1178,29 @@ namespace DRARELOR.WayBill
             this.BillNoEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterFirst);
             this.BillNoEdit.Leave += new System.EventHandler(this.DisableKsField);
             // 
-            // volumeLabel
+            // billCodeLabel
             // 
-            this.volumeLabel.Location = new System.Drawing.Point(7, 32);
-            this.volumeLabel.Name = "lblBillCode";
-            this.volumeLabel.Size = new System.Drawing.Size(52, 14);
-            this.volumeLabel.TabIndex = 831;
-            this.volumeLabel.Text = "运单编号:";
+            this.billCodeLabel.Location = new System.Drawing.Point(7, 32);
+            this.billCodeLabel.Name = "lblBillCode";
+            this.billCodeLabel.Size = new System.Drawing.Size(52, 14);
+            this.billCodeLabel.TabIndex = 831;
+            this.billCodeLabel.Text = "运单编号:";
+            // 
+            // sendDateLabel
+            // 
+            this.sendDateLabel.Location = new System.Drawing.Point(7, 7);
+            this.sendDateLabel.Name = "lblSendDate";
+            this.sendDateLabel.Size = new System.Drawing.Size(52, 14);
+            this.sendDateLabel.TabIndex = 834;
+            this.sendDateLabel.Text = "寄件日期:";
             // 
             // weightLabel
             // 
-            this.weightLabel.Location = new System.Drawing.Point(7, 7);
-            this.weightLabel.Name = "lblSendDate";
+            this.weightLabel.Location = new System.Drawing.Point(206, 32);
+            this.weightLabel.Name = "lblWeight";
             this.weightLabel.Size = new System.Drawing.Size(52, 14);
-            this.weightLabel.TabIndex = 834;
-            this.weightLabel.Text = "寄件日期:";
-            // 
-            // receiverLabel
-            // 
-            this.receiverLabel.Location = new System.Drawing.Point(206, 32);
-            this.receiverLabel.Name = "lblWeight";
-            this.receiverLabel.Size = new System.Drawing.Size(52, 14);
-            this.receiverLabel.TabIndex = 838;
-            this.receiverLabel.Text = "实际重量:";
+            this.weightLabel.TabIndex = 838;
+            this.weightLabel.Text = "实际重量:";
             // 
             // WeightEdit
             // 
@@ -1221,37 +1221,37 @@ namespace DRARELOR.WayBill
             this.WeightEdit.TabStop = false;
             this.WeightEdit.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterLookup);
             // 
-            // sourceGroup
+            // openAccountGroup
             // 
-            this.sourceGroup.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sourceGroup.Appearance.Options.UseFont = true;
-            this.sourceGroup.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sourceGroup.AppearanceCaption.Options.UseFont = true;
-            this.sourceGroup.Controls.Add(this.TotalFeeLabel);
-            this.sourceGroup.Controls.Add(this.availableBalanceLabel);
-            this.sourceGroup.Controls.Add(this.countTitleLabel);
-            this.sourceGroup.Controls.Add(this.sourcePhoneLabel);
-            this.sourceGroup.Controls.Add(this.lblBalance);
-            this.sourceGroup.Controls.Add(this.lblArrears);
-            this.sourceGroup.Controls.Add(this.lblOpened);
-            this.sourceGroup.Controls.Add(this.sourceLabel);
-            this.sourceGroup.Controls.Add(this.statusLabel);
-            this.sourceGroup.Controls.Add(this.cancelReasonLabel);
-            this.sourceGroup.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sourceGroup.Location = new System.Drawing.Point(287, 0);
-            this.sourceGroup.Name = "grpMoneyInfo";
-            this.sourceGroup.Size = new System.Drawing.Size(186, 161);
-            this.sourceGroup.TabIndex = 1;
-            this.sourceGroup.Text = "开户信息";
+            this.openAccountGroup.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.openAccountGroup.Appearance.Options.UseFont = true;
+            this.openAccountGroup.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.openAccountGroup.AppearanceCaption.Options.UseFont = true;
+            this.openAccountGroup.Controls.Add(this.availableBalanceValueLabel);
+            this.openAccountGroup.Controls.Add(this.availableBalanceLabel);
+            this.openAccountGroup.Controls.Add(this.siteValueLabel);
+            this.openAccountGroup.Controls.Add(this.siteLabel);
+            this.openAccountGroup.Controls.Add(this.lblBalance);
+            this.openAccountGroup.Controls.Add(this.lblWatchMoney);
+            this.openAccountGroup.Controls.Add(this.lblOpened);
+            this.openAccountGroup.Controls.Add(this.openLabel);
+            this.openAccountGroup.Controls.Add(this.watchMoneyLabel);
+            this.openAccountGroup.Controls.Add(this.balanceMoneyLabel);
+            this.openAccountGroup.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.openAccountGroup.Location = new System.Drawing.Point(287, 0);
+            this.openAccountGroup.Name = "grpMoneyInfo";
+            this.openAccountGroup.Size = new System.Drawing.Size(186, 161);
+            this.openAccountGroup.TabIndex = 1;
+            this.openAccountGroup.Text = "开户信息";
             // 
-            // TotalFeeLabel
+            // availableBalanceValueLabel
             // 
-            this.TotalFeeLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
-            this.TotalFeeLabel.Location = new System.Drawing.Point(72, 115);
-            this.TotalFeeLabel.Name = "lblAvailableBalanceText";
-            this.TotalFeeLabel.Size = new System.Drawing.Size(7, 14);
-            this.TotalFeeLabel.TabIndex = 869;
-            this.TotalFeeLabel.Text = "0";
+            this.availableBalanceValueLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.availableBalanceValueLabel.Location = new System.Drawing.Point(72, 115);
+            this.availableBalanceValueLabel.Name = "lblAvailableBalanceText";
+            this.availableBalanceValueLabel.Size = new System.Drawing.Size(7, 14);
+            this.availableBalanceValueLabel.TabIndex = 869;
+            this.availableBalanceValueLabel.Text = "0";
             // 
             // availableBalanceLabel
             // 
@@ -1262,23 +1262,23 @@ namespace DRARELOR.WayBill
             this.availableBalanceLabel.TabIndex = 868;
             this.availableBalanceLabel.Text = "可用余额：";
             // 
-            // countTitleLabel
+            // siteValueLabel
             // 
-            this.countTitleLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
-            this.countTitleLabel.Location = new System.Drawing.Point(72, 37);
-            this.countTitleLabel.Name = "lblSiteText";
-            this.countTitleLabel.Size = new System.Drawing.Size(24, 14);
-            this.countTitleLabel.TabIndex = 867;
-            this.countTitleLabel.Text = "上海";
+            this.siteValueLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.siteValueLabel.Location = new System.Drawing.Point(72, 37);
+            this.siteValueLabel.Name = "lblSiteText";
+            this.siteValueLabel.Size = new System.Drawing.Size(24, 14);
+            this.siteValueLabel.TabIndex = 867;
+            this.siteValueLabel.Text = "上海";
             // 
-            // sourcePhoneLabel
+            // siteLabel
             // 
-            this.sourcePhoneLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
-            this.sourcePhoneLabel.Location = new System.Drawing.Point(34, 36);
-            this.sourcePhoneLabel.Name = "lbl";
-            this.sourcePhoneLabel.Size = new System.Drawing.Size(36, 14);
-            this.sourcePhoneLabel.TabIndex = 866;
-            this.sourcePhoneLabel.Text = "网点：";
+            this.siteLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.siteLabel.Location = new System.Drawing.Point(34, 36);
+            this.siteLabel.Name = "lbl";
+            this.siteLabel.Size = new System.Drawing.Size(36, 14);
+            this.siteLabel.TabIndex = 866;
+            this.siteLabel.Text = "网点：";
             // 
             // lblBalance
             // 
@@ -1289,14 +1289,14 @@ namespace DRARELOR.WayBill
             this.lblBalance.TabIndex = 865;
             this.lblBalance.Text = "0";
             // 
-            // lblArrears
+            // lblWatchMoney
             // 
-            this.lblArrears.Appearance.ForeColor = System.Drawing.Color.SlateGray;
-            this.lblArrears.Location = new System.Drawing.Point(72, 93);
-            this.lblArrears.Name = "lblWatchMoneyText";
-            this.lblArrears.Size = new System.Drawing.Size(7, 14);
-            this.lblArrears.TabIndex = 864;
-            this.lblArrears.Text = "0";
+            this.lblWatchMoney.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.lblWatchMoney.Location = new System.Drawing.Point(72, 93);
+            this.lblWatchMoney.Name = "lblWatchMoneyText";
+            this.lblWatchMoney.Size = new System.Drawing.Size(7, 14);
+            this.lblWatchMoney.TabIndex = 864;
+            this.lblWatchMoney.Text = "0";
             // 
             // lblOpened
             // 
@@ -1307,64 +1307,64 @@ namespace DRARELOR.WayBill
             this.lblOpened.TabIndex = 863;
             this.lblOpened.Text = "否";
             // 
-            // sourceLabel
+            // openLabel
             // 
-            this.sourceLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
-            this.sourceLabel.Location = new System.Drawing.Point(34, 137);
-            this.sourceLabel.Name = "labelControl1";
-            this.sourceLabel.Size = new System.Drawing.Size(36, 14);
-            this.sourceLabel.TabIndex = 862;
-            this.sourceLabel.Text = "开户：";
+            this.openLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.openLabel.Location = new System.Drawing.Point(34, 137);
+            this.openLabel.Name = "labelControl1";
+            this.openLabel.Size = new System.Drawing.Size(36, 14);
+            this.openLabel.TabIndex = 862;
+            this.openLabel.Text = "开户：";
             // 
-            // statusLabel
+            // watchMoneyLabel
             // 
-            this.statusLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
-            this.statusLabel.Location = new System.Drawing.Point(10, 89);
-            this.statusLabel.Name = "lblWatchMoeny";
-            this.statusLabel.Size = new System.Drawing.Size(60, 14);
-            this.statusLabel.TabIndex = 861;
-            this.statusLabel.Text = "警戒金额：";
+            this.watchMoneyLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.watchMoneyLabel.Location = new System.Drawing.Point(10, 89);
+            this.watchMoneyLabel.Name = "lblWatchMoeny";
+            this.watchMoneyLabel.Size = new System.Drawing.Size(60, 14);
+            this.watchMoneyLabel.TabIndex = 861;
+            this.watchMoneyLabel.Text = "警戒金额：";
             // 
-            // cancelReasonLabel
+            // balanceMoneyLabel
             // 
-            this.cancelReasonLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
-            this.cancelReasonLabel.Location = new System.Drawing.Point(10, 64);
-            this.cancelReasonLabel.Name = "lblBalanceMoney";
-            this.cancelReasonLabel.Size = new System.Drawing.Size(60, 14);
-            this.cancelReasonLabel.TabIndex = 860;
-            this.cancelReasonLabel.Text = "开户余额：";
+            this.balanceMoneyLabel.Appearance.ForeColor = System.Drawing.Color.SlateGray;
+            this.balanceMoneyLabel.Location = new System.Drawing.Point(10, 64);
+            this.balanceMoneyLabel.Name = "lblBalanceMoney";
+            this.balanceMoneyLabel.Size = new System.Drawing.Size(60, 14);
+            this.balanceMoneyLabel.TabIndex = 860;
+            this.balanceMoneyLabel.Text = "开户余额：";
             // 
-            // groupCountInfo
+            // subBillGroup
             // 
-            this.groupCountInfo.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupCountInfo.Appearance.Options.UseFont = true;
-            this.groupCountInfo.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupCountInfo.AppearanceCaption.Options.UseFont = true;
-            this.groupCountInfo.Controls.Add(this.GoodsNamesMemo);
-            this.groupCountInfo.Dock = System.Windows.Forms.DockStyle.Left;
-            this.groupCountInfo.Location = new System.Drawing.Point(0, 0);
-            this.groupCountInfo.Name = "grpSubBill";
-            this.groupCountInfo.Size = new System.Drawing.Size(287, 161);
-            this.groupCountInfo.TabIndex = 0;
-            this.groupCountInfo.Text = "子单号";
+            this.subBillGroup.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.subBillGroup.Appearance.Options.UseFont = true;
+            this.subBillGroup.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.subBillGroup.AppearanceCaption.Options.UseFont = true;
+            this.subBillGroup.Controls.Add(this.SubBillMemo);
+            this.subBillGroup.Dock = System.Windows.Forms.DockStyle.Left;
+            this.subBillGroup.Location = new System.Drawing.Point(0, 0);
+            this.subBillGroup.Name = "grpSubBill";
+            this.subBillGroup.Size = new System.Drawing.Size(287, 161);
+            this.subBillGroup.TabIndex = 0;
+            this.subBillGroup.Text = "子单号";
             // 
-            // GoodsNamesMemo
+            // SubBillMemo
             // 
-            this.GoodsNamesMemo.AllowDrop = true;
-            this.GoodsNamesMemo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.GoodsNamesMemo.EditValue = "";
-            this.GoodsNamesMemo.Location = new System.Drawing.Point(2, 22);
-            this.GoodsNamesMemo.Name = "txtSubBill";
-            this.GoodsNamesMemo.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.GoodsNamesMemo.Properties.Appearance.Options.UseFont = true;
-            this.GoodsNamesMemo.Properties.MaxLength = 14000;
-            this.GoodsNamesMemo.Properties.NullValuePrompt = "输入子单号，最多1000条";
-            this.GoodsNamesMemo.Properties.NullValuePromptShowForEmptyValue = true;
-            this.GoodsNamesMemo.Properties.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.GoodsNamesMemo.Size = new System.Drawing.Size(283, 137);
-            this.GoodsNamesMemo.TabIndex = 833;
-            this.GoodsNamesMemo.TabStop = false;
-            this.GoodsNamesMemo.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnBillCodesKeyDown);
+            this.SubBillMemo.AllowDrop = true;
+            this.SubBillMemo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.SubBillMemo.EditValue = "";
+            this.SubBillMemo.Location = new System.Drawing.Point(2, 22);
+            this.SubBillMemo.Name = "txtSubBill";
+            this.SubBillMemo.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.SubBillMemo.Properties.Appearance.Options.UseFont = true;
+            this.SubBillMemo.Properties.MaxLength = 14000;
+            this.SubBillMemo.Properties.NullValuePrompt = "输入子单号，最多1000条";
+            this.SubBillMemo.Properties.NullValuePromptShowForEmptyValue = true;
+            this.SubBillMemo.Properties.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.SubBillMemo.Size = new System.Drawing.Size(283, 137);
+            this.SubBillMemo.TabIndex = 833;
+            this.SubBillMemo.TabStop = false;
+            this.SubBillMemo.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnBillCodesKeyDown);
             // 
             // mainBar
             // 
@@ -1406,24 +1406,24 @@ namespace DRARELOR.WayBill
             this.detailSplitContainer.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.CodeSegmentEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CustomerButtonEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RemarkEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.HeightEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ConsigneeEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BreadthEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LengthEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LoadAddressEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.AreaLookUpEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.companyLookUpView)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CodeButtonEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GoodsNumEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BillDateEdit.Properties.VistaTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BillDateEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BillNoEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.WeightEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.sourceGroup)).EndInit();
-            this.sourceGroup.ResumeLayout(false);
-            this.sourceGroup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.groupCountInfo)).EndInit();
-            this.groupCountInfo.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.GoodsNamesMemo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.openAccountGroup)).EndInit();
+            this.openAccountGroup.ResumeLayout(false);
+            this.openAccountGroup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.subBillGroup)).EndInit();
+            this.subBillGroup.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.SubBillMemo.Properties)).EndInit();
             this.ResumeLayout(false);
         }
     }

@@ -109,10 +109,10 @@ namespace DRARELOR.WayBill
             SetSendSite(entity, GetCompanyName(GetUserInfo()));
             SetSendId(entity, ParseDecimalText(GetCompanyId(GetUserInfo())));
             entity.Weight = ParseDecimalText(GetControlText(WeightEdit));
-            SetGoodsNum(entity, ParseDecimalText(GetControlText(CodeButtonEdit)));
+            SetGoodsNum(entity, ParseDecimalText(GetControlText(GoodsNumEdit)));
             // Blank length, breadth or height text counts as zero rather than failing to parse.
             SetLength(entity, IsTextEmpty(TrimText(GetControlText(LengthEdit))) ? decimal.Zero : ParseDecimalText(TrimText(GetControlText(LengthEdit))));
-            SetBreadth(entity, IsTextEmpty(TrimText(GetControlText(ConsigneeEdit))) ? decimal.Zero : ParseDecimalText(TrimText(GetControlText(ConsigneeEdit))));
+            SetBreadth(entity, IsTextEmpty(TrimText(GetControlText(BreadthEdit))) ? decimal.Zero : ParseDecimalText(TrimText(GetControlText(BreadthEdit))));
             SetHeight(entity, IsTextEmpty(TrimText(GetControlText(HeightEdit))) ? decimal.Zero : ParseDecimalText(TrimText(GetControlText(HeightEdit))));
 
             //计费重量
@@ -163,7 +163,7 @@ namespace DRARELOR.WayBill
             // a balance of 500, existing fees of 420 and a new fee of 100 give 520, so the record
             // is refused.
             decimal? totalFee = CalculateCenterFeeTotal() + entity.CenteFee;
-            if (ParseDecimal(GetControlText(TotalFeeLabel)) < totalFee)
+            if (ParseDecimal(GetControlText(availableBalanceValueLabel)) < totalFee)
             {
                 SetControlEnabled(SaveButton, true);
                 ShowMessageWithIcon("录入大货费总和" + totalFee + "超出网点可用余额，无法录单。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -220,7 +220,7 @@ namespace DRARELOR.WayBill
             SetCreateBy(entity, GetRealName(GetUserInfo()));
             SetCreateUserId(entity, ParseDecimalText(GetUserId(GetUserInfo())));
             SetCreateOn(entity, GetCurrentTime());
-            SetRemark(entity, TrimText(GetControlText(CustomerButtonEdit)));
+            SetRemark(entity, TrimText(GetControlText(RemarkEdit)));
 
             // An enabled bill-number editor means a new record, so it is added; a disabled one
             // means an existing record is being edited, so it is updated and the edit-mode

@@ -77,7 +77,7 @@ namespace DRARELOR.WayBill
 
             if (dec.Any())
             {
-                if (dec.Sum() > decimal.Parse(TotalFeeLabel.Text))
+                if (dec.Sum() > decimal.Parse(availableBalanceValueLabel.Text))
                 {
                     MessageBox.Show(string.Format("上传大货费总和为：{0}元，超过可用余额，无法上传。", dec.Sum()), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK);
                     return;
@@ -86,7 +86,7 @@ namespace DRARELOR.WayBill
             else
             {
                 decimal centeFeeTotal = CalculateCenterFeeTotal();
-                if (centeFeeTotal > decimal.Parse(TotalFeeLabel.Text))
+                if (centeFeeTotal > decimal.Parse(availableBalanceValueLabel.Text))
                 {
                     MessageBox.Show(string.Format("上传大货费总和为：{0}元，超过可用余额，无法上传。", centeFeeTotal), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK);
                     return;

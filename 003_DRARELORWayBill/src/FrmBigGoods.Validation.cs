@@ -38,17 +38,17 @@ namespace DRARELOR.WayBill
         private void ResetFormFields()
         {
             this.BillNoEdit.Text = string.Empty;
-            // "1" is a positive count, so SaveSubBills, which needs CodeButtonEdit to hold a
+            // "1" is a positive count, so SaveSubBills, which needs GoodsNumEdit to hold a
             // number above zero, will not skip the next entry.
-            this.CodeButtonEdit.Text = "1";
-            this.GoodsNamesMemo.Text = string.Empty;
+            this.GoodsNumEdit.Text = "1";
+            this.SubBillMemo.Text = string.Empty;
             this.AreaLookUpEdit.Text = string.Empty;
             this.AddressEdit.Text = string.Empty;
             this.WeightEdit.Text = string.Empty;
             this.LengthEdit.Text = string.Empty;
-            this.ConsigneeEdit.Text = string.Empty;
+            this.BreadthEdit.Text = string.Empty;
             this.HeightEdit.Text = string.Empty;
-            this.CustomerButtonEdit.Text = string.Empty;
+            this.RemarkEdit.Text = string.Empty;
         }
 
         /// <summary>
@@ -189,21 +189,21 @@ namespace DRARELOR.WayBill
             }
 
             //验证子单号
-            if (StringUtil.GetByteLength(this.GoodsNamesMemo.Text.Trim()) <= 0)
+            if (StringUtil.GetByteLength(this.SubBillMemo.Text.Trim()) <= 0)
             {
                 return true;
             }
 
             // A plain substring test on the whole box, so the main number is rejected even when it
             // appears inside a longer sub-waybill code.
-            if (this.GoodsNamesMemo.Text.Trim().Contains(this.BillNoEdit.Text.Trim()))
+            if (this.SubBillMemo.Text.Trim().Contains(this.BillNoEdit.Text.Trim()))
             {
-                TooltipHelper.ShowTip(this.GoodsNamesMemo, null, "子单号中不可以包含主单号-" + this.BillNoEdit.Text.Trim());
-                this.GoodsNamesMemo.Focus();
+                TooltipHelper.ShowTip(this.SubBillMemo, null, "子单号中不可以包含主单号-" + this.BillNoEdit.Text.Trim());
+                this.SubBillMemo.Focus();
                 return false;
             }
 
-            string[] codeArray = SplitMobileNumber(this.GoodsNamesMemo.Text, false, true);
+            string[] codeArray = SplitMobileNumber(this.SubBillMemo.Text, false, true);
             for (int i = 0; i < codeArray.Length; i++)
             {
                 string code = codeArray[i];
@@ -214,13 +214,13 @@ namespace DRARELOR.WayBill
                 if (Regex.IsMatch(code, "[0-9]+"))
                 {
                     number = Regex.Match(code, "[0-9]+").Value;
-                    this.GoodsNamesMemo.Text = this.GoodsNamesMemo.Text.Replace(code, number);
+                    this.SubBillMemo.Text = this.SubBillMemo.Text.Replace(code, number);
                 }
                 // After that cleanup, every code must be exactly 12 characters long. Focus stays
                 // where it was, unlike the other failures.
                 if (number.Length != 12)
                 {
-                    TooltipHelper.ShowTip(this.GoodsNamesMemo, null, code + "子单号长度必须是12位的有效数字");
+                    TooltipHelper.ShowTip(this.SubBillMemo, null, code + "子单号长度必须是12位的有效数字");
                     return false;
                 }
             }
@@ -261,13 +261,13 @@ namespace DRARELOR.WayBill
         /// </summary>
         private void SaveSubBills()
         {
-            if (StringUtil.GetByteLength(this.GoodsNamesMemo.Text.Trim()) <= 0)
+            if (StringUtil.GetByteLength(this.SubBillMemo.Text.Trim()) <= 0)
             {
                 return;
             }
-            // Sub-waybills are saved only when CodeButtonEdit parses to a positive integer. A
+            // Sub-waybills are saved only when GoodsNumEdit parses to a positive integer. A
             // blank, zero or negative count saves nothing.
-            if (StringUtil.GetByteLength(this.CodeButtonEdit.Text.Trim()) <= 0 || ParseInt(this.CodeButtonEdit.Text.Trim()) <= 0)
+            if (StringUtil.GetByteLength(this.GoodsNumEdit.Text.Trim()) <= 0 || ParseInt(this.GoodsNumEdit.Text.Trim()) <= 0)
             {
                 return;
             }
@@ -275,7 +275,7 @@ namespace DRARELOR.WayBill
             List<DRARELOR_BILL_SUBEntity> subEntities = new List<DRARELOR_BILL_SUBEntity>();
             // Line breaks, ASCII and full-width commas, and ASCII and full-width semicolons are
             // all treated as separators, so mixed input splits into separate codes.
-            string[] codeArray = this.GoodsNamesMemo.Text.Trim().Replace("\r\n", ",").Replace("，", ",").Replace("；", ",").Replace(";", ",").Split(new char[] { ',' });
+            string[] codeArray = this.SubBillMemo.Text.Trim().Replace("\r\n", ",").Replace("，", ",").Replace("；", ",").Replace(";", ",").Split(new char[] { ',' });
             for (int i = 0; i < codeArray.Length; i++)
             {
                 string code = codeArray[i];

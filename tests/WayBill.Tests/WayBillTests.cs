@@ -385,7 +385,7 @@ namespace WayBill.Tests
             using (var form = new FrmBigGoods())
             {
                 Assert.Equal("大货录单", form.Text);
-                Assert.Equal("运单编号:", ((System.Windows.Forms.Control)Field(form, "volumeLabel")).Text);
+                Assert.Equal("运单编号:", ((System.Windows.Forms.Control)Field(form, "billCodeLabel")).Text);
                 Assert.Equal("保存本地(&S)", ((System.Windows.Forms.Control)Field(form, "SaveButton")).Text);
             }
         }
