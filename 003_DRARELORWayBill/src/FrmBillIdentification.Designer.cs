@@ -14,62 +14,62 @@ namespace DRARELOR.WayBill
             DevExpress.XtraGrid.GridLevelNode gridLevelNode1 = new DevExpress.XtraGrid.GridLevelNode();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmBillIdentification));
             this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.checkColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.billNoColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.statusColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.dateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subBillCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subSiteNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.subCreateDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridControl = new DevExpress.XtraGrid.GridControl();
             this.trayContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.trayMenuOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayMenuDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.trayMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.trayMenuClose = new System.Windows.Forms.ToolStripMenuItem();
+            this.trayMenuRefresh = new System.Windows.Forms.ToolStripMenuItem();
             this.bandedGridView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.headerBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.bandedCheckColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedSiteColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.summaryBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.bandedStatusColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedDateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedCountColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedSenderColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedReceiverColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.errorMessageColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.detailBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.bandedAddressColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedPhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedRemarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedOperatorColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.footerBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.bandedFlagColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandedImageColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.errorCheckColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.errorBillNoColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendSiteColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendPhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDepartureColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendRemarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.receiveManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receivePhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDestinationColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveRemarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.otherBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.toPaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.goodsPaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.modifiedOnColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.selectedColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.selectAllCheckEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.rowCheckEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.errorGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.splashManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(WaitForm1), true, true);
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.mainBar = new DevExpress.XtraBars.Bar();
-            this.btnUploadPictures = new DevExpress.XtraBars.BarButtonItem();
-            this.btnUploadLog = new DevExpress.XtraBars.BarButtonItem();
-            this.browseItem = new DevExpress.XtraBars.BarButtonItem();
-            this.reportExportButton = new DevExpress.XtraBars.BarButtonItem();
-            this.cancelItem = new DevExpress.XtraBars.BarButtonItem();
+            this.btnLoadPictures = new DevExpress.XtraBars.BarButtonItem();
+            this.btnEnterImageBill = new DevExpress.XtraBars.BarButtonItem();
+            this.btnDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.btnClearData = new DevExpress.XtraBars.BarButtonItem();
+            this.btnCancel = new DevExpress.XtraBars.BarButtonItem();
             this.btnRefresh = new DevExpress.XtraBars.BarButtonItem();
             this.btnSubmit = new DevExpress.XtraBars.BarButtonItem();
-            this.reportSubMenu = new DevExpress.XtraBars.BarSubItem();
-            this.uploadButton = new DevExpress.XtraBars.BarButtonItem();
-            this.clearButton = new DevExpress.XtraBars.BarButtonItem();
-            this.settingsButton = new DevExpress.XtraBars.BarButtonItem();
-            this.helpButton = new DevExpress.XtraBars.BarButtonItem();
-            this.saveButton = new DevExpress.XtraBars.BarButtonItem();
-            this.aboutButton = new DevExpress.XtraBars.BarButtonItem();
-            this.printPreviewButton = new DevExpress.XtraBars.BarButtonItem();
-            this.reportMonthlyButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportDataMenu = new DevExpress.XtraBars.BarSubItem();
+            this.btnExportWord = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportPdf = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportCsv = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportXls = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportHtml = new DevExpress.XtraBars.BarButtonItem();
+            this.btnHelp = new DevExpress.XtraBars.BarButtonItem();
+            this.btnBug = new DevExpress.XtraBars.BarButtonItem();
+            this.btnCheckNetwork = new DevExpress.XtraBars.BarButtonItem();
             this.barDockTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockLeft = new DevExpress.XtraBars.BarDockControl();
@@ -77,34 +77,34 @@ namespace DRARELOR.WayBill
             this.snapDockManager = new DevExpress.Snap.Extensions.SnapDockManager(this.components);
             this.dockPanel = new DevExpress.XtraBars.Docking.DockPanel();
             this.dockContainer = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.copyrightLabel = new System.Windows.Forms.Label();
-            this.messageLabel = new System.Windows.Forms.Label();
+            this.tip5Label = new System.Windows.Forms.Label();
+            this.tip4Label = new System.Windows.Forms.Label();
             this.resizerLink = new System.Windows.Forms.LinkLabel();
-            this.countLabel = new System.Windows.Forms.Label();
-            this.statusLabel = new System.Windows.Forms.Label();
-            this.helpLink = new System.Windows.Forms.LinkLabel();
-            this.totalCountLabel = new System.Windows.Forms.Label();
-            this.dateLabel = new System.Windows.Forms.Label();
-            this.searchItem = new DevExpress.XtraBars.BarButtonItem();
-            this.trayExitButton = new DevExpress.XtraBars.BarButtonItem();
-            this.trayRestoreButton = new DevExpress.XtraBars.BarButtonItem();
-            this.closeButton = new DevExpress.XtraBars.BarButtonItem();
+            this.tip1Label = new System.Windows.Forms.Label();
+            this.tip2Label = new System.Windows.Forms.Label();
+            this.qqLink = new System.Windows.Forms.LinkLabel();
+            this.tip3Label = new System.Windows.Forms.Label();
+            this.tip6Label = new System.Windows.Forms.Label();
+            this.btnSaveServer = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExport = new DevExpress.XtraBars.BarButtonItem();
+            this.btnImport = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportXlsx = new DevExpress.XtraBars.BarButtonItem();
             this.reportDailyButton = new DevExpress.XtraBars.BarButtonItem();
             this.exitButton = new DevExpress.XtraBars.BarButtonItem();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.filterPanel = new DevExpress.XtraEditors.PanelControl();
             this.SumCountLabel = new DevExpress.XtraEditors.LabelControl();
-            this.elapsedLabel = new DevExpress.XtraEditors.LabelControl();
+            this.sumCountTitleLabel = new DevExpress.XtraEditors.LabelControl();
             this.CompleteCountLabel = new DevExpress.XtraEditors.LabelControl();
-            this.successCountLabel = new DevExpress.XtraEditors.LabelControl();
-            this.fileCountLabel = new DevExpress.XtraEditors.LabelControl();
-            this.statusLabel2 = new DevExpress.XtraEditors.LabelControl();
+            this.countTitleLabel = new DevExpress.XtraEditors.LabelControl();
+            this.completeCountTitleLabel = new DevExpress.XtraEditors.LabelControl();
+            this.uploadStatusLabel = new DevExpress.XtraEditors.LabelControl();
             this.endDateEdit = new DevExpress.XtraEditors.DateEdit();
-            this.startDateLabel = new DevExpress.XtraEditors.LabelControl();
+            this.toLabel = new DevExpress.XtraEditors.LabelControl();
             this.startDateEdit = new DevExpress.XtraEditors.DateEdit();
             this.QueryButton = new DevExpress.XtraEditors.SimpleButton();
-            this.searchButton = new DevExpress.XtraEditors.SimpleButton();
-            this.endDateLabel = new DevExpress.XtraEditors.LabelControl();
+            this.resetTimeButton = new DevExpress.XtraEditors.SimpleButton();
+            this.uploadTimeLabel = new DevExpress.XtraEditors.LabelControl();
             this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
             this.trayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
@@ -129,10 +129,10 @@ namespace DRARELOR.WayBill
             // gridView
             // 
             this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.checkColumn,
-            this.billNoColumn,
-            this.statusColumn,
-            this.dateColumn});
+            this.subBillCodeColumn,
+            this.subCodeColumn,
+            this.subSiteNameColumn,
+            this.subCreateDateColumn});
             this.gridView.GridControl = this.gridControl;
             this.gridView.Name = "gvSubBill";
             this.gridView.OptionsBehavior.Editable = false;
@@ -142,37 +142,37 @@ namespace DRARELOR.WayBill
             this.gridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             this.gridView.OptionsView.ShowGroupPanel = false;
             // 
-            // checkColumn
+            // subBillCodeColumn
             // 
-            this.checkColumn.Caption = "运单号";
-            this.checkColumn.FieldName = "BILL_CODE";
-            this.checkColumn.Name = "gcBILL_CODE";
-            this.checkColumn.Visible = true;
-            this.checkColumn.VisibleIndex = 3;
+            this.subBillCodeColumn.Caption = "运单号";
+            this.subBillCodeColumn.FieldName = "BILL_CODE";
+            this.subBillCodeColumn.Name = "gcBILL_CODE";
+            this.subBillCodeColumn.Visible = true;
+            this.subBillCodeColumn.VisibleIndex = 3;
             // 
-            // billNoColumn
+            // subCodeColumn
             // 
-            this.billNoColumn.Caption = "SUB_CODE";
-            this.billNoColumn.FieldName = "SUB_CODE";
-            this.billNoColumn.Name = "gcSUB_CODE";
-            this.billNoColumn.Visible = true;
-            this.billNoColumn.VisibleIndex = 0;
+            this.subCodeColumn.Caption = "SUB_CODE";
+            this.subCodeColumn.FieldName = "SUB_CODE";
+            this.subCodeColumn.Name = "gcSUB_CODE";
+            this.subCodeColumn.Visible = true;
+            this.subCodeColumn.VisibleIndex = 0;
             // 
-            // statusColumn
+            // subSiteNameColumn
             // 
-            this.statusColumn.Caption = "网点";
-            this.statusColumn.FieldName = "SITE_NAME";
-            this.statusColumn.Name = "gcSITE_NAME";
-            this.statusColumn.Visible = true;
-            this.statusColumn.VisibleIndex = 1;
+            this.subSiteNameColumn.Caption = "网点";
+            this.subSiteNameColumn.FieldName = "SITE_NAME";
+            this.subSiteNameColumn.Name = "gcSITE_NAME";
+            this.subSiteNameColumn.Visible = true;
+            this.subSiteNameColumn.VisibleIndex = 1;
             // 
-            // dateColumn
+            // subCreateDateColumn
             // 
-            this.dateColumn.Caption = "日期";
-            this.dateColumn.FieldName = "CREATE_DATE";
-            this.dateColumn.Name = "gcCREATE_DATE";
-            this.dateColumn.Visible = true;
-            this.dateColumn.VisibleIndex = 2;
+            this.subCreateDateColumn.Caption = "日期";
+            this.subCreateDateColumn.FieldName = "CREATE_DATE";
+            this.subCreateDateColumn.Name = "gcCREATE_DATE";
+            this.subCreateDateColumn.Visible = true;
+            this.subCreateDateColumn.VisibleIndex = 2;
             // 
             // gridControl
             // 
@@ -199,62 +199,62 @@ namespace DRARELOR.WayBill
             // trayContextMenu
             // 
             this.trayContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.trayMenuOpen,
+            this.trayMenuDelete,
             this.trayMenuSeparator,
-            this.trayMenuClose});
+            this.trayMenuRefresh});
             this.trayContextMenu.Name = "contextMenuStrip1";
             this.trayContextMenu.Size = new System.Drawing.Size(101, 54);
             // 
-            // trayMenuOpen
+            // trayMenuDelete
             // 
-            this.trayMenuOpen.Image = ((System.Drawing.Image)(resources.GetObject("tsmDelete.Image")));
-            this.trayMenuOpen.Name = "tsmDelete";
-            this.trayMenuOpen.Size = new System.Drawing.Size(100, 22);
-            this.trayMenuOpen.Text = "删除";
-            this.trayMenuOpen.Click += new System.EventHandler(this.BrowseItemClick);
+            this.trayMenuDelete.Image = ((System.Drawing.Image)(resources.GetObject("tsmDelete.Image")));
+            this.trayMenuDelete.Name = "tsmDelete";
+            this.trayMenuDelete.Size = new System.Drawing.Size(100, 22);
+            this.trayMenuDelete.Text = "删除";
+            this.trayMenuDelete.Click += new System.EventHandler(this.BrowseItemClick);
             // 
             // trayMenuSeparator
             // 
             this.trayMenuSeparator.Name = "toolStripSeparator1";
             this.trayMenuSeparator.Size = new System.Drawing.Size(97, 6);
             // 
-            // trayMenuClose
+            // trayMenuRefresh
             // 
-            this.trayMenuClose.Image = ((System.Drawing.Image)(resources.GetObject("tsmRefresh.Image")));
-            this.trayMenuClose.Name = "tsmRefresh";
-            this.trayMenuClose.Size = new System.Drawing.Size(100, 22);
-            this.trayMenuClose.Text = "刷新";
-            this.trayMenuClose.Click += new System.EventHandler(this.BtnRefresh_Click);
+            this.trayMenuRefresh.Image = ((System.Drawing.Image)(resources.GetObject("tsmRefresh.Image")));
+            this.trayMenuRefresh.Name = "tsmRefresh";
+            this.trayMenuRefresh.Size = new System.Drawing.Size(100, 22);
+            this.trayMenuRefresh.Text = "刷新";
+            this.trayMenuRefresh.Click += new System.EventHandler(this.BtnRefresh_Click);
             // 
             // bandedGridView
             // 
             this.bandedGridView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
             this.headerBand,
-            this.summaryBand,
-            this.detailBand,
-            this.footerBand});
+            this.senderBand,
+            this.receiverBand,
+            this.otherBand});
             this.bandedGridView.ChildGridLevelName = "子单列表";
             this.bandedGridView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.errorBillNoColumn,
-            this.bandedCheckColumn,
-            this.bandedStatusColumn,
-            this.bandedSiteColumn,
-            this.bandedDateColumn,
-            this.bandedCountColumn,
-            this.bandedWeightColumn,
-            this.bandedSenderColumn,
-            this.bandedReceiverColumn,
-            this.errorMessageColumn,
-            this.bandedAddressColumn,
-            this.bandedPhoneColumn,
-            this.bandedRemarkColumn,
-            this.bandedTypeColumn,
-            this.bandedCodeColumn,
-            this.bandedNameColumn,
-            this.bandedFlagColumn,
-            this.bandedImageColumn,
-            this.bandedOperatorColumn,
-            this.errorCheckColumn});
+            this.selectedColumn,
+            this.billCodeColumn,
+            this.sendManColumn,
+            this.sendSiteColumn,
+            this.sendPhoneColumn,
+            this.sendProvinceColumn,
+            this.sendCityColumn,
+            this.sendCountyColumn,
+            this.loadDepartureColumn,
+            this.sendRemarkColumn,
+            this.receiveManColumn,
+            this.receivePhoneColumn,
+            this.receiveProvinceColumn,
+            this.receiveCityColumn,
+            this.receiveCountyColumn,
+            this.loadDestinationColumn,
+            this.toPaymentColumn,
+            this.goodsPaymentColumn,
+            this.receiveRemarkColumn,
+            this.modifiedOnColumn});
             this.bandedGridView.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
             this.bandedGridView.GridControl = this.gridControl;
             this.bandedGridView.IndicatorWidth = 45;
@@ -278,341 +278,341 @@ namespace DRARELOR.WayBill
             this.headerBand.AppearanceHeader.Options.UseTextOptions = true;
             this.headerBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.headerBand.Caption = "基本信息";
-            this.headerBand.Columns.Add(this.bandedCheckColumn);
-            this.headerBand.Columns.Add(this.bandedSiteColumn);
+            this.headerBand.Columns.Add(this.billCodeColumn);
+            this.headerBand.Columns.Add(this.sendSiteColumn);
             this.headerBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             this.headerBand.MinWidth = 330;
             this.headerBand.Name = "gbMainInfo";
             this.headerBand.Width = 330;
             // 
-            // bandedCheckColumn
+            // billCodeColumn
             // 
-            this.bandedCheckColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedCheckColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedCheckColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedCheckColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedCheckColumn.Caption = "运单号";
-            this.bandedCheckColumn.FieldName = "BILL_CODE";
-            this.bandedCheckColumn.Name = "dbBILL_CODE";
-            this.bandedCheckColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.Caption = "运单号";
+            this.billCodeColumn.FieldName = "BILL_CODE";
+            this.billCodeColumn.Name = "dbBILL_CODE";
+            this.billCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "BILL_CODE", "合计：{0}")});
-            this.bandedCheckColumn.Visible = true;
-            this.bandedCheckColumn.Width = 156;
+            this.billCodeColumn.Visible = true;
+            this.billCodeColumn.Width = 156;
             // 
-            // bandedSiteColumn
+            // sendSiteColumn
             // 
-            this.bandedSiteColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedSiteColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedSiteColumn.Caption = "网点";
-            this.bandedSiteColumn.FieldName = "SEND_SITE";
-            this.bandedSiteColumn.Name = "dbSEND_SITE";
-            this.bandedSiteColumn.ToolTip = "";
-            this.bandedSiteColumn.Visible = true;
-            this.bandedSiteColumn.Width = 174;
+            this.sendSiteColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.Caption = "网点";
+            this.sendSiteColumn.FieldName = "SEND_SITE";
+            this.sendSiteColumn.Name = "dbSEND_SITE";
+            this.sendSiteColumn.ToolTip = "";
+            this.sendSiteColumn.Visible = true;
+            this.sendSiteColumn.Width = 174;
             // 
-            // summaryBand
+            // senderBand
             // 
-            this.summaryBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.summaryBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.summaryBand.Caption = "寄件人信息";
-            this.summaryBand.Columns.Add(this.bandedStatusColumn);
-            this.summaryBand.Columns.Add(this.bandedDateColumn);
-            this.summaryBand.Columns.Add(this.bandedCountColumn);
-            this.summaryBand.Columns.Add(this.bandedWeightColumn);
-            this.summaryBand.Columns.Add(this.bandedSenderColumn);
-            this.summaryBand.Columns.Add(this.bandedReceiverColumn);
-            this.summaryBand.Columns.Add(this.errorMessageColumn);
-            this.summaryBand.MinWidth = 520;
-            this.summaryBand.Name = "gridBand2";
-            this.summaryBand.Width = 520;
+            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderBand.Caption = "寄件人信息";
+            this.senderBand.Columns.Add(this.sendManColumn);
+            this.senderBand.Columns.Add(this.sendPhoneColumn);
+            this.senderBand.Columns.Add(this.sendProvinceColumn);
+            this.senderBand.Columns.Add(this.sendCityColumn);
+            this.senderBand.Columns.Add(this.sendCountyColumn);
+            this.senderBand.Columns.Add(this.loadDepartureColumn);
+            this.senderBand.Columns.Add(this.sendRemarkColumn);
+            this.senderBand.MinWidth = 520;
+            this.senderBand.Name = "gridBand2";
+            this.senderBand.Width = 520;
             // 
-            // bandedStatusColumn
+            // sendManColumn
             // 
-            this.bandedStatusColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedStatusColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedStatusColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedStatusColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedStatusColumn.Caption = "寄件人";
-            this.bandedStatusColumn.FieldName = "MODIFY_SEND_MAN";
-            this.bandedStatusColumn.Name = "dbSEND_MAN";
-            this.bandedStatusColumn.ToolTip = "";
-            this.bandedStatusColumn.Visible = true;
-            this.bandedStatusColumn.Width = 48;
+            this.sendManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.Caption = "寄件人";
+            this.sendManColumn.FieldName = "MODIFY_SEND_MAN";
+            this.sendManColumn.Name = "dbSEND_MAN";
+            this.sendManColumn.ToolTip = "";
+            this.sendManColumn.Visible = true;
+            this.sendManColumn.Width = 48;
             // 
-            // bandedDateColumn
+            // sendPhoneColumn
             // 
-            this.bandedDateColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedDateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedDateColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedDateColumn.Caption = "手机";
-            this.bandedDateColumn.FieldName = "MODIFY_SEND_PHONE";
-            this.bandedDateColumn.Name = "dbSEND_PHONE";
-            this.bandedDateColumn.ToolTip = "";
-            this.bandedDateColumn.Visible = true;
-            this.bandedDateColumn.Width = 104;
+            this.sendPhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.Caption = "手机";
+            this.sendPhoneColumn.FieldName = "MODIFY_SEND_PHONE";
+            this.sendPhoneColumn.Name = "dbSEND_PHONE";
+            this.sendPhoneColumn.ToolTip = "";
+            this.sendPhoneColumn.Visible = true;
+            this.sendPhoneColumn.Width = 104;
             // 
-            // bandedCountColumn
+            // sendProvinceColumn
             // 
-            this.bandedCountColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedCountColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedCountColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedCountColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedCountColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedCountColumn.Caption = "省";
-            this.bandedCountColumn.FieldName = "MODIFY_SEND_PROVINCE";
-            this.bandedCountColumn.Name = "dbSEND_PROVINCE";
-            this.bandedCountColumn.ToolTip = "";
-            this.bandedCountColumn.Visible = true;
-            this.bandedCountColumn.Width = 47;
+            this.sendProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendProvinceColumn.Caption = "省";
+            this.sendProvinceColumn.FieldName = "MODIFY_SEND_PROVINCE";
+            this.sendProvinceColumn.Name = "dbSEND_PROVINCE";
+            this.sendProvinceColumn.ToolTip = "";
+            this.sendProvinceColumn.Visible = true;
+            this.sendProvinceColumn.Width = 47;
             // 
-            // bandedWeightColumn
+            // sendCityColumn
             // 
-            this.bandedWeightColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedWeightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedWeightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedWeightColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedWeightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedWeightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedWeightColumn.Caption = "市";
-            this.bandedWeightColumn.FieldName = "MODIFY_SEND_CITY";
-            this.bandedWeightColumn.Name = "dbSEND_CITY";
-            this.bandedWeightColumn.ToolTip = "";
-            this.bandedWeightColumn.Visible = true;
-            this.bandedWeightColumn.Width = 47;
+            this.sendCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.Caption = "市";
+            this.sendCityColumn.FieldName = "MODIFY_SEND_CITY";
+            this.sendCityColumn.Name = "dbSEND_CITY";
+            this.sendCityColumn.ToolTip = "";
+            this.sendCityColumn.Visible = true;
+            this.sendCityColumn.Width = 47;
             // 
-            // bandedSenderColumn
+            // sendCountyColumn
             // 
-            this.bandedSenderColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedSenderColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedSenderColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedSenderColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedSenderColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedSenderColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedSenderColumn.Caption = "区县";
-            this.bandedSenderColumn.FieldName = "MODIFY_SEND_COUNTY";
-            this.bandedSenderColumn.Name = "dbSEND_COUNTY";
-            this.bandedSenderColumn.ToolTip = "";
-            this.bandedSenderColumn.Visible = true;
-            this.bandedSenderColumn.Width = 47;
+            this.sendCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.Caption = "区县";
+            this.sendCountyColumn.FieldName = "MODIFY_SEND_COUNTY";
+            this.sendCountyColumn.Name = "dbSEND_COUNTY";
+            this.sendCountyColumn.ToolTip = "";
+            this.sendCountyColumn.Visible = true;
+            this.sendCountyColumn.Width = 47;
             // 
-            // bandedReceiverColumn
+            // loadDepartureColumn
             // 
-            this.bandedReceiverColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedReceiverColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedReceiverColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedReceiverColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedReceiverColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedReceiverColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedReceiverColumn.Caption = "详细地址";
-            this.bandedReceiverColumn.FieldName = "MODIFY_LOAD_DEPARTURE";
-            this.bandedReceiverColumn.Name = "dbLOAD_DEPARTURE";
-            this.bandedReceiverColumn.ToolTip = "";
-            this.bandedReceiverColumn.Visible = true;
-            this.bandedReceiverColumn.Width = 160;
+            this.loadDepartureColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.loadDepartureColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.loadDepartureColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.loadDepartureColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.loadDepartureColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.loadDepartureColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.loadDepartureColumn.Caption = "详细地址";
+            this.loadDepartureColumn.FieldName = "MODIFY_LOAD_DEPARTURE";
+            this.loadDepartureColumn.Name = "dbLOAD_DEPARTURE";
+            this.loadDepartureColumn.ToolTip = "";
+            this.loadDepartureColumn.Visible = true;
+            this.loadDepartureColumn.Width = 160;
             // 
-            // errorMessageColumn
+            // sendRemarkColumn
             // 
-            this.errorMessageColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.errorMessageColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.errorMessageColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.errorMessageColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.errorMessageColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.errorMessageColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.errorMessageColumn.Caption = "备注";
-            this.errorMessageColumn.FieldName = "MODIFY_SEND_REMARK";
-            this.errorMessageColumn.Name = "bandedGridColumn1";
-            this.errorMessageColumn.Width = 67;
+            this.sendRemarkColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendRemarkColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendRemarkColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendRemarkColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendRemarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendRemarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendRemarkColumn.Caption = "备注";
+            this.sendRemarkColumn.FieldName = "MODIFY_SEND_REMARK";
+            this.sendRemarkColumn.Name = "bandedGridColumn1";
+            this.sendRemarkColumn.Width = 67;
             // 
-            // detailBand
+            // receiverBand
             // 
-            this.detailBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.detailBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.detailBand.Caption = "收件人信息";
-            this.detailBand.Columns.Add(this.bandedAddressColumn);
-            this.detailBand.Columns.Add(this.bandedPhoneColumn);
-            this.detailBand.Columns.Add(this.bandedRemarkColumn);
-            this.detailBand.Columns.Add(this.bandedTypeColumn);
-            this.detailBand.Columns.Add(this.bandedCodeColumn);
-            this.detailBand.Columns.Add(this.bandedNameColumn);
-            this.detailBand.Columns.Add(this.bandedOperatorColumn);
-            this.detailBand.MinWidth = 520;
-            this.detailBand.Name = "gridBand3";
-            this.detailBand.Width = 520;
+            this.receiverBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverBand.Caption = "收件人信息";
+            this.receiverBand.Columns.Add(this.receiveManColumn);
+            this.receiverBand.Columns.Add(this.receivePhoneColumn);
+            this.receiverBand.Columns.Add(this.receiveProvinceColumn);
+            this.receiverBand.Columns.Add(this.receiveCityColumn);
+            this.receiverBand.Columns.Add(this.receiveCountyColumn);
+            this.receiverBand.Columns.Add(this.loadDestinationColumn);
+            this.receiverBand.Columns.Add(this.receiveRemarkColumn);
+            this.receiverBand.MinWidth = 520;
+            this.receiverBand.Name = "gridBand3";
+            this.receiverBand.Width = 520;
             // 
-            // bandedAddressColumn
+            // receiveManColumn
             // 
-            this.bandedAddressColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedAddressColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedAddressColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedAddressColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedAddressColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedAddressColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedAddressColumn.Caption = "收件人";
-            this.bandedAddressColumn.FieldName = "MODIFY_RECEIVE_MAN";
-            this.bandedAddressColumn.Name = "dbRECEIVE_MAN";
-            this.bandedAddressColumn.ToolTip = "";
-            this.bandedAddressColumn.Visible = true;
-            this.bandedAddressColumn.Width = 52;
+            this.receiveManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.Caption = "收件人";
+            this.receiveManColumn.FieldName = "MODIFY_RECEIVE_MAN";
+            this.receiveManColumn.Name = "dbRECEIVE_MAN";
+            this.receiveManColumn.ToolTip = "";
+            this.receiveManColumn.Visible = true;
+            this.receiveManColumn.Width = 52;
             // 
-            // bandedPhoneColumn
+            // receivePhoneColumn
             // 
-            this.bandedPhoneColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedPhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedPhoneColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedPhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedPhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedPhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedPhoneColumn.Caption = "手机";
-            this.bandedPhoneColumn.FieldName = "MODIFY_RECEIVE_PHONE";
-            this.bandedPhoneColumn.Name = "dbRECEIVE_PHONE";
-            this.bandedPhoneColumn.ToolTip = "";
-            this.bandedPhoneColumn.Visible = true;
-            this.bandedPhoneColumn.Width = 100;
+            this.receivePhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.Caption = "手机";
+            this.receivePhoneColumn.FieldName = "MODIFY_RECEIVE_PHONE";
+            this.receivePhoneColumn.Name = "dbRECEIVE_PHONE";
+            this.receivePhoneColumn.ToolTip = "";
+            this.receivePhoneColumn.Visible = true;
+            this.receivePhoneColumn.Width = 100;
             // 
-            // bandedRemarkColumn
+            // receiveProvinceColumn
             // 
-            this.bandedRemarkColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedRemarkColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedRemarkColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedRemarkColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedRemarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedRemarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedRemarkColumn.Caption = "省";
-            this.bandedRemarkColumn.FieldName = "MODIFY_RECEIVE_PROVINCE";
-            this.bandedRemarkColumn.Name = "dbRECEIVE_PROVINCE";
-            this.bandedRemarkColumn.ToolTip = "";
-            this.bandedRemarkColumn.Visible = true;
-            this.bandedRemarkColumn.Width = 52;
+            this.receiveProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.Caption = "省";
+            this.receiveProvinceColumn.FieldName = "MODIFY_RECEIVE_PROVINCE";
+            this.receiveProvinceColumn.Name = "dbRECEIVE_PROVINCE";
+            this.receiveProvinceColumn.ToolTip = "";
+            this.receiveProvinceColumn.Visible = true;
+            this.receiveProvinceColumn.Width = 52;
             // 
-            // bandedTypeColumn
+            // receiveCityColumn
             // 
-            this.bandedTypeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedTypeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedTypeColumn.Caption = "市";
-            this.bandedTypeColumn.FieldName = "MODIFY_RECEIVE_CITY";
-            this.bandedTypeColumn.Name = "dbRECEIVE_CITY";
-            this.bandedTypeColumn.ToolTip = "";
-            this.bandedTypeColumn.Visible = true;
-            this.bandedTypeColumn.Width = 52;
+            this.receiveCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.Caption = "市";
+            this.receiveCityColumn.FieldName = "MODIFY_RECEIVE_CITY";
+            this.receiveCityColumn.Name = "dbRECEIVE_CITY";
+            this.receiveCityColumn.ToolTip = "";
+            this.receiveCityColumn.Visible = true;
+            this.receiveCityColumn.Width = 52;
             // 
-            // bandedCodeColumn
+            // receiveCountyColumn
             // 
-            this.bandedCodeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedCodeColumn.Caption = "区县";
-            this.bandedCodeColumn.FieldName = "MODIFY_RECEIVE_COUNTY";
-            this.bandedCodeColumn.Name = "dbRECEIVE_COUNTY";
-            this.bandedCodeColumn.ToolTip = "";
-            this.bandedCodeColumn.Visible = true;
-            this.bandedCodeColumn.Width = 62;
+            this.receiveCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.Caption = "区县";
+            this.receiveCountyColumn.FieldName = "MODIFY_RECEIVE_COUNTY";
+            this.receiveCountyColumn.Name = "dbRECEIVE_COUNTY";
+            this.receiveCountyColumn.ToolTip = "";
+            this.receiveCountyColumn.Visible = true;
+            this.receiveCountyColumn.Width = 62;
             // 
-            // bandedNameColumn
+            // loadDestinationColumn
             // 
-            this.bandedNameColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedNameColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedNameColumn.Caption = "区县";
-            this.bandedNameColumn.FieldName = "MODIFY_LOAD_DESTINATION";
-            this.bandedNameColumn.Name = "dbLOAD_DESTINATION";
-            this.bandedNameColumn.ToolTip = "";
-            this.bandedNameColumn.Visible = true;
-            this.bandedNameColumn.Width = 128;
+            this.loadDestinationColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.loadDestinationColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.loadDestinationColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.loadDestinationColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.loadDestinationColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.loadDestinationColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.loadDestinationColumn.Caption = "区县";
+            this.loadDestinationColumn.FieldName = "MODIFY_LOAD_DESTINATION";
+            this.loadDestinationColumn.Name = "dbLOAD_DESTINATION";
+            this.loadDestinationColumn.ToolTip = "";
+            this.loadDestinationColumn.Visible = true;
+            this.loadDestinationColumn.Width = 128;
             // 
-            // bandedOperatorColumn
+            // receiveRemarkColumn
             // 
-            this.bandedOperatorColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedOperatorColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedOperatorColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedOperatorColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedOperatorColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedOperatorColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedOperatorColumn.Caption = "备注";
-            this.bandedOperatorColumn.FieldName = "MODIFY_RECEIVE_REMARK";
-            this.bandedOperatorColumn.Name = "dbRemark";
-            this.bandedOperatorColumn.ToolTip = "";
-            this.bandedOperatorColumn.Width = 74;
+            this.receiveRemarkColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveRemarkColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveRemarkColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveRemarkColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveRemarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveRemarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveRemarkColumn.Caption = "备注";
+            this.receiveRemarkColumn.FieldName = "MODIFY_RECEIVE_REMARK";
+            this.receiveRemarkColumn.Name = "dbRemark";
+            this.receiveRemarkColumn.ToolTip = "";
+            this.receiveRemarkColumn.Width = 74;
             // 
-            // footerBand
+            // otherBand
             // 
-            this.footerBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.footerBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.footerBand.Caption = "其他";
-            this.footerBand.Columns.Add(this.bandedFlagColumn);
-            this.footerBand.Columns.Add(this.bandedImageColumn);
-            this.footerBand.Columns.Add(this.errorCheckColumn);
-            this.footerBand.MinWidth = 190;
-            this.footerBand.Name = "gridBand4";
-            this.footerBand.Width = 190;
+            this.otherBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.otherBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.otherBand.Caption = "其他";
+            this.otherBand.Columns.Add(this.toPaymentColumn);
+            this.otherBand.Columns.Add(this.goodsPaymentColumn);
+            this.otherBand.Columns.Add(this.modifiedOnColumn);
+            this.otherBand.MinWidth = 190;
+            this.otherBand.Name = "gridBand4";
+            this.otherBand.Width = 190;
             // 
-            // bandedFlagColumn
+            // toPaymentColumn
             // 
-            this.bandedFlagColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedFlagColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedFlagColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedFlagColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedFlagColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedFlagColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedFlagColumn.Caption = "付款类型";
-            this.bandedFlagColumn.FieldName = "TOPAYMENT";
-            this.bandedFlagColumn.Name = "dbTOPAYMENT";
-            this.bandedFlagColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.toPaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.toPaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.toPaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.toPaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.toPaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.toPaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.toPaymentColumn.Caption = "付款类型";
+            this.toPaymentColumn.FieldName = "TOPAYMENT";
+            this.toPaymentColumn.Name = "dbTOPAYMENT";
+            this.toPaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.bandedFlagColumn.ToolTip = "";
-            this.bandedFlagColumn.Width = 60;
+            this.toPaymentColumn.ToolTip = "";
+            this.toPaymentColumn.Width = 60;
             // 
-            // bandedImageColumn
+            // goodsPaymentColumn
             // 
-            this.bandedImageColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bandedImageColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedImageColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedImageColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandedImageColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandedImageColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bandedImageColumn.Caption = "货款";
-            this.bandedImageColumn.FieldName = "GOODS_PAYMENT";
-            this.bandedImageColumn.Name = "dbGOODS_PAYMENT";
-            this.bandedImageColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.goodsPaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.Caption = "货款";
+            this.goodsPaymentColumn.FieldName = "GOODS_PAYMENT";
+            this.goodsPaymentColumn.Name = "dbGOODS_PAYMENT";
+            this.goodsPaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.bandedImageColumn.ToolTip = "";
-            this.bandedImageColumn.Width = 66;
+            this.goodsPaymentColumn.ToolTip = "";
+            this.goodsPaymentColumn.Width = 66;
             // 
-            // errorCheckColumn
+            // modifiedOnColumn
             // 
-            this.errorCheckColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.errorCheckColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.errorCheckColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.errorCheckColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.errorCheckColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.errorCheckColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.errorCheckColumn.Caption = "下单时间";
-            this.errorCheckColumn.DisplayFormat.FormatString = "yyyy年MM月dd日  HH时mm分ss秒";
-            this.errorCheckColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.errorCheckColumn.FieldName = "MODIFIEDON";
-            this.errorCheckColumn.Name = "dbMODIFIEDON";
-            this.errorCheckColumn.ToolTip = "";
-            this.errorCheckColumn.Visible = true;
-            this.errorCheckColumn.Width = 170;
+            this.modifiedOnColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.modifiedOnColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.modifiedOnColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.modifiedOnColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.modifiedOnColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.modifiedOnColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.modifiedOnColumn.Caption = "下单时间";
+            this.modifiedOnColumn.DisplayFormat.FormatString = "yyyy年MM月dd日  HH时mm分ss秒";
+            this.modifiedOnColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.modifiedOnColumn.FieldName = "MODIFIEDON";
+            this.modifiedOnColumn.Name = "dbMODIFIEDON";
+            this.modifiedOnColumn.ToolTip = "";
+            this.modifiedOnColumn.Visible = true;
+            this.modifiedOnColumn.Width = 170;
             // 
-            // errorBillNoColumn
+            // selectedColumn
             // 
-            this.errorBillNoColumn.FieldName = "Selected";
-            this.errorBillNoColumn.Name = "colSelected";
-            this.errorBillNoColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.errorBillNoColumn.Visible = true;
+            this.selectedColumn.FieldName = "Selected";
+            this.selectedColumn.Name = "colSelected";
+            this.selectedColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.selectedColumn.Visible = true;
             // 
             // selectAllCheckEdit
             // 
@@ -644,28 +644,28 @@ namespace DRARELOR.WayBill
             this.barManager.DockManager = this.snapDockManager;
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.btnUploadPictures,
-            this.btnUploadLog,
-            this.browseItem,
+            this.btnLoadPictures,
+            this.btnEnterImageBill,
+            this.btnDelete,
             this.btnRefresh,
-            this.searchItem,
-            this.trayExitButton,
-            this.trayRestoreButton,
-            this.cancelItem,
+            this.btnSaveServer,
+            this.btnExport,
+            this.btnImport,
+            this.btnCancel,
             this.btnSubmit,
-            this.uploadButton,
-            this.clearButton,
-            this.settingsButton,
-            this.helpButton,
-            this.closeButton,
-            this.saveButton,
-            this.printPreviewButton,
-            this.reportSubMenu,
+            this.btnExportWord,
+            this.btnExportPdf,
+            this.btnExportCsv,
+            this.btnExportXls,
+            this.btnExportXlsx,
+            this.btnExportHtml,
+            this.btnBug,
+            this.exportDataMenu,
             this.reportDailyButton,
-            this.reportMonthlyButton,
-            this.reportExportButton,
+            this.btnCheckNetwork,
+            this.btnClearData,
             this.exitButton,
-            this.aboutButton});
+            this.btnHelp});
             this.barManager.MaxItemId = 27;
             // 
             // mainBar
@@ -677,68 +677,68 @@ namespace DRARELOR.WayBill
             this.mainBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.mainBar.FloatLocation = new System.Drawing.Point(700, 246);
             this.mainBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnUploadPictures, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnUploadLog, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.browseItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.reportExportButton, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.cancelItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnLoadPictures, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnEnterImageBill, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnDelete, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnClearData, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnCancel, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnRefresh, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnSubmit, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.reportSubMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.aboutButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.printPreviewButton, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.reportMonthlyButton, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.exportDataMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnHelp, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnBug, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnCheckNetwork, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.mainBar.OptionsBar.AllowQuickCustomization = false;
             this.mainBar.OptionsBar.UseWholeRow = true;
             this.mainBar.Text = "工具";
             // 
-            // btnUploadPictures
+            // btnLoadPictures
             // 
-            this.btnUploadPictures.Caption = "加载图片(F3)";
-            this.btnUploadPictures.ShortcutKeyDisplayString = "F3";
-            this.btnUploadPictures.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
-            this.btnUploadPictures.Id = 0;
-            this.btnUploadPictures.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
-            this.btnUploadPictures.Name = "btnAdd";
-            this.btnUploadPictures.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtnImageUpload_ItemClick);
+            this.btnLoadPictures.Caption = "加载图片(F3)";
+            this.btnLoadPictures.ShortcutKeyDisplayString = "F3";
+            this.btnLoadPictures.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
+            this.btnLoadPictures.Id = 0;
+            this.btnLoadPictures.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
+            this.btnLoadPictures.Name = "btnAdd";
+            this.btnLoadPictures.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtnImageUpload_ItemClick);
             // 
-            // btnUploadLog
+            // btnEnterImageBill
             // 
-            this.btnUploadLog.Caption = "看图录单(E)";
-            this.btnUploadLog.ShortcutKeyDisplayString = "Ctrl+E";
-            this.btnUploadLog.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
-            this.btnUploadLog.Id = 1;
-            this.btnUploadLog.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
-            this.btnUploadLog.Name = "btnEdit";
-            this.btnUploadLog.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UpdateBillImage);
+            this.btnEnterImageBill.Caption = "看图录单(E)";
+            this.btnEnterImageBill.ShortcutKeyDisplayString = "Ctrl+E";
+            this.btnEnterImageBill.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
+            this.btnEnterImageBill.Id = 1;
+            this.btnEnterImageBill.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
+            this.btnEnterImageBill.Name = "btnEdit";
+            this.btnEnterImageBill.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UpdateBillImage);
             // 
-            // browseItem
+            // btnDelete
             // 
-            this.browseItem.Caption = "删除(Del)";
-            this.browseItem.ShortcutKeyDisplayString = "Delete";
-            this.browseItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
-            this.browseItem.Id = 2;
-            this.browseItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
-            this.browseItem.Name = "btnDelete";
-            this.browseItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtnDelete_ItemClick);
+            this.btnDelete.Caption = "删除(Del)";
+            this.btnDelete.ShortcutKeyDisplayString = "Delete";
+            this.btnDelete.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
+            this.btnDelete.Id = 2;
+            this.btnDelete.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtnDelete_ItemClick);
             // 
-            // reportExportButton
+            // btnClearData
             // 
-            this.reportExportButton.Caption = "清空所有数据";
-            this.reportExportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnClearData.Glyph")));
-            this.reportExportButton.Id = 23;
-            this.reportExportButton.Name = "btnClearData";
-            this.reportExportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearLocalData);
+            this.btnClearData.Caption = "清空所有数据";
+            this.btnClearData.Glyph = ((System.Drawing.Image)(resources.GetObject("btnClearData.Glyph")));
+            this.btnClearData.Id = 23;
+            this.btnClearData.Name = "btnClearData";
+            this.btnClearData.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearLocalData);
             // 
-            // cancelItem
+            // btnCancel
             // 
-            this.cancelItem.Caption = "取消(Q)";
-            this.cancelItem.ShortcutKeyDisplayString = "Ctrl+Q";
-            this.cancelItem.Enabled = false;
-            this.cancelItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnCancel.Glyph")));
-            this.cancelItem.Id = 10;
-            this.cancelItem.Name = "btnCancel";
-            this.cancelItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ApplyButtonStates);
+            this.btnCancel.Caption = "取消(Q)";
+            this.btnCancel.ShortcutKeyDisplayString = "Ctrl+Q";
+            this.btnCancel.Enabled = false;
+            this.btnCancel.Glyph = ((System.Drawing.Image)(resources.GetObject("btnCancel.Glyph")));
+            this.btnCancel.Id = 10;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ApplyButtonStates);
             // 
             // btnRefresh
             // 
@@ -759,87 +759,87 @@ namespace DRARELOR.WayBill
             this.btnSubmit.Name = "btnSave";
             this.btnSubmit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadPictures);
             // 
-            // reportSubMenu
+            // exportDataMenu
             // 
-            this.reportSubMenu.Caption = "导出";
-            this.reportSubMenu.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportData.Glyph")));
-            this.reportSubMenu.Id = 20;
-            this.reportSubMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.uploadButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.clearButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.settingsButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.helpButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.saveButton)});
-            this.reportSubMenu.Name = "btnExportData";
+            this.exportDataMenu.Caption = "导出";
+            this.exportDataMenu.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportData.Glyph")));
+            this.exportDataMenu.Id = 20;
+            this.exportDataMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportWord),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportPdf),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportCsv),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportXls),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportHtml)});
+            this.exportDataMenu.Name = "btnExportData";
             // 
-            // uploadButton
+            // btnExportWord
             // 
-            this.uploadButton.Caption = "Word";
-            this.uploadButton.Enabled = false;
-            this.uploadButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportWord.Glyph")));
-            this.uploadButton.Id = 10;
-            this.uploadButton.Name = "btnExportWord";
-            this.uploadButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.uploadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToWord);
+            this.btnExportWord.Caption = "Word";
+            this.btnExportWord.Enabled = false;
+            this.btnExportWord.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportWord.Glyph")));
+            this.btnExportWord.Id = 10;
+            this.btnExportWord.Name = "btnExportWord";
+            this.btnExportWord.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnExportWord.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToWord);
             // 
-            // clearButton
+            // btnExportPdf
             // 
-            this.clearButton.Caption = "PDF";
-            this.clearButton.Enabled = false;
-            this.clearButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportPDF.Glyph")));
-            this.clearButton.Id = 11;
-            this.clearButton.Name = "btnExportPDF";
-            this.clearButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.clearButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToExcel);
+            this.btnExportPdf.Caption = "PDF";
+            this.btnExportPdf.Enabled = false;
+            this.btnExportPdf.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportPDF.Glyph")));
+            this.btnExportPdf.Id = 11;
+            this.btnExportPdf.Name = "btnExportPDF";
+            this.btnExportPdf.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnExportPdf.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToExcel);
             // 
-            // settingsButton
+            // btnExportCsv
             // 
-            this.settingsButton.Caption = "CSV";
-            this.settingsButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportCSV.Glyph")));
-            this.settingsButton.Id = 12;
-            this.settingsButton.Name = "btnExportCSV";
-            this.settingsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToCsv);
+            this.btnExportCsv.Caption = "CSV";
+            this.btnExportCsv.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportCSV.Glyph")));
+            this.btnExportCsv.Id = 12;
+            this.btnExportCsv.Name = "btnExportCSV";
+            this.btnExportCsv.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToCsv);
             // 
-            // helpButton
+            // btnExportXls
             // 
-            this.helpButton.Caption = "Excel(xls)";
-            this.helpButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportExcelForxls.Glyph")));
-            this.helpButton.Id = 13;
-            this.helpButton.Name = "btnExportExcelForxls";
-            this.helpButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToPdf);
+            this.btnExportXls.Caption = "Excel(xls)";
+            this.btnExportXls.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportExcelForxls.Glyph")));
+            this.btnExportXls.Id = 13;
+            this.btnExportXls.Name = "btnExportExcelForxls";
+            this.btnExportXls.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToPdf);
             // 
-            // saveButton
+            // btnExportHtml
             // 
-            this.saveButton.Caption = "HTML";
-            this.saveButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportHTML.Glyph")));
-            this.saveButton.Id = 15;
-            this.saveButton.Name = "btnExportHTML";
-            this.saveButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToText);
+            this.btnExportHtml.Caption = "HTML";
+            this.btnExportHtml.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportHTML.Glyph")));
+            this.btnExportHtml.Id = 15;
+            this.btnExportHtml.Name = "btnExportHTML";
+            this.btnExportHtml.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToText);
             // 
-            // aboutButton
+            // btnHelp
             // 
-            this.aboutButton.Caption = "点击下载使用文档";
-            this.aboutButton.Glyph = ((System.Drawing.Image)(GetHelpResourceImage()));
-            this.aboutButton.Id = 26;
-            this.aboutButton.LargeGlyph = ((System.Drawing.Image)(GetHelpResourceImage()));
-            this.aboutButton.Name = "btnHelp";
-            this.aboutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenPictureRecognition);
+            this.btnHelp.Caption = "点击下载使用文档";
+            this.btnHelp.Glyph = ((System.Drawing.Image)(GetHelpResourceImage()));
+            this.btnHelp.Id = 26;
+            this.btnHelp.LargeGlyph = ((System.Drawing.Image)(GetHelpResourceImage()));
+            this.btnHelp.Name = "btnHelp";
+            this.btnHelp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenPictureRecognition);
             // 
-            // printPreviewButton
+            // btnBug
             // 
-            this.printPreviewButton.Caption = "Bug反馈(B)";
-            this.printPreviewButton.ShortcutKeyDisplayString = "CTRL+B";
-            this.printPreviewButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
-            this.printPreviewButton.Id = 18;
-            this.printPreviewButton.Name = "btnBug";
-            this.printPreviewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenPictureQuery);
+            this.btnBug.Caption = "Bug反馈(B)";
+            this.btnBug.ShortcutKeyDisplayString = "CTRL+B";
+            this.btnBug.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
+            this.btnBug.Id = 18;
+            this.btnBug.Name = "btnBug";
+            this.btnBug.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OpenPictureQuery);
             // 
-            // reportMonthlyButton
+            // btnCheckNetwork
             // 
-            this.reportMonthlyButton.Caption = "检查网络";
-            this.reportMonthlyButton.Id = 22;
-            this.reportMonthlyButton.Name = "btnCheckNetWork";
-            this.reportMonthlyButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowAboutMessage);
+            this.btnCheckNetwork.Caption = "检查网络";
+            this.btnCheckNetwork.Id = 22;
+            this.btnCheckNetwork.Name = "btnCheckNetWork";
+            this.btnCheckNetwork.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowAboutMessage);
             // 
             // barDockTop
             // 
@@ -900,40 +900,40 @@ namespace DRARELOR.WayBill
             // 
             // dockContainer
             // 
-            this.dockContainer.Controls.Add(this.copyrightLabel);
-            this.dockContainer.Controls.Add(this.messageLabel);
+            this.dockContainer.Controls.Add(this.tip5Label);
+            this.dockContainer.Controls.Add(this.tip4Label);
             this.dockContainer.Controls.Add(this.resizerLink);
-            this.dockContainer.Controls.Add(this.countLabel);
-            this.dockContainer.Controls.Add(this.statusLabel);
-            this.dockContainer.Controls.Add(this.helpLink);
-            this.dockContainer.Controls.Add(this.totalCountLabel);
-            this.dockContainer.Controls.Add(this.dateLabel);
+            this.dockContainer.Controls.Add(this.tip1Label);
+            this.dockContainer.Controls.Add(this.tip2Label);
+            this.dockContainer.Controls.Add(this.qqLink);
+            this.dockContainer.Controls.Add(this.tip3Label);
+            this.dockContainer.Controls.Add(this.tip6Label);
             this.dockContainer.Location = new System.Drawing.Point(4, 23);
             this.dockContainer.Name = "dockPanel2_Container";
             this.dockContainer.Size = new System.Drawing.Size(249, 497);
             this.dockContainer.TabIndex = 0;
             // 
-            // copyrightLabel
+            // tip5Label
             // 
-            this.copyrightLabel.AutoSize = true;
-            this.copyrightLabel.BackColor = System.Drawing.Color.White;
-            this.copyrightLabel.ForeColor = System.Drawing.Color.Black;
-            this.copyrightLabel.Location = new System.Drawing.Point(3, 127);
-            this.copyrightLabel.Name = "label5";
-            this.copyrightLabel.Size = new System.Drawing.Size(222, 14);
-            this.copyrightLabel.TabIndex = 9;
-            this.copyrightLabel.Text = "5.数据统计都是当前选择时段的数据信息";
+            this.tip5Label.AutoSize = true;
+            this.tip5Label.BackColor = System.Drawing.Color.White;
+            this.tip5Label.ForeColor = System.Drawing.Color.Black;
+            this.tip5Label.Location = new System.Drawing.Point(3, 127);
+            this.tip5Label.Name = "label5";
+            this.tip5Label.Size = new System.Drawing.Size(222, 14);
+            this.tip5Label.TabIndex = 9;
+            this.tip5Label.Text = "5.数据统计都是当前选择时段的数据信息";
             // 
-            // messageLabel
+            // tip4Label
             // 
-            this.messageLabel.AutoSize = true;
-            this.messageLabel.BackColor = System.Drawing.Color.White;
-            this.messageLabel.ForeColor = System.Drawing.Color.Black;
-            this.messageLabel.Location = new System.Drawing.Point(3, 99);
-            this.messageLabel.Name = "label4";
-            this.messageLabel.Size = new System.Drawing.Size(159, 14);
-            this.messageLabel.TabIndex = 8;
-            this.messageLabel.Text = "4.查询时最多出现100条数据";
+            this.tip4Label.AutoSize = true;
+            this.tip4Label.BackColor = System.Drawing.Color.White;
+            this.tip4Label.ForeColor = System.Drawing.Color.Black;
+            this.tip4Label.Location = new System.Drawing.Point(3, 99);
+            this.tip4Label.Name = "label4";
+            this.tip4Label.Size = new System.Drawing.Size(159, 14);
+            this.tip4Label.TabIndex = 8;
+            this.tip4Label.Text = "4.查询时最多出现100条数据";
             // 
             // resizerLink
             // 
@@ -947,88 +947,88 @@ namespace DRARELOR.WayBill
             this.resizerLink.Text = "8.安装及使用图片批量处理工具";
             this.resizerLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenResizerLink);
             // 
-            // countLabel
+            // tip1Label
             // 
-            this.countLabel.AutoSize = true;
-            this.countLabel.BackColor = System.Drawing.Color.White;
-            this.countLabel.Location = new System.Drawing.Point(3, 13);
-            this.countLabel.Name = "label1";
-            this.countLabel.Size = new System.Drawing.Size(162, 14);
-            this.countLabel.TabIndex = 1;
-            this.countLabel.Text = "1.录单图片名称必须是运单号";
+            this.tip1Label.AutoSize = true;
+            this.tip1Label.BackColor = System.Drawing.Color.White;
+            this.tip1Label.Location = new System.Drawing.Point(3, 13);
+            this.tip1Label.Name = "label1";
+            this.tip1Label.Size = new System.Drawing.Size(162, 14);
+            this.tip1Label.TabIndex = 1;
+            this.tip1Label.Text = "1.录单图片名称必须是运单号";
             // 
-            // statusLabel
+            // tip2Label
             // 
-            this.statusLabel.AutoSize = true;
-            this.statusLabel.BackColor = System.Drawing.Color.White;
-            this.statusLabel.Location = new System.Drawing.Point(3, 41);
-            this.statusLabel.Name = "label2";
-            this.statusLabel.Size = new System.Drawing.Size(138, 14);
-            this.statusLabel.TabIndex = 2;
-            this.statusLabel.Text = "2.必须符合示例快递面单规则";
+            this.tip2Label.AutoSize = true;
+            this.tip2Label.BackColor = System.Drawing.Color.White;
+            this.tip2Label.Location = new System.Drawing.Point(3, 41);
+            this.tip2Label.Name = "label2";
+            this.tip2Label.Size = new System.Drawing.Size(138, 14);
+            this.tip2Label.TabIndex = 2;
+            this.tip2Label.Text = "2.必须符合示例快递面单规则";
             // 
-            // helpLink
+            // qqLink
             // 
-            this.helpLink.AutoSize = true;
-            this.helpLink.BackColor = System.Drawing.Color.White;
-            this.helpLink.Location = new System.Drawing.Point(3, 185);
-            this.helpLink.Name = "linkLabel1";
-            this.helpLink.Size = new System.Drawing.Size(120, 14);
-            this.helpLink.TabIndex = 6;
-            this.helpLink.TabStop = true;
-            this.helpLink.Text = "7.QQ联系系统负责人";
-            this.helpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenQqChatLink);
+            this.qqLink.AutoSize = true;
+            this.qqLink.BackColor = System.Drawing.Color.White;
+            this.qqLink.Location = new System.Drawing.Point(3, 185);
+            this.qqLink.Name = "linkLabel1";
+            this.qqLink.Size = new System.Drawing.Size(120, 14);
+            this.qqLink.TabIndex = 6;
+            this.qqLink.TabStop = true;
+            this.qqLink.Text = "7.QQ联系系统负责人";
+            this.qqLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenQqChatLink);
             // 
-            // totalCountLabel
+            // tip3Label
             // 
-            this.totalCountLabel.AutoSize = true;
-            this.totalCountLabel.BackColor = System.Drawing.Color.White;
-            this.totalCountLabel.Location = new System.Drawing.Point(3, 71);
-            this.totalCountLabel.Name = "label3";
-            this.totalCountLabel.Size = new System.Drawing.Size(173, 14);
-            this.totalCountLabel.TabIndex = 3;
-            this.totalCountLabel.Text = "3.录单图片大小不可超过100KB";
+            this.tip3Label.AutoSize = true;
+            this.tip3Label.BackColor = System.Drawing.Color.White;
+            this.tip3Label.Location = new System.Drawing.Point(3, 71);
+            this.tip3Label.Name = "label3";
+            this.tip3Label.Size = new System.Drawing.Size(173, 14);
+            this.tip3Label.TabIndex = 3;
+            this.tip3Label.Text = "3.录单图片大小不可超过100KB";
             // 
-            // dateLabel
+            // tip6Label
             // 
-            this.dateLabel.AutoSize = true;
-            this.dateLabel.BackColor = System.Drawing.Color.White;
-            this.dateLabel.ForeColor = System.Drawing.Color.Red;
-            this.dateLabel.Location = new System.Drawing.Point(3, 157);
-            this.dateLabel.Name = "label10";
-            this.dateLabel.Size = new System.Drawing.Size(159, 14);
-            this.dateLabel.TabIndex = 4;
-            this.dateLabel.Text = "6.QQ讨论群号：123456789";
+            this.tip6Label.AutoSize = true;
+            this.tip6Label.BackColor = System.Drawing.Color.White;
+            this.tip6Label.ForeColor = System.Drawing.Color.Red;
+            this.tip6Label.Location = new System.Drawing.Point(3, 157);
+            this.tip6Label.Name = "label10";
+            this.tip6Label.Size = new System.Drawing.Size(159, 14);
+            this.tip6Label.TabIndex = 4;
+            this.tip6Label.Text = "6.QQ讨论群号：123456789";
             // 
-            // searchItem
+            // btnSaveServer
             // 
-            this.searchItem.Caption = "保存服务器";
-            this.searchItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
-            this.searchItem.Id = 8;
-            this.searchItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
-            this.searchItem.Name = "btnSave1";
+            this.btnSaveServer.Caption = "保存服务器";
+            this.btnSaveServer.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
+            this.btnSaveServer.Id = 8;
+            this.btnSaveServer.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
+            this.btnSaveServer.Name = "btnSave1";
             // 
-            // trayExitButton
+            // btnExport
             // 
-            this.trayExitButton.Caption = "导出";
-            this.trayExitButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
-            this.trayExitButton.Id = 4;
-            this.trayExitButton.Name = "btnExport";
+            this.btnExport.Caption = "导出";
+            this.btnExport.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
+            this.btnExport.Id = 4;
+            this.btnExport.Name = "btnExport";
             // 
-            // trayRestoreButton
+            // btnImport
             // 
-            this.trayRestoreButton.Caption = "导入";
-            this.trayRestoreButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
-            this.trayRestoreButton.Id = 5;
-            this.trayRestoreButton.Name = "btnImport1";
+            this.btnImport.Caption = "导入";
+            this.btnImport.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
+            this.btnImport.Id = 5;
+            this.btnImport.Name = "btnImport1";
             // 
-            // closeButton
+            // btnExportXlsx
             // 
-            this.closeButton.Caption = "Excel(xlsx)";
-            this.closeButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExcelForxlsx.Glyph")));
-            this.closeButton.Id = 14;
-            this.closeButton.Name = "btnExcelForxlsx";
-            this.closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToHtml);
+            this.btnExportXlsx.Caption = "Excel(xlsx)";
+            this.btnExportXlsx.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExcelForxlsx.Glyph")));
+            this.btnExportXlsx.Id = 14;
+            this.btnExportXlsx.Name = "btnExcelForxlsx";
+            this.btnExportXlsx.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToHtml);
             // 
             // reportDailyButton
             // 
@@ -1049,17 +1049,17 @@ namespace DRARELOR.WayBill
             // filterPanel
             // 
             this.filterPanel.Controls.Add(this.SumCountLabel);
-            this.filterPanel.Controls.Add(this.elapsedLabel);
+            this.filterPanel.Controls.Add(this.sumCountTitleLabel);
             this.filterPanel.Controls.Add(this.CompleteCountLabel);
-            this.filterPanel.Controls.Add(this.successCountLabel);
-            this.filterPanel.Controls.Add(this.fileCountLabel);
-            this.filterPanel.Controls.Add(this.statusLabel2);
+            this.filterPanel.Controls.Add(this.countTitleLabel);
+            this.filterPanel.Controls.Add(this.completeCountTitleLabel);
+            this.filterPanel.Controls.Add(this.uploadStatusLabel);
             this.filterPanel.Controls.Add(this.endDateEdit);
-            this.filterPanel.Controls.Add(this.startDateLabel);
+            this.filterPanel.Controls.Add(this.toLabel);
             this.filterPanel.Controls.Add(this.startDateEdit);
             this.filterPanel.Controls.Add(this.QueryButton);
-            this.filterPanel.Controls.Add(this.searchButton);
-            this.filterPanel.Controls.Add(this.endDateLabel);
+            this.filterPanel.Controls.Add(this.resetTimeButton);
+            this.filterPanel.Controls.Add(this.uploadTimeLabel);
             this.filterPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.filterPanel.Location = new System.Drawing.Point(0, 37);
             this.filterPanel.Name = "panelSignInput";
@@ -1075,13 +1075,13 @@ namespace DRARELOR.WayBill
             this.SumCountLabel.TabIndex = 78;
             this.SumCountLabel.Text = "待查询";
             // 
-            // elapsedLabel
+            // sumCountTitleLabel
             // 
-            this.elapsedLabel.Location = new System.Drawing.Point(91, 42);
-            this.elapsedLabel.Name = "labelControl5";
-            this.elapsedLabel.Size = new System.Drawing.Size(132, 14);
-            this.elapsedLabel.TabIndex = 77;
-            this.elapsedLabel.Text = "运单总量（当前时段）：";
+            this.sumCountTitleLabel.Location = new System.Drawing.Point(91, 42);
+            this.sumCountTitleLabel.Name = "labelControl5";
+            this.sumCountTitleLabel.Size = new System.Drawing.Size(132, 14);
+            this.sumCountTitleLabel.TabIndex = 77;
+            this.sumCountTitleLabel.Text = "运单总量（当前时段）：";
             // 
             // CompleteCountLabel
             // 
@@ -1092,28 +1092,28 @@ namespace DRARELOR.WayBill
             this.CompleteCountLabel.TabIndex = 76;
             this.CompleteCountLabel.Text = "待查询";
             // 
-            // successCountLabel
+            // countTitleLabel
             // 
-            this.successCountLabel.Location = new System.Drawing.Point(25, 42);
-            this.successCountLabel.Name = "labelControl6";
-            this.successCountLabel.Size = new System.Drawing.Size(60, 14);
-            this.successCountLabel.TabIndex = 75;
-            this.successCountLabel.Text = "数量统计：";
+            this.countTitleLabel.Location = new System.Drawing.Point(25, 42);
+            this.countTitleLabel.Name = "labelControl6";
+            this.countTitleLabel.Size = new System.Drawing.Size(60, 14);
+            this.countTitleLabel.TabIndex = 75;
+            this.countTitleLabel.Text = "数量统计：";
             // 
-            // fileCountLabel
+            // completeCountTitleLabel
             // 
-            this.fileCountLabel.Location = new System.Drawing.Point(300, 42);
-            this.fileCountLabel.Name = "labelControl4";
-            this.fileCountLabel.Size = new System.Drawing.Size(132, 14);
-            this.fileCountLabel.TabIndex = 74;
-            this.fileCountLabel.Text = "已录单量（当前账号）：";
+            this.completeCountTitleLabel.Location = new System.Drawing.Point(300, 42);
+            this.completeCountTitleLabel.Name = "labelControl4";
+            this.completeCountTitleLabel.Size = new System.Drawing.Size(132, 14);
+            this.completeCountTitleLabel.TabIndex = 74;
+            this.completeCountTitleLabel.Text = "已录单量（当前账号）：";
             // 
-            // statusLabel2
+            // uploadStatusLabel
             // 
-            this.statusLabel2.Location = new System.Drawing.Point(26, 42);
-            this.statusLabel2.Name = "lblUploadStatus";
-            this.statusLabel2.Size = new System.Drawing.Size(0, 14);
-            this.statusLabel2.TabIndex = 65;
+            this.uploadStatusLabel.Location = new System.Drawing.Point(26, 42);
+            this.uploadStatusLabel.Name = "lblUploadStatus";
+            this.uploadStatusLabel.Size = new System.Drawing.Size(0, 14);
+            this.uploadStatusLabel.TabIndex = 65;
             // 
             // endDateEdit
             // 
@@ -1129,13 +1129,13 @@ namespace DRARELOR.WayBill
             this.endDateEdit.Size = new System.Drawing.Size(122, 20);
             this.endDateEdit.TabIndex = 64;
             // 
-            // startDateLabel
+            // toLabel
             // 
-            this.startDateLabel.Location = new System.Drawing.Point(219, 15);
-            this.startDateLabel.Name = "labelControl1";
-            this.startDateLabel.Size = new System.Drawing.Size(12, 14);
-            this.startDateLabel.TabIndex = 63;
-            this.startDateLabel.Text = "至";
+            this.toLabel.Location = new System.Drawing.Point(219, 15);
+            this.toLabel.Name = "labelControl1";
+            this.toLabel.Size = new System.Drawing.Size(12, 14);
+            this.toLabel.TabIndex = 63;
+            this.toLabel.Text = "至";
             // 
             // startDateEdit
             // 
@@ -1162,23 +1162,23 @@ namespace DRARELOR.WayBill
             this.QueryButton.Text = "查询";
             this.QueryButton.Click += new System.EventHandler(this.SearchPictures);
             // 
-            // searchButton
+            // resetTimeButton
             // 
-            this.searchButton.Location = new System.Drawing.Point(370, 12);
-            this.searchButton.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.searchButton.Name = "btnReset";
-            this.searchButton.Size = new System.Drawing.Size(58, 23);
-            this.searchButton.TabIndex = 60;
-            this.searchButton.Text = "重置时间";
-            this.searchButton.Click += new System.EventHandler(this.SetDefaultDates);
+            this.resetTimeButton.Location = new System.Drawing.Point(370, 12);
+            this.resetTimeButton.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.resetTimeButton.Name = "btnReset";
+            this.resetTimeButton.Size = new System.Drawing.Size(58, 23);
+            this.resetTimeButton.TabIndex = 60;
+            this.resetTimeButton.Text = "重置时间";
+            this.resetTimeButton.Click += new System.EventHandler(this.SetDefaultDates);
             // 
-            // endDateLabel
+            // uploadTimeLabel
             // 
-            this.endDateLabel.Location = new System.Drawing.Point(25, 15);
-            this.endDateLabel.Name = "lblWorkFolder";
-            this.endDateLabel.Size = new System.Drawing.Size(60, 14);
-            this.endDateLabel.TabIndex = 59;
-            this.endDateLabel.Text = "上传时间：";
+            this.uploadTimeLabel.Location = new System.Drawing.Point(25, 15);
+            this.uploadTimeLabel.Name = "lblWorkFolder";
+            this.uploadTimeLabel.Size = new System.Drawing.Size(60, 14);
+            this.uploadTimeLabel.TabIndex = 59;
+            this.uploadTimeLabel.Text = "上传时间：";
             // 
             // trayIcon
             // 

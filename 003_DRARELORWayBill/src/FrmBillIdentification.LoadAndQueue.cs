@@ -81,7 +81,7 @@ namespace DRARELOR.WayBill
             // after showing the progress text.
             int remainCount = GetAllCount(this.pictureStatus) - GetSuccessCount(this.pictureStatus) - Goal;
             // {0} is the status type word, and it is reused in several places in the sentence.
-            this.statusLabel2.Text = string.Format("图片{0}状态：总计{1}张图片，成功{0}{2}张，{3}张{0}失败，剩余{4}张未{0}",
+            this.uploadStatusLabel.Text = string.Format("图片{0}状态：总计{1}张图片，成功{0}{2}张，{3}张{0}失败，剩余{4}张未{0}",
                                                                    GetPictureStatusType(this.pictureStatus),
                                                                    GetAllCount(this.pictureStatus),
                                                                    GetSuccessCount(this.pictureStatus),
@@ -94,16 +94,16 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            this.statusLabel2.ForeColor = GetSuccessColor();
-            this.statusLabel2.Text = string.Format("图片{0}完成：总计{1}张图片，成功{0}{2}张，{3}张{0}失败",
+            this.uploadStatusLabel.ForeColor = GetSuccessColor();
+            this.uploadStatusLabel.Text = string.Format("图片{0}完成：总计{1}张图片，成功{0}{2}张，{3}张{0}失败",
                                                                     GetPictureStatusType(this.pictureStatus),
                                                                     GetAllCount(this.pictureStatus),
                                                                     GetSuccessCount(this.pictureStatus),
                                                                     Goal);
             // These buttons are re-enabled only here, once the whole batch has resolved.
-            this.btnUploadPictures.Enabled = true;
+            this.btnLoadPictures.Enabled = true;
             this.btnSubmit.Enabled = true;
-            this.btnUploadLog.Enabled = true;
+            this.btnEnterImageBill.Enabled = true;
             this.SetUploadEnabled(true);
             // Reloads the grid through the local SQLite command so the finished uploads appear.
             this.LoadTable(cmdSqLite);

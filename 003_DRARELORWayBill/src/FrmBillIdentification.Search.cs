@@ -134,7 +134,7 @@ namespace DRARELOR.WayBill
             DateTime time2;
             TimeSpan span;
             this.QueryButton.Enabled = false;
-            this.statusLabel2.Text = "";
+            this.uploadStatusLabel.Text = "";
             if (!this.splashManager.IsSplashFormVisible)
             {
                 this.splashManager.ShowWaitForm();

@@ -45,7 +45,7 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            // These checks return before the try block, so searchItem is not re-enabled by the
+            // These checks return before the try block, so btnSaveServer is not re-enabled by the
             // finally clause on these paths.
             if (bandedGridView.RowCount == 0)
             {
@@ -105,14 +105,14 @@ namespace DRARELOR.WayBill
                 // Disables the upload, log and submit items and enables cancel. ApplyButtonStates
                 // reverses each of these, and ConfirmClose treats an enabled cancel item as an
                 // upload in progress.
-                btnUploadPictures.Enabled = false;
-                btnUploadLog.Enabled = false;
+                btnLoadPictures.Enabled = false;
+                btnEnterImageBill.Enabled = false;
                 btnSubmit.Enabled = false;
-                cancelItem.Enabled = true;
+                btnCancel.Enabled = true;
                 uploading = true;
                 SetUploadEnabled(false);
-                statusLabel2.Text = "正在上传，请等待......";
-                statusLabel2.ForeColor = Color.Blue;
+                uploadStatusLabel.Text = "正在上传，请等待......";
+                uploadStatusLabel.ForeColor = Color.Blue;
 
                 if (!splashManager.IsSplashFormVisible)
                 {
@@ -149,10 +149,10 @@ namespace DRARELOR.WayBill
 
                 if (uploading)
                 {
-                    btnUploadPictures.Enabled = true;
-                    btnUploadLog.Enabled = true;
+                    btnLoadPictures.Enabled = true;
+                    btnEnterImageBill.Enabled = true;
                     btnSubmit.Enabled = true;
-                    cancelItem.Enabled = false;
+                    btnCancel.Enabled = false;
                     SetUploadEnabled(true);
                 }
 
@@ -167,7 +167,7 @@ namespace DRARELOR.WayBill
             finally
             {
                 // Runs after success, cancellation or failure alike.
-                searchItem.Enabled = true;
+                btnSaveServer.Enabled = true;
 
             }
         }
@@ -192,7 +192,7 @@ namespace DRARELOR.WayBill
             // Asks for confirmation only while an upload is marked as running. If the user
             // declines, the form stays open. If the user agrees, the saved check states are
             // cleared.
-            if (cancelItem.Enabled)
+            if (btnCancel.Enabled)
             {
                 if (ShowMessageBoxWithIcon("确定关闭图片上传吗？", AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK)
                 {
@@ -219,10 +219,10 @@ namespace DRARELOR.WayBill
         private void ApplyButtonStates(object sender, ItemClickEventArgs e)
         {
             ProcessUploadQueue();
-            btnUploadPictures.Enabled = true;
-            btnUploadLog.Enabled = true;
+            btnLoadPictures.Enabled = true;
+            btnEnterImageBill.Enabled = true;
             btnSubmit.Enabled = true;
-            cancelItem.Enabled = false;
+            btnCancel.Enabled = false;
             SetUploadEnabled(true);
             LoadTable(cmdSqLite);
         }
@@ -234,12 +234,12 @@ namespace DRARELOR.WayBill
                 // Each shortcut fires only while its toolbar item is enabled, so a key cannot
                 // start an action that the button state currently blocks. The handlers are passed
                 // null event arguments.
-                if (e.KeyCode == Keys.F3 && btnUploadPictures.Enabled)
+                if (e.KeyCode == Keys.F3 && btnLoadPictures.Enabled)
                 {
                     BtnImageUpload_ItemClick(this, null);
 
                 }
-                else if (e.KeyCode == Keys.Delete && browseItem.Enabled)
+                else if (e.KeyCode == Keys.Delete && btnDelete.Enabled)
                 {
 
                     BtnDelete_ItemClick(this, null);
@@ -287,11 +287,11 @@ namespace DRARELOR.WayBill
             // When the grid is empty, the browse and submit items are disabled.
             if (bandedGridView.RowCount > 0)
             {
-                browseItem.Enabled = true;
+                btnDelete.Enabled = true;
             }
             else
             {
-                browseItem.Enabled = false;
+                btnDelete.Enabled = false;
                 btnSubmit.Enabled = false;
             }
         }
@@ -300,7 +300,7 @@ namespace DRARELOR.WayBill
 
         private void SetUploadEnabled(bool enabled)
         {
-            browseItem.Enabled = enabled;
+            btnDelete.Enabled = enabled;
         }
 
         private void BindGridData(DataTable table, GridView gridView)
@@ -323,7 +323,7 @@ namespace DRARELOR.WayBill
         {
             // Routes the click to the delete handler with a link built from the browse item's
             // first link.
-            BtnDelete_ItemClick(this, new ItemClickEventArgs(browseItem, browseItem.Links[0]));
+            BtnDelete_ItemClick(this, new ItemClickEventArgs(btnDelete, btnDelete.Links[0]));
         }
 
         private void BtnRefresh_Click(object sender, EventArgs e)
