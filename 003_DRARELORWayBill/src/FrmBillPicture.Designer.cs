@@ -13,29 +13,29 @@ namespace DRARELOR.WayBill
     {
         private void AddPictures(object sender, EventArgs e)
         {
-            if (AreStringsEqual(GetControlText(folderTextEdit), ""))
+            if (AreStringsEqual(GetControlText(workFolderEdit), ""))
             {
                 ShowXtraMessage("请先设置工作目录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (!DirectoryExists(GetControlText(folderTextEdit)))
+            if (!DirectoryExists(GetControlText(workFolderEdit)))
             {
                 ShowXtraMessage("工作目录错误，请重新设置工作目录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
-            string[] files = (string[])ListFileSystemEntries(GetControlText(folderTextEdit));
+            string[] files = (string[])ListFileSystemEntries(GetControlText(workFolderEdit));
             int fileCount = files.Length;
             int failedCount = 0;
             decimal siteId;
             decimal.TryParse((string)GetCompanyId(GetCurrentUserInfo()), out siteId);
 
-            SetBarItemEnabled(btnUpload, false);
-            SetBarItemEnabled(btnSelectAll, false);
-            SetBarItemEnabled(addPicturesItem, true);
+            SetBarItemEnabled(addButton, false);
+            SetBarItemEnabled(uploadServerButton, false);
+            SetBarItemEnabled(cancelButton, true);
             SetControlsEnabled(false);
-            SetControlText(statusLabel, "");
-            SetForeColor(statusLabel, GetBlueColor());
+            SetControlText(uploadStatusLabel, "");
+            SetForeColor(uploadStatusLabel, GetBlueColor());
             pictureStatus = new PictureStatus();
             SetAllCount(pictureStatus, ((Array)GetFileNames(openFileDialog)).Length);
             SetPictureType(pictureStatus, "添加");
@@ -124,9 +124,9 @@ namespace DRARELOR.WayBill
                 ShowXtraMessage(FormatWithOneValue("本次成功添加{0}张图片。", fileCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
-            SetBarItemEnabled(btnUpload, true);
-            SetBarItemEnabled(btnSelectAll, true);
-            SetBarItemEnabled(addPicturesItem, false);
+            SetBarItemEnabled(addButton, true);
+            SetBarItemEnabled(uploadServerButton, true);
+            SetBarItemEnabled(cancelButton, false);
             SetControlsEnabled(true);
         }
 

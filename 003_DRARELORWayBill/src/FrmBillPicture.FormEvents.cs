@@ -5,7 +5,7 @@
  * also restores the checkbox states, region, work folder and upload address, then fills the grid
  * from the stored picture records with an added Check column. Toolbar clicks and shortcut keys
  * lead to add, delete, upload and reload actions, each gated on a button's Enabled state, and
- * closing asks for confirmation while addPicturesItem is enabled.
+ * closing asks for confirmation while cancelButton is enabled.
  */
 using System;
 using System.Data;
@@ -52,8 +52,8 @@ namespace DRARELOR.WayBill
             // single pass.
             while (true)
             {
-                // When addPicturesItem is disabled the form closes without asking.
-                if (!this.addPicturesItem.Enabled)
+                // When cancelButton is disabled the form closes without asking.
+                if (!this.cancelButton.Enabled)
                 {
                     break;
                 }
@@ -78,10 +78,10 @@ namespace DRARELOR.WayBill
             // Uploads are halted first, then the buttons return to their idle state and the grid
             // is reloaded from the stored records.
             StopAllUploads();
-            this.btnUpload.Enabled = true;
-            this.btnSelectAll.Enabled = true;
-            // With addPicturesItem disabled, a later close no longer asks for confirmation.
-            this.addPicturesItem.Enabled = false;
+            this.addButton.Enabled = true;
+            this.uploadServerButton.Enabled = true;
+            // With cancelButton disabled, a later close no longer asks for confirmation.
+            this.cancelButton.Enabled = false;
             SetControlsEnabled(true);
             LoadPictureGrid();
         }
@@ -99,7 +99,7 @@ namespace DRARELOR.WayBill
                 {
                     // Each shortcut runs its action only when its paired button is enabled, so
                     // shortcuts follow the same state as the toolbar.
-                    if (this.btnUpload.Enabled)
+                    if (this.addButton.Enabled)
                     {
                         AddPictures(this, null);
                     }
@@ -107,7 +107,7 @@ namespace DRARELOR.WayBill
                 }
                 if (e.KeyCode == Keys.Delete)
                 {
-                    if (this.btnRefresh.Enabled)
+                    if (this.deleteButton.Enabled)
                     {
                         DeleteSelectedPictures(this, null);
                     }
@@ -115,7 +115,7 @@ namespace DRARELOR.WayBill
                 }
                 if (e.KeyCode == Keys.F2)
                 {
-                    if (this.btnSelectAll.Enabled)
+                    if (this.uploadServerButton.Enabled)
                     {
                         UploadPictures(this, null);
                     }
@@ -123,7 +123,7 @@ namespace DRARELOR.WayBill
                 }
                 if (e.KeyCode == Keys.F5)
                 {
-                    if (this.btnDelete.Enabled)
+                    if (this.refreshButton.Enabled)
                     {
                         LoadPictureRecords(this, null);
                     }
@@ -145,7 +145,7 @@ namespace DRARELOR.WayBill
         {
             // Builds click arguments from the button's first link so the delete handler receives
             // the same kind of event as a toolbar click.
-            DeleteSelectedPictures(this, new ItemClickEventArgs(this.btnRefresh, this.btnRefresh.Links[0]));
+            DeleteSelectedPictures(this, new ItemClickEventArgs(this.deleteButton, this.deleteButton.Links[0]));
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace DRARELOR.WayBill
             // A saved folder is shown only if it still exists on disk.
             if (!string.IsNullOrEmpty(workFolder) && Directory.Exists(workFolder))
             {
-                this.folderTextEdit.Text = workFolder;
+                this.workFolderEdit.Text = workFolder;
             }
             // Cancelling the dialog leaves both the stored parameter and the text box unchanged.
             if (this.folderBrowserDialog.ShowDialog() != DialogResult.OK)
@@ -204,7 +204,7 @@ namespace DRARELOR.WayBill
             string selectedPath = this.folderBrowserDialog.SelectedPath;
             // The choice is saved before it is shown, so later loads pick it up.
             SetParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "WorkFloder", selectedPath);
-            this.folderTextEdit.Text = selectedPath;
+            this.workFolderEdit.Text = selectedPath;
         }
         #endregion
 
@@ -221,10 +221,10 @@ namespace DRARELOR.WayBill
             string thumbnailPicture = (string)GetParameter2(parameterManager, "BaseParameter", "User", "BillPicture", "ThumbnailPicture");
             // Checked only when the stored value is exactly "1"; an empty value or any other value
             // leaves it unchecked.
-            this.chkDeleteOriginal.Checked = thumbnailPicture == "1";
+            this.thumbnailPictureCheck.Checked = thumbnailPicture == "1";
             //上传成功，上传源文件
             string delete = (string)GetParameter2(parameterManager, "BaseParameter", "User", "BillPicture", "DeleteOrgFile");
-            this.autoUploadCheckBox.Checked = delete == "1";
+            this.deleteUploadedFileCheck.Checked = delete == "1";
             //地址类型
             string type = (string)GetParameter2(parameterManager, "BaseParameter", "User", "BillPicture", "PictureUploadUrlType");
             // Defaults to index 0, and int.TryParse also writes 0 when the text is not a number,
@@ -238,11 +238,11 @@ namespace DRARELOR.WayBill
             // 1, and "2" also selects index 1.
             if (type == "2")
             {
-                this.cmbRegion.SelectedIndex = 1;
+                this.urlTypeCombo.SelectedIndex = 1;
             }
             else
             {
-                this.cmbRegion.SelectedIndex = typeIndex;
+                this.urlTypeCombo.SelectedIndex = typeIndex;
             }
             //倍数参数
             string multiple = (string)GetParameter2(parameterManager, "BaseParameter", "User", "BillPicture", "ThreadNumberCloud");
@@ -260,7 +260,7 @@ namespace DRARELOR.WayBill
             // The region must already be set above, because the cloud maximum and the cloud thread
             // count replace the normal ones only when the selected region's text contains the
             // Shanghai marker.
-            if (this.cmbRegion.Text.Contains("上海"))
+            if (this.urlTypeCombo.Text.Contains("上海"))
             {
                 max = maxCloud;
                 argument = multiple;
@@ -272,23 +272,23 @@ namespace DRARELOR.WayBill
             // The combo gets the choices 1 through max; for example, max "4" gives items 1, 2, 3
             // and 4.
             int num = ParseInt(max);
-            this.branchComboBox.Properties.Items.Clear();
+            this.threadCountCombo.Properties.Items.Clear();
             int num2 = 1;
             while (num2 < num + 1)
             {
-                this.branchComboBox.Properties.Items.Add(num2);
+                this.threadCountCombo.Properties.Items.Add(num2);
                 num2++;
             }
             int num3 = ParseInt(argument);
             // The saved count is capped at the maximum: with max 4, a saved 6 shows "4" while a
             // saved 3 shows "3".
-            this.branchComboBox.Text = (num3 > num) ? max : argument;
+            this.threadCountCombo.Text = (num3 > num) ? max : argument;
             // The folder is read here through GetParameterValue rather than GetParameter2, and it
             // is again shown only if the directory exists.
             string workFolder = (string)GetParameterValue(parameterManager, "User", "BillPicture", "WorkFloder");
             if (!string.IsNullOrEmpty(workFolder) && Directory.Exists(workFolder))
             {
-                this.folderTextEdit.Text = workFolder;
+                this.workFolderEdit.Text = workFolder;
             }
             //初始图片上传信息
             this.pdaUrl = (string)GetParameterValue(parameterManagerSys, "System", "DRARELOR", "PdaUrl");
@@ -314,7 +314,7 @@ namespace DRARELOR.WayBill
             BaseParameterManager parameterManagerSys = new BaseParameterManager(new SqLiteHelper((string)GetUserCenterConnection()), (BaseUserInfo)GetCurrentUserInfo(), "SystemParameter");
             string max = (string)GetParameter2(parameterManagerSys, "SystemParameter", "System", "PictureUpload", "MaxThreadNumber");
             string maxCloud = (string)GetParameter2(parameterManagerSys, "SystemParameter", "System", "PictureUpload", "MaxThreadNumberCloud");
-            if (this.cmbRegion.Text.Contains("上海"))
+            if (this.urlTypeCombo.Text.Contains("上海"))
             {
                 max = maxCloud;
                 argument = multiple;
@@ -324,13 +324,13 @@ namespace DRARELOR.WayBill
                 max = "1";
             }
             int num = ParseInt(max);
-            this.branchComboBox.Properties.Items.Clear();
+            this.threadCountCombo.Properties.Items.Clear();
             for (int i = 1; i < num + 1; i++)
             {
-                this.branchComboBox.Properties.Items.Add(i);
+                this.threadCountCombo.Properties.Items.Add(i);
             }
             int num2 = ParseInt(argument);
-            this.branchComboBox.Text = (num2 > num) ? max : argument;
+            this.threadCountCombo.Text = (num2 > num) ? max : argument;
         }
 
         /// <summary>
@@ -347,17 +347,17 @@ namespace DRARELOR.WayBill
             dt.Columns.Add("Check", typeof(bool));
             BindGridData(dt, this.pictureGridView);
             this.pictureGrid.DataSource = dt;
-            // With no rows, both btnRefresh and btnSelectAll are disabled; with rows, only
-            // btnRefresh is enabled and btnSelectAll keeps its previous state.
+            // With no rows, both deleteButton and uploadServerButton are disabled; with rows, only
+            // deleteButton is enabled and uploadServerButton keeps its previous state.
             if (this.pictureGridView.RowCount > 0)
             {
                 //编辑
-                this.btnRefresh.Enabled = true;
+                this.deleteButton.Enabled = true;
             }
             else
             {
-                this.btnRefresh.Enabled = false;
-                this.btnSelectAll.Enabled = false;
+                this.deleteButton.Enabled = false;
+                this.uploadServerButton.Enabled = false;
             }
         }
 
@@ -393,14 +393,14 @@ namespace DRARELOR.WayBill
         private void SetControlsEnabled(bool x)
         {
             // Toggles the settings and folder controls together so they can be locked and later
-            // restored; it leaves btnUpload and btnSelectAll untouched.
-            this.branchComboBox.Enabled = x;
-            this.cmbRegion.Enabled = x;
-            this.autoUploadCheckBox.Enabled = x;
-            this.chkDeleteOriginal.Enabled = x;
-            this.browseButton.Enabled = x;
-            this.btnOpenQq.Enabled = x;
-            this.btnRefresh.Enabled = x;
+            // restored; it leaves addButton and uploadServerButton untouched.
+            this.threadCountCombo.Enabled = x;
+            this.urlTypeCombo.Enabled = x;
+            this.deleteUploadedFileCheck.Enabled = x;
+            this.thumbnailPictureCheck.Enabled = x;
+            this.setWorkFolderButton.Enabled = x;
+            this.loadPictureButton.Enabled = x;
+            this.deleteButton.Enabled = x;
         }
         #endregion
     }

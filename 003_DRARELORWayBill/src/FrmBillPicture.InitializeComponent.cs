@@ -15,79 +15,79 @@ namespace DRARELOR.WayBill
             this.splashScreenManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DRARELOR.WayBill.WaitForm1), true, true);
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.mainBar = new DevExpress.XtraBars.Bar();
-            this.btnUpload = new DevExpress.XtraBars.BarButtonItem();
-            this.stopUploadButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnRefresh = new DevExpress.XtraBars.BarButtonItem();
-            this.helpMenuItem = new DevExpress.XtraBars.BarButtonItem();
-            this.addPicturesItem = new DevExpress.XtraBars.BarButtonItem();
-            this.btnDelete = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSelectAll = new DevExpress.XtraBars.BarButtonItem();
-            this.toolsMenu = new DevExpress.XtraBars.BarSubItem();
-            this.retryButton = new DevExpress.XtraBars.BarButtonItem();
-            this.removeItemButton = new DevExpress.XtraBars.BarButtonItem();
-            this.selectAllButton = new DevExpress.XtraBars.BarButtonItem();
-            this.exportButton = new DevExpress.XtraBars.BarButtonItem();
-            this.exitButton = new DevExpress.XtraBars.BarButtonItem();
-            this.clearAllButton = new DevExpress.XtraBars.BarButtonItem();
-            this.aboutMenuItem = new DevExpress.XtraBars.BarButtonItem();
+            this.addButton = new DevExpress.XtraBars.BarButtonItem();
+            this.editButton = new DevExpress.XtraBars.BarButtonItem();
+            this.deleteButton = new DevExpress.XtraBars.BarButtonItem();
+            this.clearDataButton = new DevExpress.XtraBars.BarButtonItem();
+            this.cancelButton = new DevExpress.XtraBars.BarButtonItem();
+            this.refreshButton = new DevExpress.XtraBars.BarButtonItem();
+            this.uploadServerButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportDataMenu = new DevExpress.XtraBars.BarSubItem();
+            this.exportWordButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportPdfButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportCsvButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportXlsButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportHtmlButton = new DevExpress.XtraBars.BarButtonItem();
+            this.bugButton = new DevExpress.XtraBars.BarButtonItem();
+            this.checkNetworkButton = new DevExpress.XtraBars.BarButtonItem();
             this.leftDock = new DevExpress.XtraBars.BarDockControl();
             this.bottomDock = new DevExpress.XtraBars.BarDockControl();
             this.topDock = new DevExpress.XtraBars.BarDockControl();
             this.rightDock = new DevExpress.XtraBars.BarDockControl();
             this.dockManager = new DevExpress.Snap.Extensions.SnapDockManager(this.components);
-            this.logDockPanel = new DevExpress.XtraBars.Docking.DockPanel();
-            this.logContainer = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.contactLink = new System.Windows.Forms.LinkLabel();
-            this.pathLabel = new System.Windows.Forms.Label();
-            this.failedLabel = new System.Windows.Forms.Label();
-            this.helpLink = new System.Windows.Forms.LinkLabel();
-            this.totalLabel = new System.Windows.Forms.Label();
-            this.remainingLabel = new System.Windows.Forms.Label();
-            this.successLabel = new System.Windows.Forms.Label();
-            this.showLogButton = new DevExpress.XtraBars.BarButtonItem();
-            this.openLogButton = new DevExpress.XtraBars.BarButtonItem();
-            this.closeLogButton = new DevExpress.XtraBars.BarButtonItem();
-            this.feedbackButton = new DevExpress.XtraBars.BarButtonItem();
+            this.noticeDockPanel = new DevExpress.XtraBars.Docking.DockPanel();
+            this.noticeDockContainer = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.resizerLink = new System.Windows.Forms.LinkLabel();
+            this.tip1Label = new System.Windows.Forms.Label();
+            this.tip2Label = new System.Windows.Forms.Label();
+            this.qqLink = new System.Windows.Forms.LinkLabel();
+            this.tip3Label = new System.Windows.Forms.Label();
+            this.tip4Label = new System.Windows.Forms.Label();
+            this.tip5Label = new System.Windows.Forms.Label();
+            this.saveServerButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.importButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportXlsxButton = new DevExpress.XtraBars.BarButtonItem();
             this.settingsMenuItem = new DevExpress.XtraBars.BarButtonItem();
             this.gridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureGrid = new DevExpress.XtraGrid.GridControl();
             this.pictureGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.fileNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.statusColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.timeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.resultColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.selectedColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.billCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.recordManColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.recordSiteColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.pathColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.sizeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.dataStateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.optionsPanel = new DevExpress.XtraEditors.PanelControl();
-            this.btnOpenQq = new DevExpress.XtraEditors.SimpleButton();
-            this.browseButton = new DevExpress.XtraEditors.SimpleButton();
-            this.folderTextEdit = new DevExpress.XtraEditors.TextEdit();
-            this.userLabel = new DevExpress.XtraEditors.LabelControl();
-            this.cmbRegion = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.branchLabel = new DevExpress.XtraEditors.LabelControl();
+            this.loadPictureButton = new DevExpress.XtraEditors.SimpleButton();
+            this.setWorkFolderButton = new DevExpress.XtraEditors.SimpleButton();
+            this.workFolderEdit = new DevExpress.XtraEditors.TextEdit();
+            this.workFolderLabel = new DevExpress.XtraEditors.LabelControl();
+            this.urlTypeCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.serverLabel = new DevExpress.XtraEditors.LabelControl();
             this.hintLabel = new DevExpress.XtraEditors.LabelControl();
-            this.countLabel = new DevExpress.XtraEditors.LabelControl();
-            this.branchComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.autoUploadCheckBox = new System.Windows.Forms.CheckBox();
-            this.chkDeleteOriginal = new System.Windows.Forms.CheckBox();
-            this.statusLabel = new DevExpress.XtraEditors.LabelControl();
+            this.threadCountLabel = new DevExpress.XtraEditors.LabelControl();
+            this.threadCountCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.deleteUploadedFileCheck = new System.Windows.Forms.CheckBox();
+            this.thumbnailPictureCheck = new System.Windows.Forms.CheckBox();
+            this.uploadStatusLabel = new DevExpress.XtraEditors.LabelControl();
             this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager)).BeginInit();
-            this.logDockPanel.SuspendLayout();
-            this.logContainer.SuspendLayout();
+            this.noticeDockPanel.SuspendLayout();
+            this.noticeDockContainer.SuspendLayout();
             this.gridContextMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.optionsPanel)).BeginInit();
             this.optionsPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.folderTextEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbRegion.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.branchComboBox.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.workFolderEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.urlTypeCombo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.threadCountCombo.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // barManager
@@ -101,26 +101,26 @@ namespace DRARELOR.WayBill
             this.barManager.DockManager = this.dockManager;
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.btnUpload,
-            this.stopUploadButton,
-            this.btnRefresh,
-            this.btnDelete,
-            this.showLogButton,
-            this.openLogButton,
-            this.closeLogButton,
-            this.addPicturesItem,
-            this.btnSelectAll,
-            this.retryButton,
-            this.removeItemButton,
-            this.selectAllButton,
+            this.addButton,
+            this.editButton,
+            this.deleteButton,
+            this.refreshButton,
+            this.saveServerButton,
             this.exportButton,
-            this.feedbackButton,
-            this.exitButton,
-            this.clearAllButton,
-            this.toolsMenu,
+            this.importButton,
+            this.cancelButton,
+            this.uploadServerButton,
+            this.exportWordButton,
+            this.exportPdfButton,
+            this.exportCsvButton,
+            this.exportXlsButton,
+            this.exportXlsxButton,
+            this.exportHtmlButton,
+            this.bugButton,
+            this.exportDataMenu,
             this.settingsMenuItem,
-            this.aboutMenuItem,
-            this.helpMenuItem});
+            this.checkNetworkButton,
+            this.clearDataButton});
             this.barManager.MaxItemId = 24;
             // 
             // mainBar
@@ -132,159 +132,159 @@ namespace DRARELOR.WayBill
             this.mainBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.mainBar.FloatLocation = new System.Drawing.Point(700, 246);
             this.mainBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnUpload, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.stopUploadButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnRefresh, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.helpMenuItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.addPicturesItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnDelete, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnSelectAll, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.toolsMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearAllButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.aboutMenuItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.addButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.editButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.deleteButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearDataButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.cancelButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.refreshButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.uploadServerButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.exportDataMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.bugButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.checkNetworkButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.mainBar.OptionsBar.AllowQuickCustomization = false;
             this.mainBar.OptionsBar.UseWholeRow = true;
             this.mainBar.Text = "工具";
             // 
-            // btnUpload
+            // addButton
             // 
-            this.btnUpload.Caption = "添加(F3)";
-            this.btnUpload.Description = "F3";
-            this.btnUpload.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
-            this.btnUpload.Id = 0;
-            this.btnUpload.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
-            this.btnUpload.Name = "btnAdd";
-            this.btnUpload.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddPictures);
+            this.addButton.Caption = "添加(F3)";
+            this.addButton.Description = "F3";
+            this.addButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
+            this.addButton.Id = 0;
+            this.addButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
+            this.addButton.Name = "btnAdd";
+            this.addButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddPictures);
             // 
-            // stopUploadButton
+            // editButton
             // 
-            this.stopUploadButton.Caption = "编辑(E)";
-            this.stopUploadButton.Description = "Ctrl+E";
-            this.stopUploadButton.Enabled = false;
-            this.stopUploadButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
-            this.stopUploadButton.Id = 1;
-            this.stopUploadButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
-            this.stopUploadButton.Name = "btnEdit";
+            this.editButton.Caption = "编辑(E)";
+            this.editButton.Description = "Ctrl+E";
+            this.editButton.Enabled = false;
+            this.editButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
+            this.editButton.Id = 1;
+            this.editButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
+            this.editButton.Name = "btnEdit";
             // 
-            // btnRefresh
+            // deleteButton
             // 
-            this.btnRefresh.Caption = "删除(Del)";
-            this.btnRefresh.Description = "Delete";
-            this.btnRefresh.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
-            this.btnRefresh.Id = 2;
-            this.btnRefresh.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
-            this.btnRefresh.Name = "btnDelete";
-            this.btnRefresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedPictures);
+            this.deleteButton.Caption = "删除(Del)";
+            this.deleteButton.Description = "Delete";
+            this.deleteButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
+            this.deleteButton.Id = 2;
+            this.deleteButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
+            this.deleteButton.Name = "btnDelete";
+            this.deleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedPictures);
             // 
-            // helpMenuItem
+            // clearDataButton
             // 
-            this.helpMenuItem.Caption = "清空数据";
-            this.helpMenuItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnClearData.Glyph")));
-            this.helpMenuItem.Id = 23;
-            this.helpMenuItem.Name = "btnClearData";
-            this.helpMenuItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearPictureData);
+            this.clearDataButton.Caption = "清空数据";
+            this.clearDataButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnClearData.Glyph")));
+            this.clearDataButton.Id = 23;
+            this.clearDataButton.Name = "btnClearData";
+            this.clearDataButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearPictureData);
             // 
-            // addPicturesItem
+            // cancelButton
             // 
-            this.addPicturesItem.Caption = "取消(Q)";
-            this.addPicturesItem.Description = "Ctrl+Q";
-            this.addPicturesItem.Enabled = false;
-            this.addPicturesItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnCancel.Glyph")));
-            this.addPicturesItem.Id = 10;
-            this.addPicturesItem.Name = "btnCancel";
-            this.addPicturesItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnStartUploadClick);
+            this.cancelButton.Caption = "取消(Q)";
+            this.cancelButton.Description = "Ctrl+Q";
+            this.cancelButton.Enabled = false;
+            this.cancelButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnCancel.Glyph")));
+            this.cancelButton.Id = 10;
+            this.cancelButton.Name = "btnCancel";
+            this.cancelButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnStartUploadClick);
             // 
-            // btnDelete
+            // refreshButton
             // 
-            this.btnDelete.Caption = "刷新(F5)";
-            this.btnDelete.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
-            this.btnDelete.Id = 3;
-            this.btnDelete.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
-            this.btnDelete.Name = "btnRefresh";
-            this.btnDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadPictureRecords);
+            this.refreshButton.Caption = "刷新(F5)";
+            this.refreshButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
+            this.refreshButton.Id = 3;
+            this.refreshButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
+            this.refreshButton.Name = "btnRefresh";
+            this.refreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadPictureRecords);
             // 
-            // btnSelectAll
+            // uploadServerButton
             // 
-            this.btnSelectAll.Caption = "上传服务器(F2)";
-            this.btnSelectAll.Description = "F2";
-            this.btnSelectAll.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave.Glyph")));
-            this.btnSelectAll.Id = 3;
-            this.btnSelectAll.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave.LargeGlyph")));
-            this.btnSelectAll.Name = "btnSave";
-            this.btnSelectAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadPictures);
+            this.uploadServerButton.Caption = "上传服务器(F2)";
+            this.uploadServerButton.Description = "F2";
+            this.uploadServerButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave.Glyph")));
+            this.uploadServerButton.Id = 3;
+            this.uploadServerButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave.LargeGlyph")));
+            this.uploadServerButton.Name = "btnSave";
+            this.uploadServerButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadPictures);
             // 
-            // toolsMenu
+            // exportDataMenu
             // 
-            this.toolsMenu.Caption = "导出";
-            this.toolsMenu.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportData.Glyph")));
-            this.toolsMenu.Id = 20;
-            this.toolsMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.retryButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.removeItemButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.selectAllButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exportButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exitButton)});
-            this.toolsMenu.Name = "btnExportData";
+            this.exportDataMenu.Caption = "导出";
+            this.exportDataMenu.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportData.Glyph")));
+            this.exportDataMenu.Id = 20;
+            this.exportDataMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportWordButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportPdfButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportCsvButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportXlsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportHtmlButton)});
+            this.exportDataMenu.Name = "btnExportData";
             // 
-            // retryButton
+            // exportWordButton
             // 
-            this.retryButton.Caption = "Word";
-            this.retryButton.Enabled = false;
-            this.retryButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportWord.Glyph")));
-            this.retryButton.Id = 10;
-            this.retryButton.Name = "btnExportWord";
-            this.retryButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.retryButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportWordDocument);
+            this.exportWordButton.Caption = "Word";
+            this.exportWordButton.Enabled = false;
+            this.exportWordButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportWord.Glyph")));
+            this.exportWordButton.Id = 10;
+            this.exportWordButton.Name = "btnExportWord";
+            this.exportWordButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.exportWordButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportWordDocument);
             // 
-            // removeItemButton
+            // exportPdfButton
             // 
-            this.removeItemButton.Caption = "PDF";
-            this.removeItemButton.Enabled = false;
-            this.removeItemButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportPDF.Glyph")));
-            this.removeItemButton.Id = 11;
-            this.removeItemButton.Name = "btnExportPDF";
-            this.removeItemButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.removeItemButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat1);
+            this.exportPdfButton.Caption = "PDF";
+            this.exportPdfButton.Enabled = false;
+            this.exportPdfButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportPDF.Glyph")));
+            this.exportPdfButton.Id = 11;
+            this.exportPdfButton.Name = "btnExportPDF";
+            this.exportPdfButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.exportPdfButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat1);
             // 
-            // selectAllButton
+            // exportCsvButton
             // 
-            this.selectAllButton.Caption = "CSV";
-            this.selectAllButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportCSV.Glyph")));
-            this.selectAllButton.Id = 12;
-            this.selectAllButton.Name = "btnExportCSV";
-            this.selectAllButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat2);
+            this.exportCsvButton.Caption = "CSV";
+            this.exportCsvButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportCSV.Glyph")));
+            this.exportCsvButton.Id = 12;
+            this.exportCsvButton.Name = "btnExportCSV";
+            this.exportCsvButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat2);
             // 
-            // exportButton
+            // exportXlsButton
             // 
-            this.exportButton.Caption = "Excel(xls)";
-            this.exportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportExcelForxls.Glyph")));
-            this.exportButton.Id = 13;
-            this.exportButton.Name = "btnExportExcelForxls";
-            this.exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat3);
+            this.exportXlsButton.Caption = "Excel(xls)";
+            this.exportXlsButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportExcelForxls.Glyph")));
+            this.exportXlsButton.Id = 13;
+            this.exportXlsButton.Name = "btnExportExcelForxls";
+            this.exportXlsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat3);
             // 
-            // exitButton
+            // exportHtmlButton
             // 
-            this.exitButton.Caption = "HTML";
-            this.exitButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportHTML.Glyph")));
-            this.exitButton.Id = 15;
-            this.exitButton.Name = "btnExportHTML";
-            this.exitButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat5);
+            this.exportHtmlButton.Caption = "HTML";
+            this.exportHtmlButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExportHTML.Glyph")));
+            this.exportHtmlButton.Id = 15;
+            this.exportHtmlButton.Name = "btnExportHTML";
+            this.exportHtmlButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat5);
             // 
-            // clearAllButton
+            // bugButton
             // 
-            this.clearAllButton.Caption = "Bug反馈(B)";
-            this.clearAllButton.Description = "CTRL+B";
-            this.clearAllButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
-            this.clearAllButton.Id = 18;
-            this.clearAllButton.Name = "btnBug";
-            this.clearAllButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPermissionItemClick);
+            this.bugButton.Caption = "Bug反馈(B)";
+            this.bugButton.Description = "CTRL+B";
+            this.bugButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
+            this.bugButton.Id = 18;
+            this.bugButton.Name = "btnBug";
+            this.bugButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPermissionItemClick);
             // 
-            // aboutMenuItem
+            // checkNetworkButton
             // 
-            this.aboutMenuItem.Caption = "检查网络";
-            this.aboutMenuItem.Id = 22;
-            this.aboutMenuItem.Name = "btnCheckNetWork";
-            this.aboutMenuItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowInfoMessage);
+            this.checkNetworkButton.Caption = "检查网络";
+            this.checkNetworkButton.Id = 22;
+            this.checkNetworkButton.Name = "btnCheckNetWork";
+            this.checkNetworkButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowInfoMessage);
             // 
             // leftDock
             // 
@@ -319,7 +319,7 @@ namespace DRARELOR.WayBill
             this.dockManager.Form = this;
             this.dockManager.MenuManager = this.barManager;
             this.dockManager.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
-            this.logDockPanel});
+            this.noticeDockPanel});
             this.dockManager.SnapControl = null;
             this.dockManager.TopZIndexControls.AddRange(new string[] {
             "DevExpress.XtraBars.BarDockControl",
@@ -330,136 +330,136 @@ namespace DRARELOR.WayBill
             "DevExpress.XtraBars.Ribbon.RibbonStatusBar",
             "DevExpress.XtraBars.Ribbon.RibbonControl"});
             // 
-            // logDockPanel
+            // noticeDockPanel
             // 
-            this.logDockPanel.Appearance.BackColor = System.Drawing.Color.White;
-            this.logDockPanel.Appearance.Options.UseBackColor = true;
-            this.logDockPanel.Controls.Add(this.logContainer);
-            this.logDockPanel.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
-            this.logDockPanel.ID = new System.Guid("a242c38e-1d80-4fe6-b460-b7f05fabf586");
-            this.logDockPanel.Location = new System.Drawing.Point(763, 37);
-            this.logDockPanel.Name = "dockPanel2";
-            this.logDockPanel.OriginalSize = new System.Drawing.Size(257, 200);
-            this.logDockPanel.Size = new System.Drawing.Size(257, 524);
-            this.logDockPanel.Text = "录单图片注意事项";
+            this.noticeDockPanel.Appearance.BackColor = System.Drawing.Color.White;
+            this.noticeDockPanel.Appearance.Options.UseBackColor = true;
+            this.noticeDockPanel.Controls.Add(this.noticeDockContainer);
+            this.noticeDockPanel.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.noticeDockPanel.ID = new System.Guid("a242c38e-1d80-4fe6-b460-b7f05fabf586");
+            this.noticeDockPanel.Location = new System.Drawing.Point(763, 37);
+            this.noticeDockPanel.Name = "dockPanel2";
+            this.noticeDockPanel.OriginalSize = new System.Drawing.Size(257, 200);
+            this.noticeDockPanel.Size = new System.Drawing.Size(257, 524);
+            this.noticeDockPanel.Text = "录单图片注意事项";
             // 
-            // logContainer
+            // noticeDockContainer
             // 
-            this.logContainer.Controls.Add(this.contactLink);
-            this.logContainer.Controls.Add(this.pathLabel);
-            this.logContainer.Controls.Add(this.failedLabel);
-            this.logContainer.Controls.Add(this.helpLink);
-            this.logContainer.Controls.Add(this.totalLabel);
-            this.logContainer.Controls.Add(this.remainingLabel);
-            this.logContainer.Controls.Add(this.successLabel);
-            this.logContainer.Location = new System.Drawing.Point(4, 23);
-            this.logContainer.Name = "dockPanel2_Container";
-            this.logContainer.Size = new System.Drawing.Size(249, 497);
-            this.logContainer.TabIndex = 0;
+            this.noticeDockContainer.Controls.Add(this.resizerLink);
+            this.noticeDockContainer.Controls.Add(this.tip1Label);
+            this.noticeDockContainer.Controls.Add(this.tip2Label);
+            this.noticeDockContainer.Controls.Add(this.qqLink);
+            this.noticeDockContainer.Controls.Add(this.tip3Label);
+            this.noticeDockContainer.Controls.Add(this.tip4Label);
+            this.noticeDockContainer.Controls.Add(this.tip5Label);
+            this.noticeDockContainer.Location = new System.Drawing.Point(4, 23);
+            this.noticeDockContainer.Name = "dockPanel2_Container";
+            this.noticeDockContainer.Size = new System.Drawing.Size(249, 497);
+            this.noticeDockContainer.TabIndex = 0;
             // 
-            // contactLink
+            // resizerLink
             // 
-            this.contactLink.AutoSize = true;
-            this.contactLink.BackColor = System.Drawing.Color.White;
-            this.contactLink.Location = new System.Drawing.Point(4, 189);
-            this.contactLink.Name = "linkLabel2";
-            this.contactLink.Size = new System.Drawing.Size(174, 14);
-            this.contactLink.TabIndex = 7;
-            this.contactLink.TabStop = true;
-            this.contactLink.Text = "7.安装及使用图片批量处理工具";
-            this.contactLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnResizerLinkClicked);
+            this.resizerLink.AutoSize = true;
+            this.resizerLink.BackColor = System.Drawing.Color.White;
+            this.resizerLink.Location = new System.Drawing.Point(4, 189);
+            this.resizerLink.Name = "linkLabel2";
+            this.resizerLink.Size = new System.Drawing.Size(174, 14);
+            this.resizerLink.TabIndex = 7;
+            this.resizerLink.TabStop = true;
+            this.resizerLink.Text = "7.安装及使用图片批量处理工具";
+            this.resizerLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnResizerLinkClicked);
             // 
-            // pathLabel
+            // tip1Label
             // 
-            this.pathLabel.AutoSize = true;
-            this.pathLabel.BackColor = System.Drawing.Color.White;
-            this.pathLabel.Location = new System.Drawing.Point(3, 13);
-            this.pathLabel.Name = "label1";
-            this.pathLabel.Size = new System.Drawing.Size(162, 14);
-            this.pathLabel.TabIndex = 1;
-            this.pathLabel.Text = "1.录单图片名称必须是运单号";
+            this.tip1Label.AutoSize = true;
+            this.tip1Label.BackColor = System.Drawing.Color.White;
+            this.tip1Label.Location = new System.Drawing.Point(3, 13);
+            this.tip1Label.Name = "label1";
+            this.tip1Label.Size = new System.Drawing.Size(162, 14);
+            this.tip1Label.TabIndex = 1;
+            this.tip1Label.Text = "1.录单图片名称必须是运单号";
             // 
-            // failedLabel
+            // tip2Label
             // 
-            this.failedLabel.AutoSize = true;
-            this.failedLabel.BackColor = System.Drawing.Color.White;
-            this.failedLabel.Location = new System.Drawing.Point(3, 40);
-            this.failedLabel.Name = "label2";
-            this.failedLabel.Size = new System.Drawing.Size(138, 14);
-            this.failedLabel.TabIndex = 2;
-            this.failedLabel.Text = "2.必须符合远航面单规则";
+            this.tip2Label.AutoSize = true;
+            this.tip2Label.BackColor = System.Drawing.Color.White;
+            this.tip2Label.Location = new System.Drawing.Point(3, 40);
+            this.tip2Label.Name = "label2";
+            this.tip2Label.Size = new System.Drawing.Size(138, 14);
+            this.tip2Label.TabIndex = 2;
+            this.tip2Label.Text = "2.必须符合远航面单规则";
             // 
-            // helpLink
+            // qqLink
             // 
-            this.helpLink.AutoSize = true;
-            this.helpLink.BackColor = System.Drawing.Color.White;
-            this.helpLink.Location = new System.Drawing.Point(4, 160);
-            this.helpLink.Name = "linkLabel1";
-            this.helpLink.Size = new System.Drawing.Size(99, 14);
-            this.helpLink.TabIndex = 6;
-            this.helpLink.TabStop = true;
-            this.helpLink.Text = "6.Q聊系统负责人";
-            this.helpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnContactQqLinkClicked);
+            this.qqLink.AutoSize = true;
+            this.qqLink.BackColor = System.Drawing.Color.White;
+            this.qqLink.Location = new System.Drawing.Point(4, 160);
+            this.qqLink.Name = "linkLabel1";
+            this.qqLink.Size = new System.Drawing.Size(99, 14);
+            this.qqLink.TabIndex = 6;
+            this.qqLink.TabStop = true;
+            this.qqLink.Text = "6.Q聊系统负责人";
+            this.qqLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnContactQqLinkClicked);
             // 
-            // totalLabel
+            // tip3Label
             // 
-            this.totalLabel.AutoSize = true;
-            this.totalLabel.BackColor = System.Drawing.Color.White;
-            this.totalLabel.Location = new System.Drawing.Point(3, 72);
-            this.totalLabel.Name = "label3";
-            this.totalLabel.Size = new System.Drawing.Size(173, 14);
-            this.totalLabel.TabIndex = 3;
-            this.totalLabel.Text = "3.录单图片大小不可超过100KB";
+            this.tip3Label.AutoSize = true;
+            this.tip3Label.BackColor = System.Drawing.Color.White;
+            this.tip3Label.Location = new System.Drawing.Point(3, 72);
+            this.tip3Label.Name = "label3";
+            this.tip3Label.Size = new System.Drawing.Size(173, 14);
+            this.tip3Label.TabIndex = 3;
+            this.tip3Label.Text = "3.录单图片大小不可超过100KB";
             // 
-            // remainingLabel
+            // tip4Label
             // 
-            this.remainingLabel.AutoSize = true;
-            this.remainingLabel.BackColor = System.Drawing.Color.White;
-            this.remainingLabel.Location = new System.Drawing.Point(3, 104);
-            this.remainingLabel.Name = "label10";
-            this.remainingLabel.Size = new System.Drawing.Size(217, 14);
-            this.remainingLabel.TabIndex = 4;
-            this.remainingLabel.Text = "4.有问题可以点击“Bug反馈”联系负责人";
+            this.tip4Label.AutoSize = true;
+            this.tip4Label.BackColor = System.Drawing.Color.White;
+            this.tip4Label.Location = new System.Drawing.Point(3, 104);
+            this.tip4Label.Name = "label10";
+            this.tip4Label.Size = new System.Drawing.Size(217, 14);
+            this.tip4Label.TabIndex = 4;
+            this.tip4Label.Text = "4.有问题可以点击“Bug反馈”联系负责人";
             // 
-            // successLabel
+            // tip5Label
             // 
-            this.successLabel.AutoSize = true;
-            this.successLabel.BackColor = System.Drawing.Color.White;
-            this.successLabel.Location = new System.Drawing.Point(4, 132);
-            this.successLabel.Name = "label12";
-            this.successLabel.Size = new System.Drawing.Size(210, 14);
-            this.successLabel.TabIndex = 5;
-            this.successLabel.Text = "5.系统负责人电话：021-5550 0100-1";
+            this.tip5Label.AutoSize = true;
+            this.tip5Label.BackColor = System.Drawing.Color.White;
+            this.tip5Label.Location = new System.Drawing.Point(4, 132);
+            this.tip5Label.Name = "label12";
+            this.tip5Label.Size = new System.Drawing.Size(210, 14);
+            this.tip5Label.TabIndex = 5;
+            this.tip5Label.Text = "5.系统负责人电话：021-5550 0100-1";
             // 
-            // showLogButton
+            // saveServerButton
             // 
-            this.showLogButton.Caption = "保存服务器";
-            this.showLogButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
-            this.showLogButton.Id = 8;
-            this.showLogButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
-            this.showLogButton.Name = "btnSave1";
+            this.saveServerButton.Caption = "保存服务器";
+            this.saveServerButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
+            this.saveServerButton.Id = 8;
+            this.saveServerButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
+            this.saveServerButton.Name = "btnSave1";
             // 
-            // openLogButton
+            // exportButton
             // 
-            this.openLogButton.Caption = "导出";
-            this.openLogButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
-            this.openLogButton.Id = 4;
-            this.openLogButton.Name = "btnExport";
+            this.exportButton.Caption = "导出";
+            this.exportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
+            this.exportButton.Id = 4;
+            this.exportButton.Name = "btnExport";
             // 
-            // closeLogButton
+            // importButton
             // 
-            this.closeLogButton.Caption = "导入";
-            this.closeLogButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
-            this.closeLogButton.Id = 5;
-            this.closeLogButton.Name = "btnImport1";
+            this.importButton.Caption = "导入";
+            this.importButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
+            this.importButton.Id = 5;
+            this.importButton.Name = "btnImport1";
             // 
-            // feedbackButton
+            // exportXlsxButton
             // 
-            this.feedbackButton.Caption = "Excel(xlsx)";
-            this.feedbackButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExcelForxlsx.Glyph")));
-            this.feedbackButton.Id = 14;
-            this.feedbackButton.Name = "btnExcelForxlsx";
-            this.feedbackButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat4);
+            this.exportXlsxButton.Caption = "Excel(xlsx)";
+            this.exportXlsxButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExcelForxlsx.Glyph")));
+            this.exportXlsxButton.Id = 14;
+            this.exportXlsxButton.Name = "btnExcelForxlsx";
+            this.exportXlsxButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportInFormat4);
             // 
             // settingsMenuItem
             // 
@@ -470,32 +470,32 @@ namespace DRARELOR.WayBill
             // gridContextMenu
             // 
             this.gridContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.copyMenuItem,
+            this.deleteMenuItem,
             this.menuSeparator,
-            this.deleteMenuItem});
+            this.refreshMenuItem});
             this.gridContextMenu.Name = "contextMenuStrip1";
             this.gridContextMenu.Size = new System.Drawing.Size(101, 54);
             // 
-            // copyMenuItem
+            // deleteMenuItem
             // 
-            this.copyMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("tsmDelete.Image")));
-            this.copyMenuItem.Name = "tsmDelete";
-            this.copyMenuItem.Size = new System.Drawing.Size(100, 22);
-            this.copyMenuItem.Text = "删除";
-            this.copyMenuItem.Click += new System.EventHandler(this.OnInvokeRefreshItem);
+            this.deleteMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("tsmDelete.Image")));
+            this.deleteMenuItem.Name = "tsmDelete";
+            this.deleteMenuItem.Size = new System.Drawing.Size(100, 22);
+            this.deleteMenuItem.Text = "删除";
+            this.deleteMenuItem.Click += new System.EventHandler(this.OnInvokeRefreshItem);
             // 
             // menuSeparator
             // 
             this.menuSeparator.Name = "toolStripSeparator1";
             this.menuSeparator.Size = new System.Drawing.Size(97, 6);
             // 
-            // deleteMenuItem
+            // refreshMenuItem
             // 
-            this.deleteMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("tsmRefresh.Image")));
-            this.deleteMenuItem.Name = "tsmRefresh";
-            this.deleteMenuItem.Size = new System.Drawing.Size(100, 22);
-            this.deleteMenuItem.Text = "刷新";
-            this.deleteMenuItem.Click += new System.EventHandler(this.OnReloadClick);
+            this.refreshMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("tsmRefresh.Image")));
+            this.refreshMenuItem.Name = "tsmRefresh";
+            this.refreshMenuItem.Size = new System.Drawing.Size(100, 22);
+            this.refreshMenuItem.Text = "刷新";
+            this.refreshMenuItem.Click += new System.EventHandler(this.OnReloadClick);
             // 
             // pictureGrid
             // 
@@ -512,12 +512,12 @@ namespace DRARELOR.WayBill
             // pictureGridView
             // 
             this.pictureGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.fileNameColumn,
-            this.statusColumn,
-            this.timeColumn,
-            this.resultColumn,
+            this.selectedColumn,
+            this.billCodeColumn,
+            this.recordManColumn,
+            this.recordSiteColumn,
             this.pathColumn,
-            this.sizeColumn});
+            this.dataStateColumn});
             this.pictureGridView.GridControl = this.pictureGrid;
             this.pictureGridView.IndicatorWidth = 40;
             this.pictureGridView.Name = "gridView2";
@@ -527,50 +527,50 @@ namespace DRARELOR.WayBill
             this.pictureGridView.OptionsView.ShowGroupPanel = false;
             this.pictureGridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.OnRowIndicatorCustomDraw);
             // 
-            // fileNameColumn
+            // selectedColumn
             // 
-            this.fileNameColumn.FieldName = "Selected";
-            this.fileNameColumn.Name = "colSelected";
-            this.fileNameColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.fileNameColumn.Visible = true;
-            this.fileNameColumn.VisibleIndex = 0;
-            this.fileNameColumn.Width = 20;
+            this.selectedColumn.FieldName = "Selected";
+            this.selectedColumn.Name = "colSelected";
+            this.selectedColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.selectedColumn.Visible = true;
+            this.selectedColumn.VisibleIndex = 0;
+            this.selectedColumn.Width = 20;
             // 
-            // statusColumn
+            // billCodeColumn
             // 
-            this.statusColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.statusColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.statusColumn.Caption = "运单编号";
-            this.statusColumn.FieldName = "BILL_CODE";
-            this.statusColumn.Name = "colBILL_CODE";
-            this.statusColumn.OptionsColumn.ReadOnly = true;
-            this.statusColumn.Visible = true;
-            this.statusColumn.VisibleIndex = 1;
-            this.statusColumn.Width = 120;
+            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.Caption = "运单编号";
+            this.billCodeColumn.FieldName = "BILL_CODE";
+            this.billCodeColumn.Name = "colBILL_CODE";
+            this.billCodeColumn.OptionsColumn.ReadOnly = true;
+            this.billCodeColumn.Visible = true;
+            this.billCodeColumn.VisibleIndex = 1;
+            this.billCodeColumn.Width = 120;
             // 
-            // timeColumn
+            // recordManColumn
             // 
-            this.timeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.timeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.timeColumn.Caption = "录入人";
-            this.timeColumn.FieldName = "RECORD_MAN";
-            this.timeColumn.Name = "colRECORD_MAN";
-            this.timeColumn.OptionsColumn.ReadOnly = true;
-            this.timeColumn.Visible = true;
-            this.timeColumn.VisibleIndex = 2;
-            this.timeColumn.Width = 120;
+            this.recordManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.recordManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.recordManColumn.Caption = "录入人";
+            this.recordManColumn.FieldName = "RECORD_MAN";
+            this.recordManColumn.Name = "colRECORD_MAN";
+            this.recordManColumn.OptionsColumn.ReadOnly = true;
+            this.recordManColumn.Visible = true;
+            this.recordManColumn.VisibleIndex = 2;
+            this.recordManColumn.Width = 120;
             // 
-            // resultColumn
+            // recordSiteColumn
             // 
-            this.resultColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.resultColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.resultColumn.Caption = "录入网点";
-            this.resultColumn.FieldName = "RECORD_SITE";
-            this.resultColumn.Name = "colRECORD_SITE";
-            this.resultColumn.OptionsColumn.ReadOnly = true;
-            this.resultColumn.Visible = true;
-            this.resultColumn.VisibleIndex = 3;
-            this.resultColumn.Width = 160;
+            this.recordSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.recordSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.recordSiteColumn.Caption = "录入网点";
+            this.recordSiteColumn.FieldName = "RECORD_SITE";
+            this.recordSiteColumn.Name = "colRECORD_SITE";
+            this.recordSiteColumn.OptionsColumn.ReadOnly = true;
+            this.recordSiteColumn.Visible = true;
+            this.recordSiteColumn.VisibleIndex = 3;
+            this.recordSiteColumn.Width = 160;
             // 
             // pathColumn
             // 
@@ -584,17 +584,17 @@ namespace DRARELOR.WayBill
             this.pathColumn.VisibleIndex = 4;
             this.pathColumn.Width = 200;
             // 
-            // sizeColumn
+            // dataStateColumn
             // 
-            this.sizeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.sizeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sizeColumn.Caption = "状态";
-            this.sizeColumn.FieldName = "DATA_STATE";
-            this.sizeColumn.Name = "colDATA_STATE";
-            this.sizeColumn.OptionsColumn.ReadOnly = true;
-            this.sizeColumn.Visible = true;
-            this.sizeColumn.VisibleIndex = 5;
-            this.sizeColumn.Width = 200;
+            this.dataStateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dataStateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dataStateColumn.Caption = "状态";
+            this.dataStateColumn.FieldName = "DATA_STATE";
+            this.dataStateColumn.Name = "colDATA_STATE";
+            this.dataStateColumn.OptionsColumn.ReadOnly = true;
+            this.dataStateColumn.Visible = true;
+            this.dataStateColumn.VisibleIndex = 5;
+            this.dataStateColumn.Width = 200;
             // 
             // openFileDialog
             // 
@@ -603,81 +603,81 @@ namespace DRARELOR.WayBill
             // 
             // optionsPanel
             // 
-            this.optionsPanel.Controls.Add(this.btnOpenQq);
-            this.optionsPanel.Controls.Add(this.browseButton);
-            this.optionsPanel.Controls.Add(this.folderTextEdit);
-            this.optionsPanel.Controls.Add(this.userLabel);
-            this.optionsPanel.Controls.Add(this.cmbRegion);
-            this.optionsPanel.Controls.Add(this.branchLabel);
+            this.optionsPanel.Controls.Add(this.loadPictureButton);
+            this.optionsPanel.Controls.Add(this.setWorkFolderButton);
+            this.optionsPanel.Controls.Add(this.workFolderEdit);
+            this.optionsPanel.Controls.Add(this.workFolderLabel);
+            this.optionsPanel.Controls.Add(this.urlTypeCombo);
+            this.optionsPanel.Controls.Add(this.serverLabel);
             this.optionsPanel.Controls.Add(this.hintLabel);
-            this.optionsPanel.Controls.Add(this.countLabel);
-            this.optionsPanel.Controls.Add(this.branchComboBox);
-            this.optionsPanel.Controls.Add(this.autoUploadCheckBox);
-            this.optionsPanel.Controls.Add(this.chkDeleteOriginal);
-            this.optionsPanel.Controls.Add(this.statusLabel);
+            this.optionsPanel.Controls.Add(this.threadCountLabel);
+            this.optionsPanel.Controls.Add(this.threadCountCombo);
+            this.optionsPanel.Controls.Add(this.deleteUploadedFileCheck);
+            this.optionsPanel.Controls.Add(this.thumbnailPictureCheck);
+            this.optionsPanel.Controls.Add(this.uploadStatusLabel);
             this.optionsPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.optionsPanel.Location = new System.Drawing.Point(0, 37);
             this.optionsPanel.Name = "panelSignInput";
             this.optionsPanel.Size = new System.Drawing.Size(763, 79);
             this.optionsPanel.TabIndex = 15;
             // 
-            // btnOpenQq
+            // loadPictureButton
             // 
-            this.btnOpenQq.Location = new System.Drawing.Point(726, 26);
-            this.btnOpenQq.Name = "btnLoadPicture";
-            this.btnOpenQq.Size = new System.Drawing.Size(75, 23);
-            this.btnOpenQq.TabIndex = 24;
-            this.btnOpenQq.Text = "加载图片";
-            this.btnOpenQq.Click += new System.EventHandler(this.AddPictures);
+            this.loadPictureButton.Location = new System.Drawing.Point(726, 26);
+            this.loadPictureButton.Name = "btnLoadPicture";
+            this.loadPictureButton.Size = new System.Drawing.Size(75, 23);
+            this.loadPictureButton.TabIndex = 24;
+            this.loadPictureButton.Text = "加载图片";
+            this.loadPictureButton.Click += new System.EventHandler(this.AddPictures);
             // 
-            // browseButton
+            // setWorkFolderButton
             // 
-            this.browseButton.Location = new System.Drawing.Point(645, 26);
-            this.browseButton.Name = "btnSetWorkFloder";
-            this.browseButton.Size = new System.Drawing.Size(75, 23);
-            this.browseButton.TabIndex = 23;
-            this.browseButton.Text = "选择文件夹";
-            this.browseButton.Click += new System.EventHandler(this.OnSelectFolderClick);
+            this.setWorkFolderButton.Location = new System.Drawing.Point(645, 26);
+            this.setWorkFolderButton.Name = "btnSetWorkFloder";
+            this.setWorkFolderButton.Size = new System.Drawing.Size(75, 23);
+            this.setWorkFolderButton.TabIndex = 23;
+            this.setWorkFolderButton.Text = "选择文件夹";
+            this.setWorkFolderButton.Click += new System.EventHandler(this.OnSelectFolderClick);
             // 
-            // folderTextEdit
+            // workFolderEdit
             // 
-            this.folderTextEdit.Enabled = false;
-            this.folderTextEdit.Location = new System.Drawing.Point(417, 29);
-            this.folderTextEdit.Name = "txtWorkFolder";
-            this.folderTextEdit.Size = new System.Drawing.Size(222, 20);
-            this.folderTextEdit.TabIndex = 21;
+            this.workFolderEdit.Enabled = false;
+            this.workFolderEdit.Location = new System.Drawing.Point(417, 29);
+            this.workFolderEdit.Name = "txtWorkFolder";
+            this.workFolderEdit.Size = new System.Drawing.Size(222, 20);
+            this.workFolderEdit.TabIndex = 21;
             // 
-            // userLabel
+            // workFolderLabel
             // 
-            this.userLabel.Location = new System.Drawing.Point(351, 32);
-            this.userLabel.Name = "lblWorkFolder";
-            this.userLabel.Size = new System.Drawing.Size(60, 14);
-            this.userLabel.TabIndex = 9;
-            this.userLabel.Text = "工作目录：";
+            this.workFolderLabel.Location = new System.Drawing.Point(351, 32);
+            this.workFolderLabel.Name = "lblWorkFolder";
+            this.workFolderLabel.Size = new System.Drawing.Size(60, 14);
+            this.workFolderLabel.TabIndex = 9;
+            this.workFolderLabel.Text = "工作目录：";
             // 
-            // cmbRegion
+            // urlTypeCombo
             // 
-            this.cmbRegion.EditValue = "上海";
-            this.cmbRegion.Location = new System.Drawing.Point(148, 29);
-            this.cmbRegion.MenuManager = this.barManager;
-            this.cmbRegion.Name = "cmbUrlType";
-            this.cmbRegion.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.urlTypeCombo.EditValue = "上海";
+            this.urlTypeCombo.Location = new System.Drawing.Point(148, 29);
+            this.urlTypeCombo.MenuManager = this.barManager;
+            this.urlTypeCombo.Name = "cmbUrlType";
+            this.urlTypeCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cmbRegion.Properties.Items.AddRange(new object[] {
+            this.urlTypeCombo.Properties.Items.AddRange(new object[] {
             "上海",
             "湖州"});
-            this.cmbRegion.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.cmbRegion.Size = new System.Drawing.Size(123, 20);
-            this.cmbRegion.TabIndex = 8;
-            this.cmbRegion.SelectedIndexChanged += new System.EventHandler(this.OnFormLoad);
+            this.urlTypeCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.urlTypeCombo.Size = new System.Drawing.Size(123, 20);
+            this.urlTypeCombo.TabIndex = 8;
+            this.urlTypeCombo.SelectedIndexChanged += new System.EventHandler(this.OnFormLoad);
             // 
-            // branchLabel
+            // serverLabel
             // 
-            this.branchLabel.Location = new System.Drawing.Point(70, 32);
-            this.branchLabel.Name = "labelControl3";
-            this.branchLabel.Size = new System.Drawing.Size(72, 14);
-            this.branchLabel.TabIndex = 7;
-            this.branchLabel.Text = "选择服务器：";
+            this.serverLabel.Location = new System.Drawing.Point(70, 32);
+            this.serverLabel.Name = "labelControl3";
+            this.serverLabel.Size = new System.Drawing.Size(72, 14);
+            this.serverLabel.TabIndex = 7;
+            this.serverLabel.Text = "选择服务器：";
             // 
             // hintLabel
             // 
@@ -688,62 +688,62 @@ namespace DRARELOR.WayBill
             this.hintLabel.TabIndex = 6;
             this.hintLabel.Text = "请根据网络状况选择，线程越大对网络要求越高，速度越快！";
             // 
-            // countLabel
+            // threadCountLabel
             // 
-            this.countLabel.Location = new System.Drawing.Point(351, 6);
-            this.countLabel.Name = "labelControl1";
-            this.countLabel.Size = new System.Drawing.Size(60, 14);
-            this.countLabel.TabIndex = 5;
-            this.countLabel.Text = "线程数量：";
+            this.threadCountLabel.Location = new System.Drawing.Point(351, 6);
+            this.threadCountLabel.Name = "labelControl1";
+            this.threadCountLabel.Size = new System.Drawing.Size(60, 14);
+            this.threadCountLabel.TabIndex = 5;
+            this.threadCountLabel.Text = "线程数量：";
             // 
-            // branchComboBox
+            // threadCountCombo
             // 
-            this.branchComboBox.EditValue = "1";
-            this.branchComboBox.Location = new System.Drawing.Point(417, 3);
-            this.branchComboBox.MenuManager = this.barManager;
-            this.branchComboBox.Name = "cmbThreadNo";
-            this.branchComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.threadCountCombo.EditValue = "1";
+            this.threadCountCombo.Location = new System.Drawing.Point(417, 3);
+            this.threadCountCombo.MenuManager = this.barManager;
+            this.threadCountCombo.Name = "cmbThreadNo";
+            this.threadCountCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.branchComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.branchComboBox.Size = new System.Drawing.Size(46, 20);
-            this.branchComboBox.TabIndex = 4;
+            this.threadCountCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.threadCountCombo.Size = new System.Drawing.Size(46, 20);
+            this.threadCountCombo.TabIndex = 4;
             // 
-            // autoUploadCheckBox
+            // deleteUploadedFileCheck
             // 
-            this.autoUploadCheckBox.AutoSize = true;
-            this.autoUploadCheckBox.Location = new System.Drawing.Point(174, 5);
-            this.autoUploadCheckBox.Name = "chbDeleteOrgFile";
-            this.autoUploadCheckBox.Size = new System.Drawing.Size(158, 18);
-            this.autoUploadCheckBox.TabIndex = 3;
-            this.autoUploadCheckBox.Text = "删除成功上传的图片文件";
-            this.autoUploadCheckBox.UseVisualStyleBackColor = true;
+            this.deleteUploadedFileCheck.AutoSize = true;
+            this.deleteUploadedFileCheck.Location = new System.Drawing.Point(174, 5);
+            this.deleteUploadedFileCheck.Name = "chbDeleteOrgFile";
+            this.deleteUploadedFileCheck.Size = new System.Drawing.Size(158, 18);
+            this.deleteUploadedFileCheck.TabIndex = 3;
+            this.deleteUploadedFileCheck.Text = "删除成功上传的图片文件";
+            this.deleteUploadedFileCheck.UseVisualStyleBackColor = true;
             // 
-            // chkDeleteOriginal
+            // thumbnailPictureCheck
             // 
-            this.chkDeleteOriginal.AutoSize = true;
-            this.chkDeleteOriginal.Checked = true;
-            this.chkDeleteOriginal.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkDeleteOriginal.Location = new System.Drawing.Point(70, 6);
-            this.chkDeleteOriginal.Name = "chbThumbnailPicture";
-            this.chkDeleteOriginal.Size = new System.Drawing.Size(98, 18);
-            this.chkDeleteOriginal.TabIndex = 2;
-            this.chkDeleteOriginal.Text = "图片自动压缩";
-            this.chkDeleteOriginal.UseVisualStyleBackColor = true;
+            this.thumbnailPictureCheck.AutoSize = true;
+            this.thumbnailPictureCheck.Checked = true;
+            this.thumbnailPictureCheck.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.thumbnailPictureCheck.Location = new System.Drawing.Point(70, 6);
+            this.thumbnailPictureCheck.Name = "chbThumbnailPicture";
+            this.thumbnailPictureCheck.Size = new System.Drawing.Size(98, 18);
+            this.thumbnailPictureCheck.TabIndex = 2;
+            this.thumbnailPictureCheck.Text = "图片自动压缩";
+            this.thumbnailPictureCheck.UseVisualStyleBackColor = true;
             // 
-            // statusLabel
+            // uploadStatusLabel
             // 
-            this.statusLabel.Location = new System.Drawing.Point(70, 59);
-            this.statusLabel.Name = "lblUploadStatus";
-            this.statusLabel.Size = new System.Drawing.Size(48, 14);
-            this.statusLabel.TabIndex = 1;
-            this.statusLabel.Text = "操作状态";
+            this.uploadStatusLabel.Location = new System.Drawing.Point(70, 59);
+            this.uploadStatusLabel.Name = "lblUploadStatus";
+            this.uploadStatusLabel.Size = new System.Drawing.Size(48, 14);
+            this.uploadStatusLabel.TabIndex = 1;
+            this.uploadStatusLabel.Text = "操作状态";
             // 
             // FrmBillPicture
             // 
             this.ClientSize = new System.Drawing.Size(1020, 561);
             this.Controls.Add(this.pictureGrid);
             this.Controls.Add(this.optionsPanel);
-            this.Controls.Add(this.logDockPanel);
+            this.Controls.Add(this.noticeDockPanel);
             this.Controls.Add(this.topDock);
             this.Controls.Add(this.rightDock);
             this.Controls.Add(this.bottomDock);
@@ -754,18 +754,18 @@ namespace DRARELOR.WayBill
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager)).EndInit();
-            this.logDockPanel.ResumeLayout(false);
-            this.logContainer.ResumeLayout(false);
-            this.logContainer.PerformLayout();
+            this.noticeDockPanel.ResumeLayout(false);
+            this.noticeDockContainer.ResumeLayout(false);
+            this.noticeDockContainer.PerformLayout();
             this.gridContextMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.optionsPanel)).EndInit();
             this.optionsPanel.ResumeLayout(false);
             this.optionsPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.folderTextEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbRegion.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.branchComboBox.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.workFolderEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.urlTypeCombo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.threadCountCombo.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }

@@ -62,12 +62,12 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            btnUpload.Enabled = false;
-            btnSelectAll.Enabled = false;
-            addPicturesItem.Enabled = true;
+            addButton.Enabled = false;
+            uploadServerButton.Enabled = false;
+            cancelButton.Enabled = true;
             SetControlsEnabled(false);
-            statusLabel.Text = "";
-            statusLabel.ForeColor = Color.Blue;
+            uploadStatusLabel.Text = "";
+            uploadStatusLabel.ForeColor = Color.Blue;
             this.pictureStatus = new Model.PictureStatus();
             // The total is set to every picked file, including any that are later skipped as
             // invalid.
@@ -175,16 +175,16 @@ namespace DRARELOR.WayBill
             // The folder is saved after the result message, so the next add opens the dialog in
             // the folder just used.
             baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "LastFolder", folderPath);
-            if (this.folderTextEdit.Text == "")
+            if (this.workFolderEdit.Text == "")
             {
                 // The work folder is only filled the first time, while the text box is empty;
                 // later adds from other folders leave it unchanged.
                 baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "WorkFloder", folderPath);
-                folderTextEdit.Text = folderPath;
+                workFolderEdit.Text = folderPath;
             }
-            btnUpload.Enabled = true;
-            btnSelectAll.Enabled = true;
-            addPicturesItem.Enabled = false;
+            addButton.Enabled = true;
+            uploadServerButton.Enabled = true;
+            cancelButton.Enabled = false;
             SetControlsEnabled(true);
         }
         /// <summary>
@@ -230,7 +230,7 @@ namespace DRARELOR.WayBill
         {
             // Delete stays disabled while the grid reloads, so it cannot act on rows being
             // replaced.
-            btnDelete.Enabled = false;
+            refreshButton.Enabled = false;
             if (!splashScreenManager.IsSplashFormVisible)
             {
                 splashScreenManager.ShowWaitForm();
@@ -253,7 +253,7 @@ namespace DRARELOR.WayBill
             splashScreenManager.SetWaitFormCaption(VoiceContent);
             Thread.Sleep(1000);
             splashScreenManager.CloseWaitForm();
-            btnDelete.Enabled = true;
+            refreshButton.Enabled = true;
         }
         /// <summary>
         /// 图片录单上传
@@ -265,26 +265,26 @@ namespace DRARELOR.WayBill
             try
             {
                 BaseParameterManager baseParameterManager = new BaseParameterManager(new SqLiteHelper(XmlHelper.GetLocalDB()), BaseSystemInfo.UserInfo, BaseParameterEntity.TableName);
-                // The ThumbnailPicture setting is stored from chkDeleteOriginal and the
-                // DeleteOrgFile setting from autoUploadCheckBox; the same two boxes feed
+                // The ThumbnailPicture setting is stored from thumbnailPictureCheck and the
+                // DeleteOrgFile setting from deleteUploadedFileCheck; the same two boxes feed
                 // isthumbnail and deleteFile below in this same pairing.
-                baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "ThumbnailPicture", this.chkDeleteOriginal.Checked ? "1" : "0");
-                baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "DeleteOrgFile", this.autoUploadCheckBox.Checked ? "1" : "0");
+                baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "ThumbnailPicture", this.thumbnailPictureCheck.Checked ? "1" : "0");
+                baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "DeleteOrgFile", this.deleteUploadedFileCheck.Checked ? "1" : "0");
                 // The thread count is saved under a separate key for the LocalNET region and for
                 // every other region, so each keeps its own last value.
-                if (cmbRegion.Text == EnumType.EnumPictureUrlType.PictureUrlTypeShow(EnumType.EnumPictureUrlType.PDA))
+                if (urlTypeCombo.Text == EnumType.EnumPictureUrlType.PictureUrlTypeShow(EnumType.EnumPictureUrlType.PDA))
                 {
-                    baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "ThreadNumber", branchComboBox.Text);
+                    baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "ThreadNumber", threadCountCombo.Text);
                 }
                 else
                 {
-                    baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "ThreadNumberCloud", branchComboBox.Text);
+                    baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "ThreadNumberCloud", threadCountCombo.Text);
                 }
-                baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "PictureUploadUrlType", EnumType.EnumPictureUrlType.PictureUrlTypeByShow(cmbRegion.Text).ToString());
+                baseParameterManager.SetValue("BaseParameter", "User", "BillPicture", "PictureUploadUrlType", EnumType.EnumPictureUrlType.PictureUrlTypeByShow(urlTypeCombo.Text).ToString());
                 int baseAddres;
                 // The region text picks the base address number passed to QueueUpload: 0 for 上海, 2
                 // for any other region.
-                if (cmbRegion.Text == "上海")
+                if (urlTypeCombo.Text == "上海")
                 {
                     baseAddres = 0;
                 }
@@ -292,8 +292,8 @@ namespace DRARELOR.WayBill
                 {
                     baseAddres = 2;
                 }
-                bool deleteFile = this.autoUploadCheckBox.Checked;
-                bool isthumbnail = this.chkDeleteOriginal.Checked;
+                bool deleteFile = this.deleteUploadedFileCheck.Checked;
+                bool isthumbnail = this.thumbnailPictureCheck.Checked;
                 // A fresh status object is created before the empty check, so even an early return
                 // resets the previous progress.
                 this.pictureStatus = new Model.PictureStatus();
@@ -335,12 +335,12 @@ namespace DRARELOR.WayBill
                 {
                     // Uploads already running are stopped before the new batches are queued.
                     StopAllUploads();
-                    btnUpload.Enabled = false;
-                    btnSelectAll.Enabled = false;
-                    addPicturesItem.Enabled = true;
+                    addButton.Enabled = false;
+                    uploadServerButton.Enabled = false;
+                    cancelButton.Enabled = true;
                     SetControlsEnabled(false);
-                    statusLabel.Text = "正在上传，请等待......";
-                    statusLabel.ForeColor = Color.Blue;
+                    uploadStatusLabel.Text = "正在上传，请等待......";
+                    uploadStatusLabel.ForeColor = Color.Blue;
                     if (!splashScreenManager.IsSplashFormVisible)
                     {
                         splashScreenManager.ShowWaitForm();
@@ -361,7 +361,7 @@ namespace DRARELOR.WayBill
                     SetAllCount(pictureStatus, entityList.Count);
                     // A non-numeric thread count throws here and a count of zero throws on the
                     // division below; both reach the catch and are reported as an upload failure.
-                    int thread_num = Convert.ToInt32(branchComboBox.Text);
+                    int thread_num = Convert.ToInt32(threadCountCombo.Text);
                     // Every batch takes thread_abj + 1 items, one more than the floor of count
                     // over threads, so the batches cover all entities.
                     int thread_abj = entityList.Count / thread_num;
@@ -402,7 +402,7 @@ namespace DRARELOR.WayBill
                 {
                     // The log button is enabled once queuing is attempted, whether it succeeded or
                     // failed.
-                    this.showLogButton.Enabled = true;
+                    this.saveServerButton.Enabled = true;
                 }
             }
             catch (Exception)
@@ -420,9 +420,9 @@ namespace DRARELOR.WayBill
             {
                 splashScreenManager.CloseWaitForm();
             }
-            btnUpload.Enabled = true;
-            btnSelectAll.Enabled = true;
-            addPicturesItem.Enabled = false;
+            addButton.Enabled = true;
+            uploadServerButton.Enabled = true;
+            cancelButton.Enabled = false;
             SetControlsEnabled(true);
         }
     }

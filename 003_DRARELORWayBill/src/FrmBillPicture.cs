@@ -91,67 +91,67 @@ namespace DRARELOR.WayBill
         private IContainer components;
         private BarManager barManager;
         private Bar mainBar;
-        private BarButtonItem btnUpload;
-        private BarButtonItem stopUploadButton;
-        private BarButtonItem btnRefresh;
-        private BarButtonItem addPicturesItem;
-        private BarButtonItem btnDelete;
-        private BarButtonItem btnSelectAll;
-        private BarButtonItem retryButton;
-        private BarButtonItem removeItemButton;
-        private BarButtonItem selectAllButton;
-        private BarButtonItem exportButton;
-        private BarButtonItem feedbackButton;
-        private BarButtonItem exitButton;
+        private BarButtonItem addButton;
+        private BarButtonItem editButton;
+        private BarButtonItem deleteButton;
+        private BarButtonItem cancelButton;
+        private BarButtonItem refreshButton;
+        private BarButtonItem uploadServerButton;
+        private BarButtonItem exportWordButton;
+        private BarButtonItem exportPdfButton;
+        private BarButtonItem exportCsvButton;
+        private BarButtonItem exportXlsButton;
+        private BarButtonItem exportXlsxButton;
+        private BarButtonItem exportHtmlButton;
         private BarDockControl leftDock;
         private BarDockControl rightDock;
         private BarDockControl topDock;
         private BarDockControl bottomDock;
-        private BarButtonItem showLogButton;
-        private BarButtonItem openLogButton;
-        private BarButtonItem closeLogButton;
+        private BarButtonItem saveServerButton;
+        private BarButtonItem exportButton;
+        private BarButtonItem importButton;
         private ContextMenuStrip gridContextMenu;
-        private ToolStripMenuItem copyMenuItem;
-        private ToolStripSeparator toolStripSeparator;
         private ToolStripMenuItem deleteMenuItem;
+        private ToolStripSeparator toolStripSeparator;
+        private ToolStripMenuItem refreshMenuItem;
         private GridControl pictureGrid;
         private GridView pictureGridView;
-        private GridColumn fileNameColumn;
-        private GridColumn statusColumn;
-        private GridColumn sizeColumn;
+        private GridColumn selectedColumn;
+        private GridColumn billCodeColumn;
+        private GridColumn dataStateColumn;
         private OpenFileDialog openFileDialog;
         private GridColumn pathColumn;
-        private GridColumn timeColumn;
-        private GridColumn resultColumn;
-        private BarButtonItem clearAllButton;
+        private GridColumn recordManColumn;
+        private GridColumn recordSiteColumn;
+        private BarButtonItem bugButton;
         private SnapDockManager dockManager;
-        private LinkLabel helpLink;
-        private Label totalLabel;
-        private Label successLabel;
-        private Label failedLabel;
-        private Label remainingLabel;
-        private Label pathLabel;
-        private LinkLabel contactLink;
-        private DockPanel logDockPanel;
-        private ControlContainer logContainer;
+        private LinkLabel qqLink;
+        private Label tip3Label;
+        private Label tip5Label;
+        private Label tip2Label;
+        private Label tip4Label;
+        private Label tip1Label;
+        private LinkLabel resizerLink;
+        private DockPanel noticeDockPanel;
+        private ControlContainer noticeDockContainer;
         private PanelControl optionsPanel;
-        private CheckBox autoUploadCheckBox;
-        private CheckBox chkDeleteOriginal;
-        private LabelControl statusLabel;
+        private CheckBox deleteUploadedFileCheck;
+        private CheckBox thumbnailPictureCheck;
+        private LabelControl uploadStatusLabel;
         private LabelControl hintLabel;
-        private LabelControl countLabel;
-        private ComboBoxEdit branchComboBox;
-        private ComboBoxEdit cmbRegion;
-        private LabelControl branchLabel;
-        private LabelControl userLabel;
-        private TextEdit folderTextEdit;
-        private SimpleButton browseButton;
+        private LabelControl threadCountLabel;
+        private ComboBoxEdit threadCountCombo;
+        private ComboBoxEdit urlTypeCombo;
+        private LabelControl serverLabel;
+        private LabelControl workFolderLabel;
+        private TextEdit workFolderEdit;
+        private SimpleButton setWorkFolderButton;
         private FolderBrowserDialog folderBrowserDialog;
-        private SimpleButton btnOpenQq;
-        private BarSubItem toolsMenu;
+        private SimpleButton loadPictureButton;
+        private BarSubItem exportDataMenu;
         private BarButtonItem settingsMenuItem;
-        private BarButtonItem aboutMenuItem;
-        private BarButtonItem helpMenuItem;
+        private BarButtonItem checkNetworkButton;
+        private BarButtonItem clearDataButton;
         private SplashScreenManager splashScreenManager;
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace DRARELOR.WayBill
             int remainCount = GetAllCount(this.pictureStatus) - GetSuccessCount(this.pictureStatus) - failCount;
 
             //更新状态信息
-            this.statusLabel.Text = string.Format(
+            this.uploadStatusLabel.Text = string.Format(
                         "图片{0}状态：总计{1}张图片，成功{0}{2}张，{3}张{0}失败，剩余{4}张未{0}",
                         GetPictureType(this.pictureStatus),
                         GetAllCount(this.pictureStatus),
@@ -395,8 +395,8 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            this.statusLabel.ForeColor = GetGreenColor();
-            this.statusLabel.Text = string.Format(
+            this.uploadStatusLabel.ForeColor = GetGreenColor();
+            this.uploadStatusLabel.Text = string.Format(
                    "图片{0}完成：总计{1}张图片，成功{0}{2}张，{3}张{0}失败",
                    GetPictureType(this.pictureStatus),
                    GetAllCount(this.pictureStatus),
@@ -404,8 +404,8 @@ namespace DRARELOR.WayBill
                    failCount);
             // Turns the upload buttons and the other controls back on, so a new batch can be
             // started.
-            this.btnUpload.Enabled = true;
-            this.btnSelectAll.Enabled = true;
+            this.addButton.Enabled = true;
+            this.uploadServerButton.Enabled = true;
             this.SetControlsEnabled(true);
 
             // Deletes the records whose codes were collected in allowCode during the batch.
