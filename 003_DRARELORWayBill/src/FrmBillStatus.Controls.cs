@@ -10,7 +10,7 @@ namespace DRARELOR.WayBill
     public partial class FrmBillStatus
     {
         // The controls InitializeComponent (FrmBillStatus.InitializeComponent.cs) creates and names.
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn waybillCodeColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn billCodeColumn;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn signStatusColumn;
     }
 }

@@ -27,7 +27,7 @@ namespace DRARELOR.WayBill
             }
 
             var listBillCode = billCodesMemo.Text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-            countLabel2.Text = listBillCode.Length.ToString();
+            totalBillNumLabel.Text = listBillCode.Length.ToString();
         }
 
         /// <summary>
@@ -37,19 +37,19 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void ToggleFullScreen(object sender, ItemClickEventArgs e)
         {
-            if (fullScreenItem.Caption == "全屏")
+            if (fullScreenButton.Caption == "全屏")
             {
                 splitContainer.SuspendLayout();
                 splitContainer.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel2;
                 splitContainer.ResumeLayout();
-                fullScreenItem.Caption = "退出全屏";
+                fullScreenButton.Caption = "退出全屏";
             }
             else
             {
                 splitContainer.SuspendLayout();
                 splitContainer.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
                 splitContainer.ResumeLayout();
-                fullScreenItem.Caption = "全屏";
+                fullScreenButton.Caption = "全屏";
             }
         }
 
@@ -61,8 +61,8 @@ namespace DRARELOR.WayBill
         private void ResetInput(object sender, ItemClickEventArgs e)
         {
             billCodesMemo.Text = string.Empty;
-            countLabel2.Text = "0";
-            countLabel.Text = "0";
+            totalBillNumLabel.Text = "0";
+            nowBillNumLabel.Text = "0";
             billCodesMemo.Focus();
         }
 
@@ -163,8 +163,8 @@ namespace DRARELOR.WayBill
             }
 
             progressBar.Value = currentPage;
-            countLabel.Text = string.Empty;
-            countLabel.Text = billStatusList.Count.ToString();
+            nowBillNumLabel.Text = string.Empty;
+            nowBillNumLabel.Text = billStatusList.Count.ToString();
             if (currentPage % 100 == 0 || currentPage == progressBar.Maximum)
             {
                 billGrid.DataSource = billStatusList;
@@ -175,9 +175,9 @@ namespace DRARELOR.WayBill
             //如果已经完成...
             if (currentPage == progressBar.Maximum)
             {
-                exportItem.Enabled = true;
+                queryButton.Enabled = true;
                 QueryTimer.Stop();
-                statusLabel.Text = string.Format("提取耗时：{0:00}分:{1:00}秒:{2:000}毫秒", QueryTimer.Elapsed.Minutes, QueryTimer.Elapsed.Seconds, QueryTimer.Elapsed.Milliseconds);
+                statisticsLabel.Text = string.Format("提取耗时：{0:00}分:{1:00}秒:{2:000}毫秒", QueryTimer.Elapsed.Minutes, QueryTimer.Elapsed.Seconds, QueryTimer.Elapsed.Milliseconds);
                 StopAllImports();
             }
         }
@@ -220,10 +220,10 @@ namespace DRARELOR.WayBill
             billGrid.DataSource = billStatusList;
             billGrid.RefreshDataSource();
             bandedView.MoveFirst();
-            countLabel.Text = "0";
+            nowBillNumLabel.Text = "0";
             if (billCodesMemo.Text.Trim().Length == 0)
             {
-                countLabel2.Text = "0";
+                totalBillNumLabel.Text = "0";
             }
         }
 
@@ -243,8 +243,8 @@ namespace DRARELOR.WayBill
             if (MessageBox.Show("确定停止吗？", AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 QueryTimer.Stop();
-                statusLabel.Text = string.Format("提取耗时：{0:00}分:{1:00}秒:{2:000}毫秒", QueryTimer.Elapsed.Minutes, QueryTimer.Elapsed.Seconds, QueryTimer.Elapsed.Milliseconds);
-                exportItem.Enabled = true;
+                statisticsLabel.Text = string.Format("提取耗时：{0:00}分:{1:00}秒:{2:000}毫秒", QueryTimer.Elapsed.Minutes, QueryTimer.Elapsed.Seconds, QueryTimer.Elapsed.Milliseconds);
+                queryButton.Enabled = true;
                 progressBar.Value = 0;
                 //停止线程执行...
                 StopAllImports();

@@ -29,13 +29,13 @@ namespace DRARELOR.WayBill
             this.topDock = new DevExpress.XtraBars.BarDockControl();
             this.bottomDock = new DevExpress.XtraBars.BarDockControl();
             this.leftDock = new DevExpress.XtraBars.BarDockControl();
-            this.exportItem = new DevExpress.XtraBars.BarButtonItem();
+            this.queryButton = new DevExpress.XtraBars.BarButtonItem();
             this.printBar = new DevExpress.XtraBars.Bar();
-            this.clearItem = new DevExpress.XtraBars.BarButtonItem();
-            this.closeItem = new DevExpress.XtraBars.BarButtonItem();
-            this.refreshItem = new DevExpress.XtraBars.BarButtonItem();
-            this.saveItem = new DevExpress.XtraBars.BarButtonItem();
-            this.fullScreenItem = new DevExpress.XtraBars.BarButtonItem();
+            this.clearBillCodesButton = new DevExpress.XtraBars.BarButtonItem();
+            this.stopButton = new DevExpress.XtraBars.BarButtonItem();
+            this.clearTableButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportExcelButton = new DevExpress.XtraBars.BarButtonItem();
+            this.fullScreenButton = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonManager = new DevExpress.XtraBars.BarManager(this.components);
             this.rightDock = new DevExpress.XtraBars.BarDockControl();
             this.tableToolBar = new DevExpress.XtraRichEdit.UI.TablesBar();
@@ -46,27 +46,27 @@ namespace DRARELOR.WayBill
             this.topPanel = new DevExpress.XtraEditors.PanelControl();
             this.billGrid = new DevExpress.XtraGrid.GridControl();
             this.bandedView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
-            this.sendBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.waybillCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.selectColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.billBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.statusColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.weightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.isEnterBillColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.isTaoBaoColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.isProblemColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.isSignColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.signStatusColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receivePhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiveBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.receiveAddressColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiveNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.billStatusColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.problemBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.problemReasonColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.problemAddTimeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.detailView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.bottomPanel = new DevExpress.XtraEditors.PanelControl();
-            this.pageCountLabel = new DevExpress.XtraEditors.LabelControl();
-            this.recordLabel = new DevExpress.XtraEditors.LabelControl();
-            this.pageSizeBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.countLabel = new DevExpress.XtraEditors.LabelControl();
-            this.elapsedLabel = new DevExpress.XtraEditors.LabelControl();
-            this.statusLabel = new System.Windows.Forms.Label();
-            this.countLabel2 = new DevExpress.XtraEditors.LabelControl();
-            this.totalLabel = new DevExpress.XtraEditors.LabelControl();
+            this.threadHintLabel = new DevExpress.XtraEditors.LabelControl();
+            this.threadCountLabel = new DevExpress.XtraEditors.LabelControl();
+            this.threadCountCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.nowBillNumLabel = new DevExpress.XtraEditors.LabelControl();
+            this.nowLabel = new DevExpress.XtraEditors.LabelControl();
+            this.statisticsLabel = new System.Windows.Forms.Label();
+            this.totalBillNumLabel = new DevExpress.XtraEditors.LabelControl();
+            this.totalTitleLabel = new DevExpress.XtraEditors.LabelControl();
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.selectCheckEdit)).BeginInit();
@@ -81,7 +81,7 @@ namespace DRARELOR.WayBill
             ((System.ComponentModel.ISupportInitialize)(this.detailView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bottomPanel)).BeginInit();
             this.bottomPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pageSizeBox.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.threadCountCombo.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // selectCheckEdit
@@ -147,13 +147,13 @@ namespace DRARELOR.WayBill
             this.leftDock.Location = new System.Drawing.Point(0, 0);
             this.leftDock.Size = new System.Drawing.Size(1354, 31);
             // 
-            // exportItem
+            // queryButton
             // 
-            this.exportItem.Caption = "查询";
-            this.exportItem.Glyph = GetArrowUpImage();
-            this.exportItem.Id = 0;
-            this.exportItem.Name = "btnExtract";
-            this.exportItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.QueryBills);
+            this.queryButton.Caption = "查询";
+            this.queryButton.Glyph = GetArrowUpImage();
+            this.queryButton.Id = 0;
+            this.queryButton.Name = "btnExtract";
+            this.queryButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.QueryBills);
             // 
             // printBar
             // 
@@ -162,55 +162,55 @@ namespace DRARELOR.WayBill
             this.printBar.DockRow = 0;
             this.printBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.printBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.exportItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.closeItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.refreshItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.saveItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.fullScreenItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearBillCodesButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.queryButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.stopButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearTableButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.exportExcelButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.fullScreenButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.printBar.OptionsBar.AllowQuickCustomization = false;
             this.printBar.OptionsBar.UseWholeRow = true;
             this.printBar.Text = "Tools";
             // 
-            // clearItem
+            // clearBillCodesButton
             // 
-            this.clearItem.Caption = "清除单号";
-            this.clearItem.Glyph = GetShapeSquareDeleteImage();
-            this.clearItem.Id = 4;
-            this.clearItem.Name = "btnBillClear";
-            this.clearItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ResetInput);
+            this.clearBillCodesButton.Caption = "清除单号";
+            this.clearBillCodesButton.Glyph = GetShapeSquareDeleteImage();
+            this.clearBillCodesButton.Id = 4;
+            this.clearBillCodesButton.Name = "btnBillClear";
+            this.clearBillCodesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ResetInput);
             // 
-            // closeItem
+            // stopButton
             // 
-            this.closeItem.Caption = "停止";
-            this.closeItem.Glyph = GetStopImage();
-            this.closeItem.Id = 6;
-            this.closeItem.Name = "btnStop";
-            this.closeItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.StopImport);
+            this.stopButton.Caption = "停止";
+            this.stopButton.Glyph = GetStopImage();
+            this.stopButton.Id = 6;
+            this.stopButton.Name = "btnStop";
+            this.stopButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.StopImport);
             // 
-            // refreshItem
+            // clearTableButton
             // 
-            this.refreshItem.Caption = "清空表格数据";
-            this.refreshItem.Glyph = GetPageCancelImage();
-            this.refreshItem.Id = 5;
-            this.refreshItem.Name = "btnClear";
-            this.refreshItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearBillList);
+            this.clearTableButton.Caption = "清空表格数据";
+            this.clearTableButton.Glyph = GetPageCancelImage();
+            this.clearTableButton.Id = 5;
+            this.clearTableButton.Name = "btnClear";
+            this.clearTableButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearBillList);
             // 
-            // saveItem
+            // exportExcelButton
             // 
-            this.saveItem.Caption = "导出Excel";
-            this.saveItem.Glyph = GetPageExcelImage();
-            this.saveItem.Id = 2;
-            this.saveItem.Name = "btnExportExcel";
-            this.saveItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintGrid);
+            this.exportExcelButton.Caption = "导出Excel";
+            this.exportExcelButton.Glyph = GetPageExcelImage();
+            this.exportExcelButton.Id = 2;
+            this.exportExcelButton.Name = "btnExportExcel";
+            this.exportExcelButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintGrid);
             // 
-            // fullScreenItem
+            // fullScreenButton
             // 
-            this.fullScreenItem.Caption = "全屏";
-            this.fullScreenItem.Glyph = GetFullScreenImage();
-            this.fullScreenItem.Id = 3;
-            this.fullScreenItem.Name = "btnFullScreen";
-            this.fullScreenItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ToggleFullScreen);
+            this.fullScreenButton.Caption = "全屏";
+            this.fullScreenButton.Glyph = GetFullScreenImage();
+            this.fullScreenButton.Id = 3;
+            this.fullScreenButton.Name = "btnFullScreen";
+            this.fullScreenButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ToggleFullScreen);
             // 
             // ribbonManager
             // 
@@ -222,12 +222,12 @@ namespace DRARELOR.WayBill
             this.ribbonManager.DockControls.Add(this.topDock);
             this.ribbonManager.Form = this;
             this.ribbonManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.exportItem,
-            this.saveItem,
-            this.fullScreenItem,
-            this.clearItem,
-            this.refreshItem,
-            this.closeItem});
+            this.queryButton,
+            this.exportExcelButton,
+            this.fullScreenButton,
+            this.clearBillCodesButton,
+            this.clearTableButton,
+            this.stopButton});
             this.ribbonManager.MaxItemId = 8;
             // 
             // rightDock
@@ -335,18 +335,18 @@ namespace DRARELOR.WayBill
             this.bandedView.Appearance.GroupPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.bandedView.Appearance.GroupPanel.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.bandedView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
-            this.sendBand,
-            this.receiveBand});
+            this.billBand,
+            this.problemBand});
             this.bandedView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.waybillCodeColumn,
             this.billCodeColumn,
-            this.weightColumn,
-            this.selectColumn,
-            this.statusColumn,
+            this.isTaoBaoColumn,
+            this.isSignColumn,
+            this.isEnterBillColumn,
+            this.isProblemColumn,
             this.signStatusColumn,
-            this.receiveAddressColumn,
-            this.receiveNameColumn,
-            this.receivePhoneColumn});
+            this.problemReasonColumn,
+            this.problemAddTimeColumn,
+            this.billStatusColumn});
             this.bandedView.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
             this.bandedView.GridControl = this.billGrid;
             this.bandedView.GroupPanelText = "单号状态查询，最多10000个单号";
@@ -360,90 +360,90 @@ namespace DRARELOR.WayBill
             this.bandedView.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.ValidateGridRow);
             this.bandedView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleGridMouse);
             // 
-            // sendBand
+            // billBand
             // 
-            this.sendBand.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.sendBand.AppearanceHeader.Options.UseFont = true;
-            this.sendBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.sendBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendBand.Caption = "基本信息";
-            this.sendBand.Columns.Add(this.waybillCodeColumn);
-            this.sendBand.Columns.Add(this.selectColumn);
-            this.sendBand.Columns.Add(this.billCodeColumn);
-            this.sendBand.Columns.Add(this.statusColumn);
-            this.sendBand.Columns.Add(this.weightColumn);
-            this.sendBand.Columns.Add(this.signStatusColumn);
-            this.sendBand.Columns.Add(this.receivePhoneColumn);
-            this.sendBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
-            this.sendBand.MinWidth = 330;
-            this.sendBand.Name = "gbBill";
-            this.sendBand.Width = 557;
-            // 
-            // waybillCodeColumn
-            // 
-            this.waybillCodeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.waybillCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.waybillCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.waybillCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.waybillCodeColumn.Caption = "";
-            this.waybillCodeColumn.FieldName = "BillCode";
-            this.waybillCodeColumn.Name = "dbBillCode";
-            this.waybillCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "BILL_CODE", "小计:{0}")});
-            this.waybillCodeColumn.Visible = true;
-            this.waybillCodeColumn.Width = 107;
-            // 
-            // selectColumn
-            // 
-            this.selectColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.selectColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.selectColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.selectColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.selectColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.selectColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.selectColumn.Caption = "";
-            this.selectColumn.FieldName = "IsEnterBill";
-            this.selectColumn.Name = "dbIsEnterBill";
-            this.selectColumn.Visible = true;
+            this.billBand.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.billBand.AppearanceHeader.Options.UseFont = true;
+            this.billBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.billBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billBand.Caption = "基本信息";
+            this.billBand.Columns.Add(this.billCodeColumn);
+            this.billBand.Columns.Add(this.isEnterBillColumn);
+            this.billBand.Columns.Add(this.isTaoBaoColumn);
+            this.billBand.Columns.Add(this.isProblemColumn);
+            this.billBand.Columns.Add(this.isSignColumn);
+            this.billBand.Columns.Add(this.signStatusColumn);
+            this.billBand.Columns.Add(this.billStatusColumn);
+            this.billBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            this.billBand.MinWidth = 330;
+            this.billBand.Name = "gbBill";
+            this.billBand.Width = 557;
             // 
             // billCodeColumn
             // 
             this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
             this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.billCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.billCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.billCodeColumn.Caption = "";
-            this.billCodeColumn.FieldName = "IsTaoBao";
-            this.billCodeColumn.Name = "dbIsTaoBao";
+            this.billCodeColumn.FieldName = "BillCode";
+            this.billCodeColumn.Name = "dbBillCode";
+            this.billCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "BILL_CODE", "小计:{0}")});
             this.billCodeColumn.Visible = true;
+            this.billCodeColumn.Width = 107;
             // 
-            // statusColumn
+            // isEnterBillColumn
             // 
-            this.statusColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.statusColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.statusColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.statusColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.statusColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.statusColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.statusColumn.Caption = "";
-            this.statusColumn.FieldName = "IsProblem";
-            this.statusColumn.Name = "dbIsProblem";
-            this.statusColumn.Visible = true;
+            this.isEnterBillColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.isEnterBillColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.isEnterBillColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.isEnterBillColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.isEnterBillColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.isEnterBillColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.isEnterBillColumn.Caption = "";
+            this.isEnterBillColumn.FieldName = "IsEnterBill";
+            this.isEnterBillColumn.Name = "dbIsEnterBill";
+            this.isEnterBillColumn.Visible = true;
             // 
-            // weightColumn
+            // isTaoBaoColumn
             // 
-            this.weightColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.weightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.weightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.weightColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.weightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.weightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.weightColumn.Caption = "";
-            this.weightColumn.FieldName = "IsSign";
-            this.weightColumn.Name = "dbIsSign";
-            this.weightColumn.Visible = true;
+            this.isTaoBaoColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.isTaoBaoColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.isTaoBaoColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.isTaoBaoColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.isTaoBaoColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.isTaoBaoColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.isTaoBaoColumn.Caption = "";
+            this.isTaoBaoColumn.FieldName = "IsTaoBao";
+            this.isTaoBaoColumn.Name = "dbIsTaoBao";
+            this.isTaoBaoColumn.Visible = true;
+            // 
+            // isProblemColumn
+            // 
+            this.isProblemColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.isProblemColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.isProblemColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.isProblemColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.isProblemColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.isProblemColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.isProblemColumn.Caption = "";
+            this.isProblemColumn.FieldName = "IsProblem";
+            this.isProblemColumn.Name = "dbIsProblem";
+            this.isProblemColumn.Visible = true;
+            // 
+            // isSignColumn
+            // 
+            this.isSignColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.isSignColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.isSignColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.isSignColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.isSignColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.isSignColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.isSignColumn.Caption = "";
+            this.isSignColumn.FieldName = "IsSign";
+            this.isSignColumn.Name = "dbIsSign";
+            this.isSignColumn.Visible = true;
             // 
             // signStatusColumn
             // 
@@ -458,54 +458,54 @@ namespace DRARELOR.WayBill
             this.signStatusColumn.Name = "dbSignStatus";
             this.signStatusColumn.Visible = true;
             // 
-            // receivePhoneColumn
+            // billStatusColumn
             // 
-            this.receivePhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receivePhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receivePhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receivePhoneColumn.Caption = "";
-            this.receivePhoneColumn.FieldName = "BillStatus";
-            this.receivePhoneColumn.Name = "dbBillStatus";
-            this.receivePhoneColumn.Visible = true;
+            this.billStatusColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billStatusColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billStatusColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.billStatusColumn.Caption = "";
+            this.billStatusColumn.FieldName = "BillStatus";
+            this.billStatusColumn.Name = "dbBillStatus";
+            this.billStatusColumn.Visible = true;
             // 
-            // receiveBand
+            // problemBand
             // 
-            this.receiveBand.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.receiveBand.AppearanceHeader.Options.UseFont = true;
-            this.receiveBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiveBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiveBand.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveBand.Caption = "问题件";
-            this.receiveBand.Columns.Add(this.receiveAddressColumn);
-            this.receiveBand.Columns.Add(this.receiveNameColumn);
-            this.receiveBand.Name = "gbProblem";
-            this.receiveBand.Width = 150;
+            this.problemBand.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.problemBand.AppearanceHeader.Options.UseFont = true;
+            this.problemBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.problemBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.problemBand.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.problemBand.Caption = "问题件";
+            this.problemBand.Columns.Add(this.problemReasonColumn);
+            this.problemBand.Columns.Add(this.problemAddTimeColumn);
+            this.problemBand.Name = "gbProblem";
+            this.problemBand.Width = 150;
             // 
-            // receiveAddressColumn
+            // problemReasonColumn
             // 
-            this.receiveAddressColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiveAddressColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiveAddressColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveAddressColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiveAddressColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiveAddressColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveAddressColumn.Caption = "";
-            this.receiveAddressColumn.FieldName = "ProblemReason";
-            this.receiveAddressColumn.Name = "dbProblemReason";
-            this.receiveAddressColumn.Visible = true;
+            this.problemReasonColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.problemReasonColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.problemReasonColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.problemReasonColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.problemReasonColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.problemReasonColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.problemReasonColumn.Caption = "";
+            this.problemReasonColumn.FieldName = "ProblemReason";
+            this.problemReasonColumn.Name = "dbProblemReason";
+            this.problemReasonColumn.Visible = true;
             // 
-            // receiveNameColumn
+            // problemAddTimeColumn
             // 
-            this.receiveNameColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiveNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiveNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveNameColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiveNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiveNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveNameColumn.Caption = "";
-            this.receiveNameColumn.FieldName = "ProblemAddTime";
-            this.receiveNameColumn.Name = "dbProblemAddTime";
-            this.receiveNameColumn.Visible = true;
+            this.problemAddTimeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.problemAddTimeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.problemAddTimeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.problemAddTimeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.problemAddTimeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.problemAddTimeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.problemAddTimeColumn.Caption = "";
+            this.problemAddTimeColumn.FieldName = "ProblemAddTime";
+            this.problemAddTimeColumn.Name = "dbProblemAddTime";
+            this.problemAddTimeColumn.Visible = true;
             // 
             // detailView
             // 
@@ -514,96 +514,96 @@ namespace DRARELOR.WayBill
             // 
             // bottomPanel
             // 
-            this.bottomPanel.Controls.Add(this.pageCountLabel);
-            this.bottomPanel.Controls.Add(this.recordLabel);
-            this.bottomPanel.Controls.Add(this.pageSizeBox);
-            this.bottomPanel.Controls.Add(this.countLabel);
-            this.bottomPanel.Controls.Add(this.elapsedLabel);
-            this.bottomPanel.Controls.Add(this.statusLabel);
-            this.bottomPanel.Controls.Add(this.countLabel2);
-            this.bottomPanel.Controls.Add(this.totalLabel);
+            this.bottomPanel.Controls.Add(this.threadHintLabel);
+            this.bottomPanel.Controls.Add(this.threadCountLabel);
+            this.bottomPanel.Controls.Add(this.threadCountCombo);
+            this.bottomPanel.Controls.Add(this.nowBillNumLabel);
+            this.bottomPanel.Controls.Add(this.nowLabel);
+            this.bottomPanel.Controls.Add(this.statisticsLabel);
+            this.bottomPanel.Controls.Add(this.totalBillNumLabel);
+            this.bottomPanel.Controls.Add(this.totalTitleLabel);
             this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.bottomPanel.Location = new System.Drawing.Point(0, 14);
             this.bottomPanel.Name = "panelSignInput";
             this.bottomPanel.Size = new System.Drawing.Size(1068, 29);
             this.bottomPanel.TabIndex = 62;
             // 
-            // pageCountLabel
+            // threadHintLabel
             // 
-            this.pageCountLabel.Appearance.ForeColor = System.Drawing.Color.Red;
-            this.pageCountLabel.Location = new System.Drawing.Point(284, 7);
-            this.pageCountLabel.Name = "labelControl2";
-            this.pageCountLabel.Size = new System.Drawing.Size(324, 14);
-            this.pageCountLabel.TabIndex = 13;
-            this.pageCountLabel.Text = "请根据网络状况选择，线程越大对网络要求越高，速度越快！";
+            this.threadHintLabel.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.threadHintLabel.Location = new System.Drawing.Point(284, 7);
+            this.threadHintLabel.Name = "labelControl2";
+            this.threadHintLabel.Size = new System.Drawing.Size(324, 14);
+            this.threadHintLabel.TabIndex = 13;
+            this.threadHintLabel.Text = "请根据网络状况选择，线程越大对网络要求越高，速度越快！";
             // 
-            // recordLabel
+            // threadCountLabel
             // 
-            this.recordLabel.Location = new System.Drawing.Point(166, 7);
-            this.recordLabel.Name = "labelControl1";
-            this.recordLabel.Size = new System.Drawing.Size(60, 14);
-            this.recordLabel.TabIndex = 12;
-            this.recordLabel.Text = "线程数量：";
+            this.threadCountLabel.Location = new System.Drawing.Point(166, 7);
+            this.threadCountLabel.Name = "labelControl1";
+            this.threadCountLabel.Size = new System.Drawing.Size(60, 14);
+            this.threadCountLabel.TabIndex = 12;
+            this.threadCountLabel.Text = "线程数量：";
             // 
-            // pageSizeBox
+            // threadCountCombo
             // 
-            this.pageSizeBox.EditValue = "1";
-            this.pageSizeBox.Location = new System.Drawing.Point(232, 4);
-            this.pageSizeBox.MenuManager = this.ribbonManager;
-            this.pageSizeBox.Name = "cmbThreadNo";
-            this.pageSizeBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.threadCountCombo.EditValue = "1";
+            this.threadCountCombo.Location = new System.Drawing.Point(232, 4);
+            this.threadCountCombo.MenuManager = this.ribbonManager;
+            this.threadCountCombo.Name = "cmbThreadNo";
+            this.threadCountCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.pageSizeBox.Properties.Items.AddRange(new object[] {
+            this.threadCountCombo.Properties.Items.AddRange(new object[] {
             "5",
             "4",
             "3",
             "2",
             "1"});
-            this.pageSizeBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.pageSizeBox.Size = new System.Drawing.Size(46, 20);
-            this.pageSizeBox.TabIndex = 110;
-            this.pageSizeBox.TabStop = false;
+            this.threadCountCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.threadCountCombo.Size = new System.Drawing.Size(46, 20);
+            this.threadCountCombo.TabIndex = 110;
+            this.threadCountCombo.TabStop = false;
             // 
-            // countLabel
+            // nowBillNumLabel
             // 
-            this.countLabel.Location = new System.Drawing.Point(132, 7);
-            this.countLabel.Name = "lblNowBillNum";
-            this.countLabel.Size = new System.Drawing.Size(7, 14);
-            this.countLabel.TabIndex = 10;
-            this.countLabel.Text = "0";
+            this.nowBillNumLabel.Location = new System.Drawing.Point(132, 7);
+            this.nowBillNumLabel.Name = "lblNowBillNum";
+            this.nowBillNumLabel.Size = new System.Drawing.Size(7, 14);
+            this.nowBillNumLabel.TabIndex = 10;
+            this.nowBillNumLabel.Text = "0";
             // 
-            // elapsedLabel
+            // nowLabel
             // 
-            this.elapsedLabel.Location = new System.Drawing.Point(93, 6);
-            this.elapsedLabel.Name = "lblNow";
-            this.elapsedLabel.Size = new System.Drawing.Size(36, 14);
-            this.elapsedLabel.TabIndex = 9;
-            this.elapsedLabel.Text = "当前：";
+            this.nowLabel.Location = new System.Drawing.Point(93, 6);
+            this.nowLabel.Name = "lblNow";
+            this.nowLabel.Size = new System.Drawing.Size(36, 14);
+            this.nowLabel.TabIndex = 9;
+            this.nowLabel.Text = "当前：";
             // 
-            // statusLabel
+            // statisticsLabel
             // 
-            this.statusLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.statusLabel.Location = new System.Drawing.Point(864, 7);
-            this.statusLabel.Name = "lblStatistics";
-            this.statusLabel.Size = new System.Drawing.Size(192, 16);
-            this.statusLabel.TabIndex = 8;
-            this.statusLabel.Text = "查询耗时：{0:00}:{1:00}:{2:000}";
+            this.statisticsLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.statisticsLabel.Location = new System.Drawing.Point(864, 7);
+            this.statisticsLabel.Name = "lblStatistics";
+            this.statisticsLabel.Size = new System.Drawing.Size(192, 16);
+            this.statisticsLabel.TabIndex = 8;
+            this.statisticsLabel.Text = "查询耗时：{0:00}:{1:00}:{2:000}";
             // 
-            // countLabel2
+            // totalBillNumLabel
             // 
-            this.countLabel2.Location = new System.Drawing.Point(56, 7);
-            this.countLabel2.Name = "lblTotalBillNum";
-            this.countLabel2.Size = new System.Drawing.Size(7, 14);
-            this.countLabel2.TabIndex = 2;
-            this.countLabel2.Text = "0";
+            this.totalBillNumLabel.Location = new System.Drawing.Point(56, 7);
+            this.totalBillNumLabel.Name = "lblTotalBillNum";
+            this.totalBillNumLabel.Size = new System.Drawing.Size(7, 14);
+            this.totalBillNumLabel.TabIndex = 2;
+            this.totalBillNumLabel.Text = "0";
             // 
-            // totalLabel
+            // totalTitleLabel
             // 
-            this.totalLabel.Location = new System.Drawing.Point(5, 6);
-            this.totalLabel.Name = "lblUploadStatus";
-            this.totalLabel.Size = new System.Drawing.Size(48, 14);
-            this.totalLabel.TabIndex = 1;
-            this.totalLabel.Text = "总单数：";
+            this.totalTitleLabel.Location = new System.Drawing.Point(5, 6);
+            this.totalTitleLabel.Name = "lblUploadStatus";
+            this.totalTitleLabel.Size = new System.Drawing.Size(48, 14);
+            this.totalTitleLabel.TabIndex = 1;
+            this.totalTitleLabel.Text = "总单数：";
             // 
             // progressBar
             // 
@@ -645,7 +645,7 @@ namespace DRARELOR.WayBill
             ((System.ComponentModel.ISupportInitialize)(this.bottomPanel)).EndInit();
             this.bottomPanel.ResumeLayout(false);
             this.bottomPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pageSizeBox.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.threadCountCombo.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }

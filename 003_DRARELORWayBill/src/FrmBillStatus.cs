@@ -58,7 +58,7 @@ namespace DRARELOR.WayBill
         private BarDockControl topDock;
         private BarDockControl bottomDock;
         private BarDockControl leftDock;
-        private BarButtonItem exportItem;
+        private BarButtonItem queryButton;
         private Bar printBar;
         private BarManager ribbonManager;
         private BarDockControl rightDock;
@@ -72,33 +72,33 @@ namespace DRARELOR.WayBill
         private BandedGridColumn infoColumn;
         private GridView detailView;
         private ToolTipController toolTipController;
-        private BarButtonItem saveItem;
+        private BarButtonItem exportExcelButton;
         private PanelControl topPanel;
         private PanelControl bottomPanel;
-        private LabelControl totalLabel;
-        private LabelControl countLabel2;
+        private LabelControl totalTitleLabel;
+        private LabelControl totalBillNumLabel;
         private System.Windows.Forms.ProgressBar progressBar;
-        private BarButtonItem fullScreenItem;
-        private BarButtonItem clearItem;
-        private System.Windows.Forms.Label statusLabel;
-        private LabelControl countLabel;
-        private LabelControl elapsedLabel;
-        private BarButtonItem refreshItem;
-        private LabelControl pageCountLabel;
-        private LabelControl recordLabel;
-        private ComboBoxEdit pageSizeBox;
-        private BarButtonItem closeItem;
+        private BarButtonItem fullScreenButton;
+        private BarButtonItem clearBillCodesButton;
+        private System.Windows.Forms.Label statisticsLabel;
+        private LabelControl nowBillNumLabel;
+        private LabelControl nowLabel;
+        private BarButtonItem clearTableButton;
+        private LabelControl threadHintLabel;
+        private LabelControl threadCountLabel;
+        private ComboBoxEdit threadCountCombo;
+        private BarButtonItem stopButton;
         private RepositoryItemCheckEdit selectCheckEdit;
-        private BandedGridColumn selectColumn;
-        private BandedGridColumn billCodeColumn;
-        private BandedGridColumn statusColumn;
-        private BandedGridColumn weightColumn;
+        private BandedGridColumn isEnterBillColumn;
+        private BandedGridColumn isTaoBaoColumn;
+        private BandedGridColumn isProblemColumn;
+        private BandedGridColumn isSignColumn;
         private BandedGridColumn detailColumn;
-        private BandedGridColumn receiveAddressColumn;
-        private BandedGridColumn receiveNameColumn;
-        private BandedGridColumn receivePhoneColumn;
-        private GridBand sendBand;
-        private GridBand receiveBand;
+        private BandedGridColumn problemReasonColumn;
+        private BandedGridColumn problemAddTimeColumn;
+        private BandedGridColumn billStatusColumn;
+        private GridBand billBand;
+        private GridBand problemBand;
 
         /// <summary>
         /// 构造函数。
@@ -126,7 +126,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         private void HandleFormLoad(object a, EventArgs b)
         {
-            SetSelectedIndex(pageSizeBox, 0);
+            SetSelectedIndex(threadCountCombo, 0);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace DRARELOR.WayBill
             }
 
             //设置操作按钮可操作状态
-            SetBarItemEnabled(exportItem, false);
+            SetBarItemEnabled(queryButton, false);
 
             //更新进度条最大值
             SetProgressMaximum(progressBar, GetListCount(batch.billCodeList));
@@ -181,7 +181,7 @@ namespace DRARELOR.WayBill
             currentPage = 0;
 
             //重置执行状态
-            SetControlText(countLabel, "0");
+            SetControlText(nowBillNumLabel, "0");
 
             // A new stopwatch replaces the previous one rather than restarting it.
             QueryTimer = new Stopwatch();
@@ -195,7 +195,7 @@ namespace DRARELOR.WayBill
             {
                 // Above 100 codes, the page-size box decides how many batches to start. At 100
                 // codes or fewer, limitNum stays 1 and a single batch holds every code.
-                limitNum = ParseInt(GetControlText(pageSizeBox));
+                limitNum = ParseInt(GetControlText(threadCountCombo));
             }
 
             // pageCount is the floored number of codes per batch. Each batch takes pageCount + 1
