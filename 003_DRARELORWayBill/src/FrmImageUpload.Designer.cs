@@ -17,81 +17,81 @@ namespace DRARELOR.WayBill
             this.splashManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DRARELOR.WayBill.SP_UploadImage), true, true);
             this.MainBarManager = new DevExpress.XtraBars.BarManager(this.Components);
             this.ToolBar = new DevExpress.XtraBars.Bar();
-            this.StartButton = new DevExpress.XtraBars.BarButtonItem();
-            this.OpenButton = new DevExpress.XtraBars.BarButtonItem();
-            this.HelpButton = new DevExpress.XtraBars.BarButtonItem();
-            this.ClearButton = new DevExpress.XtraBars.BarButtonItem();
-            this.refreshItem = new DevExpress.XtraBars.BarButtonItem();
-            this.RetryButton = new DevExpress.XtraBars.BarButtonItem();
-            this.ImportMenu = new DevExpress.XtraBars.BarSubItem();
-            this.SaveButton = new DevExpress.XtraBars.BarButtonItem();
-            this.ViewButton = new DevExpress.XtraBars.BarButtonItem();
-            this.RefreshButton = new DevExpress.XtraBars.BarButtonItem();
+            this.AddButton = new DevExpress.XtraBars.BarButtonItem();
             this.DeleteButton = new DevExpress.XtraBars.BarButtonItem();
-            this.UploadButton = new DevExpress.XtraBars.BarButtonItem();
-            this.UploadAllButton = new DevExpress.XtraBars.BarButtonItem();
-            this.ShowLogButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ClearDataButton = new DevExpress.XtraBars.BarButtonItem();
+            this.CancelUploadButton = new DevExpress.XtraBars.BarButtonItem();
+            this.RefreshButton = new DevExpress.XtraBars.BarButtonItem();
+            this.UploadServerButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportDataMenu = new DevExpress.XtraBars.BarSubItem();
+            this.ExportWordButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportPdfButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportCsvButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportXlsButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportHtmlButton = new DevExpress.XtraBars.BarButtonItem();
+            this.BugButton = new DevExpress.XtraBars.BarButtonItem();
+            this.CheckNetworkButton = new DevExpress.XtraBars.BarButtonItem();
             this.TopDockControl = new DevExpress.XtraBars.BarDockControl();
             this.BottomDockControl = new DevExpress.XtraBars.BarDockControl();
             this.LeftDockControl = new DevExpress.XtraBars.BarDockControl();
             this.RightDockControl = new DevExpress.XtraBars.BarDockControl();
             this.DockManager = new DevExpress.Snap.Extensions.SnapDockManager(this.Components);
-            this.ProgressDockPanel = new DevExpress.XtraBars.Docking.DockPanel();
-            this.ProgressContainer = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.HintLabel = new System.Windows.Forms.Label();
-            this.StatusLabel = new System.Windows.Forms.Label();
-            this.PathLabel = new System.Windows.Forms.Label();
-            this.TitleLabel = new System.Windows.Forms.Label();
-            this.CountLabel = new System.Windows.Forms.Label();
-            this.PauseButton = new DevExpress.XtraBars.BarButtonItem();
-            this.StopButton = new DevExpress.XtraBars.BarButtonItem();
-            this.ReportButton = new DevExpress.XtraBars.BarButtonItem();
-            this.SettingsButton = new DevExpress.XtraBars.BarButtonItem();
+            this.NoticeDockPanel = new DevExpress.XtraBars.Docking.DockPanel();
+            this.NoticeDockContainer = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.Tip5Label = new System.Windows.Forms.Label();
+            this.Tip1Label = new System.Windows.Forms.Label();
+            this.Tip2Label = new System.Windows.Forms.Label();
+            this.Tip3Label = new System.Windows.Forms.Label();
+            this.Tip4Label = new System.Windows.Forms.Label();
+            this.SaveServerButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ImportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportXlsxButton = new DevExpress.XtraBars.BarButtonItem();
             this.ManualButton = new DevExpress.XtraBars.BarButtonItem();
             this.GridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.Components);
             this.DeleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.CopyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.RefreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureGrid = new DevExpress.XtraGrid.GridControl();
             this.pictureGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.FileNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.StatusColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.PathColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.TimeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.SizeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.ErrorColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.SelectColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.BillCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.RecordManColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.RecordSiteColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.PicturePathColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.DataStateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.ProgressPanel = new DevExpress.XtraEditors.PanelControl();
-            this.TimeLabel = new DevExpress.XtraEditors.LabelControl();
-            this.FilterComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.DateLabel = new DevExpress.XtraEditors.LabelControl();
-            this.FilterLabel = new DevExpress.XtraEditors.LabelControl();
-            this.CloseButton = new DevExpress.XtraEditors.SimpleButton();
-            this.BrowseButton = new DevExpress.XtraEditors.SimpleButton();
+            this.BillKindLabel = new DevExpress.XtraEditors.LabelControl();
+            this.OcrCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.BillTypeLabel = new DevExpress.XtraEditors.LabelControl();
+            this.AreaLabel = new DevExpress.XtraEditors.LabelControl();
+            this.LoadPictureButton = new DevExpress.XtraEditors.SimpleButton();
+            this.SetWorkFolderButton = new DevExpress.XtraEditors.SimpleButton();
             this.txtWorkFolder = new DevExpress.XtraEditors.TextEdit();
-            this.NetworkLabel = new DevExpress.XtraEditors.LabelControl();
-            this.UserComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.UserLabel = new DevExpress.XtraEditors.LabelControl();
-            this.ShopLabel = new DevExpress.XtraEditors.LabelControl();
-            this.NoteLabel = new DevExpress.XtraEditors.LabelControl();
-            this.ShopComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.OverwriteCheckBox = new System.Windows.Forms.CheckBox();
-            this.RenameCheckBox = new System.Windows.Forms.CheckBox();
+            this.WorkFolderLabel = new DevExpress.XtraEditors.LabelControl();
+            this.UrlTypeCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.ServerLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ThreadHintLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ThreadCountLabel = new DevExpress.XtraEditors.LabelControl();
+            this.ThreadCountCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.DeleteUploadedFileCheck = new System.Windows.Forms.CheckBox();
+            this.ThumbnailPictureCheck = new System.Windows.Forms.CheckBox();
             this.statusLabel = new DevExpress.XtraEditors.LabelControl();
             this.FolderDialog = new System.Windows.Forms.FolderBrowserDialog();
             ((System.ComponentModel.ISupportInitialize)(this.MainBarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DockManager)).BeginInit();
-            this.ProgressDockPanel.SuspendLayout();
-            this.ProgressContainer.SuspendLayout();
+            this.NoticeDockPanel.SuspendLayout();
+            this.NoticeDockContainer.SuspendLayout();
             this.GridContextMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ProgressPanel)).BeginInit();
             this.ProgressPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.FilterComboBox.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.OcrCombo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtWorkFolder.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.UserComboBox.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ShopComboBox.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.UrlTypeCombo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ThreadCountCombo.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // MainBarManager
@@ -105,25 +105,25 @@ namespace DRARELOR.WayBill
             this.MainBarManager.DockManager = this.DockManager;
             this.MainBarManager.Form = this;
             this.MainBarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.StartButton,
-            this.OpenButton,
-            this.refreshItem,
-            this.PauseButton,
-            this.StopButton,
-            this.ReportButton,
-            this.ClearButton,
-            this.RetryButton,
-            this.SaveButton,
-            this.ViewButton,
-            this.RefreshButton,
+            this.AddButton,
             this.DeleteButton,
-            this.SettingsButton,
-            this.UploadButton,
-            this.UploadAllButton,
-            this.ImportMenu,
+            this.RefreshButton,
+            this.SaveServerButton,
+            this.ExportButton,
+            this.ImportButton,
+            this.CancelUploadButton,
+            this.UploadServerButton,
+            this.ExportWordButton,
+            this.ExportPdfButton,
+            this.ExportCsvButton,
+            this.ExportXlsButton,
+            this.ExportXlsxButton,
+            this.ExportHtmlButton,
+            this.BugButton,
+            this.ExportDataMenu,
             this.ManualButton,
-            this.ShowLogButton,
-            this.HelpButton});
+            this.CheckNetworkButton,
+            this.ClearDataButton});
             this.MainBarManager.MaxItemId = 24;
             // 
             // ToolBar
@@ -135,148 +135,148 @@ namespace DRARELOR.WayBill
             this.ToolBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.ToolBar.FloatLocation = new System.Drawing.Point(700, 246);
             this.ToolBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.StartButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.OpenButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.HelpButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ClearButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.refreshItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.RetryButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ImportMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.UploadAllButton, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ShowLogButton, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.AddButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.DeleteButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ClearDataButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.CancelUploadButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.RefreshButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.UploadServerButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ExportDataMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.BugButton, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.CheckNetworkButton, "", true, true, false, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.ToolBar.OptionsBar.AllowQuickCustomization = false;
             this.ToolBar.OptionsBar.UseWholeRow = true;
             this.ToolBar.Text = "工具";
             // 
-            // StartButton
+            // AddButton
             // 
-            this.StartButton.Caption = "添加(F3)";
-            this.StartButton.Description = "F3";
-            this.StartButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
-            this.StartButton.Id = 0;
-            this.StartButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
-            this.StartButton.Name = "btnAdd";
-            this.StartButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddPicturesClick);
-            // 
-            // OpenButton
-            // 
-            this.OpenButton.Caption = "删除(Del)";
-            this.OpenButton.Description = "Delete";
-            this.OpenButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
-            this.OpenButton.Id = 2;
-            this.OpenButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
-            this.OpenButton.Name = "btnDelete";
-            this.OpenButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedPictures);
-            // 
-            // HelpButton
-            // 
-            this.HelpButton.Caption = "清空数据";
-            this.HelpButton.Glyph = GetBrushResource();
-            this.HelpButton.Id = 23;
-            this.HelpButton.Name = "btnClearData";
-            this.HelpButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearLocalData);
-            // 
-            // ClearButton
-            // 
-            this.ClearButton.Caption = "取消(Q)";
-            this.ClearButton.Description = "Ctrl+Q";
-            this.ClearButton.Enabled = false;
-            this.ClearButton.Glyph = GetPageCancelIcon();
-            this.ClearButton.Id = 10;
-            this.ClearButton.Name = "btnCancel";
-            this.ClearButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.StartUpload);
-            // 
-            // refreshItem
-            // 
-            this.refreshItem.Caption = "刷新(F5)";
-            this.refreshItem.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
-            this.refreshItem.Id = 3;
-            this.refreshItem.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
-            this.refreshItem.Name = "btnRefresh";
-            this.refreshItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadPictureRecords);
-            // 
-            // RetryButton
-            // 
-            this.RetryButton.Caption = "上传服务器(F2)";
-            this.RetryButton.Description = "F2";
-            this.RetryButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave.Glyph")));
-            this.RetryButton.Id = 3;
-            this.RetryButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave.LargeGlyph")));
-            this.RetryButton.Name = "btnSave";
-            this.RetryButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadBillPictures);
-            // 
-            // ImportMenu
-            // 
-            this.ImportMenu.Caption = "导出";
-            this.ImportMenu.Glyph = GetExportIcon();
-            this.ImportMenu.Id = 20;
-            this.ImportMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.SaveButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.ViewButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.RefreshButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.DeleteButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.UploadButton)});
-            this.ImportMenu.Name = "btnExportData";
-            // 
-            // SaveButton
-            // 
-            this.SaveButton.Caption = "Word";
-            this.SaveButton.Enabled = false;
-            this.SaveButton.Glyph = GetPageWhiteWordIcon();
-            this.SaveButton.Id = 10;
-            this.SaveButton.Name = "btnExportWord";
-            this.SaveButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.SaveButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportPictureList);
-            // 
-            // ViewButton
-            // 
-            this.ViewButton.Caption = "PDF";
-            this.ViewButton.Enabled = false;
-            this.ViewButton.Glyph = GetPdfIcon();
-            this.ViewButton.Id = 11;
-            this.ViewButton.Name = "btnExportPDF";
-            this.ViewButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.ViewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat1);
-            // 
-            // RefreshButton
-            // 
-            this.RefreshButton.Caption = "CSV";
-            this.RefreshButton.Glyph = GetCsvIcon();
-            this.RefreshButton.Id = 12;
-            this.RefreshButton.Name = "btnExportCSV";
-            this.RefreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat2);
+            this.AddButton.Caption = "添加(F3)";
+            this.AddButton.Description = "F3";
+            this.AddButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
+            this.AddButton.Id = 0;
+            this.AddButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
+            this.AddButton.Name = "btnAdd";
+            this.AddButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddPicturesClick);
             // 
             // DeleteButton
             // 
-            this.DeleteButton.Caption = "Excel(xls)";
-            this.DeleteButton.Glyph = GetExcel2013Icon();
-            this.DeleteButton.Id = 13;
-            this.DeleteButton.Name = "btnExportExcelForxls";
-            this.DeleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat3);
+            this.DeleteButton.Caption = "删除(Del)";
+            this.DeleteButton.Description = "Delete";
+            this.DeleteButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
+            this.DeleteButton.Id = 2;
+            this.DeleteButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
+            this.DeleteButton.Name = "btnDelete";
+            this.DeleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedPictures);
             // 
-            // UploadButton
+            // ClearDataButton
             // 
-            this.UploadButton.Caption = "HTML";
-            this.UploadButton.Glyph = GetHtmlIcon();
-            this.UploadButton.Id = 15;
-            this.UploadButton.Name = "btnExportHTML";
-            this.UploadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat5);
+            this.ClearDataButton.Caption = "清空数据";
+            this.ClearDataButton.Glyph = GetBrushResource();
+            this.ClearDataButton.Id = 23;
+            this.ClearDataButton.Name = "btnClearData";
+            this.ClearDataButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearLocalData);
             // 
-            // UploadAllButton
+            // CancelUploadButton
             // 
-            this.UploadAllButton.Caption = "Bug反馈(B)";
-            this.UploadAllButton.Description = "CTRL+B";
-            this.UploadAllButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
-            this.UploadAllButton.Id = 18;
-            this.UploadAllButton.Name = "btnBug";
-            this.UploadAllButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSettingsItemClick);
+            this.CancelUploadButton.Caption = "取消(Q)";
+            this.CancelUploadButton.Description = "Ctrl+Q";
+            this.CancelUploadButton.Enabled = false;
+            this.CancelUploadButton.Glyph = GetPageCancelIcon();
+            this.CancelUploadButton.Id = 10;
+            this.CancelUploadButton.Name = "btnCancel";
+            this.CancelUploadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.StartUpload);
             // 
-            // ShowLogButton
+            // RefreshButton
             // 
-            this.ShowLogButton.Caption = "检查网络";
-            this.ShowLogButton.Id = 22;
-            this.ShowLogButton.Name = "btnCheckNetWork";
-            this.ShowLogButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowStatusMessage);
+            this.RefreshButton.Caption = "刷新(F5)";
+            this.RefreshButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
+            this.RefreshButton.Id = 3;
+            this.RefreshButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
+            this.RefreshButton.Name = "btnRefresh";
+            this.RefreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadPictureRecords);
+            // 
+            // UploadServerButton
+            // 
+            this.UploadServerButton.Caption = "上传服务器(F2)";
+            this.UploadServerButton.Description = "F2";
+            this.UploadServerButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave.Glyph")));
+            this.UploadServerButton.Id = 3;
+            this.UploadServerButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave.LargeGlyph")));
+            this.UploadServerButton.Name = "btnSave";
+            this.UploadServerButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadBillPictures);
+            // 
+            // ExportDataMenu
+            // 
+            this.ExportDataMenu.Caption = "导出";
+            this.ExportDataMenu.Glyph = GetExportIcon();
+            this.ExportDataMenu.Id = 20;
+            this.ExportDataMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportWordButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportPdfButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportCsvButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportXlsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportHtmlButton)});
+            this.ExportDataMenu.Name = "btnExportData";
+            // 
+            // ExportWordButton
+            // 
+            this.ExportWordButton.Caption = "Word";
+            this.ExportWordButton.Enabled = false;
+            this.ExportWordButton.Glyph = GetPageWhiteWordIcon();
+            this.ExportWordButton.Id = 10;
+            this.ExportWordButton.Name = "btnExportWord";
+            this.ExportWordButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.ExportWordButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportPictureList);
+            // 
+            // ExportPdfButton
+            // 
+            this.ExportPdfButton.Caption = "PDF";
+            this.ExportPdfButton.Enabled = false;
+            this.ExportPdfButton.Glyph = GetPdfIcon();
+            this.ExportPdfButton.Id = 11;
+            this.ExportPdfButton.Name = "btnExportPDF";
+            this.ExportPdfButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.ExportPdfButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat1);
+            // 
+            // ExportCsvButton
+            // 
+            this.ExportCsvButton.Caption = "CSV";
+            this.ExportCsvButton.Glyph = GetCsvIcon();
+            this.ExportCsvButton.Id = 12;
+            this.ExportCsvButton.Name = "btnExportCSV";
+            this.ExportCsvButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat2);
+            // 
+            // ExportXlsButton
+            // 
+            this.ExportXlsButton.Caption = "Excel(xls)";
+            this.ExportXlsButton.Glyph = GetExcel2013Icon();
+            this.ExportXlsButton.Id = 13;
+            this.ExportXlsButton.Name = "btnExportExcelForxls";
+            this.ExportXlsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat3);
+            // 
+            // ExportHtmlButton
+            // 
+            this.ExportHtmlButton.Caption = "HTML";
+            this.ExportHtmlButton.Glyph = GetHtmlIcon();
+            this.ExportHtmlButton.Id = 15;
+            this.ExportHtmlButton.Name = "btnExportHTML";
+            this.ExportHtmlButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat5);
+            // 
+            // BugButton
+            // 
+            this.BugButton.Caption = "Bug反馈(B)";
+            this.BugButton.Description = "CTRL+B";
+            this.BugButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
+            this.BugButton.Id = 18;
+            this.BugButton.Name = "btnBug";
+            this.BugButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSettingsItemClick);
+            // 
+            // CheckNetworkButton
+            // 
+            this.CheckNetworkButton.Caption = "检查网络";
+            this.CheckNetworkButton.Id = 22;
+            this.CheckNetworkButton.Name = "btnCheckNetWork";
+            this.CheckNetworkButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowStatusMessage);
             // 
             // TopDockControl
             // 
@@ -311,7 +311,7 @@ namespace DRARELOR.WayBill
             this.DockManager.Form = this;
             this.DockManager.MenuManager = this.MainBarManager;
             this.DockManager.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
-            this.ProgressDockPanel});
+            this.NoticeDockPanel});
             this.DockManager.SnapControl = null;
             this.DockManager.TopZIndexControls.AddRange(new string[] {
             "DevExpress.XtraBars.BarDockControl",
@@ -322,110 +322,110 @@ namespace DRARELOR.WayBill
             "DevExpress.XtraBars.Ribbon.RibbonStatusBar",
             "DevExpress.XtraBars.Ribbon.RibbonControl"});
             // 
-            // ProgressDockPanel
+            // NoticeDockPanel
             // 
-            this.ProgressDockPanel.Appearance.BackColor = System.Drawing.Color.White;
-            this.ProgressDockPanel.Appearance.Options.UseBackColor = true;
-            this.ProgressDockPanel.Controls.Add(this.ProgressContainer);
-            this.ProgressDockPanel.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
-            this.ProgressDockPanel.ID = new System.Guid("a242c38e-1d80-4fe6-b460-b7f05fabf586");
-            this.ProgressDockPanel.Location = new System.Drawing.Point(763, 37);
-            this.ProgressDockPanel.Name = "dockPanel2";
-            this.ProgressDockPanel.OriginalSize = new System.Drawing.Size(257, 200);
-            this.ProgressDockPanel.Size = new System.Drawing.Size(257, 524);
-            this.ProgressDockPanel.Text = "录单图片注意事项";
+            this.NoticeDockPanel.Appearance.BackColor = System.Drawing.Color.White;
+            this.NoticeDockPanel.Appearance.Options.UseBackColor = true;
+            this.NoticeDockPanel.Controls.Add(this.NoticeDockContainer);
+            this.NoticeDockPanel.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.NoticeDockPanel.ID = new System.Guid("a242c38e-1d80-4fe6-b460-b7f05fabf586");
+            this.NoticeDockPanel.Location = new System.Drawing.Point(763, 37);
+            this.NoticeDockPanel.Name = "dockPanel2";
+            this.NoticeDockPanel.OriginalSize = new System.Drawing.Size(257, 200);
+            this.NoticeDockPanel.Size = new System.Drawing.Size(257, 524);
+            this.NoticeDockPanel.Text = "录单图片注意事项";
             // 
-            // ProgressContainer
+            // NoticeDockContainer
             // 
-            this.ProgressContainer.Controls.Add(this.HintLabel);
-            this.ProgressContainer.Controls.Add(this.StatusLabel);
-            this.ProgressContainer.Controls.Add(this.PathLabel);
-            this.ProgressContainer.Controls.Add(this.TitleLabel);
-            this.ProgressContainer.Controls.Add(this.CountLabel);
-            this.ProgressContainer.Location = new System.Drawing.Point(4, 23);
-            this.ProgressContainer.Name = "dockPanel2_Container";
-            this.ProgressContainer.Size = new System.Drawing.Size(249, 497);
-            this.ProgressContainer.TabIndex = 0;
+            this.NoticeDockContainer.Controls.Add(this.Tip5Label);
+            this.NoticeDockContainer.Controls.Add(this.Tip1Label);
+            this.NoticeDockContainer.Controls.Add(this.Tip2Label);
+            this.NoticeDockContainer.Controls.Add(this.Tip3Label);
+            this.NoticeDockContainer.Controls.Add(this.Tip4Label);
+            this.NoticeDockContainer.Location = new System.Drawing.Point(4, 23);
+            this.NoticeDockContainer.Name = "dockPanel2_Container";
+            this.NoticeDockContainer.Size = new System.Drawing.Size(249, 497);
+            this.NoticeDockContainer.TabIndex = 0;
             // 
-            // HintLabel
+            // Tip5Label
             // 
-            this.HintLabel.AutoSize = true;
-            this.HintLabel.BackColor = System.Drawing.Color.White;
-            this.HintLabel.Location = new System.Drawing.Point(3, 129);
-            this.HintLabel.Name = "label4";
-            this.HintLabel.Size = new System.Drawing.Size(159, 14);
-            this.HintLabel.TabIndex = 8;
-            this.HintLabel.Text = "5.QQ讨论群号：100000001";
+            this.Tip5Label.AutoSize = true;
+            this.Tip5Label.BackColor = System.Drawing.Color.White;
+            this.Tip5Label.Location = new System.Drawing.Point(3, 129);
+            this.Tip5Label.Name = "label4";
+            this.Tip5Label.Size = new System.Drawing.Size(159, 14);
+            this.Tip5Label.TabIndex = 8;
+            this.Tip5Label.Text = "5.QQ讨论群号：100000001";
             // 
-            // StatusLabel
+            // Tip1Label
             // 
-            this.StatusLabel.AutoSize = true;
-            this.StatusLabel.BackColor = System.Drawing.Color.White;
-            this.StatusLabel.Location = new System.Drawing.Point(3, 13);
-            this.StatusLabel.Name = "label1";
-            this.StatusLabel.Size = new System.Drawing.Size(162, 14);
-            this.StatusLabel.TabIndex = 1;
-            this.StatusLabel.Text = "1.录单图片名称必须是运单号";
+            this.Tip1Label.AutoSize = true;
+            this.Tip1Label.BackColor = System.Drawing.Color.White;
+            this.Tip1Label.Location = new System.Drawing.Point(3, 13);
+            this.Tip1Label.Name = "label1";
+            this.Tip1Label.Size = new System.Drawing.Size(162, 14);
+            this.Tip1Label.TabIndex = 1;
+            this.Tip1Label.Text = "1.录单图片名称必须是运单号";
             // 
-            // PathLabel
+            // Tip2Label
             // 
-            this.PathLabel.AutoSize = true;
-            this.PathLabel.BackColor = System.Drawing.Color.White;
-            this.PathLabel.Location = new System.Drawing.Point(3, 41);
-            this.PathLabel.Name = "label2";
-            this.PathLabel.Size = new System.Drawing.Size(138, 14);
-            this.PathLabel.TabIndex = 2;
-            this.PathLabel.Text = "2.必须符合Northwind面单规则";
+            this.Tip2Label.AutoSize = true;
+            this.Tip2Label.BackColor = System.Drawing.Color.White;
+            this.Tip2Label.Location = new System.Drawing.Point(3, 41);
+            this.Tip2Label.Name = "label2";
+            this.Tip2Label.Size = new System.Drawing.Size(138, 14);
+            this.Tip2Label.TabIndex = 2;
+            this.Tip2Label.Text = "2.必须符合Northwind面单规则";
             // 
-            // TitleLabel
+            // Tip3Label
             // 
-            this.TitleLabel.AutoSize = true;
-            this.TitleLabel.BackColor = System.Drawing.Color.White;
-            this.TitleLabel.Location = new System.Drawing.Point(3, 72);
-            this.TitleLabel.Name = "label3";
-            this.TitleLabel.Size = new System.Drawing.Size(173, 14);
-            this.TitleLabel.TabIndex = 3;
-            this.TitleLabel.Text = "3.录单图片大小不可超过100KB";
+            this.Tip3Label.AutoSize = true;
+            this.Tip3Label.BackColor = System.Drawing.Color.White;
+            this.Tip3Label.Location = new System.Drawing.Point(3, 72);
+            this.Tip3Label.Name = "label3";
+            this.Tip3Label.Size = new System.Drawing.Size(173, 14);
+            this.Tip3Label.TabIndex = 3;
+            this.Tip3Label.Text = "3.录单图片大小不可超过100KB";
             // 
-            // CountLabel
+            // Tip4Label
             // 
-            this.CountLabel.AutoSize = true;
-            this.CountLabel.BackColor = System.Drawing.Color.White;
-            this.CountLabel.Location = new System.Drawing.Point(3, 100);
-            this.CountLabel.Name = "label12";
-            this.CountLabel.Size = new System.Drawing.Size(178, 14);
-            this.CountLabel.TabIndex = 5;
-            this.CountLabel.Text = "4.系统负责人QQ：100000002";
+            this.Tip4Label.AutoSize = true;
+            this.Tip4Label.BackColor = System.Drawing.Color.White;
+            this.Tip4Label.Location = new System.Drawing.Point(3, 100);
+            this.Tip4Label.Name = "label12";
+            this.Tip4Label.Size = new System.Drawing.Size(178, 14);
+            this.Tip4Label.TabIndex = 5;
+            this.Tip4Label.Text = "4.系统负责人QQ：100000002";
             // 
-            // PauseButton
+            // SaveServerButton
             // 
-            this.PauseButton.Caption = "保存服务器";
-            this.PauseButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
-            this.PauseButton.Id = 8;
-            this.PauseButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
-            this.PauseButton.Name = "btnSave1";
+            this.SaveServerButton.Caption = "保存服务器";
+            this.SaveServerButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
+            this.SaveServerButton.Id = 8;
+            this.SaveServerButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
+            this.SaveServerButton.Name = "btnSave1";
             // 
-            // StopButton
+            // ExportButton
             // 
-            this.StopButton.Caption = "导出";
-            this.StopButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
-            this.StopButton.Id = 4;
-            this.StopButton.Name = "btnExport";
+            this.ExportButton.Caption = "导出";
+            this.ExportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
+            this.ExportButton.Id = 4;
+            this.ExportButton.Name = "btnExport";
             // 
-            // ReportButton
+            // ImportButton
             // 
-            this.ReportButton.Caption = "导入";
-            this.ReportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
-            this.ReportButton.Id = 5;
-            this.ReportButton.Name = "btnImport1";
+            this.ImportButton.Caption = "导入";
+            this.ImportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
+            this.ImportButton.Id = 5;
+            this.ImportButton.Name = "btnImport1";
             // 
-            // SettingsButton
+            // ExportXlsxButton
             // 
-            this.SettingsButton.Caption = "Excel(xlsx)";
-            this.SettingsButton.Glyph = GetExcel2013IconAlt();
-            this.SettingsButton.Id = 14;
-            this.SettingsButton.Name = "btnExcelForxlsx";
-            this.SettingsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat4);
+            this.ExportXlsxButton.Caption = "Excel(xlsx)";
+            this.ExportXlsxButton.Glyph = GetExcel2013IconAlt();
+            this.ExportXlsxButton.Id = 14;
+            this.ExportXlsxButton.Name = "btnExcelForxlsx";
+            this.ExportXlsxButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportListFormat4);
             // 
             // ManualButton
             // 
@@ -438,7 +438,7 @@ namespace DRARELOR.WayBill
             this.GridContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.DeleteMenuItem,
             this.toolStripSeparator1,
-            this.CopyMenuItem});
+            this.RefreshMenuItem});
             this.GridContextMenu.Name = "contextMenuStrip1";
             this.GridContextMenu.Size = new System.Drawing.Size(101, 54);
             // 
@@ -455,13 +455,13 @@ namespace DRARELOR.WayBill
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(97, 6);
             // 
-            // CopyMenuItem
+            // RefreshMenuItem
             // 
-            this.CopyMenuItem.Image = GetArrowRefreshSmallIcon();
-            this.CopyMenuItem.Name = "tsmRefresh";
-            this.CopyMenuItem.Size = new System.Drawing.Size(100, 22);
-            this.CopyMenuItem.Text = "刷新";
-            this.CopyMenuItem.Click += new System.EventHandler(this.RefreshPictureList);
+            this.RefreshMenuItem.Image = GetArrowRefreshSmallIcon();
+            this.RefreshMenuItem.Name = "tsmRefresh";
+            this.RefreshMenuItem.Size = new System.Drawing.Size(100, 22);
+            this.RefreshMenuItem.Text = "刷新";
+            this.RefreshMenuItem.Click += new System.EventHandler(this.RefreshPictureList);
             // 
             // pictureGrid
             // 
@@ -478,12 +478,12 @@ namespace DRARELOR.WayBill
             // pictureGridView
             // 
             this.pictureGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.FileNameColumn,
-            this.StatusColumn,
-            this.PathColumn,
-            this.TimeColumn,
-            this.SizeColumn,
-            this.ErrorColumn});
+            this.SelectColumn,
+            this.BillCodeColumn,
+            this.RecordManColumn,
+            this.RecordSiteColumn,
+            this.PicturePathColumn,
+            this.DataStateColumn});
             this.pictureGridView.GridControl = this.pictureGrid;
             this.pictureGridView.IndicatorWidth = 40;
             this.pictureGridView.Name = "gridView2";
@@ -493,74 +493,74 @@ namespace DRARELOR.WayBill
             this.pictureGridView.OptionsView.ShowGroupPanel = false;
             this.pictureGridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.DrawRowIndicator);
             // 
-            // FileNameColumn
+            // SelectColumn
             // 
-            this.FileNameColumn.FieldName = "Selected";
-            this.FileNameColumn.Name = "colSelected";
-            this.FileNameColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.FileNameColumn.Visible = true;
-            this.FileNameColumn.VisibleIndex = 0;
-            this.FileNameColumn.Width = 20;
+            this.SelectColumn.FieldName = "Selected";
+            this.SelectColumn.Name = "colSelected";
+            this.SelectColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.SelectColumn.Visible = true;
+            this.SelectColumn.VisibleIndex = 0;
+            this.SelectColumn.Width = 20;
             // 
-            // StatusColumn
+            // BillCodeColumn
             // 
-            this.StatusColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.StatusColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.StatusColumn.Caption = "运单编号";
-            this.StatusColumn.FieldName = "BILL_CODE";
-            this.StatusColumn.Name = "colBILL_CODE";
-            this.StatusColumn.OptionsColumn.ReadOnly = true;
-            this.StatusColumn.Visible = true;
-            this.StatusColumn.VisibleIndex = 1;
-            this.StatusColumn.Width = 120;
+            this.BillCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.BillCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.BillCodeColumn.Caption = "运单编号";
+            this.BillCodeColumn.FieldName = "BILL_CODE";
+            this.BillCodeColumn.Name = "colBILL_CODE";
+            this.BillCodeColumn.OptionsColumn.ReadOnly = true;
+            this.BillCodeColumn.Visible = true;
+            this.BillCodeColumn.VisibleIndex = 1;
+            this.BillCodeColumn.Width = 120;
             // 
-            // PathColumn
+            // RecordManColumn
             // 
-            this.PathColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.PathColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.PathColumn.Caption = "录入人";
-            this.PathColumn.FieldName = "RECORD_MAN";
-            this.PathColumn.Name = "colRECORD_MAN";
-            this.PathColumn.OptionsColumn.ReadOnly = true;
-            this.PathColumn.Visible = true;
-            this.PathColumn.VisibleIndex = 2;
-            this.PathColumn.Width = 120;
+            this.RecordManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.RecordManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.RecordManColumn.Caption = "录入人";
+            this.RecordManColumn.FieldName = "RECORD_MAN";
+            this.RecordManColumn.Name = "colRECORD_MAN";
+            this.RecordManColumn.OptionsColumn.ReadOnly = true;
+            this.RecordManColumn.Visible = true;
+            this.RecordManColumn.VisibleIndex = 2;
+            this.RecordManColumn.Width = 120;
             // 
-            // TimeColumn
+            // RecordSiteColumn
             // 
-            this.TimeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.TimeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.TimeColumn.Caption = "录入网点";
-            this.TimeColumn.FieldName = "RECORD_SITE";
-            this.TimeColumn.Name = "colRECORD_SITE";
-            this.TimeColumn.OptionsColumn.ReadOnly = true;
-            this.TimeColumn.Visible = true;
-            this.TimeColumn.VisibleIndex = 3;
-            this.TimeColumn.Width = 160;
+            this.RecordSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.RecordSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.RecordSiteColumn.Caption = "录入网点";
+            this.RecordSiteColumn.FieldName = "RECORD_SITE";
+            this.RecordSiteColumn.Name = "colRECORD_SITE";
+            this.RecordSiteColumn.OptionsColumn.ReadOnly = true;
+            this.RecordSiteColumn.Visible = true;
+            this.RecordSiteColumn.VisibleIndex = 3;
+            this.RecordSiteColumn.Width = 160;
             // 
-            // SizeColumn
+            // PicturePathColumn
             // 
-            this.SizeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.SizeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.SizeColumn.Caption = "文件路径";
-            this.SizeColumn.FieldName = "PICTURE_PATH";
-            this.SizeColumn.Name = "colPICTURE_PATH";
-            this.SizeColumn.OptionsColumn.ReadOnly = true;
-            this.SizeColumn.Visible = true;
-            this.SizeColumn.VisibleIndex = 4;
-            this.SizeColumn.Width = 200;
+            this.PicturePathColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.PicturePathColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.PicturePathColumn.Caption = "文件路径";
+            this.PicturePathColumn.FieldName = "PICTURE_PATH";
+            this.PicturePathColumn.Name = "colPICTURE_PATH";
+            this.PicturePathColumn.OptionsColumn.ReadOnly = true;
+            this.PicturePathColumn.Visible = true;
+            this.PicturePathColumn.VisibleIndex = 4;
+            this.PicturePathColumn.Width = 200;
             // 
-            // ErrorColumn
+            // DataStateColumn
             // 
-            this.ErrorColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.ErrorColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.ErrorColumn.Caption = "状态";
-            this.ErrorColumn.FieldName = "DATA_STATE";
-            this.ErrorColumn.Name = "colDATA_STATE";
-            this.ErrorColumn.OptionsColumn.ReadOnly = true;
-            this.ErrorColumn.Visible = true;
-            this.ErrorColumn.VisibleIndex = 5;
-            this.ErrorColumn.Width = 200;
+            this.DataStateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.DataStateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.DataStateColumn.Caption = "状态";
+            this.DataStateColumn.FieldName = "DATA_STATE";
+            this.DataStateColumn.Name = "colDATA_STATE";
+            this.DataStateColumn.OptionsColumn.ReadOnly = true;
+            this.DataStateColumn.Visible = true;
+            this.DataStateColumn.VisibleIndex = 5;
+            this.DataStateColumn.Width = 200;
             // 
             // openFileDialog
             // 
@@ -569,21 +569,21 @@ namespace DRARELOR.WayBill
             // 
             // ProgressPanel
             // 
-            this.ProgressPanel.Controls.Add(this.TimeLabel);
-            this.ProgressPanel.Controls.Add(this.FilterComboBox);
-            this.ProgressPanel.Controls.Add(this.DateLabel);
-            this.ProgressPanel.Controls.Add(this.FilterLabel);
-            this.ProgressPanel.Controls.Add(this.CloseButton);
-            this.ProgressPanel.Controls.Add(this.BrowseButton);
+            this.ProgressPanel.Controls.Add(this.BillKindLabel);
+            this.ProgressPanel.Controls.Add(this.OcrCombo);
+            this.ProgressPanel.Controls.Add(this.BillTypeLabel);
+            this.ProgressPanel.Controls.Add(this.AreaLabel);
+            this.ProgressPanel.Controls.Add(this.LoadPictureButton);
+            this.ProgressPanel.Controls.Add(this.SetWorkFolderButton);
             this.ProgressPanel.Controls.Add(this.txtWorkFolder);
-            this.ProgressPanel.Controls.Add(this.NetworkLabel);
-            this.ProgressPanel.Controls.Add(this.UserComboBox);
-            this.ProgressPanel.Controls.Add(this.UserLabel);
-            this.ProgressPanel.Controls.Add(this.ShopLabel);
-            this.ProgressPanel.Controls.Add(this.NoteLabel);
-            this.ProgressPanel.Controls.Add(this.ShopComboBox);
-            this.ProgressPanel.Controls.Add(this.OverwriteCheckBox);
-            this.ProgressPanel.Controls.Add(this.RenameCheckBox);
+            this.ProgressPanel.Controls.Add(this.WorkFolderLabel);
+            this.ProgressPanel.Controls.Add(this.UrlTypeCombo);
+            this.ProgressPanel.Controls.Add(this.ServerLabel);
+            this.ProgressPanel.Controls.Add(this.ThreadHintLabel);
+            this.ProgressPanel.Controls.Add(this.ThreadCountLabel);
+            this.ProgressPanel.Controls.Add(this.ThreadCountCombo);
+            this.ProgressPanel.Controls.Add(this.DeleteUploadedFileCheck);
+            this.ProgressPanel.Controls.Add(this.ThumbnailPictureCheck);
             this.ProgressPanel.Controls.Add(this.statusLabel);
             this.ProgressPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.ProgressPanel.Location = new System.Drawing.Point(0, 37);
@@ -591,62 +591,62 @@ namespace DRARELOR.WayBill
             this.ProgressPanel.Size = new System.Drawing.Size(763, 88);
             this.ProgressPanel.TabIndex = 15;
             // 
-            // TimeLabel
+            // BillKindLabel
             // 
-            this.TimeLabel.Location = new System.Drawing.Point(117, 36);
-            this.TimeLabel.Name = "labelControl6";
-            this.TimeLabel.Size = new System.Drawing.Size(48, 14);
-            this.TimeLabel.TabIndex = 41;
-            this.TimeLabel.Text = "机打面单";
+            this.BillKindLabel.Location = new System.Drawing.Point(117, 36);
+            this.BillKindLabel.Name = "labelControl6";
+            this.BillKindLabel.Size = new System.Drawing.Size(48, 14);
+            this.BillKindLabel.TabIndex = 41;
+            this.BillKindLabel.Text = "机打面单";
             // 
-            // FilterComboBox
+            // OcrCombo
             // 
-            this.FilterComboBox.EditValue = "机打";
-            this.FilterComboBox.Location = new System.Drawing.Point(193, 122);
-            this.FilterComboBox.MenuManager = this.MainBarManager;
-            this.FilterComboBox.Name = "OCR";
-            this.FilterComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.OcrCombo.EditValue = "机打";
+            this.OcrCombo.Location = new System.Drawing.Point(193, 122);
+            this.OcrCombo.MenuManager = this.MainBarManager;
+            this.OcrCombo.Name = "OCR";
+            this.OcrCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.FilterComboBox.Properties.Items.AddRange(new object[] {
+            this.OcrCombo.Properties.Items.AddRange(new object[] {
             "机打",
             "手写"});
-            this.FilterComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.FilterComboBox.Size = new System.Drawing.Size(47, 20);
-            this.FilterComboBox.TabIndex = 40;
+            this.OcrCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.OcrCombo.Size = new System.Drawing.Size(47, 20);
+            this.OcrCombo.TabIndex = 40;
             // 
-            // DateLabel
+            // BillTypeLabel
             // 
-            this.DateLabel.Location = new System.Drawing.Point(56, 36);
-            this.DateLabel.Name = "labelControl5";
-            this.DateLabel.Size = new System.Drawing.Size(60, 14);
-            this.DateLabel.TabIndex = 39;
-            this.DateLabel.Text = "面单类型：";
+            this.BillTypeLabel.Location = new System.Drawing.Point(56, 36);
+            this.BillTypeLabel.Name = "labelControl5";
+            this.BillTypeLabel.Size = new System.Drawing.Size(60, 14);
+            this.BillTypeLabel.TabIndex = 39;
+            this.BillTypeLabel.Text = "面单类型：";
             // 
-            // FilterLabel
+            // AreaLabel
             // 
-            this.FilterLabel.Location = new System.Drawing.Point(141, 183);
-            this.FilterLabel.Name = "labelControl4";
-            this.FilterLabel.Size = new System.Drawing.Size(24, 14);
-            this.FilterLabel.TabIndex = 38;
-            this.FilterLabel.Text = "上海";
+            this.AreaLabel.Location = new System.Drawing.Point(141, 183);
+            this.AreaLabel.Name = "labelControl4";
+            this.AreaLabel.Size = new System.Drawing.Size(24, 14);
+            this.AreaLabel.TabIndex = 38;
+            this.AreaLabel.Text = "上海";
             // 
-            // CloseButton
+            // LoadPictureButton
             // 
-            this.CloseButton.Location = new System.Drawing.Point(552, 31);
-            this.CloseButton.Name = "btnLoadPicture";
-            this.CloseButton.Size = new System.Drawing.Size(75, 23);
-            this.CloseButton.TabIndex = 37;
-            this.CloseButton.Text = "加载图片";
-            this.CloseButton.Click += new System.EventHandler(this.UploadPictures);
+            this.LoadPictureButton.Location = new System.Drawing.Point(552, 31);
+            this.LoadPictureButton.Name = "btnLoadPicture";
+            this.LoadPictureButton.Size = new System.Drawing.Size(75, 23);
+            this.LoadPictureButton.TabIndex = 37;
+            this.LoadPictureButton.Text = "加载图片";
+            this.LoadPictureButton.Click += new System.EventHandler(this.UploadPictures);
             // 
-            // BrowseButton
+            // SetWorkFolderButton
             // 
-            this.BrowseButton.Location = new System.Drawing.Point(471, 31);
-            this.BrowseButton.Name = "btnSetWorkFloder";
-            this.BrowseButton.Size = new System.Drawing.Size(75, 23);
-            this.BrowseButton.TabIndex = 36;
-            this.BrowseButton.Text = "选择文件夹";
-            this.BrowseButton.Click += new System.EventHandler(this.SelectWorkFolder);
+            this.SetWorkFolderButton.Location = new System.Drawing.Point(471, 31);
+            this.SetWorkFolderButton.Name = "btnSetWorkFloder";
+            this.SetWorkFolderButton.Size = new System.Drawing.Size(75, 23);
+            this.SetWorkFolderButton.TabIndex = 36;
+            this.SetWorkFolderButton.Text = "选择文件夹";
+            this.SetWorkFolderButton.Click += new System.EventHandler(this.SelectWorkFolder);
             // 
             // txtWorkFolder
             // 
@@ -656,89 +656,89 @@ namespace DRARELOR.WayBill
             this.txtWorkFolder.Size = new System.Drawing.Size(222, 20);
             this.txtWorkFolder.TabIndex = 35;
             // 
-            // NetworkLabel
+            // WorkFolderLabel
             // 
-            this.NetworkLabel.Location = new System.Drawing.Point(180, 36);
-            this.NetworkLabel.Name = "lblWorkFolder";
-            this.NetworkLabel.Size = new System.Drawing.Size(60, 14);
-            this.NetworkLabel.TabIndex = 34;
-            this.NetworkLabel.Text = "工作目录：";
+            this.WorkFolderLabel.Location = new System.Drawing.Point(180, 36);
+            this.WorkFolderLabel.Name = "lblWorkFolder";
+            this.WorkFolderLabel.Size = new System.Drawing.Size(60, 14);
+            this.WorkFolderLabel.TabIndex = 34;
+            this.WorkFolderLabel.Text = "工作目录：";
             // 
-            // UserComboBox
+            // UrlTypeCombo
             // 
-            this.UserComboBox.EditValue = "上海";
-            this.UserComboBox.Enabled = false;
-            this.UserComboBox.Location = new System.Drawing.Point(67, 151);
-            this.UserComboBox.MenuManager = this.MainBarManager;
-            this.UserComboBox.Name = "cmbUrlType";
-            this.UserComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.UrlTypeCombo.EditValue = "上海";
+            this.UrlTypeCombo.Enabled = false;
+            this.UrlTypeCombo.Location = new System.Drawing.Point(67, 151);
+            this.UrlTypeCombo.MenuManager = this.MainBarManager;
+            this.UrlTypeCombo.Name = "cmbUrlType";
+            this.UrlTypeCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.UserComboBox.Properties.Items.AddRange(new object[] {
+            this.UrlTypeCombo.Properties.Items.AddRange(new object[] {
             "上海",
             "湖州"});
-            this.UserComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.UserComboBox.Size = new System.Drawing.Size(123, 20);
-            this.UserComboBox.TabIndex = 33;
-            this.UserComboBox.Visible = false;
+            this.UrlTypeCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.UrlTypeCombo.Size = new System.Drawing.Size(123, 20);
+            this.UrlTypeCombo.TabIndex = 33;
+            this.UrlTypeCombo.Visible = false;
             // 
-            // UserLabel
+            // ServerLabel
             // 
-            this.UserLabel.Location = new System.Drawing.Point(67, 183);
-            this.UserLabel.Name = "labelControl3";
-            this.UserLabel.Size = new System.Drawing.Size(72, 14);
-            this.UserLabel.TabIndex = 32;
-            this.UserLabel.Text = "当前服务器：";
+            this.ServerLabel.Location = new System.Drawing.Point(67, 183);
+            this.ServerLabel.Name = "labelControl3";
+            this.ServerLabel.Size = new System.Drawing.Size(72, 14);
+            this.ServerLabel.TabIndex = 32;
+            this.ServerLabel.Text = "当前服务器：";
             // 
-            // ShopLabel
+            // ThreadHintLabel
             // 
-            this.ShopLabel.Appearance.ForeColor = System.Drawing.Color.Red;
-            this.ShopLabel.Location = new System.Drawing.Point(174, 9);
-            this.ShopLabel.Name = "labelControl2";
-            this.ShopLabel.Size = new System.Drawing.Size(324, 14);
-            this.ShopLabel.TabIndex = 31;
-            this.ShopLabel.Text = "请根据网络状况选择，线程越大对网络要求越高，速度越快！";
+            this.ThreadHintLabel.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.ThreadHintLabel.Location = new System.Drawing.Point(174, 9);
+            this.ThreadHintLabel.Name = "labelControl2";
+            this.ThreadHintLabel.Size = new System.Drawing.Size(324, 14);
+            this.ThreadHintLabel.TabIndex = 31;
+            this.ThreadHintLabel.Text = "请根据网络状况选择，线程越大对网络要求越高，速度越快！";
             // 
-            // NoteLabel
+            // ThreadCountLabel
             // 
-            this.NoteLabel.Location = new System.Drawing.Point(56, 9);
-            this.NoteLabel.Name = "labelControl1";
-            this.NoteLabel.Size = new System.Drawing.Size(60, 14);
-            this.NoteLabel.TabIndex = 30;
-            this.NoteLabel.Text = "线程数量：";
+            this.ThreadCountLabel.Location = new System.Drawing.Point(56, 9);
+            this.ThreadCountLabel.Name = "labelControl1";
+            this.ThreadCountLabel.Size = new System.Drawing.Size(60, 14);
+            this.ThreadCountLabel.TabIndex = 30;
+            this.ThreadCountLabel.Text = "线程数量：";
             // 
-            // ShopComboBox
+            // ThreadCountCombo
             // 
-            this.ShopComboBox.EditValue = "1";
-            this.ShopComboBox.Location = new System.Drawing.Point(117, 6);
-            this.ShopComboBox.MenuManager = this.MainBarManager;
-            this.ShopComboBox.Name = "cmbThreadNo";
-            this.ShopComboBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.ThreadCountCombo.EditValue = "1";
+            this.ThreadCountCombo.Location = new System.Drawing.Point(117, 6);
+            this.ThreadCountCombo.MenuManager = this.MainBarManager;
+            this.ThreadCountCombo.Name = "cmbThreadNo";
+            this.ThreadCountCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.ShopComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.ShopComboBox.Size = new System.Drawing.Size(46, 20);
-            this.ShopComboBox.TabIndex = 29;
+            this.ThreadCountCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.ThreadCountCombo.Size = new System.Drawing.Size(46, 20);
+            this.ThreadCountCombo.TabIndex = 29;
             // 
-            // OverwriteCheckBox
+            // DeleteUploadedFileCheck
             // 
-            this.OverwriteCheckBox.AutoSize = true;
-            this.OverwriteCheckBox.Location = new System.Drawing.Point(504, 8);
-            this.OverwriteCheckBox.Name = "chbDeleteOrgFile";
-            this.OverwriteCheckBox.Size = new System.Drawing.Size(158, 18);
-            this.OverwriteCheckBox.TabIndex = 28;
-            this.OverwriteCheckBox.Text = "删除成功上传的图片文件";
-            this.OverwriteCheckBox.UseVisualStyleBackColor = true;
-            this.OverwriteCheckBox.Visible = false;
+            this.DeleteUploadedFileCheck.AutoSize = true;
+            this.DeleteUploadedFileCheck.Location = new System.Drawing.Point(504, 8);
+            this.DeleteUploadedFileCheck.Name = "chbDeleteOrgFile";
+            this.DeleteUploadedFileCheck.Size = new System.Drawing.Size(158, 18);
+            this.DeleteUploadedFileCheck.TabIndex = 28;
+            this.DeleteUploadedFileCheck.Text = "删除成功上传的图片文件";
+            this.DeleteUploadedFileCheck.UseVisualStyleBackColor = true;
+            this.DeleteUploadedFileCheck.Visible = false;
             // 
-            // RenameCheckBox
+            // ThumbnailPictureCheck
             // 
-            this.RenameCheckBox.AutoSize = true;
-            this.RenameCheckBox.Location = new System.Drawing.Point(67, 124);
-            this.RenameCheckBox.Name = "chbThumbnailPicture";
-            this.RenameCheckBox.Size = new System.Drawing.Size(98, 18);
-            this.RenameCheckBox.TabIndex = 27;
-            this.RenameCheckBox.Text = "图片自动压缩";
-            this.RenameCheckBox.UseVisualStyleBackColor = true;
-            this.RenameCheckBox.Visible = false;
+            this.ThumbnailPictureCheck.AutoSize = true;
+            this.ThumbnailPictureCheck.Location = new System.Drawing.Point(67, 124);
+            this.ThumbnailPictureCheck.Name = "chbThumbnailPicture";
+            this.ThumbnailPictureCheck.Size = new System.Drawing.Size(98, 18);
+            this.ThumbnailPictureCheck.TabIndex = 27;
+            this.ThumbnailPictureCheck.Text = "图片自动压缩";
+            this.ThumbnailPictureCheck.UseVisualStyleBackColor = true;
+            this.ThumbnailPictureCheck.Visible = false;
             // 
             // statusLabel
             // 
@@ -753,7 +753,7 @@ namespace DRARELOR.WayBill
             this.ClientSize = new System.Drawing.Size(1020, 561);
             this.Controls.Add(this.pictureGrid);
             this.Controls.Add(this.ProgressPanel);
-            this.Controls.Add(this.ProgressDockPanel);
+            this.Controls.Add(this.NoticeDockPanel);
             this.Controls.Add(this.LeftDockControl);
             this.Controls.Add(this.RightDockControl);
             this.Controls.Add(this.BottomDockControl);
@@ -764,19 +764,19 @@ namespace DRARELOR.WayBill
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleShortcutKeys);
             ((System.ComponentModel.ISupportInitialize)(this.MainBarManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DockManager)).EndInit();
-            this.ProgressDockPanel.ResumeLayout(false);
-            this.ProgressContainer.ResumeLayout(false);
-            this.ProgressContainer.PerformLayout();
+            this.NoticeDockPanel.ResumeLayout(false);
+            this.NoticeDockContainer.ResumeLayout(false);
+            this.NoticeDockContainer.PerformLayout();
             this.GridContextMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ProgressPanel)).EndInit();
             this.ProgressPanel.ResumeLayout(false);
             this.ProgressPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.FilterComboBox.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.OcrCombo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtWorkFolder.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.UserComboBox.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ShopComboBox.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.UrlTypeCombo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ThreadCountCombo.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }

@@ -85,9 +85,9 @@ namespace DRARELOR.WayBill
 
             // These buttons are disabled while the import runs and set back at the end of the
             // method.
-            StartButton.Enabled = false;
-            RetryButton.Enabled = false;
-            ClearButton.Enabled = true;
+            AddButton.Enabled = false;
+            UploadServerButton.Enabled = false;
+            CancelUploadButton.Enabled = true;
             SetControlsEnabled(false);
             statusLabel.Text = "";
             statusLabel.ForeColor = Color.Blue;
@@ -200,9 +200,9 @@ namespace DRARELOR.WayBill
                 XtraMessageBox.Show(string.Format("本次成功添加{0}张图片,{1}张图片由于单号错误添加失败。", fileNumber - importNumberError, importNumberError), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            StartButton.Enabled = true;
-            RetryButton.Enabled = true;
-            ClearButton.Enabled = false;
+            AddButton.Enabled = true;
+            UploadServerButton.Enabled = true;
+            CancelUploadButton.Enabled = false;
             SetControlsEnabled(true);
         }
 

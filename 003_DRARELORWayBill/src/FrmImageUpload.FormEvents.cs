@@ -46,9 +46,9 @@ namespace DRARELOR.WayBill
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void ConfirmClose(object sender, FormClosingEventArgs e) {
-			// An enabled ClearButton is the condition for asking; StartUpload disables it, so the
+			// An enabled CancelUploadButton is the condition for asking; StartUpload disables it, so the
 			// question is only asked while the button has been turned on elsewhere.
-			if (IsBarItemEnabled(ClearButton)) {
+			if (IsBarItemEnabled(CancelUploadButton)) {
 				if (ShowMessageBoxWithOptions("确定关闭图片上传吗？", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK) {
 					// On OK the picture flag map is emptied before the uploads are stopped.
 					ClearDictionaryList(PictureFlagMaps);
@@ -71,9 +71,9 @@ namespace DRARELOR.WayBill
 			// Despite its name this handler stops uploads; it then restores the idle button layout
 			// (Start and Retry on, Clear off) and unlocks the settings controls.
 			StopAllUploads();
-			SetBarItemEnabled(StartButton, true);
-			SetBarItemEnabled(RetryButton, true);
-			SetBarItemEnabled(ClearButton, false);
+			SetBarItemEnabled(AddButton, true);
+			SetBarItemEnabled(UploadServerButton, true);
+			SetBarItemEnabled(CancelUploadButton, false);
 			SetControlsEnabled(true);
 			// Reloading the grid last lets it switch Open and Retry off again when no pictures are
 			// left.
@@ -91,20 +91,20 @@ namespace DRARELOR.WayBill
 			// can't start an action the toolbar currently blocks.
 			Keys keyCode = GetPressedKeyCode(e);
 			if (keyCode == Keys.F3) {
-				if (IsBarItemEnabled(StartButton)) {
-					// F3 is gated on StartButton but opens the add-pictures action.
+				if (IsBarItemEnabled(AddButton)) {
+					// F3 is gated on AddButton but opens the add-pictures action.
 					AddPicturesClick(this, null);
 				}
 			} else if (keyCode == Keys.Delete) {
-				if (IsBarItemEnabled(OpenButton)) {
+				if (IsBarItemEnabled(DeleteButton)) {
 					DeleteSelectedPictures(this, null);
 				}
 			} else if (keyCode == Keys.F2) {
-				if (IsBarItemEnabled(RetryButton)) {
+				if (IsBarItemEnabled(UploadServerButton)) {
 					UploadBillPictures(this, null);
 				}
 			} else if (keyCode == Keys.F5) {
-				if (IsBarItemEnabled(refreshItem)) {
+				if (IsBarItemEnabled(RefreshButton)) {
 					LoadPictureRecords(this, null);
 				}
 			} else if (keyCode == Keys.B) {
@@ -128,9 +128,9 @@ namespace DRARELOR.WayBill
 			string thumbnailPicture = (string)GetParameterValue(billParameterManager, "BaseParameter", "User", "BillPicture", "ThumbnailPicture");
 			// A stored value of "1" checks the box; any other value, including a missing one,
 			// leaves it unchecked.
-			SetCheckBoxChecked(RenameCheckBox, AreStringsEqual(thumbnailPicture, "1"));
+			SetCheckBoxChecked(ThumbnailPictureCheck, AreStringsEqual(thumbnailPicture, "1"));
 			string deleteOrgFile = (string)GetParameterValue(billParameterManager, "BaseParameter", "User", "BillPicture", "DeleteOrgFile");
-			SetCheckBoxChecked(OverwriteCheckBox, AreStringsEqual(deleteOrgFile, "1"));
+			SetCheckBoxChecked(DeleteUploadedFileCheck, AreStringsEqual(deleteOrgFile, "1"));
 			string urlType = (string)GetParameterValue(billParameterManager, "BaseParameter", "User", "BillPicture", "PictureUploadUrlType");
 			// Stays 0 when the value is empty or not a number, because TryParse writes 0 on
 			// failure; "1" gives index 1, "abc" gives 0.
@@ -141,9 +141,9 @@ namespace DRARELOR.WayBill
 			// The stored value "2" is mapped to index 1 rather than 2, so both "1" and "2" select
 			// the second entry.
 			if (AreStringsEqual(urlType, "2")) {
-				SetComboSelectedIndex(UserComboBox, 1);
+				SetComboSelectedIndex(UrlTypeCombo, 1);
 			} else {
-				SetComboSelectedIndex(UserComboBox, urlTypeIndex);
+				SetComboSelectedIndex(UrlTypeCombo, urlTypeIndex);
 			}
 			string threadNumberCloud = (string)GetParameterValue(billParameterManager, "BaseParameter", "User", "BillPicture", "ThreadNumberCloud");
 			// Missing thread counts default to "1" so the parse below has a number to read.
@@ -155,7 +155,7 @@ namespace DRARELOR.WayBill
 			string maxThreadNumberCloud = (string)GetParameterValue(systemParameterManager, "SystemParameter", "System", "PictureUpload", "MaxThreadNumberCloud");
 			// When the selected entry's text contains the matched string, both the limit and the
 			// chosen count come from the cloud-specific parameters.
-			if (StringContains(GetControlText(UserComboBox), "上海")) {
+			if (StringContains(GetControlText(UrlTypeCombo), "上海")) {
 				maxThreadNumber = maxThreadNumberCloud;
 				threadNumber = threadNumberCloud;
 			}
@@ -164,14 +164,14 @@ namespace DRARELOR.WayBill
 			}
 			// Here the list offers 1 to the stored maximum.
 			int maxCount = ParseInt(maxThreadNumber);
-			ClearCollection(GetRepositoryComboItems(GetComboProperties(ShopComboBox)));
+			ClearCollection(GetRepositoryComboItems(GetComboProperties(ThreadCountCombo)));
 			for (int index = 1; index < maxCount + 1; index++) {
-				AddComboItem(GetRepositoryComboItems(GetComboProperties(ShopComboBox)), index);
+				AddComboItem(GetRepositoryComboItems(GetComboProperties(ThreadCountCombo)), index);
 			}
 			int threadCount = ParseInt(threadNumber);
 			// A saved count above the maximum is replaced by the stored maximum: a count of 12 with a
 			// maximum of 5 shows "5", while a count of 3 shows "3".
-			SetControlText(ShopComboBox, threadCount > maxCount ? maxThreadNumber : threadNumber);
+			SetControlText(ThreadCountCombo, threadCount > maxCount ? maxThreadNumber : threadNumber);
 			string workFolder = (string)GetParameterValue(billParameterManager, "User", "BillPicture", "WorkFloder");
 			// The saved work folder is shown only if it still exists on disk.
 			if (!IsNullOrEmptyString(workFolder) && DirectoryExists(workFolder)) {
@@ -195,13 +195,13 @@ namespace DRARELOR.WayBill
 		private void SetControlsEnabled(bool enabled) {
 			// Passing false locks every setting that affects an upload in progress; StartUpload
 			// passes true to release them.
-			SetControlEnabled(ShopComboBox, enabled);
-			SetControlEnabled(UserComboBox, enabled);
-			SetControlEnabled(OverwriteCheckBox, enabled);
-			SetControlEnabled(RenameCheckBox, enabled);
-			SetControlEnabled(BrowseButton, enabled);
-			SetControlEnabled(CloseButton, enabled);
-			SetBarItemEnabled(OpenButton, enabled);
+			SetControlEnabled(ThreadCountCombo, enabled);
+			SetControlEnabled(UrlTypeCombo, enabled);
+			SetControlEnabled(DeleteUploadedFileCheck, enabled);
+			SetControlEnabled(ThumbnailPictureCheck, enabled);
+			SetControlEnabled(SetWorkFolderButton, enabled);
+			SetControlEnabled(LoadPictureButton, enabled);
+			SetBarItemEnabled(DeleteButton, enabled);
 		}
 		#endregion
 		#region 载入图片表格
@@ -223,10 +223,10 @@ namespace DRARELOR.WayBill
 			// An empty grid turns off Open and also Retry, since there is nothing to act on; a
 			// non-empty grid turns on only Open.
 			if (GetGridRowCount(pictureGridView) > 0) {
-				SetBarItemEnabled(OpenButton, true);
+				SetBarItemEnabled(DeleteButton, true);
 			} else {
-				SetBarItemEnabled(OpenButton, false);
-				SetBarItemEnabled(RetryButton, false);
+				SetBarItemEnabled(DeleteButton, false);
+				SetBarItemEnabled(UploadServerButton, false);
 			}
 		}
 		#endregion
@@ -267,8 +267,8 @@ namespace DRARELOR.WayBill
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void TriggerDeleteItem(object sender, EventArgs e) {
 			// Sends the call to the same handler as the toolbar item, passing a click argument
-			// built from OpenButton's first link.
-			DeleteSelectedPictures(this, new ItemClickEventArgs(OpenButton, (BarItemLink)GetBarLinkAt(GetBarItemLinks(OpenButton), 0)));
+			// built from DeleteButton's first link.
+			DeleteSelectedPictures(this, new ItemClickEventArgs(DeleteButton, (BarItemLink)GetBarLinkAt(GetBarItemLinks(DeleteButton), 0)));
 		}
 		#endregion
 
@@ -325,7 +325,7 @@ namespace DRARELOR.WayBill
 			DotNet.Business.BaseParameterManager systemParameterManager = new DotNet.Business.BaseParameterManager(new DotNet.Utilities.SqLiteHelper((string)GetUserCenterDbConnection()), (DotNet.Utilities.BaseUserInfo)GetCurrentUserInfo(), "SystemParameter");
 			string maxThreadNumber = (string)GetParameterValue(systemParameterManager, "SystemParameter", "System", "PictureUpload", "MaxThreadNumber");
 			string maxThreadNumberCloud = (string)GetParameterValue(systemParameterManager, "SystemParameter", "System", "PictureUpload", "MaxThreadNumberCloud");
-			if (StringContains(GetControlText(UserComboBox), "上海")) {
+			if (StringContains(GetControlText(UrlTypeCombo), "上海")) {
 				maxThreadNumber = maxThreadNumberCloud;
 				threadNumber = threadNumberCloud;
 			}
@@ -335,14 +335,14 @@ namespace DRARELOR.WayBill
 			}
 			// With a maximum of "4" the list holds 1 to 4.
 			int maxCount = ParseInt(maxThreadNumber);
-			ClearCollection(GetRepositoryComboItems(GetComboProperties(ShopComboBox)));
+			ClearCollection(GetRepositoryComboItems(GetComboProperties(ThreadCountCombo)));
 			for (int index = 1; index < maxCount + 1; index++) {
-				AddComboItem(GetRepositoryComboItems(GetComboProperties(ShopComboBox)), index);
+				AddComboItem(GetRepositoryComboItems(GetComboProperties(ThreadCountCombo)), index);
 			}
 			int threadCount = ParseInt(threadNumber);
 			// A saved count above the maximum is clamped to it: a count of 6 with a maximum of 4
 			// shows "4", while 3 shows "3".
-			SetControlText(ShopComboBox, threadCount > maxCount ? maxThreadNumber : threadNumber);
+			SetControlText(ThreadCountCombo, threadCount > maxCount ? maxThreadNumber : threadNumber);
 		}
 		#endregion
 	}

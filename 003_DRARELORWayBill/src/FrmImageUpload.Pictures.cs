@@ -99,10 +99,10 @@ namespace DRARELOR.WayBill
             }
 
             // Buttons and controls stay disabled until the end of the method, which turns them
-            // back on with ClearButton set the other way.
-            SetBarItemEnabled(StartButton, false);
-            SetBarItemEnabled(RetryButton, false);
-            SetBarItemEnabled(ClearButton, true);
+            // back on with CancelUploadButton set the other way.
+            SetBarItemEnabled(AddButton, false);
+            SetBarItemEnabled(UploadServerButton, false);
+            SetBarItemEnabled(CancelUploadButton, true);
             SetControlsEnabled(false);
             SetControlText(statusLabel, "");
             SetForeColor(statusLabel, GetBlueColor());
@@ -214,9 +214,9 @@ namespace DRARELOR.WayBill
             SaveParameterValue(saveManager, "BaseParameter", "User", "BillPicture", "WorkFloder", folder);
             SetControlText(txtWorkFolder, folder);
 
-            SetBarItemEnabled(StartButton, true);
-            SetBarItemEnabled(RetryButton, true);
-            SetBarItemEnabled(ClearButton, false);
+            SetBarItemEnabled(AddButton, true);
+            SetBarItemEnabled(UploadServerButton, true);
+            SetBarItemEnabled(CancelUploadButton, false);
             SetControlsEnabled(true);
         }
 
@@ -262,7 +262,7 @@ namespace DRARELOR.WayBill
         {
             // The refresh item is disabled so that a second click cannot start another load while
             // this one runs.
-            SetBarItemEnabled(refreshItem, false);
+            SetBarItemEnabled(RefreshButton, false);
             if (!IsSplashVisible(splashManager))
             {
                 DisplayWaitForm(splashManager);
@@ -289,7 +289,7 @@ namespace DRARELOR.WayBill
             // closes.
             SleepMilliseconds(1000);
             CloseSplashWait(splashManager);
-            SetBarItemEnabled(refreshItem, true);
+            SetBarItemEnabled(RefreshButton, true);
         }
     }
 }

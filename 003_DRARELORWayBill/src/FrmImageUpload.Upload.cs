@@ -35,26 +35,26 @@ namespace DRARELOR.WayBill
             BaseParameterManager parameterManager = new BaseParameterManager(new SqLiteHelper((string)GetBillSqliteConnection()), (BaseUserInfo)GetCurrentUserInfo(), BaseParameterEntity.TableName);
             // The settings are stored before the empty-grid check, so they are kept even when the
             // run stops early.
-            SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "ThumbnailPicture", RenameCheckBox.Checked ? "1" : "0");
-            SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "DeleteOrgFile", OverwriteCheckBox.Checked ? "1" : "0");
+            SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "ThumbnailPicture", ThumbnailPictureCheck.Checked ? "1" : "0");
+            SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "DeleteOrgFile", DeleteUploadedFileCheck.Checked ? "1" : "0");
             // The thread count is stored under ThreadNumber when the combo box matches the display
             // text of URL type 2, and under ThreadNumberCloud otherwise, so each choice keeps its
             // own value.
-            if (UserComboBox.Text == EnumPictureUrlType.PictureUrlTypeShow(2))
+            if (UrlTypeCombo.Text == EnumPictureUrlType.PictureUrlTypeShow(2))
             {
-                SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "ThreadNumber", ShopComboBox.Text);
+                SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "ThreadNumber", ThreadCountCombo.Text);
             }
             else
             {
-                SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "ThreadNumberCloud", ShopComboBox.Text);
+                SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "ThreadNumberCloud", ThreadCountCombo.Text);
             }
-            byte? urlType = EnumPictureUrlType.PictureUrlTypeByShow(UserComboBox.Text);
+            byte? urlType = EnumPictureUrlType.PictureUrlTypeByShow(UrlTypeCombo.Text);
             SaveParameterValue(parameterManager, "BaseParameter", "User", "BillPicture", "PictureUploadUrlType", urlType.ToString());
 
             // iTotal goes unchanged to every upload task: 0 when the combo box shows the literal
             // tested here, 2 for any other text.
             int iTotal;
-            if (UserComboBox.Text == "上海")
+            if (UrlTypeCombo.Text == "上海")
             {
                 iTotal = 0;
             }
@@ -65,8 +65,8 @@ namespace DRARELOR.WayBill
 
             // Both flags are read once, so every task in this run gets the same values even if the
             // check boxes change later.
-            bool save_different_local = OverwriteCheckBox.Checked;
-            bool local_delete_org_file = RenameCheckBox.Checked;
+            bool save_different_local = DeleteUploadedFileCheck.Checked;
+            bool local_delete_org_file = ThumbnailPictureCheck.Checked;
             // An empty grid ends the run before any wait form opens.
             if (pictureGridView.RowCount == 0)
             {
@@ -158,9 +158,9 @@ namespace DRARELOR.WayBill
                 StopAllUploads();
                 // A new status object for each run, so counts from an earlier run do not carry over.
                 CurrentPictureStatus = new PictureStatus();
-                StartButton.Enabled = false;
-                RetryButton.Enabled = false;
-                ClearButton.Enabled = true;
+                AddButton.Enabled = false;
+                UploadServerButton.Enabled = false;
+                CancelUploadButton.Enabled = true;
                 SetControlsEnabled(false);
 
                 statusLabel.Text = "正在上传，请等待......";
@@ -192,7 +192,7 @@ namespace DRARELOR.WayBill
                 // threads, count is 0: tasks 1 and 2 get one row each, and tasks 3 and 4 get empty
                 // lists. Non-numeric text throws FormatException and zero throws
                 // DivideByZeroException; the catch below handles both.
-                int total = int.Parse(ShopComboBox.Text);
+                int total = int.Parse(ThreadCountCombo.Text);
                 int count = entityList.Count / total;
                 
                 for (int i = 1; i < total+1; i++)
@@ -229,8 +229,8 @@ namespace DRARELOR.WayBill
                 {
                     splashManager.CloseWaitForm();
                 }
-                StartButton.Enabled = true;
-                RetryButton.Enabled = true;
+                AddButton.Enabled = true;
+                UploadServerButton.Enabled = true;
                 SetControlsEnabled(true);
                 XtraMessageBox.Show("上传失败。" + ex.Message, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -238,7 +238,7 @@ namespace DRARELOR.WayBill
             finally
             {
                 // Runs on every exit from the try block, including errors.
-                PauseButton.Enabled = true;
+                SaveServerButton.Enabled = true;
             }
         }
 
