@@ -62,7 +62,7 @@ namespace DRARELOR.WayBill
         #region private string CheckSystemSelection()
         private string CheckSystemSelection()
         {
-            string print = Convert.ToString(cboSystem.EditValue);
+            string print = Convert.ToString(cboService.EditValue);
             if (print == "天涛智能")
             {
                 return "0";

@@ -9,20 +9,20 @@ namespace DRARELOR.WayBill
             this.splashManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, ConvertHandleToType(ResolveTypeHandle(33554606)), true, true);
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.toolbar = new DevExpress.XtraBars.Bar();
-            this.ImportButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnCancel = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonLoad = new DevExpress.XtraBars.BarButtonItem();
-            this.UploadButton = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonDelete = new DevExpress.XtraBars.BarButtonItem();
-            this.ExportButton = new DevExpress.XtraBars.BarButtonItem();
-            this.menuMore = new DevExpress.XtraBars.BarSubItem();
-            this.btnExport = new DevExpress.XtraBars.BarButtonItem();
-            this.btnPrint = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSearch = new DevExpress.XtraBars.BarButtonItem();
-            this.btnClear = new DevExpress.XtraBars.BarButtonItem();
-            this.btnExit = new DevExpress.XtraBars.BarButtonItem();
-            this.btnReset = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSubTwo = new DevExpress.XtraBars.BarButtonItem();
+            this.AddButton = new DevExpress.XtraBars.BarButtonItem();
+            this.EditButton = new DevExpress.XtraBars.BarButtonItem();
+            this.DeleteButton = new DevExpress.XtraBars.BarButtonItem();
+            this.CancelUploadButton = new DevExpress.XtraBars.BarButtonItem();
+            this.RefreshButton = new DevExpress.XtraBars.BarButtonItem();
+            this.UploadServerButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportDataMenu = new DevExpress.XtraBars.BarSubItem();
+            this.ExportWordButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportPdfButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportCsvButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportXlsButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportHtmlButton = new DevExpress.XtraBars.BarButtonItem();
+            this.BugButton = new DevExpress.XtraBars.BarButtonItem();
+            this.CheckNetworkButton = new DevExpress.XtraBars.BarButtonItem();
             this.dockTop = new DevExpress.XtraBars.BarDockControl();
             this.dockBottom = new DevExpress.XtraBars.BarDockControl();
             this.dockLeft = new DevExpress.XtraBars.BarDockControl();
@@ -31,44 +31,44 @@ namespace DRARELOR.WayBill
             this.autoHideContainer = new DevExpress.XtraBars.Docking.AutoHideContainer();
             this.dockPanel = new DevExpress.XtraBars.Docking.DockPanel();
             this.dockContainer = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.linkHelp = new System.Windows.Forms.LinkLabel();
-            this.lblTip = new System.Windows.Forms.Label();
-            this.lblStatus = new System.Windows.Forms.Label();
-            this.linkDownload = new System.Windows.Forms.LinkLabel();
-            this.lblTitle = new System.Windows.Forms.Label();
-            this.lblPath = new System.Windows.Forms.Label();
-            this.lblCount = new System.Windows.Forms.Label();
-            this.barButtonSubmit = new DevExpress.XtraBars.BarButtonItem();
-            this.btnEdit = new DevExpress.XtraBars.BarButtonItem();
-            this.btnDelete = new DevExpress.XtraBars.BarButtonItem();
-            this.btnHelp = new DevExpress.XtraBars.BarButtonItem();
+            this.resizerLink = new System.Windows.Forms.LinkLabel();
+            this.tip1Label = new System.Windows.Forms.Label();
+            this.tip2Label = new System.Windows.Forms.Label();
+            this.qqLink = new System.Windows.Forms.LinkLabel();
+            this.tip3Label = new System.Windows.Forms.Label();
+            this.tip4Label = new System.Windows.Forms.Label();
+            this.tip5Label = new System.Windows.Forms.Label();
+            this.SaveServerButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ImportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.ExportXlsxButton = new DevExpress.XtraBars.BarButtonItem();
             this.btnSubOne = new DevExpress.XtraBars.BarButtonItem();
             this.gridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.menuCopy = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.menuDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.menuRefresh = new System.Windows.Forms.ToolStripMenuItem();
             this.BillGrid = new DevExpress.XtraGrid.GridControl();
             this.BillGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.colOrderNo = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.colPicture = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.colRemark = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.colStatus = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSelected = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBillCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCreateBy = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSendSite = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colBillType = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBlStatus = new DevExpress.XtraGrid.Columns.GridColumn();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.panelMain = new DevExpress.XtraEditors.PanelControl();
-            this.lblCheck = new DevExpress.XtraEditors.LabelControl();
-            this.btnClose = new DevExpress.XtraEditors.SimpleButton();
-            this.btnBrowse = new DevExpress.XtraEditors.SimpleButton();
+            this.lblCutType = new DevExpress.XtraEditors.LabelControl();
+            this.btnLoadPicture = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSetWorkFolder = new DevExpress.XtraEditors.SimpleButton();
             this.WorkFolderEdit = new DevExpress.XtraEditors.TextEdit();
-            this.lblNote = new DevExpress.XtraEditors.LabelControl();
-            this.cboSystem = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.lblOperator = new DevExpress.XtraEditors.LabelControl();
-            this.lblBillType = new DevExpress.XtraEditors.LabelControl();
-            this.lblDate = new DevExpress.XtraEditors.LabelControl();
-            this.cmbStatus = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.lblWorkFolder = new DevExpress.XtraEditors.LabelControl();
+            this.cboService = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.lblService = new DevExpress.XtraEditors.LabelControl();
+            this.lblThreadHint = new DevExpress.XtraEditors.LabelControl();
+            this.lblThreadCount = new DevExpress.XtraEditors.LabelControl();
+            this.cmbThreadCount = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblUploadStatus = new DevExpress.XtraEditors.LabelControl();
-            this.checkedComboBoxColumns = new DevExpress.XtraEditors.CheckedComboBoxEdit();
+            this.checkedComboBoxPicType = new DevExpress.XtraEditors.CheckedComboBoxEdit();
             this.WorkFolderDialog = new System.Windows.Forms.FolderBrowserDialog();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager)).BeginInit();
@@ -81,9 +81,9 @@ namespace DRARELOR.WayBill
             ((System.ComponentModel.ISupportInitialize)(this.panelMain)).BeginInit();
             this.panelMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.WorkFolderEdit.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cboSystem.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbStatus.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkedComboBoxColumns.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboService.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbThreadCount.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkedComboBoxPicType.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // barManager
@@ -97,25 +97,25 @@ namespace DRARELOR.WayBill
             this.barManager.DockManager = this.dockManager;
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.ImportButton,
-            this.btnCancel,
-            this.barButtonLoad,
-            this.barButtonDelete,
-            this.barButtonSubmit,
-            this.btnEdit,
-            this.btnDelete,
-            this.UploadButton,
+            this.AddButton,
+            this.EditButton,
+            this.DeleteButton,
+            this.RefreshButton,
+            this.SaveServerButton,
             this.ExportButton,
-            this.btnExport,
-            this.btnPrint,
-            this.btnSearch,
-            this.btnClear,
-            this.btnHelp,
-            this.btnExit,
-            this.btnReset,
-            this.menuMore,
+            this.ImportButton,
+            this.CancelUploadButton,
+            this.UploadServerButton,
+            this.ExportWordButton,
+            this.ExportPdfButton,
+            this.ExportCsvButton,
+            this.ExportXlsButton,
+            this.ExportXlsxButton,
+            this.ExportHtmlButton,
+            this.BugButton,
+            this.ExportDataMenu,
             this.btnSubOne,
-            this.btnSubTwo});
+            this.CheckNetworkButton});
             this.barManager.MaxItemId = 23;
             // 
             // toolbar
@@ -127,152 +127,152 @@ namespace DRARELOR.WayBill
             this.toolbar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.toolbar.FloatLocation = new System.Drawing.Point(700, 246);
             this.toolbar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ImportButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnCancel, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barButtonLoad, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.UploadButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barButtonDelete, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ExportButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.menuMore, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnReset, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.btnSubTwo, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.AddButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.EditButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.DeleteButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.CancelUploadButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.RefreshButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.UploadServerButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.ExportDataMenu, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.BugButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.CheckNetworkButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.toolbar.OptionsBar.AllowQuickCustomization = false;
             this.toolbar.OptionsBar.UseWholeRow = true;
             this.toolbar.Text = "工具";
             // 
-            // ImportButton
+            // AddButton
             // 
-            this.ImportButton.Caption = "";
-            this.ImportButton.Description = "F3";
-            this.ImportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
-            this.ImportButton.Id = 0;
-            this.ImportButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
-            this.ImportButton.Name = "btnAdd";
-            this.ImportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadPictures);
+            this.AddButton.Caption = "";
+            this.AddButton.Description = "F3";
+            this.AddButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.Glyph")));
+            this.AddButton.Id = 0;
+            this.AddButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnAdd.LargeGlyph")));
+            this.AddButton.Name = "btnAdd";
+            this.AddButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadPictures);
             // 
-            // btnCancel
+            // EditButton
             // 
-            this.btnCancel.Caption = "";
-            this.btnCancel.Description = "Ctrl+E";
-            this.btnCancel.Enabled = false;
-            this.btnCancel.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
-            this.btnCancel.Id = 1;
-            this.btnCancel.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
-            this.btnCancel.Name = "btnEdit";
-            this.btnCancel.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.btnCancel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNoOpClick);
+            this.EditButton.Caption = "";
+            this.EditButton.Description = "Ctrl+E";
+            this.EditButton.Enabled = false;
+            this.EditButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.Glyph")));
+            this.EditButton.Id = 1;
+            this.EditButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnEdit.LargeGlyph")));
+            this.EditButton.Name = "btnEdit";
+            this.EditButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.EditButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNoOpClick);
             // 
-            // barButtonLoad
+            // DeleteButton
             // 
-            this.barButtonLoad.Caption = "";
-            this.barButtonLoad.Description = "Delete";
-            this.barButtonLoad.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
-            this.barButtonLoad.Id = 2;
-            this.barButtonLoad.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
-            this.barButtonLoad.Name = "btnDelete";
-            this.barButtonLoad.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedRecords);
+            this.DeleteButton.Caption = "";
+            this.DeleteButton.Description = "Delete";
+            this.DeleteButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.Glyph")));
+            this.DeleteButton.Id = 2;
+            this.DeleteButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnDelete.LargeGlyph")));
+            this.DeleteButton.Name = "btnDelete";
+            this.DeleteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteSelectedRecords);
             // 
-            // UploadButton
+            // CancelUploadButton
             // 
-            this.UploadButton.Caption = "";
-            this.UploadButton.Description = "Ctrl+Q";
-            this.UploadButton.Enabled = false;
-            this.UploadButton.Glyph = GetPageCancelIcon();
-            this.UploadButton.Id = 10;
-            this.UploadButton.Name = "btnCancel";
-            this.UploadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UpdateButtonStates);
+            this.CancelUploadButton.Caption = "";
+            this.CancelUploadButton.Description = "Ctrl+Q";
+            this.CancelUploadButton.Enabled = false;
+            this.CancelUploadButton.Glyph = GetPageCancelIcon();
+            this.CancelUploadButton.Id = 10;
+            this.CancelUploadButton.Name = "btnCancel";
+            this.CancelUploadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UpdateButtonStates);
             // 
-            // barButtonDelete
+            // RefreshButton
             // 
-            this.barButtonDelete.Caption = "";
-            this.barButtonDelete.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
-            this.barButtonDelete.Id = 3;
-            this.barButtonDelete.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
-            this.barButtonDelete.Name = "btnRefresh";
-            this.barButtonDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadPictureRecords);
+            this.RefreshButton.Caption = "";
+            this.RefreshButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.Glyph")));
+            this.RefreshButton.Id = 3;
+            this.RefreshButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnRefresh.LargeGlyph")));
+            this.RefreshButton.Name = "btnRefresh";
+            this.RefreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LoadPictureRecords);
             // 
-            // ExportButton
+            // UploadServerButton
             // 
-            this.ExportButton.Caption = "";
-            this.ExportButton.Description = "F2";
-            this.ExportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave.Glyph")));
-            this.ExportButton.Id = 3;
-            this.ExportButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave.LargeGlyph")));
-            this.ExportButton.Name = "btnSave";
-            this.ExportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadPictures2);
+            this.UploadServerButton.Caption = "";
+            this.UploadServerButton.Description = "F2";
+            this.UploadServerButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave.Glyph")));
+            this.UploadServerButton.Id = 3;
+            this.UploadServerButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave.LargeGlyph")));
+            this.UploadServerButton.Name = "btnSave";
+            this.UploadServerButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UploadPictures2);
             // 
-            // menuMore
+            // ExportDataMenu
             // 
-            this.menuMore.Caption = "";
-            this.menuMore.Glyph = GetExportIcon();
-            this.menuMore.Id = 20;
-            this.menuMore.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnExport),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnPrint),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnSearch),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnClear),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnExit)});
-            this.menuMore.Name = "btnExportData";
+            this.ExportDataMenu.Caption = "";
+            this.ExportDataMenu.Glyph = GetExportIcon();
+            this.ExportDataMenu.Id = 20;
+            this.ExportDataMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportWordButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportPdfButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportCsvButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportXlsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ExportHtmlButton)});
+            this.ExportDataMenu.Name = "btnExportData";
             // 
-            // btnExport
+            // ExportWordButton
             // 
-            this.btnExport.Caption = "";
-            this.btnExport.Enabled = false;
-            this.btnExport.Glyph = GetWordIcon();
-            this.btnExport.Id = 10;
-            this.btnExport.Name = "btnExportWord";
-            this.btnExport.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.btnExport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToWord);
+            this.ExportWordButton.Caption = "";
+            this.ExportWordButton.Enabled = false;
+            this.ExportWordButton.Glyph = GetWordIcon();
+            this.ExportWordButton.Id = 10;
+            this.ExportWordButton.Name = "btnExportWord";
+            this.ExportWordButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.ExportWordButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportToWord);
             // 
-            // btnPrint
+            // ExportPdfButton
             // 
-            this.btnPrint.Caption = "";
-            this.btnPrint.Enabled = false;
-            this.btnPrint.Glyph = GetPdfIcon();
-            this.btnPrint.Id = 11;
-            this.btnPrint.Name = "btnExportPDF";
-            this.btnPrint.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.btnPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet1);
+            this.ExportPdfButton.Caption = "";
+            this.ExportPdfButton.Enabled = false;
+            this.ExportPdfButton.Glyph = GetPdfIcon();
+            this.ExportPdfButton.Id = 11;
+            this.ExportPdfButton.Name = "btnExportPDF";
+            this.ExportPdfButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.ExportPdfButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet1);
             // 
-            // btnSearch
+            // ExportCsvButton
             // 
-            this.btnSearch.Caption = "";
-            this.btnSearch.Glyph = GetCsvIcon();
-            this.btnSearch.Id = 12;
-            this.btnSearch.Name = "btnExportCSV";
-            this.btnSearch.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet2);
+            this.ExportCsvButton.Caption = "";
+            this.ExportCsvButton.Glyph = GetCsvIcon();
+            this.ExportCsvButton.Id = 12;
+            this.ExportCsvButton.Name = "btnExportCSV";
+            this.ExportCsvButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet2);
             // 
-            // btnClear
+            // ExportXlsButton
             // 
-            this.btnClear.Caption = "";
-            this.btnClear.Glyph = GetExcel2013Icon021();
-            this.btnClear.Id = 13;
-            this.btnClear.Name = "btnExportExcelForxls";
-            this.btnClear.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet3);
+            this.ExportXlsButton.Caption = "";
+            this.ExportXlsButton.Glyph = GetExcel2013Icon021();
+            this.ExportXlsButton.Id = 13;
+            this.ExportXlsButton.Name = "btnExportExcelForxls";
+            this.ExportXlsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet3);
             // 
-            // btnExit
+            // ExportHtmlButton
             // 
-            this.btnExit.Caption = "";
-            this.btnExit.Glyph = GetHtmlIcon();
-            this.btnExit.Id = 15;
-            this.btnExit.Name = "btnExportHTML";
-            this.btnExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet5);
+            this.ExportHtmlButton.Caption = "";
+            this.ExportHtmlButton.Glyph = GetHtmlIcon();
+            this.ExportHtmlButton.Id = 15;
+            this.ExportHtmlButton.Name = "btnExportHTML";
+            this.ExportHtmlButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet5);
             // 
-            // btnReset
+            // BugButton
             // 
-            this.btnReset.Caption = "";
-            this.btnReset.Description = "CTRL+B";
-            this.btnReset.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
-            this.btnReset.Id = 18;
-            this.btnReset.Name = "btnBug";
-            this.btnReset.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowHelp);
+            this.BugButton.Caption = "";
+            this.BugButton.Description = "CTRL+B";
+            this.BugButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnBug.Glyph")));
+            this.BugButton.Id = 18;
+            this.BugButton.Name = "btnBug";
+            this.BugButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowHelp);
             // 
-            // btnSubTwo
+            // CheckNetworkButton
             // 
-            this.btnSubTwo.Caption = "";
-            this.btnSubTwo.Id = 22;
-            this.btnSubTwo.Name = "btnCheckNetWork";
-            this.btnSubTwo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowVersionInfo);
+            this.CheckNetworkButton.Caption = "";
+            this.CheckNetworkButton.Id = 22;
+            this.CheckNetworkButton.Name = "btnCheckNetWork";
+            this.CheckNetworkButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowVersionInfo);
             // 
             // dockTop
             // 
@@ -345,121 +345,121 @@ namespace DRARELOR.WayBill
             // 
             // dockContainer
             // 
-            this.dockContainer.Controls.Add(this.linkHelp);
-            this.dockContainer.Controls.Add(this.lblTip);
-            this.dockContainer.Controls.Add(this.lblStatus);
-            this.dockContainer.Controls.Add(this.linkDownload);
-            this.dockContainer.Controls.Add(this.lblTitle);
-            this.dockContainer.Controls.Add(this.lblPath);
-            this.dockContainer.Controls.Add(this.lblCount);
+            this.dockContainer.Controls.Add(this.resizerLink);
+            this.dockContainer.Controls.Add(this.tip1Label);
+            this.dockContainer.Controls.Add(this.tip2Label);
+            this.dockContainer.Controls.Add(this.qqLink);
+            this.dockContainer.Controls.Add(this.tip3Label);
+            this.dockContainer.Controls.Add(this.tip4Label);
+            this.dockContainer.Controls.Add(this.tip5Label);
             this.dockContainer.Location = new System.Drawing.Point(4, 23);
             this.dockContainer.Name = "dockPanel2_Container";
             this.dockContainer.Size = new System.Drawing.Size(249, 497);
             this.dockContainer.TabIndex = 0;
             // 
-            // linkHelp
+            // resizerLink
             // 
-            this.linkHelp.AutoSize = true;
-            this.linkHelp.BackColor = System.Drawing.Color.White;
-            this.linkHelp.Location = new System.Drawing.Point(4, 189);
-            this.linkHelp.Name = "linkLabel2";
-            this.linkHelp.Size = new System.Drawing.Size(174, 14);
-            this.linkHelp.TabIndex = 7;
-            this.linkHelp.TabStop = true;
-            this.linkHelp.Text = "7.安装及使用图片批量处理工具";
-            this.linkHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenImageResizer);
+            this.resizerLink.AutoSize = true;
+            this.resizerLink.BackColor = System.Drawing.Color.White;
+            this.resizerLink.Location = new System.Drawing.Point(4, 189);
+            this.resizerLink.Name = "linkLabel2";
+            this.resizerLink.Size = new System.Drawing.Size(174, 14);
+            this.resizerLink.TabIndex = 7;
+            this.resizerLink.TabStop = true;
+            this.resizerLink.Text = "7.安装及使用图片批量处理工具";
+            this.resizerLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenImageResizer);
             // 
-            // lblTip
+            // tip1Label
             // 
-            this.lblTip.AutoSize = true;
-            this.lblTip.BackColor = System.Drawing.Color.White;
-            this.lblTip.Location = new System.Drawing.Point(3, 13);
-            this.lblTip.Name = "label1";
-            this.lblTip.Size = new System.Drawing.Size(162, 14);
-            this.lblTip.TabIndex = 1;
-            this.lblTip.Text = "1.录单图片名称必须是运单号";
+            this.tip1Label.AutoSize = true;
+            this.tip1Label.BackColor = System.Drawing.Color.White;
+            this.tip1Label.Location = new System.Drawing.Point(3, 13);
+            this.tip1Label.Name = "label1";
+            this.tip1Label.Size = new System.Drawing.Size(162, 14);
+            this.tip1Label.TabIndex = 1;
+            this.tip1Label.Text = "1.录单图片名称必须是运单号";
             // 
-            // lblStatus
+            // tip2Label
             // 
-            this.lblStatus.AutoSize = true;
-            this.lblStatus.BackColor = System.Drawing.Color.White;
-            this.lblStatus.Location = new System.Drawing.Point(3, 40);
-            this.lblStatus.Name = "label2";
-            this.lblStatus.Size = new System.Drawing.Size(138, 14);
-            this.lblStatus.TabIndex = 2;
-            this.lblStatus.Text = "2.必须符合远航面单规则";
+            this.tip2Label.AutoSize = true;
+            this.tip2Label.BackColor = System.Drawing.Color.White;
+            this.tip2Label.Location = new System.Drawing.Point(3, 40);
+            this.tip2Label.Name = "label2";
+            this.tip2Label.Size = new System.Drawing.Size(138, 14);
+            this.tip2Label.TabIndex = 2;
+            this.tip2Label.Text = "2.必须符合远航面单规则";
             // 
-            // linkDownload
+            // qqLink
             // 
-            this.linkDownload.AutoSize = true;
-            this.linkDownload.BackColor = System.Drawing.Color.White;
-            this.linkDownload.Location = new System.Drawing.Point(4, 160);
-            this.linkDownload.Name = "linkLabel1";
-            this.linkDownload.Size = new System.Drawing.Size(99, 14);
-            this.linkDownload.TabIndex = 6;
-            this.linkDownload.TabStop = true;
-            this.linkDownload.Text = "6.Q聊系统负责人";
-            this.linkDownload.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenQqChat);
+            this.qqLink.AutoSize = true;
+            this.qqLink.BackColor = System.Drawing.Color.White;
+            this.qqLink.Location = new System.Drawing.Point(4, 160);
+            this.qqLink.Name = "linkLabel1";
+            this.qqLink.Size = new System.Drawing.Size(99, 14);
+            this.qqLink.TabIndex = 6;
+            this.qqLink.TabStop = true;
+            this.qqLink.Text = "6.Q聊系统负责人";
+            this.qqLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenQqChat);
             // 
-            // lblTitle
+            // tip3Label
             // 
-            this.lblTitle.AutoSize = true;
-            this.lblTitle.BackColor = System.Drawing.Color.White;
-            this.lblTitle.Location = new System.Drawing.Point(3, 72);
-            this.lblTitle.Name = "label3";
-            this.lblTitle.Size = new System.Drawing.Size(173, 14);
-            this.lblTitle.TabIndex = 3;
-            this.lblTitle.Text = "3.录单图片大小不可超过100KB";
+            this.tip3Label.AutoSize = true;
+            this.tip3Label.BackColor = System.Drawing.Color.White;
+            this.tip3Label.Location = new System.Drawing.Point(3, 72);
+            this.tip3Label.Name = "label3";
+            this.tip3Label.Size = new System.Drawing.Size(173, 14);
+            this.tip3Label.TabIndex = 3;
+            this.tip3Label.Text = "3.录单图片大小不可超过100KB";
             // 
-            // lblPath
+            // tip4Label
             // 
-            this.lblPath.AutoSize = true;
-            this.lblPath.BackColor = System.Drawing.Color.White;
-            this.lblPath.Location = new System.Drawing.Point(3, 104);
-            this.lblPath.Name = "label10";
-            this.lblPath.Size = new System.Drawing.Size(217, 14);
-            this.lblPath.TabIndex = 4;
-            this.lblPath.Text = "4.有问题可以点击“Bug反馈”联系负责人";
+            this.tip4Label.AutoSize = true;
+            this.tip4Label.BackColor = System.Drawing.Color.White;
+            this.tip4Label.Location = new System.Drawing.Point(3, 104);
+            this.tip4Label.Name = "label10";
+            this.tip4Label.Size = new System.Drawing.Size(217, 14);
+            this.tip4Label.TabIndex = 4;
+            this.tip4Label.Text = "4.有问题可以点击“Bug反馈”联系负责人";
             // 
-            // lblCount
+            // tip5Label
             // 
-            this.lblCount.AutoSize = true;
-            this.lblCount.BackColor = System.Drawing.Color.White;
-            this.lblCount.Location = new System.Drawing.Point(4, 132);
-            this.lblCount.Name = "label12";
-            this.lblCount.Size = new System.Drawing.Size(231, 14);
-            this.lblCount.TabIndex = 5;
-            this.lblCount.Text = "5.系统负责人电话：000-0000 0000-0000";
+            this.tip5Label.AutoSize = true;
+            this.tip5Label.BackColor = System.Drawing.Color.White;
+            this.tip5Label.Location = new System.Drawing.Point(4, 132);
+            this.tip5Label.Name = "label12";
+            this.tip5Label.Size = new System.Drawing.Size(231, 14);
+            this.tip5Label.TabIndex = 5;
+            this.tip5Label.Text = "5.系统负责人电话：000-0000 0000-0000";
             // 
-            // barButtonSubmit
+            // SaveServerButton
             // 
-            this.barButtonSubmit.Caption = "";
-            this.barButtonSubmit.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
-            this.barButtonSubmit.Id = 8;
-            this.barButtonSubmit.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
-            this.barButtonSubmit.Name = "btnSave1";
+            this.SaveServerButton.Caption = "";
+            this.SaveServerButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.Glyph")));
+            this.SaveServerButton.Id = 8;
+            this.SaveServerButton.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("btnSave1.LargeGlyph")));
+            this.SaveServerButton.Name = "btnSave1";
             // 
-            // btnEdit
+            // ExportButton
             // 
-            this.btnEdit.Caption = "";
-            this.btnEdit.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
-            this.btnEdit.Id = 4;
-            this.btnEdit.Name = "btnExport";
+            this.ExportButton.Caption = "";
+            this.ExportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnExport.Glyph")));
+            this.ExportButton.Id = 4;
+            this.ExportButton.Name = "btnExport";
             // 
-            // btnDelete
+            // ImportButton
             // 
-            this.btnDelete.Caption = "";
-            this.btnDelete.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
-            this.btnDelete.Id = 5;
-            this.btnDelete.Name = "btnImport1";
+            this.ImportButton.Caption = "";
+            this.ImportButton.Glyph = ((System.Drawing.Image)(resources.GetObject("btnImport1.Glyph")));
+            this.ImportButton.Id = 5;
+            this.ImportButton.Name = "btnImport1";
             // 
-            // btnHelp
+            // ExportXlsxButton
             // 
-            this.btnHelp.Caption = "";
-            this.btnHelp.Glyph = GetExcel2013Icon01();
-            this.btnHelp.Id = 14;
-            this.btnHelp.Name = "btnExcelForxlsx";
-            this.btnHelp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet4);
+            this.ExportXlsxButton.Caption = "";
+            this.ExportXlsxButton.Glyph = GetExcel2013Icon01();
+            this.ExportXlsxButton.Id = 14;
+            this.ExportXlsxButton.Name = "btnExcelForxlsx";
+            this.ExportXlsxButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSheet4);
             // 
             // btnSubOne
             // 
@@ -470,32 +470,32 @@ namespace DRARELOR.WayBill
             // gridContextMenu
             // 
             this.gridContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuCopy,
+            this.menuDelete,
             this.menuSeparator,
-            this.menuDelete});
+            this.menuRefresh});
             this.gridContextMenu.Name = "contextMenuStrip1";
             this.gridContextMenu.Size = new System.Drawing.Size(101, 54);
             // 
-            // menuCopy
+            // menuDelete
             // 
-            this.menuCopy.Image = GetShapeSquareDeleteIcon();
-            this.menuCopy.Name = "tsmDelete";
-            this.menuCopy.Size = new System.Drawing.Size(100, 22);
-            this.menuCopy.Text = "删除";
-            this.menuCopy.Click += new System.EventHandler(this.RaiseLoadClick);
+            this.menuDelete.Image = GetShapeSquareDeleteIcon();
+            this.menuDelete.Name = "tsmDelete";
+            this.menuDelete.Size = new System.Drawing.Size(100, 22);
+            this.menuDelete.Text = "删除";
+            this.menuDelete.Click += new System.EventHandler(this.RaiseLoadClick);
             // 
             // menuSeparator
             // 
             this.menuSeparator.Name = "toolStripSeparator1";
             this.menuSeparator.Size = new System.Drawing.Size(97, 6);
             // 
-            // menuDelete
+            // menuRefresh
             // 
-            this.menuDelete.Image = GetArrowRefreshSmallIcon();
-            this.menuDelete.Name = "tsmRefresh";
-            this.menuDelete.Size = new System.Drawing.Size(100, 22);
-            this.menuDelete.Text = "刷新";
-            this.menuDelete.Click += new System.EventHandler(this.OnRefreshClick);
+            this.menuRefresh.Image = GetArrowRefreshSmallIcon();
+            this.menuRefresh.Name = "tsmRefresh";
+            this.menuRefresh.Size = new System.Drawing.Size(100, 22);
+            this.menuRefresh.Text = "刷新";
+            this.menuRefresh.Click += new System.EventHandler(this.OnRefreshClick);
             // 
             // BillGrid
             // 
@@ -512,12 +512,12 @@ namespace DRARELOR.WayBill
             // BillGridView
             // 
             this.BillGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.colOrderNo,
-            this.colName,
-            this.colPicture,
-            this.colRemark,
-            this.colStatus,
-            this.colBillType});
+            this.colSelected,
+            this.colBillCode,
+            this.colCreateBy,
+            this.colSendSite,
+            this.colBillType,
+            this.colBlStatus});
             this.BillGridView.GridControl = this.BillGrid;
             this.BillGridView.IndicatorWidth = 40;
             this.BillGridView.Name = "gridView2";
@@ -526,78 +526,78 @@ namespace DRARELOR.WayBill
             this.BillGridView.OptionsView.EnableAppearanceOddRow = true;
             this.BillGridView.OptionsView.ShowGroupPanel = false;
             this.BillGridView.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
-            new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colStatus, DevExpress.Data.ColumnSortOrder.Ascending)});
+            new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colBillType, DevExpress.Data.ColumnSortOrder.Ascending)});
             this.BillGridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.DrawRowIndicator);
             this.BillGridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.GridBillStatusDisplayText);
             // 
-            // colOrderNo
+            // colSelected
             // 
-            this.colOrderNo.FieldName = "Selected";
-            this.colOrderNo.Name = "colSelected";
-            this.colOrderNo.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-            this.colOrderNo.Visible = true;
-            this.colOrderNo.VisibleIndex = 0;
-            this.colOrderNo.Width = 20;
+            this.colSelected.FieldName = "Selected";
+            this.colSelected.Name = "colSelected";
+            this.colSelected.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.colSelected.Visible = true;
+            this.colSelected.VisibleIndex = 0;
+            this.colSelected.Width = 20;
             // 
-            // colName
+            // colBillCode
             // 
-            this.colName.AppearanceHeader.Options.UseTextOptions = true;
-            this.colName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colName.Caption = "";
-            this.colName.FieldName = "BILL_CODE";
-            this.colName.Name = "colBILL_CODE";
-            this.colName.OptionsColumn.ReadOnly = true;
-            this.colName.Visible = true;
-            this.colName.VisibleIndex = 1;
-            this.colName.Width = 120;
+            this.colBillCode.AppearanceHeader.Options.UseTextOptions = true;
+            this.colBillCode.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.colBillCode.Caption = "";
+            this.colBillCode.FieldName = "BILL_CODE";
+            this.colBillCode.Name = "colBILL_CODE";
+            this.colBillCode.OptionsColumn.ReadOnly = true;
+            this.colBillCode.Visible = true;
+            this.colBillCode.VisibleIndex = 1;
+            this.colBillCode.Width = 120;
             // 
-            // colPicture
+            // colCreateBy
             // 
-            this.colPicture.AppearanceHeader.Options.UseTextOptions = true;
-            this.colPicture.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colPicture.Caption = "";
-            this.colPicture.FieldName = "CREATE_BY";
-            this.colPicture.Name = "colCREATE_BY";
-            this.colPicture.OptionsColumn.ReadOnly = true;
-            this.colPicture.Visible = true;
-            this.colPicture.VisibleIndex = 2;
-            this.colPicture.Width = 120;
+            this.colCreateBy.AppearanceHeader.Options.UseTextOptions = true;
+            this.colCreateBy.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.colCreateBy.Caption = "";
+            this.colCreateBy.FieldName = "CREATE_BY";
+            this.colCreateBy.Name = "colCREATE_BY";
+            this.colCreateBy.OptionsColumn.ReadOnly = true;
+            this.colCreateBy.Visible = true;
+            this.colCreateBy.VisibleIndex = 2;
+            this.colCreateBy.Width = 120;
             // 
-            // colRemark
+            // colSendSite
             // 
-            this.colRemark.AppearanceHeader.Options.UseTextOptions = true;
-            this.colRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colRemark.Caption = "";
-            this.colRemark.FieldName = "SEND_SITE";
-            this.colRemark.Name = "colSEND_SITE";
-            this.colRemark.OptionsColumn.ReadOnly = true;
-            this.colRemark.Visible = true;
-            this.colRemark.VisibleIndex = 3;
-            this.colRemark.Width = 160;
-            // 
-            // colStatus
-            // 
-            this.colStatus.AppearanceHeader.Options.UseTextOptions = true;
-            this.colStatus.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colStatus.Caption = "";
-            this.colStatus.FieldName = "BILL_TYPE";
-            this.colStatus.Name = "colBILL_TYPE";
-            this.colStatus.OptionsColumn.ReadOnly = true;
-            this.colStatus.Visible = true;
-            this.colStatus.VisibleIndex = 4;
-            this.colStatus.Width = 200;
+            this.colSendSite.AppearanceHeader.Options.UseTextOptions = true;
+            this.colSendSite.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.colSendSite.Caption = "";
+            this.colSendSite.FieldName = "SEND_SITE";
+            this.colSendSite.Name = "colSEND_SITE";
+            this.colSendSite.OptionsColumn.ReadOnly = true;
+            this.colSendSite.Visible = true;
+            this.colSendSite.VisibleIndex = 3;
+            this.colSendSite.Width = 160;
             // 
             // colBillType
             // 
             this.colBillType.AppearanceHeader.Options.UseTextOptions = true;
             this.colBillType.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.colBillType.Caption = "";
-            this.colBillType.FieldName = "BL_STATUS";
-            this.colBillType.Name = "colBL_STATUS";
+            this.colBillType.FieldName = "BILL_TYPE";
+            this.colBillType.Name = "colBILL_TYPE";
             this.colBillType.OptionsColumn.ReadOnly = true;
             this.colBillType.Visible = true;
-            this.colBillType.VisibleIndex = 5;
+            this.colBillType.VisibleIndex = 4;
             this.colBillType.Width = 200;
+            // 
+            // colBlStatus
+            // 
+            this.colBlStatus.AppearanceHeader.Options.UseTextOptions = true;
+            this.colBlStatus.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.colBlStatus.Caption = "";
+            this.colBlStatus.FieldName = "BL_STATUS";
+            this.colBlStatus.Name = "colBL_STATUS";
+            this.colBlStatus.OptionsColumn.ReadOnly = true;
+            this.colBlStatus.Visible = true;
+            this.colBlStatus.VisibleIndex = 5;
+            this.colBlStatus.Width = 200;
             // 
             // openFileDialog
             // 
@@ -607,49 +607,49 @@ namespace DRARELOR.WayBill
             // 
             // panelMain
             // 
-            this.panelMain.Controls.Add(this.lblCheck);
-            this.panelMain.Controls.Add(this.btnClose);
-            this.panelMain.Controls.Add(this.btnBrowse);
+            this.panelMain.Controls.Add(this.lblCutType);
+            this.panelMain.Controls.Add(this.btnLoadPicture);
+            this.panelMain.Controls.Add(this.btnSetWorkFolder);
             this.panelMain.Controls.Add(this.WorkFolderEdit);
-            this.panelMain.Controls.Add(this.lblNote);
-            this.panelMain.Controls.Add(this.cboSystem);
-            this.panelMain.Controls.Add(this.lblOperator);
-            this.panelMain.Controls.Add(this.lblBillType);
-            this.panelMain.Controls.Add(this.lblDate);
-            this.panelMain.Controls.Add(this.cmbStatus);
+            this.panelMain.Controls.Add(this.lblWorkFolder);
+            this.panelMain.Controls.Add(this.cboService);
+            this.panelMain.Controls.Add(this.lblService);
+            this.panelMain.Controls.Add(this.lblThreadHint);
+            this.panelMain.Controls.Add(this.lblThreadCount);
+            this.panelMain.Controls.Add(this.cmbThreadCount);
             this.panelMain.Controls.Add(this.lblUploadStatus);
-            this.panelMain.Controls.Add(this.checkedComboBoxColumns);
+            this.panelMain.Controls.Add(this.checkedComboBoxPicType);
             this.panelMain.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelMain.Location = new System.Drawing.Point(0, 37);
             this.panelMain.Name = "panelSignInput";
             this.panelMain.Size = new System.Drawing.Size(1000, 79);
             this.panelMain.TabIndex = 15;
             // 
-            // lblCheck
+            // lblCutType
             // 
-            this.lblCheck.Location = new System.Drawing.Point(233, 32);
-            this.lblCheck.Name = "labelControl4";
-            this.lblCheck.Size = new System.Drawing.Size(60, 14);
-            this.lblCheck.TabIndex = 25;
-            this.lblCheck.Text = "切图类型：";
+            this.lblCutType.Location = new System.Drawing.Point(233, 32);
+            this.lblCutType.Name = "labelControl4";
+            this.lblCutType.Size = new System.Drawing.Size(60, 14);
+            this.lblCutType.TabIndex = 25;
+            this.lblCutType.Text = "切图类型：";
             // 
-            // btnClose
+            // btnLoadPicture
             // 
-            this.btnClose.Location = new System.Drawing.Point(818, 26);
-            this.btnClose.Name = "btnLoadPicture";
-            this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 24;
-            this.btnClose.Text = "加载图片";
-            this.btnClose.Click += new System.EventHandler(this.AddThirdBillPictures);
+            this.btnLoadPicture.Location = new System.Drawing.Point(818, 26);
+            this.btnLoadPicture.Name = "btnLoadPicture";
+            this.btnLoadPicture.Size = new System.Drawing.Size(75, 23);
+            this.btnLoadPicture.TabIndex = 24;
+            this.btnLoadPicture.Text = "加载图片";
+            this.btnLoadPicture.Click += new System.EventHandler(this.AddThirdBillPictures);
             // 
-            // btnBrowse
+            // btnSetWorkFolder
             // 
-            this.btnBrowse.Location = new System.Drawing.Point(737, 26);
-            this.btnBrowse.Name = "btnSetWorkFloder";
-            this.btnBrowse.Size = new System.Drawing.Size(75, 23);
-            this.btnBrowse.TabIndex = 23;
-            this.btnBrowse.Text = "选择文件夹";
-            this.btnBrowse.Click += new System.EventHandler(this.InitWorkFolder);
+            this.btnSetWorkFolder.Location = new System.Drawing.Point(737, 26);
+            this.btnSetWorkFolder.Name = "btnSetWorkFloder";
+            this.btnSetWorkFolder.Size = new System.Drawing.Size(75, 23);
+            this.btnSetWorkFolder.TabIndex = 23;
+            this.btnSetWorkFolder.Text = "选择文件夹";
+            this.btnSetWorkFolder.Click += new System.EventHandler(this.InitWorkFolder);
             // 
             // WorkFolderEdit
             // 
@@ -659,62 +659,62 @@ namespace DRARELOR.WayBill
             this.WorkFolderEdit.Size = new System.Drawing.Size(222, 20);
             this.WorkFolderEdit.TabIndex = 21;
             // 
-            // lblNote
+            // lblWorkFolder
             // 
-            this.lblNote.Location = new System.Drawing.Point(443, 32);
-            this.lblNote.Name = "lblWorkFolder";
-            this.lblNote.Size = new System.Drawing.Size(60, 14);
-            this.lblNote.TabIndex = 9;
-            this.lblNote.Text = "工作目录：";
+            this.lblWorkFolder.Location = new System.Drawing.Point(443, 32);
+            this.lblWorkFolder.Name = "lblWorkFolder";
+            this.lblWorkFolder.Size = new System.Drawing.Size(60, 14);
+            this.lblWorkFolder.TabIndex = 9;
+            this.lblWorkFolder.Text = "工作目录：";
             // 
-            // cboSystem
+            // cboService
             // 
-            this.cboSystem.EditValue = "";
-            this.cboSystem.Location = new System.Drawing.Point(102, 29);
-            this.cboSystem.MenuManager = this.barManager;
-            this.cboSystem.Name = "cmbService";
-            this.cboSystem.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.cboService.EditValue = "";
+            this.cboService.Location = new System.Drawing.Point(102, 29);
+            this.cboService.MenuManager = this.barManager;
+            this.cboService.Name = "cmbService";
+            this.cboService.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cboSystem.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.cboSystem.Size = new System.Drawing.Size(123, 20);
-            this.cboSystem.TabIndex = 8;
+            this.cboService.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cboService.Size = new System.Drawing.Size(123, 20);
+            this.cboService.TabIndex = 8;
             // 
-            // lblOperator
+            // lblService
             // 
-            this.lblOperator.Location = new System.Drawing.Point(24, 32);
-            this.lblOperator.Name = "labelControl3";
-            this.lblOperator.Size = new System.Drawing.Size(72, 14);
-            this.lblOperator.TabIndex = 7;
-            this.lblOperator.Text = "选择服务商：";
+            this.lblService.Location = new System.Drawing.Point(24, 32);
+            this.lblService.Name = "labelControl3";
+            this.lblService.Size = new System.Drawing.Size(72, 14);
+            this.lblService.TabIndex = 7;
+            this.lblService.Text = "选择服务商：";
             // 
-            // lblBillType
+            // lblThreadHint
             // 
-            this.lblBillType.Appearance.ForeColor = System.Drawing.Color.Red;
-            this.lblBillType.Location = new System.Drawing.Point(155, 9);
-            this.lblBillType.Name = "labelControl2";
-            this.lblBillType.Size = new System.Drawing.Size(324, 14);
-            this.lblBillType.TabIndex = 6;
-            this.lblBillType.Text = "请根据网络状况选择，线程越大对网络要求越高，速度越快！";
+            this.lblThreadHint.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblThreadHint.Location = new System.Drawing.Point(155, 9);
+            this.lblThreadHint.Name = "labelControl2";
+            this.lblThreadHint.Size = new System.Drawing.Size(324, 14);
+            this.lblThreadHint.TabIndex = 6;
+            this.lblThreadHint.Text = "请根据网络状况选择，线程越大对网络要求越高，速度越快！";
             // 
-            // lblDate
+            // lblThreadCount
             // 
-            this.lblDate.Location = new System.Drawing.Point(36, 6);
-            this.lblDate.Name = "labelControl1";
-            this.lblDate.Size = new System.Drawing.Size(60, 14);
-            this.lblDate.TabIndex = 5;
-            this.lblDate.Text = "线程数量：";
+            this.lblThreadCount.Location = new System.Drawing.Point(36, 6);
+            this.lblThreadCount.Name = "labelControl1";
+            this.lblThreadCount.Size = new System.Drawing.Size(60, 14);
+            this.lblThreadCount.TabIndex = 5;
+            this.lblThreadCount.Text = "线程数量：";
             // 
-            // cmbStatus
+            // cmbThreadCount
             // 
-            this.cmbStatus.EditValue = "1";
-            this.cmbStatus.Location = new System.Drawing.Point(103, 6);
-            this.cmbStatus.MenuManager = this.barManager;
-            this.cmbStatus.Name = "cmbThreadNo";
-            this.cmbStatus.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.cmbThreadCount.EditValue = "1";
+            this.cmbThreadCount.Location = new System.Drawing.Point(103, 6);
+            this.cmbThreadCount.MenuManager = this.barManager;
+            this.cmbThreadCount.Name = "cmbThreadNo";
+            this.cmbThreadCount.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cmbStatus.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.cmbStatus.Size = new System.Drawing.Size(46, 20);
-            this.cmbStatus.TabIndex = 4;
+            this.cmbThreadCount.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.cmbThreadCount.Size = new System.Drawing.Size(46, 20);
+            this.cmbThreadCount.TabIndex = 4;
             // 
             // lblUploadStatus
             // 
@@ -724,20 +724,20 @@ namespace DRARELOR.WayBill
             this.lblUploadStatus.TabIndex = 1;
             this.lblUploadStatus.Text = "操作状态";
             // 
-            // checkedComboBoxColumns
+            // checkedComboBoxPicType
             // 
-            this.checkedComboBoxColumns.EditValue = "1";
-            this.checkedComboBoxColumns.Location = new System.Drawing.Point(309, 29);
-            this.checkedComboBoxColumns.MenuManager = this.barManager;
-            this.checkedComboBoxColumns.Name = "cmbPicType";
-            this.checkedComboBoxColumns.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.checkedComboBoxPicType.EditValue = "1";
+            this.checkedComboBoxPicType.Location = new System.Drawing.Point(309, 29);
+            this.checkedComboBoxPicType.MenuManager = this.barManager;
+            this.checkedComboBoxPicType.Name = "cmbPicType";
+            this.checkedComboBoxPicType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.checkedComboBoxColumns.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
+            this.checkedComboBoxPicType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] {
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("0", "寄件人"),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("1", "收件人（推荐）", System.Windows.Forms.CheckState.Checked),
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("2", "增值服务（推荐有费用面单）")});
-            this.checkedComboBoxColumns.Size = new System.Drawing.Size(123, 20);
-            this.checkedComboBoxColumns.TabIndex = 26;
+            this.checkedComboBoxPicType.Size = new System.Drawing.Size(123, 20);
+            this.checkedComboBoxPicType.TabIndex = 26;
             // 
             // FrmOtherBill
             // 
@@ -766,9 +766,9 @@ namespace DRARELOR.WayBill
             this.panelMain.ResumeLayout(false);
             this.panelMain.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.WorkFolderEdit.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cboSystem.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cmbStatus.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkedComboBoxColumns.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboService.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbThreadCount.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkedComboBoxPicType.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }

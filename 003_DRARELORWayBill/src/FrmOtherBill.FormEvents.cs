@@ -5,8 +5,8 @@
  * rebinds the grid from DrarelorOrderThirdBillManager with an extra Check column. UploadPictures2
  * reads the checked rows, or takes every local record if none are checked, and asks for
  * confirmation. It then verifies the login, locks the form and hands the records to
- * StartUploadWorker in up to 20 batches. The Enabled flags of ImportButton, ExportButton and
- * UploadButton act as shared state: UploadPictures2 sets them for upload mode, UpdateButtonStates
+ * StartUploadWorker in up to 20 batches. The Enabled flags of AddButton, UploadServerButton and
+ * CancelUploadButton act as shared state: UploadPictures2 sets them for upload mode, UpdateButtonStates
  * restores them, and HandleKeyDown and ConfirmClose read them.
  */
 namespace DRARELOR.WayBill
@@ -78,13 +78,13 @@ namespace DRARELOR.WayBill
                     System.IO.Directory.Delete(this.WorkFolderEdit.Text + "\\CutImage", true);
                 }
                 // Any earlier uploads are stopped before new workers start. The button flags are
-                // then switched to upload mode: UploadButton enabled makes ConfirmClose ask before
+                // then switched to upload mode: CancelUploadButton enabled makes ConfirmClose ask before
                 // closing, and disabled Import/Export buttons block the F3 and F2 shortcuts.
                 this.StopAllUploads();
                 pendingFlag = 0;
-                this.ImportButton.Enabled = false;
-                this.ExportButton.Enabled = false;
-                this.UploadButton.Enabled = true;
+                this.AddButton.Enabled = false;
+                this.UploadServerButton.Enabled = false;
+                this.CancelUploadButton.Enabled = true;
                 this.SetControlsEnabled(false);
                 this.lblUploadStatus.Text = "正在上传，请等待......";
                 this.lblUploadStatus.ForeColor = Color.Blue;
@@ -107,7 +107,7 @@ namespace DRARELOR.WayBill
                 // int.Parse throws on non-numeric text, which lands in the catch below. The batch
                 // count is then recomputed from the row count alone: one batch up to 20 rows,
                 // otherwise ceil(rows / 20), capped at 20.
-                int comBoxValue = int.Parse(this.cmbStatus.Text);
+                int comBoxValue = int.Parse(this.cmbThreadCount.Text);
                 if (thirdBillDataTable.Rows.Count > 20)
                 {
                     comBoxValue = (int)System.Math.Ceiling((double)thirdBillDataTable.Rows.Count / 20.0);
@@ -146,22 +146,22 @@ namespace DRARELOR.WayBill
             catch (System.Exception exe)
             {
                 // Logs the exception against the picture manager's user id before telling the
-                // user. The finally block re-enables barButtonSubmit on both the success and the
+                // user. The finally block re-enables SaveServerButton on both the success and the
                 // failure path.
                 if (this.splashManager.IsSplashFormVisible)
                 {
                     this.splashManager.CloseWaitForm();
                 }
-                this.ImportButton.Enabled = true;
-                this.ExportButton.Enabled = true;
-                this.UploadButton.Enabled = false;
+                this.AddButton.Enabled = true;
+                this.UploadServerButton.Enabled = true;
+                this.CancelUploadButton.Enabled = false;
                 this.SetControlsEnabled(true);
                 ProcessFormException(this, exe, GetBillPictureManagerUserId());
                 XtraMessageBox.Show("上传失败。" + exe.Message, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             finally
             {
-                this.barButtonSubmit.Enabled = true;
+                this.SaveServerButton.Enabled = true;
             }
         }
 
@@ -179,10 +179,10 @@ namespace DRARELOR.WayBill
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ConfirmClose(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // UploadButton is enabled only between the start of an upload and UpdateButtonStates,
+            // CancelUploadButton is enabled only between the start of an upload and UpdateButtonStates,
             // so the confirmation appears only in upload mode. Any answer other than OK cancels
             // the close.
-            if (this.UploadButton.Enabled)
+            if (this.CancelUploadButton.Enabled)
             {
                 if (XtraMessageBox.Show("确定关闭第三方录单吗？", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK)
                 {
@@ -199,12 +199,12 @@ namespace DRARELOR.WayBill
         private void UpdateButtonStates(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Reverses the state set by UploadPictures2. LoadThirdBillData must run after
-            // SetControlsEnabled(true): that call enables barButtonLoad unconditionally, and the
+            // SetControlsEnabled(true): that call enables DeleteButton unconditionally, and the
             // reload disables it again when the grid is empty.
             this.StopAllUploads();
-            this.ImportButton.Enabled = true;
-            this.ExportButton.Enabled = true;
-            this.UploadButton.Enabled = false;
+            this.AddButton.Enabled = true;
+            this.UploadServerButton.Enabled = true;
+            this.CancelUploadButton.Enabled = false;
             this.SetControlsEnabled(true);
             this.LoadThirdBillData();
         }
@@ -217,25 +217,25 @@ namespace DRARELOR.WayBill
             switch (e.KeyCode)
             {
                 case Keys.F3:
-                    if (this.ImportButton.Enabled)
+                    if (this.AddButton.Enabled)
                     {
                         this.UploadPictures(this, null);
                     }
                     break;
                 case Keys.Delete:
-                    if (this.barButtonLoad.Enabled)
+                    if (this.DeleteButton.Enabled)
                     {
                         this.DeleteSelectedRecords(this, null);
                     }
                     break;
                 case Keys.F2:
-                    if (this.ExportButton.Enabled)
+                    if (this.UploadServerButton.Enabled)
                     {
                         this.UploadPictures2(this, null);
                     }
                     break;
                 case Keys.F5:
-                    if (this.barButtonDelete.Enabled)
+                    if (this.RefreshButton.Enabled)
                     {
                         this.LoadPictureRecords(this, null);
                     }
@@ -253,16 +253,16 @@ namespace DRARELOR.WayBill
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadDefaultSettings()
         {
-            // UploadPictures2 parses the text of cmbStatus, so it must stay an integer string. The
+            // UploadPictures2 parses the text of cmbThreadCount, so it must stay an integer string. The
             // default "20" matches the first item added.
-            this.cmbStatus.Properties.Items.Clear();
-            this.cmbStatus.Properties.Items.Add(20);
-            this.cmbStatus.Properties.Items.Add(10);
-            this.cmbStatus.Text = "20";
-            this.cboSystem.Properties.Items.Clear();
-            this.cboSystem.Properties.Items.Add("天涛智能");
+            this.cmbThreadCount.Properties.Items.Clear();
+            this.cmbThreadCount.Properties.Items.Add(20);
+            this.cmbThreadCount.Properties.Items.Add(10);
+            this.cmbThreadCount.Text = "20";
+            this.cboService.Properties.Items.Clear();
+            this.cboService.Properties.Items.Add("天涛智能");
             // Selects the first and only system entry, so the box never starts empty.
-            this.cboSystem.Text = this.cboSystem.Properties.Items[0].ToString();
+            this.cboService.Text = this.cboService.Properties.Items[0].ToString();
             this.LoadThirdBillData();
         }
 
@@ -277,15 +277,15 @@ namespace DRARELOR.WayBill
             thirdBillDataTable.Columns.Add("Check", typeof(bool));
             this.BindGrid(thirdBillDataTable, this.BillGridView);
             this.BillGrid.DataSource = thirdBillDataTable;
-            // With no rows, barButtonLoad and ExportButton are disabled, which blocks the Delete
-            // and F2 shortcuts; with rows, only barButtonLoad is re-enabled here.
+            // With no rows, DeleteButton and UploadServerButton are disabled, which blocks the Delete
+            // and F2 shortcuts; with rows, only DeleteButton is re-enabled here.
             if (this.BillGridView.RowCount > 0)
             {
-                this.barButtonLoad.Enabled = true;
+                this.DeleteButton.Enabled = true;
                 return;
             }
-            this.barButtonLoad.Enabled = false;
-            this.ExportButton.Enabled = false;
+            this.DeleteButton.Enabled = false;
+            this.UploadServerButton.Enabled = false;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -293,12 +293,12 @@ namespace DRARELOR.WayBill
         {
             // Turns every option control on or off together; UploadPictures2 passes false to
             // freeze them during an upload.
-            this.cmbStatus.Enabled = a;
-            this.cboSystem.Enabled = a;
-            this.checkedComboBoxColumns.Enabled = a;
-            this.btnBrowse.Enabled = a;
-            this.btnClose.Enabled = a;
-            this.barButtonLoad.Enabled = a;
+            this.cmbThreadCount.Enabled = a;
+            this.cboService.Enabled = a;
+            this.checkedComboBoxPicType.Enabled = a;
+            this.btnSetWorkFolder.Enabled = a;
+            this.btnLoadPicture.Enabled = a;
+            this.DeleteButton.Enabled = a;
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -330,9 +330,9 @@ namespace DRARELOR.WayBill
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RaiseLoadClick(object sender, System.EventArgs e)
         {
-            // Builds click args from barButtonLoad's first link; this throws if the item has no
+            // Builds click args from DeleteButton's first link; this throws if the item has no
             // links.
-            this.DeleteSelectedRecords(this, new DevExpress.XtraBars.ItemClickEventArgs(this.barButtonLoad, this.barButtonLoad.Links[0]));
+            this.DeleteSelectedRecords(this, new DevExpress.XtraBars.ItemClickEventArgs(this.DeleteButton, this.DeleteButton.Links[0]));
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -275,9 +275,9 @@ namespace DRARELOR.WayBill
             int maxCount = inputFiles.Length; //最大数量
             int errorCount = 0; //失败数量
 
-            ImportButton.Enabled = false;
-            ExportButton.Enabled = false;
-            UploadButton.Enabled = true;
+            AddButton.Enabled = false;
+            UploadServerButton.Enabled = false;
+            CancelUploadButton.Enabled = true;
             SetControlsEnabled(false);
             lblUploadStatus.Text = "";
             lblUploadStatus.ForeColor = Color.Blue;
@@ -349,9 +349,9 @@ namespace DRARELOR.WayBill
             {
                 MessageBoxEx.Show(string.Format("本次成功添加{0}张图片。", maxCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            ImportButton.Enabled = true;
-            ExportButton.Enabled = true;
-            UploadButton.Enabled = false;
+            AddButton.Enabled = true;
+            UploadServerButton.Enabled = true;
+            CancelUploadButton.Enabled = false;
             SetControlsEnabled(true);
         }
 

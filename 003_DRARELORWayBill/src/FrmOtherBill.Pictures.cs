@@ -72,9 +72,9 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            ImportButton.Enabled = false;
-            ExportButton.Enabled = false;
-            UploadButton.Enabled = true;
+            AddButton.Enabled = false;
+            UploadServerButton.Enabled = false;
+            CancelUploadButton.Enabled = true;
             SetControlsEnabled(false);
             lblUploadStatus.Text = "";
             lblUploadStatus.ForeColor = Color.Blue;
@@ -162,9 +162,9 @@ namespace DRARELOR.WayBill
             }
             #endregion
 
-            ImportButton.Enabled = true;
-            ExportButton.Enabled = true;
-            UploadButton.Enabled = false;
+            AddButton.Enabled = true;
+            UploadServerButton.Enabled = true;
+            CancelUploadButton.Enabled = false;
             SetControlsEnabled(true);
         }
         #endregion
@@ -172,7 +172,7 @@ namespace DRARELOR.WayBill
         #region 历史数据
         private void LoadPictureRecords(object sender, ItemClickEventArgs e)
         {
-            barButtonDelete.Enabled = false;
+            RefreshButton.Enabled = false;
 
             // Show the wait form.
             if (!splashManager.IsSplashFormVisible)
@@ -190,7 +190,7 @@ namespace DRARELOR.WayBill
             System.Threading.Thread.Sleep(1000);
             splashManager.CloseWaitForm();
 
-            barButtonDelete.Enabled = true;
+            RefreshButton.Enabled = true;
         }
         #endregion
 

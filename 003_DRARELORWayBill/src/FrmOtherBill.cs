@@ -64,66 +64,66 @@ namespace DRARELOR.WayBill
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.BarManager barManager;
         private DevExpress.XtraBars.Bar toolbar;
-        private DevExpress.XtraBars.BarButtonItem ImportButton;
-        private DevExpress.XtraBars.BarButtonItem btnCancel;
-        private DevExpress.XtraBars.BarButtonItem barButtonLoad;
-        private DevExpress.XtraBars.BarButtonItem UploadButton;
-        private DevExpress.XtraBars.BarButtonItem barButtonDelete;
-        private DevExpress.XtraBars.BarButtonItem ExportButton;
-        private DevExpress.XtraBars.BarButtonItem btnExport;
-        private DevExpress.XtraBars.BarButtonItem btnPrint;
-        private DevExpress.XtraBars.BarButtonItem btnSearch;
-        private DevExpress.XtraBars.BarButtonItem btnClear;
-        private DevExpress.XtraBars.BarButtonItem btnHelp;
-        private DevExpress.XtraBars.BarButtonItem btnExit;
+        private DevExpress.XtraBars.BarButtonItem AddButton;
+        private DevExpress.XtraBars.BarButtonItem EditButton;
+        private DevExpress.XtraBars.BarButtonItem DeleteButton;
+        private DevExpress.XtraBars.BarButtonItem CancelUploadButton;
+        private DevExpress.XtraBars.BarButtonItem RefreshButton;
+        private DevExpress.XtraBars.BarButtonItem UploadServerButton;
+        private DevExpress.XtraBars.BarButtonItem ExportWordButton;
+        private DevExpress.XtraBars.BarButtonItem ExportPdfButton;
+        private DevExpress.XtraBars.BarButtonItem ExportCsvButton;
+        private DevExpress.XtraBars.BarButtonItem ExportXlsButton;
+        private DevExpress.XtraBars.BarButtonItem ExportXlsxButton;
+        private DevExpress.XtraBars.BarButtonItem ExportHtmlButton;
         private DevExpress.XtraBars.BarDockControl dockTop;
         private DevExpress.XtraBars.BarDockControl dockBottom;
         private DevExpress.XtraBars.BarDockControl dockLeft;
         private DevExpress.XtraBars.BarDockControl dockRight;
-        private DevExpress.XtraBars.BarButtonItem barButtonSubmit;
-        private DevExpress.XtraBars.BarButtonItem btnEdit;
-        private DevExpress.XtraBars.BarButtonItem btnDelete;
+        private DevExpress.XtraBars.BarButtonItem SaveServerButton;
+        private DevExpress.XtraBars.BarButtonItem ExportButton;
+        private DevExpress.XtraBars.BarButtonItem ImportButton;
         private System.Windows.Forms.ContextMenuStrip gridContextMenu;
-        private System.Windows.Forms.ToolStripMenuItem menuCopy;
-        private System.Windows.Forms.ToolStripSeparator menuSeparator;
         private System.Windows.Forms.ToolStripMenuItem menuDelete;
+        private System.Windows.Forms.ToolStripSeparator menuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem menuRefresh;
         private DevExpress.XtraGrid.GridControl BillGrid;
         private DevExpress.XtraGrid.Views.Grid.GridView BillGridView;
-        private DevExpress.XtraGrid.Columns.GridColumn colOrderNo;
-        private DevExpress.XtraGrid.Columns.GridColumn colName;
-        private DevExpress.XtraGrid.Columns.GridColumn colBillType;
+        private DevExpress.XtraGrid.Columns.GridColumn colSelected;
+        private DevExpress.XtraGrid.Columns.GridColumn colBillCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colBlStatus;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
-        private DevExpress.XtraGrid.Columns.GridColumn colStatus;
-        private DevExpress.XtraGrid.Columns.GridColumn colPicture;
-        private DevExpress.XtraGrid.Columns.GridColumn colRemark;
-        private DevExpress.XtraBars.BarButtonItem btnReset;
+        private DevExpress.XtraGrid.Columns.GridColumn colBillType;
+        private DevExpress.XtraGrid.Columns.GridColumn colCreateBy;
+        private DevExpress.XtraGrid.Columns.GridColumn colSendSite;
+        private DevExpress.XtraBars.BarButtonItem BugButton;
         private DevExpress.Snap.Extensions.SnapDockManager dockManager;
-        private System.Windows.Forms.LinkLabel linkDownload;
-        private System.Windows.Forms.Label lblTitle;
-        private System.Windows.Forms.Label lblCount;
-        private System.Windows.Forms.Label lblStatus;
-        private System.Windows.Forms.Label lblPath;
-        private System.Windows.Forms.Label lblTip;
-        private System.Windows.Forms.LinkLabel linkHelp;
+        private System.Windows.Forms.LinkLabel qqLink;
+        private System.Windows.Forms.Label tip3Label;
+        private System.Windows.Forms.Label tip5Label;
+        private System.Windows.Forms.Label tip2Label;
+        private System.Windows.Forms.Label tip4Label;
+        private System.Windows.Forms.Label tip1Label;
+        private System.Windows.Forms.LinkLabel resizerLink;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel;
         private DevExpress.XtraBars.Docking.ControlContainer dockContainer;
         private DevExpress.XtraEditors.PanelControl panelMain;
-        private DevExpress.XtraEditors.LabelControl lblBillType;
-        private DevExpress.XtraEditors.LabelControl lblDate;
-        private DevExpress.XtraEditors.ComboBoxEdit cmbStatus;
-        private DevExpress.XtraEditors.LabelControl lblOperator;
-        private DevExpress.XtraEditors.LabelControl lblNote;
+        private DevExpress.XtraEditors.LabelControl lblThreadHint;
+        private DevExpress.XtraEditors.LabelControl lblThreadCount;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbThreadCount;
+        private DevExpress.XtraEditors.LabelControl lblService;
+        private DevExpress.XtraEditors.LabelControl lblWorkFolder;
         private DevExpress.XtraEditors.TextEdit WorkFolderEdit;
-        private DevExpress.XtraEditors.SimpleButton btnBrowse;
+        private DevExpress.XtraEditors.SimpleButton btnSetWorkFolder;
         private System.Windows.Forms.FolderBrowserDialog WorkFolderDialog;
-        private DevExpress.XtraEditors.SimpleButton btnClose;
-        private DevExpress.XtraBars.BarSubItem menuMore;
+        private DevExpress.XtraEditors.SimpleButton btnLoadPicture;
+        private DevExpress.XtraBars.BarSubItem ExportDataMenu;
         private DevExpress.XtraBars.BarButtonItem btnSubOne;
-        private DevExpress.XtraBars.BarButtonItem btnSubTwo;
+        private DevExpress.XtraBars.BarButtonItem CheckNetworkButton;
         private DevExpress.XtraBars.Docking.AutoHideContainer autoHideContainer;
-        private DevExpress.XtraEditors.LabelControl lblCheck;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxColumns;
-        private DevExpress.XtraEditors.ComboBoxEdit cboSystem;
+        private DevExpress.XtraEditors.LabelControl lblCutType;
+        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxPicType;
+        private DevExpress.XtraEditors.ComboBoxEdit cboService;
         private DevExpress.XtraSplashScreen.SplashScreenManager splashManager;
 
         public  FrmOtherBill()
@@ -194,7 +194,7 @@ namespace DRARELOR.WayBill
                             int positionImage = 0;
                             // The checked values are read again for every bill, on the UI thread. Each
                             // value "0", "1" or "2" adds one crop; any other value adds nothing.
-                            Array checkList = (Array)this.Invoke(new Func<Array>(() => ((List<object>)this.checkedComboBoxColumns.Properties.Items.GetCheckedValues()).ToArray()));
+                            Array checkList = (Array)this.Invoke(new Func<Array>(() => ((List<object>)this.checkedComboBoxPicType.Properties.Items.GetCheckedValues()).ToArray()));
                             for (; positionImage < checkList.Length; positionImage++)
                             {
                                 string setNum = checkList.GetValue(positionImage).ToString();
@@ -308,7 +308,7 @@ namespace DRARELOR.WayBill
         private void SkipFailedPicture(object state)
         {
             Tuple<int, string> failed = (Tuple<int, string>)state;
-            pendingFlag += ((List<object>)this.checkedComboBoxColumns.Properties.Items.GetCheckedValues()).Count() - failed.Item1;
+            pendingFlag += ((List<object>)this.checkedComboBoxPicType.Properties.Items.GetCheckedValues()).Count() - failed.Item1;
             MessageBox.Show("图片处理失败，已跳过：" + failed.Item2);
             RunUploadFlow(null);
         }
@@ -320,12 +320,12 @@ namespace DRARELOR.WayBill
         private void RunUploadFlow(object o)
         {
             // Shows the row count as the total and the pictures done (crops over checked regions).
-            int donePictures = pendingFlag / Math.Max(1, ((List<object>)this.checkedComboBoxColumns.Properties.Items.GetCheckedValues()).Count());
+            int donePictures = pendingFlag / Math.Max(1, ((List<object>)this.checkedComboBoxPicType.Properties.Items.GetCheckedValues()).Count());
             lblUploadStatus.Text = string.Format("图片状态：总计{0}张图片，成功{1}张，剩余{2}张", BillGridView.RowCount, donePictures, BillGridView.RowCount - donePictures);
             // Target is rows times checked regions. For example, 5 rows and 2 checked regions give
             // 10. After the third picture the count is 6, so it returns, and only the fifth
             // picture's call reaches 10 and continues.
-            if (pendingFlag < BillGridView.RowCount * ((List<object>)this.checkedComboBoxColumns.Properties.Items.GetCheckedValues()).Count())
+            if (pendingFlag < BillGridView.RowCount * ((List<object>)this.checkedComboBoxPicType.Properties.Items.GetCheckedValues()).Count())
             {
                 return;
             }
@@ -334,9 +334,9 @@ namespace DRARELOR.WayBill
             StopAllUploads();
             // Import and export stay disabled while the crops are packed, and upload becomes
             // available.
-            ImportButton.Enabled = false;
-            ExportButton.Enabled = false;
-            UploadButton.Enabled = true;
+            AddButton.Enabled = false;
+            UploadServerButton.Enabled = false;
+            CancelUploadButton.Enabled = true;
             SetControlsEnabled(false);
             lblUploadStatus.ForeColor = Color.Green;
             lblUploadStatus.Text = string.Format("图片切图完成：总计{0}张图片，准备压缩", pendingFlag);
@@ -408,8 +408,8 @@ namespace DRARELOR.WayBill
                     // form and the ZIP folder. The lines that follow re-enable the controls
                     // without waiting for the upload to finish.
                     ThreadPool.QueueUserWorkItem(new WaitCallback(zipContext.ExportZip));
-                    ImportButton.Enabled = true;
-                    ExportButton.Enabled = true;
+                    AddButton.Enabled = true;
+                    UploadServerButton.Enabled = true;
                     SetControlsEnabled(true);
                 }
             }
@@ -418,8 +418,8 @@ namespace DRARELOR.WayBill
                 // On any failure while packing, the error is logged and the import, export and
                 // other controls are enabled again so the user can retry.
                 LogException(ex);
-                ImportButton.Enabled = true;
-                ExportButton.Enabled = true;
+                AddButton.Enabled = true;
+                UploadServerButton.Enabled = true;
                 SetControlsEnabled(true);
             }
         }
