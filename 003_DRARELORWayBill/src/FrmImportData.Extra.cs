@@ -79,7 +79,7 @@ namespace DRARELOR.WayBill
                 {
                     return;
                 }
-                browseButton.Enabled = true;
+                saveButton.Enabled = true;
                 DataTable chooseDt = ExcelHelper.ExcelToDataTable(filePathEdit.Text.Trim(), 28, 0, 3);
                 var imported = new List<DRARELOR_BILLEntityExtend>();
                 var errors = new List<ApplicationErrorInfo>();
@@ -116,7 +116,7 @@ namespace DRARELOR.WayBill
                     new FrmImportError { ErrorList = applicationErrors.OrderBy(u => u.BillCode).ToList() }.Show(this);
                 }
                 TimeSpan ts = DateTime.Now - StartDt;
-                infoLabel.Text = string.Format("通知:有{0}个错误消息 耗时:{1}时{2}分{3}秒{4}毫秒", applicationErrors.Count, ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds);
+                excelTemplateLabel.Text = string.Format("通知:有{0}个错误消息 耗时:{1}时{2}分{3}秒{4}毫秒", applicationErrors.Count, ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds);
             }
             catch (Exception ex)
             {
@@ -188,7 +188,7 @@ namespace DRARELOR.WayBill
         /// <summary>Construction hook run before InitializeComponent: nothing to set.</summary>
         private static void PrepareForm(FrmImportData form) { }
 
-        private static object GetTitleControl(FrmImportData form) { return form.titleLabel; }
+        private static object GetTitleControl(FrmImportData form) { return form.smsBalanceTitleLabel; }
 
         /// <summary>Bills already entered in the local bill database.</summary>
         private static int GetPendingCount() { return BillHelper.GetBillCount(); }

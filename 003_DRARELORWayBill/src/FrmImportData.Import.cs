@@ -97,7 +97,7 @@ namespace DRARELOR.WayBill
                     MessageBoxEx.Show("模板无数据，请填写", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                browseButton.Enabled = false;
+                saveButton.Enabled = false;
                 applicationErrors.Clear();
                 var waybillCodes = new List<string>();
                 foreach (DataRow dr in dt.Rows)
@@ -110,7 +110,7 @@ namespace DRARELOR.WayBill
                     if (waybillCodes.Count > 20000)
                     {
                         MessageBoxEx.Show("一次性最大导入20000个单号", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        browseButton.Enabled = true;
+                        saveButton.Enabled = true;
                         return;
                     }
                     DispatchBillCodes(waybillCodes);
@@ -118,7 +118,7 @@ namespace DRARELOR.WayBill
                 else
                 {
                     MessageBoxEx.Show("模板单号都未填写，请正确填写", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    browseButton.Enabled = true;
+                    saveButton.Enabled = true;
                 }
             }
             catch (Exception)

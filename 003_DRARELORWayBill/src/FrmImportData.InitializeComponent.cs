@@ -21,62 +21,62 @@ namespace DRARELOR.WayBill
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmImportData));
             this.splitContainer = new DevExpress.XtraEditors.SplitContainerControl();
             this.autoCheck = new DevExpress.XtraEditors.CheckEdit();
-            this.totalLabel = new DevExpress.XtraEditors.LabelControl();
-            this.titleLabel = new DevExpress.XtraEditors.LabelControl();
+            this.smsRemainingCountLabel = new DevExpress.XtraEditors.LabelControl();
+            this.smsBalanceTitleLabel = new DevExpress.XtraEditors.LabelControl();
             this.selectAllCheck = new DevExpress.XtraEditors.CheckEdit();
             this.panel = new System.Windows.Forms.Panel();
-            this.clearButton = new DevExpress.XtraEditors.SimpleButton();
-            this.label = new System.Windows.Forms.Label();
-            this.startButton = new DevExpress.XtraEditors.SimpleButton();
+            this.openFileButton = new DevExpress.XtraEditors.SimpleButton();
+            this.timeLabel = new System.Windows.Forms.Label();
+            this.closeButton = new DevExpress.XtraEditors.SimpleButton();
+            this.saveButton = new DevExpress.XtraEditors.SimpleButton();
             this.browseButton = new DevExpress.XtraEditors.SimpleButton();
-            this.importButton = new DevExpress.XtraEditors.SimpleButton();
             this.filePathEdit = new DevExpress.XtraEditors.TextEdit();
-            this.hintLabel = new DevExpress.XtraEditors.LabelControl();
-            this.summaryLabel = new DevExpress.XtraEditors.LabelControl();
-            this.infoLabel = new DevExpress.XtraEditors.LabelControl();
+            this.excelFileLabel = new DevExpress.XtraEditors.LabelControl();
+            this.downloadTemplateLabel = new DevExpress.XtraEditors.LabelControl();
+            this.excelTemplateLabel = new DevExpress.XtraEditors.LabelControl();
             this.headerLabel = new DevExpress.XtraEditors.LabelControl();
             this.billGrid = new DevExpress.XtraGrid.GridControl();
             this.billBandedView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
-            this.bandHeader6 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.BillColumn1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn3 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn4 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn30 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandHeader5 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.BillColumn5 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn6 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn7 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn8 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn9 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn10 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandHeader4 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.BillColumn11 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn12 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn13 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn14 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn15 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn16 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandHeader3 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.BillColumn17 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn29 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn18 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn19 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn20 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn21 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn22 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn23 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn24 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn25 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandHeader2 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.BillColumn26 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.basicBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.idColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendDateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendSiteColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.orderTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendPhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDepartureColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.receiveManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receivePhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDestinationColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.otherBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.goodsNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.inerNumColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.feeWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.storePriceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.tranFeeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.topaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.goodsPaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.returnBillCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.takeManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.remarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendSignTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.RepositoryCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.bandHeader1 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.BillColumn27 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.BillColumn28 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.dispReceiveTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.dispDispaTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.RepositoryCheckEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.barButton = new DevExpress.XtraBars.BarButtonItem();
+            this.downloadTemplateButton = new DevExpress.XtraBars.BarButtonItem();
             this.splashManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(global::DRARELOR.WayBill.WaitForm1), true, true);
             this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).BeginInit();
@@ -99,12 +99,12 @@ namespace DRARELOR.WayBill
             this.splitContainer.Location = new System.Drawing.Point(0, 0);
             this.splitContainer.Name = "splitContainerControl1";
             this.splitContainer.Panel1.Controls.Add(this.autoCheck);
-            this.splitContainer.Panel1.Controls.Add(this.totalLabel);
-            this.splitContainer.Panel1.Controls.Add(this.titleLabel);
+            this.splitContainer.Panel1.Controls.Add(this.smsRemainingCountLabel);
+            this.splitContainer.Panel1.Controls.Add(this.smsBalanceTitleLabel);
             this.splitContainer.Panel1.Controls.Add(this.selectAllCheck);
             this.splitContainer.Panel1.Controls.Add(this.panel);
-            this.splitContainer.Panel1.Controls.Add(this.summaryLabel);
-            this.splitContainer.Panel1.Controls.Add(this.infoLabel);
+            this.splitContainer.Panel1.Controls.Add(this.downloadTemplateLabel);
+            this.splitContainer.Panel1.Controls.Add(this.excelTemplateLabel);
             this.splitContainer.Panel1.Controls.Add(this.headerLabel);
             this.splitContainer.Panel1.Text = "Panel1";
             this.splitContainer.Panel2.Controls.Add(this.billGrid);
@@ -127,23 +127,23 @@ namespace DRARELOR.WayBill
             this.autoCheck.SuperTip = superToolTip1;
             this.autoCheck.TabIndex = 21;
             // 
-            // totalLabel
+            // smsRemainingCountLabel
             // 
-            this.totalLabel.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.totalLabel.Location = new System.Drawing.Point(563, 13);
-            this.totalLabel.Name = "lblSmsRemaingCount";
-            this.totalLabel.Size = new System.Drawing.Size(7, 14);
-            this.totalLabel.TabIndex = 20;
-            this.totalLabel.Text = "0";
+            this.smsRemainingCountLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.smsRemainingCountLabel.Location = new System.Drawing.Point(563, 13);
+            this.smsRemainingCountLabel.Name = "lblSmsRemaingCount";
+            this.smsRemainingCountLabel.Size = new System.Drawing.Size(7, 14);
+            this.smsRemainingCountLabel.TabIndex = 20;
+            this.smsRemainingCountLabel.Text = "0";
             // 
-            // titleLabel
+            // smsBalanceTitleLabel
             // 
-            this.titleLabel.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.titleLabel.Location = new System.Drawing.Point(508, 12);
-            this.titleLabel.Name = "labelControl3";
-            this.titleLabel.Size = new System.Drawing.Size(52, 14);
-            this.titleLabel.TabIndex = 19;
-            this.titleLabel.Text = "短信余额:";
+            this.smsBalanceTitleLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.smsBalanceTitleLabel.Location = new System.Drawing.Point(508, 12);
+            this.smsBalanceTitleLabel.Name = "labelControl3";
+            this.smsBalanceTitleLabel.Size = new System.Drawing.Size(52, 14);
+            this.smsBalanceTitleLabel.TabIndex = 19;
+            this.smsBalanceTitleLabel.Text = "短信余额:";
             // 
             // selectAllCheck
             // 
@@ -166,62 +166,62 @@ namespace DRARELOR.WayBill
             // panel
             // 
             this.panel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel.Controls.Add(this.clearButton);
-            this.panel.Controls.Add(this.label);
-            this.panel.Controls.Add(this.startButton);
+            this.panel.Controls.Add(this.openFileButton);
+            this.panel.Controls.Add(this.timeLabel);
+            this.panel.Controls.Add(this.closeButton);
+            this.panel.Controls.Add(this.saveButton);
             this.panel.Controls.Add(this.browseButton);
-            this.panel.Controls.Add(this.importButton);
             this.panel.Controls.Add(this.filePathEdit);
-            this.panel.Controls.Add(this.hintLabel);
+            this.panel.Controls.Add(this.excelFileLabel);
             this.panel.Location = new System.Drawing.Point(12, 32);
             this.panel.Name = "panel1";
             this.panel.Size = new System.Drawing.Size(1240, 42);
             this.panel.TabIndex = 3;
             // 
-            // clearButton
+            // openFileButton
             // 
-            this.clearButton.Location = new System.Drawing.Point(796, 10);
-            this.clearButton.Name = "btnOpenFile";
-            this.clearButton.Size = new System.Drawing.Size(85, 22);
-            this.clearButton.TabIndex = 188;
-            this.clearButton.Text = "打开Excel文件";
-            this.clearButton.Click += new System.EventHandler(this.ClearButtonClick);
+            this.openFileButton.Location = new System.Drawing.Point(796, 10);
+            this.openFileButton.Name = "btnOpenFile";
+            this.openFileButton.Size = new System.Drawing.Size(85, 22);
+            this.openFileButton.TabIndex = 188;
+            this.openFileButton.Text = "打开Excel文件";
+            this.openFileButton.Click += new System.EventHandler(this.ClearButtonClick);
             // 
-            // label
+            // timeLabel
             // 
-            this.label.AutoSize = true;
-            this.label.Location = new System.Drawing.Point(963, 14);
-            this.label.Name = "lblTime";
-            this.label.Size = new System.Drawing.Size(35, 14);
-            this.label.TabIndex = 187;
-            this.label.Text = "耗时:";
+            this.timeLabel.AutoSize = true;
+            this.timeLabel.Location = new System.Drawing.Point(963, 14);
+            this.timeLabel.Name = "lblTime";
+            this.timeLabel.Size = new System.Drawing.Size(35, 14);
+            this.timeLabel.TabIndex = 187;
+            this.timeLabel.Text = "耗时:";
             // 
-            // startButton
+            // closeButton
             // 
-            this.startButton.Location = new System.Drawing.Point(887, 10);
-            this.startButton.Name = "btnClose";
-            this.startButton.Size = new System.Drawing.Size(70, 22);
-            this.startButton.TabIndex = 186;
-            this.startButton.Text = "关闭(&Q)";
-            this.startButton.Click += new System.EventHandler(this.StartButtonClick);
+            this.closeButton.Location = new System.Drawing.Point(887, 10);
+            this.closeButton.Name = "btnClose";
+            this.closeButton.Size = new System.Drawing.Size(70, 22);
+            this.closeButton.TabIndex = 186;
+            this.closeButton.Text = "关闭(&Q)";
+            this.closeButton.Click += new System.EventHandler(this.StartButtonClick);
+            // 
+            // saveButton
+            // 
+            this.saveButton.Location = new System.Drawing.Point(715, 10);
+            this.saveButton.Name = "btnSave";
+            this.saveButton.Size = new System.Drawing.Size(75, 22);
+            this.saveButton.TabIndex = 185;
+            this.saveButton.Text = "保存数据(&S)";
+            this.saveButton.Click += new System.EventHandler(this.OnImportClick);
             // 
             // browseButton
             // 
-            this.browseButton.Location = new System.Drawing.Point(715, 10);
-            this.browseButton.Name = "btnSave";
-            this.browseButton.Size = new System.Drawing.Size(75, 22);
-            this.browseButton.TabIndex = 185;
-            this.browseButton.Text = "保存数据(&S)";
-            this.browseButton.Click += new System.EventHandler(this.OnImportClick);
-            // 
-            // importButton
-            // 
-            this.importButton.Location = new System.Drawing.Point(637, 10);
-            this.importButton.Name = "btnOpenExcel";
-            this.importButton.Size = new System.Drawing.Size(70, 22);
-            this.importButton.TabIndex = 184;
-            this.importButton.Text = "浏览...(&O)";
-            this.importButton.Click += new System.EventHandler(this.SelectImportFile);
+            this.browseButton.Location = new System.Drawing.Point(637, 10);
+            this.browseButton.Name = "btnOpenExcel";
+            this.browseButton.Size = new System.Drawing.Size(70, 22);
+            this.browseButton.TabIndex = 184;
+            this.browseButton.Text = "浏览...(&O)";
+            this.browseButton.Click += new System.EventHandler(this.SelectImportFile);
             // 
             // filePathEdit
             // 
@@ -233,41 +233,41 @@ namespace DRARELOR.WayBill
             this.filePathEdit.Size = new System.Drawing.Size(561, 20);
             this.filePathEdit.TabIndex = 22;
             // 
-            // hintLabel
+            // excelFileLabel
             // 
-            this.hintLabel.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.hintLabel.Location = new System.Drawing.Point(7, 14);
-            this.hintLabel.Name = "labelControl4";
-            this.hintLabel.Size = new System.Drawing.Size(56, 14);
-            this.hintLabel.TabIndex = 4;
-            this.hintLabel.Text = "Excel文件:";
+            this.excelFileLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.excelFileLabel.Location = new System.Drawing.Point(7, 14);
+            this.excelFileLabel.Name = "labelControl4";
+            this.excelFileLabel.Size = new System.Drawing.Size(56, 14);
+            this.excelFileLabel.TabIndex = 4;
+            this.excelFileLabel.Text = "Excel文件:";
             // 
-            // summaryLabel
+            // downloadTemplateLabel
             // 
-            this.summaryLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.summaryLabel.Appearance.ForeColor = System.Drawing.Color.Blue;
-            this.summaryLabel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.summaryLabel.Location = new System.Drawing.Point(727, 9);
-            this.summaryLabel.Name = "lblDownload";
-            this.summaryLabel.Size = new System.Drawing.Size(134, 14);
+            this.downloadTemplateLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
+            this.downloadTemplateLabel.Appearance.ForeColor = System.Drawing.Color.Blue;
+            this.downloadTemplateLabel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.downloadTemplateLabel.Location = new System.Drawing.Point(727, 9);
+            this.downloadTemplateLabel.Name = "lblDownload";
+            this.downloadTemplateLabel.Size = new System.Drawing.Size(134, 14);
             toolTipTitleItem2.Text = "系统消息";
             toolTipItem3.LeftIndent = 6;
             toolTipItem3.Text = "下载运单导入模板，按要求进行数据填写";
             superToolTip3.Items.Add(toolTipTitleItem2);
             superToolTip3.Items.Add(toolTipItem3);
-            this.summaryLabel.SuperTip = superToolTip3;
-            this.summaryLabel.TabIndex = 2;
-            this.summaryLabel.Text = "下载运单Excel导入模板";
-            this.summaryLabel.Click += new System.EventHandler(this.HandleImportBillClick);
+            this.downloadTemplateLabel.SuperTip = superToolTip3;
+            this.downloadTemplateLabel.TabIndex = 2;
+            this.downloadTemplateLabel.Text = "下载运单Excel导入模板";
+            this.downloadTemplateLabel.Click += new System.EventHandler(this.HandleImportBillClick);
             // 
-            // infoLabel
+            // excelTemplateLabel
             // 
-            this.infoLabel.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.infoLabel.Location = new System.Drawing.Point(660, 10);
-            this.infoLabel.Name = "labelControl2";
-            this.infoLabel.Size = new System.Drawing.Size(56, 14);
-            this.infoLabel.TabIndex = 1;
-            this.infoLabel.Text = "Excel模板:";
+            this.excelTemplateLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.excelTemplateLabel.Location = new System.Drawing.Point(660, 10);
+            this.excelTemplateLabel.Name = "labelControl2";
+            this.excelTemplateLabel.Size = new System.Drawing.Size(56, 14);
+            this.excelTemplateLabel.TabIndex = 1;
+            this.excelTemplateLabel.Text = "Excel模板:";
             // 
             // headerLabel
             // 
@@ -304,43 +304,43 @@ namespace DRARELOR.WayBill
             this.billBandedView.Appearance.GroupPanel.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.billBandedView.Appearance.GroupPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.billBandedView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
-            this.bandHeader6,
-            this.bandHeader5,
-            this.bandHeader4,
-            this.bandHeader3,
-            this.bandHeader2,
-            this.bandHeader1});
+            this.basicBand,
+            this.senderBand,
+            this.receiverBand,
+            this.otherBand,
+            this.senderSmsBand,
+            this.receiverSmsBand});
             this.billBandedView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.BillColumn1,
-            this.BillColumn2,
-            this.BillColumn3,
-            this.BillColumn4,
-            this.BillColumn30,
-            this.BillColumn5,
-            this.BillColumn6,
-            this.BillColumn7,
-            this.BillColumn8,
-            this.BillColumn9,
-            this.BillColumn10,
-            this.BillColumn11,
-            this.BillColumn12,
-            this.BillColumn13,
-            this.BillColumn14,
-            this.BillColumn15,
-            this.BillColumn16,
-            this.BillColumn17,
-            this.BillColumn19,
-            this.BillColumn18,
-            this.BillColumn20,
-            this.BillColumn21,
-            this.BillColumn22,
-            this.BillColumn23,
-            this.BillColumn24,
-            this.BillColumn26,
-            this.BillColumn27,
-            this.BillColumn28,
-            this.BillColumn29,
-            this.BillColumn25});
+            this.idColumn,
+            this.billCodeColumn,
+            this.sendDateColumn,
+            this.sendSiteColumn,
+            this.orderTypeColumn,
+            this.sendManColumn,
+            this.sendPhoneColumn,
+            this.sendProvinceColumn,
+            this.sendCityColumn,
+            this.sendCountyColumn,
+            this.loadDepartureColumn,
+            this.receiveManColumn,
+            this.receivePhoneColumn,
+            this.receiveProvinceColumn,
+            this.receiveCityColumn,
+            this.receiveCountyColumn,
+            this.loadDestinationColumn,
+            this.goodsNameColumn,
+            this.storePriceColumn,
+            this.feeWeightColumn,
+            this.tranFeeColumn,
+            this.topaymentColumn,
+            this.goodsPaymentColumn,
+            this.returnBillCodeColumn,
+            this.takeManColumn,
+            this.sendSignTypeColumn,
+            this.dispReceiveTypeColumn,
+            this.dispDispaTypeColumn,
+            this.inerNumColumn,
+            this.remarkColumn});
             this.billBandedView.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
             this.billBandedView.GridControl = this.billGrid;
             this.billBandedView.GroupPanelText = "使用星河录单模板进行导入";
@@ -356,476 +356,476 @@ namespace DRARELOR.WayBill
             this.billBandedView.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.StyleRowCell);
             this.billBandedView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.FormatColumnDisplayText);
             // 
-            // bandHeader6
+            // basicBand
             // 
-            this.bandHeader6.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandHeader6.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandHeader6.Caption = "基本信息";
-            this.bandHeader6.Columns.Add(this.BillColumn1);
-            this.bandHeader6.Columns.Add(this.BillColumn2);
-            this.bandHeader6.Columns.Add(this.BillColumn3);
-            this.bandHeader6.Columns.Add(this.BillColumn4);
-            this.bandHeader6.Columns.Add(this.BillColumn30);
-            this.bandHeader6.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
-            this.bandHeader6.MinWidth = 330;
-            this.bandHeader6.Name = "gridBand1";
-            this.bandHeader6.Width = 395;
+            this.basicBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.basicBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.basicBand.Caption = "基本信息";
+            this.basicBand.Columns.Add(this.idColumn);
+            this.basicBand.Columns.Add(this.billCodeColumn);
+            this.basicBand.Columns.Add(this.sendDateColumn);
+            this.basicBand.Columns.Add(this.sendSiteColumn);
+            this.basicBand.Columns.Add(this.orderTypeColumn);
+            this.basicBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            this.basicBand.MinWidth = 330;
+            this.basicBand.Name = "gridBand1";
+            this.basicBand.Width = 395;
             // 
-            // BillColumn1
+            // idColumn
             // 
-            this.BillColumn1.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn1.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn1.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn1.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn1.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn1.Caption = "序号";
-            this.BillColumn1.FieldName = "ID";
-            this.BillColumn1.Name = "dbID";
-            this.BillColumn1.OptionsColumn.FixedWidth = true;
-            this.BillColumn1.Width = 20;
+            this.idColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.idColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.idColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.Caption = "序号";
+            this.idColumn.FieldName = "ID";
+            this.idColumn.Name = "dbID";
+            this.idColumn.OptionsColumn.FixedWidth = true;
+            this.idColumn.Width = 20;
             // 
-            // BillColumn2
+            // billCodeColumn
             // 
-            this.BillColumn2.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn2.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn2.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn2.Caption = "运单编号";
-            this.BillColumn2.FieldName = "BILL_CODE";
-            this.BillColumn2.Name = "dbBILL_CODE";
-            this.BillColumn2.Visible = true;
-            this.BillColumn2.Width = 107;
+            this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.Caption = "运单编号";
+            this.billCodeColumn.FieldName = "BILL_CODE";
+            this.billCodeColumn.Name = "dbBILL_CODE";
+            this.billCodeColumn.Visible = true;
+            this.billCodeColumn.Width = 107;
             // 
-            // BillColumn3
+            // sendDateColumn
             // 
-            this.BillColumn3.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn3.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn3.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn3.Caption = "寄件时间";
-            this.BillColumn3.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.BillColumn3.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.BillColumn3.FieldName = "SEND_DATE";
-            this.BillColumn3.Name = "dbSEND_DATE";
-            this.BillColumn3.Tag = "";
-            this.BillColumn3.Visible = true;
-            this.BillColumn3.Width = 107;
+            this.sendDateColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.Caption = "寄件时间";
+            this.sendDateColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.sendDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.sendDateColumn.FieldName = "SEND_DATE";
+            this.sendDateColumn.Name = "dbSEND_DATE";
+            this.sendDateColumn.Tag = "";
+            this.sendDateColumn.Visible = true;
+            this.sendDateColumn.Width = 107;
             // 
-            // BillColumn4
+            // sendSiteColumn
             // 
-            this.BillColumn4.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn4.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn4.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn4.Caption = "寄件网点";
-            this.BillColumn4.FieldName = "SEND_SITE";
-            this.BillColumn4.Name = "dbSEND_SITE";
-            this.BillColumn4.Tag = "";
-            this.BillColumn4.Visible = true;
-            this.BillColumn4.Width = 116;
+            this.sendSiteColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.Caption = "寄件网点";
+            this.sendSiteColumn.FieldName = "SEND_SITE";
+            this.sendSiteColumn.Name = "dbSEND_SITE";
+            this.sendSiteColumn.Tag = "";
+            this.sendSiteColumn.Visible = true;
+            this.sendSiteColumn.Width = 116;
             // 
-            // BillColumn30
+            // orderTypeColumn
             // 
-            this.BillColumn30.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn30.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn30.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn30.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn30.Caption = "订单类型";
-            this.BillColumn30.FieldName = "ORDER_TYPE";
-            this.BillColumn30.Name = "dbORDER_TYPE";
-            this.BillColumn30.Visible = true;
-            this.BillColumn30.Width = 65;
+            this.orderTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.orderTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.orderTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.orderTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.orderTypeColumn.Caption = "订单类型";
+            this.orderTypeColumn.FieldName = "ORDER_TYPE";
+            this.orderTypeColumn.Name = "dbORDER_TYPE";
+            this.orderTypeColumn.Visible = true;
+            this.orderTypeColumn.Width = 65;
             // 
-            // bandHeader5
+            // senderBand
             // 
-            this.bandHeader5.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandHeader5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandHeader5.Caption = "寄件人信息";
-            this.bandHeader5.Columns.Add(this.BillColumn5);
-            this.bandHeader5.Columns.Add(this.BillColumn6);
-            this.bandHeader5.Columns.Add(this.BillColumn7);
-            this.bandHeader5.Columns.Add(this.BillColumn8);
-            this.bandHeader5.Columns.Add(this.BillColumn9);
-            this.bandHeader5.Columns.Add(this.BillColumn10);
-            this.bandHeader5.MinWidth = 520;
-            this.bandHeader5.Name = "gridBand2";
-            this.bandHeader5.Width = 520;
+            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderBand.Caption = "寄件人信息";
+            this.senderBand.Columns.Add(this.sendManColumn);
+            this.senderBand.Columns.Add(this.sendPhoneColumn);
+            this.senderBand.Columns.Add(this.sendProvinceColumn);
+            this.senderBand.Columns.Add(this.sendCityColumn);
+            this.senderBand.Columns.Add(this.sendCountyColumn);
+            this.senderBand.Columns.Add(this.loadDepartureColumn);
+            this.senderBand.MinWidth = 520;
+            this.senderBand.Name = "gridBand2";
+            this.senderBand.Width = 520;
             // 
-            // BillColumn5
+            // sendManColumn
             // 
-            this.BillColumn5.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn5.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn5.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn5.Caption = "寄件人";
-            this.BillColumn5.FieldName = "SEND_MAN";
-            this.BillColumn5.Name = "dbSEND_MAN";
-            this.BillColumn5.Tag = "";
-            this.BillColumn5.Visible = true;
-            this.BillColumn5.Width = 55;
+            this.sendManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.Caption = "寄件人";
+            this.sendManColumn.FieldName = "SEND_MAN";
+            this.sendManColumn.Name = "dbSEND_MAN";
+            this.sendManColumn.Tag = "";
+            this.sendManColumn.Visible = true;
+            this.sendManColumn.Width = 55;
             // 
-            // BillColumn6
+            // sendPhoneColumn
             // 
-            this.BillColumn6.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn6.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn6.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn6.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn6.Caption = "寄件电话";
-            this.BillColumn6.FieldName = "SEND_PHONE";
-            this.BillColumn6.Name = "dbSEND_PHONE";
-            this.BillColumn6.Tag = "";
-            this.BillColumn6.Visible = true;
-            this.BillColumn6.Width = 119;
+            this.sendPhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.Caption = "寄件电话";
+            this.sendPhoneColumn.FieldName = "SEND_PHONE";
+            this.sendPhoneColumn.Name = "dbSEND_PHONE";
+            this.sendPhoneColumn.Tag = "";
+            this.sendPhoneColumn.Visible = true;
+            this.sendPhoneColumn.Width = 119;
             // 
-            // BillColumn7
+            // sendProvinceColumn
             // 
-            this.BillColumn7.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn7.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn7.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn7.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn7.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn7.Caption = "省份";
-            this.BillColumn7.FieldName = "SEND_PROVINCE";
-            this.BillColumn7.Name = "dbSEND_PROVINCE";
-            this.BillColumn7.Tag = "";
-            this.BillColumn7.Visible = true;
-            this.BillColumn7.Width = 54;
+            this.sendProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendProvinceColumn.Caption = "省份";
+            this.sendProvinceColumn.FieldName = "SEND_PROVINCE";
+            this.sendProvinceColumn.Name = "dbSEND_PROVINCE";
+            this.sendProvinceColumn.Tag = "";
+            this.sendProvinceColumn.Visible = true;
+            this.sendProvinceColumn.Width = 54;
             // 
-            // BillColumn8
+            // sendCityColumn
             // 
-            this.BillColumn8.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn8.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn8.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn8.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn8.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn8.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn8.Caption = "城市";
-            this.BillColumn8.FieldName = "SEND_CITY";
-            this.BillColumn8.Name = "dbSEND_CITY";
-            this.BillColumn8.Tag = "";
-            this.BillColumn8.Visible = true;
-            this.BillColumn8.Width = 54;
+            this.sendCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.Caption = "城市";
+            this.sendCityColumn.FieldName = "SEND_CITY";
+            this.sendCityColumn.Name = "dbSEND_CITY";
+            this.sendCityColumn.Tag = "";
+            this.sendCityColumn.Visible = true;
+            this.sendCityColumn.Width = 54;
             // 
-            // BillColumn9
+            // sendCountyColumn
             // 
-            this.BillColumn9.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn9.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn9.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn9.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn9.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn9.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn9.Caption = "区县";
-            this.BillColumn9.FieldName = "SEND_COUNTY";
-            this.BillColumn9.Name = "dbSEND_COUNTY";
-            this.BillColumn9.Tag = "";
-            this.BillColumn9.Visible = true;
-            this.BillColumn9.Width = 54;
+            this.sendCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.Caption = "区县";
+            this.sendCountyColumn.FieldName = "SEND_COUNTY";
+            this.sendCountyColumn.Name = "dbSEND_COUNTY";
+            this.sendCountyColumn.Tag = "";
+            this.sendCountyColumn.Visible = true;
+            this.sendCountyColumn.Width = 54;
             // 
-            // BillColumn10
+            // loadDepartureColumn
             // 
-            this.BillColumn10.Caption = "详细地址";
-            this.BillColumn10.FieldName = "LOAD_DEPARTURE";
-            this.BillColumn10.Name = "dbLOAD_DEPARTURE";
-            this.BillColumn10.Tag = "";
-            this.BillColumn10.Visible = true;
-            this.BillColumn10.Width = 182;
+            this.loadDepartureColumn.Caption = "详细地址";
+            this.loadDepartureColumn.FieldName = "LOAD_DEPARTURE";
+            this.loadDepartureColumn.Name = "dbLOAD_DEPARTURE";
+            this.loadDepartureColumn.Tag = "";
+            this.loadDepartureColumn.Visible = true;
+            this.loadDepartureColumn.Width = 182;
             // 
-            // bandHeader4
+            // receiverBand
             // 
-            this.bandHeader4.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandHeader4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandHeader4.Caption = "收件人信息";
-            this.bandHeader4.Columns.Add(this.BillColumn11);
-            this.bandHeader4.Columns.Add(this.BillColumn12);
-            this.bandHeader4.Columns.Add(this.BillColumn13);
-            this.bandHeader4.Columns.Add(this.BillColumn14);
-            this.bandHeader4.Columns.Add(this.BillColumn15);
-            this.bandHeader4.Columns.Add(this.BillColumn16);
-            this.bandHeader4.MinWidth = 520;
-            this.bandHeader4.Name = "gridBand3";
-            this.bandHeader4.Width = 520;
+            this.receiverBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverBand.Caption = "收件人信息";
+            this.receiverBand.Columns.Add(this.receiveManColumn);
+            this.receiverBand.Columns.Add(this.receivePhoneColumn);
+            this.receiverBand.Columns.Add(this.receiveProvinceColumn);
+            this.receiverBand.Columns.Add(this.receiveCityColumn);
+            this.receiverBand.Columns.Add(this.receiveCountyColumn);
+            this.receiverBand.Columns.Add(this.loadDestinationColumn);
+            this.receiverBand.MinWidth = 520;
+            this.receiverBand.Name = "gridBand3";
+            this.receiverBand.Width = 520;
             // 
-            // BillColumn11
+            // receiveManColumn
             // 
-            this.BillColumn11.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn11.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn11.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn11.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn11.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn11.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn11.Caption = "收件人";
-            this.BillColumn11.FieldName = "RECEIVE_MAN";
-            this.BillColumn11.Name = "dbRECEIVE_MAN";
-            this.BillColumn11.Tag = "";
-            this.BillColumn11.Visible = true;
-            this.BillColumn11.Width = 61;
+            this.receiveManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.Caption = "收件人";
+            this.receiveManColumn.FieldName = "RECEIVE_MAN";
+            this.receiveManColumn.Name = "dbRECEIVE_MAN";
+            this.receiveManColumn.Tag = "";
+            this.receiveManColumn.Visible = true;
+            this.receiveManColumn.Width = 61;
             // 
-            // BillColumn12
+            // receivePhoneColumn
             // 
-            this.BillColumn12.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn12.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn12.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn12.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn12.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn12.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn12.Caption = "收件电话";
-            this.BillColumn12.FieldName = "RECEIVE_PHONE";
-            this.BillColumn12.Name = "dbRECEIVE_PHONE";
-            this.BillColumn12.Tag = "";
-            this.BillColumn12.Visible = true;
-            this.BillColumn12.Width = 116;
+            this.receivePhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.Caption = "收件电话";
+            this.receivePhoneColumn.FieldName = "RECEIVE_PHONE";
+            this.receivePhoneColumn.Name = "dbRECEIVE_PHONE";
+            this.receivePhoneColumn.Tag = "";
+            this.receivePhoneColumn.Visible = true;
+            this.receivePhoneColumn.Width = 116;
             // 
-            // BillColumn13
+            // receiveProvinceColumn
             // 
-            this.BillColumn13.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn13.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn13.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn13.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn13.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn13.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn13.Caption = "省份";
-            this.BillColumn13.FieldName = "RECEIVE_PROVINCE";
-            this.BillColumn13.Name = "dbRECEIVE_PROVINCE";
-            this.BillColumn13.Tag = "";
-            this.BillColumn13.Visible = true;
-            this.BillColumn13.Width = 61;
+            this.receiveProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.Caption = "省份";
+            this.receiveProvinceColumn.FieldName = "RECEIVE_PROVINCE";
+            this.receiveProvinceColumn.Name = "dbRECEIVE_PROVINCE";
+            this.receiveProvinceColumn.Tag = "";
+            this.receiveProvinceColumn.Visible = true;
+            this.receiveProvinceColumn.Width = 61;
             // 
-            // BillColumn14
+            // receiveCityColumn
             // 
-            this.BillColumn14.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn14.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn14.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn14.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn14.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn14.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn14.Caption = "城市";
-            this.BillColumn14.FieldName = "RECEIVE_CITY";
-            this.BillColumn14.Name = "dbRECEIVE_CITY";
-            this.BillColumn14.Tag = "";
-            this.BillColumn14.Visible = true;
-            this.BillColumn14.Width = 61;
+            this.receiveCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.Caption = "城市";
+            this.receiveCityColumn.FieldName = "RECEIVE_CITY";
+            this.receiveCityColumn.Name = "dbRECEIVE_CITY";
+            this.receiveCityColumn.Tag = "";
+            this.receiveCityColumn.Visible = true;
+            this.receiveCityColumn.Width = 61;
             // 
-            // BillColumn15
+            // receiveCountyColumn
             // 
-            this.BillColumn15.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn15.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn15.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn15.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn15.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn15.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn15.Caption = "区县";
-            this.BillColumn15.FieldName = "RECEIVE_COUNTY";
-            this.BillColumn15.Name = "dbRECEIVE_COUNTY";
-            this.BillColumn15.Tag = "";
-            this.BillColumn15.Visible = true;
-            this.BillColumn15.Width = 73;
+            this.receiveCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.Caption = "区县";
+            this.receiveCountyColumn.FieldName = "RECEIVE_COUNTY";
+            this.receiveCountyColumn.Name = "dbRECEIVE_COUNTY";
+            this.receiveCountyColumn.Tag = "";
+            this.receiveCountyColumn.Visible = true;
+            this.receiveCountyColumn.Width = 73;
             // 
-            // BillColumn16
+            // loadDestinationColumn
             // 
-            this.BillColumn16.Caption = "详细地址";
-            this.BillColumn16.FieldName = "LOAD_DESTINATION";
-            this.BillColumn16.Name = "dbLOAD_DESTINATION";
-            this.BillColumn16.Tag = "";
-            this.BillColumn16.Visible = true;
-            this.BillColumn16.Width = 148;
+            this.loadDestinationColumn.Caption = "详细地址";
+            this.loadDestinationColumn.FieldName = "LOAD_DESTINATION";
+            this.loadDestinationColumn.Name = "dbLOAD_DESTINATION";
+            this.loadDestinationColumn.Tag = "";
+            this.loadDestinationColumn.Visible = true;
+            this.loadDestinationColumn.Width = 148;
             // 
-            // bandHeader3
+            // otherBand
             // 
-            this.bandHeader3.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandHeader3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandHeader3.Caption = "其他";
-            this.bandHeader3.Columns.Add(this.BillColumn17);
-            this.bandHeader3.Columns.Add(this.BillColumn29);
-            this.bandHeader3.Columns.Add(this.BillColumn18);
-            this.bandHeader3.Columns.Add(this.BillColumn19);
-            this.bandHeader3.Columns.Add(this.BillColumn20);
-            this.bandHeader3.Columns.Add(this.BillColumn21);
-            this.bandHeader3.Columns.Add(this.BillColumn22);
-            this.bandHeader3.Columns.Add(this.BillColumn23);
-            this.bandHeader3.Columns.Add(this.BillColumn24);
-            this.bandHeader3.Columns.Add(this.BillColumn25);
-            this.bandHeader3.MinWidth = 650;
-            this.bandHeader3.Name = "gridBand4";
-            this.bandHeader3.Width = 800;
+            this.otherBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.otherBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.otherBand.Caption = "其他";
+            this.otherBand.Columns.Add(this.goodsNameColumn);
+            this.otherBand.Columns.Add(this.inerNumColumn);
+            this.otherBand.Columns.Add(this.feeWeightColumn);
+            this.otherBand.Columns.Add(this.storePriceColumn);
+            this.otherBand.Columns.Add(this.tranFeeColumn);
+            this.otherBand.Columns.Add(this.topaymentColumn);
+            this.otherBand.Columns.Add(this.goodsPaymentColumn);
+            this.otherBand.Columns.Add(this.returnBillCodeColumn);
+            this.otherBand.Columns.Add(this.takeManColumn);
+            this.otherBand.Columns.Add(this.remarkColumn);
+            this.otherBand.MinWidth = 650;
+            this.otherBand.Name = "gridBand4";
+            this.otherBand.Width = 800;
             // 
-            // BillColumn17
+            // goodsNameColumn
             // 
-            this.BillColumn17.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn17.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn17.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn17.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn17.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn17.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn17.Caption = "物品类型";
-            this.BillColumn17.FieldName = "GOODS_NAME";
-            this.BillColumn17.Name = "dbGOODS_NAME";
-            this.BillColumn17.Tag = "";
-            this.BillColumn17.Visible = true;
-            this.BillColumn17.Width = 66;
+            this.goodsNameColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNameColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNameColumn.Caption = "物品类型";
+            this.goodsNameColumn.FieldName = "GOODS_NAME";
+            this.goodsNameColumn.Name = "dbGOODS_NAME";
+            this.goodsNameColumn.Tag = "";
+            this.goodsNameColumn.Visible = true;
+            this.goodsNameColumn.Width = 66;
             // 
-            // BillColumn29
+            // inerNumColumn
             // 
-            this.BillColumn29.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn29.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn29.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn29.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn29.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn29.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn29.Caption = "件数";
-            this.BillColumn29.FieldName = "INER_NUM";
-            this.BillColumn29.Name = "dbINER_NUM";
-            this.BillColumn29.Visible = true;
+            this.inerNumColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.Caption = "件数";
+            this.inerNumColumn.FieldName = "INER_NUM";
+            this.inerNumColumn.Name = "dbINER_NUM";
+            this.inerNumColumn.Visible = true;
             // 
-            // BillColumn18
+            // feeWeightColumn
             // 
-            this.BillColumn18.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn18.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn18.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn18.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn18.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn18.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn18.Caption = "重量";
-            this.BillColumn18.FieldName = "FEE_WEIGHT";
-            this.BillColumn18.Name = "dbFEE_WEIGHT";
-            this.BillColumn18.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.feeWeightColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.feeWeightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.feeWeightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.feeWeightColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.feeWeightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.feeWeightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.feeWeightColumn.Caption = "重量";
+            this.feeWeightColumn.FieldName = "FEE_WEIGHT";
+            this.feeWeightColumn.Name = "dbFEE_WEIGHT";
+            this.feeWeightColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.BillColumn18.Tag = "";
-            this.BillColumn18.Visible = true;
-            this.BillColumn18.Width = 69;
+            this.feeWeightColumn.Tag = "";
+            this.feeWeightColumn.Visible = true;
+            this.feeWeightColumn.Width = 69;
             // 
-            // BillColumn19
+            // storePriceColumn
             // 
-            this.BillColumn19.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn19.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn19.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn19.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn19.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn19.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn19.Caption = "保价金额";
-            this.BillColumn19.FieldName = "STORE_PRICE";
-            this.BillColumn19.Name = "dbSTORE_PRICE";
-            this.BillColumn19.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.storePriceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.Caption = "保价金额";
+            this.storePriceColumn.FieldName = "STORE_PRICE";
+            this.storePriceColumn.Name = "dbSTORE_PRICE";
+            this.storePriceColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.BillColumn19.Visible = true;
+            this.storePriceColumn.Visible = true;
             // 
-            // BillColumn20
+            // tranFeeColumn
             // 
-            this.BillColumn20.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn20.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn20.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn20.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn20.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn20.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn20.Caption = "运费";
-            this.BillColumn20.FieldName = "TRAN_FEE";
-            this.BillColumn20.Name = "dbTRAN_FEE";
-            this.BillColumn20.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.tranFeeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.Caption = "运费";
+            this.tranFeeColumn.FieldName = "TRAN_FEE";
+            this.tranFeeColumn.Name = "dbTRAN_FEE";
+            this.tranFeeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.BillColumn20.Tag = "";
-            this.BillColumn20.Visible = true;
+            this.tranFeeColumn.Tag = "";
+            this.tranFeeColumn.Visible = true;
             // 
-            // BillColumn21
+            // topaymentColumn
             // 
-            this.BillColumn21.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn21.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn21.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn21.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn21.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn21.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn21.Caption = "到付款";
-            this.BillColumn21.FieldName = "TOPAYMENT";
-            this.BillColumn21.Name = "dbTOPAYMENT";
-            this.BillColumn21.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.topaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.Caption = "到付款";
+            this.topaymentColumn.FieldName = "TOPAYMENT";
+            this.topaymentColumn.Name = "dbTOPAYMENT";
+            this.topaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.BillColumn21.Tag = "";
-            this.BillColumn21.Visible = true;
-            this.BillColumn21.Width = 83;
+            this.topaymentColumn.Tag = "";
+            this.topaymentColumn.Visible = true;
+            this.topaymentColumn.Width = 83;
             // 
-            // BillColumn22
+            // goodsPaymentColumn
             // 
-            this.BillColumn22.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn22.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn22.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn22.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn22.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn22.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn22.Caption = "代收货款";
-            this.BillColumn22.FieldName = "GOODS_PAYMENT";
-            this.BillColumn22.Name = "dbGOODS_PAYMENT";
-            this.BillColumn22.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.goodsPaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.Caption = "代收货款";
+            this.goodsPaymentColumn.FieldName = "GOODS_PAYMENT";
+            this.goodsPaymentColumn.Name = "dbGOODS_PAYMENT";
+            this.goodsPaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.BillColumn22.Tag = "";
-            this.BillColumn22.Visible = true;
-            this.BillColumn22.Width = 91;
+            this.goodsPaymentColumn.Tag = "";
+            this.goodsPaymentColumn.Visible = true;
+            this.goodsPaymentColumn.Width = 91;
             // 
-            // BillColumn23
+            // returnBillCodeColumn
             // 
-            this.BillColumn23.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn23.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn23.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn23.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn23.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn23.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn23.Caption = "回单编号";
-            this.BillColumn23.FieldName = "RETURN_BILL_CODE";
-            this.BillColumn23.Name = "dbRETURN_BILL_CODE";
-            this.BillColumn23.Tag = "";
-            this.BillColumn23.Visible = true;
-            this.BillColumn23.Width = 97;
+            this.returnBillCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.Caption = "回单编号";
+            this.returnBillCodeColumn.FieldName = "RETURN_BILL_CODE";
+            this.returnBillCodeColumn.Name = "dbRETURN_BILL_CODE";
+            this.returnBillCodeColumn.Tag = "";
+            this.returnBillCodeColumn.Visible = true;
+            this.returnBillCodeColumn.Width = 97;
             // 
-            // BillColumn24
+            // takeManColumn
             // 
-            this.BillColumn24.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn24.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn24.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn24.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn24.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn24.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn24.Caption = "揽件人";
-            this.BillColumn24.FieldName = "TAKE_MAN";
-            this.BillColumn24.Name = "dbTAKE_MAN";
-            this.BillColumn24.Tag = "";
-            this.BillColumn24.Visible = true;
-            this.BillColumn24.Width = 76;
+            this.takeManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.Caption = "揽件人";
+            this.takeManColumn.FieldName = "TAKE_MAN";
+            this.takeManColumn.Name = "dbTAKE_MAN";
+            this.takeManColumn.Tag = "";
+            this.takeManColumn.Visible = true;
+            this.takeManColumn.Width = 76;
             // 
-            // BillColumn25
+            // remarkColumn
             // 
-            this.BillColumn25.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn25.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn25.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn25.Caption = "备注";
-            this.BillColumn25.FieldName = "REMARK";
-            this.BillColumn25.Name = "dbRemark";
-            this.BillColumn25.Tag = "";
-            this.BillColumn25.Visible = true;
-            this.BillColumn25.Width = 93;
+            this.remarkColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.remarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.remarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.remarkColumn.Caption = "备注";
+            this.remarkColumn.FieldName = "REMARK";
+            this.remarkColumn.Name = "dbRemark";
+            this.remarkColumn.Tag = "";
+            this.remarkColumn.Visible = true;
+            this.remarkColumn.Width = 93;
             // 
-            // bandHeader2
+            // senderSmsBand
             // 
-            this.bandHeader2.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandHeader2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandHeader2.Caption = "短信通知寄件人";
-            this.bandHeader2.Columns.Add(this.BillColumn26);
-            this.bandHeader2.MinWidth = 100;
-            this.bandHeader2.Name = "gridBand5";
-            this.bandHeader2.Width = 100;
+            this.senderSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderSmsBand.Caption = "短信通知寄件人";
+            this.senderSmsBand.Columns.Add(this.sendSignTypeColumn);
+            this.senderSmsBand.MinWidth = 100;
+            this.senderSmsBand.Name = "gridBand5";
+            this.senderSmsBand.Width = 100;
             // 
-            // BillColumn26
+            // sendSignTypeColumn
             // 
-            this.BillColumn26.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn26.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn26.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn26.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn26.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn26.Caption = "签收";
-            this.BillColumn26.ColumnEdit = this.RepositoryCheckEdit1;
-            this.BillColumn26.FieldName = "SEND_SIGN_TYPE";
-            this.BillColumn26.Name = "dbSEND_SIGN_TYPE";
-            this.BillColumn26.OptionsColumn.FixedWidth = true;
-            this.BillColumn26.Tag = "";
-            this.BillColumn26.Visible = true;
-            this.BillColumn26.Width = 50;
+            this.sendSignTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendSignTypeColumn.Caption = "签收";
+            this.sendSignTypeColumn.ColumnEdit = this.RepositoryCheckEdit1;
+            this.sendSignTypeColumn.FieldName = "SEND_SIGN_TYPE";
+            this.sendSignTypeColumn.Name = "dbSEND_SIGN_TYPE";
+            this.sendSignTypeColumn.OptionsColumn.FixedWidth = true;
+            this.sendSignTypeColumn.Tag = "";
+            this.sendSignTypeColumn.Visible = true;
+            this.sendSignTypeColumn.Width = 50;
             // 
             // RepositoryCheckEdit1
             // 
@@ -835,48 +835,48 @@ namespace DRARELOR.WayBill
             this.RepositoryCheckEdit1.ValueChecked = "1";
             this.RepositoryCheckEdit1.ValueUnchecked = "0";
             // 
-            // bandHeader1
+            // receiverSmsBand
             // 
-            this.bandHeader1.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandHeader1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandHeader1.Caption = "短信通知收件人";
-            this.bandHeader1.Columns.Add(this.BillColumn27);
-            this.bandHeader1.Columns.Add(this.BillColumn28);
-            this.bandHeader1.MinWidth = 200;
-            this.bandHeader1.Name = "gridBand6";
-            this.bandHeader1.Width = 200;
+            this.receiverSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverSmsBand.Caption = "短信通知收件人";
+            this.receiverSmsBand.Columns.Add(this.dispReceiveTypeColumn);
+            this.receiverSmsBand.Columns.Add(this.dispDispaTypeColumn);
+            this.receiverSmsBand.MinWidth = 200;
+            this.receiverSmsBand.Name = "gridBand6";
+            this.receiverSmsBand.Width = 200;
             // 
-            // BillColumn27
+            // dispReceiveTypeColumn
             // 
-            this.BillColumn27.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn27.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn27.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn27.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn27.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn27.Caption = "揽件";
-            this.BillColumn27.ColumnEdit = this.RepositoryCheckEdit1;
-            this.BillColumn27.FieldName = "DISP_RECEIVE_TYPE";
-            this.BillColumn27.Name = "dbDISP_RECEIVE_TYPE";
-            this.BillColumn27.OptionsColumn.FixedWidth = true;
-            this.BillColumn27.Tag = "";
-            this.BillColumn27.Visible = true;
-            this.BillColumn27.Width = 48;
+            this.dispReceiveTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispReceiveTypeColumn.Caption = "揽件";
+            this.dispReceiveTypeColumn.ColumnEdit = this.RepositoryCheckEdit1;
+            this.dispReceiveTypeColumn.FieldName = "DISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.Name = "dbDISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.OptionsColumn.FixedWidth = true;
+            this.dispReceiveTypeColumn.Tag = "";
+            this.dispReceiveTypeColumn.Visible = true;
+            this.dispReceiveTypeColumn.Width = 48;
             // 
-            // BillColumn28
+            // dispDispaTypeColumn
             // 
-            this.BillColumn28.AppearanceCell.Options.UseTextOptions = true;
-            this.BillColumn28.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn28.AppearanceHeader.Options.UseTextOptions = true;
-            this.BillColumn28.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.BillColumn28.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.BillColumn28.Caption = "派件";
-            this.BillColumn28.ColumnEdit = this.RepositoryCheckEdit1;
-            this.BillColumn28.FieldName = "DISP_DISPA_TYPE";
-            this.BillColumn28.Name = "dbDISP_DISPA_TYPE";
-            this.BillColumn28.OptionsColumn.FixedWidth = true;
-            this.BillColumn28.Tag = "";
-            this.BillColumn28.Visible = true;
-            this.BillColumn28.Width = 50;
+            this.dispDispaTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispDispaTypeColumn.Caption = "派件";
+            this.dispDispaTypeColumn.ColumnEdit = this.RepositoryCheckEdit1;
+            this.dispDispaTypeColumn.FieldName = "DISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.Name = "dbDISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.OptionsColumn.FixedWidth = true;
+            this.dispDispaTypeColumn.Tag = "";
+            this.dispDispaTypeColumn.Visible = true;
+            this.dispDispaTypeColumn.Width = 50;
             // 
             // RepositoryCheckEdit2
             // 
@@ -888,13 +888,13 @@ namespace DRARELOR.WayBill
             this.gridView.GridControl = this.billGrid;
             this.gridView.Name = "gridView1";
             // 
-            // barButton
+            // downloadTemplateButton
             // 
-            this.barButton.Caption = "下载运单Excel导入模板";
-            this.barButton.Description = "Ctrl+M";
-            this.barButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.download;
-            this.barButton.Id = 12;
-            this.barButton.Name = "btnDownLoadBillTemplate";
+            this.downloadTemplateButton.Caption = "下载运单Excel导入模板";
+            this.downloadTemplateButton.Description = "Ctrl+M";
+            this.downloadTemplateButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.download;
+            this.downloadTemplateButton.Id = 12;
+            this.downloadTemplateButton.Name = "btnDownLoadBillTemplate";
             // 
             // toolTipController
             // 

@@ -3,7 +3,7 @@
  * keyboard shortcut. Each route writes the path into filePathEdit and then calls OnImportClick
  * with null arguments, so the path reaches the import only through that text box. On load the form
  * first shows a modal message dialog. It then sets its caption, adds a count summary to the
- * bill-code column, fills in a default path and writes the pending count into totalLabel, which
+ * bill-code column, fills in a default path and writes the pending count into smsRemainingCountLabel, which
  * SelectImportFile later reads back.
  */
 namespace DRARELOR.WayBill
@@ -59,63 +59,63 @@ namespace DRARELOR.WayBill
         private IContainer components;
         private SplitContainerControl splitContainer;
         private LabelControl headerLabel;
-        private LabelControl summaryLabel;
-        private LabelControl infoLabel;
+        private LabelControl downloadTemplateLabel;
+        private LabelControl excelTemplateLabel;
         private Panel panel;
         private GridControl billGrid;
         private BandedGridView billBandedView;
-        private BandedGridColumn BillColumn1;
-        private BandedGridColumn BillColumn2;
-        private BandedGridColumn BillColumn3;
-        private BandedGridColumn BillColumn4;
-        private BandedGridColumn BillColumn5;
-        private BandedGridColumn BillColumn6;
-        private BandedGridColumn BillColumn7;
-        private BandedGridColumn BillColumn8;
-        private BandedGridColumn BillColumn9;
-        private BandedGridColumn BillColumn10;
-        private BandedGridColumn BillColumn11;
-        private BandedGridColumn BillColumn12;
-        private BandedGridColumn BillColumn13;
-        private BandedGridColumn BillColumn14;
-        private BandedGridColumn BillColumn15;
-        private BandedGridColumn BillColumn16;
-        private BandedGridColumn BillColumn17;
-        private BandedGridColumn BillColumn18;
-        private BandedGridColumn BillColumn19;
-        private BandedGridColumn BillColumn20;
-        private BandedGridColumn BillColumn21;
-        private BandedGridColumn BillColumn22;
-        private BandedGridColumn BillColumn23;
-        private BandedGridColumn BillColumn24;
-        private BandedGridColumn BillColumn25;
-        private BandedGridColumn BillColumn26;
+        private BandedGridColumn idColumn;
+        private BandedGridColumn billCodeColumn;
+        private BandedGridColumn sendDateColumn;
+        private BandedGridColumn sendSiteColumn;
+        private BandedGridColumn sendManColumn;
+        private BandedGridColumn sendPhoneColumn;
+        private BandedGridColumn sendProvinceColumn;
+        private BandedGridColumn sendCityColumn;
+        private BandedGridColumn sendCountyColumn;
+        private BandedGridColumn loadDepartureColumn;
+        private BandedGridColumn receiveManColumn;
+        private BandedGridColumn receivePhoneColumn;
+        private BandedGridColumn receiveProvinceColumn;
+        private BandedGridColumn receiveCityColumn;
+        private BandedGridColumn receiveCountyColumn;
+        private BandedGridColumn loadDestinationColumn;
+        private BandedGridColumn goodsNameColumn;
+        private BandedGridColumn feeWeightColumn;
+        private BandedGridColumn storePriceColumn;
+        private BandedGridColumn tranFeeColumn;
+        private BandedGridColumn topaymentColumn;
+        private BandedGridColumn goodsPaymentColumn;
+        private BandedGridColumn returnBillCodeColumn;
+        private BandedGridColumn takeManColumn;
+        private BandedGridColumn remarkColumn;
+        private BandedGridColumn sendSignTypeColumn;
         private RepositoryItemCheckEdit RepositoryCheckEdit1;
-        private BandedGridColumn BillColumn27;
-        private BandedGridColumn BillColumn28;
+        private BandedGridColumn dispReceiveTypeColumn;
+        private BandedGridColumn dispDispaTypeColumn;
         private RepositoryItemCheckEdit RepositoryCheckEdit2;
         private GridView gridView;
-        private LabelControl hintLabel;
+        private LabelControl excelFileLabel;
         private TextEdit filePathEdit;
-        private SimpleButton importButton;
         private SimpleButton browseButton;
-        private SimpleButton startButton;
+        private SimpleButton saveButton;
+        private SimpleButton closeButton;
         private CheckEdit selectAllCheck;
-        private BarButtonItem barButton;
-        private BandedGridColumn BillColumn29;
-        private Label label;
-        private LabelControl totalLabel;
-        private LabelControl titleLabel;
-        private SimpleButton clearButton;
+        private BarButtonItem downloadTemplateButton;
+        private BandedGridColumn inerNumColumn;
+        private Label timeLabel;
+        private LabelControl smsRemainingCountLabel;
+        private LabelControl smsBalanceTitleLabel;
+        private SimpleButton openFileButton;
         private CheckEdit autoCheck;
         private ToolTipController toolTipController;
-        private BandedGridColumn BillColumn30;
-        private GridBand bandHeader1;
-        private GridBand bandHeader2;
-        private GridBand bandHeader3;
-        private GridBand bandHeader4;
-        private GridBand bandHeader5;
-        private GridBand bandHeader6;
+        private BandedGridColumn orderTypeColumn;
+        private GridBand receiverSmsBand;
+        private GridBand senderSmsBand;
+        private GridBand otherBand;
+        private GridBand receiverBand;
+        private GridBand senderBand;
+        private GridBand basicBand;
         private SplashScreenManager splashManager;
 
         public List<ApplicationErrorInfo> ErrorList
@@ -183,21 +183,21 @@ namespace DRARELOR.WayBill
             // matches nothing. Each action runs only while its gating button is enabled.
             if (Keys.O == e.KeyCode && e.Modifiers == Keys.Control)
             {
-                if (this.importButton.Enabled)
+                if (this.browseButton.Enabled)
                 {
                     this.SelectImportFile(this, null);
                 }
             }
             else if (Keys.S == e.KeyCode && e.Modifiers == Keys.Control)
             {
-                if (this.browseButton.Enabled)
+                if (this.saveButton.Enabled)
                 {
                     this.OnImportClick(this, null);
                 }
             }
             else if (Keys.Q == e.KeyCode && e.Modifiers == Keys.Control)
             {
-                if (this.startButton.Enabled)
+                if (this.closeButton.Enabled)
                 {
                     this.OnStartClick(this, null);
                 }
@@ -219,8 +219,8 @@ namespace DRARELOR.WayBill
             this.filePathEdit.Text = GetDefaultExcelPath();
             // Written as invariant-culture text because SelectImportFile parses it back to decide
             // whether to add the warning line.
-            this.totalLabel.Text = GetPendingCount().ToString(CultureInfo.InvariantCulture);
-            TooltipHelper.ShowTip(this.importButton, "支持文件拖拽到窗体进行导入", ToolTipLocation.BottomCenter, ToolTipType.Standard, 3000, true, ToolTipIconType.None, null, 0);
+            this.smsRemainingCountLabel.Text = GetPendingCount().ToString(CultureInfo.InvariantCulture);
+            TooltipHelper.ShowTip(this.browseButton, "支持文件拖拽到窗体进行导入", ToolTipLocation.BottomCenter, ToolTipType.Standard, 3000, true, ToolTipIconType.None, null, 0);
         }
 
         private void HandleImportBillClick(object sender, EventArgs e)
@@ -241,14 +241,14 @@ namespace DRARELOR.WayBill
                 this.filePathEdit.Text = dialog.FileName;
                 string str = "是否立刻开始导入？";
                 int count;
-                // The extra line is added only when totalLabel parses to zero or less: "0" adds it
+                // The extra line is added only when smsRemainingCountLabel parses to zero or less: "0" adds it
                 // and "5" does not. Non-numeric text fails TryParse and leaves the prompt plain.
-                if (int.TryParse(this.totalLabel.Text, out count) && count <= 0)
+                if (int.TryParse(this.smsRemainingCountLabel.Text, out count) && count <= 0)
                 {
                     str = str + Environment.NewLine + "账号已经欠费，无法订阅短信";
                 }
                 // The import runs only on OK; on Cancel the chosen path stays in filePathEdit, so
-                // Ctrl+S can import it later while browseButton is enabled.
+                // Ctrl+S can import it later while saveButton is enabled.
                 if (MessageBox.Show(str, AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                 {
                     this.OnImportClick(this, null);

@@ -19,9 +19,9 @@ namespace DRARELOR.WayBill
     public partial class FrmImportDataByDRARELORPrint
     {
         // The controls InitializeComponent (FrmImportDataByDRARELORPrint.InitializeComponent.cs) creates and names.
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn waybillCodeColumn;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn departureAddressColumn;
-        private DevExpress.XtraGrid.Views.BandedGrid.GridBand recipientBand;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn billCodeColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn loadDepartureColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.GridBand receiverBand;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn feeWeightColumn;
     }
 }

@@ -31,7 +31,7 @@ namespace DRARELOR.WayBill
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ImportBills(object state)
         {
-            noteLabel.Text = string.Format("通知:有{0}个错误消息", importErrors.Count);
+            timeLabel.Text = string.Format("通知:有{0}个错误消息", importErrors.Count);
             if (!splashManager.IsSplashFormVisible)
             {
                 splashManager.ShowWaitForm();
@@ -46,7 +46,7 @@ namespace DRARELOR.WayBill
             }
 
             BillBatch batch = new BillBatch();
-            importButton.Enabled = true;
+            saveButton.Enabled = true;
             batch.chooseDt = ExcelHelper.ExcelToDataTable(filePathEdit.Text, 36, 0, 1);
             List<DRARELOR_BILLEntityExtend> list = new List<DRARELOR_BILLEntityExtend>();
             List<ApplicationErrorInfo> list4 = new List<ApplicationErrorInfo>();
@@ -115,10 +115,10 @@ namespace DRARELOR.WayBill
                 }, this);
             }
 
-            noteLabel.Text = string.Format("通知:有{0}个错误消息", importErrors.Count);
+            timeLabel.Text = string.Format("通知:有{0}个错误消息", importErrors.Count);
             TimeSpan span = DateTime.Now - StartDt;
             // Components of the span are shown separately; 75,500 ms gives 0时1分15秒500毫秒.
-            noteLabel.Text = noteLabel.Text + string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", new object[] { span.Hours, span.Minutes, span.Seconds, span.Milliseconds });
+            timeLabel.Text = timeLabel.Text + string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", new object[] { span.Hours, span.Minutes, span.Seconds, span.Milliseconds });
         }
 
         /// <summary>

@@ -44,59 +44,59 @@ namespace DRARELOR.WayBill
             resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmImportDataByDRARELORPrint));
             this.mainSplitContainer = new DevExpress.XtraEditors.SplitContainerControl();
             this.printAfterImportCheck = new DevExpress.XtraEditors.CheckEdit();
-            this.totalCountLabel = new DevExpress.XtraEditors.LabelControl();
-            this.progressLabel = new DevExpress.XtraEditors.LabelControl();
+            this.smsRemainingCountLabel = new DevExpress.XtraEditors.LabelControl();
+            this.smsBalanceTitleLabel = new DevExpress.XtraEditors.LabelControl();
             this.skipErrorsCheck = new DevExpress.XtraEditors.CheckEdit();
             this.toolPanel = new System.Windows.Forms.Panel();
-            this.templateButton = new DevExpress.XtraEditors.SimpleButton();
-            this.noteLabel = new System.Windows.Forms.Label();
+            this.openFileButton = new DevExpress.XtraEditors.SimpleButton();
+            this.timeLabel = new System.Windows.Forms.Label();
             this.closeButton = new DevExpress.XtraEditors.SimpleButton();
-            this.importButton = new DevExpress.XtraEditors.SimpleButton();
+            this.saveButton = new DevExpress.XtraEditors.SimpleButton();
             this.browseButton = new DevExpress.XtraEditors.SimpleButton();
             this.filePathEdit = new DevExpress.XtraEditors.TextEdit();
-            this.pathLabel = new DevExpress.XtraEditors.LabelControl();
-            this.hintLabel = new DevExpress.XtraEditors.LabelControl();
+            this.excelFileLabel = new DevExpress.XtraEditors.LabelControl();
+            this.noticeLabel = new DevExpress.XtraEditors.LabelControl();
             this.billGrid = new DevExpress.XtraGrid.GridControl();
             this.billGridView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
-            this.senderBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.receiverNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.waybillCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiverProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiverCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.receiverDistrictColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiverAddressColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bigNoteColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.basicBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.idColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.orderCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.departureAddressColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.recipientBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.goodsAmountColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.destinationColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiverPostcodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderPhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.originColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.serviceBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.senderProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.weightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.feeWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderDistrictColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderAddressColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.sendDateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderBranchColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderUnitColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderDeptColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderPostcodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.weightBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.createTimeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendSiteColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendPhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDepartureColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.receiveManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receivePhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDestinationColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.otherBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.goodsNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.inerNumColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.feeWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.storePriceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.tranFeeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.topaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.goodsPaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.returnBillCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.takeManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.remarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendSignTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.selectRepositoryCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.printStatusBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.goodsTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.lengthColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.dispReceiveTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.dispDispaTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.printRepositoryCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.detailGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.importBarButton = new DevExpress.XtraBars.BarButtonItem();
+            this.downloadTemplateButton = new DevExpress.XtraBars.BarButtonItem();
             this.splashManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(WaitForm1), true, true);
             this.tooltipController = new DevExpress.Utils.ToolTipController();
             ((System.ComponentModel.ISupportInitialize)(this.mainSplitContainer)).BeginInit();
@@ -119,11 +119,11 @@ namespace DRARELOR.WayBill
             this.mainSplitContainer.Location = new System.Drawing.Point(0, 0);
             this.mainSplitContainer.Name = "splitContainerControl1";
             this.mainSplitContainer.Panel1.Controls.Add(this.printAfterImportCheck);
-            this.mainSplitContainer.Panel1.Controls.Add(this.totalCountLabel);
-            this.mainSplitContainer.Panel1.Controls.Add(this.progressLabel);
+            this.mainSplitContainer.Panel1.Controls.Add(this.smsRemainingCountLabel);
+            this.mainSplitContainer.Panel1.Controls.Add(this.smsBalanceTitleLabel);
             this.mainSplitContainer.Panel1.Controls.Add(this.skipErrorsCheck);
             this.mainSplitContainer.Panel1.Controls.Add(this.toolPanel);
-            this.mainSplitContainer.Panel1.Controls.Add(this.hintLabel);
+            this.mainSplitContainer.Panel1.Controls.Add(this.noticeLabel);
             this.mainSplitContainer.Panel1.Text = "Panel1";
             this.mainSplitContainer.Panel2.Controls.Add(this.billGrid);
             this.mainSplitContainer.Panel2.Text = "Panel2";
@@ -145,23 +145,23 @@ namespace DRARELOR.WayBill
             this.printAfterImportCheck.SuperTip = superToolTip1;
             this.printAfterImportCheck.TabIndex = 21;
             // 
-            // totalCountLabel
+            // smsRemainingCountLabel
             // 
-            this.totalCountLabel.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.totalCountLabel.Location = new System.Drawing.Point(563, 13);
-            this.totalCountLabel.Name = "lblSmsRemaingCount";
-            this.totalCountLabel.Size = new System.Drawing.Size(7, 14);
-            this.totalCountLabel.TabIndex = 20;
-            this.totalCountLabel.Text = "0";
+            this.smsRemainingCountLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.smsRemainingCountLabel.Location = new System.Drawing.Point(563, 13);
+            this.smsRemainingCountLabel.Name = "lblSmsRemaingCount";
+            this.smsRemainingCountLabel.Size = new System.Drawing.Size(7, 14);
+            this.smsRemainingCountLabel.TabIndex = 20;
+            this.smsRemainingCountLabel.Text = "0";
             // 
-            // progressLabel
+            // smsBalanceTitleLabel
             // 
-            this.progressLabel.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.progressLabel.Location = new System.Drawing.Point(508, 12);
-            this.progressLabel.Name = "labelControl3";
-            this.progressLabel.Size = new System.Drawing.Size(52, 14);
-            this.progressLabel.TabIndex = 19;
-            this.progressLabel.Text = "短信余额:";
+            this.smsBalanceTitleLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.smsBalanceTitleLabel.Location = new System.Drawing.Point(508, 12);
+            this.smsBalanceTitleLabel.Name = "labelControl3";
+            this.smsBalanceTitleLabel.Size = new System.Drawing.Size(52, 14);
+            this.smsBalanceTitleLabel.TabIndex = 19;
+            this.smsBalanceTitleLabel.Text = "短信余额:";
             // 
             // skipErrorsCheck
             // 
@@ -184,35 +184,35 @@ namespace DRARELOR.WayBill
             // toolPanel
             // 
             this.toolPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.toolPanel.Controls.Add(this.templateButton);
-            this.toolPanel.Controls.Add(this.noteLabel);
+            this.toolPanel.Controls.Add(this.openFileButton);
+            this.toolPanel.Controls.Add(this.timeLabel);
             this.toolPanel.Controls.Add(this.closeButton);
-            this.toolPanel.Controls.Add(this.importButton);
+            this.toolPanel.Controls.Add(this.saveButton);
             this.toolPanel.Controls.Add(this.browseButton);
             this.toolPanel.Controls.Add(this.filePathEdit);
-            this.toolPanel.Controls.Add(this.pathLabel);
+            this.toolPanel.Controls.Add(this.excelFileLabel);
             this.toolPanel.Location = new System.Drawing.Point(12, 32);
             this.toolPanel.Name = "panel1";
             this.toolPanel.Size = new System.Drawing.Size(1240, 42);
             this.toolPanel.TabIndex = 3;
             // 
-            // templateButton
+            // openFileButton
             // 
-            this.templateButton.Location = new System.Drawing.Point(796, 10);
-            this.templateButton.Name = "btnOpenFile";
-            this.templateButton.Size = new System.Drawing.Size(85, 22);
-            this.templateButton.TabIndex = 188;
-            this.templateButton.Text = "打开Excel文件";
-            this.templateButton.Click += new System.EventHandler(this.OnConfirmClick);
+            this.openFileButton.Location = new System.Drawing.Point(796, 10);
+            this.openFileButton.Name = "btnOpenFile";
+            this.openFileButton.Size = new System.Drawing.Size(85, 22);
+            this.openFileButton.TabIndex = 188;
+            this.openFileButton.Text = "打开Excel文件";
+            this.openFileButton.Click += new System.EventHandler(this.OnConfirmClick);
             // 
-            // noteLabel
+            // timeLabel
             // 
-            this.noteLabel.AutoSize = true;
-            this.noteLabel.Location = new System.Drawing.Point(963, 14);
-            this.noteLabel.Name = "lblTime";
-            this.noteLabel.Size = new System.Drawing.Size(35, 14);
-            this.noteLabel.TabIndex = 187;
-            this.noteLabel.Text = "耗时:";
+            this.timeLabel.AutoSize = true;
+            this.timeLabel.Location = new System.Drawing.Point(963, 14);
+            this.timeLabel.Name = "lblTime";
+            this.timeLabel.Size = new System.Drawing.Size(35, 14);
+            this.timeLabel.TabIndex = 187;
+            this.timeLabel.Text = "耗时:";
             // 
             // closeButton
             // 
@@ -223,14 +223,14 @@ namespace DRARELOR.WayBill
             this.closeButton.Text = "关闭(&Q)";
             this.closeButton.Click += new System.EventHandler(this.OnSearchClick);
             // 
-            // importButton
+            // saveButton
             // 
-            this.importButton.Location = new System.Drawing.Point(715, 10);
-            this.importButton.Name = "btnSave";
-            this.importButton.Size = new System.Drawing.Size(75, 22);
-            this.importButton.TabIndex = 185;
-            this.importButton.Text = "保存数据(&S)";
-            this.importButton.Click += new System.EventHandler(this.ImportBills);
+            this.saveButton.Location = new System.Drawing.Point(715, 10);
+            this.saveButton.Name = "btnSave";
+            this.saveButton.Size = new System.Drawing.Size(75, 22);
+            this.saveButton.TabIndex = 185;
+            this.saveButton.Text = "保存数据(&S)";
+            this.saveButton.Click += new System.EventHandler(this.ImportBills);
             // 
             // browseButton
             // 
@@ -251,23 +251,23 @@ namespace DRARELOR.WayBill
             this.filePathEdit.Size = new System.Drawing.Size(561, 20);
             this.filePathEdit.TabIndex = 22;
             // 
-            // pathLabel
+            // excelFileLabel
             // 
-            this.pathLabel.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.pathLabel.Location = new System.Drawing.Point(7, 14);
-            this.pathLabel.Name = "labelControl4";
-            this.pathLabel.Size = new System.Drawing.Size(56, 14);
-            this.pathLabel.TabIndex = 4;
-            this.pathLabel.Text = "Excel文件:";
+            this.excelFileLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.excelFileLabel.Location = new System.Drawing.Point(7, 14);
+            this.excelFileLabel.Name = "labelControl4";
+            this.excelFileLabel.Size = new System.Drawing.Size(56, 14);
+            this.excelFileLabel.TabIndex = 4;
+            this.excelFileLabel.Text = "Excel文件:";
             // 
-            // hintLabel
+            // noticeLabel
             // 
-            this.hintLabel.Appearance.ForeColor = System.Drawing.Color.Red;
-            this.hintLabel.Location = new System.Drawing.Point(16, 12);
-            this.hintLabel.Name = "labelControl1";
-            this.hintLabel.Size = new System.Drawing.Size(487, 14);
-            this.hintLabel.TabIndex = 0;
-            this.hintLabel.Text = "请注意导入的Excel数据字段和Excel模板一致，否则可能无法导入，一次最多导入20000条！";
+            this.noticeLabel.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.noticeLabel.Location = new System.Drawing.Point(16, 12);
+            this.noticeLabel.Name = "labelControl1";
+            this.noticeLabel.Size = new System.Drawing.Size(487, 14);
+            this.noticeLabel.TabIndex = 0;
+            this.noticeLabel.Text = "请注意导入的Excel数据字段和Excel模板一致，否则可能无法导入，一次最多导入20000条！";
             // 
             // billGrid
             // 
@@ -295,42 +295,42 @@ namespace DRARELOR.WayBill
             this.billGridView.Appearance.GroupPanel.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.billGridView.Appearance.GroupPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.billGridView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
+            this.basicBand,
             this.senderBand,
             this.receiverBand,
-            this.recipientBand,
-            this.serviceBand,
-            this.weightBand,
-            this.printStatusBand});
+            this.otherBand,
+            this.senderSmsBand,
+            this.receiverSmsBand});
             this.billGridView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.receiverNameColumn,
-            this.waybillCodeColumn,
-            this.receiverProvinceColumn,
-            this.receiverCityColumn,
-            this.receiverDistrictColumn,
-            this.receiverAddressColumn,
-            this.bigNoteColumn,
+            this.idColumn,
             this.billCodeColumn,
-            this.orderCodeColumn,
-            this.departureAddressColumn,
-            this.goodsAmountColumn,
-            this.destinationColumn,
-            this.receiverPostcodeColumn,
-            this.senderNameColumn,
-            this.senderPhoneColumn,
-            this.originColumn,
-            this.senderProvinceColumn,
-            this.senderDistrictColumn,
-            this.feeWeightColumn,
-            this.senderAddressColumn,
             this.sendDateColumn,
-            this.senderBranchColumn,
-            this.senderUnitColumn,
-            this.senderDeptColumn,
-            this.createTimeColumn,
-            this.goodsTypeColumn,
-            this.lengthColumn,
-            this.weightColumn,
-            this.senderPostcodeColumn});
+            this.sendSiteColumn,
+            this.sendManColumn,
+            this.sendPhoneColumn,
+            this.sendProvinceColumn,
+            this.sendCityColumn,
+            this.sendCountyColumn,
+            this.loadDepartureColumn,
+            this.receiveManColumn,
+            this.receivePhoneColumn,
+            this.receiveProvinceColumn,
+            this.receiveCityColumn,
+            this.receiveCountyColumn,
+            this.loadDestinationColumn,
+            this.goodsNameColumn,
+            this.storePriceColumn,
+            this.feeWeightColumn,
+            this.tranFeeColumn,
+            this.topaymentColumn,
+            this.goodsPaymentColumn,
+            this.returnBillCodeColumn,
+            this.takeManColumn,
+            this.sendSignTypeColumn,
+            this.dispReceiveTypeColumn,
+            this.dispDispaTypeColumn,
+            this.inerNumColumn,
+            this.remarkColumn});
             this.billGridView.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
             this.billGridView.GridControl = this.billGrid;
             this.billGridView.GroupPanelText = "使用范例录单模板进行导入";
@@ -344,313 +344,313 @@ namespace DRARELOR.WayBill
             this.billGridView.OptionsView.ShowGroupPanel = false;
             this.billGridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.OnCustomDrawRowIndicator);
             // 
-            // senderBand
+            // basicBand
             // 
-            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderBand.Caption = "基本信息";
-            this.senderBand.Columns.Add(this.receiverNameColumn);
-            this.senderBand.Columns.Add(this.waybillCodeColumn);
-            this.senderBand.Columns.Add(this.receiverProvinceColumn);
-            this.senderBand.Columns.Add(this.receiverCityColumn);
-            this.senderBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
-            this.senderBand.MinWidth = 330;
-            this.senderBand.Name = "gridBand1";
-            this.senderBand.Width = 330;
+            this.basicBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.basicBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.basicBand.Caption = "基本信息";
+            this.basicBand.Columns.Add(this.idColumn);
+            this.basicBand.Columns.Add(this.billCodeColumn);
+            this.basicBand.Columns.Add(this.sendDateColumn);
+            this.basicBand.Columns.Add(this.sendSiteColumn);
+            this.basicBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            this.basicBand.MinWidth = 330;
+            this.basicBand.Name = "gridBand1";
+            this.basicBand.Width = 330;
             // 
-            // receiverNameColumn
+            // idColumn
             // 
-            this.receiverNameColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiverNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiverNameColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiverNameColumn.Caption = "序号";
-            this.receiverNameColumn.FieldName = "ID";
-            this.receiverNameColumn.Name = "dbID";
-            this.receiverNameColumn.OptionsColumn.ReadOnly = true;
-            this.receiverNameColumn.Width = 20;
-            // 
-            // waybillCodeColumn
-            // 
-            this.waybillCodeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.waybillCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.waybillCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.waybillCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.waybillCodeColumn.Caption = "运单编号";
-            this.waybillCodeColumn.FieldName = "BILL_CODE";
-            this.waybillCodeColumn.Name = "dbBILL_CODE";
-            this.waybillCodeColumn.Visible = true;
-            this.waybillCodeColumn.Width = 107;
-            // 
-            // receiverProvinceColumn
-            // 
-            this.receiverProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiverProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverProvinceColumn.Caption = "寄件时间";
-            this.receiverProvinceColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.receiverProvinceColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.receiverProvinceColumn.FieldName = "SEND_DATE";
-            this.receiverProvinceColumn.Name = "dbSEND_DATE";
-            this.receiverProvinceColumn.ToolTip = "寄件时间";
-            this.receiverProvinceColumn.Visible = true;
-            this.receiverProvinceColumn.Width = 107;
-            // 
-            // receiverCityColumn
-            // 
-            this.receiverCityColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiverCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverCityColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverCityColumn.Caption = "寄件网点";
-            this.receiverCityColumn.FieldName = "SEND_SITE";
-            this.receiverCityColumn.Name = "dbSEND_SITE";
-            this.receiverCityColumn.ToolTip = "寄件网点";
-            this.receiverCityColumn.Visible = true;
-            this.receiverCityColumn.Width = 116;
-            // 
-            // receiverBand
-            // 
-            this.receiverBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverBand.Caption = "寄件人信息";
-            this.receiverBand.Columns.Add(this.receiverDistrictColumn);
-            this.receiverBand.Columns.Add(this.receiverAddressColumn);
-            this.receiverBand.Columns.Add(this.bigNoteColumn);
-            this.receiverBand.Columns.Add(this.billCodeColumn);
-            this.receiverBand.Columns.Add(this.orderCodeColumn);
-            this.receiverBand.Columns.Add(this.departureAddressColumn);
-            this.receiverBand.MinWidth = 520;
-            this.receiverBand.Name = "gridBand2";
-            this.receiverBand.Width = 520;
-            // 
-            // receiverDistrictColumn
-            // 
-            this.receiverDistrictColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiverDistrictColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverDistrictColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverDistrictColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverDistrictColumn.Caption = "寄件人";
-            this.receiverDistrictColumn.FieldName = "SEND_MAN";
-            this.receiverDistrictColumn.Name = "dbSEND_MAN";
-            this.receiverDistrictColumn.ToolTip = "寄件人";
-            this.receiverDistrictColumn.Visible = true;
-            this.receiverDistrictColumn.Width = 55;
-            // 
-            // receiverAddressColumn
-            // 
-            this.receiverAddressColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiverAddressColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverAddressColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverAddressColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverAddressColumn.Caption = "寄件电话";
-            this.receiverAddressColumn.FieldName = "SEND_PHONE";
-            this.receiverAddressColumn.Name = "dbSEND_PHONE";
-            this.receiverAddressColumn.ToolTip = "寄件电话";
-            this.receiverAddressColumn.Visible = true;
-            this.receiverAddressColumn.Width = 119;
-            // 
-            // bigNoteColumn
-            // 
-            this.bigNoteColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.bigNoteColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bigNoteColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.bigNoteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bigNoteColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.bigNoteColumn.Caption = "省份";
-            this.bigNoteColumn.FieldName = "SEND_PROVINCE";
-            this.bigNoteColumn.Name = "dbSEND_PROVINCE";
-            this.bigNoteColumn.ToolTip = "寄件省份";
-            this.bigNoteColumn.Visible = true;
-            this.bigNoteColumn.Width = 54;
+            this.idColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.idColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.idColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.Caption = "序号";
+            this.idColumn.FieldName = "ID";
+            this.idColumn.Name = "dbID";
+            this.idColumn.OptionsColumn.ReadOnly = true;
+            this.idColumn.Width = 20;
             // 
             // billCodeColumn
             // 
             this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
             this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.billCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.billCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.billCodeColumn.Caption = "城市";
-            this.billCodeColumn.FieldName = "SEND_CITY";
-            this.billCodeColumn.Name = "dbSEND_CITY";
-            this.billCodeColumn.ToolTip = "寄件城市";
+            this.billCodeColumn.Caption = "运单编号";
+            this.billCodeColumn.FieldName = "BILL_CODE";
+            this.billCodeColumn.Name = "dbBILL_CODE";
             this.billCodeColumn.Visible = true;
-            this.billCodeColumn.Width = 54;
+            this.billCodeColumn.Width = 107;
             // 
-            // orderCodeColumn
+            // sendDateColumn
             // 
-            this.orderCodeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.orderCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.orderCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.orderCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.orderCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.orderCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.orderCodeColumn.Caption = "区县";
-            this.orderCodeColumn.FieldName = "SEND_COUNTY";
-            this.orderCodeColumn.Name = "dbSEND_COUNTY";
-            this.orderCodeColumn.ToolTip = "寄件区县";
-            this.orderCodeColumn.Visible = true;
-            this.orderCodeColumn.Width = 54;
+            this.sendDateColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.Caption = "寄件时间";
+            this.sendDateColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.sendDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.sendDateColumn.FieldName = "SEND_DATE";
+            this.sendDateColumn.Name = "dbSEND_DATE";
+            this.sendDateColumn.ToolTip = "寄件时间";
+            this.sendDateColumn.Visible = true;
+            this.sendDateColumn.Width = 107;
             // 
-            // departureAddressColumn
+            // sendSiteColumn
             // 
-            this.departureAddressColumn.Caption = "详细地址";
-            this.departureAddressColumn.FieldName = "LOAD_DEPARTURE";
-            this.departureAddressColumn.Name = "dbLOAD_DEPARTURE";
-            this.departureAddressColumn.ToolTip = "寄件详细地址";
-            this.departureAddressColumn.Visible = true;
-            this.departureAddressColumn.Width = 182;
+            this.sendSiteColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.Caption = "寄件网点";
+            this.sendSiteColumn.FieldName = "SEND_SITE";
+            this.sendSiteColumn.Name = "dbSEND_SITE";
+            this.sendSiteColumn.ToolTip = "寄件网点";
+            this.sendSiteColumn.Visible = true;
+            this.sendSiteColumn.Width = 116;
             // 
-            // recipientBand
+            // senderBand
             // 
-            this.recipientBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.recipientBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.recipientBand.Caption = "收件人信息";
-            this.recipientBand.Columns.Add(this.goodsAmountColumn);
-            this.recipientBand.Columns.Add(this.destinationColumn);
-            this.recipientBand.Columns.Add(this.receiverPostcodeColumn);
-            this.recipientBand.Columns.Add(this.senderNameColumn);
-            this.recipientBand.Columns.Add(this.senderPhoneColumn);
-            this.recipientBand.Columns.Add(this.originColumn);
-            this.recipientBand.MinWidth = 520;
-            this.recipientBand.Name = "gridBand3";
-            this.recipientBand.Width = 520;
+            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderBand.Caption = "寄件人信息";
+            this.senderBand.Columns.Add(this.sendManColumn);
+            this.senderBand.Columns.Add(this.sendPhoneColumn);
+            this.senderBand.Columns.Add(this.sendProvinceColumn);
+            this.senderBand.Columns.Add(this.sendCityColumn);
+            this.senderBand.Columns.Add(this.sendCountyColumn);
+            this.senderBand.Columns.Add(this.loadDepartureColumn);
+            this.senderBand.MinWidth = 520;
+            this.senderBand.Name = "gridBand2";
+            this.senderBand.Width = 520;
             // 
-            // goodsAmountColumn
+            // sendManColumn
             // 
-            this.goodsAmountColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.goodsAmountColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.goodsAmountColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.goodsAmountColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.goodsAmountColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.goodsAmountColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.goodsAmountColumn.Caption = "收件人";
-            this.goodsAmountColumn.FieldName = "RECEIVE_MAN";
-            this.goodsAmountColumn.Name = "dbRECEIVE_MAN";
-            this.goodsAmountColumn.ToolTip = "收件人";
-            this.goodsAmountColumn.Visible = true;
-            this.goodsAmountColumn.Width = 61;
+            this.sendManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.Caption = "寄件人";
+            this.sendManColumn.FieldName = "SEND_MAN";
+            this.sendManColumn.Name = "dbSEND_MAN";
+            this.sendManColumn.ToolTip = "寄件人";
+            this.sendManColumn.Visible = true;
+            this.sendManColumn.Width = 55;
             // 
-            // destinationColumn
+            // sendPhoneColumn
             // 
-            this.destinationColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.destinationColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.destinationColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.destinationColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.destinationColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.destinationColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.destinationColumn.Caption = "收件电话";
-            this.destinationColumn.FieldName = "RECEIVE_PHONE";
-            this.destinationColumn.Name = "dbRECEIVE_PHONE";
-            this.destinationColumn.ToolTip = "收件电话";
-            this.destinationColumn.Visible = true;
-            this.destinationColumn.Width = 116;
+            this.sendPhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.Caption = "寄件电话";
+            this.sendPhoneColumn.FieldName = "SEND_PHONE";
+            this.sendPhoneColumn.Name = "dbSEND_PHONE";
+            this.sendPhoneColumn.ToolTip = "寄件电话";
+            this.sendPhoneColumn.Visible = true;
+            this.sendPhoneColumn.Width = 119;
             // 
-            // receiverPostcodeColumn
+            // sendProvinceColumn
             // 
-            this.receiverPostcodeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.receiverPostcodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverPostcodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiverPostcodeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverPostcodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverPostcodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiverPostcodeColumn.Caption = "省份";
-            this.receiverPostcodeColumn.FieldName = "RECEIVE_PROVINCE";
-            this.receiverPostcodeColumn.Name = "dbRECEIVE_PROVINCE";
-            this.receiverPostcodeColumn.ToolTip = "收件省份";
-            this.receiverPostcodeColumn.Visible = true;
-            this.receiverPostcodeColumn.Width = 61;
+            this.sendProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendProvinceColumn.Caption = "省份";
+            this.sendProvinceColumn.FieldName = "SEND_PROVINCE";
+            this.sendProvinceColumn.Name = "dbSEND_PROVINCE";
+            this.sendProvinceColumn.ToolTip = "寄件省份";
+            this.sendProvinceColumn.Visible = true;
+            this.sendProvinceColumn.Width = 54;
             // 
-            // senderNameColumn
+            // sendCityColumn
             // 
-            this.senderNameColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderNameColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderNameColumn.Caption = "城市";
-            this.senderNameColumn.FieldName = "RECEIVE_CITY";
-            this.senderNameColumn.Name = "dbRECEIVE_CITY";
-            this.senderNameColumn.ToolTip = "收件城市";
-            this.senderNameColumn.Visible = true;
-            this.senderNameColumn.Width = 61;
+            this.sendCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.Caption = "城市";
+            this.sendCityColumn.FieldName = "SEND_CITY";
+            this.sendCityColumn.Name = "dbSEND_CITY";
+            this.sendCityColumn.ToolTip = "寄件城市";
+            this.sendCityColumn.Visible = true;
+            this.sendCityColumn.Width = 54;
             // 
-            // senderPhoneColumn
+            // sendCountyColumn
             // 
-            this.senderPhoneColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderPhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderPhoneColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderPhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderPhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderPhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderPhoneColumn.Caption = "区县";
-            this.senderPhoneColumn.FieldName = "RECEIVE_COUNTY";
-            this.senderPhoneColumn.Name = "dbRECEIVE_COUNTY";
-            this.senderPhoneColumn.ToolTip = "收件区县";
-            this.senderPhoneColumn.Visible = true;
-            this.senderPhoneColumn.Width = 73;
+            this.sendCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.Caption = "区县";
+            this.sendCountyColumn.FieldName = "SEND_COUNTY";
+            this.sendCountyColumn.Name = "dbSEND_COUNTY";
+            this.sendCountyColumn.ToolTip = "寄件区县";
+            this.sendCountyColumn.Visible = true;
+            this.sendCountyColumn.Width = 54;
             // 
-            // originColumn
+            // loadDepartureColumn
             // 
-            this.originColumn.Caption = "详细地址";
-            this.originColumn.FieldName = "LOAD_DESTINATION";
-            this.originColumn.Name = "dbLOAD_DESTINATION";
-            this.originColumn.ToolTip = "收件详细地址";
-            this.originColumn.Visible = true;
-            this.originColumn.Width = 148;
+            this.loadDepartureColumn.Caption = "详细地址";
+            this.loadDepartureColumn.FieldName = "LOAD_DEPARTURE";
+            this.loadDepartureColumn.Name = "dbLOAD_DEPARTURE";
+            this.loadDepartureColumn.ToolTip = "寄件详细地址";
+            this.loadDepartureColumn.Visible = true;
+            this.loadDepartureColumn.Width = 182;
             // 
-            // serviceBand
+            // receiverBand
             // 
-            this.serviceBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.serviceBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.serviceBand.Caption = "其他";
-            this.serviceBand.Columns.Add(this.senderProvinceColumn);
-            this.serviceBand.Columns.Add(this.weightColumn);
-            this.serviceBand.Columns.Add(this.feeWeightColumn);
-            this.serviceBand.Columns.Add(this.senderDistrictColumn);
-            this.serviceBand.Columns.Add(this.senderAddressColumn);
-            this.serviceBand.Columns.Add(this.sendDateColumn);
-            this.serviceBand.Columns.Add(this.senderBranchColumn);
-            this.serviceBand.Columns.Add(this.senderUnitColumn);
-            this.serviceBand.Columns.Add(this.senderDeptColumn);
-            this.serviceBand.Columns.Add(this.senderPostcodeColumn);
-            this.serviceBand.MinWidth = 650;
-            this.serviceBand.Name = "gridBand4";
-            this.serviceBand.Width = 800;
+            this.receiverBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverBand.Caption = "收件人信息";
+            this.receiverBand.Columns.Add(this.receiveManColumn);
+            this.receiverBand.Columns.Add(this.receivePhoneColumn);
+            this.receiverBand.Columns.Add(this.receiveProvinceColumn);
+            this.receiverBand.Columns.Add(this.receiveCityColumn);
+            this.receiverBand.Columns.Add(this.receiveCountyColumn);
+            this.receiverBand.Columns.Add(this.loadDestinationColumn);
+            this.receiverBand.MinWidth = 520;
+            this.receiverBand.Name = "gridBand3";
+            this.receiverBand.Width = 520;
             // 
-            // senderProvinceColumn
+            // receiveManColumn
             // 
-            this.senderProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderProvinceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderProvinceColumn.Caption = "物品类型";
-            this.senderProvinceColumn.FieldName = "GOODS_NAME";
-            this.senderProvinceColumn.Name = "dbGOODS_NAME";
-            this.senderProvinceColumn.ToolTip = "物品类型";
-            this.senderProvinceColumn.Visible = true;
-            this.senderProvinceColumn.Width = 66;
+            this.receiveManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.Caption = "收件人";
+            this.receiveManColumn.FieldName = "RECEIVE_MAN";
+            this.receiveManColumn.Name = "dbRECEIVE_MAN";
+            this.receiveManColumn.ToolTip = "收件人";
+            this.receiveManColumn.Visible = true;
+            this.receiveManColumn.Width = 61;
             // 
-            // weightColumn
+            // receivePhoneColumn
             // 
-            this.weightColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.weightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.weightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.weightColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.weightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.weightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.weightColumn.Caption = "件数";
-            this.weightColumn.FieldName = "INER_NUM";
-            this.weightColumn.Name = "dbINER_NUM";
-            this.weightColumn.Visible = true;
+            this.receivePhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.Caption = "收件电话";
+            this.receivePhoneColumn.FieldName = "RECEIVE_PHONE";
+            this.receivePhoneColumn.Name = "dbRECEIVE_PHONE";
+            this.receivePhoneColumn.ToolTip = "收件电话";
+            this.receivePhoneColumn.Visible = true;
+            this.receivePhoneColumn.Width = 116;
+            // 
+            // receiveProvinceColumn
+            // 
+            this.receiveProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.Caption = "省份";
+            this.receiveProvinceColumn.FieldName = "RECEIVE_PROVINCE";
+            this.receiveProvinceColumn.Name = "dbRECEIVE_PROVINCE";
+            this.receiveProvinceColumn.ToolTip = "收件省份";
+            this.receiveProvinceColumn.Visible = true;
+            this.receiveProvinceColumn.Width = 61;
+            // 
+            // receiveCityColumn
+            // 
+            this.receiveCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.Caption = "城市";
+            this.receiveCityColumn.FieldName = "RECEIVE_CITY";
+            this.receiveCityColumn.Name = "dbRECEIVE_CITY";
+            this.receiveCityColumn.ToolTip = "收件城市";
+            this.receiveCityColumn.Visible = true;
+            this.receiveCityColumn.Width = 61;
+            // 
+            // receiveCountyColumn
+            // 
+            this.receiveCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.Caption = "区县";
+            this.receiveCountyColumn.FieldName = "RECEIVE_COUNTY";
+            this.receiveCountyColumn.Name = "dbRECEIVE_COUNTY";
+            this.receiveCountyColumn.ToolTip = "收件区县";
+            this.receiveCountyColumn.Visible = true;
+            this.receiveCountyColumn.Width = 73;
+            // 
+            // loadDestinationColumn
+            // 
+            this.loadDestinationColumn.Caption = "详细地址";
+            this.loadDestinationColumn.FieldName = "LOAD_DESTINATION";
+            this.loadDestinationColumn.Name = "dbLOAD_DESTINATION";
+            this.loadDestinationColumn.ToolTip = "收件详细地址";
+            this.loadDestinationColumn.Visible = true;
+            this.loadDestinationColumn.Width = 148;
+            // 
+            // otherBand
+            // 
+            this.otherBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.otherBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.otherBand.Caption = "其他";
+            this.otherBand.Columns.Add(this.goodsNameColumn);
+            this.otherBand.Columns.Add(this.inerNumColumn);
+            this.otherBand.Columns.Add(this.feeWeightColumn);
+            this.otherBand.Columns.Add(this.storePriceColumn);
+            this.otherBand.Columns.Add(this.tranFeeColumn);
+            this.otherBand.Columns.Add(this.topaymentColumn);
+            this.otherBand.Columns.Add(this.goodsPaymentColumn);
+            this.otherBand.Columns.Add(this.returnBillCodeColumn);
+            this.otherBand.Columns.Add(this.takeManColumn);
+            this.otherBand.Columns.Add(this.remarkColumn);
+            this.otherBand.MinWidth = 650;
+            this.otherBand.Name = "gridBand4";
+            this.otherBand.Width = 800;
+            // 
+            // goodsNameColumn
+            // 
+            this.goodsNameColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNameColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNameColumn.Caption = "物品类型";
+            this.goodsNameColumn.FieldName = "GOODS_NAME";
+            this.goodsNameColumn.Name = "dbGOODS_NAME";
+            this.goodsNameColumn.ToolTip = "物品类型";
+            this.goodsNameColumn.Visible = true;
+            this.goodsNameColumn.Width = 66;
+            // 
+            // inerNumColumn
+            // 
+            this.inerNumColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.Caption = "件数";
+            this.inerNumColumn.FieldName = "INER_NUM";
+            this.inerNumColumn.Name = "dbINER_NUM";
+            this.inerNumColumn.Visible = true;
             // 
             // feeWeightColumn
             // 
@@ -669,138 +669,138 @@ namespace DRARELOR.WayBill
             this.feeWeightColumn.Visible = true;
             this.feeWeightColumn.Width = 69;
             // 
-            // senderDistrictColumn
+            // storePriceColumn
             // 
-            this.senderDistrictColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderDistrictColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderDistrictColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderDistrictColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderDistrictColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderDistrictColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderDistrictColumn.Caption = "保价金额";
-            this.senderDistrictColumn.FieldName = "STORE_PRICE";
-            this.senderDistrictColumn.Name = "dbSTORE_PRICE";
-            this.senderDistrictColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.storePriceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.Caption = "保价金额";
+            this.storePriceColumn.FieldName = "STORE_PRICE";
+            this.storePriceColumn.Name = "dbSTORE_PRICE";
+            this.storePriceColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.senderDistrictColumn.Visible = true;
+            this.storePriceColumn.Visible = true;
             // 
-            // senderAddressColumn
+            // tranFeeColumn
             // 
-            this.senderAddressColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderAddressColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderAddressColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderAddressColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderAddressColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderAddressColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderAddressColumn.Caption = "运费";
-            this.senderAddressColumn.FieldName = "TRAN_FEE";
-            this.senderAddressColumn.Name = "dbTRAN_FEE";
-            this.senderAddressColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.tranFeeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.Caption = "运费";
+            this.tranFeeColumn.FieldName = "TRAN_FEE";
+            this.tranFeeColumn.Name = "dbTRAN_FEE";
+            this.tranFeeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.senderAddressColumn.ToolTip = "运费";
-            this.senderAddressColumn.Visible = true;
+            this.tranFeeColumn.ToolTip = "运费";
+            this.tranFeeColumn.Visible = true;
             // 
-            // sendDateColumn
+            // topaymentColumn
             // 
-            this.sendDateColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.sendDateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendDateColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.sendDateColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.sendDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendDateColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.sendDateColumn.Caption = "到付款";
-            this.sendDateColumn.FieldName = "TOPAYMENT";
-            this.sendDateColumn.Name = "dbTOPAYMENT";
-            this.sendDateColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.topaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.Caption = "到付款";
+            this.topaymentColumn.FieldName = "TOPAYMENT";
+            this.topaymentColumn.Name = "dbTOPAYMENT";
+            this.topaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.sendDateColumn.ToolTip = "到付款";
-            this.sendDateColumn.Visible = true;
-            this.sendDateColumn.Width = 83;
+            this.topaymentColumn.ToolTip = "到付款";
+            this.topaymentColumn.Visible = true;
+            this.topaymentColumn.Width = 83;
             // 
-            // senderBranchColumn
+            // goodsPaymentColumn
             // 
-            this.senderBranchColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderBranchColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderBranchColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderBranchColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderBranchColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderBranchColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderBranchColumn.Caption = "代收货款";
-            this.senderBranchColumn.FieldName = "GOODS_PAYMENT";
-            this.senderBranchColumn.Name = "dbGOODS_PAYMENT";
-            this.senderBranchColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.goodsPaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.Caption = "代收货款";
+            this.goodsPaymentColumn.FieldName = "GOODS_PAYMENT";
+            this.goodsPaymentColumn.Name = "dbGOODS_PAYMENT";
+            this.goodsPaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.senderBranchColumn.ToolTip = "代收货款";
-            this.senderBranchColumn.Visible = true;
-            this.senderBranchColumn.Width = 91;
+            this.goodsPaymentColumn.ToolTip = "代收货款";
+            this.goodsPaymentColumn.Visible = true;
+            this.goodsPaymentColumn.Width = 91;
             // 
-            // senderUnitColumn
+            // returnBillCodeColumn
             // 
-            this.senderUnitColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderUnitColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderUnitColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderUnitColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderUnitColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderUnitColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderUnitColumn.Caption = "回单编号";
-            this.senderUnitColumn.FieldName = "RETURN_BILL_CODE";
-            this.senderUnitColumn.Name = "dbRETURN_BILL_CODE";
-            this.senderUnitColumn.ToolTip = "回单编号";
-            this.senderUnitColumn.Visible = true;
-            this.senderUnitColumn.Width = 97;
+            this.returnBillCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.Caption = "回单编号";
+            this.returnBillCodeColumn.FieldName = "RETURN_BILL_CODE";
+            this.returnBillCodeColumn.Name = "dbRETURN_BILL_CODE";
+            this.returnBillCodeColumn.ToolTip = "回单编号";
+            this.returnBillCodeColumn.Visible = true;
+            this.returnBillCodeColumn.Width = 97;
             // 
-            // senderDeptColumn
+            // takeManColumn
             // 
-            this.senderDeptColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.senderDeptColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderDeptColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderDeptColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderDeptColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderDeptColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderDeptColumn.Caption = "揽件人";
-            this.senderDeptColumn.FieldName = "TAKE_MAN";
-            this.senderDeptColumn.Name = "dbTAKE_MAN";
-            this.senderDeptColumn.ToolTip = "揽件人";
-            this.senderDeptColumn.Visible = true;
-            this.senderDeptColumn.Width = 76;
+            this.takeManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.Caption = "揽件人";
+            this.takeManColumn.FieldName = "TAKE_MAN";
+            this.takeManColumn.Name = "dbTAKE_MAN";
+            this.takeManColumn.ToolTip = "揽件人";
+            this.takeManColumn.Visible = true;
+            this.takeManColumn.Width = 76;
             // 
-            // senderPostcodeColumn
+            // remarkColumn
             // 
-            this.senderPostcodeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderPostcodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderPostcodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.senderPostcodeColumn.Caption = "备注";
-            this.senderPostcodeColumn.FieldName = "REMARK";
-            this.senderPostcodeColumn.Name = "dbRemark";
-            this.senderPostcodeColumn.ToolTip = "备注";
-            this.senderPostcodeColumn.Visible = true;
-            this.senderPostcodeColumn.Width = 93;
+            this.remarkColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.remarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.remarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.remarkColumn.Caption = "备注";
+            this.remarkColumn.FieldName = "REMARK";
+            this.remarkColumn.Name = "dbRemark";
+            this.remarkColumn.ToolTip = "备注";
+            this.remarkColumn.Visible = true;
+            this.remarkColumn.Width = 93;
             // 
-            // weightBand
+            // senderSmsBand
             // 
-            this.weightBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.weightBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.weightBand.Caption = "短信通知寄件人";
-            this.weightBand.Columns.Add(this.createTimeColumn);
-            this.weightBand.MinWidth = 100;
-            this.weightBand.Name = "gridBand5";
-            this.weightBand.Width = 100;
+            this.senderSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderSmsBand.Caption = "短信通知寄件人";
+            this.senderSmsBand.Columns.Add(this.sendSignTypeColumn);
+            this.senderSmsBand.MinWidth = 100;
+            this.senderSmsBand.Name = "gridBand5";
+            this.senderSmsBand.Width = 100;
             // 
-            // createTimeColumn
+            // sendSignTypeColumn
             // 
-            this.createTimeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.createTimeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.createTimeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.createTimeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.createTimeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.createTimeColumn.Caption = "签收";
-            this.createTimeColumn.ColumnEdit = this.selectRepositoryCheck;
-            this.createTimeColumn.FieldName = "SEND_SIGN_TYPE";
-            this.createTimeColumn.Name = "dbSEND_SIGN_TYPE";
-            this.createTimeColumn.OptionsColumn.ReadOnly = true;
-            this.createTimeColumn.ToolTip = "签收发寄件人";
-            this.createTimeColumn.Visible = true;
-            this.createTimeColumn.Width = 50;
+            this.sendSignTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendSignTypeColumn.Caption = "签收";
+            this.sendSignTypeColumn.ColumnEdit = this.selectRepositoryCheck;
+            this.sendSignTypeColumn.FieldName = "SEND_SIGN_TYPE";
+            this.sendSignTypeColumn.Name = "dbSEND_SIGN_TYPE";
+            this.sendSignTypeColumn.OptionsColumn.ReadOnly = true;
+            this.sendSignTypeColumn.ToolTip = "签收发寄件人";
+            this.sendSignTypeColumn.Visible = true;
+            this.sendSignTypeColumn.Width = 50;
             // 
             // selectRepositoryCheck
             // 
@@ -810,48 +810,48 @@ namespace DRARELOR.WayBill
             this.selectRepositoryCheck.ValueChecked = "1";
             this.selectRepositoryCheck.ValueUnchecked = "0";
             // 
-            // printStatusBand
+            // receiverSmsBand
             // 
-            this.printStatusBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.printStatusBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.printStatusBand.Caption = "短信通知收件人";
-            this.printStatusBand.Columns.Add(this.goodsTypeColumn);
-            this.printStatusBand.Columns.Add(this.lengthColumn);
-            this.printStatusBand.MinWidth = 200;
-            this.printStatusBand.Name = "gridBand6";
-            this.printStatusBand.Width = 200;
+            this.receiverSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverSmsBand.Caption = "短信通知收件人";
+            this.receiverSmsBand.Columns.Add(this.dispReceiveTypeColumn);
+            this.receiverSmsBand.Columns.Add(this.dispDispaTypeColumn);
+            this.receiverSmsBand.MinWidth = 200;
+            this.receiverSmsBand.Name = "gridBand6";
+            this.receiverSmsBand.Width = 200;
             // 
-            // goodsTypeColumn
+            // dispReceiveTypeColumn
             // 
-            this.goodsTypeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.goodsTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.goodsTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.goodsTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.goodsTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.goodsTypeColumn.Caption = "揽件";
-            this.goodsTypeColumn.ColumnEdit = this.selectRepositoryCheck;
-            this.goodsTypeColumn.FieldName = "DISP_RECEIVE_TYPE";
-            this.goodsTypeColumn.Name = "dbDISP_RECEIVE_TYPE";
-            this.goodsTypeColumn.OptionsColumn.ReadOnly = true;
-            this.goodsTypeColumn.ToolTip = "揽件发收件人";
-            this.goodsTypeColumn.Visible = true;
-            this.goodsTypeColumn.Width = 48;
+            this.dispReceiveTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispReceiveTypeColumn.Caption = "揽件";
+            this.dispReceiveTypeColumn.ColumnEdit = this.selectRepositoryCheck;
+            this.dispReceiveTypeColumn.FieldName = "DISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.Name = "dbDISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.OptionsColumn.ReadOnly = true;
+            this.dispReceiveTypeColumn.ToolTip = "揽件发收件人";
+            this.dispReceiveTypeColumn.Visible = true;
+            this.dispReceiveTypeColumn.Width = 48;
             // 
-            // lengthColumn
+            // dispDispaTypeColumn
             // 
-            this.lengthColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.lengthColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.lengthColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.lengthColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.lengthColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.lengthColumn.Caption = "派件";
-            this.lengthColumn.ColumnEdit = this.selectRepositoryCheck;
-            this.lengthColumn.FieldName = "DISP_DISPA_TYPE";
-            this.lengthColumn.Name = "dbDISP_DISPA_TYPE";
-            this.lengthColumn.OptionsColumn.ReadOnly = true;
-            this.lengthColumn.ToolTip = "派件发收件人";
-            this.lengthColumn.Visible = true;
-            this.lengthColumn.Width = 50;
+            this.dispDispaTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispDispaTypeColumn.Caption = "派件";
+            this.dispDispaTypeColumn.ColumnEdit = this.selectRepositoryCheck;
+            this.dispDispaTypeColumn.FieldName = "DISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.Name = "dbDISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.OptionsColumn.ReadOnly = true;
+            this.dispDispaTypeColumn.ToolTip = "派件发收件人";
+            this.dispDispaTypeColumn.Visible = true;
+            this.dispDispaTypeColumn.Width = 50;
             // 
             // printRepositoryCheck
             // 
@@ -863,13 +863,13 @@ namespace DRARELOR.WayBill
             this.detailGridView.GridControl = this.billGrid;
             this.detailGridView.Name = "gridView1";
             // 
-            // importBarButton
+            // downloadTemplateButton
             // 
-            this.importBarButton.Caption = "下载运单Excel导入模板";
-            this.importBarButton.Description = "Ctrl+M";
-            this.importBarButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.download;
-            this.importBarButton.Id = 12;
-            this.importBarButton.Name = "btnDownLoadBillTemplate";
+            this.downloadTemplateButton.Caption = "下载运单Excel导入模板";
+            this.downloadTemplateButton.Description = "Ctrl+M";
+            this.downloadTemplateButton.Glyph = global::DRARELOR.WayBill.Properties.Resources.download;
+            this.downloadTemplateButton.Id = 12;
+            this.downloadTemplateButton.Name = "btnDownLoadBillTemplate";
             // 
             // tooltipController
             // 

@@ -67,59 +67,59 @@ namespace DRARELOR.WayBill
         /// </summary>
         private IContainer components;
         private SplitContainerControl mainSplitContainer;
-        private LabelControl hintLabel;
+        private LabelControl noticeLabel;
         private Panel toolPanel;
         private GridControl billGrid;
         private BandedGridView billGridView;
-        private BandedGridColumn receiverNameColumn;
+        private BandedGridColumn idColumn;
         private BandedGridColumn receiverPhoneColumn;
-        private BandedGridColumn receiverProvinceColumn;
-        private BandedGridColumn receiverCityColumn;
-        private BandedGridColumn receiverDistrictColumn;
-        private BandedGridColumn receiverAddressColumn;
-        private BandedGridColumn bigNoteColumn;
-        private BandedGridColumn billCodeColumn;
-        private BandedGridColumn orderCodeColumn;
-        private BandedGridColumn freightCollectColumn;
-        private BandedGridColumn goodsAmountColumn;
-        private BandedGridColumn destinationColumn;
-        private BandedGridColumn receiverPostcodeColumn;
-        private BandedGridColumn senderNameColumn;
-        private BandedGridColumn senderPhoneColumn;
-        private BandedGridColumn originColumn;
-        private BandedGridColumn senderProvinceColumn;
-        private BandedGridColumn senderCityColumn;
-        private BandedGridColumn senderDistrictColumn;
-        private BandedGridColumn senderAddressColumn;
         private BandedGridColumn sendDateColumn;
-        private BandedGridColumn senderBranchColumn;
-        private BandedGridColumn senderUnitColumn;
-        private BandedGridColumn senderDeptColumn;
-        private BandedGridColumn senderPostcodeColumn;
-        private BandedGridColumn createTimeColumn;
+        private BandedGridColumn sendSiteColumn;
+        private BandedGridColumn sendManColumn;
+        private BandedGridColumn sendPhoneColumn;
+        private BandedGridColumn sendProvinceColumn;
+        private BandedGridColumn sendCityColumn;
+        private BandedGridColumn sendCountyColumn;
+        private BandedGridColumn freightCollectColumn;
+        private BandedGridColumn receiveManColumn;
+        private BandedGridColumn receivePhoneColumn;
+        private BandedGridColumn receiveProvinceColumn;
+        private BandedGridColumn receiveCityColumn;
+        private BandedGridColumn receiveCountyColumn;
+        private BandedGridColumn loadDestinationColumn;
+        private BandedGridColumn goodsNameColumn;
+        private BandedGridColumn senderCityColumn;
+        private BandedGridColumn storePriceColumn;
+        private BandedGridColumn tranFeeColumn;
+        private BandedGridColumn topaymentColumn;
+        private BandedGridColumn goodsPaymentColumn;
+        private BandedGridColumn returnBillCodeColumn;
+        private BandedGridColumn takeManColumn;
+        private BandedGridColumn remarkColumn;
+        private BandedGridColumn sendSignTypeColumn;
         private RepositoryItemCheckEdit selectRepositoryCheck;
-        private BandedGridColumn goodsTypeColumn;
-        private BandedGridColumn lengthColumn;
+        private BandedGridColumn dispReceiveTypeColumn;
+        private BandedGridColumn dispDispaTypeColumn;
         private RepositoryItemCheckEdit printRepositoryCheck;
         private GridView detailGridView;
-        private LabelControl pathLabel;
+        private LabelControl excelFileLabel;
         private TextEdit filePathEdit;
         private SimpleButton browseButton;
-        private SimpleButton importButton;
+        private SimpleButton saveButton;
         private SimpleButton closeButton;
         private CheckEdit skipErrorsCheck;
-        private BarButtonItem importBarButton;
+        private BarButtonItem downloadTemplateButton;
+        private GridBand basicBand;
         private GridBand senderBand;
-        private GridBand receiverBand;
         private GridBand billBand;
-        private GridBand serviceBand;
-        private BandedGridColumn weightColumn;
-        private GridBand weightBand;
-        private GridBand printStatusBand;
-        private Label noteLabel;
-        private LabelControl totalCountLabel;
-        private LabelControl progressLabel;
-        private SimpleButton templateButton;
+        private GridBand otherBand;
+        private BandedGridColumn inerNumColumn;
+        private GridBand senderSmsBand;
+        private GridBand receiverSmsBand;
+        private Label timeLabel;
+        private LabelControl smsRemainingCountLabel;
+        private LabelControl smsBalanceTitleLabel;
+        private SimpleButton openFileButton;
         private CheckEdit printAfterImportCheck;
         private ToolTipController tooltipController;
         /// <summary>
@@ -204,7 +204,7 @@ namespace DRARELOR.WayBill
 			//导入
 			else if (e.KeyCode == Keys.S && e.Modifiers == Keys.Control)
 			{
-				if (importButton.Enabled)
+				if (saveButton.Enabled)
 					ImportBills(this, null);
             }
 			//关闭
@@ -227,7 +227,7 @@ namespace DRARELOR.WayBill
 			filePathEdit.Text = GetDefaultTemplatePath();
 			// Written with the invariant culture because BrowseTemplateFile parses this label back
 			// into an int.
-			totalCountLabel.Text = GetStoredCount().ToString(CultureInfo.InvariantCulture);
+			smsRemainingCountLabel.Text = GetStoredCount().ToString(CultureInfo.InvariantCulture);
 
 			ShowMessage("1.寄件省份必须是网点所在省份，否则无法导入，当前网点所在区域为：" + branchRegion + "。\r\n\r\n2.使用中通打印助手导出的运单模板，不要随意编辑一个Excel就导入。", AppMessage.MSG0000);
 			// Shows the drag-and-drop hint under the Browse button for 3000 ms.
@@ -263,7 +263,7 @@ namespace DRARELOR.WayBill
 				    int read = 0;
                     // If the label does not parse, the prompt stays one line. If it parses to zero
                     // or less (e.g. "0"), a second warning line is appended.
-                    if (int.TryParse(totalCountLabel.Text, out read))
+                    if (int.TryParse(smsRemainingCountLabel.Text, out read))
 				    {
 				        if (read <= 0)
 				        {
@@ -377,7 +377,7 @@ namespace DRARELOR.WayBill
 		                // The import button stays disabled while checks are dispatched. It is
 		                // re-enabled in this method only when no bill numbers were found, the batch
 		                // is too large or an exception is caught.
-		                importButton.Enabled = false;
+		                saveButton.Enabled = false;
 		                importErrors.Clear();
 		                List<string> waitDoBillList = new List<string>();
 		                foreach (DataRow r in dt.Rows)
@@ -399,7 +399,7 @@ namespace DRARELOR.WayBill
 		                    {
 		                        ShowMessageWithButtons("一次性最大导入20000个单号",
 		                            AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-		                        importButton.Enabled = true;
+		                        saveButton.Enabled = true;
 		                    }
 		                    else
 		                    {
@@ -410,7 +410,7 @@ namespace DRARELOR.WayBill
 		                {
 		                    ShowMessageWithButtons("模板单号都未填写，请正确填写", AppMessage.MSG0000,
 		                        MessageBoxButtons.OK, MessageBoxIcon.Information);
-		                    importButton.Enabled = true;
+		                    saveButton.Enabled = true;
 		                }
 		            }
 		            else
@@ -431,7 +431,7 @@ namespace DRARELOR.WayBill
 		            // ProcessFormException with the current user id, after the wait form is
 		            // closed.
 		            ProcessFormException(this, ex, GetProjectManagerUserId());
-		            importButton.Enabled = true;
+		            saveButton.Enabled = true;
 		        }
 		        finally
 		        {

@@ -15,7 +15,7 @@ namespace DRARELOR.WayBill
     public partial class FrmImportDataDRARELORCustomer
     {
         /// <summary>The notice label under the grid ("通知:有N个错误消息").</summary>
-        private DevExpress.XtraEditors.LabelControl any { get { return hintLabel; } }
+        private DevExpress.XtraEditors.LabelControl any { get { return excelFileLabel; } }
 
         /// <summary>Posted to the form's thread after a chunk has been checked.</summary>
         private delegate void BatchCallback(object state);

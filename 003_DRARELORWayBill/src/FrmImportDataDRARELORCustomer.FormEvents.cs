@@ -47,7 +47,7 @@ namespace DRARELOR.WayBill
                 {
                     return;
                 }
-                importButton.Enabled = true;
+                saveButton.Enabled = true;
                 DataTable chooseDt = ExcelHelper.ExcelToDataTable(filePathEdit.Text, 29, 0, 1);
 
                 List<DRARELOR_BILLEntityExtend> entityList = new List<DRARELOR_BILLEntityExtend>();

@@ -29,17 +29,17 @@ namespace DRARELOR.WayBill
         /// Starts at "0". It sits at x 563, just right of the "短信余额:" (SMS balance) caption, which
         /// starts at x 508 and is 52 pixels wide: 508 + 52 = 560, leaving a 3-pixel gap.
         /// </summary>
-        private DevExpress.XtraEditors.LabelControl smsBalanceLabel;
+        private DevExpress.XtraEditors.LabelControl smsRemainingCountLabel;
         /// <summary>
         /// First column of the "其他" (other) band. It is captioned as the goods type but bound to
         /// the GOODS_NAME field of the row source.
         /// </summary>
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colGoodsType;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn goodsNameColumn;
         /// <summary>
         /// A plain WinForms Label rather than a DevExpress LabelControl. It auto-sizes to its text,
         /// which starts as the caption "耗时:" (time taken).
         /// </summary>
-        private System.Windows.Forms.Label elapsedLabel;
+        private System.Windows.Forms.Label timeLabel;
 
         /// <summary>
         /// Creates and configures every control, band and column, then adds them to the form. All
@@ -72,60 +72,60 @@ namespace DRARELOR.WayBill
             resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmImportDataDRARELORCustomer));
             this.splitContainer = new DevExpress.XtraEditors.SplitContainerControl();
             this.autoCloseCheck = new DevExpress.XtraEditors.CheckEdit();
-            this.smsBalanceLabel = new DevExpress.XtraEditors.LabelControl();
-            this.countLabel = new DevExpress.XtraEditors.LabelControl();
+            this.smsRemainingCountLabel = new DevExpress.XtraEditors.LabelControl();
+            this.smsBalanceTitleLabel = new DevExpress.XtraEditors.LabelControl();
             this.selectAllCheck = new DevExpress.XtraEditors.CheckEdit();
             this.topPanel = new System.Windows.Forms.Panel();
+            this.openFileButton = new DevExpress.XtraEditors.SimpleButton();
+            this.timeLabel = new System.Windows.Forms.Label();
             this.closeButton = new DevExpress.XtraEditors.SimpleButton();
-            this.elapsedLabel = new System.Windows.Forms.Label();
+            this.saveButton = new DevExpress.XtraEditors.SimpleButton();
             this.browseButton = new DevExpress.XtraEditors.SimpleButton();
-            this.importButton = new DevExpress.XtraEditors.SimpleButton();
-            this.checkButton = new DevExpress.XtraEditors.SimpleButton();
             this.filePathEdit = new DevExpress.XtraEditors.TextEdit();
-            this.hintLabel = new DevExpress.XtraEditors.LabelControl();
-            this.titleLabel = new DevExpress.XtraEditors.LabelControl();
+            this.excelFileLabel = new DevExpress.XtraEditors.LabelControl();
+            this.noticeLabel = new DevExpress.XtraEditors.LabelControl();
             this.dataGrid = new DevExpress.XtraGrid.GridControl();
             this.bandedGridView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
-            this.statusBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.colBillCode = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colSenderName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colSenderPhone = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colSenderAddress = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colImportResult = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.noteBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.colReceiverName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colReceiverPhone = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colReceiverAddress = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colGoodsName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colGoodsWeight = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colGoodsVolume = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.paymentBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.colPayType = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colFreight = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colInsuredValue = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colRemark = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colCreateTime = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colStatus = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.goodsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.colGoodsType = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colRowNo = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colCourierCode = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colOrderNo = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colCustomerNo = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colTotalCount = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colNote1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colNote2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colNote3 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colNote4 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.colNote5 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.checkEditRepository = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.basicBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.idColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendDateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendSiteColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.orderTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.senderBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.colSelect = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.colCheckState = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendPhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDepartureColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.receiveManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receivePhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDestinationColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.otherBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.goodsNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.inerNumColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.feeWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.storePriceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.tranFeeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.topaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.goodsPaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.returnBillCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.takeManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.remarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendSignTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.checkEditRepository = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.receiverSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.dispReceiveTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.dispDispaTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.checkEditRepositoryAlt = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.helpBarItem = new DevExpress.XtraBars.BarButtonItem();
+            this.downloadTemplateButton = new DevExpress.XtraBars.BarButtonItem();
             // The splash screen manager is bound to this form as its parent. The last two
             // constructor arguments turn on fade-in and fade-out for the splash form type that is
             // passed in.
@@ -162,11 +162,11 @@ namespace DRARELOR.WayBill
             // Panel1 receives the header controls at absolute positions. Only the split container
             // and the grid use docking.
             this.splitContainer.Panel1.Controls.Add(this.autoCloseCheck);
-            this.splitContainer.Panel1.Controls.Add(this.smsBalanceLabel);
-            this.splitContainer.Panel1.Controls.Add(this.countLabel);
+            this.splitContainer.Panel1.Controls.Add(this.smsRemainingCountLabel);
+            this.splitContainer.Panel1.Controls.Add(this.smsBalanceTitleLabel);
             this.splitContainer.Panel1.Controls.Add(this.selectAllCheck);
             this.splitContainer.Panel1.Controls.Add(this.topPanel);
-            this.splitContainer.Panel1.Controls.Add(this.titleLabel);
+            this.splitContainer.Panel1.Controls.Add(this.noticeLabel);
             this.splitContainer.Panel1.Text = "Panel1";
             this.splitContainer.Panel2.Controls.Add(this.dataGrid);
             this.splitContainer.Panel2.Text = "Panel2";
@@ -196,26 +196,26 @@ namespace DRARELOR.WayBill
             this.autoCloseCheck.SuperTip = superToolTip1;
             this.autoCloseCheck.TabIndex = 21;
             // 
-            // smsBalanceLabel
+            // smsRemainingCountLabel
             // 
-            this.smsBalanceLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.smsRemainingCountLabel.Appearance.ForeColor = System.Drawing.Color.Black;
             // Placed at y 13, one pixel below the caption label at y 12.
-            this.smsBalanceLabel.Location = new System.Drawing.Point(563, 13);
-            this.smsBalanceLabel.Name = "lblSmsRemaingCount";
-            this.smsBalanceLabel.Size = new System.Drawing.Size(7, 14);
-            this.smsBalanceLabel.TabIndex = 20;
+            this.smsRemainingCountLabel.Location = new System.Drawing.Point(563, 13);
+            this.smsRemainingCountLabel.Name = "lblSmsRemaingCount";
+            this.smsRemainingCountLabel.Size = new System.Drawing.Size(7, 14);
+            this.smsRemainingCountLabel.TabIndex = 20;
             // The starting value shown before any handler updates it.
-            this.smsBalanceLabel.Text = "0";
+            this.smsRemainingCountLabel.Text = "0";
             // 
-            // countLabel
+            // smsBalanceTitleLabel
             // 
-            this.countLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.smsBalanceTitleLabel.Appearance.ForeColor = System.Drawing.Color.Black;
             // Static caption "短信余额:" (SMS balance). It only labels the number shown to its right.
-            this.countLabel.Location = new System.Drawing.Point(508, 12);
-            this.countLabel.Name = "labelControl3";
-            this.countLabel.Size = new System.Drawing.Size(52, 14);
-            this.countLabel.TabIndex = 19;
-            this.countLabel.Text = "短信余额:";
+            this.smsBalanceTitleLabel.Location = new System.Drawing.Point(508, 12);
+            this.smsBalanceTitleLabel.Name = "labelControl3";
+            this.smsBalanceTitleLabel.Size = new System.Drawing.Size(52, 14);
+            this.smsBalanceTitleLabel.TabIndex = 19;
+            this.smsBalanceTitleLabel.Text = "短信余额:";
             // 
             // selectAllCheck
             // 
@@ -248,13 +248,13 @@ namespace DRARELOR.WayBill
             this.topPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // The strip holds the five buttons and labels plus the path box. Their Locations are
             // relative to the strip, not to the split panel.
+            this.topPanel.Controls.Add(this.openFileButton);
+            this.topPanel.Controls.Add(this.timeLabel);
             this.topPanel.Controls.Add(this.closeButton);
-            this.topPanel.Controls.Add(this.elapsedLabel);
+            this.topPanel.Controls.Add(this.saveButton);
             this.topPanel.Controls.Add(this.browseButton);
-            this.topPanel.Controls.Add(this.importButton);
-            this.topPanel.Controls.Add(this.checkButton);
             this.topPanel.Controls.Add(this.filePathEdit);
-            this.topPanel.Controls.Add(this.hintLabel);
+            this.topPanel.Controls.Add(this.excelFileLabel);
             // At y 32, the strip sits below the red warning caption at y 12, and its 42-pixel
             // height ends at 74. That is inside Panel1's 78 pixels.
             this.topPanel.Location = new System.Drawing.Point(12, 32);
@@ -262,63 +262,63 @@ namespace DRARELOR.WayBill
             this.topPanel.Size = new System.Drawing.Size(1240, 42);
             this.topPanel.TabIndex = 3;
             // 
-            // closeButton
+            // openFileButton
             // 
-            this.closeButton.Location = new System.Drawing.Point(796, 10);
+            this.openFileButton.Location = new System.Drawing.Point(796, 10);
             // Shows "打开Excel文件" (open Excel file). It is the second button from the right at x
             // 796.
-            this.closeButton.Name = "btnOpenFile";
-            this.closeButton.Size = new System.Drawing.Size(85, 22);
-            this.closeButton.TabIndex = 188;
-            this.closeButton.Text = "打开Excel文件";
+            this.openFileButton.Name = "btnOpenFile";
+            this.openFileButton.Size = new System.Drawing.Size(85, 22);
+            this.openFileButton.TabIndex = 188;
+            this.openFileButton.Text = "打开Excel文件";
             // A click runs OnLoadFileClick.
-            this.closeButton.Click += new System.EventHandler(this.OnLoadFileClick);
+            this.openFileButton.Click += new System.EventHandler(this.OnLoadFileClick);
             // 
-            // elapsedLabel
+            // timeLabel
             // 
-            this.elapsedLabel.AutoSize = true;
+            this.timeLabel.AutoSize = true;
             // Auto-sizes from x 963, to the right of all four buttons. The longest button ends at
             // 887 + 70 = 957.
-            this.elapsedLabel.Location = new System.Drawing.Point(963, 14);
-            this.elapsedLabel.Name = "lblTime";
-            this.elapsedLabel.Size = new System.Drawing.Size(35, 14);
-            this.elapsedLabel.TabIndex = 187;
-            this.elapsedLabel.Text = "耗时:";
+            this.timeLabel.Location = new System.Drawing.Point(963, 14);
+            this.timeLabel.Name = "lblTime";
+            this.timeLabel.Size = new System.Drawing.Size(35, 14);
+            this.timeLabel.TabIndex = 187;
+            this.timeLabel.Text = "耗时:";
+            // 
+            // closeButton
+            // 
+            this.closeButton.Location = new System.Drawing.Point(887, 10);
+            // The rightmost button, captioned "关闭(&Q)" (close). The ampersand makes Alt+Q press it
+            // from the keyboard.
+            this.closeButton.Name = "btnClose";
+            this.closeButton.Size = new System.Drawing.Size(70, 22);
+            this.closeButton.TabIndex = 186;
+            this.closeButton.Text = "关闭(&Q)";
+            // A click runs OnImportButtonClick.
+            this.closeButton.Click += new System.EventHandler(this.OnImportButtonClick);
+            // 
+            // saveButton
+            // 
+            this.saveButton.Location = new System.Drawing.Point(715, 10);
+            // Captioned "保存数据(&S)" (save data). Alt+S presses it.
+            this.saveButton.Name = "btnSave";
+            this.saveButton.Size = new System.Drawing.Size(75, 22);
+            this.saveButton.TabIndex = 185;
+            this.saveButton.Text = "保存数据(&S)";
+            // A click runs ImportBills.
+            this.saveButton.Click += new System.EventHandler(this.ImportBills);
             // 
             // browseButton
             // 
-            this.browseButton.Location = new System.Drawing.Point(887, 10);
-            // The rightmost button, captioned "关闭(&Q)" (close). The ampersand makes Alt+Q press it
-            // from the keyboard.
-            this.browseButton.Name = "btnClose";
-            this.browseButton.Size = new System.Drawing.Size(70, 22);
-            this.browseButton.TabIndex = 186;
-            this.browseButton.Text = "关闭(&Q)";
-            // A click runs OnImportButtonClick.
-            this.browseButton.Click += new System.EventHandler(this.OnImportButtonClick);
-            // 
-            // importButton
-            // 
-            this.importButton.Location = new System.Drawing.Point(715, 10);
-            // Captioned "保存数据(&S)" (save data). Alt+S presses it.
-            this.importButton.Name = "btnSave";
-            this.importButton.Size = new System.Drawing.Size(75, 22);
-            this.importButton.TabIndex = 185;
-            this.importButton.Text = "保存数据(&S)";
-            // A click runs ImportBills.
-            this.importButton.Click += new System.EventHandler(this.ImportBills);
-            // 
-            // checkButton
-            // 
-            this.checkButton.Location = new System.Drawing.Point(637, 10);
+            this.browseButton.Location = new System.Drawing.Point(637, 10);
             // Captioned "浏览...(&O)" (browse). It sits directly right of the path box: the box runs
             // from x 70 to 70 + 561 = 631, and the button starts at 637.
-            this.checkButton.Name = "btnOpenExcel";
-            this.checkButton.Size = new System.Drawing.Size(70, 22);
-            this.checkButton.TabIndex = 184;
-            this.checkButton.Text = "浏览...(&O)";
+            this.browseButton.Name = "btnOpenExcel";
+            this.browseButton.Size = new System.Drawing.Size(70, 22);
+            this.browseButton.TabIndex = 184;
+            this.browseButton.Text = "浏览...(&O)";
             // A click runs SelectTemplateFile.
-            this.checkButton.Click += new System.EventHandler(this.SelectTemplateFile);
+            this.browseButton.Click += new System.EventHandler(this.SelectTemplateFile);
             // 
             // filePathEdit
             // 
@@ -333,28 +333,28 @@ namespace DRARELOR.WayBill
             this.filePathEdit.Size = new System.Drawing.Size(561, 20);
             this.filePathEdit.TabIndex = 22;
             // 
-            // hintLabel
+            // excelFileLabel
             // 
-            this.hintLabel.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.excelFileLabel.Appearance.ForeColor = System.Drawing.Color.Black;
             // Static caption "Excel文件:" (Excel file) to the left of the path box.
-            this.hintLabel.Location = new System.Drawing.Point(7, 14);
-            this.hintLabel.Name = "labelControl4";
-            this.hintLabel.Size = new System.Drawing.Size(56, 14);
-            this.hintLabel.TabIndex = 4;
-            this.hintLabel.Text = "Excel文件:";
+            this.excelFileLabel.Location = new System.Drawing.Point(7, 14);
+            this.excelFileLabel.Name = "labelControl4";
+            this.excelFileLabel.Size = new System.Drawing.Size(56, 14);
+            this.excelFileLabel.TabIndex = 4;
+            this.excelFileLabel.Text = "Excel文件:";
             // 
-            // titleLabel
+            // noticeLabel
             // 
-            this.titleLabel.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.noticeLabel.Appearance.ForeColor = System.Drawing.Color.Red;
             // Red text at the very top of Panel1, outside the bordered strip.
-            this.titleLabel.Location = new System.Drawing.Point(16, 12);
-            this.titleLabel.Name = "labelControl1";
-            this.titleLabel.Size = new System.Drawing.Size(487, 14);
-            this.titleLabel.TabIndex = 0;
+            this.noticeLabel.Location = new System.Drawing.Point(16, 12);
+            this.noticeLabel.Name = "labelControl1";
+            this.noticeLabel.Size = new System.Drawing.Size(487, 14);
+            this.noticeLabel.TabIndex = 0;
             // Warns that the Excel columns must match the template or the import may fail, and
             // that at most 20000 rows are imported at a time. The limit is only stated here;
             // nothing in this method enforces it.
-            this.titleLabel.Text = "请注意导入的Excel数据字段和Excel模板一致，否则可能无法导入，一次最多导入20000条！";
+            this.noticeLabel.Text = "请注意导入的Excel数据字段和Excel模板一致，否则可能无法导入，一次最多导入20000条！";
             // 
             // dataGrid
             // 
@@ -391,46 +391,46 @@ namespace DRARELOR.WayBill
             // The order of this array sets the left-to-right band order. From left to right: basic
             // info, sender info, receiver info, other, SMS to sender, SMS to receiver.
             this.bandedGridView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
-            this.statusBand,
-            this.noteBand,
-            this.paymentBand,
-            this.goodsBand,
+            this.basicBand,
+            this.senderBand,
             this.receiverBand,
-            this.senderBand});
+            this.otherBand,
+            this.senderSmsBand,
+            this.receiverSmsBand});
             // This registers every column with the view. Which band a column appears in, and its
             // order inside that band, come from each band's Columns.Add calls, not from the order
             // of this array.
             this.bandedGridView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.colBillCode,
-            this.colSenderName,
-            this.colSenderPhone,
-            this.colSenderAddress,
-            this.colImportResult,
-            this.colReceiverName,
-            this.colReceiverPhone,
-            this.colReceiverAddress,
-            this.colGoodsName,
-            this.colGoodsWeight,
-            this.colGoodsVolume,
-            this.colPayType,
-            this.colFreight,
-            this.colInsuredValue,
-            this.colRemark,
-            this.colCreateTime,
-            this.colStatus,
-            this.colGoodsType,
-            this.colOrderNo,
-            this.colCourierCode,
-            this.colCustomerNo,
-            this.colTotalCount,
-            this.colNote1,
-            this.colNote2,
-            this.colNote3,
-            this.colNote5,
-            this.colSelect,
-            this.colCheckState,
-            this.colRowNo,
-            this.colNote4});
+            this.idColumn,
+            this.billCodeColumn,
+            this.sendDateColumn,
+            this.sendSiteColumn,
+            this.orderTypeColumn,
+            this.sendManColumn,
+            this.sendPhoneColumn,
+            this.sendProvinceColumn,
+            this.sendCityColumn,
+            this.sendCountyColumn,
+            this.loadDepartureColumn,
+            this.receiveManColumn,
+            this.receivePhoneColumn,
+            this.receiveProvinceColumn,
+            this.receiveCityColumn,
+            this.receiveCountyColumn,
+            this.loadDestinationColumn,
+            this.goodsNameColumn,
+            this.storePriceColumn,
+            this.feeWeightColumn,
+            this.tranFeeColumn,
+            this.topaymentColumn,
+            this.goodsPaymentColumn,
+            this.returnBillCodeColumn,
+            this.takeManColumn,
+            this.sendSignTypeColumn,
+            this.dispReceiveTypeColumn,
+            this.dispDispaTypeColumn,
+            this.inerNumColumn,
+            this.remarkColumn});
             this.bandedGridView.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
             this.bandedGridView.GridControl = this.dataGrid;
             this.bandedGridView.GroupPanelText = "使用中天录单模板进行导入";
@@ -458,540 +458,540 @@ namespace DRARELOR.WayBill
             // underlying value.
             this.bandedGridView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.OnOrderTypeDisplayText);
             // 
-            // statusBand
+            // basicBand
             // 
-            this.statusBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.statusBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.basicBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.basicBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "基本信息" (basic info). It groups the ID, waybill number, send date, send site
             // and order type columns.
-            this.statusBand.Caption = "基本信息";
-            this.statusBand.Columns.Add(this.colBillCode);
-            this.statusBand.Columns.Add(this.colSenderName);
-            this.statusBand.Columns.Add(this.colSenderPhone);
-            this.statusBand.Columns.Add(this.colSenderAddress);
-            this.statusBand.Columns.Add(this.colImportResult);
+            this.basicBand.Caption = "基本信息";
+            this.basicBand.Columns.Add(this.idColumn);
+            this.basicBand.Columns.Add(this.billCodeColumn);
+            this.basicBand.Columns.Add(this.sendDateColumn);
+            this.basicBand.Columns.Add(this.sendSiteColumn);
+            this.basicBand.Columns.Add(this.orderTypeColumn);
             // Fixed to the left, this band stays in view while the other five scroll horizontally.
-            this.statusBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            this.basicBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             // The band cannot be sized narrower than 330 pixels.
-            this.statusBand.MinWidth = 330;
-            this.statusBand.Name = "gridBand1";
+            this.basicBand.MinWidth = 330;
+            this.basicBand.Name = "gridBand1";
             // 395 is exactly the sum of its visible columns: 107 + 107 + 116 + 65. The ID column
             // is not counted because it is not visible.
-            this.statusBand.Width = 395;
+            this.basicBand.Width = 395;
             // 
-            // colBillCode
+            // idColumn
             // 
-            this.colBillCode.AppearanceCell.Options.UseTextOptions = true;
-            this.colBillCode.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colBillCode.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colBillCode.AppearanceHeader.Options.UseTextOptions = true;
-            this.colBillCode.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colBillCode.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.idColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.idColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             // Caption "序号" (serial number), bound to ID and read-only.
-            this.colBillCode.Caption = "序号";
-            this.colBillCode.FieldName = "ID";
-            this.colBillCode.Name = "dbID";
-            this.colBillCode.OptionsColumn.ReadOnly = true;
+            this.idColumn.Caption = "序号";
+            this.idColumn.FieldName = "ID";
+            this.idColumn.Name = "dbID";
+            this.idColumn.OptionsColumn.ReadOnly = true;
             // This column has no Visible = true line, so it starts hidden. Its 20-pixel width
             // applies only if the user shows it, for example through the customization form.
-            this.colBillCode.Width = 20;
+            this.idColumn.Width = 20;
             // 
-            // colSenderName
+            // billCodeColumn
             // 
-            this.colSenderName.AppearanceCell.Options.UseTextOptions = true;
-            this.colSenderName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colSenderName.AppearanceHeader.Options.UseTextOptions = true;
-            this.colSenderName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "运单编号" (waybill number), bound to BILL_CODE.
-            this.colSenderName.Caption = "运单编号";
-            this.colSenderName.FieldName = "BILL_CODE";
-            this.colSenderName.Name = "dbBILL_CODE";
-            this.colSenderName.Visible = true;
-            this.colSenderName.Width = 107;
+            this.billCodeColumn.Caption = "运单编号";
+            this.billCodeColumn.FieldName = "BILL_CODE";
+            this.billCodeColumn.Name = "dbBILL_CODE";
+            this.billCodeColumn.Visible = true;
+            this.billCodeColumn.Width = 107;
             // 
-            // colSenderPhone
+            // sendDateColumn
             // 
-            this.colSenderPhone.AppearanceCell.Options.UseTextOptions = true;
-            this.colSenderPhone.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colSenderPhone.AppearanceHeader.Options.UseTextOptions = true;
-            this.colSenderPhone.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colSenderPhone.Caption = "寄件时间";
+            this.sendDateColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.Caption = "寄件时间";
             // Together with FormatType DateTime, this shows the SEND_DATE value as year-month-day
             // only and drops any time part. The stored value keeps its time.
-            this.colSenderPhone.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.colSenderPhone.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.colSenderPhone.FieldName = "SEND_DATE";
-            this.colSenderPhone.Name = "dbSEND_DATE";
-            this.colSenderPhone.ToolTip = "寄件时间";
-            this.colSenderPhone.Visible = true;
-            this.colSenderPhone.Width = 107;
+            this.sendDateColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.sendDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.sendDateColumn.FieldName = "SEND_DATE";
+            this.sendDateColumn.Name = "dbSEND_DATE";
+            this.sendDateColumn.ToolTip = "寄件时间";
+            this.sendDateColumn.Visible = true;
+            this.sendDateColumn.Width = 107;
             // 
-            // colSenderAddress
+            // sendSiteColumn
             // 
-            this.colSenderAddress.AppearanceCell.Options.UseTextOptions = true;
-            this.colSenderAddress.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colSenderAddress.AppearanceHeader.Options.UseTextOptions = true;
-            this.colSenderAddress.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "寄件网点" (sending site), bound to SEND_SITE.
-            this.colSenderAddress.Caption = "寄件网点";
-            this.colSenderAddress.FieldName = "SEND_SITE";
-            this.colSenderAddress.Name = "dbSEND_SITE";
-            this.colSenderAddress.ToolTip = "寄件网点";
-            this.colSenderAddress.Visible = true;
-            this.colSenderAddress.Width = 116;
+            this.sendSiteColumn.Caption = "寄件网点";
+            this.sendSiteColumn.FieldName = "SEND_SITE";
+            this.sendSiteColumn.Name = "dbSEND_SITE";
+            this.sendSiteColumn.ToolTip = "寄件网点";
+            this.sendSiteColumn.Visible = true;
+            this.sendSiteColumn.Width = 116;
             // 
-            // colImportResult
+            // orderTypeColumn
             // 
-            this.colImportResult.AppearanceCell.Options.UseTextOptions = true;
-            this.colImportResult.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colImportResult.AppearanceHeader.Options.UseTextOptions = true;
-            this.colImportResult.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.orderTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.orderTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.orderTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.orderTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "订单类型" (order type), bound to ORDER_TYPE. The text shown may be rewritten by
             // the CustomColumnDisplayText handler.
-            this.colImportResult.Caption = "订单类型";
-            this.colImportResult.FieldName = "ORDER_TYPE";
-            this.colImportResult.Name = "dbORDER_TYPE";
-            this.colImportResult.Visible = true;
-            this.colImportResult.Width = 65;
+            this.orderTypeColumn.Caption = "订单类型";
+            this.orderTypeColumn.FieldName = "ORDER_TYPE";
+            this.orderTypeColumn.Name = "dbORDER_TYPE";
+            this.orderTypeColumn.Visible = true;
+            this.orderTypeColumn.Width = 65;
             // 
-            // noteBand
+            // senderBand
             // 
-            this.noteBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.noteBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "寄件人信息" (sender info). It holds the sender's name, phone, province, city,
             // county and detailed address.
-            this.noteBand.Caption = "寄件人信息";
-            this.noteBand.Columns.Add(this.colReceiverName);
-            this.noteBand.Columns.Add(this.colReceiverPhone);
-            this.noteBand.Columns.Add(this.colReceiverAddress);
-            this.noteBand.Columns.Add(this.colGoodsName);
-            this.noteBand.Columns.Add(this.colGoodsWeight);
-            this.noteBand.Columns.Add(this.colGoodsVolume);
-            this.noteBand.MinWidth = 520;
-            this.noteBand.Name = "gridBand2";
+            this.senderBand.Caption = "寄件人信息";
+            this.senderBand.Columns.Add(this.sendManColumn);
+            this.senderBand.Columns.Add(this.sendPhoneColumn);
+            this.senderBand.Columns.Add(this.sendProvinceColumn);
+            this.senderBand.Columns.Add(this.sendCityColumn);
+            this.senderBand.Columns.Add(this.sendCountyColumn);
+            this.senderBand.Columns.Add(this.loadDepartureColumn);
+            this.senderBand.MinWidth = 520;
+            this.senderBand.Name = "gridBand2";
             // Its columns add up to 55 + 119 + 54 + 54 + 54 + 182 = 518, two pixels short of the
             // band's 520. The band still lays out at 520.
-            this.noteBand.Width = 520;
+            this.senderBand.Width = 520;
             // 
-            // colReceiverName
+            // sendManColumn
             // 
-            this.colReceiverName.AppearanceCell.Options.UseTextOptions = true;
-            this.colReceiverName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colReceiverName.AppearanceHeader.Options.UseTextOptions = true;
-            this.colReceiverName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "寄件人" (sender), bound to SEND_MAN.
-            this.colReceiverName.Caption = "寄件人";
-            this.colReceiverName.FieldName = "SEND_MAN";
-            this.colReceiverName.Name = "dbSEND_MAN";
-            this.colReceiverName.ToolTip = "寄件人";
-            this.colReceiverName.Visible = true;
-            this.colReceiverName.Width = 55;
+            this.sendManColumn.Caption = "寄件人";
+            this.sendManColumn.FieldName = "SEND_MAN";
+            this.sendManColumn.Name = "dbSEND_MAN";
+            this.sendManColumn.ToolTip = "寄件人";
+            this.sendManColumn.Visible = true;
+            this.sendManColumn.Width = 55;
             // 
-            // colReceiverPhone
+            // sendPhoneColumn
             // 
-            this.colReceiverPhone.AppearanceCell.Options.UseTextOptions = true;
-            this.colReceiverPhone.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colReceiverPhone.AppearanceHeader.Options.UseTextOptions = true;
-            this.colReceiverPhone.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "寄件电话" (sender phone), bound to SEND_PHONE.
-            this.colReceiverPhone.Caption = "寄件电话";
-            this.colReceiverPhone.FieldName = "SEND_PHONE";
-            this.colReceiverPhone.Name = "dbSEND_PHONE";
-            this.colReceiverPhone.ToolTip = "寄件电话";
-            this.colReceiverPhone.Visible = true;
-            this.colReceiverPhone.Width = 119;
+            this.sendPhoneColumn.Caption = "寄件电话";
+            this.sendPhoneColumn.FieldName = "SEND_PHONE";
+            this.sendPhoneColumn.Name = "dbSEND_PHONE";
+            this.sendPhoneColumn.ToolTip = "寄件电话";
+            this.sendPhoneColumn.Visible = true;
+            this.sendPhoneColumn.Width = 119;
             // 
-            // colReceiverAddress
+            // sendProvinceColumn
             // 
-            this.colReceiverAddress.AppearanceCell.Options.UseTextOptions = true;
-            this.colReceiverAddress.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colReceiverAddress.AppearanceHeader.Options.UseTextOptions = true;
-            this.colReceiverAddress.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colReceiverAddress.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             // The caption "省份" (province) repeats in the receiver band. The tooltip "寄件省份" tells
             // the two apart as the sender's province.
-            this.colReceiverAddress.Caption = "省份";
-            this.colReceiverAddress.FieldName = "SEND_PROVINCE";
-            this.colReceiverAddress.Name = "dbSEND_PROVINCE";
-            this.colReceiverAddress.ToolTip = "寄件省份";
-            this.colReceiverAddress.Visible = true;
-            this.colReceiverAddress.Width = 54;
+            this.sendProvinceColumn.Caption = "省份";
+            this.sendProvinceColumn.FieldName = "SEND_PROVINCE";
+            this.sendProvinceColumn.Name = "dbSEND_PROVINCE";
+            this.sendProvinceColumn.ToolTip = "寄件省份";
+            this.sendProvinceColumn.Visible = true;
+            this.sendProvinceColumn.Width = 54;
             // 
-            // colGoodsName
+            // sendCityColumn
             // 
-            this.colGoodsName.AppearanceCell.Options.UseTextOptions = true;
-            this.colGoodsName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGoodsName.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colGoodsName.AppearanceHeader.Options.UseTextOptions = true;
-            this.colGoodsName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGoodsName.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             // Caption "城市" (city) with tooltip "寄件城市" (sender city), bound to SEND_CITY.
-            this.colGoodsName.Caption = "城市";
-            this.colGoodsName.FieldName = "SEND_CITY";
-            this.colGoodsName.Name = "dbSEND_CITY";
-            this.colGoodsName.ToolTip = "寄件城市";
-            this.colGoodsName.Visible = true;
-            this.colGoodsName.Width = 54;
+            this.sendCityColumn.Caption = "城市";
+            this.sendCityColumn.FieldName = "SEND_CITY";
+            this.sendCityColumn.Name = "dbSEND_CITY";
+            this.sendCityColumn.ToolTip = "寄件城市";
+            this.sendCityColumn.Visible = true;
+            this.sendCityColumn.Width = 54;
             // 
-            // colGoodsWeight
+            // sendCountyColumn
             // 
-            this.colGoodsWeight.AppearanceCell.Options.UseTextOptions = true;
-            this.colGoodsWeight.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGoodsWeight.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colGoodsWeight.AppearanceHeader.Options.UseTextOptions = true;
-            this.colGoodsWeight.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGoodsWeight.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             // Caption "区县" (county) with tooltip "寄件区县" (sender county), bound to SEND_COUNTY.
-            this.colGoodsWeight.Caption = "区县";
-            this.colGoodsWeight.FieldName = "SEND_COUNTY";
-            this.colGoodsWeight.Name = "dbSEND_COUNTY";
-            this.colGoodsWeight.ToolTip = "寄件区县";
-            this.colGoodsWeight.Visible = true;
-            this.colGoodsWeight.Width = 54;
+            this.sendCountyColumn.Caption = "区县";
+            this.sendCountyColumn.FieldName = "SEND_COUNTY";
+            this.sendCountyColumn.Name = "dbSEND_COUNTY";
+            this.sendCountyColumn.ToolTip = "寄件区县";
+            this.sendCountyColumn.Visible = true;
+            this.sendCountyColumn.Width = 54;
             // 
-            // colGoodsVolume
+            // loadDepartureColumn
             // 
-            this.colGoodsVolume.Caption = "详细地址";
-            this.colGoodsVolume.FieldName = "LOAD_DEPARTURE";
-            this.colGoodsVolume.Name = "dbLOAD_DEPARTURE";
-            this.colGoodsVolume.ToolTip = "寄件详细地址";
-            this.colGoodsVolume.Visible = true;
-            this.colGoodsVolume.Width = 182;
-            // 
-            // paymentBand
-            // 
-            this.paymentBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.paymentBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            // Caption "收件人信息" (receiver info). It holds the receiver's name, phone, province,
-            // city, county and detailed address.
-            this.paymentBand.Caption = "收件人信息";
-            this.paymentBand.Columns.Add(this.colPayType);
-            this.paymentBand.Columns.Add(this.colFreight);
-            this.paymentBand.Columns.Add(this.colInsuredValue);
-            this.paymentBand.Columns.Add(this.colRemark);
-            this.paymentBand.Columns.Add(this.colCreateTime);
-            this.paymentBand.Columns.Add(this.colStatus);
-            this.paymentBand.MinWidth = 520;
-            this.paymentBand.Name = "gridBand3";
-            // 520 matches its columns exactly: 61 + 116 + 61 + 61 + 73 + 148 = 520.
-            this.paymentBand.Width = 520;
-            // 
-            // colPayType
-            // 
-            this.colPayType.AppearanceCell.Options.UseTextOptions = true;
-            this.colPayType.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colPayType.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colPayType.AppearanceHeader.Options.UseTextOptions = true;
-            this.colPayType.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colPayType.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "收件人" (receiver), bound to RECEIVE_MAN.
-            this.colPayType.Caption = "收件人";
-            this.colPayType.FieldName = "RECEIVE_MAN";
-            this.colPayType.Name = "dbRECEIVE_MAN";
-            this.colPayType.ToolTip = "收件人";
-            this.colPayType.Visible = true;
-            this.colPayType.Width = 61;
-            // 
-            // colFreight
-            // 
-            this.colFreight.AppearanceCell.Options.UseTextOptions = true;
-            this.colFreight.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colFreight.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colFreight.AppearanceHeader.Options.UseTextOptions = true;
-            this.colFreight.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colFreight.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "收件电话" (receiver phone), bound to RECEIVE_PHONE.
-            this.colFreight.Caption = "收件电话";
-            this.colFreight.FieldName = "RECEIVE_PHONE";
-            this.colFreight.Name = "dbRECEIVE_PHONE";
-            this.colFreight.ToolTip = "收件电话";
-            this.colFreight.Visible = true;
-            this.colFreight.Width = 116;
-            // 
-            // colInsuredValue
-            // 
-            this.colInsuredValue.AppearanceCell.Options.UseTextOptions = true;
-            this.colInsuredValue.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colInsuredValue.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colInsuredValue.AppearanceHeader.Options.UseTextOptions = true;
-            this.colInsuredValue.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colInsuredValue.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "省份" with tooltip "收件省份" (receiver province), bound to RECEIVE_PROVINCE.
-            this.colInsuredValue.Caption = "省份";
-            this.colInsuredValue.FieldName = "RECEIVE_PROVINCE";
-            this.colInsuredValue.Name = "dbRECEIVE_PROVINCE";
-            this.colInsuredValue.ToolTip = "收件省份";
-            this.colInsuredValue.Visible = true;
-            this.colInsuredValue.Width = 61;
-            // 
-            // colRemark
-            // 
-            this.colRemark.AppearanceCell.Options.UseTextOptions = true;
-            this.colRemark.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colRemark.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colRemark.AppearanceHeader.Options.UseTextOptions = true;
-            this.colRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colRemark.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "城市" with tooltip "收件城市" (receiver city), bound to RECEIVE_CITY.
-            this.colRemark.Caption = "城市";
-            this.colRemark.FieldName = "RECEIVE_CITY";
-            this.colRemark.Name = "dbRECEIVE_CITY";
-            this.colRemark.ToolTip = "收件城市";
-            this.colRemark.Visible = true;
-            this.colRemark.Width = 61;
-            // 
-            // colCreateTime
-            // 
-            this.colCreateTime.AppearanceCell.Options.UseTextOptions = true;
-            this.colCreateTime.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colCreateTime.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colCreateTime.AppearanceHeader.Options.UseTextOptions = true;
-            this.colCreateTime.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colCreateTime.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "区县" with tooltip "收件区县" (receiver county), bound to RECEIVE_COUNTY.
-            this.colCreateTime.Caption = "区县";
-            this.colCreateTime.FieldName = "RECEIVE_COUNTY";
-            this.colCreateTime.Name = "dbRECEIVE_COUNTY";
-            this.colCreateTime.ToolTip = "收件区县";
-            this.colCreateTime.Visible = true;
-            this.colCreateTime.Width = 73;
-            // 
-            // colStatus
-            // 
-            this.colStatus.Caption = "详细地址";
-            this.colStatus.FieldName = "LOAD_DESTINATION";
-            this.colStatus.Name = "dbLOAD_DESTINATION";
-            this.colStatus.ToolTip = "收件详细地址";
-            this.colStatus.Visible = true;
-            this.colStatus.Width = 148;
-            // 
-            // goodsBand
-            // 
-            this.goodsBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.goodsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            // Caption "其他" (other). It holds goods type, piece count, weight, insured value,
-            // freight, to-pay amount, collection amount, return bill code, pickup person and
-            // remark.
-            this.goodsBand.Caption = "其他";
-            this.goodsBand.Columns.Add(this.colGoodsType);
-            this.goodsBand.Columns.Add(this.colRowNo);
-            this.goodsBand.Columns.Add(this.colCourierCode);
-            this.goodsBand.Columns.Add(this.colOrderNo);
-            this.goodsBand.Columns.Add(this.colCustomerNo);
-            this.goodsBand.Columns.Add(this.colTotalCount);
-            this.goodsBand.Columns.Add(this.colNote1);
-            this.goodsBand.Columns.Add(this.colNote2);
-            this.goodsBand.Columns.Add(this.colNote3);
-            this.goodsBand.Columns.Add(this.colNote4);
-            // The band cannot shrink below 650 pixels. Its set width of 800 is the widest of the
-            // six bands.
-            this.goodsBand.MinWidth = 650;
-            this.goodsBand.Name = "gridBand4";
-            // Counting 75 pixels, the default column width, for the three unsized columns: 66 + 75
-            // + 69 + 75 + 75 + 83 + 91 + 97 + 76 + 93 = 800.
-            this.goodsBand.Width = 800;
-            // 
-            // colGoodsType
-            // 
-            this.colGoodsType.AppearanceCell.Options.UseTextOptions = true;
-            this.colGoodsType.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGoodsType.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colGoodsType.AppearanceHeader.Options.UseTextOptions = true;
-            this.colGoodsType.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colGoodsType.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colGoodsType.Caption = "物品类型";
-            this.colGoodsType.FieldName = "GOODS_NAME";
-            this.colGoodsType.Name = "dbGOODS_NAME";
-            this.colGoodsType.ToolTip = "物品类型";
-            this.colGoodsType.Visible = true;
-            this.colGoodsType.Width = 66;
-            // 
-            // colRowNo
-            // 
-            this.colRowNo.AppearanceCell.Options.UseTextOptions = true;
-            this.colRowNo.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colRowNo.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colRowNo.AppearanceHeader.Options.UseTextOptions = true;
-            this.colRowNo.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colRowNo.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "件数" (piece count), bound to INER_NUM. It sets no Width, so it takes the
-            // default.
-            this.colRowNo.Caption = "件数";
-            this.colRowNo.FieldName = "INER_NUM";
-            this.colRowNo.Name = "dbINER_NUM";
-            this.colRowNo.Visible = true;
-            // 
-            // colCourierCode
-            // 
-            this.colCourierCode.AppearanceCell.Options.UseTextOptions = true;
-            this.colCourierCode.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colCourierCode.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colCourierCode.AppearanceHeader.Options.UseTextOptions = true;
-            this.colCourierCode.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colCourierCode.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "重量" (weight), bound to FEE_WEIGHT.
-            this.colCourierCode.Caption = "重量";
-            this.colCourierCode.FieldName = "FEE_WEIGHT";
-            this.colCourierCode.Name = "dbFEE_WEIGHT";
-            // The Sum item puts the column total in the footer, for example 1.5 and 2 give 3.5. It
-            // works only if the field is numeric, and it updates when the bound rows change.
-            this.colCourierCode.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.colCourierCode.ToolTip = "重量";
-            this.colCourierCode.Visible = true;
-            this.colCourierCode.Width = 69;
-            // 
-            // colOrderNo
-            // 
-            this.colOrderNo.AppearanceCell.Options.UseTextOptions = true;
-            this.colOrderNo.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colOrderNo.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colOrderNo.AppearanceHeader.Options.UseTextOptions = true;
-            this.colOrderNo.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colOrderNo.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "保价金额" (insured value), bound to STORE_PRICE. It sets neither Width nor
-            // ToolTip.
-            this.colOrderNo.Caption = "保价金额";
-            this.colOrderNo.FieldName = "STORE_PRICE";
-            this.colOrderNo.Name = "dbSTORE_PRICE";
-            // Footer total of the insured values across all rows.
-            this.colOrderNo.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.colOrderNo.Visible = true;
-            // 
-            // colCustomerNo
-            // 
-            this.colCustomerNo.AppearanceCell.Options.UseTextOptions = true;
-            this.colCustomerNo.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colCustomerNo.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colCustomerNo.AppearanceHeader.Options.UseTextOptions = true;
-            this.colCustomerNo.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colCustomerNo.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "运费" (freight), bound to TRAN_FEE. It has default width and a footer Sum.
-            this.colCustomerNo.Caption = "运费";
-            this.colCustomerNo.FieldName = "TRAN_FEE";
-            this.colCustomerNo.Name = "dbTRAN_FEE";
-            this.colCustomerNo.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.colCustomerNo.ToolTip = "运费";
-            this.colCustomerNo.Visible = true;
-            // 
-            // colTotalCount
-            // 
-            this.colTotalCount.AppearanceCell.Options.UseTextOptions = true;
-            this.colTotalCount.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colTotalCount.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colTotalCount.AppearanceHeader.Options.UseTextOptions = true;
-            this.colTotalCount.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colTotalCount.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "到付款" (payment on delivery), bound to TOPAYMENT.
-            this.colTotalCount.Caption = "到付款";
-            this.colTotalCount.FieldName = "TOPAYMENT";
-            this.colTotalCount.Name = "dbTOPAYMENT";
-            // Footer total of the payment-on-delivery amounts.
-            this.colTotalCount.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.colTotalCount.ToolTip = "到付款";
-            this.colTotalCount.Visible = true;
-            this.colTotalCount.Width = 83;
-            // 
-            // colNote1
-            // 
-            this.colNote1.AppearanceCell.Options.UseTextOptions = true;
-            this.colNote1.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote1.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colNote1.AppearanceHeader.Options.UseTextOptions = true;
-            this.colNote1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote1.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "代收货款" (collected goods payment), bound to GOODS_PAYMENT.
-            this.colNote1.Caption = "代收货款";
-            this.colNote1.FieldName = "GOODS_PAYMENT";
-            this.colNote1.Name = "dbGOODS_PAYMENT";
-            // Footer total. It is the fifth and last column in the view with a Sum summary.
-            this.colNote1.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.colNote1.ToolTip = "代收货款";
-            this.colNote1.Visible = true;
-            this.colNote1.Width = 91;
-            // 
-            // colNote2
-            // 
-            this.colNote2.AppearanceCell.Options.UseTextOptions = true;
-            this.colNote2.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote2.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colNote2.AppearanceHeader.Options.UseTextOptions = true;
-            this.colNote2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote2.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "回单编号" (return bill number), bound to RETURN_BILL_CODE.
-            this.colNote2.Caption = "回单编号";
-            this.colNote2.FieldName = "RETURN_BILL_CODE";
-            this.colNote2.Name = "dbRETURN_BILL_CODE";
-            this.colNote2.ToolTip = "回单编号";
-            this.colNote2.Visible = true;
-            this.colNote2.Width = 97;
-            // 
-            // colNote3
-            // 
-            this.colNote3.AppearanceCell.Options.UseTextOptions = true;
-            this.colNote3.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote3.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.colNote3.AppearanceHeader.Options.UseTextOptions = true;
-            this.colNote3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote3.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "揽件人" (pickup person), bound to TAKE_MAN.
-            this.colNote3.Caption = "揽件人";
-            this.colNote3.FieldName = "TAKE_MAN";
-            this.colNote3.Name = "dbTAKE_MAN";
-            this.colNote3.ToolTip = "揽件人";
-            this.colNote3.Visible = true;
-            this.colNote3.Width = 76;
-            // 
-            // colNote4
-            // 
-            this.colNote4.AppearanceHeader.Options.UseTextOptions = true;
-            this.colNote4.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote4.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            // Caption "备注" (remark), bound to REMARK. It sets header alignment but no cell
-            // alignment, so its cells use the default.
-            this.colNote4.Caption = "备注";
-            this.colNote4.FieldName = "REMARK";
-            this.colNote4.Name = "dbRemark";
-            this.colNote4.ToolTip = "备注";
-            this.colNote4.Visible = true;
-            this.colNote4.Width = 93;
+            this.loadDepartureColumn.Caption = "详细地址";
+            this.loadDepartureColumn.FieldName = "LOAD_DEPARTURE";
+            this.loadDepartureColumn.Name = "dbLOAD_DEPARTURE";
+            this.loadDepartureColumn.ToolTip = "寄件详细地址";
+            this.loadDepartureColumn.Visible = true;
+            this.loadDepartureColumn.Width = 182;
             // 
             // receiverBand
             // 
             this.receiverBand.AppearanceHeader.Options.UseTextOptions = true;
             this.receiverBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            // Caption "收件人信息" (receiver info). It holds the receiver's name, phone, province,
+            // city, county and detailed address.
+            this.receiverBand.Caption = "收件人信息";
+            this.receiverBand.Columns.Add(this.receiveManColumn);
+            this.receiverBand.Columns.Add(this.receivePhoneColumn);
+            this.receiverBand.Columns.Add(this.receiveProvinceColumn);
+            this.receiverBand.Columns.Add(this.receiveCityColumn);
+            this.receiverBand.Columns.Add(this.receiveCountyColumn);
+            this.receiverBand.Columns.Add(this.loadDestinationColumn);
+            this.receiverBand.MinWidth = 520;
+            this.receiverBand.Name = "gridBand3";
+            // 520 matches its columns exactly: 61 + 116 + 61 + 61 + 73 + 148 = 520.
+            this.receiverBand.Width = 520;
+            // 
+            // receiveManColumn
+            // 
+            this.receiveManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "收件人" (receiver), bound to RECEIVE_MAN.
+            this.receiveManColumn.Caption = "收件人";
+            this.receiveManColumn.FieldName = "RECEIVE_MAN";
+            this.receiveManColumn.Name = "dbRECEIVE_MAN";
+            this.receiveManColumn.ToolTip = "收件人";
+            this.receiveManColumn.Visible = true;
+            this.receiveManColumn.Width = 61;
+            // 
+            // receivePhoneColumn
+            // 
+            this.receivePhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "收件电话" (receiver phone), bound to RECEIVE_PHONE.
+            this.receivePhoneColumn.Caption = "收件电话";
+            this.receivePhoneColumn.FieldName = "RECEIVE_PHONE";
+            this.receivePhoneColumn.Name = "dbRECEIVE_PHONE";
+            this.receivePhoneColumn.ToolTip = "收件电话";
+            this.receivePhoneColumn.Visible = true;
+            this.receivePhoneColumn.Width = 116;
+            // 
+            // receiveProvinceColumn
+            // 
+            this.receiveProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "省份" with tooltip "收件省份" (receiver province), bound to RECEIVE_PROVINCE.
+            this.receiveProvinceColumn.Caption = "省份";
+            this.receiveProvinceColumn.FieldName = "RECEIVE_PROVINCE";
+            this.receiveProvinceColumn.Name = "dbRECEIVE_PROVINCE";
+            this.receiveProvinceColumn.ToolTip = "收件省份";
+            this.receiveProvinceColumn.Visible = true;
+            this.receiveProvinceColumn.Width = 61;
+            // 
+            // receiveCityColumn
+            // 
+            this.receiveCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "城市" with tooltip "收件城市" (receiver city), bound to RECEIVE_CITY.
+            this.receiveCityColumn.Caption = "城市";
+            this.receiveCityColumn.FieldName = "RECEIVE_CITY";
+            this.receiveCityColumn.Name = "dbRECEIVE_CITY";
+            this.receiveCityColumn.ToolTip = "收件城市";
+            this.receiveCityColumn.Visible = true;
+            this.receiveCityColumn.Width = 61;
+            // 
+            // receiveCountyColumn
+            // 
+            this.receiveCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "区县" with tooltip "收件区县" (receiver county), bound to RECEIVE_COUNTY.
+            this.receiveCountyColumn.Caption = "区县";
+            this.receiveCountyColumn.FieldName = "RECEIVE_COUNTY";
+            this.receiveCountyColumn.Name = "dbRECEIVE_COUNTY";
+            this.receiveCountyColumn.ToolTip = "收件区县";
+            this.receiveCountyColumn.Visible = true;
+            this.receiveCountyColumn.Width = 73;
+            // 
+            // loadDestinationColumn
+            // 
+            this.loadDestinationColumn.Caption = "详细地址";
+            this.loadDestinationColumn.FieldName = "LOAD_DESTINATION";
+            this.loadDestinationColumn.Name = "dbLOAD_DESTINATION";
+            this.loadDestinationColumn.ToolTip = "收件详细地址";
+            this.loadDestinationColumn.Visible = true;
+            this.loadDestinationColumn.Width = 148;
+            // 
+            // otherBand
+            // 
+            this.otherBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.otherBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            // Caption "其他" (other). It holds goods type, piece count, weight, insured value,
+            // freight, to-pay amount, collection amount, return bill code, pickup person and
+            // remark.
+            this.otherBand.Caption = "其他";
+            this.otherBand.Columns.Add(this.goodsNameColumn);
+            this.otherBand.Columns.Add(this.inerNumColumn);
+            this.otherBand.Columns.Add(this.feeWeightColumn);
+            this.otherBand.Columns.Add(this.storePriceColumn);
+            this.otherBand.Columns.Add(this.tranFeeColumn);
+            this.otherBand.Columns.Add(this.topaymentColumn);
+            this.otherBand.Columns.Add(this.goodsPaymentColumn);
+            this.otherBand.Columns.Add(this.returnBillCodeColumn);
+            this.otherBand.Columns.Add(this.takeManColumn);
+            this.otherBand.Columns.Add(this.remarkColumn);
+            // The band cannot shrink below 650 pixels. Its set width of 800 is the widest of the
+            // six bands.
+            this.otherBand.MinWidth = 650;
+            this.otherBand.Name = "gridBand4";
+            // Counting 75 pixels, the default column width, for the three unsized columns: 66 + 75
+            // + 69 + 75 + 75 + 83 + 91 + 97 + 76 + 93 = 800.
+            this.otherBand.Width = 800;
+            // 
+            // goodsNameColumn
+            // 
+            this.goodsNameColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNameColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNameColumn.Caption = "物品类型";
+            this.goodsNameColumn.FieldName = "GOODS_NAME";
+            this.goodsNameColumn.Name = "dbGOODS_NAME";
+            this.goodsNameColumn.ToolTip = "物品类型";
+            this.goodsNameColumn.Visible = true;
+            this.goodsNameColumn.Width = 66;
+            // 
+            // inerNumColumn
+            // 
+            this.inerNumColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "件数" (piece count), bound to INER_NUM. It sets no Width, so it takes the
+            // default.
+            this.inerNumColumn.Caption = "件数";
+            this.inerNumColumn.FieldName = "INER_NUM";
+            this.inerNumColumn.Name = "dbINER_NUM";
+            this.inerNumColumn.Visible = true;
+            // 
+            // feeWeightColumn
+            // 
+            this.feeWeightColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.feeWeightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.feeWeightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.feeWeightColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.feeWeightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.feeWeightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "重量" (weight), bound to FEE_WEIGHT.
+            this.feeWeightColumn.Caption = "重量";
+            this.feeWeightColumn.FieldName = "FEE_WEIGHT";
+            this.feeWeightColumn.Name = "dbFEE_WEIGHT";
+            // The Sum item puts the column total in the footer, for example 1.5 and 2 give 3.5. It
+            // works only if the field is numeric, and it updates when the bound rows change.
+            this.feeWeightColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.feeWeightColumn.ToolTip = "重量";
+            this.feeWeightColumn.Visible = true;
+            this.feeWeightColumn.Width = 69;
+            // 
+            // storePriceColumn
+            // 
+            this.storePriceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "保价金额" (insured value), bound to STORE_PRICE. It sets neither Width nor
+            // ToolTip.
+            this.storePriceColumn.Caption = "保价金额";
+            this.storePriceColumn.FieldName = "STORE_PRICE";
+            this.storePriceColumn.Name = "dbSTORE_PRICE";
+            // Footer total of the insured values across all rows.
+            this.storePriceColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.storePriceColumn.Visible = true;
+            // 
+            // tranFeeColumn
+            // 
+            this.tranFeeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "运费" (freight), bound to TRAN_FEE. It has default width and a footer Sum.
+            this.tranFeeColumn.Caption = "运费";
+            this.tranFeeColumn.FieldName = "TRAN_FEE";
+            this.tranFeeColumn.Name = "dbTRAN_FEE";
+            this.tranFeeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.tranFeeColumn.ToolTip = "运费";
+            this.tranFeeColumn.Visible = true;
+            // 
+            // topaymentColumn
+            // 
+            this.topaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "到付款" (payment on delivery), bound to TOPAYMENT.
+            this.topaymentColumn.Caption = "到付款";
+            this.topaymentColumn.FieldName = "TOPAYMENT";
+            this.topaymentColumn.Name = "dbTOPAYMENT";
+            // Footer total of the payment-on-delivery amounts.
+            this.topaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.topaymentColumn.ToolTip = "到付款";
+            this.topaymentColumn.Visible = true;
+            this.topaymentColumn.Width = 83;
+            // 
+            // goodsPaymentColumn
+            // 
+            this.goodsPaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "代收货款" (collected goods payment), bound to GOODS_PAYMENT.
+            this.goodsPaymentColumn.Caption = "代收货款";
+            this.goodsPaymentColumn.FieldName = "GOODS_PAYMENT";
+            this.goodsPaymentColumn.Name = "dbGOODS_PAYMENT";
+            // Footer total. It is the fifth and last column in the view with a Sum summary.
+            this.goodsPaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.goodsPaymentColumn.ToolTip = "代收货款";
+            this.goodsPaymentColumn.Visible = true;
+            this.goodsPaymentColumn.Width = 91;
+            // 
+            // returnBillCodeColumn
+            // 
+            this.returnBillCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "回单编号" (return bill number), bound to RETURN_BILL_CODE.
+            this.returnBillCodeColumn.Caption = "回单编号";
+            this.returnBillCodeColumn.FieldName = "RETURN_BILL_CODE";
+            this.returnBillCodeColumn.Name = "dbRETURN_BILL_CODE";
+            this.returnBillCodeColumn.ToolTip = "回单编号";
+            this.returnBillCodeColumn.Visible = true;
+            this.returnBillCodeColumn.Width = 97;
+            // 
+            // takeManColumn
+            // 
+            this.takeManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "揽件人" (pickup person), bound to TAKE_MAN.
+            this.takeManColumn.Caption = "揽件人";
+            this.takeManColumn.FieldName = "TAKE_MAN";
+            this.takeManColumn.Name = "dbTAKE_MAN";
+            this.takeManColumn.ToolTip = "揽件人";
+            this.takeManColumn.Visible = true;
+            this.takeManColumn.Width = 76;
+            // 
+            // remarkColumn
+            // 
+            this.remarkColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.remarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.remarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            // Caption "备注" (remark), bound to REMARK. It sets header alignment but no cell
+            // alignment, so its cells use the default.
+            this.remarkColumn.Caption = "备注";
+            this.remarkColumn.FieldName = "REMARK";
+            this.remarkColumn.Name = "dbRemark";
+            this.remarkColumn.ToolTip = "备注";
+            this.remarkColumn.Visible = true;
+            this.remarkColumn.Width = 93;
+            // 
+            // senderSmsBand
+            // 
+            this.senderSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "短信通知寄件人" (SMS to sender). Its single column is drawn as a checkbox.
-            this.receiverBand.Caption = "短信通知寄件人";
-            this.receiverBand.Columns.Add(this.colNote5);
-            this.receiverBand.MinWidth = 100;
-            this.receiverBand.Name = "gridBand5";
+            this.senderSmsBand.Caption = "短信通知寄件人";
+            this.senderSmsBand.Columns.Add(this.sendSignTypeColumn);
+            this.senderSmsBand.MinWidth = 100;
+            this.senderSmsBand.Name = "gridBand5";
             // The only column is 50 pixels wide, half the band's 100, so it stretches to fill the
             // band's width.
-            this.receiverBand.Width = 100;
+            this.senderSmsBand.Width = 100;
             // 
-            // colNote5
+            // sendSignTypeColumn
             // 
-            this.colNote5.AppearanceCell.Options.UseTextOptions = true;
-            this.colNote5.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote5.AppearanceHeader.Options.UseTextOptions = true;
-            this.colNote5.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colNote5.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendSignTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             // Caption "签收" (signed for), with tooltip "签收发寄件人" (notify sender on sign-off). The
             // checkbox editor reads SEND_SIGN_TYPE.
-            this.colNote5.Caption = "签收";
-            this.colNote5.ColumnEdit = this.checkEditRepository;
-            this.colNote5.FieldName = "SEND_SIGN_TYPE";
-            this.colNote5.Name = "dbSEND_SIGN_TYPE";
+            this.sendSignTypeColumn.Caption = "签收";
+            this.sendSignTypeColumn.ColumnEdit = this.checkEditRepository;
+            this.sendSignTypeColumn.FieldName = "SEND_SIGN_TYPE";
+            this.sendSignTypeColumn.Name = "dbSEND_SIGN_TYPE";
             // Read-only at column level as well as at view and editor level. The box only shows
             // the stored value.
-            this.colNote5.OptionsColumn.ReadOnly = true;
-            this.colNote5.ToolTip = "签收发寄件人";
-            this.colNote5.Visible = true;
-            this.colNote5.Width = 50;
+            this.sendSignTypeColumn.OptionsColumn.ReadOnly = true;
+            this.sendSignTypeColumn.ToolTip = "签收发寄件人";
+            this.sendSignTypeColumn.Visible = true;
+            this.sendSignTypeColumn.Width = 50;
             // 
             // checkEditRepository
             // 
@@ -1006,55 +1006,55 @@ namespace DRARELOR.WayBill
             this.checkEditRepository.ValueChecked = "1";
             this.checkEditRepository.ValueUnchecked = "0";
             // 
-            // senderBand
+            // receiverSmsBand
             // 
-            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             // Caption "短信通知收件人" (SMS to receiver). It holds the pickup and dispatch notice flags.
-            this.senderBand.Caption = "短信通知收件人";
-            this.senderBand.Columns.Add(this.colSelect);
-            this.senderBand.Columns.Add(this.colCheckState);
-            this.senderBand.MinWidth = 200;
-            this.senderBand.Name = "gridBand6";
+            this.receiverSmsBand.Caption = "短信通知收件人";
+            this.receiverSmsBand.Columns.Add(this.dispReceiveTypeColumn);
+            this.receiverSmsBand.Columns.Add(this.dispDispaTypeColumn);
+            this.receiverSmsBand.MinWidth = 200;
+            this.receiverSmsBand.Name = "gridBand6";
             // 200 pixels covers two columns of 48 and 50, so both stretch to about twice their set
             // width.
-            this.senderBand.Width = 200;
+            this.receiverSmsBand.Width = 200;
             // 
-            // colSelect
+            // dispReceiveTypeColumn
             // 
-            this.colSelect.AppearanceCell.Options.UseTextOptions = true;
-            this.colSelect.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colSelect.AppearanceHeader.Options.UseTextOptions = true;
-            this.colSelect.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colSelect.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             // Caption "揽件" (pickup), with tooltip "揽件发收件人" (notify receiver on pickup), bound to
             // DISP_RECEIVE_TYPE.
-            this.colSelect.Caption = "揽件";
-            this.colSelect.ColumnEdit = this.checkEditRepository;
-            this.colSelect.FieldName = "DISP_RECEIVE_TYPE";
-            this.colSelect.Name = "dbDISP_RECEIVE_TYPE";
-            this.colSelect.OptionsColumn.ReadOnly = true;
-            this.colSelect.ToolTip = "揽件发收件人";
-            this.colSelect.Visible = true;
-            this.colSelect.Width = 48;
+            this.dispReceiveTypeColumn.Caption = "揽件";
+            this.dispReceiveTypeColumn.ColumnEdit = this.checkEditRepository;
+            this.dispReceiveTypeColumn.FieldName = "DISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.Name = "dbDISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.OptionsColumn.ReadOnly = true;
+            this.dispReceiveTypeColumn.ToolTip = "揽件发收件人";
+            this.dispReceiveTypeColumn.Visible = true;
+            this.dispReceiveTypeColumn.Width = 48;
             // 
-            // colCheckState
+            // dispDispaTypeColumn
             // 
-            this.colCheckState.AppearanceCell.Options.UseTextOptions = true;
-            this.colCheckState.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colCheckState.AppearanceHeader.Options.UseTextOptions = true;
-            this.colCheckState.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.colCheckState.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             // Caption "派件" (dispatch), with tooltip "派件发收件人" (notify receiver on dispatch), bound
             // to DISP_DISPA_TYPE.
-            this.colCheckState.Caption = "派件";
-            this.colCheckState.ColumnEdit = this.checkEditRepository;
-            this.colCheckState.FieldName = "DISP_DISPA_TYPE";
-            this.colCheckState.Name = "dbDISP_DISPA_TYPE";
-            this.colCheckState.OptionsColumn.ReadOnly = true;
-            this.colCheckState.ToolTip = "派件发收件人";
-            this.colCheckState.Visible = true;
-            this.colCheckState.Width = 50;
+            this.dispDispaTypeColumn.Caption = "派件";
+            this.dispDispaTypeColumn.ColumnEdit = this.checkEditRepository;
+            this.dispDispaTypeColumn.FieldName = "DISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.Name = "dbDISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.OptionsColumn.ReadOnly = true;
+            this.dispDispaTypeColumn.ToolTip = "派件发收件人";
+            this.dispDispaTypeColumn.Visible = true;
+            this.dispDispaTypeColumn.Width = 50;
             // 
             // checkEditRepositoryAlt
             // 
@@ -1066,15 +1066,15 @@ namespace DRARELOR.WayBill
             this.gridView.GridControl = this.dataGrid;
             this.gridView.Name = "gridView1";
             // 
-            // helpBarItem
+            // downloadTemplateButton
             // 
-            this.helpBarItem.Caption = "下载运单Excel导入模板";
+            this.downloadTemplateButton.Caption = "下载运单Excel导入模板";
             // Description is only descriptive text shown with the item. Setting it to "Ctrl+M"
             // does not bind that key combination.
-            this.helpBarItem.Description = "Ctrl+M";
-            this.helpBarItem.Glyph = GetDownloadIcon();
-            this.helpBarItem.Id = 12;
-            this.helpBarItem.Name = "btnDownLoadBillTemplate";
+            this.downloadTemplateButton.Description = "Ctrl+M";
+            this.downloadTemplateButton.Glyph = GetDownloadIcon();
+            this.downloadTemplateButton.Id = 12;
+            this.downloadTemplateButton.Name = "btnDownLoadBillTemplate";
             // 
             // toolTipController
             // 

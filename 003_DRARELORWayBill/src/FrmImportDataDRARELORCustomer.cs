@@ -36,61 +36,61 @@ namespace DRARELOR.WayBill
         public int BillCodeIndex;
         public DateTime StartDt;
         private System.ComponentModel.IContainer components;
-        private LabelControl titleLabel;
+        private LabelControl noticeLabel;
         private System.Windows.Forms.Panel topPanel;
         private GridControl dataGrid;
         private BandedGridView bandedGridView;
-        private BandedGridColumn colBillCode;
-        private BandedGridColumn colSenderName;
-        private BandedGridColumn colSenderPhone;
-        private BandedGridColumn colSenderAddress;
-        private BandedGridColumn colReceiverName;
-        private BandedGridColumn colReceiverPhone;
-        private BandedGridColumn colReceiverAddress;
-        private BandedGridColumn colGoodsName;
-        private BandedGridColumn colGoodsWeight;
-        private BandedGridColumn colGoodsVolume;
-        private BandedGridColumn colPayType;
-        private BandedGridColumn colFreight;
-        private BandedGridColumn colInsuredValue;
-        private BandedGridColumn colRemark;
-        private BandedGridColumn colCreateTime;
-        private BandedGridColumn colStatus;
+        private BandedGridColumn idColumn;
+        private BandedGridColumn billCodeColumn;
+        private BandedGridColumn sendDateColumn;
+        private BandedGridColumn sendSiteColumn;
+        private BandedGridColumn sendManColumn;
+        private BandedGridColumn sendPhoneColumn;
+        private BandedGridColumn sendProvinceColumn;
+        private BandedGridColumn sendCityColumn;
+        private BandedGridColumn sendCountyColumn;
+        private BandedGridColumn loadDepartureColumn;
+        private BandedGridColumn receiveManColumn;
+        private BandedGridColumn receivePhoneColumn;
+        private BandedGridColumn receiveProvinceColumn;
+        private BandedGridColumn receiveCityColumn;
+        private BandedGridColumn receiveCountyColumn;
+        private BandedGridColumn loadDestinationColumn;
         private BandedGridColumn colExtra;
-        private BandedGridColumn colCourierCode;
-        private BandedGridColumn colOrderNo;
-        private BandedGridColumn colCustomerNo;
-        private BandedGridColumn colTotalCount;
-        private BandedGridColumn colNote1;
-        private BandedGridColumn colNote2;
-        private BandedGridColumn colNote3;
-        private BandedGridColumn colNote4;
-        private BandedGridColumn colNote5;
+        private BandedGridColumn feeWeightColumn;
+        private BandedGridColumn storePriceColumn;
+        private BandedGridColumn tranFeeColumn;
+        private BandedGridColumn topaymentColumn;
+        private BandedGridColumn goodsPaymentColumn;
+        private BandedGridColumn returnBillCodeColumn;
+        private BandedGridColumn takeManColumn;
+        private BandedGridColumn remarkColumn;
+        private BandedGridColumn sendSignTypeColumn;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit checkEditRepository;
-        private BandedGridColumn colSelect;
-        private BandedGridColumn colCheckState;
+        private BandedGridColumn dispReceiveTypeColumn;
+        private BandedGridColumn dispDispaTypeColumn;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit checkEditRepositoryAlt;
         private GridView gridView;
-        private LabelControl hintLabel;
+        private LabelControl excelFileLabel;
         private TextEdit filePathEdit;
-        private SimpleButton checkButton;
-        private SimpleButton importButton;
         private SimpleButton browseButton;
-        private CheckEdit selectAllCheck;
-        private DevExpress.XtraBars.BarButtonItem helpBarItem;
-        private BandedGridColumn colRowNo;
-        private System.Windows.Forms.Label infoLabel;
-        private LabelControl countLabel;
+        private SimpleButton saveButton;
         private SimpleButton closeButton;
+        private CheckEdit selectAllCheck;
+        private DevExpress.XtraBars.BarButtonItem downloadTemplateButton;
+        private BandedGridColumn inerNumColumn;
+        private System.Windows.Forms.Label infoLabel;
+        private LabelControl smsBalanceTitleLabel;
+        private SimpleButton openFileButton;
         private CheckEdit autoCloseCheck;
         private DevExpress.Utils.ToolTipController toolTipController;
-        private BandedGridColumn colImportResult;
-        private GridBand senderBand;
+        private BandedGridColumn orderTypeColumn;
+        private GridBand receiverSmsBand;
+        private GridBand senderSmsBand;
+        private GridBand otherBand;
         private GridBand receiverBand;
-        private GridBand goodsBand;
-        private GridBand paymentBand;
-        private GridBand noteBand;
-        private GridBand statusBand;
+        private GridBand senderBand;
+        private GridBand basicBand;
         private SplashScreenManager splashManager;
 
         /// <summary>
@@ -148,21 +148,21 @@ namespace DRARELOR.WayBill
         {
             if (e.Modifiers == Keys.Control && e.KeyCode == System.Windows.Forms.Keys.O)
             {
-                if (checkButton.Enabled)
+                if (browseButton.Enabled)
                 {
                     SelectTemplateFile(this, null);
                 }
             }
             else if (e.Modifiers == Keys.Control && e.KeyCode == System.Windows.Forms.Keys.S)
             {
-                if (importButton.Enabled)
+                if (saveButton.Enabled)
                 {
                     ImportBills(this, null);
                 }
             }
             else if (e.Modifiers == Keys.Control && e.KeyCode == System.Windows.Forms.Keys.Q)
             {
-                if (browseButton.Enabled)
+                if (closeButton.Enabled)
                 {
                     OnImportButtonClick(this, null);
                 }
@@ -179,9 +179,9 @@ namespace DRARELOR.WayBill
             this.Text = String.Format("导入快递管家运单Excel（{0}）", branchRegion);
             bandedGridView.Columns[DRARELOR_BILLEntity.FieldBILL_CODE].Summary.Add(DevExpress.Data.SummaryItemType.Count, "BILL_CODE", "总计:{0}条");
             filePathEdit.Text = ResolveDefaultExcelPath();
-            smsBalanceLabel.Text = GetSharedCount().ToString(CultureInfo.InvariantCulture);
+            smsRemainingCountLabel.Text = GetSharedCount().ToString(CultureInfo.InvariantCulture);
             MessageBox.Show("1.寄件省份必须是网点所在省份，否则无法导入，当前网点所在区域为：" + branchRegion + "。\r\n\r\n2.使用快递管家导出的运单模板，不要随意编辑一个Excel就导入。", AppMessage.MSG0000);
-            TooltipHelper.ShowTip(checkButton, "支持文件拖拽到窗体进行导入", ToolTipLocation.BottomLeft, ToolTipType.Standard,
+            TooltipHelper.ShowTip(browseButton, "支持文件拖拽到窗体进行导入", ToolTipLocation.BottomLeft, ToolTipType.Standard,
                             3000, true, ToolTipIconType.None, null, 0);
         }
         /// <summary>
@@ -200,7 +200,7 @@ namespace DRARELOR.WayBill
                     filePathEdit.Text = dialog.FileName;
                     int count = 0;
                     string Warning = "是否立刻开始导入？";
-                    if (int.TryParse(smsBalanceLabel.Text, out count))
+                    if (int.TryParse(smsRemainingCountLabel.Text, out count))
                     {
                         if (count <= 0)
                         {
@@ -257,7 +257,7 @@ namespace DRARELOR.WayBill
                 splashManager.SetWaitFormDescription(String.Format("正在检查{0}条运单记录.....", dt.Rows.Count));
                 if (dt.Rows.Count > 0)
                 {
-                    importButton.Enabled = false;
+                    saveButton.Enabled = false;
                     ApplicationErrors.Clear();
                     List<string> billCodes = new List<string>();
                     foreach (DataRow row in dt.Rows)
@@ -272,7 +272,7 @@ namespace DRARELOR.WayBill
                         if (billCodes.Count() > 20000)
                         {
                             MessageBox.Show("一次性最大导入20000个单号", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            importButton.Enabled = true;
+                            saveButton.Enabled = true;
                         }
                         else
                         {
@@ -282,7 +282,7 @@ namespace DRARELOR.WayBill
                     else
                     {
                         MessageBox.Show("模板单号都未填写，请正确填写", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        importButton.Enabled = true;
+                        saveButton.Enabled = true;
                     }
                 }
                 else

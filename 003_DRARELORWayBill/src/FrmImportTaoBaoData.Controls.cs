@@ -22,6 +22,6 @@ namespace DRARELOR.WayBill
         // The controls InitializeComponent (FrmImportTaoBaoData.InitializeComponent.cs) creates and names.
         private DevExpress.XtraEditors.MemoEdit billsMemo;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand basicBand;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn toPaymentColumn;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn topaymentColumn;
     }
 }

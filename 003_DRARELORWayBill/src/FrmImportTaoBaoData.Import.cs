@@ -258,19 +258,19 @@ namespace DRARELOR.WayBill
         {
             // The button caption is the only record of the current mode, so both caption strings
             // must match exactly or the toggle stops working.
-            if (exportButton.Caption == "全屏")
+            if (fullScreenButton.Caption == "全屏")
             {
                 mainSplitter.PanelVisibility = SplitPanelVisibility.Panel2;
                 // SuspendLayout here is paired with ResumeLayout when leaving full screen, so the
                 // two branches must alternate.
                 mainSplitter.SuspendLayout();
-                exportButton.Caption = "退出全屏";
+                fullScreenButton.Caption = "退出全屏";
             }
             else
             {
                 mainSplitter.PanelVisibility = SplitPanelVisibility.Both;
                 mainSplitter.ResumeLayout();
-                exportButton.Caption = "全屏";
+                fullScreenButton.Caption = "全屏";
             }
         }
 

@@ -40,15 +40,15 @@ namespace DRARELOR.WayBill
             this.topDock = new DevExpress.XtraBars.BarDockControl();
             this.bottomDock = new DevExpress.XtraBars.BarDockControl();
             this.leftDock = new DevExpress.XtraBars.BarDockControl();
-            this.importButton = new DevExpress.XtraBars.BarButtonItem();
+            this.saveLocalButton = new DevExpress.XtraBars.BarButtonItem();
             this.queryButton = new DevExpress.XtraBars.BarButtonItem();
             this.buttonBar = new DevExpress.XtraBars.Bar();
-            this.openButton = new DevExpress.XtraBars.BarButtonItem();
-            this.closeButton = new DevExpress.XtraBars.BarButtonItem();
-            this.saveButton = new DevExpress.XtraBars.BarButtonItem();
-            this.cancelButton = new DevExpress.XtraBars.BarButtonItem();
-            this.clearButton = new DevExpress.XtraBars.BarButtonItem();
-            this.exportButton = new DevExpress.XtraBars.BarButtonItem();
+            this.clearBillCodesButton = new DevExpress.XtraBars.BarButtonItem();
+            this.checkErrorBillsButton = new DevExpress.XtraBars.BarButtonItem();
+            this.stopButton = new DevExpress.XtraBars.BarButtonItem();
+            this.clearTableButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportExcelButton = new DevExpress.XtraBars.BarButtonItem();
+            this.fullScreenButton = new DevExpress.XtraBars.BarButtonItem();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.rightDock = new DevExpress.XtraBars.BarDockControl();
             this.tablesBar = new DevExpress.XtraRichEdit.UI.TablesBar();
@@ -60,41 +60,41 @@ namespace DRARELOR.WayBill
             this.billGrid = new DevExpress.XtraGrid.GridControl();
             this.billGridView = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.basicBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.waybillNoColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.idColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendDateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendSiteColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.orderTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.sendManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.sendPhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.sendProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.selectColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.remarkBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.sendCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.sendCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDepartureColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.receiveManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.receivePhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.receiveProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.receiveCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.feeBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.receiveCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.addressColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDestinationColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.otherInfoBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.goodsNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.weightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.volumeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.freightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.goodsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.paymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.inerNumColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.feeWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.storePriceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.tranFeeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.topaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.goodsPaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.returnBillCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.takeManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.remarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.orderTimeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.shopNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.statusColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.toPaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.unitPriceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.totalPriceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.discountColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.taxColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.sourceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.senderBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.batchColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.errorColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendSignTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.dispReceiveTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.dispDispaTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.detailGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.bottomPanel = new DevExpress.XtraEditors.PanelControl();
             this.senderLabel = new DevExpress.XtraEditors.LabelControl();
@@ -185,13 +185,13 @@ namespace DRARELOR.WayBill
             this.leftDock.Location = new System.Drawing.Point(0, 0);
             this.leftDock.Size = new System.Drawing.Size(1008, 31);
             // 
-            // importButton
+            // saveLocalButton
             // 
-            this.importButton.Caption = "保存本地";
-            this.importButton.Glyph = GetOkIcon();
-            this.importButton.Id = 1;
-            this.importButton.Name = "btnSave";
-            this.importButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportBills2);
+            this.saveLocalButton.Caption = "保存本地";
+            this.saveLocalButton.Glyph = GetOkIcon();
+            this.saveLocalButton.Id = 1;
+            this.saveLocalButton.Name = "btnSave";
+            this.saveLocalButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportBills2);
             // 
             // queryButton
             // 
@@ -208,65 +208,65 @@ namespace DRARELOR.WayBill
             this.buttonBar.DockRow = 0;
             this.buttonBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.buttonBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.openButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.closeButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearBillCodesButton, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.checkErrorBillsButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.queryButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.saveButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.cancelButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.importButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.exportButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.stopButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.clearTableButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.saveLocalButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.exportExcelButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.fullScreenButton, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.buttonBar.OptionsBar.AllowQuickCustomization = false;
             this.buttonBar.OptionsBar.UseWholeRow = true;
             this.buttonBar.Text = "Tools";
             // 
-            // openButton
+            // clearBillCodesButton
             // 
-            this.openButton.Caption = "清除单号";
-            this.openButton.Glyph = GetShapeDeleteIcon();
-            this.openButton.Id = 4;
-            this.openButton.Name = "btnBillClear";
-            this.openButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearInput);
+            this.clearBillCodesButton.Caption = "清除单号";
+            this.clearBillCodesButton.Glyph = GetShapeDeleteIcon();
+            this.clearBillCodesButton.Id = 4;
+            this.clearBillCodesButton.Name = "btnBillClear";
+            this.clearBillCodesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearInput);
             // 
-            // closeButton
+            // checkErrorBillsButton
             // 
-            this.closeButton.Caption = "检查错误单号";
-            this.closeButton.Glyph = GetBulletErrorIcon();
-            this.closeButton.Id = 7;
-            this.closeButton.Name = "btnFiltErrorBill";
-            this.closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnImportItemClick);
+            this.checkErrorBillsButton.Caption = "检查错误单号";
+            this.checkErrorBillsButton.Glyph = GetBulletErrorIcon();
+            this.checkErrorBillsButton.Id = 7;
+            this.checkErrorBillsButton.Name = "btnFiltErrorBill";
+            this.checkErrorBillsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnImportItemClick);
             // 
-            // saveButton
+            // stopButton
             // 
-            this.saveButton.Caption = "停止";
-            this.saveButton.Glyph = GetStopIcon();
-            this.saveButton.Id = 6;
-            this.saveButton.Name = "btnStop";
-            this.saveButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ToggleImportClick);
+            this.stopButton.Caption = "停止";
+            this.stopButton.Glyph = GetStopIcon();
+            this.stopButton.Id = 6;
+            this.stopButton.Name = "btnStop";
+            this.stopButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ToggleImportClick);
             // 
-            // cancelButton
+            // clearTableButton
             // 
-            this.cancelButton.Caption = "清空表格数据";
-            this.cancelButton.Glyph = GetPageCancelIcon();
-            this.cancelButton.Id = 5;
-            this.cancelButton.Name = "btnClear";
-            this.cancelButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearBillsClick);
+            this.clearTableButton.Caption = "清空表格数据";
+            this.clearTableButton.Glyph = GetPageCancelIcon();
+            this.clearTableButton.Id = 5;
+            this.clearTableButton.Name = "btnClear";
+            this.clearTableButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearBillsClick);
             // 
-            // clearButton
+            // exportExcelButton
             // 
-            this.clearButton.Caption = "导出Excel";
-            this.clearButton.Glyph = GetPageExcelIcon();
-            this.clearButton.Id = 2;
-            this.clearButton.Name = "btnExportExcel";
-            this.clearButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportBills);
+            this.exportExcelButton.Caption = "导出Excel";
+            this.exportExcelButton.Glyph = GetPageExcelIcon();
+            this.exportExcelButton.Id = 2;
+            this.exportExcelButton.Name = "btnExportExcel";
+            this.exportExcelButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportBills);
             // 
-            // exportButton
+            // fullScreenButton
             // 
-            this.exportButton.Caption = "全屏";
-            this.exportButton.Glyph = GetFullScreenIcon();
-            this.exportButton.Id = 3;
-            this.exportButton.Name = "btnFullScreen";
-            this.exportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ToggleFullScreen);
+            this.fullScreenButton.Caption = "全屏";
+            this.fullScreenButton.Glyph = GetFullScreenIcon();
+            this.fullScreenButton.Id = 3;
+            this.fullScreenButton.Name = "btnFullScreen";
+            this.fullScreenButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ToggleFullScreen);
             // 
             // barManager
             // 
@@ -279,13 +279,13 @@ namespace DRARELOR.WayBill
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.queryButton,
-            this.importButton,
-            this.clearButton,
-            this.exportButton,
-            this.openButton,
-            this.cancelButton,
-            this.saveButton,
-            this.closeButton});
+            this.saveLocalButton,
+            this.exportExcelButton,
+            this.fullScreenButton,
+            this.clearBillCodesButton,
+            this.clearTableButton,
+            this.stopButton,
+            this.checkErrorBillsButton});
             this.barManager.MaxItemId = 8;
             // 
             // rightDock
@@ -394,42 +394,42 @@ namespace DRARELOR.WayBill
             this.billGridView.Appearance.GroupPanel.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.billGridView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
             this.basicBand,
-            this.remarkBand,
-            this.feeBand,
-            this.goodsBand,
+            this.senderBand,
             this.receiverBand,
-            this.senderBand});
+            this.otherInfoBand,
+            this.senderSmsBand,
+            this.receiverSmsBand});
             this.billGridView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.waybillNoColumn,
+            this.idColumn,
+            this.billCodeColumn,
+            this.sendDateColumn,
+            this.sendSiteColumn,
+            this.orderTypeColumn,
             this.sendManColumn,
             this.sendPhoneColumn,
             this.sendProvinceColumn,
-            this.selectColumn,
             this.sendCityColumn,
             this.sendCountyColumn,
+            this.loadDepartureColumn,
             this.receiveManColumn,
             this.receivePhoneColumn,
             this.receiveProvinceColumn,
             this.receiveCityColumn,
             this.receiveCountyColumn,
-            this.addressColumn,
+            this.loadDestinationColumn,
             this.goodsNameColumn,
-            this.weightColumn,
-            this.volumeColumn,
-            this.freightColumn,
-            this.paymentColumn,
-            this.shopNameColumn,
-            this.orderTimeColumn,
-            this.statusColumn,
-            this.toPaymentColumn,
-            this.unitPriceColumn,
-            this.totalPriceColumn,
-            this.discountColumn,
-            this.sourceColumn,
-            this.batchColumn,
-            this.errorColumn,
-            this.remarkColumn,
-            this.taxColumn});
+            this.storePriceColumn,
+            this.feeWeightColumn,
+            this.tranFeeColumn,
+            this.topaymentColumn,
+            this.goodsPaymentColumn,
+            this.returnBillCodeColumn,
+            this.takeManColumn,
+            this.sendSignTypeColumn,
+            this.dispReceiveTypeColumn,
+            this.dispDispaTypeColumn,
+            this.inerNumColumn,
+            this.remarkColumn});
             this.billGridView.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
             this.billGridView.GridControl = this.billGrid;
             this.billGridView.GroupPanelText = "发件和收件人姓名，电话，省市区必填，请认真核对，点击空白单元格进行编辑（可直接点击发件或收件人和发件或收件人电话）";
@@ -448,58 +448,132 @@ namespace DRARELOR.WayBill
             this.basicBand.AppearanceHeader.Options.UseTextOptions = true;
             this.basicBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.basicBand.Caption = "基本信息";
-            this.basicBand.Columns.Add(this.waybillNoColumn);
-            this.basicBand.Columns.Add(this.sendManColumn);
-            this.basicBand.Columns.Add(this.sendPhoneColumn);
-            this.basicBand.Columns.Add(this.sendProvinceColumn);
-            this.basicBand.Columns.Add(this.selectColumn);
+            this.basicBand.Columns.Add(this.idColumn);
+            this.basicBand.Columns.Add(this.billCodeColumn);
+            this.basicBand.Columns.Add(this.sendDateColumn);
+            this.basicBand.Columns.Add(this.sendSiteColumn);
+            this.basicBand.Columns.Add(this.orderTypeColumn);
             this.basicBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
             this.basicBand.MinWidth = 330;
             this.basicBand.Name = "gridBand1";
             this.basicBand.Width = 395;
             // 
-            // waybillNoColumn
+            // idColumn
             // 
-            this.waybillNoColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.waybillNoColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.waybillNoColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.waybillNoColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.waybillNoColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.waybillNoColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.waybillNoColumn.Caption = "序号";
-            this.waybillNoColumn.FieldName = "ID";
-            this.waybillNoColumn.Name = "dbID";
-            this.waybillNoColumn.OptionsColumn.ReadOnly = true;
-            this.waybillNoColumn.Width = 20;
+            this.idColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.idColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.idColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.Caption = "序号";
+            this.idColumn.FieldName = "ID";
+            this.idColumn.Name = "dbID";
+            this.idColumn.OptionsColumn.ReadOnly = true;
+            this.idColumn.Width = 20;
+            // 
+            // billCodeColumn
+            // 
+            this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.Caption = "运单编号";
+            this.billCodeColumn.FieldName = "BILL_CODE";
+            this.billCodeColumn.Name = "dbBILL_CODE";
+            this.billCodeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "BILL_CODE", "小计:{0}")});
+            this.billCodeColumn.Visible = true;
+            this.billCodeColumn.Width = 107;
+            // 
+            // sendDateColumn
+            // 
+            this.sendDateColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.Caption = "寄件时间";
+            this.sendDateColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.sendDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.sendDateColumn.FieldName = "SEND_DATE";
+            this.sendDateColumn.Name = "dbSEND_DATE";
+            this.sendDateColumn.ToolTip = "寄件时间";
+            this.sendDateColumn.Visible = true;
+            this.sendDateColumn.Width = 107;
+            // 
+            // sendSiteColumn
+            // 
+            this.sendSiteColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.Caption = "寄件网点";
+            this.sendSiteColumn.FieldName = "SEND_SITE";
+            this.sendSiteColumn.Name = "dbSEND_SITE";
+            this.sendSiteColumn.ToolTip = "寄件网点";
+            this.sendSiteColumn.Visible = true;
+            this.sendSiteColumn.Width = 116;
+            // 
+            // orderTypeColumn
+            // 
+            this.orderTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.orderTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.orderTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.orderTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.orderTypeColumn.Caption = "订单类型";
+            this.orderTypeColumn.FieldName = "ORDER_TYPE";
+            this.orderTypeColumn.Name = "dbORDER_TYPE";
+            this.orderTypeColumn.Visible = true;
+            this.orderTypeColumn.Width = 65;
+            // 
+            // senderBand
+            // 
+            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderBand.Caption = "寄件人信息";
+            this.senderBand.Columns.Add(this.sendManColumn);
+            this.senderBand.Columns.Add(this.sendPhoneColumn);
+            this.senderBand.Columns.Add(this.sendProvinceColumn);
+            this.senderBand.Columns.Add(this.sendCityColumn);
+            this.senderBand.Columns.Add(this.sendCountyColumn);
+            this.senderBand.Columns.Add(this.loadDepartureColumn);
+            this.senderBand.MinWidth = 520;
+            this.senderBand.Name = "gridBand2";
+            this.senderBand.Width = 520;
             // 
             // sendManColumn
             // 
             this.sendManColumn.AppearanceCell.Options.UseTextOptions = true;
             this.sendManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sendManColumn.AppearanceHeader.ForeColor = System.Drawing.Color.Red;
+            this.sendManColumn.AppearanceHeader.Options.UseFont = true;
+            this.sendManColumn.AppearanceHeader.Options.UseForeColor = true;
             this.sendManColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.sendManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendManColumn.Caption = "运单编号";
-            this.sendManColumn.FieldName = "BILL_CODE";
-            this.sendManColumn.Name = "dbBILL_CODE";
-            this.sendManColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "BILL_CODE", "小计:{0}")});
+            this.sendManColumn.Caption = "寄件人";
+            this.sendManColumn.FieldName = "SEND_MAN";
+            this.sendManColumn.Name = "dbSEND_MAN";
+            this.sendManColumn.ToolTip = "寄件人";
             this.sendManColumn.Visible = true;
-            this.sendManColumn.Width = 107;
+            this.sendManColumn.Width = 55;
             // 
             // sendPhoneColumn
             // 
             this.sendPhoneColumn.AppearanceCell.Options.UseTextOptions = true;
             this.sendPhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sendPhoneColumn.AppearanceHeader.ForeColor = System.Drawing.Color.Red;
+            this.sendPhoneColumn.AppearanceHeader.Options.UseFont = true;
+            this.sendPhoneColumn.AppearanceHeader.Options.UseForeColor = true;
             this.sendPhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.sendPhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendPhoneColumn.Caption = "寄件时间";
-            this.sendPhoneColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.sendPhoneColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.sendPhoneColumn.FieldName = "SEND_DATE";
-            this.sendPhoneColumn.Name = "dbSEND_DATE";
-            this.sendPhoneColumn.ToolTip = "寄件时间";
+            this.sendPhoneColumn.Caption = "寄件电话";
+            this.sendPhoneColumn.FieldName = "SEND_PHONE";
+            this.sendPhoneColumn.Name = "dbSEND_PHONE";
+            this.sendPhoneColumn.ToolTip = "寄件电话";
             this.sendPhoneColumn.Visible = true;
-            this.sendPhoneColumn.Width = 107;
+            this.sendPhoneColumn.Width = 119;
             // 
             // sendProvinceColumn
             // 
@@ -507,102 +581,105 @@ namespace DRARELOR.WayBill
             this.sendProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.sendProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.sendProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendProvinceColumn.Caption = "寄件网点";
-            this.sendProvinceColumn.FieldName = "SEND_SITE";
-            this.sendProvinceColumn.Name = "dbSEND_SITE";
-            this.sendProvinceColumn.ToolTip = "寄件网点";
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendProvinceColumn.Caption = "省份";
+            this.sendProvinceColumn.FieldName = "SEND_PROVINCE";
+            this.sendProvinceColumn.Name = "dbSEND_PROVINCE";
+            this.sendProvinceColumn.ToolTip = "寄件省份";
             this.sendProvinceColumn.Visible = true;
-            this.sendProvinceColumn.Width = 116;
-            // 
-            // selectColumn
-            // 
-            this.selectColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.selectColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.selectColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.selectColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.selectColumn.Caption = "订单类型";
-            this.selectColumn.FieldName = "ORDER_TYPE";
-            this.selectColumn.Name = "dbORDER_TYPE";
-            this.selectColumn.Visible = true;
-            this.selectColumn.Width = 65;
-            // 
-            // remarkBand
-            // 
-            this.remarkBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.remarkBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.remarkBand.Caption = "寄件人信息";
-            this.remarkBand.Columns.Add(this.sendCityColumn);
-            this.remarkBand.Columns.Add(this.sendCountyColumn);
-            this.remarkBand.Columns.Add(this.receiveManColumn);
-            this.remarkBand.Columns.Add(this.receivePhoneColumn);
-            this.remarkBand.Columns.Add(this.receiveProvinceColumn);
-            this.remarkBand.Columns.Add(this.receiveCityColumn);
-            this.remarkBand.MinWidth = 520;
-            this.remarkBand.Name = "gridBand2";
-            this.remarkBand.Width = 520;
+            this.sendProvinceColumn.Width = 54;
             // 
             // sendCityColumn
             // 
             this.sendCityColumn.AppearanceCell.Options.UseTextOptions = true;
             this.sendCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendCityColumn.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sendCityColumn.AppearanceHeader.ForeColor = System.Drawing.Color.Red;
-            this.sendCityColumn.AppearanceHeader.Options.UseFont = true;
-            this.sendCityColumn.AppearanceHeader.Options.UseForeColor = true;
+            this.sendCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.sendCityColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.sendCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendCityColumn.Caption = "寄件人";
-            this.sendCityColumn.FieldName = "SEND_MAN";
-            this.sendCityColumn.Name = "dbSEND_MAN";
-            this.sendCityColumn.ToolTip = "寄件人";
+            this.sendCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.Caption = "城市";
+            this.sendCityColumn.FieldName = "SEND_CITY";
+            this.sendCityColumn.Name = "dbSEND_CITY";
+            this.sendCityColumn.ToolTip = "寄件城市";
             this.sendCityColumn.Visible = true;
-            this.sendCityColumn.Width = 55;
+            this.sendCityColumn.Width = 54;
             // 
             // sendCountyColumn
             // 
             this.sendCountyColumn.AppearanceCell.Options.UseTextOptions = true;
             this.sendCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendCountyColumn.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sendCountyColumn.AppearanceHeader.ForeColor = System.Drawing.Color.Red;
-            this.sendCountyColumn.AppearanceHeader.Options.UseFont = true;
-            this.sendCountyColumn.AppearanceHeader.Options.UseForeColor = true;
+            this.sendCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.sendCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.sendCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sendCountyColumn.Caption = "寄件电话";
-            this.sendCountyColumn.FieldName = "SEND_PHONE";
-            this.sendCountyColumn.Name = "dbSEND_PHONE";
-            this.sendCountyColumn.ToolTip = "寄件电话";
+            this.sendCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.Caption = "区县";
+            this.sendCountyColumn.FieldName = "SEND_COUNTY";
+            this.sendCountyColumn.Name = "dbSEND_COUNTY";
+            this.sendCountyColumn.ToolTip = "寄件区县";
             this.sendCountyColumn.Visible = true;
-            this.sendCountyColumn.Width = 119;
+            this.sendCountyColumn.Width = 54;
+            // 
+            // loadDepartureColumn
+            // 
+            this.loadDepartureColumn.Caption = "详细地址";
+            this.loadDepartureColumn.FieldName = "LOAD_DEPARTURE";
+            this.loadDepartureColumn.Name = "dbLOAD_DEPARTURE";
+            this.loadDepartureColumn.ToolTip = "寄件详细地址";
+            this.loadDepartureColumn.Visible = true;
+            this.loadDepartureColumn.Width = 182;
+            // 
+            // receiverBand
+            // 
+            this.receiverBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverBand.Caption = "收件人信息";
+            this.receiverBand.Columns.Add(this.receiveManColumn);
+            this.receiverBand.Columns.Add(this.receivePhoneColumn);
+            this.receiverBand.Columns.Add(this.receiveProvinceColumn);
+            this.receiverBand.Columns.Add(this.receiveCityColumn);
+            this.receiverBand.Columns.Add(this.receiveCountyColumn);
+            this.receiverBand.Columns.Add(this.loadDestinationColumn);
+            this.receiverBand.MinWidth = 520;
+            this.receiverBand.Name = "gridBand3";
+            this.receiverBand.Width = 520;
             // 
             // receiveManColumn
             // 
             this.receiveManColumn.AppearanceCell.Options.UseTextOptions = true;
             this.receiveManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.receiveManColumn.AppearanceHeader.ForeColor = System.Drawing.Color.Red;
+            this.receiveManColumn.AppearanceHeader.Options.UseFont = true;
+            this.receiveManColumn.AppearanceHeader.Options.UseForeColor = true;
             this.receiveManColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.receiveManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.receiveManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveManColumn.Caption = "省份";
-            this.receiveManColumn.FieldName = "SEND_PROVINCE";
-            this.receiveManColumn.Name = "dbSEND_PROVINCE";
-            this.receiveManColumn.ToolTip = "寄件省份";
+            this.receiveManColumn.Caption = "收件人";
+            this.receiveManColumn.FieldName = "RECEIVE_MAN";
+            this.receiveManColumn.Name = "dbRECEIVE_MAN";
+            this.receiveManColumn.ToolTip = "淘宝收件人信息必填";
             this.receiveManColumn.Visible = true;
-            this.receiveManColumn.Width = 54;
+            this.receiveManColumn.Width = 61;
             // 
             // receivePhoneColumn
             // 
             this.receivePhoneColumn.AppearanceCell.Options.UseTextOptions = true;
             this.receivePhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.receivePhoneColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.receivePhoneColumn.AppearanceHeader.ForeColor = System.Drawing.Color.Red;
+            this.receivePhoneColumn.AppearanceHeader.Options.UseFont = true;
+            this.receivePhoneColumn.AppearanceHeader.Options.UseForeColor = true;
             this.receivePhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.receivePhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.receivePhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receivePhoneColumn.Caption = "城市";
-            this.receivePhoneColumn.FieldName = "SEND_CITY";
-            this.receivePhoneColumn.Name = "dbSEND_CITY";
-            this.receivePhoneColumn.ToolTip = "寄件城市";
+            this.receivePhoneColumn.Caption = "收件电话";
+            this.receivePhoneColumn.FieldName = "RECEIVE_PHONE";
+            this.receivePhoneColumn.Name = "dbRECEIVE_PHONE";
+            this.receivePhoneColumn.ToolTip = "淘宝收件电话信息必填";
             this.receivePhoneColumn.Visible = true;
-            this.receivePhoneColumn.Width = 54;
+            this.receivePhoneColumn.Width = 116;
             // 
             // receiveProvinceColumn
             // 
@@ -612,74 +689,70 @@ namespace DRARELOR.WayBill
             this.receiveProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.receiveProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.receiveProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveProvinceColumn.Caption = "区县";
-            this.receiveProvinceColumn.FieldName = "SEND_COUNTY";
-            this.receiveProvinceColumn.Name = "dbSEND_COUNTY";
-            this.receiveProvinceColumn.ToolTip = "寄件区县";
+            this.receiveProvinceColumn.Caption = "省份";
+            this.receiveProvinceColumn.FieldName = "RECEIVE_PROVINCE";
+            this.receiveProvinceColumn.Name = "dbRECEIVE_PROVINCE";
+            this.receiveProvinceColumn.ToolTip = "收件省份";
             this.receiveProvinceColumn.Visible = true;
-            this.receiveProvinceColumn.Width = 54;
+            this.receiveProvinceColumn.Width = 61;
             // 
             // receiveCityColumn
             // 
-            this.receiveCityColumn.Caption = "详细地址";
-            this.receiveCityColumn.FieldName = "LOAD_DEPARTURE";
-            this.receiveCityColumn.Name = "dbLOAD_DEPARTURE";
-            this.receiveCityColumn.ToolTip = "寄件详细地址";
+            this.receiveCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.Caption = "城市";
+            this.receiveCityColumn.FieldName = "RECEIVE_CITY";
+            this.receiveCityColumn.Name = "dbRECEIVE_CITY";
+            this.receiveCityColumn.ToolTip = "收件城市";
             this.receiveCityColumn.Visible = true;
-            this.receiveCityColumn.Width = 182;
-            // 
-            // feeBand
-            // 
-            this.feeBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.feeBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.feeBand.Caption = "收件人信息";
-            this.feeBand.Columns.Add(this.receiveCountyColumn);
-            this.feeBand.Columns.Add(this.addressColumn);
-            this.feeBand.Columns.Add(this.goodsNameColumn);
-            this.feeBand.Columns.Add(this.weightColumn);
-            this.feeBand.Columns.Add(this.volumeColumn);
-            this.feeBand.Columns.Add(this.freightColumn);
-            this.feeBand.MinWidth = 520;
-            this.feeBand.Name = "gridBand3";
-            this.feeBand.Width = 520;
+            this.receiveCityColumn.Width = 61;
             // 
             // receiveCountyColumn
             // 
             this.receiveCountyColumn.AppearanceCell.Options.UseTextOptions = true;
             this.receiveCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.receiveCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveCountyColumn.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.receiveCountyColumn.AppearanceHeader.ForeColor = System.Drawing.Color.Red;
-            this.receiveCountyColumn.AppearanceHeader.Options.UseFont = true;
-            this.receiveCountyColumn.AppearanceHeader.Options.UseForeColor = true;
             this.receiveCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.receiveCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.receiveCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.receiveCountyColumn.Caption = "收件人";
-            this.receiveCountyColumn.FieldName = "RECEIVE_MAN";
-            this.receiveCountyColumn.Name = "dbRECEIVE_MAN";
-            this.receiveCountyColumn.ToolTip = "淘宝收件人信息必填";
+            this.receiveCountyColumn.Caption = "区县";
+            this.receiveCountyColumn.FieldName = "RECEIVE_COUNTY";
+            this.receiveCountyColumn.Name = "dbRECEIVE_COUNTY";
+            this.receiveCountyColumn.ToolTip = "收件区县";
             this.receiveCountyColumn.Visible = true;
-            this.receiveCountyColumn.Width = 61;
+            this.receiveCountyColumn.Width = 73;
             // 
-            // addressColumn
+            // loadDestinationColumn
             // 
-            this.addressColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.addressColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.addressColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.addressColumn.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.addressColumn.AppearanceHeader.ForeColor = System.Drawing.Color.Red;
-            this.addressColumn.AppearanceHeader.Options.UseFont = true;
-            this.addressColumn.AppearanceHeader.Options.UseForeColor = true;
-            this.addressColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.addressColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.addressColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.addressColumn.Caption = "收件电话";
-            this.addressColumn.FieldName = "RECEIVE_PHONE";
-            this.addressColumn.Name = "dbRECEIVE_PHONE";
-            this.addressColumn.ToolTip = "淘宝收件电话信息必填";
-            this.addressColumn.Visible = true;
-            this.addressColumn.Width = 116;
+            this.loadDestinationColumn.Caption = "详细地址";
+            this.loadDestinationColumn.FieldName = "LOAD_DESTINATION";
+            this.loadDestinationColumn.Name = "dbLOAD_DESTINATION";
+            this.loadDestinationColumn.ToolTip = "收件详细地址";
+            this.loadDestinationColumn.Visible = true;
+            this.loadDestinationColumn.Width = 148;
+            // 
+            // otherInfoBand
+            // 
+            this.otherInfoBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.otherInfoBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.otherInfoBand.Caption = "其他";
+            this.otherInfoBand.Columns.Add(this.goodsNameColumn);
+            this.otherInfoBand.Columns.Add(this.inerNumColumn);
+            this.otherInfoBand.Columns.Add(this.feeWeightColumn);
+            this.otherInfoBand.Columns.Add(this.storePriceColumn);
+            this.otherInfoBand.Columns.Add(this.tranFeeColumn);
+            this.otherInfoBand.Columns.Add(this.topaymentColumn);
+            this.otherInfoBand.Columns.Add(this.goodsPaymentColumn);
+            this.otherInfoBand.Columns.Add(this.returnBillCodeColumn);
+            this.otherInfoBand.Columns.Add(this.takeManColumn);
+            this.otherInfoBand.Columns.Add(this.remarkColumn);
+            this.otherInfoBand.MinWidth = 650;
+            this.otherInfoBand.Name = "gridBand4";
+            this.otherInfoBand.Width = 800;
             // 
             // goodsNameColumn
             // 
@@ -689,291 +762,218 @@ namespace DRARELOR.WayBill
             this.goodsNameColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.goodsNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.goodsNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.goodsNameColumn.Caption = "省份";
-            this.goodsNameColumn.FieldName = "RECEIVE_PROVINCE";
-            this.goodsNameColumn.Name = "dbRECEIVE_PROVINCE";
-            this.goodsNameColumn.ToolTip = "收件省份";
+            this.goodsNameColumn.Caption = "物品类型";
+            this.goodsNameColumn.FieldName = "GOODS_NAME";
+            this.goodsNameColumn.Name = "dbGOODS_NAME";
+            this.goodsNameColumn.ToolTip = "物品类型";
             this.goodsNameColumn.Visible = true;
-            this.goodsNameColumn.Width = 61;
+            this.goodsNameColumn.Width = 66;
             // 
-            // weightColumn
+            // inerNumColumn
             // 
-            this.weightColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.weightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.weightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.weightColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.weightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.weightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.weightColumn.Caption = "城市";
-            this.weightColumn.FieldName = "RECEIVE_CITY";
-            this.weightColumn.Name = "dbRECEIVE_CITY";
-            this.weightColumn.ToolTip = "收件城市";
-            this.weightColumn.Visible = true;
-            this.weightColumn.Width = 61;
+            this.inerNumColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.Caption = "件数";
+            this.inerNumColumn.FieldName = "INER_NUM";
+            this.inerNumColumn.Name = "dbINER_NUM";
+            this.inerNumColumn.Visible = true;
             // 
-            // volumeColumn
+            // feeWeightColumn
             // 
-            this.volumeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.volumeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.volumeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.volumeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.volumeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.volumeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.volumeColumn.Caption = "区县";
-            this.volumeColumn.FieldName = "RECEIVE_COUNTY";
-            this.volumeColumn.Name = "dbRECEIVE_COUNTY";
-            this.volumeColumn.ToolTip = "收件区县";
-            this.volumeColumn.Visible = true;
-            this.volumeColumn.Width = 73;
+            this.feeWeightColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.feeWeightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.feeWeightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.feeWeightColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.feeWeightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.feeWeightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.feeWeightColumn.Caption = "重量";
+            this.feeWeightColumn.FieldName = "FEE_WEIGHT";
+            this.feeWeightColumn.Name = "dbFEE_WEIGHT";
+            this.feeWeightColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.feeWeightColumn.ToolTip = "重量";
+            this.feeWeightColumn.Visible = true;
+            this.feeWeightColumn.Width = 69;
             // 
-            // freightColumn
+            // storePriceColumn
             // 
-            this.freightColumn.Caption = "详细地址";
-            this.freightColumn.FieldName = "LOAD_DESTINATION";
-            this.freightColumn.Name = "dbLOAD_DESTINATION";
-            this.freightColumn.ToolTip = "收件详细地址";
-            this.freightColumn.Visible = true;
-            this.freightColumn.Width = 148;
+            this.storePriceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.Caption = "保价金额";
+            this.storePriceColumn.FieldName = "STORE_PRICE";
+            this.storePriceColumn.Name = "dbSTORE_PRICE";
+            this.storePriceColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.storePriceColumn.Visible = true;
             // 
-            // goodsBand
+            // tranFeeColumn
             // 
-            this.goodsBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.goodsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.goodsBand.Caption = "其他";
-            this.goodsBand.Columns.Add(this.paymentColumn);
-            this.goodsBand.Columns.Add(this.remarkColumn);
-            this.goodsBand.Columns.Add(this.orderTimeColumn);
-            this.goodsBand.Columns.Add(this.shopNameColumn);
-            this.goodsBand.Columns.Add(this.statusColumn);
-            this.goodsBand.Columns.Add(this.toPaymentColumn);
-            this.goodsBand.Columns.Add(this.unitPriceColumn);
-            this.goodsBand.Columns.Add(this.totalPriceColumn);
-            this.goodsBand.Columns.Add(this.discountColumn);
-            this.goodsBand.Columns.Add(this.taxColumn);
-            this.goodsBand.MinWidth = 650;
-            this.goodsBand.Name = "gridBand4";
-            this.goodsBand.Width = 800;
+            this.tranFeeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.Caption = "运费";
+            this.tranFeeColumn.FieldName = "TRAN_FEE";
+            this.tranFeeColumn.Name = "dbTRAN_FEE";
+            this.tranFeeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.tranFeeColumn.ToolTip = "运费";
+            this.tranFeeColumn.Visible = true;
             // 
-            // paymentColumn
+            // topaymentColumn
             // 
-            this.paymentColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.paymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.paymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.paymentColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.paymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.paymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.paymentColumn.Caption = "物品类型";
-            this.paymentColumn.FieldName = "GOODS_NAME";
-            this.paymentColumn.Name = "dbGOODS_NAME";
-            this.paymentColumn.ToolTip = "物品类型";
-            this.paymentColumn.Visible = true;
-            this.paymentColumn.Width = 66;
+            this.topaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.Caption = "到付款";
+            this.topaymentColumn.FieldName = "TOPAYMENT";
+            this.topaymentColumn.Name = "dbTOPAYMENT";
+            this.topaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.topaymentColumn.ToolTip = "到付款";
+            this.topaymentColumn.Visible = true;
+            this.topaymentColumn.Width = 83;
+            // 
+            // goodsPaymentColumn
+            // 
+            this.goodsPaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.Caption = "代收货款";
+            this.goodsPaymentColumn.FieldName = "GOODS_PAYMENT";
+            this.goodsPaymentColumn.Name = "dbGOODS_PAYMENT";
+            this.goodsPaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
+            this.goodsPaymentColumn.ToolTip = "代收货款";
+            this.goodsPaymentColumn.Visible = true;
+            this.goodsPaymentColumn.Width = 91;
+            // 
+            // returnBillCodeColumn
+            // 
+            this.returnBillCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.Caption = "回单编号";
+            this.returnBillCodeColumn.FieldName = "RETURN_BILL_CODE";
+            this.returnBillCodeColumn.Name = "dbRETURN_BILL_CODE";
+            this.returnBillCodeColumn.ToolTip = "回单编号";
+            this.returnBillCodeColumn.Visible = true;
+            this.returnBillCodeColumn.Width = 97;
+            // 
+            // takeManColumn
+            // 
+            this.takeManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.Caption = "揽件人";
+            this.takeManColumn.FieldName = "TAKE_MAN";
+            this.takeManColumn.Name = "dbTAKE_MAN";
+            this.takeManColumn.ToolTip = "揽件人";
+            this.takeManColumn.Visible = true;
+            this.takeManColumn.Width = 76;
             // 
             // remarkColumn
             // 
-            this.remarkColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.remarkColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.remarkColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.remarkColumn.AppearanceHeader.Options.UseTextOptions = true;
             this.remarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.remarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.remarkColumn.Caption = "件数";
-            this.remarkColumn.FieldName = "INER_NUM";
-            this.remarkColumn.Name = "dbINER_NUM";
+            this.remarkColumn.Caption = "备注";
+            this.remarkColumn.FieldName = "REMARK";
+            this.remarkColumn.Name = "dbRemark";
+            this.remarkColumn.ToolTip = "备注";
             this.remarkColumn.Visible = true;
+            this.remarkColumn.Width = 93;
             // 
-            // orderTimeColumn
+            // senderSmsBand
             // 
-            this.orderTimeColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.orderTimeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.orderTimeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.orderTimeColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.orderTimeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.orderTimeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.orderTimeColumn.Caption = "重量";
-            this.orderTimeColumn.FieldName = "FEE_WEIGHT";
-            this.orderTimeColumn.Name = "dbFEE_WEIGHT";
-            this.orderTimeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.orderTimeColumn.ToolTip = "重量";
-            this.orderTimeColumn.Visible = true;
-            this.orderTimeColumn.Width = 69;
+            this.senderSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderSmsBand.Caption = "短信通知寄件人";
+            this.senderSmsBand.Columns.Add(this.sendSignTypeColumn);
+            this.senderSmsBand.MinWidth = 100;
+            this.senderSmsBand.Name = "gridBand5";
+            this.senderSmsBand.Width = 100;
             // 
-            // shopNameColumn
+            // sendSignTypeColumn
             // 
-            this.shopNameColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.shopNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.shopNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.shopNameColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.shopNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.shopNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.shopNameColumn.Caption = "保价金额";
-            this.shopNameColumn.FieldName = "STORE_PRICE";
-            this.shopNameColumn.Name = "dbSTORE_PRICE";
-            this.shopNameColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.shopNameColumn.Visible = true;
+            this.sendSignTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendSignTypeColumn.Caption = "签收";
+            this.sendSignTypeColumn.ColumnEdit = this.checkEditRepository;
+            this.sendSignTypeColumn.FieldName = "SEND_SIGN_TYPE";
+            this.sendSignTypeColumn.Name = "dbSEND_SIGN_TYPE";
+            this.sendSignTypeColumn.OptionsColumn.ReadOnly = true;
+            this.sendSignTypeColumn.ToolTip = "签收发寄件人";
+            this.sendSignTypeColumn.Visible = true;
+            this.sendSignTypeColumn.Width = 50;
             // 
-            // statusColumn
+            // receiverSmsBand
             // 
-            this.statusColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.statusColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.statusColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.statusColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.statusColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.statusColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.statusColumn.Caption = "运费";
-            this.statusColumn.FieldName = "TRAN_FEE";
-            this.statusColumn.Name = "dbTRAN_FEE";
-            this.statusColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.statusColumn.ToolTip = "运费";
-            this.statusColumn.Visible = true;
+            this.receiverSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverSmsBand.Caption = "短信通知收件人";
+            this.receiverSmsBand.Columns.Add(this.dispReceiveTypeColumn);
+            this.receiverSmsBand.Columns.Add(this.dispDispaTypeColumn);
+            this.receiverSmsBand.MinWidth = 200;
+            this.receiverSmsBand.Name = "gridBand6";
+            this.receiverSmsBand.Width = 200;
             // 
-            // toPaymentColumn
+            // dispReceiveTypeColumn
             // 
-            this.toPaymentColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.toPaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.toPaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.toPaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.toPaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.toPaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.toPaymentColumn.Caption = "到付款";
-            this.toPaymentColumn.FieldName = "TOPAYMENT";
-            this.toPaymentColumn.Name = "dbTOPAYMENT";
-            this.toPaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.toPaymentColumn.ToolTip = "到付款";
-            this.toPaymentColumn.Visible = true;
-            this.toPaymentColumn.Width = 83;
+            this.dispReceiveTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispReceiveTypeColumn.Caption = "揽件";
+            this.dispReceiveTypeColumn.ColumnEdit = this.checkEditRepository;
+            this.dispReceiveTypeColumn.FieldName = "DISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.Name = "dbDISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.OptionsColumn.ReadOnly = true;
+            this.dispReceiveTypeColumn.ToolTip = "揽件发收件人";
+            this.dispReceiveTypeColumn.Visible = true;
+            this.dispReceiveTypeColumn.Width = 48;
             // 
-            // unitPriceColumn
+            // dispDispaTypeColumn
             // 
-            this.unitPriceColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.unitPriceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.unitPriceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.unitPriceColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.unitPriceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.unitPriceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.unitPriceColumn.Caption = "代收货款";
-            this.unitPriceColumn.FieldName = "GOODS_PAYMENT";
-            this.unitPriceColumn.Name = "dbGOODS_PAYMENT";
-            this.unitPriceColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.unitPriceColumn.ToolTip = "代收货款";
-            this.unitPriceColumn.Visible = true;
-            this.unitPriceColumn.Width = 91;
-            // 
-            // totalPriceColumn
-            // 
-            this.totalPriceColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.totalPriceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.totalPriceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.totalPriceColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.totalPriceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.totalPriceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.totalPriceColumn.Caption = "回单编号";
-            this.totalPriceColumn.FieldName = "RETURN_BILL_CODE";
-            this.totalPriceColumn.Name = "dbRETURN_BILL_CODE";
-            this.totalPriceColumn.ToolTip = "回单编号";
-            this.totalPriceColumn.Visible = true;
-            this.totalPriceColumn.Width = 97;
-            // 
-            // discountColumn
-            // 
-            this.discountColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.discountColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.discountColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.discountColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.discountColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.discountColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.discountColumn.Caption = "揽件人";
-            this.discountColumn.FieldName = "TAKE_MAN";
-            this.discountColumn.Name = "dbTAKE_MAN";
-            this.discountColumn.ToolTip = "揽件人";
-            this.discountColumn.Visible = true;
-            this.discountColumn.Width = 76;
-            // 
-            // taxColumn
-            // 
-            this.taxColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.taxColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.taxColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.taxColumn.Caption = "备注";
-            this.taxColumn.FieldName = "REMARK";
-            this.taxColumn.Name = "dbRemark";
-            this.taxColumn.ToolTip = "备注";
-            this.taxColumn.Visible = true;
-            this.taxColumn.Width = 93;
-            // 
-            // receiverBand
-            // 
-            this.receiverBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.receiverBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.receiverBand.Caption = "短信通知寄件人";
-            this.receiverBand.Columns.Add(this.sourceColumn);
-            this.receiverBand.MinWidth = 100;
-            this.receiverBand.Name = "gridBand5";
-            this.receiverBand.Width = 100;
-            // 
-            // sourceColumn
-            // 
-            this.sourceColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.sourceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sourceColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.sourceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.sourceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.sourceColumn.Caption = "签收";
-            this.sourceColumn.ColumnEdit = this.checkEditRepository;
-            this.sourceColumn.FieldName = "SEND_SIGN_TYPE";
-            this.sourceColumn.Name = "dbSEND_SIGN_TYPE";
-            this.sourceColumn.OptionsColumn.ReadOnly = true;
-            this.sourceColumn.ToolTip = "签收发寄件人";
-            this.sourceColumn.Visible = true;
-            this.sourceColumn.Width = 50;
-            // 
-            // senderBand
-            // 
-            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
-            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.senderBand.Caption = "短信通知收件人";
-            this.senderBand.Columns.Add(this.batchColumn);
-            this.senderBand.Columns.Add(this.errorColumn);
-            this.senderBand.MinWidth = 200;
-            this.senderBand.Name = "gridBand6";
-            this.senderBand.Width = 200;
-            // 
-            // batchColumn
-            // 
-            this.batchColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.batchColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.batchColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.batchColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.batchColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.batchColumn.Caption = "揽件";
-            this.batchColumn.ColumnEdit = this.checkEditRepository;
-            this.batchColumn.FieldName = "DISP_RECEIVE_TYPE";
-            this.batchColumn.Name = "dbDISP_RECEIVE_TYPE";
-            this.batchColumn.OptionsColumn.ReadOnly = true;
-            this.batchColumn.ToolTip = "揽件发收件人";
-            this.batchColumn.Visible = true;
-            this.batchColumn.Width = 48;
-            // 
-            // errorColumn
-            // 
-            this.errorColumn.AppearanceCell.Options.UseTextOptions = true;
-            this.errorColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.errorColumn.AppearanceHeader.Options.UseTextOptions = true;
-            this.errorColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.errorColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.errorColumn.Caption = "派件";
-            this.errorColumn.ColumnEdit = this.checkEditRepository;
-            this.errorColumn.FieldName = "DISP_DISPA_TYPE";
-            this.errorColumn.Name = "dbDISP_DISPA_TYPE";
-            this.errorColumn.OptionsColumn.ReadOnly = true;
-            this.errorColumn.ToolTip = "派件发收件人";
-            this.errorColumn.Visible = true;
-            this.errorColumn.Width = 50;
+            this.dispDispaTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispDispaTypeColumn.Caption = "派件";
+            this.dispDispaTypeColumn.ColumnEdit = this.checkEditRepository;
+            this.dispDispaTypeColumn.FieldName = "DISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.Name = "dbDISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.OptionsColumn.ReadOnly = true;
+            this.dispDispaTypeColumn.ToolTip = "派件发收件人";
+            this.dispDispaTypeColumn.Visible = true;
+            this.dispDispaTypeColumn.Width = 50;
             // 
             // detailGridView
             // 

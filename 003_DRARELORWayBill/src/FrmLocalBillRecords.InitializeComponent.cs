@@ -39,48 +39,48 @@ namespace DRARELOR.WayBill
             this.checkSelectAll = new DevExpress.XtraEditors.CheckEdit();
             this.gridBills = new DevExpress.XtraGrid.GridControl();
             this.bandedGridViewBills = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
-            this.bandSender = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.columnBillNo = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnBillDate = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnSendDate = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnRemark = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandReceiver = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.columnReceiverName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnReceiverPhone = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnReceiverAddress = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnWeight = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnPieces = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnFreight = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandService = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.columnServiceType = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnPayType = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnSignStatus = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnSignTime = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnCreateTime = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnOperator = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandCustoms = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.columnCustomsNo = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnInnerNum = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnFeeWeight = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnDutyAmount = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnGoodsName = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnGoodsQty = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnGoodsUnit = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnGoodsWeight = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnGoodsValue = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnGoodsOrigin = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandGoods = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.columnHsCode = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.bandExtra = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.columnExtra1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.columnExtra2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.basicBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.idColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.billCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendDateColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendSiteColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendPhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.sendCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDepartureColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.receiveManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receivePhoneColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveProvinceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCityColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiveCountyColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.loadDestinationColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.otherBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.goodsNameColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.inerNumColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.feeWeightColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.storePriceColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.tranFeeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.topaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.goodsPaymentColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.returnBillCodeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.takeManColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.remarkColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.senderSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.sendSignTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.receiverSmsBand = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.dispReceiveTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.dispDispaTypeColumn = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.gridViewDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.panelGrid = new System.Windows.Forms.Panel();
             this.barMain = new DevExpress.XtraBars.Bar();
-            this.itemQuery = new DevExpress.XtraBars.BarButtonItem();
-            this.itemExport = new DevExpress.XtraBars.BarButtonItem();
-            this.itemPrint = new DevExpress.XtraBars.BarButtonItem();
-            this.itemClose = new DevExpress.XtraBars.BarButtonItem();
+            this.sendItem = new DevExpress.XtraBars.BarButtonItem();
+            this.qqItem = new DevExpress.XtraBars.BarButtonItem();
+            this.joinQqGroupItem = new DevExpress.XtraBars.BarButtonItem();
+            this.snapScreenItem = new DevExpress.XtraBars.BarButtonItem();
             this.barMenuManager = new DevExpress.XtraBars.BarManager(this.components);
             this.dockTop = new DevExpress.XtraBars.BarDockControl();
             this.dockBottom = new DevExpress.XtraBars.BarDockControl();
@@ -255,42 +255,42 @@ namespace DRARELOR.WayBill
             this.bandedGridViewBills.Appearance.HeaderPanel.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
             this.bandedGridViewBills.Appearance.HeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
             this.bandedGridViewBills.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] {
-            this.bandSender,
-            this.bandReceiver,
-            this.bandService,
-            this.bandCustoms,
-            this.bandGoods,
-            this.bandExtra});
+            this.basicBand,
+            this.senderBand,
+            this.receiverBand,
+            this.otherBand,
+            this.senderSmsBand,
+            this.receiverSmsBand});
             this.bandedGridViewBills.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {
-            this.columnBillNo,
-            this.columnBillDate,
-            this.columnSendDate,
-            this.columnRemark,
-            this.columnReceiverName,
-            this.columnReceiverPhone,
-            this.columnReceiverAddress,
-            this.columnWeight,
-            this.columnPieces,
-            this.columnFreight,
-            this.columnServiceType,
-            this.columnPayType,
-            this.columnSignStatus,
-            this.columnSignTime,
-            this.columnCreateTime,
-            this.columnOperator,
-            this.columnCustomsNo,
-            this.columnDutyAmount,
-            this.columnFeeWeight,
-            this.columnGoodsName,
-            this.columnGoodsQty,
-            this.columnGoodsUnit,
-            this.columnGoodsWeight,
-            this.columnGoodsValue,
-            this.columnHsCode,
-            this.columnExtra1,
-            this.columnExtra2,
-            this.columnInnerNum,
-            this.columnGoodsOrigin});
+            this.idColumn,
+            this.billCodeColumn,
+            this.sendDateColumn,
+            this.sendSiteColumn,
+            this.sendManColumn,
+            this.sendPhoneColumn,
+            this.sendProvinceColumn,
+            this.sendCityColumn,
+            this.sendCountyColumn,
+            this.loadDepartureColumn,
+            this.receiveManColumn,
+            this.receivePhoneColumn,
+            this.receiveProvinceColumn,
+            this.receiveCityColumn,
+            this.receiveCountyColumn,
+            this.loadDestinationColumn,
+            this.goodsNameColumn,
+            this.storePriceColumn,
+            this.feeWeightColumn,
+            this.tranFeeColumn,
+            this.topaymentColumn,
+            this.goodsPaymentColumn,
+            this.returnBillCodeColumn,
+            this.takeManColumn,
+            this.sendSignTypeColumn,
+            this.dispReceiveTypeColumn,
+            this.dispDispaTypeColumn,
+            this.inerNumColumn,
+            this.remarkColumn});
             this.bandedGridViewBills.CustomizationFormBounds = new System.Drawing.Rectangle(1018, 440, 220, 211);
             this.bandedGridViewBills.GridControl = this.gridBills;
             this.bandedGridViewBills.GroupPanelText = "使用远帆录单模板进行导入";
@@ -303,506 +303,506 @@ namespace DRARELOR.WayBill
             this.bandedGridViewBills.OptionsView.AllowCellMerge = true;
             this.bandedGridViewBills.OptionsView.ColumnAutoWidth = false;
             // 
-            // bandSender
+            // basicBand
             // 
-            this.bandSender.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandSender.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandSender.Caption = "基本信息";
-            this.bandSender.Columns.Add(this.columnBillNo);
-            this.bandSender.Columns.Add(this.columnBillDate);
-            this.bandSender.Columns.Add(this.columnSendDate);
-            this.bandSender.Columns.Add(this.columnRemark);
-            this.bandSender.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
-            this.bandSender.MinWidth = 330;
-            this.bandSender.Name = "gridBand1";
-            this.bandSender.Width = 330;
+            this.basicBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.basicBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.basicBand.Caption = "基本信息";
+            this.basicBand.Columns.Add(this.idColumn);
+            this.basicBand.Columns.Add(this.billCodeColumn);
+            this.basicBand.Columns.Add(this.sendDateColumn);
+            this.basicBand.Columns.Add(this.sendSiteColumn);
+            this.basicBand.Fixed = DevExpress.XtraGrid.Columns.FixedStyle.Left;
+            this.basicBand.MinWidth = 330;
+            this.basicBand.Name = "gridBand1";
+            this.basicBand.Width = 330;
             // 
-            // columnBillNo
+            // idColumn
             // 
-            this.columnBillNo.AppearanceCell.Options.UseTextOptions = true;
-            this.columnBillNo.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnBillNo.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnBillNo.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnBillNo.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnBillNo.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnBillNo.Caption = "序号";
-            this.columnBillNo.FieldName = "ID";
-            this.columnBillNo.Name = "dbID";
-            this.columnBillNo.OptionsColumn.FixedWidth = true;
-            this.columnBillNo.Width = 20;
+            this.idColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.idColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.idColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.idColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.idColumn.Caption = "序号";
+            this.idColumn.FieldName = "ID";
+            this.idColumn.Name = "dbID";
+            this.idColumn.OptionsColumn.FixedWidth = true;
+            this.idColumn.Width = 20;
             // 
-            // columnBillDate
+            // billCodeColumn
             // 
-            this.columnBillDate.AppearanceCell.Options.UseTextOptions = true;
-            this.columnBillDate.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnBillDate.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnBillDate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnBillDate.Caption = "运单编号";
-            this.columnBillDate.FieldName = "BILL_CODE";
-            this.columnBillDate.Name = "dbBILL_CODE";
-            this.columnBillDate.Visible = true;
-            this.columnBillDate.Width = 107;
+            this.billCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.billCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.billCodeColumn.Caption = "运单编号";
+            this.billCodeColumn.FieldName = "BILL_CODE";
+            this.billCodeColumn.Name = "dbBILL_CODE";
+            this.billCodeColumn.Visible = true;
+            this.billCodeColumn.Width = 107;
             // 
-            // columnSendDate
+            // sendDateColumn
             // 
-            this.columnSendDate.AppearanceCell.Options.UseTextOptions = true;
-            this.columnSendDate.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnSendDate.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnSendDate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnSendDate.Caption = "寄件时间";
-            this.columnSendDate.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.columnSendDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.columnSendDate.FieldName = "SEND_DATE";
-            this.columnSendDate.Name = "dbSEND_DATE";
-            this.columnSendDate.ToolTip = "寄件时间";
-            this.columnSendDate.Visible = true;
-            this.columnSendDate.Width = 107;
+            this.sendDateColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendDateColumn.Caption = "寄件时间";
+            this.sendDateColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.sendDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.sendDateColumn.FieldName = "SEND_DATE";
+            this.sendDateColumn.Name = "dbSEND_DATE";
+            this.sendDateColumn.ToolTip = "寄件时间";
+            this.sendDateColumn.Visible = true;
+            this.sendDateColumn.Width = 107;
             // 
-            // columnRemark
+            // sendSiteColumn
             // 
-            this.columnRemark.AppearanceCell.Options.UseTextOptions = true;
-            this.columnRemark.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnRemark.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnRemark.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnRemark.Caption = "寄件网点";
-            this.columnRemark.FieldName = "SEND_SITE";
-            this.columnRemark.Name = "dbSEND_SITE";
-            this.columnRemark.ToolTip = "寄件网点";
-            this.columnRemark.Visible = true;
-            this.columnRemark.Width = 116;
+            this.sendSiteColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSiteColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSiteColumn.Caption = "寄件网点";
+            this.sendSiteColumn.FieldName = "SEND_SITE";
+            this.sendSiteColumn.Name = "dbSEND_SITE";
+            this.sendSiteColumn.ToolTip = "寄件网点";
+            this.sendSiteColumn.Visible = true;
+            this.sendSiteColumn.Width = 116;
             // 
-            // bandReceiver
+            // senderBand
             // 
-            this.bandReceiver.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandReceiver.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandReceiver.Caption = "寄件人信息";
-            this.bandReceiver.Columns.Add(this.columnReceiverName);
-            this.bandReceiver.Columns.Add(this.columnReceiverPhone);
-            this.bandReceiver.Columns.Add(this.columnReceiverAddress);
-            this.bandReceiver.Columns.Add(this.columnWeight);
-            this.bandReceiver.Columns.Add(this.columnPieces);
-            this.bandReceiver.Columns.Add(this.columnFreight);
-            this.bandReceiver.MinWidth = 520;
-            this.bandReceiver.Name = "gridBand2";
-            this.bandReceiver.Width = 520;
+            this.senderBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderBand.Caption = "寄件人信息";
+            this.senderBand.Columns.Add(this.sendManColumn);
+            this.senderBand.Columns.Add(this.sendPhoneColumn);
+            this.senderBand.Columns.Add(this.sendProvinceColumn);
+            this.senderBand.Columns.Add(this.sendCityColumn);
+            this.senderBand.Columns.Add(this.sendCountyColumn);
+            this.senderBand.Columns.Add(this.loadDepartureColumn);
+            this.senderBand.MinWidth = 520;
+            this.senderBand.Name = "gridBand2";
+            this.senderBand.Width = 520;
             // 
-            // columnReceiverName
+            // sendManColumn
             // 
-            this.columnReceiverName.AppearanceCell.Options.UseTextOptions = true;
-            this.columnReceiverName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnReceiverName.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnReceiverName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnReceiverName.Caption = "寄件人";
-            this.columnReceiverName.FieldName = "SEND_MAN";
-            this.columnReceiverName.Name = "dbSEND_MAN";
-            this.columnReceiverName.ToolTip = "寄件人";
-            this.columnReceiverName.Visible = true;
-            this.columnReceiverName.Width = 55;
+            this.sendManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendManColumn.Caption = "寄件人";
+            this.sendManColumn.FieldName = "SEND_MAN";
+            this.sendManColumn.Name = "dbSEND_MAN";
+            this.sendManColumn.ToolTip = "寄件人";
+            this.sendManColumn.Visible = true;
+            this.sendManColumn.Width = 55;
             // 
-            // columnReceiverPhone
+            // sendPhoneColumn
             // 
-            this.columnReceiverPhone.AppearanceCell.Options.UseTextOptions = true;
-            this.columnReceiverPhone.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnReceiverPhone.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnReceiverPhone.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnReceiverPhone.Caption = "寄件电话";
-            this.columnReceiverPhone.FieldName = "SEND_PHONE";
-            this.columnReceiverPhone.Name = "dbSEND_PHONE";
-            this.columnReceiverPhone.ToolTip = "寄件电话";
-            this.columnReceiverPhone.Visible = true;
-            this.columnReceiverPhone.Width = 119;
+            this.sendPhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendPhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendPhoneColumn.Caption = "寄件电话";
+            this.sendPhoneColumn.FieldName = "SEND_PHONE";
+            this.sendPhoneColumn.Name = "dbSEND_PHONE";
+            this.sendPhoneColumn.ToolTip = "寄件电话";
+            this.sendPhoneColumn.Visible = true;
+            this.sendPhoneColumn.Width = 119;
             // 
-            // columnReceiverAddress
+            // sendProvinceColumn
             // 
-            this.columnReceiverAddress.AppearanceCell.Options.UseTextOptions = true;
-            this.columnReceiverAddress.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnReceiverAddress.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnReceiverAddress.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnReceiverAddress.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnReceiverAddress.Caption = "省份";
-            this.columnReceiverAddress.FieldName = "SEND_PROVINCE";
-            this.columnReceiverAddress.Name = "dbSEND_PROVINCE";
-            this.columnReceiverAddress.ToolTip = "寄件省份";
-            this.columnReceiverAddress.Visible = true;
-            this.columnReceiverAddress.Width = 54;
+            this.sendProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendProvinceColumn.Caption = "省份";
+            this.sendProvinceColumn.FieldName = "SEND_PROVINCE";
+            this.sendProvinceColumn.Name = "dbSEND_PROVINCE";
+            this.sendProvinceColumn.ToolTip = "寄件省份";
+            this.sendProvinceColumn.Visible = true;
+            this.sendProvinceColumn.Width = 54;
             // 
-            // columnWeight
+            // sendCityColumn
             // 
-            this.columnWeight.AppearanceCell.Options.UseTextOptions = true;
-            this.columnWeight.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnWeight.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnWeight.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnWeight.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnWeight.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnWeight.Caption = "城市";
-            this.columnWeight.FieldName = "SEND_CITY";
-            this.columnWeight.Name = "dbSEND_CITY";
-            this.columnWeight.ToolTip = "寄件城市";
-            this.columnWeight.Visible = true;
-            this.columnWeight.Width = 54;
+            this.sendCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCityColumn.Caption = "城市";
+            this.sendCityColumn.FieldName = "SEND_CITY";
+            this.sendCityColumn.Name = "dbSEND_CITY";
+            this.sendCityColumn.ToolTip = "寄件城市";
+            this.sendCityColumn.Visible = true;
+            this.sendCityColumn.Width = 54;
             // 
-            // columnPieces
+            // sendCountyColumn
             // 
-            this.columnPieces.AppearanceCell.Options.UseTextOptions = true;
-            this.columnPieces.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnPieces.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnPieces.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnPieces.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnPieces.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnPieces.Caption = "区县";
-            this.columnPieces.FieldName = "SEND_COUNTY";
-            this.columnPieces.Name = "dbSEND_COUNTY";
-            this.columnPieces.ToolTip = "寄件区县";
-            this.columnPieces.Visible = true;
-            this.columnPieces.Width = 54;
+            this.sendCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendCountyColumn.Caption = "区县";
+            this.sendCountyColumn.FieldName = "SEND_COUNTY";
+            this.sendCountyColumn.Name = "dbSEND_COUNTY";
+            this.sendCountyColumn.ToolTip = "寄件区县";
+            this.sendCountyColumn.Visible = true;
+            this.sendCountyColumn.Width = 54;
             // 
-            // columnFreight
+            // loadDepartureColumn
             // 
-            this.columnFreight.Caption = "详细地址";
-            this.columnFreight.FieldName = "LOAD_DEPARTURE";
-            this.columnFreight.Name = "dbLOAD_DEPARTURE";
-            this.columnFreight.ToolTip = "寄件详细地址";
-            this.columnFreight.Visible = true;
-            this.columnFreight.Width = 182;
+            this.loadDepartureColumn.Caption = "详细地址";
+            this.loadDepartureColumn.FieldName = "LOAD_DEPARTURE";
+            this.loadDepartureColumn.Name = "dbLOAD_DEPARTURE";
+            this.loadDepartureColumn.ToolTip = "寄件详细地址";
+            this.loadDepartureColumn.Visible = true;
+            this.loadDepartureColumn.Width = 182;
             // 
-            // bandService
+            // receiverBand
             // 
-            this.bandService.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandService.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandService.Caption = "收件人信息";
-            this.bandService.Columns.Add(this.columnServiceType);
-            this.bandService.Columns.Add(this.columnPayType);
-            this.bandService.Columns.Add(this.columnSignStatus);
-            this.bandService.Columns.Add(this.columnSignTime);
-            this.bandService.Columns.Add(this.columnCreateTime);
-            this.bandService.Columns.Add(this.columnOperator);
-            this.bandService.MinWidth = 520;
-            this.bandService.Name = "gridBand3";
-            this.bandService.Width = 520;
+            this.receiverBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverBand.Caption = "收件人信息";
+            this.receiverBand.Columns.Add(this.receiveManColumn);
+            this.receiverBand.Columns.Add(this.receivePhoneColumn);
+            this.receiverBand.Columns.Add(this.receiveProvinceColumn);
+            this.receiverBand.Columns.Add(this.receiveCityColumn);
+            this.receiverBand.Columns.Add(this.receiveCountyColumn);
+            this.receiverBand.Columns.Add(this.loadDestinationColumn);
+            this.receiverBand.MinWidth = 520;
+            this.receiverBand.Name = "gridBand3";
+            this.receiverBand.Width = 520;
             // 
-            // columnServiceType
+            // receiveManColumn
             // 
-            this.columnServiceType.AppearanceCell.Options.UseTextOptions = true;
-            this.columnServiceType.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnServiceType.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnServiceType.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnServiceType.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnServiceType.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnServiceType.Caption = "收件人";
-            this.columnServiceType.FieldName = "RECEIVE_MAN";
-            this.columnServiceType.Name = "dbRECEIVE_MAN";
-            this.columnServiceType.ToolTip = "收件人";
-            this.columnServiceType.Visible = true;
-            this.columnServiceType.Width = 61;
+            this.receiveManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveManColumn.Caption = "收件人";
+            this.receiveManColumn.FieldName = "RECEIVE_MAN";
+            this.receiveManColumn.Name = "dbRECEIVE_MAN";
+            this.receiveManColumn.ToolTip = "收件人";
+            this.receiveManColumn.Visible = true;
+            this.receiveManColumn.Width = 61;
             // 
-            // columnPayType
+            // receivePhoneColumn
             // 
-            this.columnPayType.AppearanceCell.Options.UseTextOptions = true;
-            this.columnPayType.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnPayType.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnPayType.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnPayType.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnPayType.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnPayType.Caption = "收件电话";
-            this.columnPayType.FieldName = "RECEIVE_PHONE";
-            this.columnPayType.Name = "dbRECEIVE_PHONE";
-            this.columnPayType.ToolTip = "收件电话";
-            this.columnPayType.Visible = true;
-            this.columnPayType.Width = 116;
+            this.receivePhoneColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receivePhoneColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receivePhoneColumn.Caption = "收件电话";
+            this.receivePhoneColumn.FieldName = "RECEIVE_PHONE";
+            this.receivePhoneColumn.Name = "dbRECEIVE_PHONE";
+            this.receivePhoneColumn.ToolTip = "收件电话";
+            this.receivePhoneColumn.Visible = true;
+            this.receivePhoneColumn.Width = 116;
             // 
-            // columnSignStatus
+            // receiveProvinceColumn
             // 
-            this.columnSignStatus.AppearanceCell.Options.UseTextOptions = true;
-            this.columnSignStatus.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnSignStatus.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnSignStatus.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnSignStatus.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnSignStatus.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnSignStatus.Caption = "省份";
-            this.columnSignStatus.FieldName = "RECEIVE_PROVINCE";
-            this.columnSignStatus.Name = "dbRECEIVE_PROVINCE";
-            this.columnSignStatus.ToolTip = "收件省份";
-            this.columnSignStatus.Visible = true;
-            this.columnSignStatus.Width = 61;
+            this.receiveProvinceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveProvinceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveProvinceColumn.Caption = "省份";
+            this.receiveProvinceColumn.FieldName = "RECEIVE_PROVINCE";
+            this.receiveProvinceColumn.Name = "dbRECEIVE_PROVINCE";
+            this.receiveProvinceColumn.ToolTip = "收件省份";
+            this.receiveProvinceColumn.Visible = true;
+            this.receiveProvinceColumn.Width = 61;
             // 
-            // columnSignTime
+            // receiveCityColumn
             // 
-            this.columnSignTime.AppearanceCell.Options.UseTextOptions = true;
-            this.columnSignTime.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnSignTime.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnSignTime.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnSignTime.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnSignTime.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnSignTime.Caption = "城市";
-            this.columnSignTime.FieldName = "RECEIVE_CITY";
-            this.columnSignTime.Name = "dbRECEIVE_CITY";
-            this.columnSignTime.ToolTip = "收件城市";
-            this.columnSignTime.Visible = true;
-            this.columnSignTime.Width = 61;
+            this.receiveCityColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCityColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCityColumn.Caption = "城市";
+            this.receiveCityColumn.FieldName = "RECEIVE_CITY";
+            this.receiveCityColumn.Name = "dbRECEIVE_CITY";
+            this.receiveCityColumn.ToolTip = "收件城市";
+            this.receiveCityColumn.Visible = true;
+            this.receiveCityColumn.Width = 61;
             // 
-            // columnCreateTime
+            // receiveCountyColumn
             // 
-            this.columnCreateTime.AppearanceCell.Options.UseTextOptions = true;
-            this.columnCreateTime.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnCreateTime.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnCreateTime.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnCreateTime.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnCreateTime.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnCreateTime.Caption = "区县";
-            this.columnCreateTime.FieldName = "RECEIVE_COUNTY";
-            this.columnCreateTime.Name = "dbRECEIVE_COUNTY";
-            this.columnCreateTime.ToolTip = "收件区县";
-            this.columnCreateTime.Visible = true;
-            this.columnCreateTime.Width = 73;
+            this.receiveCountyColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiveCountyColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.receiveCountyColumn.Caption = "区县";
+            this.receiveCountyColumn.FieldName = "RECEIVE_COUNTY";
+            this.receiveCountyColumn.Name = "dbRECEIVE_COUNTY";
+            this.receiveCountyColumn.ToolTip = "收件区县";
+            this.receiveCountyColumn.Visible = true;
+            this.receiveCountyColumn.Width = 73;
             // 
-            // columnOperator
+            // loadDestinationColumn
             // 
-            this.columnOperator.Caption = "详细地址";
-            this.columnOperator.FieldName = "LOAD_DESTINATION";
-            this.columnOperator.Name = "dbLOAD_DESTINATION";
-            this.columnOperator.ToolTip = "收件详细地址";
-            this.columnOperator.Visible = true;
-            this.columnOperator.Width = 148;
+            this.loadDestinationColumn.Caption = "详细地址";
+            this.loadDestinationColumn.FieldName = "LOAD_DESTINATION";
+            this.loadDestinationColumn.Name = "dbLOAD_DESTINATION";
+            this.loadDestinationColumn.ToolTip = "收件详细地址";
+            this.loadDestinationColumn.Visible = true;
+            this.loadDestinationColumn.Width = 148;
             // 
-            // bandCustoms
+            // otherBand
             // 
-            this.bandCustoms.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandCustoms.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandCustoms.Caption = "其他";
-            this.bandCustoms.Columns.Add(this.columnCustomsNo);
-            this.bandCustoms.Columns.Add(this.columnInnerNum);
-            this.bandCustoms.Columns.Add(this.columnFeeWeight);
-            this.bandCustoms.Columns.Add(this.columnDutyAmount);
-            this.bandCustoms.Columns.Add(this.columnGoodsName);
-            this.bandCustoms.Columns.Add(this.columnGoodsQty);
-            this.bandCustoms.Columns.Add(this.columnGoodsUnit);
-            this.bandCustoms.Columns.Add(this.columnGoodsWeight);
-            this.bandCustoms.Columns.Add(this.columnGoodsValue);
-            this.bandCustoms.Columns.Add(this.columnGoodsOrigin);
-            this.bandCustoms.MinWidth = 650;
-            this.bandCustoms.Name = "gridBand4";
-            this.bandCustoms.Width = 800;
+            this.otherBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.otherBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.otherBand.Caption = "其他";
+            this.otherBand.Columns.Add(this.goodsNameColumn);
+            this.otherBand.Columns.Add(this.inerNumColumn);
+            this.otherBand.Columns.Add(this.feeWeightColumn);
+            this.otherBand.Columns.Add(this.storePriceColumn);
+            this.otherBand.Columns.Add(this.tranFeeColumn);
+            this.otherBand.Columns.Add(this.topaymentColumn);
+            this.otherBand.Columns.Add(this.goodsPaymentColumn);
+            this.otherBand.Columns.Add(this.returnBillCodeColumn);
+            this.otherBand.Columns.Add(this.takeManColumn);
+            this.otherBand.Columns.Add(this.remarkColumn);
+            this.otherBand.MinWidth = 650;
+            this.otherBand.Name = "gridBand4";
+            this.otherBand.Width = 800;
             // 
-            // columnCustomsNo
+            // goodsNameColumn
             // 
-            this.columnCustomsNo.AppearanceCell.Options.UseTextOptions = true;
-            this.columnCustomsNo.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnCustomsNo.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnCustomsNo.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnCustomsNo.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnCustomsNo.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnCustomsNo.Caption = "物品类型";
-            this.columnCustomsNo.FieldName = "GOODS_NAME";
-            this.columnCustomsNo.Name = "dbGOODS_NAME";
-            this.columnCustomsNo.ToolTip = "物品类型";
-            this.columnCustomsNo.Visible = true;
-            this.columnCustomsNo.Width = 66;
+            this.goodsNameColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsNameColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNameColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNameColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsNameColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsNameColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsNameColumn.Caption = "物品类型";
+            this.goodsNameColumn.FieldName = "GOODS_NAME";
+            this.goodsNameColumn.Name = "dbGOODS_NAME";
+            this.goodsNameColumn.ToolTip = "物品类型";
+            this.goodsNameColumn.Visible = true;
+            this.goodsNameColumn.Width = 66;
             // 
-            // columnInnerNum
+            // inerNumColumn
             // 
-            this.columnInnerNum.AppearanceCell.Options.UseTextOptions = true;
-            this.columnInnerNum.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnInnerNum.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnInnerNum.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnInnerNum.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnInnerNum.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnInnerNum.Caption = "件数";
-            this.columnInnerNum.FieldName = "INER_NUM";
-            this.columnInnerNum.Name = "dbINER_NUM";
-            this.columnInnerNum.Visible = true;
+            this.inerNumColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.inerNumColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.inerNumColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.inerNumColumn.Caption = "件数";
+            this.inerNumColumn.FieldName = "INER_NUM";
+            this.inerNumColumn.Name = "dbINER_NUM";
+            this.inerNumColumn.Visible = true;
             // 
-            // columnFeeWeight
+            // feeWeightColumn
             // 
-            this.columnFeeWeight.AppearanceCell.Options.UseTextOptions = true;
-            this.columnFeeWeight.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnFeeWeight.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnFeeWeight.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnFeeWeight.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnFeeWeight.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnFeeWeight.Caption = "重量";
-            this.columnFeeWeight.FieldName = "FEE_WEIGHT";
-            this.columnFeeWeight.Name = "dbFEE_WEIGHT";
-            this.columnFeeWeight.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.feeWeightColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.feeWeightColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.feeWeightColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.feeWeightColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.feeWeightColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.feeWeightColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.feeWeightColumn.Caption = "重量";
+            this.feeWeightColumn.FieldName = "FEE_WEIGHT";
+            this.feeWeightColumn.Name = "dbFEE_WEIGHT";
+            this.feeWeightColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.columnFeeWeight.ToolTip = "重量";
-            this.columnFeeWeight.Visible = true;
-            this.columnFeeWeight.Width = 69;
+            this.feeWeightColumn.ToolTip = "重量";
+            this.feeWeightColumn.Visible = true;
+            this.feeWeightColumn.Width = 69;
             // 
-            // columnDutyAmount
+            // storePriceColumn
             // 
-            this.columnDutyAmount.AppearanceCell.Options.UseTextOptions = true;
-            this.columnDutyAmount.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnDutyAmount.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnDutyAmount.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnDutyAmount.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnDutyAmount.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnDutyAmount.Caption = "保价金额";
-            this.columnDutyAmount.FieldName = "STORE_PRICE";
-            this.columnDutyAmount.Name = "dbSTORE_PRICE";
-            this.columnDutyAmount.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.storePriceColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.storePriceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.storePriceColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.storePriceColumn.Caption = "保价金额";
+            this.storePriceColumn.FieldName = "STORE_PRICE";
+            this.storePriceColumn.Name = "dbSTORE_PRICE";
+            this.storePriceColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.columnDutyAmount.Visible = true;
+            this.storePriceColumn.Visible = true;
             // 
-            // columnGoodsName
+            // tranFeeColumn
             // 
-            this.columnGoodsName.AppearanceCell.Options.UseTextOptions = true;
-            this.columnGoodsName.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsName.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsName.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnGoodsName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsName.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsName.Caption = "运费";
-            this.columnGoodsName.FieldName = "TRAN_FEE";
-            this.columnGoodsName.Name = "dbTRAN_FEE";
-            this.columnGoodsName.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.tranFeeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.tranFeeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.tranFeeColumn.Caption = "运费";
+            this.tranFeeColumn.FieldName = "TRAN_FEE";
+            this.tranFeeColumn.Name = "dbTRAN_FEE";
+            this.tranFeeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.columnGoodsName.ToolTip = "运费";
-            this.columnGoodsName.Visible = true;
+            this.tranFeeColumn.ToolTip = "运费";
+            this.tranFeeColumn.Visible = true;
             // 
-            // columnGoodsQty
+            // topaymentColumn
             // 
-            this.columnGoodsQty.AppearanceCell.Options.UseTextOptions = true;
-            this.columnGoodsQty.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsQty.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsQty.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnGoodsQty.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsQty.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsQty.Caption = "到付款";
-            this.columnGoodsQty.FieldName = "TOPAYMENT";
-            this.columnGoodsQty.Name = "dbTOPAYMENT";
-            this.columnGoodsQty.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.topaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.topaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.topaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.topaymentColumn.Caption = "到付款";
+            this.topaymentColumn.FieldName = "TOPAYMENT";
+            this.topaymentColumn.Name = "dbTOPAYMENT";
+            this.topaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.columnGoodsQty.ToolTip = "到付款";
-            this.columnGoodsQty.Visible = true;
-            this.columnGoodsQty.Width = 83;
+            this.topaymentColumn.ToolTip = "到付款";
+            this.topaymentColumn.Visible = true;
+            this.topaymentColumn.Width = 83;
             // 
-            // columnGoodsUnit
+            // goodsPaymentColumn
             // 
-            this.columnGoodsUnit.AppearanceCell.Options.UseTextOptions = true;
-            this.columnGoodsUnit.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsUnit.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsUnit.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnGoodsUnit.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsUnit.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsUnit.Caption = "代收货款";
-            this.columnGoodsUnit.FieldName = "GOODS_PAYMENT";
-            this.columnGoodsUnit.Name = "dbGOODS_PAYMENT";
-            this.columnGoodsUnit.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            this.goodsPaymentColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.goodsPaymentColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.goodsPaymentColumn.Caption = "代收货款";
+            this.goodsPaymentColumn.FieldName = "GOODS_PAYMENT";
+            this.goodsPaymentColumn.Name = "dbGOODS_PAYMENT";
+            this.goodsPaymentColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum)});
-            this.columnGoodsUnit.ToolTip = "代收货款";
-            this.columnGoodsUnit.Visible = true;
-            this.columnGoodsUnit.Width = 91;
+            this.goodsPaymentColumn.ToolTip = "代收货款";
+            this.goodsPaymentColumn.Visible = true;
+            this.goodsPaymentColumn.Width = 91;
             // 
-            // columnGoodsWeight
+            // returnBillCodeColumn
             // 
-            this.columnGoodsWeight.AppearanceCell.Options.UseTextOptions = true;
-            this.columnGoodsWeight.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsWeight.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsWeight.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnGoodsWeight.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsWeight.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsWeight.Caption = "回单编号";
-            this.columnGoodsWeight.FieldName = "RETURN_BILL_CODE";
-            this.columnGoodsWeight.Name = "dbRETURN_BILL_CODE";
-            this.columnGoodsWeight.ToolTip = "回单编号";
-            this.columnGoodsWeight.Visible = true;
-            this.columnGoodsWeight.Width = 97;
+            this.returnBillCodeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.returnBillCodeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.returnBillCodeColumn.Caption = "回单编号";
+            this.returnBillCodeColumn.FieldName = "RETURN_BILL_CODE";
+            this.returnBillCodeColumn.Name = "dbRETURN_BILL_CODE";
+            this.returnBillCodeColumn.ToolTip = "回单编号";
+            this.returnBillCodeColumn.Visible = true;
+            this.returnBillCodeColumn.Width = 97;
             // 
-            // columnGoodsValue
+            // takeManColumn
             // 
-            this.columnGoodsValue.AppearanceCell.Options.UseTextOptions = true;
-            this.columnGoodsValue.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsValue.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsValue.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnGoodsValue.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsValue.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsValue.Caption = "揽件人";
-            this.columnGoodsValue.FieldName = "TAKE_MAN";
-            this.columnGoodsValue.Name = "dbTAKE_MAN";
-            this.columnGoodsValue.ToolTip = "揽件人";
-            this.columnGoodsValue.Visible = true;
-            this.columnGoodsValue.Width = 76;
+            this.takeManColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceCell.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.takeManColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.takeManColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.takeManColumn.Caption = "揽件人";
+            this.takeManColumn.FieldName = "TAKE_MAN";
+            this.takeManColumn.Name = "dbTAKE_MAN";
+            this.takeManColumn.ToolTip = "揽件人";
+            this.takeManColumn.Visible = true;
+            this.takeManColumn.Width = 76;
             // 
-            // columnGoodsOrigin
+            // remarkColumn
             // 
-            this.columnGoodsOrigin.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnGoodsOrigin.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnGoodsOrigin.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnGoodsOrigin.Caption = "备注";
-            this.columnGoodsOrigin.FieldName = "REMARK";
-            this.columnGoodsOrigin.Name = "dbRemark";
-            this.columnGoodsOrigin.ToolTip = "备注";
-            this.columnGoodsOrigin.Visible = true;
-            this.columnGoodsOrigin.Width = 93;
+            this.remarkColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.remarkColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.remarkColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.remarkColumn.Caption = "备注";
+            this.remarkColumn.FieldName = "REMARK";
+            this.remarkColumn.Name = "dbRemark";
+            this.remarkColumn.ToolTip = "备注";
+            this.remarkColumn.Visible = true;
+            this.remarkColumn.Width = 93;
             // 
-            // bandGoods
+            // senderSmsBand
             // 
-            this.bandGoods.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandGoods.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandGoods.Caption = "短信通知寄件人";
-            this.bandGoods.Columns.Add(this.columnHsCode);
-            this.bandGoods.MinWidth = 100;
-            this.bandGoods.Name = "gridBand5";
-            this.bandGoods.Width = 100;
+            this.senderSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.senderSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.senderSmsBand.Caption = "短信通知寄件人";
+            this.senderSmsBand.Columns.Add(this.sendSignTypeColumn);
+            this.senderSmsBand.MinWidth = 100;
+            this.senderSmsBand.Name = "gridBand5";
+            this.senderSmsBand.Width = 100;
             // 
-            // columnHsCode
+            // sendSignTypeColumn
             // 
-            this.columnHsCode.AppearanceCell.Options.UseTextOptions = true;
-            this.columnHsCode.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnHsCode.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnHsCode.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnHsCode.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnHsCode.Caption = "签收";
-            this.columnHsCode.ColumnEdit = this.repositoryCheckEdit;
-            this.columnHsCode.FieldName = "SEND_SIGN_TYPE";
-            this.columnHsCode.Name = "dbSEND_SIGN_TYPE";
-            this.columnHsCode.OptionsColumn.FixedWidth = true;
-            this.columnHsCode.ToolTip = "签收发寄件人";
-            this.columnHsCode.Visible = true;
-            this.columnHsCode.Width = 50;
+            this.sendSignTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.sendSignTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.sendSignTypeColumn.Caption = "签收";
+            this.sendSignTypeColumn.ColumnEdit = this.repositoryCheckEdit;
+            this.sendSignTypeColumn.FieldName = "SEND_SIGN_TYPE";
+            this.sendSignTypeColumn.Name = "dbSEND_SIGN_TYPE";
+            this.sendSignTypeColumn.OptionsColumn.FixedWidth = true;
+            this.sendSignTypeColumn.ToolTip = "签收发寄件人";
+            this.sendSignTypeColumn.Visible = true;
+            this.sendSignTypeColumn.Width = 50;
             // 
-            // bandExtra
+            // receiverSmsBand
             // 
-            this.bandExtra.AppearanceHeader.Options.UseTextOptions = true;
-            this.bandExtra.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bandExtra.Caption = "短信通知收件人";
-            this.bandExtra.Columns.Add(this.columnExtra1);
-            this.bandExtra.Columns.Add(this.columnExtra2);
-            this.bandExtra.MinWidth = 200;
-            this.bandExtra.Name = "gridBand6";
-            this.bandExtra.Width = 200;
+            this.receiverSmsBand.AppearanceHeader.Options.UseTextOptions = true;
+            this.receiverSmsBand.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.receiverSmsBand.Caption = "短信通知收件人";
+            this.receiverSmsBand.Columns.Add(this.dispReceiveTypeColumn);
+            this.receiverSmsBand.Columns.Add(this.dispDispaTypeColumn);
+            this.receiverSmsBand.MinWidth = 200;
+            this.receiverSmsBand.Name = "gridBand6";
+            this.receiverSmsBand.Width = 200;
             // 
-            // columnExtra1
+            // dispReceiveTypeColumn
             // 
-            this.columnExtra1.AppearanceCell.Options.UseTextOptions = true;
-            this.columnExtra1.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnExtra1.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnExtra1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnExtra1.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnExtra1.Caption = "揽件";
-            this.columnExtra1.ColumnEdit = this.repositoryCheckEdit;
-            this.columnExtra1.FieldName = "DISP_RECEIVE_TYPE";
-            this.columnExtra1.Name = "dbDISP_RECEIVE_TYPE";
-            this.columnExtra1.OptionsColumn.FixedWidth = true;
-            this.columnExtra1.ToolTip = "揽件发收件人";
-            this.columnExtra1.Visible = true;
-            this.columnExtra1.Width = 48;
+            this.dispReceiveTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispReceiveTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispReceiveTypeColumn.Caption = "揽件";
+            this.dispReceiveTypeColumn.ColumnEdit = this.repositoryCheckEdit;
+            this.dispReceiveTypeColumn.FieldName = "DISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.Name = "dbDISP_RECEIVE_TYPE";
+            this.dispReceiveTypeColumn.OptionsColumn.FixedWidth = true;
+            this.dispReceiveTypeColumn.ToolTip = "揽件发收件人";
+            this.dispReceiveTypeColumn.Visible = true;
+            this.dispReceiveTypeColumn.Width = 48;
             // 
-            // columnExtra2
+            // dispDispaTypeColumn
             // 
-            this.columnExtra2.AppearanceCell.Options.UseTextOptions = true;
-            this.columnExtra2.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnExtra2.AppearanceHeader.Options.UseTextOptions = true;
-            this.columnExtra2.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.columnExtra2.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            this.columnExtra2.Caption = "派件";
-            this.columnExtra2.ColumnEdit = this.repositoryCheckEdit;
-            this.columnExtra2.FieldName = "DISP_DISPA_TYPE";
-            this.columnExtra2.Name = "dbDISP_DISPA_TYPE";
-            this.columnExtra2.OptionsColumn.FixedWidth = true;
-            this.columnExtra2.ToolTip = "派件发收件人";
-            this.columnExtra2.Visible = true;
-            this.columnExtra2.Width = 50;
+            this.dispDispaTypeColumn.AppearanceCell.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.Options.UseTextOptions = true;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.dispDispaTypeColumn.AppearanceHeader.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.dispDispaTypeColumn.Caption = "派件";
+            this.dispDispaTypeColumn.ColumnEdit = this.repositoryCheckEdit;
+            this.dispDispaTypeColumn.FieldName = "DISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.Name = "dbDISP_DISPA_TYPE";
+            this.dispDispaTypeColumn.OptionsColumn.FixedWidth = true;
+            this.dispDispaTypeColumn.ToolTip = "派件发收件人";
+            this.dispDispaTypeColumn.Visible = true;
+            this.dispDispaTypeColumn.Width = 50;
             // 
             // gridViewDetail
             // 
@@ -825,41 +825,41 @@ namespace DRARELOR.WayBill
             this.barMain.DockRow = 0;
             this.barMain.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.barMain.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.itemQuery, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.itemExport, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.itemPrint, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.itemClose, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.sendItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.qqItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.joinQqGroupItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.snapScreenItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.barMain.OptionsBar.AllowQuickCustomization = false;
             this.barMain.OptionsBar.UseWholeRow = true;
             this.barMain.Text = "Tools";
             // 
-            // itemQuery
+            // sendItem
             // 
-            this.itemQuery.Caption = "发送";
-            this.itemQuery.Glyph = GetEmailGoIcon();
-            this.itemQuery.Id = 0;
-            this.itemQuery.Name = "btnSend";
+            this.sendItem.Caption = "发送";
+            this.sendItem.Glyph = GetEmailGoIcon();
+            this.sendItem.Id = 0;
+            this.sendItem.Name = "btnSend";
             // 
-            // itemExport
+            // qqItem
             // 
-            this.itemExport.Caption = "联系负责人QQ";
-            this.itemExport.Glyph = GetQqIcon();
-            this.itemExport.Id = 1;
-            this.itemExport.Name = "btnQQ";
+            this.qqItem.Caption = "联系负责人QQ";
+            this.qqItem.Glyph = GetQqIcon();
+            this.qqItem.Id = 1;
+            this.qqItem.Name = "btnQQ";
             // 
-            // itemPrint
+            // joinQqGroupItem
             // 
-            this.itemPrint.Caption = "加入运单群";
-            this.itemPrint.Glyph = GetGroupIcon();
-            this.itemPrint.Id = 4;
-            this.itemPrint.Name = "btnJoinQQGroup";
+            this.joinQqGroupItem.Caption = "加入运单群";
+            this.joinQqGroupItem.Glyph = GetGroupIcon();
+            this.joinQqGroupItem.Id = 4;
+            this.joinQqGroupItem.Name = "btnJoinQQGroup";
             // 
-            // itemClose
+            // snapScreenItem
             // 
-            this.itemClose.Caption = "截图";
-            this.itemClose.Glyph = GetSnapScreenIcon();
-            this.itemClose.Id = 5;
-            this.itemClose.Name = "btnSnapScreen";
+            this.snapScreenItem.Caption = "截图";
+            this.snapScreenItem.Glyph = GetSnapScreenIcon();
+            this.snapScreenItem.Id = 5;
+            this.snapScreenItem.Name = "btnSnapScreen";
             // 
             // barMenuManager
             // 
@@ -871,10 +871,10 @@ namespace DRARELOR.WayBill
             this.barMenuManager.DockControls.Add(this.dockRight);
             this.barMenuManager.Form = this;
             this.barMenuManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.itemQuery,
-            this.itemExport,
-            this.itemPrint,
-            this.itemClose});
+            this.sendItem,
+            this.qqItem,
+            this.joinQqGroupItem,
+            this.snapScreenItem});
             this.barMenuManager.MaxItemId = 6;
             // 
             // dockTop
