@@ -40,24 +40,24 @@ namespace DRARELOR.WayBill
             // fails the three-part test below.
             if (BillTable.Rows == null || BillTable.Rows.Count == 0)
                 return;
-            if (this.DestinationLookUp.Text.Trim().Length == 0)
+            if (this.ReceiverAreaLookUp.Text.Trim().Length == 0)
                 return;
 
             // Area text must split on '-' into exactly three parts, for example "A-B-C". Text like
             // "A-B", or an empty string (which splits into one part), shows an error and focuses
             // that field.
-            strSendArea = this.CustomerLookUp.Text.Split('-');
+            strSendArea = this.SenderAreaLookUp.Text.Split('-');
             if (strSendArea.Length != 3)
             {
                 ShowMessageBox("发件区域填写不正确，请重新填写", AppMessage.MSG0000);
-                this.CustomerLookUp.Focus();
+                this.SenderAreaLookUp.Focus();
                 return;
             }
-            strReceiveArea = this.DestinationLookUp.Text.Split('-');
+            strReceiveArea = this.ReceiverAreaLookUp.Text.Split('-');
             if (strReceiveArea.Length != 3)
             {
                 ShowMessageBox("收件区域填写不正确，请重新填写", AppMessage.MSG0000);
-                this.DestinationLookUp.Focus();
+                this.ReceiverAreaLookUp.Focus();
                 return;
             }
 
@@ -107,7 +107,7 @@ namespace DRARELOR.WayBill
 
             // The messages are joined with <br> so the SuperTip shows one per line. The tip is
             // anchored to the right-centre of the destination field.
-            TooltipHelper.ShowTip(this.DestinationLookUp, null, str, ToolTipLocation.RightCenter, ToolTipType.SuperTip
+            TooltipHelper.ShowTip(this.ReceiverAreaLookUp, null, str, ToolTipLocation.RightCenter, ToolTipType.SuperTip
                 , 2000, true, ToolTipIconType.None, null, 0);
         }
 
@@ -179,7 +179,7 @@ namespace DRARELOR.WayBill
             CommonValidate.FilterSpecialChar(ReceiveManEdit, true);
         }
 
-        private void OnAmountKeyUp(object sender, KeyEventArgs e)
+        private void OnFeeWeightKeyUp(object sender, KeyEventArgs e)
         {
             string _value;
             decimal d;
@@ -187,22 +187,22 @@ namespace DRARELOR.WayBill
             // Example: "00500" is first reset to "0", but the cap test still parses the trimmed
             // original value 500, so the field ends as "100". Text that does not parse is left as
             // typed.
-            if (amountEdit.Text.Trim().Length <= 0) return;
-            _value = amountEdit.Text.Trim();
+            if (feeWeightEdit.Text.Trim().Length <= 0) return;
+            _value = feeWeightEdit.Text.Trim();
             if (_value.Length >= 2 && _value.Substring(0, 2) == "00")
             {
-                amountEdit.Text = "0";
+                feeWeightEdit.Text = "0";
             }
             if (decimal.TryParse(_value, out d) && d > 100)
             {
-                amountEdit.Text = "100";
+                feeWeightEdit.Text = "100";
             }
 
             // SelectionStart is set past the text length with no selection, then scrolled to, so
             // the caret sits after the last character.
-            amountEdit.SelectionStart = amountEdit.Text.Length + 10;
-            amountEdit.SelectionLength = 0;
-            amountEdit.ScrollToCaret();
+            feeWeightEdit.SelectionStart = feeWeightEdit.Text.Length + 10;
+            feeWeightEdit.SelectionLength = 0;
+            feeWeightEdit.ScrollToCaret();
         }
 
         private void OnPaymentTypeKeyUp(object sender, KeyEventArgs e)
@@ -210,21 +210,21 @@ namespace DRARELOR.WayBill
             CommonValidate.FilterSpecialChar(goodsTypeCombo, true);
         }
 
-        private void OnInsuredAmountKeyUp(object sender, KeyEventArgs e)
+        private void OnFreightKeyUp(object sender, KeyEventArgs e)
         {
             string _value;
 
             // Applies the same leading-"00" reset as the amount field, but no upper limit.
-            if (HiddenCodeEdit.Text.Trim().Length <= 0) return;
-            _value = HiddenCodeEdit.Text.Trim();
+            if (freightEdit.Text.Trim().Length <= 0) return;
+            _value = freightEdit.Text.Trim();
             if (_value.Length >= 2 && _value.Substring(0, 2) == "00")
             {
-                HiddenCodeEdit.Text = "0";
+                freightEdit.Text = "0";
             }
 
-            HiddenCodeEdit.SelectionStart = HiddenCodeEdit.Text.Length + 10;
-            HiddenCodeEdit.SelectionLength = 0;
-            HiddenCodeEdit.ScrollToCaret();
+            freightEdit.SelectionStart = freightEdit.Text.Length + 10;
+            freightEdit.SelectionLength = 0;
+            freightEdit.ScrollToCaret();
         }
 
         private void OnDeclaredValueKeyUp(object sender, KeyEventArgs e)
@@ -257,9 +257,9 @@ namespace DRARELOR.WayBill
             CommonValidate.FilterSpecialChar(UserSelectEdit, true);
         }
 
-        private void OnSenderCodeKeyUp(object sender, KeyEventArgs e)
+        private void OnRemarkKeyUp(object sender, KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(senderAreaCodeEdit, false);
+            CommonValidate.FilterSpecialChar(remarkEdit, false);
         }
 
         private void OnDeleteButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -275,24 +275,24 @@ namespace DRARELOR.WayBill
             // With no Tag, the field is reset to "0" straight away. With a Tag, the reset needs a
             // Yes in the confirmation box, and declining leaves the text, Tag and tooltip as they
             // were.
-            if (deleteEdit.Tag == null)
+            if (pieceCountEdit.Tag == null)
             {
-                deleteEdit.Text = "0";
-                deleteEdit.Tag = null;
-                deleteEdit.ToolTip = string.Empty;
+                pieceCountEdit.Text = "0";
+                pieceCountEdit.Tag = null;
+                pieceCountEdit.ToolTip = string.Empty;
             }
             else if (ShowConfirmMessage(strDesc, AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                deleteEdit.Text = "0";
-                deleteEdit.Tag = null;
-                deleteEdit.ToolTip = string.Empty;
+                pieceCountEdit.Text = "0";
+                pieceCountEdit.Tag = null;
+                pieceCountEdit.ToolTip = string.Empty;
             }
 
             // The caret moves to the end after every Delete press, whether or not the reset
             // happened.
-            deleteEdit.SelectionStart = deleteEdit.Text.Length + 10;
-            deleteEdit.SelectionLength = 0;
-            deleteEdit.ScrollToCaret();
+            pieceCountEdit.SelectionStart = pieceCountEdit.Text.Length + 10;
+            pieceCountEdit.SelectionLength = 0;
+            pieceCountEdit.ScrollToCaret();
         }
 
         private void OnFormClosing(object sender, System.ComponentModel.CancelEventArgs e)

@@ -67,14 +67,14 @@ namespace DRARELOR.WayBill {
 					// If any of province, city or district is empty, the region falls back to
 					// ConfigKey; otherwise it becomes "province-city-district".
 					if (AreStringsEqual(GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE).ToString(), string.Empty) || AreStringsEqual(GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_CITY).ToString(), string.Empty) || AreStringsEqual(GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_DISTRICT).ToString(), string.Empty)) {
-						SetControlText(CustomerLookUp, ConfigKey);
+						SetControlText(SenderAreaLookUp, ConfigKey);
 					} else {
-						SetControlText(CustomerLookUp, string.Concat(GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE).ToString(), "-", GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_CITY).ToString(), "-", GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_DISTRICT).ToString()));
+						SetControlText(SenderAreaLookUp, string.Concat(GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE).ToString(), "-", GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_CITY).ToString(), "-", GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_DISTRICT).ToString()));
 					}
 					SetControlText(AddressEdit, GetRowValue(GetRowAt(GetRows(customerTable), 0), DRARELOR.WayBill.Model.BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS).ToString());
-					// After a match HiddenCodeEdit is disabled, focus moves to ReceiveManEdit and the
+					// After a match freightEdit is disabled, focus moves to ReceiveManEdit and the
 					// load handler runs again with null event args.
-					SetControlEnabled(HiddenCodeEdit, false);
+					SetControlEnabled(freightEdit, false);
 					FocusControl(ReceiveManEdit);
 					HandleFormLoad(this, null);
 					break;
@@ -109,7 +109,7 @@ namespace DRARELOR.WayBill {
 				return;
 			}
 			phone = (string)TrimString(GetControlText(PhoneEdit));
-			receiver = (string)TrimString(GetControlText(ReceiverEdit));
+			receiver = (string)TrimString(GetControlText(ReceivePhoneEdit));
 			// When both fields are empty the checkbox states stay as they are.
 			if (GetTextLength(phone) == 0 && GetTextLength(receiver) == 0) {
 				return;
@@ -118,7 +118,7 @@ namespace DRARELOR.WayBill {
 			// Tag "A~B" tests against "A".
 			phonePatterns = (string[])SplitText(GetControlTag(PhoneEdit).ToString(), new char[] { '~' });
 			phoneMatched = IsRegexMatch(phone, phonePatterns[0]);
-			receiverPatterns = (string[])SplitText(GetControlTag(ReceiverEdit).ToString(), new char[] { '~' });
+			receiverPatterns = (string[])SplitText(GetControlTag(ReceivePhoneEdit).ToString(), new char[] { '~' });
 			receiverMatched = IsRegexMatch(receiver, receiverPatterns[0]);
 			// When both match, all option boxes are enabled and follow MasterCheck.
 			if (phoneMatched && receiverMatched) {

@@ -108,16 +108,16 @@ namespace DRARELOR.WayBill
                     // is joined as province-city-county.
                     if (string.IsNullOrEmpty(drArray[0]["SEND_COUNTY"].ToString().Trim()))
                     {
-                        this.CustomerLookUp.EditValue = ConfigKey;
+                        this.SenderAreaLookUp.EditValue = ConfigKey;
                     }
                     else
                     {
-                        this.CustomerLookUp.EditValue = drArray[0]["SEND_PROVINCE"].ToString().Trim() + "-" + drArray[0]["SEND_CITY"].ToString().Trim() + "-" + drArray[0]["SEND_COUNTY"].ToString().Trim();
+                        this.SenderAreaLookUp.EditValue = drArray[0]["SEND_PROVINCE"].ToString().Trim() + "-" + drArray[0]["SEND_CITY"].ToString().Trim() + "-" + drArray[0]["SEND_COUNTY"].ToString().Trim();
                     }
                     this.AddressEdit.Text = drArray[0]["SEND_ADDRESS"].ToString().Trim();
                     this.txtReceiveMan.Text = drArray[0]["RECEIVE_MAN"].ToString().Trim();
-                    this.ReceiverEdit.Text = Regex.Match(drArray[0]["RECEIVE_PHONE"].ToString().Trim(), "[0-9]+").Value;
-                    this.DestinationLookUp.Text = drArray[0]["RECEIVE_PROVINCE"].ToString().Trim() + "-" + drArray[0]["RECEIVE_CITY"].ToString().Trim() + "-" + drArray[0]["RECEIVE_COUNTY"].ToString().Trim();
+                    this.ReceivePhoneEdit.Text = Regex.Match(drArray[0]["RECEIVE_PHONE"].ToString().Trim(), "[0-9]+").Value;
+                    this.ReceiverAreaLookUp.Text = drArray[0]["RECEIVE_PROVINCE"].ToString().Trim() + "-" + drArray[0]["RECEIVE_CITY"].ToString().Trim() + "-" + drArray[0]["RECEIVE_COUNTY"].ToString().Trim();
                     this.ReceiverAddressEdit.Text = drArray[0]["LOAD_DESTINATION"].ToString().Trim();
                     // This path fills only sender, receiver and destination fields; goods, fees
                     // and sub-codes keep whatever the form held before.
@@ -136,21 +136,21 @@ namespace DRARELOR.WayBill
                 this.CustomerCodeEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldCUSTOMER].ToString();
                 this.NameEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_MAN].ToString();
                 this.PhoneEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_PHONE].ToString();
-                this.CustomerLookUp.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_PROVINCE] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_CITY] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_COUNTY];
+                this.SenderAreaLookUp.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_PROVINCE] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_CITY] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSEND_COUNTY];
                 this.AddressEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldLOAD_DEPARTURE].ToString();
                 this.txtReceiveMan.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_MAN].ToString();
-                this.ReceiverEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_PHONE].ToString();
-                this.DestinationLookUp.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_PROVINCE] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_CITY] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_COUNTY];
+                this.ReceivePhoneEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_PHONE].ToString();
+                this.ReceiverAreaLookUp.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_PROVINCE] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_CITY] + "-" + tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRECEIVE_COUNTY];
                 this.ReceiverAddressEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldLOAD_DESTINATION].ToString();
                 this.goodsTypeCombo.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldGOODS_NAME].ToString();
-                this.amountEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldFEE_WEIGHT].ToString();
-                this.HiddenCodeEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldTRAN_FEE].ToString();
+                this.feeWeightEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldFEE_WEIGHT].ToString();
+                this.freightEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldTRAN_FEE].ToString();
 
                 // The field is editable only when the stored bill has no customer code.
-                this.HiddenCodeEdit.Enabled = string.IsNullOrEmpty(this.CustomerCodeEdit.Text);
+                this.freightEdit.Enabled = string.IsNullOrEmpty(this.CustomerCodeEdit.Text);
                 this.collectOnDeliveryEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldGOODS_PAYMENT].ToString();
                 this.paymentAmountEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldTOPAYMENT].ToString();
-                this.returnCountEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRETURN_BILL_CODE].ToString();
+                this.returnBillCodeEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldRETURN_BILL_CODE].ToString();
                 this.UserSelectEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldTAKE_MAN].ToString();
 
 
@@ -169,30 +169,30 @@ namespace DRARELOR.WayBill
                     }
                     if (subCode.Length > 0)
                     {
-                        this.deleteEdit.Text = (subCode.Split('/').Length - 1).ToString(CultureInfo.InvariantCulture);
+                        this.pieceCountEdit.Text = (subCode.Split('/').Length - 1).ToString(CultureInfo.InvariantCulture);
                         // The trailing "/" is cut, e.g. rows A1 and A2 give "A1/A2/" then "A1/A2";
                         // Tag keeps that string and the tooltip shows one code per line.
                         subCode = subCode.Substring(0, subCode.Length - 1);
-                        this.deleteEdit.Tag = subCode;
-                        this.deleteEdit.ToolTip = subCode.Replace("/", "\r\n");
+                        this.pieceCountEdit.Tag = subCode;
+                        this.pieceCountEdit.ToolTip = subCode.Replace("/", "\r\n");
                     }
                     else
                     {
                         // Without matching sub-codes the count falls back to "1" with no Tag or
                         // tooltip, the same state ClearBillFields sets.
-                        this.deleteEdit.Text = "1";
-                        this.deleteEdit.Tag = null;
-                        this.deleteEdit.ToolTip = string.Empty;
+                        this.pieceCountEdit.Text = "1";
+                        this.pieceCountEdit.Tag = null;
+                        this.pieceCountEdit.ToolTip = string.Empty;
                     }
                 }
                 else
                 {
-                    this.deleteEdit.Text = "1";
-                    this.deleteEdit.Tag = null;
-                    this.deleteEdit.ToolTip = string.Empty;
+                    this.pieceCountEdit.Text = "1";
+                    this.pieceCountEdit.Tag = null;
+                    this.pieceCountEdit.ToolTip = string.Empty;
                 }
 
-                this.senderAreaCodeEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldREMARK].ToString();
+                this.remarkEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldREMARK].ToString();
 
                 this.declaredValueEdit.Text = tableScan.Rows[0][DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldSTORE_PRICE].ToString();
                 // Re-evaluated after STORE_PRICE is written so the box's enabled state follows the
@@ -234,17 +234,17 @@ namespace DRARELOR.WayBill
                 // The landline number is preferred; the mobile number is used only when the
                 // landline is null or empty.
                 PhoneEdit.Text = string.IsNullOrEmpty(taoBaoObject.SENDER_TELEPHONE) ? taoBaoObject.SENDER_MOBILE : taoBaoObject.SENDER_TELEPHONE;
-                CustomerLookUp.Text = taoBaoObject.SENDER_STATE + "-" + taoBaoObject.SENDER_CITY + "-" + taoBaoObject.SENDER_DISTRICT;
+                SenderAreaLookUp.Text = taoBaoObject.SENDER_STATE + "-" + taoBaoObject.SENDER_CITY + "-" + taoBaoObject.SENDER_DISTRICT;
                 AddressEdit.Text = taoBaoObject.SENDER_ADDRESS;
                 txtReceiveMan.Text = taoBaoObject.RECEIVER_NAME;
-                ReceiverEdit.Text = string.IsNullOrEmpty(taoBaoObject.RECEIVER_TELEPHONE) ? taoBaoObject.RECEIVER_MOBILE : taoBaoObject.RECEIVER_TELEPHONE;
-                DestinationLookUp.Text = taoBaoObject.RECEIVER_STATE + "-" + taoBaoObject.RECEIVER_CITY + "-" + taoBaoObject.RECEIVER_DISTRICT;
+                ReceivePhoneEdit.Text = string.IsNullOrEmpty(taoBaoObject.RECEIVER_TELEPHONE) ? taoBaoObject.RECEIVER_MOBILE : taoBaoObject.RECEIVER_TELEPHONE;
+                ReceiverAreaLookUp.Text = taoBaoObject.RECEIVER_STATE + "-" + taoBaoObject.RECEIVER_CITY + "-" + taoBaoObject.RECEIVER_DISTRICT;
                 // The destination box takes SENDER_DIVID from the order, not a receiver field.
                 ReceiverAddressEdit.Text = taoBaoObject.SENDER_DIVID;
                 goodsTypeCombo.Text = "淘宝物品";
                 // Focus moves to the field LoadBillDetails fills from FEE_WEIGHT, so entry
                 // continues there.
-                amountEdit.Focus();
+                feeWeightEdit.Focus();
 
             }
         }
@@ -277,34 +277,34 @@ namespace DRARELOR.WayBill
                 this.CustomerCodeEdit.Text = string.Empty;
                 this.NameEdit.Text = string.Empty;
                 this.PhoneEdit.Text = string.Empty;
-                this.CustomerLookUp.Text = string.Empty;
+                this.SenderAreaLookUp.Text = string.Empty;
                 this.AddressEdit.Text = string.Empty;
             }
             this.txtReceiveMan.Text = string.Empty;
-            this.ReceiverEdit.Text = string.Empty;
-            this.DestinationLookUp.Text = string.Empty;
+            this.ReceivePhoneEdit.Text = string.Empty;
+            this.ReceiverAreaLookUp.Text = string.Empty;
             this.ReceiverAddressEdit.Text = string.Empty;
             // Numeric fields are reset to "0" rather than empty, and editable fields are
             // re-enabled, undoing the enabled states LoadBillDetails may have set.
             this.goodsTypeCombo.Text = "物品";
-            this.amountEdit.Text = "0";
-            this.HiddenCodeEdit.Enabled = true;
-            this.HiddenCodeEdit.Text = "0";
+            this.feeWeightEdit.Text = "0";
+            this.freightEdit.Enabled = true;
+            this.freightEdit.Text = "0";
             this.collectOnDeliveryEdit.Text = "0";
             this.collectOnDeliveryEdit.Enabled = true;
             this.collectOnDeliveryEdit.Tag = null;
             this.paymentAmountEdit.Text = "0";
             this.paymentAmountEdit.Enabled = true;
             this.paymentAmountEdit.Tag = null;
-            this.returnCountEdit.Text = string.Empty;
+            this.returnBillCodeEdit.Text = string.Empty;
             this.UserSelectEdit.Text = string.Empty;
-            this.deleteEdit.Enabled = true;
-            this.deleteEdit.Text = "1";
-            this.deleteEdit.Tag = null;
-            this.deleteEdit.ToolTip = string.Empty;
+            this.pieceCountEdit.Enabled = true;
+            this.pieceCountEdit.Text = "1";
+            this.pieceCountEdit.Tag = null;
+            this.pieceCountEdit.ToolTip = string.Empty;
             this.declaredValueEdit.Enabled = false;
             this.declaredValueEdit.Text = "0";
-            this.senderAreaCodeEdit.Text = string.Empty;
+            this.remarkEdit.Text = string.Empty;
             // Check box states are restored last, after all text fields have been reset.
             this.RestoreCheckStates(this, null);
         }

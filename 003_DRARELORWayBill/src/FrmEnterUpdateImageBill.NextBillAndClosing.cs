@@ -344,13 +344,13 @@ namespace DRARELOR.WayBill
             // has no patterns in its Tag.
             if (BillTable?.Rows == null) { return; }
             if (BillTable.Rows.Count == 0) { return; }
-            if (ReceiverEdit.Text.Trim().Length == 0) { return; }
-            if (ReceiverEdit.Tag == null) { return; }
+            if (ReceivePhoneEdit.Text.Trim().Length == 0) { return; }
+            if (ReceivePhoneEdit.Tag == null) { return; }
 
             // Tag holds two regex patterns separated by '~'. A Tag without '~' would make
             // rowArr[1] throw.
-            string[] rowArr = ReceiverEdit.Tag.ToString().Split('~');
-            string phone = ReceiverEdit.Text.Trim();
+            string[] rowArr = ReceivePhoneEdit.Tag.ToString().Split('~');
+            string phone = ReceivePhoneEdit.Text.Trim();
             bool isCheckMouth = Regex.IsMatch(phone, rowArr[0]);
             bool isCheckQuan = Regex.IsMatch(phone, rowArr[1]);
             // If neither pattern matches, focus and selection return to the phone, and after a
@@ -358,8 +358,8 @@ namespace DRARELOR.WayBill
             // as they were.
             if (!isCheckMouth && !isCheckQuan)
             {
-                ReceiverEdit.Focus();
-                ReceiverEdit.SelectAll();
+                ReceivePhoneEdit.Focus();
+                ReceivePhoneEdit.SelectAll();
                 Thread.Sleep(500);
                 MessageBoxEx.Show("请输入正确的收件电话，支持座机和手机", AppMessage.MSG0000);
                 return;

@@ -122,7 +122,7 @@ namespace DRARELOR.WayBill
                         BillTable.Rows.Clear();
                     }
                     BillTable = dtBill;
-                    CustomerLookUp.Text = ConfigKey;
+                    SenderAreaLookUp.Text = ConfigKey;
                     FillTaobaoBillFields(billNoEdit.Text, autoLockCheck.Checked);
                     LoadBillDetails(dtBill.Rows[0], false);
                     // A null image after LoadBillDetails means the first bill's picture could not

@@ -57,12 +57,12 @@ namespace DRARELOR.WayBill
             // The regex pattern is the part of the control's Tag before the first '~'. The two
             // match results decide BL_MESSAGE and which notice options can be set to 1.
             flag = Regex.IsMatch(this.PhoneEdit.Text.Trim(), this.PhoneEdit.Tag.ToString().Split(new char[] { '~' })[0]);
-            flag2 = Regex.IsMatch(this.ReceiverEdit.Text.Trim(), this.ReceiverEdit.Tag.ToString().Split(new char[] { '~' })[0]);
+            flag2 = Regex.IsMatch(this.ReceivePhoneEdit.Text.Trim(), this.ReceivePhoneEdit.Tag.ToString().Split(new char[] { '~' })[0]);
             // Expects "province-city-county" text such as "A-B-C", whose parts 0, 1 and 2 are used
             // below. Fewer than three parts throw IndexOutOfRangeException here, outside the try
             // block.
-            strArray = this.CustomerLookUp.Text.Trim().Split(new char[] { '-' });
-            strArray2 = this.DestinationLookUp.Text.Trim().Split(new char[] { '-' });
+            strArray = this.SenderAreaLookUp.Text.Trim().Split(new char[] { '-' });
+            strArray2 = this.ReceiverAreaLookUp.Text.Trim().Split(new char[] { '-' });
 
             DRARELOR_BILLEntityExtend bille = new DRARELOR_BILLEntityExtend();
             bille.BILL_CODE = (string)ToSqlSafeText(this.billNoEdit.Text.Trim());
@@ -83,7 +83,7 @@ namespace DRARELOR.WayBill
             bille.LOAD_DEPARTURE = this.AddressEdit.Text.Trim();
             // Removes the dashes from the area text and appends the address, cut to 50 characters,
             // so "A-B-C" plus "Road 1" becomes "ABCRoad 1".
-            bille.SEND_ADDRESS = this.CustomerLookUp.Text.Trim().Replace("-", "") + ((this.AddressEdit.Text.Trim().Length > 50) ? this.AddressEdit.Text.Trim().Substring(0, 50) : this.AddressEdit.Text.Trim());
+            bille.SEND_ADDRESS = this.SenderAreaLookUp.Text.Trim().Replace("-", "") + ((this.AddressEdit.Text.Trim().Length > 50) ? this.AddressEdit.Text.Trim().Substring(0, 50) : this.AddressEdit.Text.Trim());
             bille.LOAD_DESTINATION = this.ReceiverAddressEdit.Text.Trim();
             bille.RECEIVE_PROVINCE = strArray2[0];
             bille.RECEIVE_PROVINCE_ID = CommonValidate.GetAreaId(strArray2[0], null);
@@ -92,18 +92,18 @@ namespace DRARELOR.WayBill
             bille.RECEIVE_COUNTY = strArray2[2];
             bille.RECEIVE_COUNTY_ID = CommonValidate.GetAreaId(strArray2[2], null);
             bille.RECEIVE_MAN = this.ReceiveManEdit.Text.Trim();
-            bille.RECEIVE_PHONE = this.ReceiverEdit.Text.Trim();
-            bille.RECEIVE_ADDRESS = this.DestinationLookUp.Text.Trim().Replace("-", "") + ((this.ReceiverAddressEdit.Text.Trim().Length > 50) ? this.ReceiverAddressEdit.Text.Trim().Substring(0, 50) : this.ReceiverAddressEdit.Text.Trim());
+            bille.RECEIVE_PHONE = this.ReceivePhoneEdit.Text.Trim();
+            bille.RECEIVE_ADDRESS = this.ReceiverAreaLookUp.Text.Trim().Replace("-", "") + ((this.ReceiverAddressEdit.Text.Trim().Length > 50) ? this.ReceiverAddressEdit.Text.Trim().Substring(0, 50) : this.ReceiverAddressEdit.Text.Trim());
             // Empty amount fields become 0. Any other text goes through Convert.ToDecimal, which
             // throws on non-numeric input.
             bille.TOPAYMENT = string.IsNullOrEmpty(this.paymentAmountEdit.Text.Trim()) ? 0m : Convert.ToDecimal(this.paymentAmountEdit.Text.Trim());
             bille.GOODS_PAYMENT = string.IsNullOrEmpty(this.collectOnDeliveryEdit.Text.Trim()) ? 0m : Convert.ToDecimal(this.collectOnDeliveryEdit.Text.Trim());
             bille.GOODS_NAME = this.goodsTypeCombo.Text.Trim();
-            bille.FEE_WEIGHT = string.IsNullOrEmpty(this.amountEdit.Text.Trim()) ? 0m : Convert.ToDecimal(this.amountEdit.Text.Trim());
-            bille.TRAN_FEE = string.IsNullOrEmpty(this.HiddenCodeEdit.Text.Trim()) ? 0m : Convert.ToDecimal(this.HiddenCodeEdit.Text.Trim());
+            bille.FEE_WEIGHT = string.IsNullOrEmpty(this.feeWeightEdit.Text.Trim()) ? 0m : Convert.ToDecimal(this.feeWeightEdit.Text.Trim());
+            bille.TRAN_FEE = string.IsNullOrEmpty(this.freightEdit.Text.Trim()) ? 0m : Convert.ToDecimal(this.freightEdit.Text.Trim());
             // A return bill is flagged as 1 as soon as any return code is typed.
-            bille.BL_RETURN_BILL = ((this.returnCountEdit.Text.Trim().Length > 0) ? 1 : 0);
-            bille.RETURN_BILL_CODE = this.returnCountEdit.Text.Trim();
+            bille.BL_RETURN_BILL = ((this.returnBillCodeEdit.Text.Trim().Length > 0) ? 1 : 0);
+            bille.RETURN_BILL_CODE = this.returnBillCodeEdit.Text.Trim();
             bille.TAKE_MAN = string.IsNullOrEmpty(this.UserSelectEdit.Text.Trim()) ? "" : this.UserSelectEdit.Text.Trim();
             bille.TAKE_MAN_CODE = (this.UserSelectEdit.Tag == null) ? "" : this.UserSelectEdit.Tag.ToString();
             // Set to 1 only when both the sender and the receiver phone match their patterns.
@@ -115,9 +115,9 @@ namespace DRARELOR.WayBill
             bille.BL_STORE_PRICE = string.IsNullOrEmpty(this.declaredValueEdit.Text.Trim()) ? 0 : 1;
             // If the text is empty once underscores are removed, the piece count defaults to 1.
             // Otherwise the trimmed text, including any underscores, is converted, so "3" gives 3.
-            bille.INER_NUM = string.IsNullOrEmpty(this.deleteEdit.Text.Trim().Replace("_", string.Empty)) ? 1 : Convert.ToDecimal(this.deleteEdit.Text.Trim());
+            bille.INER_NUM = string.IsNullOrEmpty(this.pieceCountEdit.Text.Trim().Replace("_", string.Empty)) ? 1 : Convert.ToDecimal(this.pieceCountEdit.Text.Trim());
             bille.ORDER_TYPE = 1;
-            bille.REMARK = this.senderAreaCodeEdit.Text.Trim();
+            bille.REMARK = this.remarkEdit.Text.Trim();
             bille.CREATE_USER_NAME = BaseSystemInfo.UserInfo.RealName;
             bille.CREATE_USER_ID = Convert.ToDecimal(BaseSystemInfo.UserInfo.Id);
             bille.CREATE_SITE = BaseSystemInfo.UserInfo.CompanyCode;
@@ -180,11 +180,11 @@ namespace DRARELOR.WayBill
 
             subBill = new List<DRARELOR_BILL_SUBEntity>();
             //单证条码
-            if (this.deleteEdit.Tag != null && this.deleteEdit.Text != "0")
+            if (this.pieceCountEdit.Tag != null && this.pieceCountEdit.Text != "0")
             {
                 // The sub-bill codes sit in the Tag as a '/'-separated string such as "a/b/c".
                 // Each piece becomes one entity through BuildSubBill.
-                string[] subBillArray = this.deleteEdit.Tag.ToString().Split(new char[] { '/' });
+                string[] subBillArray = this.pieceCountEdit.Tag.ToString().Split(new char[] { '/' });
                 subBill.AddRange(subBillArray.Select(p => this.BuildSubBill(p)));
             }
 

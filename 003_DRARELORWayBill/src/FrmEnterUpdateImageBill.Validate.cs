@@ -39,7 +39,7 @@ namespace DRARELOR.WayBill
             {
                 return false;
             }
-            if (GetTextLength(TrimString(GetControlText(this.CustomerLookUp))) == 0)
+            if (GetTextLength(TrimString(GetControlText(this.SenderAreaLookUp))) == 0)
             {
                 return false;
             }
@@ -51,11 +51,11 @@ namespace DRARELOR.WayBill
             {
                 return false;
             }
-            if (GetTextLength(TrimString(GetControlText(this.DestinationLookUp))) == 0)
+            if (GetTextLength(TrimString(GetControlText(this.ReceiverAreaLookUp))) == 0)
             {
                 return false;
             }
-            if (GetTextLength(TrimString(GetControlText(this.ReceiverEdit))) == 0)
+            if (GetTextLength(TrimString(GetControlText(this.ReceivePhoneEdit))) == 0)
             {
                 return false;
             }

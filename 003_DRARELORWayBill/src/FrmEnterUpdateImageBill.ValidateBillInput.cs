@@ -107,19 +107,19 @@ namespace DRARELOR.WayBill
             }
 
             //寄件区域验证
-            if (this.CustomerLookUp.Text.Trim().Length == 0)
+            if (this.SenderAreaLookUp.Text.Trim().Length == 0)
             {
                 ShowMessageBox("寄件区域不能为空", AppMessage.MSG0000);
-                this.CustomerLookUp.Focus();
+                this.SenderAreaLookUp.Focus();
                 return false;
             }
             // The sender area must split on '-' into exactly three parts, for example "A-B-C";
             // "A-B" or "A-B-C-D" is rejected.
-            string[] addressSj = this.CustomerLookUp.Text.Split('-');
+            string[] addressSj = this.SenderAreaLookUp.Text.Split('-');
             if (addressSj.Length != 3)
             {
-                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.CustomerLookUp, null, "寄件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
-                this.CustomerLookUp.Focus();
+                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.SenderAreaLookUp, null, "寄件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
+                this.SenderAreaLookUp.Focus();
                 return false;
             }
             // When ConfigKey is set, its first '-' part must equal the sender area's first part,
@@ -129,8 +129,8 @@ namespace DRARELOR.WayBill
                 string[] configArea = ConfigKey.Split('-');
                 if (addressSj[0] != configArea[0])
                 {
-                    DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.CustomerLookUp, null, "寄件区域省份必须是当前网点所在省份（" + configArea[0] + "），请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
-                    this.CustomerLookUp.Focus();
+                    DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.SenderAreaLookUp, null, "寄件区域省份必须是当前网点所在省份（" + configArea[0] + "），请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
+                    this.SenderAreaLookUp.Focus();
                     return false;
                 }
             }
@@ -180,22 +180,22 @@ namespace DRARELOR.WayBill
             }
 
             //收件区域验证
-            if (this.DestinationLookUp.Text.Trim().Length == 0)
+            if (this.ReceiverAreaLookUp.Text.Trim().Length == 0)
             {
                 ShowMessageBox("收件区域不能为空", AppMessage.MSG0000);
-                this.DestinationLookUp.Focus();
+                this.ReceiverAreaLookUp.Focus();
                 return false;
             }
 
             //收件电话验证
-            string[] receiverPhoneRules = this.ReceiverEdit.Tag.ToString().Split('~');
+            string[] receiverPhoneRules = this.ReceivePhoneEdit.Tag.ToString().Split('~');
             // The receiver phone uses its own editor's Tag with the same '~'-separated,
             // landline-then-mobile layout as the sender phone.
-            string receiverPhone = this.ReceiverEdit.Text.Trim();
+            string receiverPhone = this.ReceivePhoneEdit.Text.Trim();
             if (receiverPhone.Length == 0)
             {
                 ShowMessageBox("请填写收件电话", AppMessage.MSG0000);
-                this.ReceiverEdit.Focus();
+                this.ReceivePhoneEdit.Focus();
                 return false;
             }
             bool isReceiverTel = Regex.IsMatch(receiverPhone, receiverPhoneRules[0]);
@@ -203,7 +203,7 @@ namespace DRARELOR.WayBill
             if (!isReceiverTel && !isReceiverMobile)
             {
                 ShowMessageBox("请输入正确的收件电话，支持座机和手机", AppMessage.MSG0000);
-                this.ReceiverEdit.Focus();
+                this.ReceivePhoneEdit.Focus();
                 return false;
             }
 
@@ -238,11 +238,11 @@ namespace DRARELOR.WayBill
             // The destination text is split on '-' and indexes 0 to 2 are read directly, so it
             // must contain at least three parts; only emptiness was checked above.
             string billCode = this.billNoEdit.Text.Trim();
-            string[] addressSd = this.DestinationLookUp.Text.Split('-');
+            string[] addressSd = this.ReceiverAreaLookUp.Text.Split('-');
             if (addressSd.Length < 3)
             {
-                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.DestinationLookUp, null, "收件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
-                this.DestinationLookUp.Focus();
+                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.ReceiverAreaLookUp, null, "收件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
+                this.ReceiverAreaLookUp.Focus();
                 return false;
             }
             // GetToPaymentDate receives the destination province, city and district, and runs
@@ -400,16 +400,16 @@ namespace DRARELOR.WayBill
             }
 
             //回单号验证
-            if (!string.IsNullOrEmpty(this.returnCountEdit.Text.Trim()) && !IsReturnBill(this.returnCountEdit.Text.Trim()))
+            if (!string.IsNullOrEmpty(this.returnBillCodeEdit.Text.Trim()) && !IsReturnBill(this.returnBillCodeEdit.Text.Trim()))
             {
                 // The return slip number is optional and is checked with IsReturnBill only when it
                 // is non-empty. The tooltip lists the accepted formats and stays for three
                 // seconds, longer than the others.
-                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.returnCountEdit, null,
+                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.returnBillCodeEdit, null,
                     "回单号填写有误！" + Environment.NewLine + "1.2013开头后面八位数字" + Environment.NewLine + "2.90开头后面七位数字" + Environment.NewLine + "3.80开头后面六位数字",
                     ToolTipLocation.BottomLeft, ToolTipType.Standard, 3000);
-                this.returnCountEdit.Focus();
-                this.returnCountEdit.SelectAll();
+                this.returnBillCodeEdit.Focus();
+                this.returnBillCodeEdit.SelectAll();
                 return false;
             }
 
@@ -420,18 +420,18 @@ namespace DRARELOR.WayBill
             if (DRARELOR.WayBill.Utilities.CommonValidate.IsStoreBillCode(this.billNoEdit.Text.Trim(), ref maxDeclaredValue))
             {
                 this.declaredValueEdit.Enabled = true;
-                if (string.IsNullOrEmpty(this.amountEdit.Text.Trim()))
+                if (string.IsNullOrEmpty(this.feeWeightEdit.Text.Trim()))
                 {
-                    DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.amountEdit, null, "保价单号重量必填", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
-                    this.amountEdit.Focus();
+                    DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.feeWeightEdit, null, "保价单号重量必填", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
+                    this.feeWeightEdit.Focus();
                     return false;
                 }
                 decimal weight = decimal.Zero;
                 // A weight that does not parse, or parses as exactly zero, is rejected here.
-                if (!decimal.TryParse(this.amountEdit.Text.Trim(), out weight) || weight == decimal.Zero)
+                if (!decimal.TryParse(this.feeWeightEdit.Text.Trim(), out weight) || weight == decimal.Zero)
                 {
-                    DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.amountEdit, null, "保价单号重量必填，不能等于0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
-                    this.amountEdit.Focus();
+                    DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.feeWeightEdit, null, "保价单号重量必填，不能等于0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);
+                    this.feeWeightEdit.Focus();
                     return false;
                 }
                 decimal declaredValue = decimal.Zero;
@@ -478,7 +478,7 @@ namespace DRARELOR.WayBill
                 // FilterGoodsPaymentAreas gets the destination editor's data source as a DataTable
                 // together with the displayed text. A flag containing '1' bars cash collection for
                 // that area, while a null flag allows it.
-                string areaFlag = (string)FilterGoodsPaymentAreas(this.DestinationLookUp.Properties.DataSource as DataTable, this.DestinationLookUp.Text);
+                string areaFlag = (string)FilterGoodsPaymentAreas(this.ReceiverAreaLookUp.Properties.DataSource as DataTable, this.ReceiverAreaLookUp.Text);
                 if (areaFlag != null && areaFlag.Contains("1"))
                 {
                     DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(this.collectOnDeliveryEdit, null, string.Format("当前收件区域不允许录入代收货款"), ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000);

@@ -98,7 +98,7 @@ namespace DRARELOR.WayBill
                 // Both rule values are stored as one string separated by "~". The receiver field
                 // gets the same tag.
                 PhoneEdit.Tag = GetMobileRuleValue() + "~" + GetPhoneRuleValue();
-                ReceiverEdit.Tag = PhoneEdit.Tag;
+                ReceivePhoneEdit.Tag = PhoneEdit.Tag;
 
                 CommonValidate.InitEnable(this, true, true);
             }
@@ -153,14 +153,14 @@ namespace DRARELOR.WayBill
                 DataTable dt = CommonValidate.GetArea(true);
                 if (dt.Rows.Count > 0)
                 {
-                    InitGridLookUp(CustomerLookUp, dt, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
-                    InitGridLookUp(DestinationLookUp, dt, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
-                    CustomerLookUp.EditValueChanging += new ChangingEventHandler(OnAreaChanging);
-                    CustomerLookUp.KeyUp += new KeyEventHandler(OnAreaKeyUp);
-                    DestinationLookUp.KeyUp += new KeyEventHandler(OnDistrictKeyUp);
-                    DestinationLookUp.EditValueChanging += new ChangingEventHandler(OnDistrictChanging);
-                    CustomerLookUp.Enter += new System.EventHandler(OnAreaEnter);
-                    DestinationLookUp.Enter += new System.EventHandler(OnDistrictEnter);
+                    InitGridLookUp(SenderAreaLookUp, dt, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
+                    InitGridLookUp(ReceiverAreaLookUp, dt, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
+                    SenderAreaLookUp.EditValueChanging += new ChangingEventHandler(OnAreaChanging);
+                    SenderAreaLookUp.KeyUp += new KeyEventHandler(OnAreaKeyUp);
+                    ReceiverAreaLookUp.KeyUp += new KeyEventHandler(OnDistrictKeyUp);
+                    ReceiverAreaLookUp.EditValueChanging += new ChangingEventHandler(OnDistrictChanging);
+                    SenderAreaLookUp.Enter += new System.EventHandler(OnAreaEnter);
+                    ReceiverAreaLookUp.Enter += new System.EventHandler(OnDistrictEnter);
                 }
             }
             catch (Exception err)
@@ -176,9 +176,9 @@ namespace DRARELOR.WayBill
         {
             // An empty field opens the full list instead of filtering. Otherwise the list is
             // filtered by full name or simple spelling.
-            if (string.IsNullOrEmpty(DestinationLookUp.Text))
+            if (string.IsNullOrEmpty(ReceiverAreaLookUp.Text))
             {
-                DestinationLookUp.ShowPopup();
+                ReceiverAreaLookUp.ShowPopup();
                 return;
             }
             FilterLookUp(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
@@ -189,9 +189,9 @@ namespace DRARELOR.WayBill
         /// </summary>
         private void OnAreaKeyUp(object sender, KeyEventArgs e)
         {
-            if (string.IsNullOrEmpty(CustomerLookUp.Text))
+            if (string.IsNullOrEmpty(SenderAreaLookUp.Text))
             {
-                CustomerLookUp.ShowPopup();
+                SenderAreaLookUp.ShowPopup();
                 return;
             }
             FilterLookUp(sender, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
@@ -206,9 +206,9 @@ namespace DRARELOR.WayBill
                 return;
             if (DesignMode)
                 return;
-            code = DestinationLookUp.Properties.DisplayMember;
+            code = ReceiverAreaLookUp.Properties.DisplayMember;
             value = e.DisplayValue.ToString();
-            DataTable dataTable = DestinationLookUp.Properties.DataSource as DataTable;
+            DataTable dataTable = ReceiverAreaLookUp.Properties.DataSource as DataTable;
             if (dataTable != null)
             {
                 // The single quote is replaced because it would end the string literal in the
@@ -228,7 +228,7 @@ namespace DRARELOR.WayBill
         {
             // Filtering is skipped while the field is empty. BeginInvoke runs it after the current
             // change event has finished.
-            if (string.IsNullOrEmpty(DestinationLookUp.Text))
+            if (string.IsNullOrEmpty(ReceiverAreaLookUp.Text))
                 return;
             BeginInvoke(new MethodInvoker(() =>
             {
@@ -249,9 +249,9 @@ namespace DRARELOR.WayBill
                 return;
             if (DesignMode)
                 return;
-            code = CustomerLookUp.Properties.DisplayMember;
+            code = SenderAreaLookUp.Properties.DisplayMember;
             value = e.DisplayValue.ToString();
-            DataTable dataTable = CustomerLookUp.Properties.DataSource as DataTable;
+            DataTable dataTable = SenderAreaLookUp.Properties.DataSource as DataTable;
             if (dataTable != null)
             {
                 bool isExist = dataTable.Select(string.Format("{0}='{1}'", code, value.Replace("'", "‘"))).Length > 0;
@@ -265,7 +265,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         private void OnAreaChanging(object sender, ChangingEventArgs e)
         {
-            if (string.IsNullOrEmpty(CustomerLookUp.Text))
+            if (string.IsNullOrEmpty(SenderAreaLookUp.Text))
                 return;
             BeginInvoke(new MethodInvoker(() =>
             {
@@ -282,17 +282,17 @@ namespace DRARELOR.WayBill
         {
             // The field still shows the format hint text, so the list is opened for the user to
             // pick from.
-            if (DestinationLookUp.Text == "格式：江苏省-苏州市-吴中区")
+            if (ReceiverAreaLookUp.Text == "格式：江苏省-苏州市-吴中区")
             {
-                DestinationLookUp.ShowPopup();
+                ReceiverAreaLookUp.ShowPopup();
             }
         }
 
         private void OnAreaEnter(object sender, EventArgs e)
         {
-            if (CustomerLookUp.Text == "格式：江苏省-苏州市-吴中区")
+            if (SenderAreaLookUp.Text == "格式：江苏省-苏州市-吴中区")
             {
-                CustomerLookUp.ShowPopup();
+                SenderAreaLookUp.ShowPopup();
             }
         }
 
@@ -323,9 +323,9 @@ namespace DRARELOR.WayBill
             }
             // Province, city and district are joined with hyphens, the same layout as the format
             // hint in the area lookup.
-            CustomerLookUp.Text = string.Concat(GetCustomerProvince(customer), "-", GetCustomerCity(customer), "-", GetCustomerDistrict(customer));
+            SenderAreaLookUp.Text = string.Concat(GetCustomerProvince(customer), "-", GetCustomerCity(customer), "-", GetCustomerDistrict(customer));
             AddressEdit.Text = GetCustomerAddress(customer);
-            HiddenCodeEdit.Enabled = false;
+            freightEdit.Enabled = false;
             ReceiveManEdit.Focus();
             // After the fields are filled, HandleFormLoad is called with this form and null event
             // arguments.

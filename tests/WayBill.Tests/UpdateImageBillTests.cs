@@ -45,7 +45,7 @@ namespace WayBill.Tests
             using (var form = Form())
             using (var boxes = new MessageBoxes(DialogResult.OK))
             {
-                var amount = C<TextEdit>(form, "amountEdit");
+                var amount = C<TextEdit>(form, "feeWeightEdit");
                 amount.Text = "250";
                 Raise(amount, "OnKeyUp", new KeyEventArgs(Keys.D0));
                 Assert.Equal("100", amount.Text);
@@ -54,7 +54,7 @@ namespace WayBill.Tests
                 Raise(declared, "OnKeyUp", new KeyEventArgs(Keys.D0));
                 Assert.Equal("10000", declared.Text);
 
-                var phone = C<TextEdit>(form, "ReceiverEdit");
+                var phone = C<TextEdit>(form, "ReceivePhoneEdit");
                 var dispatchSms = C<CheckEdit>(form, "ConfirmCheck");
                 phone.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$"; // mobile ~ landline, as the load sets it
                 phone.Text = "021-64000000";
@@ -99,7 +99,7 @@ namespace WayBill.Tests
                 Assert.Equal("", user.Text);
                 Assert.Null(user.Tag);
 
-                var subBills = C<ButtonEdit>(form, "deleteEdit");
+                var subBills = C<ButtonEdit>(form, "pieceCountEdit");
                 subBills.Text = "3";
                 subBills.PerformClick(subBills.Properties.Buttons.First(b => "Delete".Equals(b.Tag)));
                 Assert.Equal("0", subBills.Text);
@@ -116,11 +116,11 @@ namespace WayBill.Tests
             using (var form = Form())
             using (var boxes = new MessageBoxes(DialogResult.OK))
             {
-                var sender = C<GridLookUpEdit>(form, "CustomerLookUp");
+                var sender = C<GridLookUpEdit>(form, "SenderAreaLookUp");
                 sender.EditValue = "徐汇";
                 Assert.Contains("徐汇", sender.Properties.View.ActiveFilterString);
 
-                var destination = C<GridLookUpEdit>(form, "DestinationLookUp");
+                var destination = C<GridLookUpEdit>(form, "ReceiverAreaLookUp");
                 var cod = C<TextEdit>(form, "collectOnDeliveryEdit");
                 sender.Text = "上海-上海市-徐汇区";
                 destination.Text = "北京-北京市-海淀区";
