@@ -46,9 +46,9 @@ namespace DRARELOR.WayBill
             // DisplayMember is used as the column name in a DataTable.Select expression, and
             // single quotes in the typed text become full-width quotes so they cannot end the
             // literal early; for example, O'Neil gives Name='O‘Neil' when the column is Name.
-            string value = areaLookUpEdit.Properties.DisplayMember;
+            string value = sendAreaLookUp.Properties.DisplayMember;
             string text = e.DisplayValue.ToString();
-            DataTable areaTable = areaLookUpEdit.Properties.DataSource as DataTable;
+            DataTable areaTable = sendAreaLookUp.Properties.DataSource as DataTable;
             if (areaTable != null)
             {
                 bool isValid = areaTable.Select(string.Format("{0}='{1}'", value, text.Replace("'", "‘"))).Length != 0;
@@ -68,7 +68,7 @@ namespace DRARELOR.WayBill
             // event.
             PendingInvoke pendingInvoke = new PendingInvoke();
             pendingInvoke.sender = sender;
-            if (!string.IsNullOrEmpty(areaLookUpEdit.Text))
+            if (!string.IsNullOrEmpty(sendAreaLookUp.Text))
             {
                 // BeginInvoke queues the filter to run after this Changing handler returns;
                 // nothing is queued while the area text is empty.
@@ -109,9 +109,9 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void ValidateAreaFormat(object sender, EventArgs e)
         {
-            if (areaLookUpEdit.Text == "格式：江苏省-苏州市-吴中区")
+            if (sendAreaLookUp.Text == "格式：江苏省-苏州市-吴中区")
             {
-                areaLookUpEdit.ShowPopup();
+                sendAreaLookUp.ShowPopup();
             }
         }
 
@@ -130,22 +130,22 @@ namespace DRARELOR.WayBill
             }
             customerCodeEdit.Text = form.SelectedObject.Name;
             senderNameEdit.Text = form.SelectedObject.Linkman;
-            // Mobile takes priority over Phone; if both are empty, billCodeEdit2 keeps its
+            // Mobile takes priority over Phone; if both are empty, sendPhoneEdit keeps its
             // previous value.
             if (!string.IsNullOrEmpty(form.SelectedObject.Mobile))
             {
-                billCodeEdit2.Text = form.SelectedObject.Mobile;
+                sendPhoneEdit.Text = form.SelectedObject.Mobile;
             }
             else if (!string.IsNullOrEmpty(form.SelectedObject.Phone))
             {
-                billCodeEdit2.Text = form.SelectedObject.Phone;
+                sendPhoneEdit.Text = form.SelectedObject.Phone;
             }
             // Builds the area in the same hyphen-separated Province-City-District form that the
             // format hint shows.
-            areaLookUpEdit.Text = form.SelectedObject.Province + "-" + form.SelectedObject.City + "-" + form.SelectedObject.District;
+            sendAreaLookUp.Text = form.SelectedObject.Province + "-" + form.SelectedObject.City + "-" + form.SelectedObject.District;
             addressEdit.Text = form.SelectedObject.Address;
-            detailEdit.Enabled = false;
-            senderPhoneEdit.Focus();
+            freightEdit.Enabled = false;
+            receiveManEdit.Focus();
             // Runs after all sender fields are filled, so the handler sees the selected customer's
             // values.
             HandleEmptyEvent(this, null);
@@ -239,7 +239,7 @@ namespace DRARELOR.WayBill
                     }
                     // The old rows are cleared before the field is pointed at the new table.
                     billTable = dataTable;
-                    this.areaLookUpEdit.Text = DefaultLookupText;
+                    this.sendAreaLookUp.Text = DefaultLookupText;
                     FillFromTaobaoBill(this.billCodeEdit.Text, this.includeSignCheck.Checked);
                     // The first row is loaded after the area text is reset to the default.
                     LoadBillData(dataTable.Rows[0], false);

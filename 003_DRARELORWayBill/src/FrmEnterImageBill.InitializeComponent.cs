@@ -65,7 +65,7 @@ namespace DRARELOR.WayBill
             this.includeSignCheck = new CheckEdit();
             this.customerCodeEdit = new ButtonEdit();
             this.customerNameLabel = new LabelControl();
-            this.receiverButtonEdit = new ButtonEdit();
+            this.takeManEdit = new ButtonEdit();
             this.receiverLabel = new LabelControl();
             this.goodsNameCombo = new ComboBoxEdit();
             this.returnBillCodeEdit = new TextEdit();
@@ -77,7 +77,7 @@ namespace DRARELOR.WayBill
             this.paymentLabel = new LabelControl();
             this.remarkCaptionLabel = new LabelControl();
             this.receiverGroup = new GroupControl();
-            this.areaLookUpEdit = new GridLookUpEdit();
+            this.sendAreaLookUp = new GridLookUpEdit();
             this.receiverAreaNameColumn = new GridColumn();
             this.receiverAreaCodeColumn = new GridColumn();
             this.addressLabel = new LabelControl();
@@ -101,7 +101,7 @@ namespace DRARELOR.WayBill
             this.senderMobileLabel = new LabelControl();
             this.senderPostcodeLabel = new LabelControl();
             this.senderCityLabel = new LabelControl();
-            this.senderPhoneEdit = new TextEdit();
+            this.receiveManEdit = new TextEdit();
             this.senderRemarkLabel = new LabelControl();
             this.senderContactLabel = new LabelControl();
             this.bottomPanel = new PanelControl();
@@ -143,25 +143,25 @@ namespace DRARELOR.WayBill
             this.imageBarManager.DockControls.Add(this.barDockControl);
             this.batchBillItem = new BarButtonItem(this.imageBarManager, "批量");
             this.feeWeightEdit = new TextEdit();
-            this.detailEdit = new TextEdit();
+            this.freightEdit = new TextEdit();
             this.codAmountEdit = new TextEdit();
             this.freightCollectEdit = new TextEdit();
-            this.amountEdit = new TextEdit();
+            this.storePriceEdit = new TextEdit();
             this.fromDateEdit = new DateEdit();
             this.endDateEdit = new DateEdit();
             this.billSearchLabel = new LabelControl();
-            this.billSearchButtonEdit = new ButtonEdit();
+            this.pieceCountEdit = new ButtonEdit();
             this.searchButton = new SimpleButton();
             this.searchLabel = new LabelControl();
             this.resetButton = new SimpleButton();
             this.totalCountLabel = new Label();
             this.totalCountCaption = new LabelControl();
             this.enableBatchCheck = new CheckEdit();
-            this.billCodeEdit2 = new TextEdit();
-            this.billCodeRangeEdit = new TextEdit();
+            this.sendPhoneEdit = new TextEdit();
+            this.receivePhoneEdit = new TextEdit();
             this.splashManager = new SplashScreenManager(this, typeof(FrmWait), true, true);
             this.receiverAreaView = new GridView();
-            this.areaLookUpEdit.Properties.View = this.receiverAreaView;
+            this.sendAreaLookUp.Properties.View = this.receiverAreaView;
             this.senderAreaView = new GridView();
             this.receiveRegionLookup.Properties.View = this.senderAreaView;
             this.receiverAreaView.Columns.Add(this.receiverAreaNameColumn);
@@ -173,8 +173,8 @@ namespace DRARELOR.WayBill
             this.mainSplitContainer.SplitterPosition = 640;
             this.mainSplitContainer.Panel1.Controls.Add(this.billImage);
             // Captions: each label names the editor or counter it stands before, as the code that fills them reads
-            // them (billCodeEdit2/billCodeRangeEdit hold the phones, senderPhoneEdit the receiver, loadDestinationEdit
-            // the receiver's address, detailEdit the freight, billSearchButtonEdit the pieces, imageDateLabel the
+            // them (sendPhoneEdit/receivePhoneEdit hold the phones, receiveManEdit the receiver, loadDestinationEdit
+            // the receiver's address, freightEdit the freight, pieceCountEdit the pieces, imageDateLabel the
             // bills not yet entered, paymentTypeCombo the number of bills a query asks for).
             this.dateRangeLabel.Text = "查询时间:";
             this.searchLabel.Text = "条数:";
@@ -239,12 +239,12 @@ namespace DRARELOR.WayBill
             billCells.Controls.Add(this.enableBatchCheck);
             var senderCells = Cells(Group(this.senderGroup, "寄件人信息"));
             Field(senderCells, this.senderNameLabel, "寄件人:", this.senderNameEdit);
-            Field(senderCells, this.senderPhoneLabel, "寄件电话:", this.billCodeEdit2);
-            Field(senderCells, this.senderCityLabel, "寄件区域:", this.areaLookUpEdit);
+            Field(senderCells, this.senderPhoneLabel, "寄件电话:", this.sendPhoneEdit);
+            Field(senderCells, this.senderCityLabel, "寄件区域:", this.sendAreaLookUp);
             Field(senderCells, this.senderAddressLabel, "寄件地址:", this.addressEdit);
             var receiverCells = Cells(Group(this.receiverGroup, "收件人信息"));
-            Field(receiverCells, this.receiverNameLabel, "收件人:", this.senderPhoneEdit);
-            Field(receiverCells, this.phoneLabel, "收件电话:", this.billCodeRangeEdit);
+            Field(receiverCells, this.receiverNameLabel, "收件人:", this.receiveManEdit);
+            Field(receiverCells, this.phoneLabel, "收件电话:", this.receivePhoneEdit);
             Field(receiverCells, this.cityLabel, "收件区域:", this.receiveRegionLookup);
             Field(receiverCells, this.addressLabel, "收件地址:", this.loadDestinationEdit);
             var goodsCells = Cells(entryPanel);
@@ -254,13 +254,13 @@ namespace DRARELOR.WayBill
             goodsCells.Controls.Add(this.includeSignCheck);
             goodsCells.SetFlowBreak(this.includeSignCheck, true);
             Field(goodsCells, this.weightLabel, "重量:", this.feeWeightEdit);
-            Field(goodsCells, this.freightLabel, "运费:", this.detailEdit);
+            Field(goodsCells, this.freightLabel, "运费:", this.freightEdit);
             Field(goodsCells, this.paymentLabel, "代收货款:", this.codAmountEdit);
             Field(goodsCells, this.paymentTypeLabel, "到付款:", this.freightCollectEdit);
-            Field(goodsCells, this.declaredValueLabel, "保价金额:", this.amountEdit);
+            Field(goodsCells, this.declaredValueLabel, "保价金额:", this.storePriceEdit);
             Field(goodsCells, this.billSearchLabel, "回单编号:", this.returnBillCodeEdit);
-            Field(goodsCells, this.receiverLabel, "收件员:", this.receiverButtonEdit);
-            Field(goodsCells, this.piecesLabel, "件数:", this.billSearchButtonEdit);
+            Field(goodsCells, this.receiverLabel, "收件员:", this.takeManEdit);
+            Field(goodsCells, this.piecesLabel, "件数:", this.pieceCountEdit);
             Field(goodsCells, this.remarkCaptionLabel, "备注:", this.remarkEdit);
             // The SMS boxes: the form's files find them among checkGroup's own controls, by name (ckAll ticks or clears
             // the others).
@@ -288,11 +288,11 @@ namespace DRARELOR.WayBill
             // The editors' buttons, tagged as their handlers tell them apart.
             this.customerCodeEdit.Properties.Buttons.Clear();
             this.customerCodeEdit.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Ellipsis) { Tag = "Select" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
-            this.receiverButtonEdit.Properties.Buttons.Clear();
-            this.receiverButtonEdit.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Ellipsis) { Tag = "Select" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
+            this.takeManEdit.Properties.Buttons.Clear();
+            this.takeManEdit.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Ellipsis) { Tag = "Select" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
             this.goodsNameCombo.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Redo) { Tag = "Refresh" }, new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" } });
-            this.billSearchButtonEdit.Properties.Buttons.Clear();
-            this.billSearchButtonEdit.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" });
+            this.pieceCountEdit.Properties.Buttons.Clear();
+            this.pieceCountEdit.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" });
             this.remarkEdit.Properties.Buttons.Clear();
             this.remarkEdit.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete) { Tag = "Delete" });
             // Declared controls that nothing fills, reads or serves stay off the form.
@@ -326,10 +326,10 @@ namespace DRARELOR.WayBill
             this.customerCodeEdit.ButtonClick += new ButtonPressedEventHandler(this.OnCustomerButtonPressed);
             this.senderNameEdit.KeyUp += new KeyEventHandler(this.FilterPhoneKeyUp);
             this.addressEdit.KeyUp += new KeyEventHandler(this.FilterNameKeyUp);
-            this.areaLookUpEdit.ProcessNewValue += new ProcessNewValueEventHandler(this.ValidateNewAreaValue);
-            this.areaLookUpEdit.EditValueChanged += new System.EventHandler(this.LoadAreaDataSource);
-            this.senderPhoneEdit.KeyUp += new KeyEventHandler(this.FilterAddressKeyUp);
-            this.billCodeRangeEdit.Leave += new System.EventHandler(this.RestoreCheckStates);
+            this.sendAreaLookUp.ProcessNewValue += new ProcessNewValueEventHandler(this.ValidateNewAreaValue);
+            this.sendAreaLookUp.EditValueChanged += new System.EventHandler(this.LoadAreaDataSource);
+            this.receiveManEdit.KeyUp += new KeyEventHandler(this.FilterAddressKeyUp);
+            this.receivePhoneEdit.Leave += new System.EventHandler(this.RestoreCheckStates);
             this.receiveRegionLookup.ProcessNewValue += new ProcessNewValueEventHandler(this.OnAreaProcessNewValue);
             this.receiveRegionLookup.EditValueChanged += new System.EventHandler(this.OnAreaValueChanged);
             this.receiveRegionLookup.Leave += new System.EventHandler(this.ValidateAreaInputs);
@@ -338,13 +338,13 @@ namespace DRARELOR.WayBill
             this.goodsNameCombo.KeyUp += new KeyEventHandler(this.FilterTypeKeyUp);
             this.goodsNameCombo.ButtonClick += new ButtonPressedEventHandler(this.OnGridButtonPressed);
             this.feeWeightEdit.KeyUp += new KeyEventHandler(this.ValidateWeightKeyUp);
-            this.detailEdit.KeyUp += new KeyEventHandler(this.ValidateVolumeKeyUp);
-            this.amountEdit.KeyUp += new KeyEventHandler(this.ValidateAmountKeyUp);
-            this.receiverButtonEdit.KeyDown += new KeyEventHandler(this.HandleKeyDown);
-            this.receiverButtonEdit.KeyUp += new KeyEventHandler(this.FilterSenderKeyUp);
-            this.receiverButtonEdit.ButtonClick += new ButtonPressedEventHandler(this.OnUserGridButtonPressed);
-            this.billSearchButtonEdit.ButtonClick += new ButtonPressedEventHandler(this.HandleSubBillButtonPressed);
-            this.billSearchButtonEdit.Validating += new CancelEventHandler(this.ShowSubBillDialog);
+            this.freightEdit.KeyUp += new KeyEventHandler(this.ValidateVolumeKeyUp);
+            this.storePriceEdit.KeyUp += new KeyEventHandler(this.ValidateAmountKeyUp);
+            this.takeManEdit.KeyDown += new KeyEventHandler(this.HandleKeyDown);
+            this.takeManEdit.KeyUp += new KeyEventHandler(this.FilterSenderKeyUp);
+            this.takeManEdit.ButtonClick += new ButtonPressedEventHandler(this.OnUserGridButtonPressed);
+            this.pieceCountEdit.ButtonClick += new ButtonPressedEventHandler(this.HandleSubBillButtonPressed);
+            this.pieceCountEdit.Validating += new CancelEventHandler(this.ShowSubBillDialog);
             this.remarkEdit.KeyUp += new KeyEventHandler(this.FilterBillNoKeyUp);
             this.remarkEdit.ButtonClick += new ButtonPressedEventHandler(this.HandleBillNoButtonPressed);
             this.autoSaveCheck.CheckedChanged += new System.EventHandler(this.cKEnter_CheckedChanged);

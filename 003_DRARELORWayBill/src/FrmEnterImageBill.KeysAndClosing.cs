@@ -183,26 +183,26 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            if (GetStringLength(TrimText(GetControlText(billCodeRangeEdit))) == 0)
+            if (GetStringLength(TrimText(GetControlText(receivePhoneEdit))) == 0)
             {
                 return;
             }
-            if (GetControlTag(billCodeRangeEdit) == null)
+            if (GetControlTag(receivePhoneEdit) == null)
             {
                 return;
             }
             // The tag must hold two patterns separated by '~'; with fewer than two parts,
             // patterns[1] throws.
-            string[] patterns = (string[])SplitText(GetControlTag(billCodeRangeEdit).ToString(), new char[] { '~' });
-            object inputText = TrimText(GetControlText(billCodeRangeEdit));
+            string[] patterns = (string[])SplitText(GetControlTag(receivePhoneEdit).ToString(), new char[] { '~' });
+            object inputText = TrimText(GetControlText(receivePhoneEdit));
             bool firstMatch = MatchesPattern(inputText, patterns[0]);
             bool secondMatch = MatchesPattern(inputText, patterns[1]);
             // Input that matches neither pattern gets focus, has its text selected, pauses half a
             // second, then shows the message asking for a valid landline or mobile number.
             if (!firstMatch && !secondMatch)
             {
-                FocusControl(billCodeRangeEdit);
-                SelectAllText(billCodeRangeEdit);
+                FocusControl(receivePhoneEdit);
+                SelectAllText(receivePhoneEdit);
                 SleepThread(500);
                 ShowMessage("请输入正确的收件电话，支持座机和手机", AppMessage.MSG0000);
                 return;
@@ -250,11 +250,11 @@ namespace DRARELOR.WayBill
             }
             // A region must split on '-' into exactly three parts, for example "A-B-C"; two or
             // four parts are rejected. Only the sender's first part is used below.
-            string[] senderAddressData = (string[])SplitText(GetControlText(areaLookUpEdit), new char[] { '-' });
+            string[] senderAddressData = (string[])SplitText(GetControlText(sendAreaLookUp), new char[] { '-' });
             if (senderAddressData.Length != 3)
             {
                 ShowMessage(@"发件区域填写不正确，请重新填写", AppMessage.MSG0000);
-                FocusControl(areaLookUpEdit);
+                FocusControl(sendAreaLookUp);
                 return;
             }
             string[] recevierAddressData = (string[])SplitText(GetControlText(receiveRegionLookup), new char[] { '-' });

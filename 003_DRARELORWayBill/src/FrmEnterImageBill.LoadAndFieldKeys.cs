@@ -123,7 +123,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void FilterAddressKeyUp(object sender, KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(senderPhoneEdit, true);
+            CommonValidate.FilterSpecialChar(receiveManEdit, true);
         }
 
         /// <summary>
@@ -179,18 +179,18 @@ namespace DRARELOR.WayBill
         {
             // Volume gets the same empty and leading "00" handling as weight, but it has no upper
             // limit.
-            string strValue = this.detailEdit.Text.Trim();
+            string strValue = this.freightEdit.Text.Trim();
             if (strValue.Length <= 0)
             {
                 return;
             }
             if (strValue.Length >= 2 && strValue.Substring(0, 2) == "00")
             {
-                this.detailEdit.Text = "0";
+                this.freightEdit.Text = "0";
             }
-            this.detailEdit.SelectionStart = this.detailEdit.Text.Length + 10;
-            this.detailEdit.SelectionLength = 0;
-            this.detailEdit.ScrollToCaret();
+            this.freightEdit.SelectionStart = this.freightEdit.Text.Length + 10;
+            this.freightEdit.SelectionLength = 0;
+            this.freightEdit.ScrollToCaret();
         }
 
         /// <summary>
@@ -202,26 +202,26 @@ namespace DRARELOR.WayBill
         {
             // Emptiness is tested on the untrimmed text here, so a field of only spaces goes on to
             // the checks below.
-            if (this.amountEdit.Text.Length <= 0)
+            if (this.storePriceEdit.Text.Length <= 0)
             {
                 return;
             }
-            string strValue = this.amountEdit.Text.Trim();
+            string strValue = this.storePriceEdit.Text.Trim();
             if (strValue.Length >= 2 && strValue.Substring(0, 2) == "00")
             {
-                this.amountEdit.Text = "0";
+                this.storePriceEdit.Text = "0";
             }
             decimal dTemp;
             // Parses the current text, after any "00" reset, with underscores removed. A value
             // above 10000 is replaced by "10000" written in the invariant culture; for example,
             // "12000" becomes "10000".
-            if (Decimal.TryParse(this.amountEdit.Text.Replace("_", String.Empty), out dTemp) && dTemp > 10000)
+            if (Decimal.TryParse(this.storePriceEdit.Text.Replace("_", String.Empty), out dTemp) && dTemp > 10000)
             {
-                this.amountEdit.Text = 10000m.ToString(CultureInfo.InvariantCulture);
+                this.storePriceEdit.Text = 10000m.ToString(CultureInfo.InvariantCulture);
                 // Unlike weight and volume, the caret is only moved when the value was capped.
-                this.amountEdit.SelectionStart = this.amountEdit.Text.Length + 10;
-                this.amountEdit.SelectionLength = 0;
-                this.amountEdit.ScrollToCaret();
+                this.storePriceEdit.SelectionStart = this.storePriceEdit.Text.Length + 10;
+                this.storePriceEdit.SelectionLength = 0;
+                this.storePriceEdit.ScrollToCaret();
             }
         }
 
@@ -232,7 +232,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void FilterSenderKeyUp(object sender, KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(receiverButtonEdit, true);
+            CommonValidate.FilterSpecialChar(takeManEdit, true);
         }
 
         /// <summary>
@@ -264,23 +264,23 @@ namespace DRARELOR.WayBill
             // With no stored sub-waybill codes, the count is reset to "0" at once. When codes are
             // stored, the operator must confirm first, and answering No keeps the count, codes and
             // tooltip.
-            if (billSearchButtonEdit.Tag == null)
+            if (pieceCountEdit.Tag == null)
             {
-                billSearchButtonEdit.Text = "0";
-                billSearchButtonEdit.Tag = null;
-                billSearchButtonEdit.ToolTip = string.Empty;
+                pieceCountEdit.Text = "0";
+                pieceCountEdit.Tag = null;
+                pieceCountEdit.ToolTip = string.Empty;
             }
             else if (MessageBox.Show("确定删除吗？", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                billSearchButtonEdit.Text = "0";
-                billSearchButtonEdit.Tag = null;
-                billSearchButtonEdit.ToolTip = string.Empty;
+                pieceCountEdit.Text = "0";
+                pieceCountEdit.Tag = null;
+                pieceCountEdit.ToolTip = string.Empty;
             }
             // Runs whether or not anything was cleared, so the caret always ends up after the last
             // character.
-            billSearchButtonEdit.SelectionStart = billSearchButtonEdit.Text.Length + 10;
-            billSearchButtonEdit.SelectionLength = 0;
-            billSearchButtonEdit.ScrollToCaret();
+            pieceCountEdit.SelectionStart = pieceCountEdit.Text.Length + 10;
+            pieceCountEdit.SelectionLength = 0;
+            pieceCountEdit.ScrollToCaret();
         }
 
         /// <summary>
@@ -291,44 +291,44 @@ namespace DRARELOR.WayBill
         private void ShowSubBillDialog(object sender, CancelEventArgs e)
         {
             // Blank input becomes the default count of one without opening the dialog.
-            if (string.IsNullOrEmpty(billSearchButtonEdit.Text.Trim()))
+            if (string.IsNullOrEmpty(pieceCountEdit.Text.Trim()))
             {
-                billSearchButtonEdit.Text = "1";
+                pieceCountEdit.Text = "1";
                 return;
             }
             int i;
             // Non-numeric, zero or negative counts return early and leave the text as typed.
-            if (!int.TryParse(billSearchButtonEdit.Text, out i) || i <= 0)
+            if (!int.TryParse(pieceCountEdit.Text, out i) || i <= 0)
             {
                 return;
             }
             // Rewrites the count in canonical form; for example, "03" becomes "3".
-            billSearchButtonEdit.Text = i.ToString(CultureInfo.InvariantCulture);
+            pieceCountEdit.Text = i.ToString(CultureInfo.InvariantCulture);
             // The dialog gets the count, the main bill code from billCodeEdit, and any codes
             // already stored in the Tag (or null when none are).
-            FrmSubBill c = new FrmSubBill(i, billCodeEdit.Text, billSearchButtonEdit.Tag == null ? null : billSearchButtonEdit.Tag.ToString());
+            FrmSubBill c = new FrmSubBill(i, billCodeEdit.Text, pieceCountEdit.Tag == null ? null : pieceCountEdit.Tag.ToString());
             c.Owner = this;
             if (c.ShowDialog() == DialogResult.OK)
             {
                 // The accepted codes are read from the static FrmSubBill.SUBBillCodeList, not from
                 // the dialog instance. The tooltip shows them one per line; for example, "A/B"
                 // becomes "A" and "B" on separate lines.
-                billSearchButtonEdit.Tag = FrmSubBill.SUBBillCodeList;
-                billSearchButtonEdit.ToolTip = FrmSubBill.SUBBillCodeList.Replace("/", "\r\n");
+                pieceCountEdit.Tag = FrmSubBill.SUBBillCodeList;
+                pieceCountEdit.ToolTip = FrmSubBill.SUBBillCodeList.Replace("/", "\r\n");
                 remarkEdit.Focus();
             }
             else
             {
                 // Any result other than OK resets to one sub-waybill and drops the previously
                 // stored codes.
-                billSearchButtonEdit.Text = "1";
-                billSearchButtonEdit.Tag = null;
-                billSearchButtonEdit.ToolTip = string.Empty;
+                pieceCountEdit.Text = "1";
+                pieceCountEdit.Tag = null;
+                pieceCountEdit.ToolTip = string.Empty;
             }
             c.Dispose();
-            billSearchButtonEdit.SelectionStart = billSearchButtonEdit.Text.Length + 10;
-            billSearchButtonEdit.SelectionLength = 0;
-            billSearchButtonEdit.ScrollToCaret();
+            pieceCountEdit.SelectionStart = pieceCountEdit.Text.Length + 10;
+            pieceCountEdit.SelectionLength = 0;
+            pieceCountEdit.ScrollToCaret();
         }
 
         /// <summary>

@@ -93,8 +93,8 @@ namespace DRARELOR.WayBill
                 decimal startBillCode = 0;
                 // The amount field is editable only for codes IsStoreBillCode accepts;
                 // startBillCode only serves as the ref slot for that check.
-                amountEdit.Enabled = CommonValidate.IsStoreBillCode(billCodeEdit.Text, ref startBillCode);
-                amountEdit.Text = "0";
+                storePriceEdit.Enabled = CommonValidate.IsStoreBillCode(billCodeEdit.Text, ref startBillCode);
+                storePriceEdit.Text = "0";
 
                 // Without isWas only the image and bill code change, and the other inputs keep
                 // whatever they held.
@@ -109,26 +109,26 @@ namespace DRARELOR.WayBill
                     sendDateEdit.Text = Convert.ToDateTime(dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_DATE]).ToString(BaseSystemInfo.DateFormat);
                     customerCodeEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldCUSTOMER].ToString();
                     senderNameEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_MAN].ToString();
-                    billCodeEdit2.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_PHONE].ToString();
+                    sendPhoneEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_PHONE].ToString();
                     // Region look-ups take one text of province, city and county joined by
                     // hyphens, for example a-b-c; FillFromTaobaoBill writes the same fields in the
                     // same form.
-                    areaLookUpEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_PROVINCE] + "-" + dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_CITY] + "-" + dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_COUNTY];
+                    sendAreaLookUp.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_PROVINCE] + "-" + dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_CITY] + "-" + dt.Rows[0][DRARELOR_BILLEntity.FieldSEND_COUNTY];
                     addressEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldLOAD_DEPARTURE].ToString();
-                    senderPhoneEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldRECEIVE_MAN].ToString();
-                    billCodeRangeEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldRECEIVE_PHONE].ToString();
+                    receiveManEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldRECEIVE_MAN].ToString();
+                    receivePhoneEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldRECEIVE_PHONE].ToString();
                     receiveRegionLookup.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldRECEIVE_PROVINCE] + "-" + dt.Rows[0][DRARELOR_BILLEntity.FieldRECEIVE_CITY] + "-" + dt.Rows[0][DRARELOR_BILLEntity.FieldRECEIVE_COUNTY];
                     loadDestinationEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldLOAD_DESTINATION].ToString();
                     goodsNameCombo.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldGOODS_NAME].ToString();
                     feeWeightEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldFEE_WEIGHT].ToString();
-                    detailEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldTRAN_FEE].ToString();
+                    freightEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldTRAN_FEE].ToString();
                     // The freight field is locked whenever a customer code is present and open
                     // when it is empty.
-                    detailEdit.Enabled = string.IsNullOrEmpty(customerCodeEdit.Text);
+                    freightEdit.Enabled = string.IsNullOrEmpty(customerCodeEdit.Text);
                     codAmountEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldGOODS_PAYMENT].ToString();
                     freightCollectEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldTOPAYMENT].ToString();
                     returnBillCodeEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldRETURN_BILL_CODE].ToString();
-                    receiverButtonEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldTAKE_MAN].ToString();
+                    takeManEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldTAKE_MAN].ToString();
 
                     DataTable subdt = (DataTable)BuildSubBills(new string[] { billCodeEdit.Text });
                     if (subdt != null && subdt.Rows.Count > 0)
@@ -145,48 +145,48 @@ namespace DRARELOR.WayBill
                         }
                         if (temp.Length > 0)
                         {
-                            billSearchButtonEdit.Text = (temp.Split('/').Length - 1).ToString(CultureInfo.InvariantCulture);
+                            pieceCountEdit.Text = (temp.Split('/').Length - 1).ToString(CultureInfo.InvariantCulture);
                             // The trailing slash is removed, so Tag keeps a slash-separated list
                             // and the tooltip shows one sub code per line.
                             temp = temp.Substring(0, temp.Length - 1);
-                            billSearchButtonEdit.Tag = temp;
-                            billSearchButtonEdit.ToolTip = temp.Replace("/", "\r\n");
+                            pieceCountEdit.Tag = temp;
+                            pieceCountEdit.ToolTip = temp.Replace("/", "\r\n");
                         }
                         else
                         {
-                            billSearchButtonEdit.Text = "0";
-                            billSearchButtonEdit.Tag = null;
-                            billSearchButtonEdit.ToolTip = string.Empty;
+                            pieceCountEdit.Text = "0";
+                            pieceCountEdit.Tag = null;
+                            pieceCountEdit.ToolTip = string.Empty;
                         }
                     }
                     else
                     {
                         // A missing or empty sub-bill table gives the same reset state as
                         // ClearInputs: text 0, no Tag and no tooltip.
-                        billSearchButtonEdit.Text = "0";
-                        billSearchButtonEdit.Tag = null;
-                        billSearchButtonEdit.ToolTip = string.Empty;
+                        pieceCountEdit.Text = "0";
+                        pieceCountEdit.Tag = null;
+                        pieceCountEdit.ToolTip = string.Empty;
                     }
 
 
                     remarkEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldREMARK].ToString();
-                    amountEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldSTORE_PRICE].ToString();
-                    amountEdit.Enabled = CommonValidate.IsStoreBillCode(billCodeEdit.Text, ref startBillCode);
+                    storePriceEdit.Text = dt.Rows[0][DRARELOR_BILLEntity.FieldSTORE_PRICE].ToString();
+                    storePriceEdit.Enabled = CommonValidate.IsStoreBillCode(billCodeEdit.Text, ref startBillCode);
 
                     //寄件人
-                    string[] SendSignPhone = billCodeEdit2.Tag.ToString().Split('~');
+                    string[] SendSignPhone = sendPhoneEdit.Tag.ToString().Split('~');
                     // The phone Tag holds patterns separated by ~, and only the first is tested
                     // against the trimmed phone; a match enables the signing box, which is checked
                     // only when the saved send sign type is 1.
-                    bool checkbox = Regex.IsMatch(billCodeEdit2.Text.Trim(), SendSignPhone[0]);
+                    bool checkbox = Regex.IsMatch(sendPhoneEdit.Text.Trim(), SendSignPhone[0]);
                     firstCheck.Enabled = checkbox;
                     firstCheck.Checked = dt.Rows[0][DRARELOR_BILL_MESSAGEEntity.FieldSEND_SIGN_TYPE].ToString() == "1" ? true : false;
 
                     //收件人
-                    string[] RecSignPhone = billCodeRangeEdit.Tag.ToString().Split('~');
+                    string[] RecSignPhone = receivePhoneEdit.Tag.ToString().Split('~');
                     // The first receiver pattern gates both notification boxes together, and each
                     // box is checked only when its saved type is 1.
-                    bool checkbox1 = Regex.IsMatch(billCodeRangeEdit.Text.Trim(), RecSignPhone[0]);
+                    bool checkbox1 = Regex.IsMatch(receivePhoneEdit.Text.Trim(), RecSignPhone[0]);
                     ReceiverCheckEdit.Enabled = checkbox1;
                     SenderCheckEdit.Enabled = checkbox1;
                     ReceiverCheckEdit.Checked = dt.Rows[0][DRARELOR_BILL_MESSAGEEntity.FieldDISP_RECEIVE_TYPE].ToString() == "1" ? true : false;
@@ -219,11 +219,11 @@ namespace DRARELOR.WayBill
             // empty, and the receiver below follows the same rule.
             if (string.IsNullOrEmpty(dtBill.SENDER_MOBILE))
             {
-                billCodeEdit2.Text = dtBill.SENDER_PHONE;
+                sendPhoneEdit.Text = dtBill.SENDER_PHONE;
             }
             else
             {
-                billCodeEdit2.Text = dtBill.SENDER_MOBILE;
+                sendPhoneEdit.Text = dtBill.SENDER_MOBILE;
             }
             if (isShowGoodsName)
             {
@@ -232,19 +232,19 @@ namespace DRARELOR.WayBill
                 goodsNameCombo.Text = "淘宝物品";
             }
             senderNameEdit.Text = dtBill.SENDER_NAME;
-            areaLookUpEdit.Text = dtBill.SENDER_PROVINCE + "-" + dtBill.SENDER_CITY + "-" + dtBill.SENDER_DISTRICT;
+            sendAreaLookUp.Text = dtBill.SENDER_PROVINCE + "-" + dtBill.SENDER_CITY + "-" + dtBill.SENDER_DISTRICT;
             receiveRegionLookup.Text = dtBill.RECEIVER_PROVINCE + "-" + dtBill.RECEIVER_CITY + "-" + dtBill.RECEIVER_DISTRICT;
             if (string.IsNullOrEmpty(dtBill.RECEIVER_MOBILE))
             {
-                billCodeRangeEdit.Text = dtBill.RECEIVER_PHONE;
+                receivePhoneEdit.Text = dtBill.RECEIVER_PHONE;
             }
             else
             {
-                billCodeRangeEdit.Text = dtBill.RECEIVER_MOBILE;
+                receivePhoneEdit.Text = dtBill.RECEIVER_MOBILE;
             }
-            // senderPhoneEdit receives the receiver name here, as it does in LoadBillData, so both
+            // receiveManEdit receives the receiver name here, as it does in LoadBillData, so both
             // loaders put the same value in the same control.
-            senderPhoneEdit.Text = dtBill.RECEIVER_NAME;
+            receiveManEdit.Text = dtBill.RECEIVER_NAME;
             addressEdit.Text = dtBill.SENDER_ADDR;
             loadDestinationEdit.Text = dtBill.RECEIVER_ADDR;
             // Focus moves to the weight field, which the order does not supply.
@@ -276,34 +276,34 @@ namespace DRARELOR.WayBill
             {
                 customerCodeEdit.Text = string.Empty;
                 senderNameEdit.Text = string.Empty;
-                billCodeEdit2.Text = string.Empty;
-                areaLookUpEdit.Text = string.Empty;
+                sendPhoneEdit.Text = string.Empty;
+                sendAreaLookUp.Text = string.Empty;
                 addressEdit.Text = string.Empty;
             }
-            senderPhoneEdit.Text = string.Empty;
-            billCodeRangeEdit.Text = string.Empty;
+            receiveManEdit.Text = string.Empty;
+            receivePhoneEdit.Text = string.Empty;
             receiveRegionLookup.Text = string.Empty;
             loadDestinationEdit.Text = string.Empty;
             goodsNameCombo.Text = string.Empty;
             feeWeightEdit.Text = string.Empty;
-            detailEdit.Text = string.Empty;
+            freightEdit.Text = string.Empty;
             // Freight is re-enabled here because LoadBillData may have locked it for a customer
             // bill.
-            detailEdit.Enabled = true;
+            freightEdit.Enabled = true;
             codAmountEdit.Text = string.Empty;
             codAmountEdit.Tag = null;
             freightCollectEdit.Text = string.Empty;
             freightCollectEdit.Tag = null;
-            receiverButtonEdit.Text = string.Empty;
-            receiverButtonEdit.Tag = null;
+            takeManEdit.Text = string.Empty;
+            takeManEdit.Tag = null;
             returnBillCodeEdit.Text = string.Empty;
-            billSearchButtonEdit.Enabled = true;
-            billSearchButtonEdit.Text = "0";
-            billSearchButtonEdit.Tag = null;
-            billSearchButtonEdit.ToolTip = string.Empty;
+            pieceCountEdit.Enabled = true;
+            pieceCountEdit.Text = "0";
+            pieceCountEdit.Tag = null;
+            pieceCountEdit.ToolTip = string.Empty;
             // The amount stays disabled until LoadBillData checks the next bill code.
-            amountEdit.Enabled = false;
-            amountEdit.Text = "0";
+            storePriceEdit.Enabled = false;
+            storePriceEdit.Text = "0";
             remarkEdit.Text = string.Empty;
             // HandleFormLoad runs last with null event data, so any defaults it sets replace the
             // blanks written above.

@@ -4,7 +4,7 @@
  * billCodeEdit decides which path runs, and a local existence check blocks duplicate inserts or
  * updates of missing bills. After a save, the form clears itself, moves currentIndex to the next
  * image row by its RN value and refreshes the counter labels; once the last row is done it calls
- * the submit handler. A single-select user dialog fills receiverButtonEdit, whose text and tag
+ * the submit handler. A single-select user dialog fills takeManEdit, whose text and tag
  * later become the take-man fields of the bill.
  */
 #pragma warning disable 1591
@@ -49,11 +49,11 @@ namespace DRARELOR.WayBill
             // A phone counts as matched when its trimmed text fits the part of the control's tag
             // before the first '~'. Both tags must be non-null here, because ToString on a null
             // tag throws before the try block can catch it.
-            bool senderPhoneMatched = MatchesPattern(TrimText(GetControlText(billCodeEdit2)), ((string[])SplitText(GetControlTag(billCodeEdit2).ToString(), new char[] { '~' }))[0]);
-            bool receiverPhoneMatched = MatchesPattern(TrimText(GetControlText(billCodeRangeEdit)), ((string[])SplitText(GetControlTag(billCodeRangeEdit).ToString(), new char[] { '~' }))[0]);
+            bool senderPhoneMatched = MatchesPattern(TrimText(GetControlText(sendPhoneEdit)), ((string[])SplitText(GetControlTag(sendPhoneEdit).ToString(), new char[] { '~' }))[0]);
+            bool receiverPhoneMatched = MatchesPattern(TrimText(GetControlText(receivePhoneEdit)), ((string[])SplitText(GetControlTag(receivePhoneEdit).ToString(), new char[] { '~' }))[0]);
             // Area texts must have at least three '-' separated parts, for example "A-B-C", or the
             // indexing at [2] below throws IndexOutOfRangeException.
-            string[] sendAreas = (string[])SplitText(TrimText(GetControlText(areaLookUpEdit)), new char[] { '-' });
+            string[] sendAreas = (string[])SplitText(TrimText(GetControlText(sendAreaLookUp)), new char[] { '-' });
             string[] receiveAreas = (string[])SplitText(TrimText(GetControlText(receiveRegionLookup)), new char[] { '-' });
 
             DRARELOR_BILLEntityExtend bill = new DRARELOR_BILLEntityExtend();
@@ -68,12 +68,12 @@ namespace DRARELOR.WayBill
             SetSendCounty(bill, sendAreas[2]);
             SetSendCountyId(bill, CommonValidate.GetAreaId(sendAreas[2], null));
             SetSendMan(bill, TrimText(GetControlText(senderNameEdit)));
-            SetSendPhone(bill, TrimText(GetControlText(billCodeEdit2)));
+            SetSendPhone(bill, TrimText(GetControlText(sendPhoneEdit)));
             SetLoadDeparture(bill, TrimText(GetControlText(addressEdit)));
             // The address is the area text with dashes removed, followed by the address text cut
             // to at most 50 characters. For example, "A-B-C" with a 60-character address gives
             // "ABC" plus the first 50 characters.
-            SetSendAddress(bill, ConcatStrings(ReplaceText(TrimText(GetControlText(areaLookUpEdit)), "-", ""), GetStringLength(TrimText(GetControlText(addressEdit))) > 50 ? SubstringText(TrimText(GetControlText(addressEdit)), 0, 50) : TrimText(GetControlText(addressEdit))));
+            SetSendAddress(bill, ConcatStrings(ReplaceText(TrimText(GetControlText(sendAreaLookUp)), "-", ""), GetStringLength(TrimText(GetControlText(addressEdit))) > 50 ? SubstringText(TrimText(GetControlText(addressEdit)), 0, 50) : TrimText(GetControlText(addressEdit))));
             SetLoadDestination(bill, TrimText(GetControlText(loadDestinationEdit)));
             SetReceiveProvince(bill, receiveAreas[0]);
             SetReceiveProvinceId(bill, CommonValidate.GetAreaId(receiveAreas[0], null));
@@ -81,8 +81,8 @@ namespace DRARELOR.WayBill
             SetReceiveCityId(bill, CommonValidate.GetAreaId(receiveAreas[1], null));
             SetReceiveCounty(bill, receiveAreas[2]);
             SetReceiveCountyId(bill, CommonValidate.GetAreaId(receiveAreas[2], null));
-            SetReceiveMan(bill, TrimText(GetControlText(senderPhoneEdit)));
-            SetReceivePhone(bill, TrimText(GetControlText(billCodeRangeEdit)));
+            SetReceiveMan(bill, TrimText(GetControlText(receiveManEdit)));
+            SetReceivePhone(bill, TrimText(GetControlText(receivePhoneEdit)));
             SetReceiveAddress(bill, ConcatStrings(ReplaceText(TrimText(GetControlText(receiveRegionLookup)), "-", ""), GetStringLength(TrimText(GetControlText(loadDestinationEdit))) > 50 ? SubstringText(TrimText(GetControlText(loadDestinationEdit)), 0, 50) : TrimText(GetControlText(loadDestinationEdit))));
             // Empty amount fields become zero instead of being passed to ConvertToDecimal. The
             // same pattern is used for the goods payment, weight, fee and store price.
@@ -90,23 +90,23 @@ namespace DRARELOR.WayBill
             bill.GOODS_PAYMENT = new decimal?(IsNullOrEmptyText(TrimText(GetControlText(codAmountEdit))) ? decimal.Zero : ConvertToDecimal(TrimText(GetControlText(codAmountEdit))));
             SetGoodsName(bill, TrimText(GetControlText(goodsNameCombo)));
             bill.FEE_WEIGHT = new decimal?(IsNullOrEmptyText(TrimText(GetControlText(feeWeightEdit))) ? decimal.Zero : ConvertToDecimal(TrimText(GetControlText(feeWeightEdit))));
-            bill.TRAN_FEE = new decimal?(IsNullOrEmptyText(TrimText(GetControlText(detailEdit))) ? decimal.Zero : ConvertToDecimal(TrimText(GetControlText(detailEdit))));
+            bill.TRAN_FEE = new decimal?(IsNullOrEmptyText(TrimText(GetControlText(freightEdit))) ? decimal.Zero : ConvertToDecimal(TrimText(GetControlText(freightEdit))));
             // The return-bill flag is 1 only when a return bill code was typed.
             bill.BL_RETURN_BILL = new decimal?(ConvertIntToDecimal(GetStringLength(TrimText(GetControlText(returnBillCodeEdit))) > 0 ? 1 : 0));
             SetReturnBillCode(bill, TrimText(GetControlText(returnBillCodeEdit)));
-            SetTakeMan(bill, IsNullOrEmptyText(TrimText(GetControlText(receiverButtonEdit))) ? "" : TrimText(GetControlText(receiverButtonEdit)));
-            SetTakeManCode(bill, (GetControlTag(receiverButtonEdit) == null) ? "" : GetControlTag(receiverButtonEdit).ToString());
+            SetTakeMan(bill, IsNullOrEmptyText(TrimText(GetControlText(takeManEdit))) ? "" : TrimText(GetControlText(takeManEdit)));
+            SetTakeManCode(bill, (GetControlTag(takeManEdit) == null) ? "" : GetControlTag(takeManEdit).ToString());
             // The message flag is 1 only when both the sender and the receiver phone matched their
             // patterns.
             bill.BL_MESSAGE = new decimal?(ConvertIntToDecimal(senderPhoneMatched & receiverPhoneMatched ? 1 : 0));
             SetCustomer(bill, TrimText(GetControlText(customerCodeEdit)));
-            bill.STORE_PRICE = new decimal?(IsNullOrEmptyText(TrimText(GetControlText(amountEdit))) ? decimal.Zero : ConvertToDecimal(TrimText(GetControlText(amountEdit))));
+            bill.STORE_PRICE = new decimal?(IsNullOrEmptyText(TrimText(GetControlText(storePriceEdit))) ? decimal.Zero : ConvertToDecimal(TrimText(GetControlText(storePriceEdit))));
             // The store-price flag records whether an amount was entered at all, so an entered "0"
             // still sets it to 1.
-            bill.BL_STORE_PRICE = new decimal?(ConvertIntToDecimal(IsNullOrEmptyText(TrimText(GetControlText(amountEdit))) ? 0 : 1));
+            bill.BL_STORE_PRICE = new decimal?(ConvertIntToDecimal(IsNullOrEmptyText(TrimText(GetControlText(storePriceEdit))) ? 0 : 1));
             // When the text is empty after underscores are removed, the count defaults to 1.
             // Otherwise the untrimmed-of-underscores text is converted.
-            bill.INER_NUM = new decimal?(IsNullOrEmptyText(ReplaceText(TrimText(GetControlText(billSearchButtonEdit)), "_", string.Empty)) ? decimal.One : ConvertToDecimal(TrimText(GetControlText(billSearchButtonEdit))));
+            bill.INER_NUM = new decimal?(IsNullOrEmptyText(ReplaceText(TrimText(GetControlText(pieceCountEdit)), "_", string.Empty)) ? decimal.One : ConvertToDecimal(TrimText(GetControlText(pieceCountEdit))));
             SetRemark(bill, TrimText(GetControlText(remarkEdit)));
             SetCreateUserName(bill, GetUserName(GetCurrentUser()));
             SetCreateUserNameId(bill, ConvertToDecimal(GetUserId(GetCurrentUser())));
@@ -147,9 +147,9 @@ namespace DRARELOR.WayBill
             // Sub-bills are built only when the search edit has a tag and its text is not "0". The
             // tag holds '/'-separated codes, and each code becomes one entity through
             // BuildBillSub.
-            if (GetControlTag(billSearchButtonEdit) != null && IsDifferentString(GetControlText(billSearchButtonEdit), "0"))
+            if (GetControlTag(pieceCountEdit) != null && IsDifferentString(GetControlText(pieceCountEdit), "0"))
             {
-                string[] subBillCodes = (string[])SplitText(GetControlTag(billSearchButtonEdit).ToString(), new char[] { '/' });
+                string[] subBillCodes = (string[])SplitText(GetControlTag(pieceCountEdit).ToString(), new char[] { '/' });
                 subBills.AddRange(subBillCodes.Select<string, DRARELOR_BILL_SUBEntity>(BuildBillSub));
             }
 
@@ -197,12 +197,12 @@ namespace DRARELOR.WayBill
                 if (succeeded)
                 {
                     // Entries with a customer keep more of the form for the next entry and start
-                    // at senderPhoneEdit. Entries without a customer clear fully, refill from the
+                    // at receiveManEdit. Entries without a customer clear fully, refill from the
                     // bill code and the sign check box, and start at senderNameEdit.
                     if (!IsNullOrEmptyText(GetCustomer(bill)))
                     {
                         ClearInputs(false);
-                        FocusControl(senderPhoneEdit);
+                        FocusControl(receiveManEdit);
                     }
                     else
                     {
@@ -298,7 +298,7 @@ namespace DRARELOR.WayBill
                         }
 
                         // Resets the sender area lookup to its default text for the next entry.
-                        SetControlText(areaLookUpEdit, DefaultLookupText);
+                        SetControlText(sendAreaLookUp, DefaultLookupText);
                     }
                 }
                 else
@@ -353,8 +353,8 @@ namespace DRARELOR.WayBill
             }
             else if (CompareStrings(GetButtonTag(GetPressedButton(e)).ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {
-                SetControlText(receiverButtonEdit, string.Empty);
-                SetControlTag(receiverButtonEdit, null);
+                SetControlText(takeManEdit, string.Empty);
+                SetControlTag(takeManEdit, null);
             }
         }
 
@@ -379,8 +379,8 @@ namespace DRARELOR.WayBill
             }
             // The chosen user's full name becomes the visible text, and the user's code goes into
             // the tag, which SaveEnteredBill stores as the take-man code.
-            SetControlText(receiverButtonEdit, GetUserSelectFullName(userSelect));
-            SetControlTag(receiverButtonEdit, GetUserSelectCode(userSelect));
+            SetControlText(takeManEdit, GetUserSelectFullName(userSelect));
+            SetControlTag(takeManEdit, GetUserSelectCode(userSelect));
             InvokeSetControlState(this);
             return DialogResult.OK;
         }

@@ -245,11 +245,11 @@ namespace DRARELOR.WayBill
                 // keeps its previous text.
                 if (row[BASECUSTOMEREntity.FieldCUSTOMER_MOBILE] != DBNull.Value)
                 {
-                    billCodeEdit2.Text = row[BASECUSTOMEREntity.FieldCUSTOMER_MOBILE].ToString();
+                    sendPhoneEdit.Text = row[BASECUSTOMEREntity.FieldCUSTOMER_MOBILE].ToString();
                 }
                 else if (row[BASECUSTOMEREntity.FieldCUSTOMER_PHONE] != DBNull.Value)
                 {
-                    billCodeEdit2.Text = row[BASECUSTOMEREntity.FieldCUSTOMER_PHONE].ToString();
+                    sendPhoneEdit.Text = row[BASECUSTOMEREntity.FieldCUSTOMER_PHONE].ToString();
                 }
                 string province = row[BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE].ToString();
                 string city = row[BASECUSTOMEREntity.FieldCUSTOMER_CITY].ToString();
@@ -258,15 +258,15 @@ namespace DRARELOR.WayBill
                 // non-empty; otherwise the lookup falls back to DefaultLookupText.
                 if (province == string.Empty || city == string.Empty || district == string.Empty)
                 {
-                    areaLookUpEdit.Text = DefaultLookupText;
+                    sendAreaLookUp.Text = DefaultLookupText;
                 }
                 else
                 {
-                    areaLookUpEdit.Text = string.Concat(province, "-", city, "-", district);
+                    sendAreaLookUp.Text = string.Concat(province, "-", city, "-", district);
                 }
                 addressEdit.Text = row[BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS].ToString();
-                detailEdit.Enabled = false;
-                senderPhoneEdit.Focus();
+                freightEdit.Enabled = false;
+                receiveManEdit.Focus();
                 HandleEmptyEvent(this, null);
                 return;
             }
@@ -299,17 +299,17 @@ namespace DRARELOR.WayBill
                 }
                 return;
             }
-            string billCode = billCodeEdit2.Text.Trim();
-            string billCodeRange = billCodeRangeEdit.Text.Trim();
+            string billCode = sendPhoneEdit.Text.Trim();
+            string billCodeRange = receivePhoneEdit.Text.Trim();
             if (billCode.Length == 0 && billCodeRange.Length == 0)
             {
                 return;
             }
             // Both inputs must carry a Tag holding '~'-separated patterns, and only the first
             // pattern of each is matched.
-            string[] billCodePatterns = billCodeEdit2.Tag.ToString().Split(new char[] { '~' });
+            string[] billCodePatterns = sendPhoneEdit.Tag.ToString().Split(new char[] { '~' });
             bool billCodeMatched = Regex.IsMatch(billCode, billCodePatterns[0]);
-            string[] rangePatterns = billCodeRangeEdit.Tag.ToString().Split(new char[] { '~' });
+            string[] rangePatterns = receivePhoneEdit.Tag.ToString().Split(new char[] { '~' });
             bool rangeMatched = Regex.IsMatch(billCodeRange, rangePatterns[0]);
             // When both inputs match, the whole group is enabled as above; a single match narrows
             // the options, and no match changes nothing.

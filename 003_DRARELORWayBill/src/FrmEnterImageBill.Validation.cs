@@ -3,8 +3,8 @@
  * shows a message box or tooltip, and usually moves focus to the control at fault.
  * ValidateBillForm applies the full rule set. ValidateRegionFields repeats only the duplicate-bill
  * check and the empty-field tests, and it fails silently. Both read the same controls, whose names
- * do not always match their use: as read here, billCodeEdit2 and billCodeRangeEdit hold the sender
- * and receiver phones, senderPhoneEdit holds the receiver name and loadDestinationEdit holds the
+ * do not always match their use: as read here, sendPhoneEdit and receivePhoneEdit hold the sender
+ * and receiver phones, receiveManEdit holds the receiver name and loadDestinationEdit holds the
  * receiver street address.
  */
 using System;
@@ -85,12 +85,12 @@ namespace DRARELOR.WayBill
             }
 
             // 寄件电话
-            string[] senderPhonePatterns = (string[])SplitText(GetControlTag(billCodeEdit2).ToString(), new char[] { '~' });
-            string senderPhone = (string)TrimText(GetControlText(billCodeEdit2));
+            string[] senderPhonePatterns = (string[])SplitText(GetControlTag(sendPhoneEdit).ToString(), new char[] { '~' });
+            string senderPhone = (string)TrimText(GetControlText(sendPhoneEdit));
             if (GetStringLength(senderPhone) == 0)
             {
                 ShowMessage("请填写寄件电话", AppMessage.MSG0000);
-                FocusControl(billCodeEdit2);
+                FocusControl(sendPhoneEdit);
                 return false;
             }
             bool isSenderTelephone = MatchesPattern(senderPhone, senderPhonePatterns[0]);
@@ -98,25 +98,25 @@ namespace DRARELOR.WayBill
             if (!isSenderTelephone && !isSenderMobile)
             {
                 ShowMessage("请输入正确的寄件电话，支持座机和手机", AppMessage.MSG0000);
-                FocusControl(billCodeEdit2);
+                FocusControl(sendPhoneEdit);
                 return false;
             }
 
             // 寄件区域
-            if (GetStringLength(TrimText(GetControlText(areaLookUpEdit))) == 0)
+            if (GetStringLength(TrimText(GetControlText(sendAreaLookUp))) == 0)
             {
                 ShowMessage("寄件区域不能为空", AppMessage.MSG0000);
-                FocusControl(areaLookUpEdit);
+                FocusControl(sendAreaLookUp);
                 return false;
             }
             // The region text must split on '-' into exactly three parts, province-city-county.
             // For example, "A-B-C" passes, while "A-B" or "A-B-C-D" shows a two-second tooltip
             // under the control.
-            string[] sendAreas = (string[])SplitText(GetControlText(areaLookUpEdit), new char[] { '-' });
+            string[] sendAreas = (string[])SplitText(GetControlText(sendAreaLookUp), new char[] { '-' });
             if (sendAreas.Length != 3)
             {
-                TooltipHelper.ShowTip(areaLookUpEdit, null, "寄件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                FocusControl(areaLookUpEdit);
+                TooltipHelper.ShowTip(sendAreaLookUp, null, "寄件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                FocusControl(sendAreaLookUp);
                 return false;
             }
             // When DefaultLookupText is set, only its first segment is compared. The sender
@@ -126,8 +126,8 @@ namespace DRARELOR.WayBill
                 string[] defaultAreas = (string[])SplitText(DefaultLookupText, new char[] { '-' });
                 if (IsDifferentString(sendAreas[0], defaultAreas[0]))
                 {
-                    TooltipHelper.ShowTip(areaLookUpEdit, null, (string)ConcatThreeStrings("寄件区域省份必须是当前网点所在省份（", defaultAreas[0], "），请重新填写"), ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                    FocusControl(areaLookUpEdit);
+                    TooltipHelper.ShowTip(sendAreaLookUp, null, (string)ConcatThreeStrings("寄件区域省份必须是当前网点所在省份（", defaultAreas[0], "），请重新填写"), ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    FocusControl(sendAreaLookUp);
                     return false;
                 }
             }
@@ -161,17 +161,17 @@ namespace DRARELOR.WayBill
             }
 
             // 收件人
-            var receiverName = TrimText(GetControlText(senderPhoneEdit));
+            var receiverName = TrimText(GetControlText(receiveManEdit));
             if (GetStringLength(receiverName) == 0)
             {
                 ShowMessage("收件人不能为空", AppMessage.MSG0000);
-                FocusControl(senderPhoneEdit);
+                FocusControl(receiveManEdit);
                 return false;
             }
             if (ContainsText(receiverName, "*"))
             {
                 ShowMessage("收件人不可以包含特殊字符（*）号", AppMessage.MSG0000);
-                FocusControl(senderPhoneEdit);
+                FocusControl(receiveManEdit);
                 return false;
             }
 
@@ -184,12 +184,12 @@ namespace DRARELOR.WayBill
             }
 
             // 收件电话
-            string[] receivePhonePatterns = (string[])SplitText(GetControlTag(billCodeRangeEdit).ToString(), new char[] { '~' });
-            string receivePhone = (string)TrimText(GetControlText(billCodeRangeEdit));
+            string[] receivePhonePatterns = (string[])SplitText(GetControlTag(receivePhoneEdit).ToString(), new char[] { '~' });
+            string receivePhone = (string)TrimText(GetControlText(receivePhoneEdit));
             if (GetStringLength(receivePhone) == 0)
             {
                 ShowMessage("请填写收件电话", AppMessage.MSG0000);
-                FocusControl(billCodeRangeEdit);
+                FocusControl(receivePhoneEdit);
                 return false;
             }
             bool isReceiveTelephone = MatchesPattern(receivePhone, receivePhonePatterns[0]);
@@ -197,7 +197,7 @@ namespace DRARELOR.WayBill
             if (!isReceiveTelephone && !isReceiveMobile)
             {
                 ShowMessage("请输入正确的收件电话，支持座机和手机", AppMessage.MSG0000);
-                FocusControl(billCodeRangeEdit);
+                FocusControl(receivePhoneEdit);
                 return false;
             }
 
@@ -254,15 +254,15 @@ namespace DRARELOR.WayBill
             }
 
             // 保价金额
-            if (IsControlEnabled(amountEdit) && IsDifferentString(TrimText(GetControlText(amountEdit)), "0"))
+            if (IsControlEnabled(storePriceEdit) && IsDifferentString(TrimText(GetControlText(storePriceEdit)), "0"))
             {
                 decimal maxAmount = 0m;
                 // Text that is not a number is refused with a message.
                 decimal amount;
-                if (!decimal.TryParse((string)TrimText(GetControlText(amountEdit)), out amount))
+                if (!decimal.TryParse((string)TrimText(GetControlText(storePriceEdit)), out amount))
                 {
                     ShowMessage("保价金额必须为数字，请重新填写", AppMessage.MSG0000);
-                    FocusControl(amountEdit);
+                    FocusControl(storePriceEdit);
                     return false;
                 }
                 // IsStoreBillCode decides whether this bill number allows an insured amount and
@@ -273,7 +273,7 @@ namespace DRARELOR.WayBill
                     ShowMessage("运单号不符合保价金额单号规则，无需填写", AppMessage.MSG0000);
                     // Resetting the amount to "0" makes the next validation skip this whole block.
                     // Focus then moves to remarkEdit.
-                    SetControlText(amountEdit, "0");
+                    SetControlText(storePriceEdit, "0");
                     FocusControl(remarkEdit);
                     return false;
                 }
@@ -282,7 +282,7 @@ namespace DRARELOR.WayBill
                 if (IsGreaterThan(amount, maxAmount))
                 {
                     ShowMessage(FormatWithArg("当前运单号最大保价金额是{0}元，请重新填写", maxAmount), AppMessage.MSG0000);
-                    FocusControl(amountEdit);
+                    FocusControl(storePriceEdit);
                     return false;
                 }
             }
@@ -305,12 +305,12 @@ namespace DRARELOR.WayBill
             // counts as filled.
             if (GetStringLength(GetControlText(sendDateEdit)) == 0
                 || GetStringLength(TrimText(GetControlText(senderNameEdit))) == 0
-                || GetStringLength(TrimText(GetControlText(billCodeEdit2))) == 0
-                || GetStringLength(TrimText(GetControlText(areaLookUpEdit))) == 0
+                || GetStringLength(TrimText(GetControlText(sendPhoneEdit))) == 0
+                || GetStringLength(TrimText(GetControlText(sendAreaLookUp))) == 0
                 || GetStringLength(TrimText(GetControlText(addressEdit))) == 0
-                || GetStringLength(TrimText(GetControlText(senderPhoneEdit))) == 0
+                || GetStringLength(TrimText(GetControlText(receiveManEdit))) == 0
                 || GetStringLength(TrimText(GetControlText(receiveRegionLookup))) == 0
-                || GetStringLength(TrimText(GetControlText(billCodeRangeEdit))) == 0
+                || GetStringLength(TrimText(GetControlText(receivePhoneEdit))) == 0
                 || GetStringLength(TrimText(GetControlText(loadDestinationEdit))) == 0
                 || GetStringLength(TrimText(GetControlText(goodsNameCombo))) == 0)
             {

@@ -76,7 +76,7 @@ namespace DRARELOR.WayBill
 		private CheckEdit includeSignCheck;
 		private ButtonEdit customerCodeEdit;
 		private LabelControl customerNameLabel;
-		private ButtonEdit receiverButtonEdit;
+		private ButtonEdit takeManEdit;
 		private LabelControl receiverLabel;
 		private ComboBoxEdit goodsNameCombo;
 		private TextEdit returnBillCodeEdit;
@@ -88,7 +88,7 @@ namespace DRARELOR.WayBill
 		private LabelControl paymentLabel;
 		private LabelControl remarkCaptionLabel;
 		private GroupControl receiverGroup;
-		private GridLookUpEdit areaLookUpEdit;
+		private GridLookUpEdit sendAreaLookUp;
 		private GridView receiverAreaView;
 		private GridColumn receiverAreaNameColumn;
 		private GridColumn receiverAreaCodeColumn;
@@ -114,7 +114,7 @@ namespace DRARELOR.WayBill
 		private LabelControl senderMobileLabel;
 		private LabelControl senderPostcodeLabel;
 		private LabelControl senderCityLabel;
-		private TextEdit senderPhoneEdit;
+		private TextEdit receiveManEdit;
 		private LabelControl senderRemarkLabel;
 		private LabelControl senderContactLabel;
 		private PanelControl bottomPanel;
@@ -147,22 +147,22 @@ namespace DRARELOR.WayBill
 		private BarDockControl barDockControl;
 		private BarButtonItem batchBillItem;
 		private TextEdit feeWeightEdit;
-		private TextEdit detailEdit;
+		private TextEdit freightEdit;
 		private TextEdit codAmountEdit;
 		private TextEdit freightCollectEdit;
-		private TextEdit amountEdit;
+		private TextEdit storePriceEdit;
 		private DateEdit fromDateEdit;
 		private DateEdit endDateEdit;
 		private LabelControl billSearchLabel;
-		private ButtonEdit billSearchButtonEdit;
+		private ButtonEdit pieceCountEdit;
 		private SimpleButton searchButton;
 		private LabelControl searchLabel;
 		private SimpleButton resetButton;
 		private Label totalCountLabel;
 		private LabelControl totalCountCaption;
 		private CheckEdit enableBatchCheck;
-		private TextEdit billCodeEdit2;
-		private TextEdit billCodeRangeEdit;
+		private TextEdit sendPhoneEdit;
+		private TextEdit receivePhoneEdit;
 		private DevExpress.XtraSplashScreen.SplashScreenManager splashManager;
 
 		#region 属性
@@ -242,8 +242,8 @@ namespace DRARELOR.WayBill
 				LoadSmsDefaults();
 				// The two rule values are joined with "~", giving a tag of the form
 				// "mobile~phone". The range edit then receives the same string.
-				this.billCodeEdit2.Tag = string.Concat(GetMobileRuleValue(), "~", GetPhoneRuleValue());
-				this.billCodeRangeEdit.Tag = this.billCodeEdit2.Tag;
+				this.sendPhoneEdit.Tag = string.Concat(GetMobileRuleValue(), "~", GetPhoneRuleValue());
+				this.receivePhoneEdit.Tag = this.sendPhoneEdit.Tag;
 				// InitEnable runs last, after every default has been set.
 				DRARELOR.WayBill.Utilities.CommonValidate.InitEnable(this, false, true);
 			}
@@ -296,15 +296,15 @@ namespace DRARELOR.WayBill
 				DataTable areaTable = DRARELOR.WayBill.Utilities.CommonValidate.GetArea(false);
 				if (areaTable.Rows.Count > 0)
 				{
-					InitGridLookUp(this.areaLookUpEdit, areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
+					InitGridLookUp(this.sendAreaLookUp, areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
 					InitGridLookUp(this.receiveRegionLookup, areaTable, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldFullName);
-					this.areaLookUpEdit.EditValueChanging += new ChangingEventHandler(HandleAreaChanging);
+					this.sendAreaLookUp.EditValueChanging += new ChangingEventHandler(HandleAreaChanging);
 					// These handlers are attached to KeyUp, so they run after the key has already
 					// changed the text.
-					this.areaLookUpEdit.KeyUp += new KeyEventHandler(OnReceiverAreaKeyDown);
+					this.sendAreaLookUp.KeyUp += new KeyEventHandler(OnReceiverAreaKeyDown);
 					this.receiveRegionLookup.KeyUp += new KeyEventHandler(OnSenderAreaKeyDown);
 					this.receiveRegionLookup.EditValueChanging += new ChangingEventHandler(OnSenderAreaChanging);
-					this.areaLookUpEdit.Enter += new EventHandler(ValidateAreaFormat);
+					this.sendAreaLookUp.Enter += new EventHandler(ValidateAreaFormat);
 					this.receiveRegionLookup.Enter += new EventHandler(ValidateSenderAreaFormat);
 				}
 			}
@@ -330,9 +330,9 @@ namespace DRARELOR.WayBill
 
 		private void OnReceiverAreaKeyDown(object sender, KeyEventArgs e)
 		{
-			if (string.IsNullOrEmpty(this.areaLookUpEdit.Text))
+			if (string.IsNullOrEmpty(this.sendAreaLookUp.Text))
 			{
-				this.areaLookUpEdit.ShowPopup();
+				this.sendAreaLookUp.ShowPopup();
 			}
 			else
 			{

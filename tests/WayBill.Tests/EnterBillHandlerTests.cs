@@ -223,9 +223,9 @@ namespace WayBill.Tests
                 typeof(FrmEnterImageBill).GetField("billTable", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, rows);
                 form.Show();
                 CommonValidate.InitEnable(form, true, true); // as a loaded picture leaves it
-                C("areaLookUpEdit").Text = "上海-上海市-徐汇区";
+                C("sendAreaLookUp").Text = "上海-上海市-徐汇区";
                 var area = (GridLookUpEdit)C("receiveRegionLookup");
-                Control phone = ((BaseEdit)C("billCodeRangeEdit")).InnerControl;
+                Control phone = ((BaseEdit)C("receivePhoneEdit")).InnerControl;
                 Application.DoEvents();
                 area.Focus();
                 area.Text = "abc";

@@ -526,16 +526,16 @@ namespace WayBill.Tests
             C("billCodeEdit").Text = code;
             C("sendDateEdit").Text = DateTime.Now.ToString("yyyy-MM-dd");
             C("senderNameEdit").Text = "张三";
-            C("billCodeEdit2").Text = "13800000000";
-            C("areaLookUpEdit").Text = "上海-上海市-徐汇区";
+            C("sendPhoneEdit").Text = "13800000000";
+            C("sendAreaLookUp").Text = "上海-上海市-徐汇区";
             C("addressEdit").Text = "漕溪路100号";
-            C("senderPhoneEdit").Text = "李四";
-            C("billCodeRangeEdit").Text = "13900000000";
+            C("receiveManEdit").Text = "李四";
+            C("receivePhoneEdit").Text = "13900000000";
             C("receiveRegionLookup").Text = "北京-北京市-海淀区";
             C("loadDestinationEdit").Text = "中关村大街1号";
             C("goodsNameCombo").Text = "文件";
             C("feeWeightEdit").Text = "2";
-            C("amountEdit").Text = "0"; // as the row's load leaves it
+            C("storePriceEdit").Text = "0"; // as the row's load leaves it
             // Saving the last row asks whether to submit to the server: answer No, so the bill stays local.
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
@@ -559,11 +559,11 @@ namespace WayBill.Tests
                 C("billCodeEdit").Text = "790000000031";
                 C("sendDateEdit").Text = DateTime.Now.ToString("yyyy-MM-dd");
                 C("senderNameEdit").Text = "张三";
-                C("billCodeEdit2").Text = "13800000000";
-                C("areaLookUpEdit").Text = "上海-上海市-徐汇区";
+                C("sendPhoneEdit").Text = "13800000000";
+                C("sendAreaLookUp").Text = "上海-上海市-徐汇区";
                 C("addressEdit").Text = "漕溪路100号";
-                C("senderPhoneEdit").Text = "李四";
-                C("billCodeRangeEdit").Text = "13900000000";
+                C("receiveManEdit").Text = "李四";
+                C("receivePhoneEdit").Text = "13900000000";
                 C("receiveRegionLookup").Text = "北京";
                 C("loadDestinationEdit").Text = "中关村大街1号";
                 C("goodsNameCombo").Text = "文件";
@@ -583,7 +583,7 @@ namespace WayBill.Tests
                 rows.Columns.Add("RN"); rows.Columns.Add("BILL_CODE"); rows.Columns.Add("URL");
                 rows.Rows.Add("1", "790000000011", ""); rows.Rows.Add("2", "790000000012", "");
                 form.GetType().GetField("billTable", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, rows);
-                var courier = (System.Windows.Forms.Control)Field(form, "receiverButtonEdit");
+                var courier = (System.Windows.Forms.Control)Field(form, "takeManEdit");
                 courier.Text = "李小红"; courier.Tag = "S001.002"; // as its picker leaves it
                 SaveImageBill(form, "790000000011");
                 SaveImageBill(form, "790000000012");
