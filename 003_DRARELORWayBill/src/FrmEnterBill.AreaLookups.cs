@@ -3,7 +3,7 @@
  * user or customer, and wires the province-city-district lookups for both parties.
  * RestoreCheckBoxes reads CheckDefaults and the count shown in statusLabel. The two Show methods
  * open modal pickers and return Cancel without touching the form unless the picker returns OK.
- * InitAreaLookups binds one area table to AreaLookUp and CompanyLookUp and attaches the key,
+ * InitAreaLookups binds one area table to SenderAreaLookUp and ReceiverAreaLookUp and attaches the key,
  * value-changing and enter handlers below, so those handlers only run once it has bound data.
  */
 using System;
@@ -110,8 +110,8 @@ namespace DRARELOR.WayBill
             }
             // Text gets the selected full name while Tag holds the selected code, so later code
             // can read the code without parsing the text.
-            SetControlText(ContactSelectEdit, GetSelectedFullName(_frm));
-            SetControlTag(ContactSelectEdit, GetSelectedCode(_frm));
+            SetControlText(TakeManEdit, GetSelectedFullName(_frm));
+            SetControlTag(TakeManEdit, GetSelectedCode(_frm));
             RefreshControlState(this);
             return DialogResult.OK;
         }
@@ -126,38 +126,38 @@ namespace DRARELOR.WayBill
                 return DialogResult.Cancel;
             }
             SetControlText(CustomerButton, GetCustomerCode(GetCustomerEntity(_FrmCustomer)));
-            SetControlText(ConsigneeNameText, GetCustomerName(GetCustomerEntity(_FrmCustomer)));
-            // Mobile is preferred over phone; when both are empty ConsignerText keeps its old
+            SetControlText(SenderNameText, GetCustomerName(GetCustomerEntity(_FrmCustomer)));
+            // Mobile is preferred over phone; when both are empty SenderPhoneText keeps its old
             // value.
             if (!IsEmptyString(GetCustomerMobile(GetCustomerEntity(_FrmCustomer))))
             {
-                SetControlText(ConsignerText, GetCustomerMobile(GetCustomerEntity(_FrmCustomer)));
+                SetControlText(SenderPhoneText, GetCustomerMobile(GetCustomerEntity(_FrmCustomer)));
             }
             else if (!IsEmptyString(GetCustomerPhone(GetCustomerEntity(_FrmCustomer))))
             {
-                SetControlText(ConsignerText, GetCustomerPhone(GetCustomerEntity(_FrmCustomer)));
+                SetControlText(SenderPhoneText, GetCustomerPhone(GetCustomerEntity(_FrmCustomer)));
             }
-            SetControlText(AreaLookUp, ConcatStringArray(new string[] { (string)GetCustomerProvince(GetCustomerEntity(_FrmCustomer)), "-", (string)GetCustomerCity(GetCustomerEntity(_FrmCustomer)), "-", (string)GetCustomerDistrict(GetCustomerEntity(_FrmCustomer)) }));
-            // If any of province, city or district equals the empty string, AreaLookUp falls back
+            SetControlText(SenderAreaLookUp, ConcatStringArray(new string[] { (string)GetCustomerProvince(GetCustomerEntity(_FrmCustomer)), "-", (string)GetCustomerCity(GetCustomerEntity(_FrmCustomer)), "-", (string)GetCustomerDistrict(GetCustomerEntity(_FrmCustomer)) }));
+            // If any of province, city or district equals the empty string, SenderAreaLookUp falls back
             // to CachedValue; for example "A", "B", "" gives CachedValue, while "A", "B", "C"
             // gives "A-B-C".
             if (AreStringsEqual(GetCustomerProvince(GetCustomerEntity(_FrmCustomer)), string.Empty)
                 || AreStringsEqual(GetCustomerCity(GetCustomerEntity(_FrmCustomer)), string.Empty)
                 || AreStringsEqual(GetCustomerDistrict(GetCustomerEntity(_FrmCustomer)), string.Empty))
             {
-                SetControlText(AreaLookUp, CachedValue);
+                SetControlText(SenderAreaLookUp, CachedValue);
             }
             else
             {
-                SetControlText(AreaLookUp, ConcatStringArray(new string[] { (string)GetCustomerProvince(GetCustomerEntity(_FrmCustomer)), "-", (string)GetCustomerCity(GetCustomerEntity(_FrmCustomer)), "-", (string)GetCustomerDistrict(GetCustomerEntity(_FrmCustomer)) }));
+                SetControlText(SenderAreaLookUp, ConcatStringArray(new string[] { (string)GetCustomerProvince(GetCustomerEntity(_FrmCustomer)), "-", (string)GetCustomerCity(GetCustomerEntity(_FrmCustomer)), "-", (string)GetCustomerDistrict(GetCustomerEntity(_FrmCustomer)) }));
             }
-            SetControlText(AddressEdit, GetCustomerAddress(GetCustomerEntity(_FrmCustomer)));
+            SetControlText(SenderAddressEdit, GetCustomerAddress(GetCustomerEntity(_FrmCustomer)));
             // Revalidates the sender phone just written, passing this form as sender and no event
             // args.
             ValidateSenderPhone(this, null);
             SetControlEnabled(FreightEdit, false);
             // Focus moves on to the consignee mobile field once the sender data is copied in.
-            FocusControl(ConsigneeMobileText);
+            FocusControl(ReceiverNameText);
             return DialogResult.OK;
         }
 
@@ -166,9 +166,9 @@ namespace DRARELOR.WayBill
         {
             try
             {
-                // A non-empty table already bound to AreaLookUp means setup has run, so returning
+                // A non-empty table already bound to SenderAreaLookUp means setup has run, so returning
                 // here keeps the handlers from being attached twice.
-                DataTable table = GetLookUpDataSource(GetLookUpProperties(AreaLookUp)) as DataTable;
+                DataTable table = GetLookUpDataSource(GetLookUpProperties(SenderAreaLookUp)) as DataTable;
                 if (table != null && GetCollectionCount(GetTableRows(table)) > 0)
                 {
                     return;
@@ -182,16 +182,16 @@ namespace DRARELOR.WayBill
                 }
                 // Both lookups share the same table and use the full name as both display and
                 // value field.
-                InitGridLookUpEdit(AreaLookUp, areaTable, DotNet.Model.BaseAreaEntity.FieldFullName, DotNet.Model.BaseAreaEntity.FieldFullName);
-                InitGridLookUpEdit(CompanyLookUp, areaTable, DotNet.Model.BaseAreaEntity.FieldFullName, DotNet.Model.BaseAreaEntity.FieldFullName);
-                AddEditValueChangingHandler(AreaLookUp, new ChangingEventHandler(this.OnSenderAreaChanging));
+                InitGridLookUpEdit(SenderAreaLookUp, areaTable, DotNet.Model.BaseAreaEntity.FieldFullName, DotNet.Model.BaseAreaEntity.FieldFullName);
+                InitGridLookUpEdit(ReceiverAreaLookUp, areaTable, DotNet.Model.BaseAreaEntity.FieldFullName, DotNet.Model.BaseAreaEntity.FieldFullName);
+                AddEditValueChangingHandler(SenderAreaLookUp, new ChangingEventHandler(this.OnSenderAreaChanging));
                 // OnSenderAreaKeyDown and OnReceiverAreaKeyDown are attached to KeyUp, so they see
                 // the text after the key has been applied.
-                AddKeyUpHandler(AreaLookUp, new KeyEventHandler(this.OnSenderAreaKeyDown));
-                AddEnterHandler(AreaLookUp, new EventHandler(this.ClearInvalidSenderArea));
-                AddKeyUpHandler(CompanyLookUp, new KeyEventHandler(this.OnReceiverAreaKeyDown));
-                AddEditValueChangingHandler(CompanyLookUp, new ChangingEventHandler(this.OnReceiverAreaChanging));
-                AddEnterHandler(CompanyLookUp, new EventHandler(this.ClearInvalidReceiverArea));
+                AddKeyUpHandler(SenderAreaLookUp, new KeyEventHandler(this.OnSenderAreaKeyDown));
+                AddEnterHandler(SenderAreaLookUp, new EventHandler(this.ClearInvalidSenderArea));
+                AddKeyUpHandler(ReceiverAreaLookUp, new KeyEventHandler(this.OnReceiverAreaKeyDown));
+                AddEditValueChangingHandler(ReceiverAreaLookUp, new ChangingEventHandler(this.OnReceiverAreaChanging));
+                AddEnterHandler(ReceiverAreaLookUp, new EventHandler(this.ClearInvalidReceiverArea));
             }
             catch (Exception ex)
             {
@@ -206,26 +206,26 @@ namespace DRARELOR.WayBill
         {
             // With text present the lookup rows are filtered by full name and simple spelling;
             // with the field empty the full popup opens instead.
-            if (!IsEmptyString(GetControlText(CompanyLookUp)))
+            if (!IsEmptyString(GetControlText(ReceiverAreaLookUp)))
             {
                 this.FilterLookupItems(sender, DotNet.Model.BaseAreaEntity.FieldFullName, DotNet.Model.BaseAreaEntity.FieldSimpleSpelling);
             }
             else
             {
-                OpenPopup(CompanyLookUp);
+                OpenPopup(ReceiverAreaLookUp);
             }
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnSenderAreaKeyDown(object sender, KeyEventArgs e)
         {
-            if (!IsEmptyString(GetControlText(AreaLookUp)))
+            if (!IsEmptyString(GetControlText(SenderAreaLookUp)))
             {
                 this.FilterLookupItems(sender, DotNet.Model.BaseAreaEntity.FieldFullName, DotNet.Model.BaseAreaEntity.FieldSimpleSpelling);
             }
             else
             {
-                OpenPopup(AreaLookUp);
+                OpenPopup(SenderAreaLookUp);
             }
         }
 
@@ -236,7 +236,7 @@ namespace DRARELOR.WayBill
             // has returned.
             ChangingSenderCapture capture = new ChangingSenderCapture();
             capture.sender = sender;
-            if (!IsEmptyString(GetControlText(CompanyLookUp)))
+            if (!IsEmptyString(GetControlText(ReceiverAreaLookUp)))
             {
                 // Nothing is queued when the receiver text is empty.
                 BeginInvokeDelegate(this, new MethodInvoker(capture.ApplyNameFields));
@@ -250,7 +250,7 @@ namespace DRARELOR.WayBill
             // than ApplyNameFields.
             AreaLookupHandler handler = new AreaLookupHandler();
             handler.sender = sender;
-            if (!IsEmptyString(GetControlText(AreaLookUp)))
+            if (!IsEmptyString(GetControlText(SenderAreaLookUp)))
             {
                 BeginInvokeDelegate(this, new MethodInvoker(handler.FilterAreaLookup));
             }
@@ -261,9 +261,9 @@ namespace DRARELOR.WayBill
         {
             // Entering the field while it still shows the fixed sample-format text opens the
             // popup; any other text leaves the field as it is.
-            if (AreStringsEqual(GetControlText(CompanyLookUp), "格式：江苏省-苏州市-吴中区"))
+            if (AreStringsEqual(GetControlText(ReceiverAreaLookUp), "格式：江苏省-苏州市-吴中区"))
             {
-                OpenPopup(CompanyLookUp);
+                OpenPopup(ReceiverAreaLookUp);
             }
         }
 
@@ -272,9 +272,9 @@ namespace DRARELOR.WayBill
         {
             // Mirrors the receiver check for the sender lookup, opening its popup only while the
             // sample-format text is shown.
-            if (AreStringsEqual(GetControlText(AreaLookUp), "格式：江苏省-苏州市-吴中区"))
+            if (AreStringsEqual(GetControlText(SenderAreaLookUp), "格式：江苏省-苏州市-吴中区"))
             {
-                OpenPopup(AreaLookUp);
+                OpenPopup(SenderAreaLookUp);
             }
         }
 

@@ -99,24 +99,24 @@ namespace DRARELOR.WayBill
                 // and the focus route below is chosen from the checkboxes.
                 if ((object)filter.tbBillEntity == null)
                 {
-                    SetControlEnabled(AmountEdit, CommonValidate.IsStoreBillCode(billCode, ref storeAmount));
-                    SetControlText(AmountEdit, string.Empty);
+                    SetControlEnabled(StorePriceEdit, CommonValidate.IsStoreBillCode(billCode, ref storeAmount));
+                    SetControlText(StorePriceEdit, string.Empty);
                     DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(BillCodeEdit, null, "未带出淘宝信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     FocusControl(CodeCheck);
                     EnterBillCodeText = false;
 
                     // Once AutoFillCheck is ticked and a consignee name is already present, focus
                     // goes deeper into the form. With CodCheck ticked, it goes to the address when
-                    // ConsigneeMobileText is empty, otherwise to payment. With ClientLookupCheck
+                    // ReceiverNameText is empty, otherwise to payment. With ClientLookupCheck
                     // ticked, it goes to the phone with a lookup prompt. Otherwise it goes to the
                     // mobile.
-                    if (IsCheckEditChecked(AutoFillCheck) && !IsEmptyString(GetControlText(ConsigneeNameText)))
+                    if (IsCheckEditChecked(AutoFillCheck) && !IsEmptyString(GetControlText(SenderNameText)))
                     {
                         if (IsCheckEditChecked(CodCheck))
                         {
-                            if (IsEmptyString(GetControlText(ConsigneeMobileText)))
+                            if (IsEmptyString(GetControlText(ReceiverNameText)))
                             {
-                                FocusControl(AddressEdit);
+                                FocusControl(SenderAddressEdit);
                             }
                             else
                             {
@@ -126,25 +126,25 @@ namespace DRARELOR.WayBill
                         else if (IsCheckEditChecked(ClientLookupCheck))
                         {
                             FocusControl(ConsigneePhoneLabel);
-                            SelectAllText(ConsigneePhoneText);
-                            DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ConsigneePhoneText, null, "输入电话号码，回车带出收件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                            SelectAllText(ReceiverPhoneText);
+                            DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ReceiverPhoneText, null, "输入电话号码，回车带出收件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                         }
                         else
                         {
                             FocusControl(ConsigneeMobileLabel);
-                            SelectAllText(ConsigneeMobileText);
+                            SelectAllText(ReceiverNameText);
                         }
                     }
                     else if (IsCheckEditChecked(ClientLookupCheck))
                     {
                         FocusControl(RequiredAreaLabel);
-                        SelectAllText(ConsignerText);
-                        DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ConsignerText, null, "输入电话号码，回车带寄件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                        SelectAllText(SenderPhoneText);
+                        DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(SenderPhoneText, null, "输入电话号码，回车带寄件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     }
                     else
                     {
                         FocusControl(ConsigneeNameLabel);
-                        SelectAllText(ConsigneeNameText);
+                        SelectAllText(SenderNameText);
                     }
                     return;
                 }
@@ -174,21 +174,21 @@ namespace DRARELOR.WayBill
                     // the record's bill type. Because of that, the default applied further down
                     // does not overwrite it.
                     SetControlTag(GoodsPaymentText, "COD");
-                    SetControlText(ServiceTypeCombo, GetBillType(filter.tbBillEntity));
+                    SetControlText(GoodsNameCombo, GetBillType(filter.tbBillEntity));
                 }
 
-                SetControlText(ConsigneeNameText, IsEmptyString(GetReceiverName(filter.tbBillEntity)) ? "" : GetReceiverName(filter.tbBillEntity));
+                SetControlText(SenderNameText, IsEmptyString(GetReceiverName(filter.tbBillEntity)) ? "" : GetReceiverName(filter.tbBillEntity));
                 // Mobile is preferred; when it is empty, the second phone number is used instead.
-                SetControlText(ConsignerText, IsEmptyString(GetReceiverMobile(filter.tbBillEntity)) ? GetReceiverPhone2(filter.tbBillEntity) : GetReceiverMobile(filter.tbBillEntity));
+                SetControlText(SenderPhoneText, IsEmptyString(GetReceiverMobile(filter.tbBillEntity)) ? GetReceiverPhone2(filter.tbBillEntity) : GetReceiverMobile(filter.tbBillEntity));
                 // The joined text is used only when province, city and county are all present;
                 // otherwise the box is left empty so the lookup and the default below apply.
-                SetControlText(AreaLookUp, IsEmptyString(GetReceiverProvince(filter.tbBillEntity)) || IsEmptyString(GetReceiverCity(filter.tbBillEntity)) || IsEmptyString(GetReceiverCounty(filter.tbBillEntity)) ? "" : ConcatStringArray(new string[] { (string)GetReceiverProvince(filter.tbBillEntity), "-", (string)GetReceiverCity(filter.tbBillEntity), "-", (string)GetReceiverCounty(filter.tbBillEntity) }));
+                SetControlText(SenderAreaLookUp, IsEmptyString(GetReceiverProvince(filter.tbBillEntity)) || IsEmptyString(GetReceiverCity(filter.tbBillEntity)) || IsEmptyString(GetReceiverCounty(filter.tbBillEntity)) ? "" : ConcatStringArray(new string[] { (string)GetReceiverProvince(filter.tbBillEntity), "-", (string)GetReceiverCity(filter.tbBillEntity), "-", (string)GetReceiverCounty(filter.tbBillEntity) }));
                 // When the joined province-city-county text is empty, the area is looked up by
                 // narrowing the table rows: province, then city, then county. It is filled only
                 // when exactly one county row matches, so zero or several matches leave it empty.
-                if (IsEmptyString(GetControlText(AreaLookUp)))
+                if (IsEmptyString(GetControlText(SenderAreaLookUp)))
                 {
-                    DataTable areaTable = GetLookUpDataSource(GetLookUpProperties(CompanyLookUp)) as DataTable;
+                    DataTable areaTable = GetLookUpDataSource(GetLookUpProperties(ReceiverAreaLookUp)) as DataTable;
                     if (areaTable != null)
                     {
                         // Every narrowing step uses a predicate from the filter, which compares
@@ -202,7 +202,7 @@ namespace DRARELOR.WayBill
                                 DataRow[] countyRows = cityRows.Where(filter.MatchesCounty).ToArray();
                                 if (countyRows.Length == 1)
                                 {
-                                    SetControlText(AreaLookUp, GetRowValue(countyRows[0], BaseAreaEntity.FieldFullName).ToString());
+                                    SetControlText(SenderAreaLookUp, GetRowValue(countyRows[0], BaseAreaEntity.FieldFullName).ToString());
                                 }
                             }
                         }
@@ -210,25 +210,25 @@ namespace DRARELOR.WayBill
                 }
                 // If neither the record nor the table lookup produced an area, CachedValue is
                 // used. The sender area below has no such fallback.
-                if (IsEmptyString(GetControlText(AreaLookUp)))
+                if (IsEmptyString(GetControlText(SenderAreaLookUp)))
                 {
-                    SetControlText(AreaLookUp, CachedValue);
+                    SetControlText(SenderAreaLookUp, CachedValue);
                 }
 
                 string receiverAddress = (string)GetFilteredText(GetReceiverAddress(filter.tbBillEntity));
                 // The address is filtered and then cut to at most 50 characters. For example, a
                 // 60-character address keeps only characters 0 to 49.
-                SetControlText(AddressEdit, GetStringLength(receiverAddress) > 50 ? SubstringRange(receiverAddress, 0, 50) : receiverAddress);
-                SetControlText(ConsigneeMobileText, IsEmptyString(GetSenderName(filter.tbBillEntity)) ? "" : GetSenderName(filter.tbBillEntity));
+                SetControlText(SenderAddressEdit, GetStringLength(receiverAddress) > 50 ? SubstringRange(receiverAddress, 0, 50) : receiverAddress);
+                SetControlText(ReceiverNameText, IsEmptyString(GetSenderName(filter.tbBillEntity)) ? "" : GetSenderName(filter.tbBillEntity));
                 // Sender mobile is preferred over the second sender phone, the same rule as for
                 // the receiver.
-                SetControlText(ConsigneePhoneText, IsEmptyString(GetSenderMobile(filter.tbBillEntity)) ? GetSenderPhone2(filter.tbBillEntity) : GetSenderMobile(filter.tbBillEntity));
-                SetControlText(CompanyLookUp, IsEmptyString(GetSenderProvince(filter.tbBillEntity)) || IsEmptyString(GetSenderCity(filter.tbBillEntity)) || IsEmptyString(GetSenderCounty(filter.tbBillEntity)) ? "" : ConcatStringArray(new string[] { (string)GetSenderProvince(filter.tbBillEntity), "-", (string)GetSenderCity(filter.tbBillEntity), "-", (string)GetSenderCounty(filter.tbBillEntity) }));
+                SetControlText(ReceiverPhoneText, IsEmptyString(GetSenderMobile(filter.tbBillEntity)) ? GetSenderPhone2(filter.tbBillEntity) : GetSenderMobile(filter.tbBillEntity));
+                SetControlText(ReceiverAreaLookUp, IsEmptyString(GetSenderProvince(filter.tbBillEntity)) || IsEmptyString(GetSenderCity(filter.tbBillEntity)) || IsEmptyString(GetSenderCounty(filter.tbBillEntity)) ? "" : ConcatStringArray(new string[] { (string)GetSenderProvince(filter.tbBillEntity), "-", (string)GetSenderCity(filter.tbBillEntity), "-", (string)GetSenderCounty(filter.tbBillEntity) }));
                 // The sender area is resolved like the receiver area, using the Send* predicates,
                 // and is set only on a single county match.
-                if (IsEmptyString(GetControlText(CompanyLookUp)))
+                if (IsEmptyString(GetControlText(ReceiverAreaLookUp)))
                 {
-                    DataTable sendAreaTable = GetLookUpDataSource(GetLookUpProperties(CompanyLookUp)) as DataTable;
+                    DataTable sendAreaTable = GetLookUpDataSource(GetLookUpProperties(ReceiverAreaLookUp)) as DataTable;
                     if (sendAreaTable != null)
                     {
                         DataRow[] sendProvinceRows = ((IEnumerable)GetTableRows(sendAreaTable)).Cast<DataRow>().Where(filter.MatchesSendProvince).ToArray();
@@ -240,7 +240,7 @@ namespace DRARELOR.WayBill
                                 DataRow[] sendCountyRows = sendCityRows.Where(filter.MatchesSendCounty).ToArray();
                                 if (sendCountyRows.Length == 1)
                                 {
-                                    SetControlText(CompanyLookUp, GetRowValue(sendCountyRows[0], BaseAreaEntity.FieldFullName).ToString());
+                                    SetControlText(ReceiverAreaLookUp, GetRowValue(sendCountyRows[0], BaseAreaEntity.FieldFullName).ToString());
                                 }
                             }
                         }
@@ -248,18 +248,18 @@ namespace DRARELOR.WayBill
                 }
 
                 string senderAddress = (string)GetFilteredText(GetSenderAddress(filter.tbBillEntity));
-                SetControlText(CustomerNameText, GetStringLength(senderAddress) > 50 ? SubstringRange(senderAddress, 0, 50) : senderAddress);
-                if (IsEmptyString(TrimString(GetControlText(ServiceTypeCombo))))
+                SetControlText(ReceiverAddressText, GetStringLength(senderAddress) > 50 ? SubstringRange(senderAddress, 0, 50) : senderAddress);
+                if (IsEmptyString(TrimString(GetControlText(GoodsNameCombo))))
                 {
-                    SetControlText(ServiceTypeCombo, BillAppMessage.TaoBaoGoodsType);
+                    SetControlText(GoodsNameCombo, BillAppMessage.TaoBaoGoodsType);
                 }
                 // Called directly with null event args, so the logic tied to service type runs for
                 // the value just filled in.
                 OnServiceTypeChanged(this, null);
                 // As in the no-record path, the amount field's enabled state comes from
                 // IsStoreBillCode and its text is cleared.
-                SetControlEnabled(AmountEdit, CommonValidate.IsStoreBillCode(billCode, ref storeAmount));
-                SetControlText(AmountEdit, string.Empty);
+                SetControlEnabled(StorePriceEdit, CommonValidate.IsStoreBillCode(billCode, ref storeAmount));
+                SetControlText(StorePriceEdit, string.Empty);
                 EnterBillCodeText = false;
                 FocusControl(CodeCheck);
             }
@@ -283,25 +283,25 @@ namespace DRARELOR.WayBill
                 return;
             }
             // Without client lookup, Enter moves focus to the sender-area part of the form and
-            // selects ConsignerText.
+            // selects SenderPhoneText.
             if (!IsCheckEditChecked(ClientLookupCheck))
             {
                 FocusControl(RequiredAreaLabel);
-                SelectAllText(ConsignerText);
+                SelectAllText(SenderPhoneText);
                 return;
             }
-            // When ConsignerText already holds text, focus moves on and the area text is selected
+            // When SenderPhoneText already holds text, focus moves on and the area text is selected
             // for overwriting. When it is empty, focus goes back to it with a prompt to enter a
             // phone number.
-            if (!IsEmptyString(GetControlText(ConsignerText)))
+            if (!IsEmptyString(GetControlText(SenderPhoneText)))
             {
                 FocusControl(SenderPhoneLabel);
-                SelectAllText(AreaLookUp);
+                SelectAllText(SenderAreaLookUp);
                 return;
             }
             FocusControl(RequiredAreaLabel);
-            SelectAllText(ConsignerText);
-            DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ConsignerText, null, "输入电话号码，回车带出寄件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+            SelectAllText(SenderPhoneText);
+            DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(SenderPhoneText, null, "输入电话号码，回车带出寄件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
         }
     }
 }

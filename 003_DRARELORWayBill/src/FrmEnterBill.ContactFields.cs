@@ -37,16 +37,16 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            if (this.ConsignerText.Text.Trim().Length == 0)
+            if (this.SenderPhoneText.Text.Trim().Length == 0)
             {
                 return;
             }
-            if (this.ConsignerText.Tag == null)
+            if (this.SenderPhoneText.Tag == null)
             {
                 return;
             }
-            string[] patterns = this.ConsignerText.Tag.ToString().Split(new char[] { '~' });
-            string phone = this.ConsignerText.Text.Trim();
+            string[] patterns = this.SenderPhoneText.Tag.ToString().Split(new char[] { '~' });
+            string phone = this.SenderPhoneText.Text.Trim();
             bool firstMatch = Regex.IsMatch(phone, patterns[0]);
             bool secondMatch = Regex.IsMatch(phone, patterns[1]);
             if (firstMatch)
@@ -80,8 +80,8 @@ namespace DRARELOR.WayBill
             {
                 // On no match the whole text is selected, so typing replaces the bad number; focus
                 // comes back here before the message shows.
-                this.ConsignerText.Focus();
-                this.ConsignerText.SelectAll();
+                this.SenderPhoneText.Focus();
+                this.SenderPhoneText.SelectAll();
                 Thread.Sleep(500);
                 ShowMessage("请输入正确的寄件电话，支持座机和手机", AppMessage.MSG0000);
             }
@@ -106,8 +106,8 @@ namespace DRARELOR.WayBill
             {
                 // Text and Tag are both reset, so no earlier selection stays attached to the empty
                 // box.
-                this.ContactSelectEdit.Text = string.Empty;
-                this.ContactSelectEdit.Tag = null;
+                this.TakeManEdit.Text = string.Empty;
+                this.TakeManEdit.Tag = null;
             }
         }
 
@@ -115,7 +115,7 @@ namespace DRARELOR.WayBill
         {
             if (string.Equals(e.Button.Tag.ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {
-                this.ReceiverAddressEdit.Text = string.Empty;
+                this.RemarkEdit.Text = string.Empty;
             }
         }
 
@@ -134,7 +134,7 @@ namespace DRARELOR.WayBill
             // F5 reloads the service-type list, as the Refresh button does.
             if (e.KeyCode == Keys.F5)
             {
-                BindComboData(this.ServiceTypeCombo);
+                BindComboData(this.GoodsNameCombo);
             }
         }
 
@@ -152,16 +152,16 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            if (this.ConsigneePhoneText.Text.Trim().Length == 0)
+            if (this.ReceiverPhoneText.Text.Trim().Length == 0)
             {
                 return;
             }
-            if (this.ConsigneePhoneText.Tag == null)
+            if (this.ReceiverPhoneText.Tag == null)
             {
                 return;
             }
-            string[] patterns = this.ConsigneePhoneText.Tag.ToString().Split(new char[] { '~' });
-            string phone = this.ConsigneePhoneText.Text.Trim();
+            string[] patterns = this.ReceiverPhoneText.Tag.ToString().Split(new char[] { '~' });
+            string phone = this.ReceiverPhoneText.Text.Trim();
             bool firstMatch = Regex.IsMatch(phone, patterns[0]);
             bool secondMatch = Regex.IsMatch(phone, patterns[1]);
             if (firstMatch)
@@ -198,8 +198,8 @@ namespace DRARELOR.WayBill
             }
             else
             {
-                this.ConsigneePhoneText.Focus();
-                this.ConsigneePhoneText.SelectAll();
+                this.ReceiverPhoneText.Focus();
+                this.ReceiverPhoneText.SelectAll();
                 Thread.Sleep(500);
                 ShowMessage("请输入正确的收件电话，支持座机和手机", AppMessage.MSG0000);
             }
@@ -217,11 +217,11 @@ namespace DRARELOR.WayBill
             }
             if (string.Equals(e.Button.Tag.ToString(), "Refresh", StringComparison.OrdinalIgnoreCase))
             {
-                BindComboData(this.ServiceTypeCombo);
+                BindComboData(this.GoodsNameCombo);
             }
             if (string.Equals(e.Button.Tag.ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {
-                this.ServiceTypeCombo.Text = string.Empty;
+                this.GoodsNameCombo.Text = string.Empty;
             }
         }
 
@@ -229,7 +229,7 @@ namespace DRARELOR.WayBill
         {
             string address;
             // Focus goes to the receiver phone box on every key, before the check for Enter.
-            this.ConsigneePhoneText.Focus();
+            this.ReceiverPhoneText.Focus();
             if (e.KeyCode != Keys.Return)
             {
                 return;
@@ -256,40 +256,40 @@ namespace DRARELOR.WayBill
             address = string.Empty;
             // An address that is not empty means the lookup found the receiver; GetUserInformation
             // may also fill other receiver fields.
-            this.GetUserInformation("收件", this.ConsigneePhoneText.Text.Trim(), out address);
-            // When found, focus goes to the mobile box if it is empty, otherwise to CompanyLookUp,
+            this.GetUserInformation("收件", this.ReceiverPhoneText.Text.Trim(), out address);
+            // When found, focus goes to the mobile box if it is empty, otherwise to ReceiverAreaLookUp,
             // and the address shows as a tip under the phone box.
             if (!string.IsNullOrEmpty(address))
             {
-                if (string.IsNullOrEmpty(this.ConsigneeMobileText.Text))
+                if (string.IsNullOrEmpty(this.ReceiverNameText.Text))
                 {
-                    this.ConsigneeMobileText.Focus();
+                    this.ReceiverNameText.Focus();
                 }
                 else
                 {
-                    this.CompanyLookUp.Focus();
+                    this.ReceiverAreaLookUp.Focus();
                 }
-                TooltipHelper.ShowTip(this.ConsigneePhoneText, address, ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                TooltipHelper.ShowTip(this.ReceiverPhoneText, address, ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                 return;
             }
             // When not found, focus goes to the first empty field among mobile, company and
-            // customer name; with all three filled it goes to ServiceTypeCombo.
-            if (string.IsNullOrEmpty(this.ConsigneeMobileText.Text))
+            // customer name; with all three filled it goes to GoodsNameCombo.
+            if (string.IsNullOrEmpty(this.ReceiverNameText.Text))
             {
-                this.ConsigneeMobileText.Focus();
+                this.ReceiverNameText.Focus();
                 return;
             }
-            if (string.IsNullOrEmpty(this.CompanyLookUp.Text))
+            if (string.IsNullOrEmpty(this.ReceiverAreaLookUp.Text))
             {
-                this.CompanyLookUp.Focus();
+                this.ReceiverAreaLookUp.Focus();
                 return;
             }
-            if (string.IsNullOrEmpty(this.CustomerNameText.Text))
+            if (string.IsNullOrEmpty(this.ReceiverAddressText.Text))
             {
-                this.CustomerNameText.Focus();
+                this.ReceiverAddressText.Focus();
                 return;
             }
-            this.ServiceTypeCombo.Focus();
+            this.GoodsNameCombo.Focus();
         }
     }
 }

@@ -37,22 +37,22 @@ namespace DRARELOR.WayBill
                 // filled one skips ahead and selects the company lookup text.
                 if (ClientLookupCheck.Checked)
                 {
-                    if (string.IsNullOrEmpty(ConsigneePhoneText.Text))
+                    if (string.IsNullOrEmpty(ReceiverPhoneText.Text))
                     {
                         ConsigneePhoneLabel.Focus();
-                        ConsigneePhoneText.SelectAll();
-                        DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ConsigneePhoneText, null, "输入电话号码，回车带出收件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                        ReceiverPhoneText.SelectAll();
+                        DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ReceiverPhoneText, null, "输入电话号码，回车带出收件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     }
                     else
                     {
                         PhoneErrorLabel.Focus();
-                        CompanyLookUp.SelectAll();
+                        ReceiverAreaLookUp.SelectAll();
                     }
                 }
                 else
                 {
                     ConsigneePhoneLabel.Focus();
-                    ConsigneePhoneText.SelectAll();
+                    ReceiverPhoneText.SelectAll();
                 }
 
                 return;
@@ -67,16 +67,16 @@ namespace DRARELOR.WayBill
             {
                 // With the COD box ticked and a consignee phone already present, focus jumps ahead
                 // to the service type instead of the phone prompt.
-                if (CodCheck.Checked && !string.IsNullOrEmpty(ConsigneePhoneText.Text))
+                if (CodCheck.Checked && !string.IsNullOrEmpty(ReceiverPhoneText.Text))
                 {
                     CompanyLabel.Focus();
-                    ServiceTypeCombo.SelectAll();
+                    GoodsNameCombo.SelectAll();
                     return;
                 }
 
                 ConsigneePhoneLabel.Focus();
-                ConsigneePhoneText.SelectAll();
-                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ConsigneePhoneText, null, "输入电话号码，回车带出收件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                ReceiverPhoneText.SelectAll();
+                DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ReceiverPhoneText, null, "输入电话号码，回车带出收件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
             }
         }
 
@@ -132,7 +132,7 @@ namespace DRARELOR.WayBill
                 {
                     // The box is rewritten with the stored code from that first row.
                     CustomerButton.Text = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_CODE].ToString();
-                    ConsigneeNameText.Text = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_NAME].ToString();
+                    SenderNameText.Text = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_NAME].ToString();
 
                     string mobile = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_MOBILE].ToString();
 
@@ -140,14 +140,14 @@ namespace DRARELOR.WayBill
                     // and if both are empty the sender field keeps its text.
                     if (!string.IsNullOrEmpty(mobile))
                     {
-                        ConsignerText.Text = mobile;
+                        SenderPhoneText.Text = mobile;
                     }
                     else
                     {
                         string phone = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_PHONE].ToString();
                         if (!string.IsNullOrEmpty(phone))
                         {
-                            ConsignerText.Text = phone;
+                            SenderPhoneText.Text = phone;
                         }
                     }
 
@@ -157,16 +157,16 @@ namespace DRARELOR.WayBill
                         && obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_CITY].ToString() != string.Empty
                         && obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_DISTRICT].ToString() != string.Empty)
                     {
-                        AreaLookUp.Text = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE].ToString() + "-" +
+                        SenderAreaLookUp.Text = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE].ToString() + "-" +
                             obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_CITY].ToString() + "-" +
                             obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_DISTRICT].ToString();
                     }
                     else
                     {
-                        AreaLookUp.Text = CachedValue;
+                        SenderAreaLookUp.Text = CachedValue;
                     }
 
-                    AddressEdit.Text = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS].ToString();
+                    SenderAddressEdit.Text = obj.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS].ToString();
                     ValidateSenderPhone(this, null);
                     FreightEdit.Enabled = false;
                 }
@@ -178,7 +178,7 @@ namespace DRARELOR.WayBill
                 }
 
                 // Focus moves here whether or not a customer was found.
-                ConsigneeMobileText.Focus();
+                ReceiverNameText.Focus();
                 return;
             }
 
@@ -215,58 +215,58 @@ namespace DRARELOR.WayBill
                 string message = string.Empty;
                 // An empty message counts as success; any text is shown below as a tooltip on the
                 // sender field.
-                this.GetUserInformation("寄件", ConsignerText.Text.Trim(), out message);
+                this.GetUserInformation("寄件", SenderPhoneText.Text.Trim(), out message);
 
                 if (string.IsNullOrEmpty(message))
                 {
                     // On success, focus goes to the first empty field among name, region and
                     // address; if all are filled it goes to the consignee phone with a prompt.
-                    if (string.IsNullOrEmpty(ConsigneeNameText.Text))
+                    if (string.IsNullOrEmpty(SenderNameText.Text))
                     {
-                        ConsigneeNameText.Focus();
+                        SenderNameText.Focus();
                     }
-                    else if (string.IsNullOrEmpty(AreaLookUp.Text))
+                    else if (string.IsNullOrEmpty(SenderAreaLookUp.Text))
                     {
-                        AreaLookUp.Focus();
+                        SenderAreaLookUp.Focus();
                     }
-                    else if (string.IsNullOrEmpty(AddressEdit.Text))
+                    else if (string.IsNullOrEmpty(SenderAddressEdit.Text))
                     {
-                        AddressEdit.Focus();
+                        SenderAddressEdit.Focus();
                     }
                     else
                     {
-                        ConsigneePhoneText.Focus();
-                        ConsigneePhoneText.SelectAll();
-                        DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ConsigneePhoneText, null, "输入电话号码，回车带出收件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                        ReceiverPhoneText.Focus();
+                        ReceiverPhoneText.SelectAll();
+                        DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ReceiverPhoneText, null, "输入电话号码，回车带出收件人信息", ToolTipLocation.BottomCenter, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     }
                 }
                 else
                 {
-                    if (string.IsNullOrEmpty(ConsigneeNameText.Text))
+                    if (string.IsNullOrEmpty(SenderNameText.Text))
                     {
-                        ConsigneeNameText.Focus();
+                        SenderNameText.Focus();
                     }
                     else
                     {
-                        AreaLookUp.Focus();
+                        SenderAreaLookUp.Focus();
                     }
 
-                    DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(ConsignerText, message, ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    DRARELOR.WayBill.WinFormUtil.TooltipHelper.ShowTip(SenderPhoneText, message, ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                 }
             }
 
             // This second lookup runs whether or not the block above ran, and is skipped only for
             // a blank sender value.
-            if (ConsignerText.Text.Trim().Length <= 0)
+            if (SenderPhoneText.Text.Trim().Length <= 0)
             {
                 return;
             }
 
-            string inquery = ConsignerText.Text.Trim();
+            string inquery = SenderPhoneText.Text.Trim();
             // The consignee phone field's Tag must hold '~'-separated text with at least two
             // parts, because the second part is used as a regex; a null Tag or a single part
             // throws here.
-            string[] str = ConsigneePhoneText.Tag.ToString().Split(new char[] { '~' });
+            string[] str = ReceiverPhoneText.Tag.ToString().Split(new char[] { '~' });
             DataTable resultDate = null;
 
             if (Regex.IsMatch(inquery, str[0]))
@@ -287,28 +287,28 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            ConsigneeNameText.Text = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_LINKMAN].ToString();
+            SenderNameText.Text = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_LINKMAN].ToString();
 
             string mobile = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_MOBILE].ToString();
 
             if (!string.IsNullOrEmpty(mobile))
             {
-                ConsignerText.Text = mobile;
+                SenderPhoneText.Text = mobile;
             }
             else
             {
                 string phone = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_PHONE].ToString();
                 if (!string.IsNullOrEmpty(phone))
                 {
-                    ConsignerText.Text = phone;
+                    SenderPhoneText.Text = phone;
                 }
             }
 
             // No emptiness check here, so empty parts give text such as "--".
-            AreaLookUp.Text = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE] + "-" +
+            SenderAreaLookUp.Text = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_PROVINCE] + "-" +
                 resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_CITY] + "-" +
                 resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_DISTRICT];
-            AddressEdit.Text = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS].ToString();
+            SenderAddressEdit.Text = resultDate.Rows[0][BASECUSTOMEREntity.FieldCUSTOMER_ADDRESS].ToString();
             // Fields are filled first and FreightEdit is disabled, then ValidateSenderPhone runs on
             // the final phone value.
             FreightEdit.Enabled = false;

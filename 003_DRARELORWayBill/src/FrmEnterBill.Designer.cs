@@ -122,22 +122,22 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            if (this.CompanyLookUp.Text.Trim().Length == 0)
+            if (this.ReceiverAreaLookUp.Text.Trim().Length == 0)
             {
                 return;
             }
-            string[] senderArea = this.AreaLookUp.Text.Split(new char[] { '-' });
+            string[] senderArea = this.SenderAreaLookUp.Text.Split(new char[] { '-' });
             if (senderArea.Length != 3)
             {
                 ShowMessage("发件区域填写不正确，请重新填写", AppMessage.MSG0000);
-                this.AreaLookUp.Focus();
+                this.SenderAreaLookUp.Focus();
                 return;
             }
-            string[] receiverArea = this.CompanyLookUp.Text.Split(new char[] { '-' });
+            string[] receiverArea = this.ReceiverAreaLookUp.Text.Split(new char[] { '-' });
             if (receiverArea.Length != 3)
             {
                 ShowMessage("收件区域填写不正确，请重新填写", AppMessage.MSG0000);
-                this.CompanyLookUp.Focus();
+                this.ReceiverAreaLookUp.Focus();
                 return;
             }
             string message = string.Empty;
@@ -146,7 +146,7 @@ namespace DRARELOR.WayBill
                 && this.GoodsPaymentText.Tag.ToString() == "COD")
             {
                 message = "此单为淘宝/拍拍COD订单，代收金额不可以修改";
-                WinFormUtil.TooltipHelper.ShowTip(this.CompanyLookUp, null, message, ToolTipLocation.RightCenter, ToolTipType.SuperTip, 5000, true, ToolTipIconType.None, null, 0);
+                WinFormUtil.TooltipHelper.ShowTip(this.ReceiverAreaLookUp, null, message, ToolTipLocation.RightCenter, ToolTipType.SuperTip, 5000, true, ToolTipIconType.None, null, 0);
                 return;
             }
             string billCode = this.BillCodeEdit.Text.Trim();
@@ -155,18 +155,18 @@ namespace DRARELOR.WayBill
                 this.GoodsPaymentText.Enabled = true;
                 this.GoodsPaymentText.Tag = 10000;
                 this.GoodsPaymentText.Text = string.Empty;
-                this.FeeEdit.Enabled = false;
-                this.FeeEdit.Text = string.Empty;
-                this.FeeEdit.Enabled = true;
-                this.FeeEdit.Tag = 5000;
+                this.ToPaymentEdit.Enabled = false;
+                this.ToPaymentEdit.Text = string.Empty;
+                this.ToPaymentEdit.Enabled = true;
+                this.ToPaymentEdit.Tag = 5000;
                 message += string.Format("电子面单代收货款最小为{0}元，最大{1}元<br><br>电子面单到付最大为5000元<br><br>", BillAppMessage.MinElectricBillGoodsPayment, BillAppMessage.MaxElectricBillGoodsPayment);
-                WinFormUtil.TooltipHelper.ShowTip(this.CompanyLookUp, null, message, ToolTipLocation.RightCenter, ToolTipType.SuperTip, 5000, true, ToolTipIconType.None, null, 0);
+                WinFormUtil.TooltipHelper.ShowTip(this.ReceiverAreaLookUp, null, message, ToolTipLocation.RightCenter, ToolTipType.SuperTip, 5000, true, ToolTipIconType.None, null, 0);
                 return;
             }
 
             message += "运单号不符合电子面单规则，无需填写到付或代收<br><br>";
-            this.FeeEdit.Text = string.Empty;
-            this.FeeEdit.Enabled = false;
+            this.ToPaymentEdit.Text = string.Empty;
+            this.ToPaymentEdit.Enabled = false;
             this.GoodsPaymentText.Text = string.Empty;
             this.GoodsPaymentText.Enabled = false;
 
@@ -183,8 +183,8 @@ namespace DRARELOR.WayBill
                     message += string.Format("收件区域支持代收货款，最大值为{0}元<br><br>", goodsPaymentLimit);
                     this.GoodsPaymentText.Enabled = true;
                     this.GoodsPaymentText.Tag = goodsPaymentLimit;
-                    this.FeeEdit.Enabled = false;
-                    this.FeeEdit.Text = string.Empty;
+                    this.ToPaymentEdit.Enabled = false;
+                    this.ToPaymentEdit.Text = string.Empty;
                 }
                 else
                 {
@@ -212,22 +212,22 @@ namespace DRARELOR.WayBill
                 if (BillHelper.IsOpenToPayment(receiverArea[0], receiverArea[1], receiverArea[2], ref freightCollectLimit))
                 {
                     message += string.Format("收件区域支持到付款，最大值为{0}元<br><br>", freightCollectLimit);
-                    this.FeeEdit.Enabled = true;
-                    this.FeeEdit.Tag = freightCollectLimit;
+                    this.ToPaymentEdit.Enabled = true;
+                    this.ToPaymentEdit.Tag = freightCollectLimit;
                     this.GoodsPaymentText.Enabled = false;
                     this.GoodsPaymentText.Text = string.Empty;
                 }
                 else
                 {
-                    this.FeeEdit.Text = string.Empty;
-                    this.FeeEdit.Enabled = false;
+                    this.ToPaymentEdit.Text = string.Empty;
+                    this.ToPaymentEdit.Enabled = false;
                 }
             }
             else
             {
                 message += "运单号不符合到付款单号规则，无需填写到付款<br><br>";
-                this.FeeEdit.Text = string.Empty;
-                this.FeeEdit.Enabled = false;
+                this.ToPaymentEdit.Text = string.Empty;
+                this.ToPaymentEdit.Enabled = false;
             }
 
             decimal storeLimit = default(decimal);
@@ -238,16 +238,16 @@ namespace DRARELOR.WayBill
                     this.DetailsGroup.Enabled = false;
                     this.AgreeCheckEdit.Checked = true;
                 }
-                this.AmountEdit.Enabled = true;
-                this.AmountEdit.Tag = storeLimit;
-                this.AmountEdit.Text = string.Empty;
+                this.StorePriceEdit.Enabled = true;
+                this.StorePriceEdit.Tag = storeLimit;
+                this.StorePriceEdit.Text = string.Empty;
             }
             else
             {
-                this.AmountEdit.Enabled = false;
-                this.AmountEdit.Text = string.Empty;
+                this.StorePriceEdit.Enabled = false;
+                this.StorePriceEdit.Text = string.Empty;
             }
-            WinFormUtil.TooltipHelper.ShowTip(this.CompanyLookUp, null, message, ToolTipLocation.RightCenter, ToolTipType.SuperTip, 5000, true, ToolTipIconType.None, null, 0);
+            WinFormUtil.TooltipHelper.ShowTip(this.ReceiverAreaLookUp, null, message, ToolTipLocation.RightCenter, ToolTipType.SuperTip, 5000, true, ToolTipIconType.None, null, 0);
         }
 
         private void ValidateSenderArea(object sender, EventArgs e)
@@ -256,16 +256,16 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            if (this.AreaLookUp.Text.Trim().Length == 0)
+            if (this.SenderAreaLookUp.Text.Trim().Length == 0)
             {
                 return;
             }
-            if (this.AreaLookUp.Text.Split(new char[] { '-' }).Length == 3)
+            if (this.SenderAreaLookUp.Text.Split(new char[] { '-' }).Length == 3)
             {
                 return;
             }
             ShowMessage("寄件区域填写不正确，请重新填写", AppMessage.MSG0000);
-            this.AreaLookUp.Focus();
+            this.SenderAreaLookUp.Focus();
         }
     }
 }

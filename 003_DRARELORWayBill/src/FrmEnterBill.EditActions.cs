@@ -67,7 +67,7 @@ namespace DRARELOR.WayBill {
             LoadBillFromGrid();
 
             // Sub-bill codes that belong to this bill are joined with "/" into
-            // CustomerCodeEdit.Tag and shown one per line in its tooltip. For example, sub codes
+            // PieceCountEdit.Tag and shown one per line in its tooltip. For example, sub codes
             // A1 and A2 give the Tag "A1/A2" and a two-line tooltip. Rows for other bill codes are
             // skipped.
             DataTable subBills = (DataTable)GetSubBills(new string[] { BillCodeEdit.Text });
@@ -86,8 +86,8 @@ namespace DRARELOR.WayBill {
                 {
                     // Drops the trailing "/" left by the loop.
                     subCodes = subCodes.Substring(0, subCodes.Length - 1);
-                    CustomerCodeEdit.Tag = subCodes;
-                    CustomerCodeEdit.ToolTip = subCodes.Replace("/", "\r\n");
+                    PieceCountEdit.Tag = subCodes;
+                    PieceCountEdit.ToolTip = subCodes.Replace("/", "\r\n");
                 }
             }
 
@@ -97,13 +97,13 @@ namespace DRARELOR.WayBill {
             decimal amount = 0m;
             if (CommonValidate.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref amount))
             {
-                AmountEdit.Enabled = true;
-                AmountEdit.Tag = amount;
+                StorePriceEdit.Enabled = true;
+                StorePriceEdit.Tag = amount;
             }
             else
             {
-                AmountEdit.Enabled = false;
-                AmountEdit.Text = string.Empty;
+                StorePriceEdit.Enabled = false;
+                StorePriceEdit.Text = string.Empty;
             }
 
             EnterBillCodeText = false;
@@ -136,7 +136,7 @@ namespace DRARELOR.WayBill {
 
             CommonValidate.InitEnable(this, true, false);
 
-            ConsigneeNameText.Focus();
+            SenderNameText.Focus();
         }
 
         /// <summary>

@@ -37,40 +37,40 @@ namespace DRARELOR.WayBill
             decimal num;
             // This length test uses the untrimmed text, so whitespace-only input goes on to the
             // trim below instead of returning here.
-            if (GetStringLength(GetControlText(AmountEdit)) <= 0)
+            if (GetStringLength(GetControlText(StorePriceEdit)) <= 0)
             {
                 return;
             }
-            string text = (string)TrimString(GetControlText(AmountEdit));
+            string text = (string)TrimString(GetControlText(StorePriceEdit));
             // Only the first two characters are tested: "005" becomes "0", while "05" is left
             // alone.
             if (GetStringLength(text) >= 2 && AreStringsEqual(SubstringRange(text, 0, 2), "00"))
             {
-                SetControlText(AmountEdit, "0");
+                SetControlText(StorePriceEdit, "0");
             }
             decimal num1;
             // The parse re-reads the control, so it sees "0" after the rewrite above. Underscores
             // are stripped first, and text that still is not a decimal is left untouched.
-            if (!decimal.TryParse((string)ReplaceText(GetControlText(AmountEdit), "_", string.Empty), out num1))
+            if (!decimal.TryParse((string)ReplaceText(GetControlText(StorePriceEdit), "_", string.Empty), out num1))
             {
                 return;
             }
             // The cap is 10000 unless the control's Tag holds a value, which then replaces it.
             num = new decimal(10000);
-            if (GetControlTag(AmountEdit) != null)
+            if (GetControlTag(StorePriceEdit) != null)
             {
-                decimal.TryParse(GetControlTag(AmountEdit).ToString(), out num);
+                decimal.TryParse(GetControlTag(StorePriceEdit).ToString(), out num);
             }
             if (num1 > num)
             {
                 // Invariant culture keeps a dot as the decimal separator whatever the regional
                 // settings. For example, typing 12000 with no Tag rewrites the text to "10000".
-                SetControlText(AmountEdit, num.ToString((IFormatProvider)GetInvariantCulture()));
+                SetControlText(StorePriceEdit, num.ToString((IFormatProvider)GetInvariantCulture()));
                 // The +10 offset aims past the last character so the caret sits at the end after
                 // the rewrite and typing continues there.
-                SetSelectionStart(AmountEdit, GetStringLength(GetControlText(AmountEdit)) + 10);
-                SetSelectionLength(AmountEdit, 0);
-                ScrollTextToCaret(AmountEdit);
+                SetSelectionStart(StorePriceEdit, GetStringLength(GetControlText(StorePriceEdit)) + 10);
+                SetSelectionLength(StorePriceEdit, 0);
+                ScrollTextToCaret(StorePriceEdit);
             }
         }
 
@@ -81,7 +81,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void NameKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(ConsigneeNameText, false);
+            CommonValidate.FilterSpecialChar(SenderNameText, false);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void ContactKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(ConsigneeMobileText, true);
+            CommonValidate.FilterSpecialChar(ReceiverNameText, true);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void PayTypeKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(ServiceTypeCombo, true);
+            CommonValidate.FilterSpecialChar(GoodsNameCombo, true);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void ReceiverAddressKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(ReceiverAddressEdit, false);
+            CommonValidate.FilterSpecialChar(RemarkEdit, false);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace DRARELOR.WayBill
         /// <param name="e"></param>
         private void SenderAddressKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(ContactSelectEdit, true);
+            CommonValidate.FilterSpecialChar(TakeManEdit, true);
         }
 
         /// <summary>
@@ -133,26 +133,26 @@ namespace DRARELOR.WayBill
         {
             decimal num;
             // The text is trimmed before measuring, so blank input returns early.
-            if (GetStringLength(TrimString(GetControlText(QuantityEdit))) <= 0)
+            if (GetStringLength(TrimString(GetControlText(FeeWeightEdit))) <= 0)
             {
                 return;
             }
-            string text = (string)TrimString(GetControlText(QuantityEdit));
+            string text = (string)TrimString(GetControlText(FeeWeightEdit));
             if (GetStringLength(text) >= 2 && AreStringsEqual(SubstringRange(text, 0, 2), "00"))
             {
-                SetControlText(QuantityEdit, "0");
+                SetControlText(FeeWeightEdit, "0");
             }
             // This parses the trimmed text captured before the "00" rewrite, and "00" parses as 0,
             // so both give the same result. The cap is a fixed 100 with no Tag override, so "150"
             // becomes "100".
             if (decimal.TryParse(text, out num) && num > 100)
             {
-                SetControlText(QuantityEdit, "100");
+                SetControlText(FeeWeightEdit, "100");
             }
             // The caret is reset to the end on every key down, even when the text did not change.
-            SetSelectionStart(QuantityEdit, GetStringLength(GetControlText(QuantityEdit)) + 10);
-            SetSelectionLength(QuantityEdit, 0);
-            ScrollTextToCaret(QuantityEdit);
+            SetSelectionStart(FeeWeightEdit, GetStringLength(GetControlText(FeeWeightEdit)) + 10);
+            SetSelectionLength(FeeWeightEdit, 0);
+            ScrollTextToCaret(FeeWeightEdit);
         }
 
         /// <summary>
@@ -196,20 +196,20 @@ namespace DRARELOR.WayBill
             decimal num1;
             // Fee uses the same Tag-driven cap as goods payment, and its Tag and text checks
             // mirror it.
-            if (GetControlTag(FeeEdit) == null || IsEmptyString(TrimString(GetControlText(FeeEdit))))
+            if (GetControlTag(ToPaymentEdit) == null || IsEmptyString(TrimString(GetControlText(ToPaymentEdit))))
             {
                 return;
             }
-            if (!decimal.TryParse(GetControlTag(FeeEdit).ToString(), out num))
+            if (!decimal.TryParse(GetControlTag(ToPaymentEdit).ToString(), out num))
             {
                 return;
             }
-            if (decimal.TryParse((string)TrimString(GetControlText(FeeEdit)), out num1) && num1 > num)
+            if (decimal.TryParse((string)TrimString(GetControlText(ToPaymentEdit)), out num1) && num1 > num)
             {
-                SetControlText(FeeEdit, num.ToString((IFormatProvider)GetInvariantCulture()));
-                SetSelectionStart(FeeEdit, GetStringLength(GetControlText(FeeEdit)) + 10);
-                SetSelectionLength(FeeEdit, 0);
-                ScrollTextToCaret(FeeEdit);
+                SetControlText(ToPaymentEdit, num.ToString((IFormatProvider)GetInvariantCulture()));
+                SetSelectionStart(ToPaymentEdit, GetStringLength(GetControlText(ToPaymentEdit)) + 10);
+                SetSelectionLength(ToPaymentEdit, 0);
+                ScrollTextToCaret(ToPaymentEdit);
             }
         }
 
@@ -295,7 +295,7 @@ namespace DRARELOR.WayBill
             // other buttons do nothing here.
             if (StringEquals(GetButtonTag(GetPressedButton(e)).ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {
-                SetControlText(CustomerCodeEdit, string.Empty);
+                SetControlText(PieceCountEdit, string.Empty);
             }
         }
 
@@ -348,7 +348,7 @@ namespace DRARELOR.WayBill
             // Unless AutoFillCheck is checked, the consigner text is cleared after each load.
             if (!IsCheckEditChecked(AutoFillCheck))
             {
-                SetControlText(ConsignerText, "");
+                SetControlText(SenderPhoneText, "");
             }
         }
 

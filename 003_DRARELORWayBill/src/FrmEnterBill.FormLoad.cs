@@ -77,9 +77,9 @@ namespace DRARELOR.WayBill
 
             // The tag holds both rules joined by "~". The consignee phone copies it so both fields
             // are validated the same way.
-            SetControlTag(ConsignerText, ConcatThreeStrings(GetMobileRule(), "~", GetPhoneRule()));
-            SetControlTag(ConsigneePhoneText, GetControlTag(ConsignerText));
-            BindComboData(ServiceTypeCombo);
+            SetControlTag(SenderPhoneText, ConcatThreeStrings(GetMobileRule(), "~", GetPhoneRule()));
+            SetControlTag(ReceiverPhoneText, GetControlTag(SenderPhoneText));
+            BindComboData(GoodsNameCombo);
 
             object serverTime = GetServerTime();
             FrmMessageBox frmMessageBox = new FrmMessageBox();

@@ -828,7 +828,7 @@ namespace DRARELOR.WayBill
 
         private void OnServiceTypeChanged(object sender, EventArgs e)
         {
-            ServiceTypeCombo.Refresh();
+            GoodsNameCombo.Refresh();
         }
 
         /// <summary>Filters the lookup's popup rows to those whose full name or simple spelling holds the typed text.</summary>

@@ -2,7 +2,7 @@
  * Turns a typed waybill number or a focused grid row into the state of the entry form.
  * ValidateBillCode checks the number in a fixed order: empty, illegal, then bag number. It then
  * sorts the number into a type: store, goods payment, freight collect, online mall or electronic,
- * or plain. Each type decides which of AmountEdit, GoodsPaymentText, FeeEdit and DetailsGroup stay
+ * or plain. Each type decides which of StorePriceEdit, GoodsPaymentText, ToPaymentEdit and DetailsGroup stay
  * enabled, and which are cleared or tagged. LoadBillFromGrid copies every column of the focused
  * BillGridView row into a new bill entity, fills the form from it, and then resets enabling
  * through CommonValidate.
@@ -167,7 +167,7 @@ namespace DRARELOR.WayBill
             }
 
             // IsStoreBillCode fills this value through ref, and the store branch copies it into
-            // the Tag of AmountEdit.
+            // the Tag of StorePriceEdit.
             decimal decBillDate = 0m;
             // Electronic numbers are checked with IsElectronicBillInternal, and all other numbers
             // with IsBillCodeValid. On failure EnterBillCodeText is cleared, focus moves to
@@ -199,12 +199,12 @@ namespace DRARELOR.WayBill
                 return false;
             }
 
-            // A store number enables AmountEdit. If DetailsGroup is enabled, it is disabled and
+            // A store number enables StorePriceEdit. If DetailsGroup is enabled, it is disabled and
             // AgreeCheckEdit is checked. The next two branches repeat this pattern.
             if (CommonValidate.IsStoreBillCode(billCode, ref decBillDate))
             {
-                SetControlEnabled(AmountEdit, true);
-                SetControlTag(AmountEdit, decBillDate);
+                SetControlEnabled(StorePriceEdit, true);
+                SetControlTag(StorePriceEdit, decBillDate);
                 if (IsControlEnabled(DetailsGroup))
                 {
                     SetControlEnabled(DetailsGroup, false);
@@ -213,16 +213,16 @@ namespace DRARELOR.WayBill
                 return true;
             }
 
-            // Every type after the store check leaves AmountEdit disabled.
-            SetControlEnabled(AmountEdit, false);
+            // Every type after the store check leaves StorePriceEdit disabled.
+            SetControlEnabled(StorePriceEdit, false);
             // A number counts as goods payment when IsGoodsPaymentBill says so, or when it has 12
             // characters starting "010". For example, "010123456789" has length 12 and
-            // SubstringRange over 0 to 3 gives "010". FeeEdit is then cleared and disabled.
+            // SubstringRange over 0 to 3 gives "010". ToPaymentEdit is then cleared and disabled.
             if (IsGoodsPaymentBill(billCode) || (GetStringLength(billCode) == 12 && AreStringsEqual(SubstringRange(billCode, 0, 3), "010")))
             {
                 SetControlEnabled(GoodsPaymentText, true);
-                SetControlEnabled(FeeEdit, false);
-                SetControlText(FeeEdit, string.Empty);
+                SetControlEnabled(ToPaymentEdit, false);
+                SetControlText(ToPaymentEdit, string.Empty);
                 if (IsControlEnabled(DetailsGroup))
                 {
                     SetControlEnabled(DetailsGroup, false);
@@ -235,11 +235,11 @@ namespace DRARELOR.WayBill
             // mall branch enables it again.
             SetControlText(GoodsPaymentText, string.Empty);
             SetControlEnabled(GoodsPaymentText, false);
-            // A freight collect number enables only FeeEdit. The disable-and-clear of
+            // A freight collect number enables only ToPaymentEdit. The disable-and-clear of
             // GoodsPaymentText in this branch repeats what was done just above.
             if (IsFreightCollectBillCode(billCode))
             {
-                SetControlEnabled(FeeEdit, true);
+                SetControlEnabled(ToPaymentEdit, true);
                 SetControlEnabled(GoodsPaymentText, false);
                 SetControlText(GoodsPaymentText, string.Empty);
                 if (IsControlEnabled(DetailsGroup))
@@ -250,16 +250,16 @@ namespace DRARELOR.WayBill
                 return true;
             }
 
-            // FeeEdit is cleared and disabled before the mall and electronic test.
-            SetControlText(FeeEdit, string.Empty);
-            SetControlEnabled(FeeEdit, false);
-            // Online mall and electronic numbers enable both GoodsPaymentText and FeeEdit and tag
+            // ToPaymentEdit is cleared and disabled before the mall and electronic test.
+            SetControlText(ToPaymentEdit, string.Empty);
+            SetControlEnabled(ToPaymentEdit, false);
+            // Online mall and electronic numbers enable both GoodsPaymentText and ToPaymentEdit and tag
             // them with 10000 and 5000. DetailsGroup and AgreeCheckEdit are left as they were.
             if (IsOnlineMallBillCode(billCode) || IsElectronicBill(billCode))
             {
                 SetControlEnabled(GoodsPaymentText, true);
-                SetControlEnabled(FeeEdit, true);
-                SetControlTag(FeeEdit, 5000);
+                SetControlEnabled(ToPaymentEdit, true);
+                SetControlTag(ToPaymentEdit, 5000);
                 SetControlTag(GoodsPaymentText, 10000);
                 return true;
             }
@@ -267,8 +267,8 @@ namespace DRARELOR.WayBill
             // Resetting both tags to null keeps the 5000 and 10000 set for a previous mall number
             // from carrying over to this one.
             SetControlEnabled(GoodsPaymentText, false);
-            SetControlEnabled(FeeEdit, false);
-            SetControlTag(FeeEdit, null);
+            SetControlEnabled(ToPaymentEdit, false);
+            SetControlTag(ToPaymentEdit, null);
             SetControlTag(GoodsPaymentText, null);
             // A number that fails IsBillCodeValid here gets the same warning, focus move and text
             // selection as the earlier check.
@@ -284,12 +284,12 @@ namespace DRARELOR.WayBill
             // A plain number clears and disables all three amount fields and enables DetailsGroup
             // again. This reverses the collapse done by the special types, while AgreeCheckEdit
             // keeps its checked state.
-            SetControlText(FeeEdit, string.Empty);
+            SetControlText(ToPaymentEdit, string.Empty);
             SetControlText(GoodsPaymentText, string.Empty);
-            SetControlText(AmountEdit, string.Empty);
-            SetControlEnabled(FeeEdit, false);
+            SetControlText(StorePriceEdit, string.Empty);
+            SetControlEnabled(ToPaymentEdit, false);
             SetControlEnabled(GoodsPaymentText, false);
-            SetControlEnabled(AmountEdit, false);
+            SetControlEnabled(StorePriceEdit, false);
             SetControlEnabled(DetailsGroup, true);
             return true;
         }

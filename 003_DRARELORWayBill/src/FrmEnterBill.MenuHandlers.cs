@@ -62,7 +62,7 @@ namespace DRARELOR.WayBill
             this.LoadBillFromGrid();
             EnterBillCodeText = false;
             // These tags are written again on every bind, after the load.
-            this.FeeEdit.Tag = 5000;
+            this.ToPaymentEdit.Tag = 5000;
             this.GoodsPaymentText.Tag = 10000;
             // IsStoreBillCode fills ewaybillcode through ref. When it returns true, that number
             // goes into the amount field's tag and the field is enabled. Otherwise the field is
@@ -70,15 +70,15 @@ namespace DRARELOR.WayBill
             decimal ewaybillcode = 0;
             if (CommonValidate.IsStoreBillCode(this.BillCodeEdit.Text.Trim(), ref ewaybillcode))
             {
-                this.AmountEdit.Enabled = true;
-                this.AmountEdit.Tag = ewaybillcode;
+                this.StorePriceEdit.Enabled = true;
+                this.StorePriceEdit.Tag = ewaybillcode;
             }
             else
             {
-                this.AmountEdit.Enabled = false;
+                this.StorePriceEdit.Enabled = false;
             }
             // Cleared in both branches, so an amount typed for a previous bill never carries over.
-            this.AmountEdit.Text = string.Empty;
+            this.StorePriceEdit.Text = string.Empty;
         }
 
         #endregion
@@ -337,12 +337,12 @@ namespace DRARELOR.WayBill
         private void OnFilterTextKeyUp(object sender, KeyEventArgs e)
         {
             // Runs on every key release, so special characters are filtered as the user types.
-            CommonValidate.FilterSpecialChar(AddressEdit, false);
+            CommonValidate.FilterSpecialChar(SenderAddressEdit, false);
         }
 
         private void OnKeywordKeyUp(object sender, KeyEventArgs e)
         {
-            CommonValidate.FilterSpecialChar(CustomerNameText, false);
+            CommonValidate.FilterSpecialChar(ReceiverAddressText, false);
         }
         #endregion
     }

@@ -38,37 +38,37 @@ namespace DRARELOR.WayBill
             if (!AutoFillCheck.Checked)
             {
                 CustomerButton.Text = string.Empty;
-                ConsigneeNameText.Text = string.Empty;
-                ConsignerText.Text = string.Empty;
-                AreaLookUp.Text = string.Empty;
-                AddressEdit.Text = string.Empty;
+                SenderNameText.Text = string.Empty;
+                SenderPhoneText.Text = string.Empty;
+                SenderAreaLookUp.Text = string.Empty;
+                SenderAddressEdit.Text = string.Empty;
             }
 
             // When CodCheck is ticked, the receiver fields keep their values in the same way.
             if (!CodCheck.Checked)
             {
-                ConsigneeMobileText.Text = string.Empty;
-                ConsigneePhoneText.Text = string.Empty;
-                CompanyLookUp.Text = string.Empty;
-                CustomerNameText.Text = string.Empty;
+                ReceiverNameText.Text = string.Empty;
+                ReceiverPhoneText.Text = string.Empty;
+                ReceiverAreaLookUp.Text = string.Empty;
+                ReceiverAddressText.Text = string.Empty;
             }
 
             // A read-only reset clears both groups whatever the two check boxes say.
             if (blnReadOnly)
             {
                 CustomerButton.Text = string.Empty;
-                ConsigneeNameText.Text = string.Empty;
-                ConsignerText.Text = string.Empty;
-                AreaLookUp.Text = string.Empty;
-                AddressEdit.Text = string.Empty;
-                ConsigneeMobileText.Text = string.Empty;
-                ConsigneePhoneText.Text = string.Empty;
-                CompanyLookUp.Text = string.Empty;
-                CustomerNameText.Text = string.Empty;
+                SenderNameText.Text = string.Empty;
+                SenderPhoneText.Text = string.Empty;
+                SenderAreaLookUp.Text = string.Empty;
+                SenderAddressEdit.Text = string.Empty;
+                ReceiverNameText.Text = string.Empty;
+                ReceiverPhoneText.Text = string.Empty;
+                ReceiverAreaLookUp.Text = string.Empty;
+                ReceiverAddressText.Text = string.Empty;
             }
 
-            ServiceTypeCombo.Text = string.Empty;
-            QuantityEdit.Text = string.Empty;
+            GoodsNameCombo.Text = string.Empty;
+            FeeWeightEdit.Text = string.Empty;
 
             // Each payment field is re-enabled here because FillForm may have disabled it for a
             // bill with a zero amount.
@@ -79,23 +79,23 @@ namespace DRARELOR.WayBill
             GoodsPaymentText.Text = string.Empty;
             GoodsPaymentText.Tag = string.Empty;
 
-            FeeEdit.Enabled = true;
-            FeeEdit.Text = string.Empty;
+            ToPaymentEdit.Enabled = true;
+            ToPaymentEdit.Text = string.Empty;
 
-            ReceiverAddressText.Text = string.Empty;
-            ContactSelectEdit.Text = string.Empty;
+            ReturnBillCodeText.Text = string.Empty;
+            TakeManEdit.Text = string.Empty;
 
-            CustomerCodeEdit.Enabled = true;
+            PieceCountEdit.Enabled = true;
             // The customer code field starts at "1" and loses its tag and tooltip, so nothing from
             // the previous bill carries over.
-            CustomerCodeEdit.Text = "1";
-            CustomerCodeEdit.Tag = null;
-            SetToolTipText(CustomerCodeEdit, string.Empty);
+            PieceCountEdit.Text = "1";
+            PieceCountEdit.Tag = null;
+            SetToolTipText(PieceCountEdit, string.Empty);
 
-            ReceiverAddressEdit.Text = string.Empty;
+            RemarkEdit.Text = string.Empty;
 
-            AmountEdit.Enabled = true;
-            AmountEdit.Text = string.Empty;
+            StorePriceEdit.Enabled = true;
+            StorePriceEdit.Text = string.Empty;
 
             ApplySmsDefaults(this, null);
 
@@ -117,27 +117,27 @@ namespace DRARELOR.WayBill
             SetControlText(BillCodeEdit, GetBillCode(model));
             SetControlTag(BillCodeEdit, GetBillCode(model));
             billDate.Text = model.SEND_DATE.ToString(BaseSystemInfo.DateFormat);
-            SetControlText(ConsigneeNameText, GetSenderName2(model));
-            SetControlText(ConsignerText, GetSenderPhone(model));
+            SetControlText(SenderNameText, GetSenderName2(model));
+            SetControlText(SenderPhoneText, GetSenderPhone(model));
             // Province, city and county are joined with dashes, for example "A-B-C", and the
             // receiving area is built the same way.
-            AreaLookUp.Text = GetSendProvince(model) + "-" + GetSendCity(model) + "-" + GetSendCounty(model);
-            SetControlText(AddressEdit, GetLoadDeparture(model));
-            SetControlText(ConsigneeMobileText, TrimString(GetReceiverName2(model)));
-            SetControlText(ConsigneePhoneText, GetReceiverPhone(model));
-            CompanyLookUp.Text = GetReceiveProvince(model) + "-" + GetReceiveCity(model) + "-" + GetReceiveCounty(model);
-            SetControlText(CustomerNameText, GetLoadDestination(model));
-            SetControlText(ServiceTypeCombo, GetGoodsName(model));
-            QuantityEdit.Text = model.FEE_WEIGHT.ToString();
+            SenderAreaLookUp.Text = GetSendProvince(model) + "-" + GetSendCity(model) + "-" + GetSendCounty(model);
+            SetControlText(SenderAddressEdit, GetLoadDeparture(model));
+            SetControlText(ReceiverNameText, TrimString(GetReceiverName2(model)));
+            SetControlText(ReceiverPhoneText, GetReceiverPhone(model));
+            ReceiverAreaLookUp.Text = GetReceiveProvince(model) + "-" + GetReceiveCity(model) + "-" + GetReceiveCounty(model);
+            SetControlText(ReceiverAddressText, GetLoadDestination(model));
+            SetControlText(GoodsNameCombo, GetGoodsName(model));
+            FeeWeightEdit.Text = model.FEE_WEIGHT.ToString();
             FreightEdit.Text = model.TRAN_FEE.ToString();
 
-            // If there is a goods payment, that field is kept and FeeEdit is blanked and locked.
+            // If there is a goods payment, that field is kept and ToPaymentEdit is blanked and locked.
             if (model.GOODS_PAYMENT > 0)
             {
                 GoodsPaymentText.Enabled = true;
                 GoodsPaymentText.Text = model.GOODS_PAYMENT.ToString();
-                FeeEdit.Enabled = false;
-                FeeEdit.Text = string.Empty;
+                ToPaymentEdit.Enabled = false;
+                ToPaymentEdit.Text = string.Empty;
             }
             else
             {
@@ -146,18 +146,18 @@ namespace DRARELOR.WayBill
             }
 
             // This block runs after the goods-payment block and overrides it. With GOODS_PAYMENT 5
-            // and TOPAYMENT 3, FeeEdit ends up enabled with "3" and GoodsPaymentText disabled.
-            // With TOPAYMENT 0, FeeEdit becomes disabled with "0", replacing the blank set above.
+            // and TOPAYMENT 3, ToPaymentEdit ends up enabled with "3" and GoodsPaymentText disabled.
+            // With TOPAYMENT 0, ToPaymentEdit becomes disabled with "0", replacing the blank set above.
             if (model.TOPAYMENT > 0)
             {
-                FeeEdit.Enabled = true;
-                FeeEdit.Text = model.TOPAYMENT.ToString();
+                ToPaymentEdit.Enabled = true;
+                ToPaymentEdit.Text = model.TOPAYMENT.ToString();
                 GoodsPaymentText.Enabled = false;
             }
             else
             {
-                FeeEdit.Enabled = false;
-                FeeEdit.Text = "0";
+                ToPaymentEdit.Enabled = false;
+                ToPaymentEdit.Text = "0";
             }
 
             // Electronic bills that pass both checks, and online-mall bill codes, get both payment
@@ -165,27 +165,27 @@ namespace DRARELOR.WayBill
             if ((IsElectronicBill(BillCodeEdit.Text) && IsElectronicBillInternal(BillCodeEdit.Text)) || IsOnlineMallBillCode(BillCodeEdit.Text))
             {
                 GoodsPaymentText.Enabled = true;
-                FeeEdit.Enabled = true;
+                ToPaymentEdit.Enabled = true;
             }
 
-            SetControlText(ReceiverAddressText, GetReturnBillCode(model));
-            SetControlText(ContactSelectEdit, GetTakeMan(model));
+            SetControlText(ReturnBillCodeText, GetReturnBillCode(model));
+            SetControlText(TakeManEdit, GetTakeMan(model));
 
-            // A store price above zero leaves AmountEdit editable. Otherwise it is locked with
+            // A store price above zero leaves StorePriceEdit editable. Otherwise it is locked with
             // "0".
             if (model.STORE_PRICE > 0)
             {
-                AmountEdit.Enabled = true;
-                AmountEdit.Text = model.STORE_PRICE.ToString();
+                StorePriceEdit.Enabled = true;
+                StorePriceEdit.Text = model.STORE_PRICE.ToString();
             }
             else
             {
-                AmountEdit.Enabled = false;
-                AmountEdit.Text = "0";
+                StorePriceEdit.Enabled = false;
+                StorePriceEdit.Text = "0";
             }
 
-            SetControlText(ReceiverAddressEdit, GetRemark(model));
-            CustomerCodeEdit.Text = model.INER_NUM.ToString();
+            SetControlText(RemarkEdit, GetRemark(model));
+            PieceCountEdit.Text = model.INER_NUM.ToString();
             AgreeCheckEdit.Checked = model.ORDER_TYPE.ToString() == "1";
             // Each of the three option boxes is ticked only when its flag in the bill message is
             // "1".

@@ -3,7 +3,7 @@
  * receiver, goods type, amount rules, return bill, insured value and collect area. The first
  * failure shows a tooltip or message, moves focus and returns without saving. When validation
  * passes, the method fills a bill entity, a message-settings entity and one sub-bill entity per
- * '/'-separated code in CustomerCodeEdit.Tag. All three are written through managers that share
+ * '/'-separated code in PieceCountEdit.Tag. All three are written through managers that share
  * one SqLiteHelper, so they run inside a single transaction. A non-null BillCodeEdit.Tag selects
  * the update path and null selects the insert path. On success the grid is rebound and the form
  * reset; on any exception the transaction is rolled back, and ApplySmsDefaults always runs last.
@@ -181,50 +181,50 @@ namespace DRARELOR.WayBill
                     billDate.Text = GetCurrentDateTime().ToString(BaseSystemInfo.DateFormat);
                     return;
                 }
-                // ConsigneeNameText holds the sender's name, as its message and the later
+                // SenderNameText holds the sender's name, as its message and the later
                 // SetSendMan call show.
-                if (ConsigneeNameText.Text.Trim().Length == 0)
+                if (SenderNameText.Text.Trim().Length == 0)
                 {
-                    TooltipHelper.ShowTip(ConsigneeNameText, null, "寄件人不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(SenderNameText, null, "寄件人不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         ConsigneeNameLabel.Focus();
                     else
                     {
 
-                        ConsigneeNameText.Focus();
+                        SenderNameText.Focus();
                     }
                     return;
                 }
                 //寄件人不允许填写*号
-                if ((ClientLookupCheck.Checked == false) && (ConsigneeNameText.Text.Trim().Contains("*")))
+                if ((ClientLookupCheck.Checked == false) && (SenderNameText.Text.Trim().Contains("*")))
                 {
                     // The asterisk rule applies only when ClientLookupCheck is unchecked. The
                     // field is cleared before the tooltip appears, so the name must be retyped.
-                    ConsigneeNameText.Text = string.Empty;
-                    TooltipHelper.ShowTip(ConsigneeNameText, null, "寄件人不可以包含特殊字符（*）号", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    SenderNameText.Text = string.Empty;
+                    TooltipHelper.ShowTip(SenderNameText, null, "寄件人不可以包含特殊字符（*）号", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         ConsigneeNameLabel.Focus();
                     else
                     {
-                        ConsigneeNameText.Focus();
+                        SenderNameText.Focus();
                     }
                     return;
                 }
                 #region 发件人电话
 
-                // ConsignerText.Tag must hold two regex patterns joined by '~'. A null Tag throws
+                // SenderPhoneText.Tag must hold two regex patterns joined by '~'. A null Tag throws
                 // a NullReferenceException here, and a value without '~' throws on the second
                 // index below. Either exception is caught, the transaction is rolled back and
                 // the error is shown.
                 string[] reSubCodesDivision =
-                    ConsignerText.Tag.ToString().Split('~');
-                string senderTel = ConsignerText.Text.Trim();
+                    SenderPhoneText.Tag.ToString().Split('~');
+                string senderTel = SenderPhoneText.Text.Trim();
                 // An empty sender phone is replaced by a fixed default number and then validated
                 // like any typed number. The sender phone is therefore never stored blank.
                 if (senderTel.Length == 0)
                 {
-                    ConsignerText.Text = "4001234567";
-                    senderTel = ConsignerText.Text.Trim();
+                    SenderPhoneText.Text = "4001234567";
+                    senderTel = SenderPhoneText.Text.Trim();
                 }
 
                 // The phone is accepted if either pattern matches. The result of the first
@@ -236,26 +236,26 @@ namespace DRARELOR.WayBill
                     reSubCodesDivision[1]);
                 if (isTel == false && isMobile == false)
                 {
-                    TooltipHelper.ShowTip(ConsignerText, null, "请输入正确的寄件电话，支持座机和手机", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(SenderPhoneText, null, "请输入正确的寄件电话，支持座机和手机", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         RequiredAreaLabel.Focus();
                     else
                     {
-                        ConsignerText.Focus();
+                        SenderPhoneText.Focus();
                     }
                     return;
                 }
 
                 #endregion
-                // AreaLookUp holds the sender area as province-city-county text.
-                if (AreaLookUp.Text.Trim().Length == 0)
+                // SenderAreaLookUp holds the sender area as province-city-county text.
+                if (SenderAreaLookUp.Text.Trim().Length == 0)
                 {
-                    TooltipHelper.ShowTip(AreaLookUp, null, "寄件区域不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(SenderAreaLookUp, null, "寄件区域不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         SenderPhoneLabel.Focus();
                     else
                     {
-                        AreaLookUp.Focus();
+                        SenderAreaLookUp.Focus();
                     }
                     return;
                 }
@@ -264,15 +264,15 @@ namespace DRARELOR.WayBill
                 // guard those indexes. For example, "A-B" fails and "A-B-C" passes.
                 const int areaDivisionCount = 3;
                 string[] sendAreaDivision =
-                    AreaLookUp.Text.Split('-');
+                    SenderAreaLookUp.Text.Split('-');
                 if (sendAreaDivision.Length != areaDivisionCount)
                 {
-                    TooltipHelper.ShowTip(AreaLookUp, null, "寄件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(SenderAreaLookUp, null, "寄件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         SenderPhoneLabel.Focus();
                     else
                     {
-                        AreaLookUp.Focus();
+                        SenderAreaLookUp.Focus();
                     }
                     return;
                 }
@@ -285,12 +285,12 @@ namespace DRARELOR.WayBill
                     string[] thisAreaDivision = CachedValue.Split('-');
                     if (sendAreaDivision[0] != thisAreaDivision[0])
                     {
-                        TooltipHelper.ShowTip(AreaLookUp, null, "寄件区域省份必须是当前网点所在省份（" + thisAreaDivision[0] + "），请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                        TooltipHelper.ShowTip(SenderAreaLookUp, null, "寄件区域省份必须是当前网点所在省份（" + thisAreaDivision[0] + "），请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                         if (childControlName == "备注回车")
                             SenderPhoneLabel.Focus();
                         else
                         {
-                            AreaLookUp.Focus();
+                            SenderAreaLookUp.Focus();
                         }
                         return;
                     }
@@ -299,29 +299,29 @@ namespace DRARELOR.WayBill
                 // The sender street must have at least three characters after trimming. The upper
                 // length in the message is not checked here. The stored send address later keeps
                 // at most the first 50 characters of the street.
-                if (AddressEdit.Text.Trim().Length < 3)
+                if (SenderAddressEdit.Text.Trim().Length < 3)
                 {
-                    TooltipHelper.ShowTip(AddressEdit, null, "请填写寄件人街道地址，最少3个字，最多不能超过50个字，不可以全英文、全数字。", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(SenderAddressEdit, null, "请填写寄件人街道地址，最少3个字，最多不能超过50个字，不可以全英文、全数字。", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         SenderAdress.Focus();
                     else
                     {
-                        AddressEdit.Focus();
+                        SenderAddressEdit.Focus();
                     }
                     return;
                 }
                 //寄件人地址不允许全部为数字
-                if (IsNumericValue(AddressEdit.Text.Trim())
-                    || IsIntegerText(AddressEdit.Text.Trim())
-                    || IsDoubleValue(AddressEdit.Text.Trim()))
+                if (IsNumericValue(SenderAddressEdit.Text.Trim())
+                    || IsIntegerText(SenderAddressEdit.Text.Trim())
+                    || IsDoubleValue(SenderAddressEdit.Text.Trim()))
                 {
                     // An address is rejected if any of the three numeric tests accepts it.
-                    TooltipHelper.ShowTip(AddressEdit, null, "寄件人街道地址不能全部为数字", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(SenderAddressEdit, null, "寄件人街道地址不能全部为数字", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         SenderAdress.Focus();
                     else
                     {
-                        AddressEdit.Focus();
+                        SenderAddressEdit.Focus();
                     }
                     return;
                 }
@@ -330,72 +330,72 @@ namespace DRARELOR.WayBill
                 // instance is reused for the receiver address below.
                 var r = new Regex(@"^[A-Za-z]+$");
                 //验证寄件人地址不能全部为字母
-                if (r.IsMatch(AddressEdit.Text.Trim()))
+                if (r.IsMatch(SenderAddressEdit.Text.Trim()))
                 {
-                    TooltipHelper.ShowTip(AddressEdit, null, "寄件人街道地址不能全部为字母", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(SenderAddressEdit, null, "寄件人街道地址不能全部为字母", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         SenderAdress.Focus();
                     else
                     {
-                        AddressEdit.Focus();
+                        SenderAddressEdit.Focus();
                     }
                     return;
                 }
-                // ConsigneeMobileText holds the receiver's name, as its message and the later
+                // ReceiverNameText holds the receiver's name, as its message and the later
                 // SetReceiveMan call show.
-                if (ConsigneeMobileText.Text.Trim().Length == 0)
+                if (ReceiverNameText.Text.Trim().Length == 0)
                 {
-                    TooltipHelper.ShowTip(ConsigneeMobileText, null, "收件人不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(ReceiverNameText, null, "收件人不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
 
                     if (childControlName == "备注回车")
                         ConsigneeMobileLabel.Focus();
                     else
                     {
-                        ConsigneeMobileText.Focus();
+                        ReceiverNameText.Focus();
                     }
                     return;
                 }
-                if ((ClientLookupCheck.Checked == false) && (ConsigneeMobileText.Text.Trim().Contains("*")))
+                if ((ClientLookupCheck.Checked == false) && (ReceiverNameText.Text.Trim().Contains("*")))
                 {
                     // Unlike the other checks, this focus choice depends on EnterBillCodeText and
                     // not on childControlName.
                     if (EnterBillCodeText)
 
-                        AddressEdit.Focus();
+                        SenderAddressEdit.Focus();
                     else
                     {
 
-                        ConsigneeMobileText.Focus();
+                        ReceiverNameText.Focus();
                     }
 
-                    TooltipHelper.ShowTip(ConsigneeMobileText, null, "收件人不可以包含特殊字符（*）号", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(ReceiverNameText, null, "收件人不可以包含特殊字符（*）号", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     return;
                 }
                 #region 收件电话
 
-                // ConsigneePhoneText.Tag follows the same layout as the sender phone: two patterns
+                // ReceiverPhoneText.Tag follows the same layout as the sender phone: two patterns
                 // joined by '~'. The same null and missing-separator failures apply.
                 var reSubCodesDivisionreci =
-                    ConsigneePhoneText.Tag.ToString().Split('~');
-                var strReceiveTel = ConsigneePhoneText.Text.Trim();
+                    ReceiverPhoneText.Tag.ToString().Split('~');
+                var strReceiveTel = ReceiverPhoneText.Text.Trim();
                 if (strReceiveTel.Length == 0)
                 {
                     // A blank receiver phone is defaulted only when ReceiverMarkCheck is checked.
                     // Otherwise the save stops and asks for a number.
                     if (ReceiverMarkCheck.Checked == true)
                     {
-                        ConsigneePhoneText.Text = "4001234567";
-                        strReceiveTel = ConsigneePhoneText.Text.Trim();
+                        ReceiverPhoneText.Text = "4001234567";
+                        strReceiveTel = ReceiverPhoneText.Text.Trim();
                     }
                     else
                     {
-                        TooltipHelper.ShowTip(ConsigneePhoneText, null, "请填写收件电话", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                        TooltipHelper.ShowTip(ReceiverPhoneText, null, "请填写收件电话", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
 
                         if (childControlName == "备注回车")
                             ConsigneePhoneLabel.Focus();
                         else
                         {
-                            ConsigneePhoneText.Focus();
+                            ReceiverPhoneText.Focus();
                         }
                         return;
                     }
@@ -408,88 +408,88 @@ namespace DRARELOR.WayBill
                     reSubCodesDivisionreci[1]);
                 if (isTelreci == false && isMobilereci == false)
                 {
-                    TooltipHelper.ShowTip(ConsigneePhoneText, null, "请输入正确的收件电话，支持座机和手机", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(ReceiverPhoneText, null, "请输入正确的收件电话，支持座机和手机", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
 
                     if (childControlName == "备注回车")
                         ConsigneePhoneLabel.Focus();
                     else
                     {
-                        ConsigneePhoneText.Focus();
+                        ReceiverPhoneText.Focus();
                     }
                     return;
                 }
 
                 #endregion
-                // CompanyLookUp holds the receiver area in the same province-city-county form as
+                // ReceiverAreaLookUp holds the receiver area in the same province-city-county form as
                 // the sender area.
-                if (CompanyLookUp.Text.Trim().Length == 0)
+                if (ReceiverAreaLookUp.Text.Trim().Length == 0)
                 {
-                    TooltipHelper.ShowTip(CompanyLookUp, null, "收件区域不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(ReceiverAreaLookUp, null, "收件区域不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         PhoneErrorLabel.Focus();
                     else
                     {
-                        CompanyLookUp.Focus();
+                        ReceiverAreaLookUp.Focus();
                     }
                     return;
                 }
-                if ((CompanyLookUp.Text.Split('-').Length) != areaDivisionCount)
+                if ((ReceiverAreaLookUp.Text.Split('-').Length) != areaDivisionCount)
                 {
-                    TooltipHelper.ShowTip(CompanyLookUp, null, "收件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(ReceiverAreaLookUp, null, "收件区域数据格式（省份-城市-区县）不正确", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         PhoneErrorLabel.Focus();
                     else
                     {
-                        CompanyLookUp.Focus();
+                        ReceiverAreaLookUp.Focus();
                     }
                     return;
                 }
-                // CustomerNameText holds the receiver's street address, as SetLoadDestination and
+                // ReceiverAddressText holds the receiver's street address, as SetLoadDestination and
                 // SetReceiveAddress show. The same three-character minimum and the same numeric
                 // and letters-only rules apply as for the sender street.
-                if (CustomerNameText.Text.Trim().Length < 3)
+                if (ReceiverAddressText.Text.Trim().Length < 3)
                 {
-                    TooltipHelper.ShowTip(CustomerNameText, null, "请填写寄件人街道地址，最少3个字，最多不能超过50个字，不可以全英文、全数字。", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(ReceiverAddressText, null, "请填写寄件人街道地址，最少3个字，最多不能超过50个字，不可以全英文、全数字。", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         ucReceiveAdressDetail.Focus();
                     else
                     {
-                        CustomerNameText.Focus();
+                        ReceiverAddressText.Focus();
                     }
                     return;
                 }
                 //收件人地址不允许全部为数字
-                if (IsNumericValue(CustomerNameText.Text.Trim())
-                    || IsIntegerText(CustomerNameText.Text.Trim())
-                    || IsDoubleValue(CustomerNameText.Text.Trim()))
+                if (IsNumericValue(ReceiverAddressText.Text.Trim())
+                    || IsIntegerText(ReceiverAddressText.Text.Trim())
+                    || IsDoubleValue(ReceiverAddressText.Text.Trim()))
                 {
-                    TooltipHelper.ShowTip(CustomerNameText, null, "收件人街道地址不能全部为数字", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(ReceiverAddressText, null, "收件人街道地址不能全部为数字", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                         ucReceiveAdressDetail.Focus();
                     else
                     {
-                        CustomerNameText.Focus();
+                        ReceiverAddressText.Focus();
                     }
                     return;
                 }
                 //验证收件人地址不能全部为字母
-                if (r.IsMatch(CustomerNameText.Text.Trim()))
+                if (r.IsMatch(ReceiverAddressText.Text.Trim()))
                 {
-                    TooltipHelper.ShowTip(CustomerNameText, null, "收件人街道地址不能全部为字母", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    TooltipHelper.ShowTip(ReceiverAddressText, null, "收件人街道地址不能全部为字母", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
 
                     if (childControlName == "备注回车")
                         ucReceiveAdressDetail.Focus();
                     else
                     {
-                        CustomerNameText.Focus();
+                        ReceiverAddressText.Focus();
                     }
                     return;
                 }
                 // The goods type text is stored as the goods name.
-                if (ServiceTypeCombo.Text.Trim().Length == 0)
+                if (GoodsNameCombo.Text.Trim().Length == 0)
                 {
-                    TooltipHelper.ShowTip(ServiceTypeCombo, null, "物品类型不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                    ServiceTypeCombo.Focus();
+                    TooltipHelper.ShowTip(GoodsNameCombo, null, "物品类型不能为空", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    GoodsNameCombo.Focus();
                     return;
                 }
                 // Electronic and online-mall codes enable both amount fields. A nonzero amount is
@@ -500,9 +500,9 @@ namespace DRARELOR.WayBill
                     IsOnlineMallBillCode(billCode))
                 {
                     GoodsPaymentText.Enabled = true;
-                    FeeEdit.Enabled = true;
+                    ToPaymentEdit.Enabled = true;
                     double toPaymentFee = 0;
-                    double.TryParse(FeeEdit.Text.Trim(), out toPaymentFee);
+                    double.TryParse(ToPaymentEdit.Text.Trim(), out toPaymentFee);
                     double codPaymentFee = 0;
                     double.TryParse(GoodsPaymentText.Text.Trim(), out codPaymentFee);
                     if (toPaymentFee != 0 || codPaymentFee != 0)
@@ -520,18 +520,18 @@ namespace DRARELOR.WayBill
                             // minimum and maximum.
                             if (toPaymentFee > 0 && codPaymentFee > 0)
                             {
-                                TooltipHelper.ShowTip(FeeEdit, null, "电子面单到付和代收金额只能录入一个，请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                                FeeEdit.Focus();
-                                FeeEdit.SelectAll();
+                                TooltipHelper.ShowTip(ToPaymentEdit, null, "电子面单到付和代收金额只能录入一个，请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                                ToPaymentEdit.Focus();
+                                ToPaymentEdit.SelectAll();
                                 return;
                             }
                             else if (toPaymentFee < 0 || (toPaymentFee > 0 && codPaymentFee == 0))
                             {
                                 if (toPaymentFee < 0 || toPaymentFee > 5000)
                                 {
-                                    TooltipHelper.ShowTip(FeeEdit, null, "电子面单到付金额只能录入0-5000元，请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                                    FeeEdit.Focus();
-                                    FeeEdit.SelectAll();
+                                    TooltipHelper.ShowTip(ToPaymentEdit, null, "电子面单到付金额只能录入0-5000元，请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                                    ToPaymentEdit.Focus();
+                                    ToPaymentEdit.SelectAll();
                                     return;
                                 }
                             }
@@ -555,8 +555,8 @@ namespace DRARELOR.WayBill
                 {
                     AgreeCheckEdit.Checked = true;
                     GoodsPaymentText.Enabled = true;
-                    FeeEdit.Enabled = false;
-                    FeeEdit.Text = string.Empty;
+                    ToPaymentEdit.Enabled = false;
+                    ToPaymentEdit.Text = string.Empty;
                     if (string.IsNullOrEmpty(GoodsPaymentText.Text.Trim()))
                     {
                         TooltipHelper.ShowTip(GoodsPaymentText, null, "代收面单必须填写代收金额，请正确填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
@@ -647,64 +647,64 @@ namespace DRARELOR.WayBill
                 if (IsFreightCollectBillCode(billCode))
                 {
                     AgreeCheckEdit.Checked = true;
-                    FeeEdit.Enabled = true;
+                    ToPaymentEdit.Enabled = true;
                     GoodsPaymentText.Enabled = false;
                     GoodsPaymentText.Text = string.Empty;
-                    if (string.IsNullOrEmpty(FeeEdit.Text.Trim()))
+                    if (string.IsNullOrEmpty(ToPaymentEdit.Text.Trim()))
                     {
                         if (childControlName == "备注回车")
                         {
                             ToPaymentFeeTextSupplier.Focus();
-                            FeeEdit.SelectAll();
+                            ToPaymentEdit.SelectAll();
                         }
                         else
                         {
-                            FeeEdit.Focus();
-                            FeeEdit.SelectAll();
+                            ToPaymentEdit.Focus();
+                            ToPaymentEdit.SelectAll();
                         }
-                        TooltipHelper.ShowTip(FeeEdit, null, "到付面单到付款必填", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                        TooltipHelper.ShowTip(ToPaymentEdit, null, "到付面单到付款必填", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                         return;
                     }
                     int dToPaymentNumber = 0;
-                    // The limit is written to FeeEdit.Tag as 5000 and parsed straight back. This
+                    // The limit is written to ToPaymentEdit.Tag as 5000 and parsed straight back. This
                     // TryParse therefore always succeeds, and dToPaymentNumber is 5000.
-                    FeeEdit.Tag = 5000;
-                    if (int.TryParse(FeeEdit.Tag.ToString(), out dToPaymentNumber) == true)
+                    ToPaymentEdit.Tag = 5000;
+                    if (int.TryParse(ToPaymentEdit.Tag.ToString(), out dToPaymentNumber) == true)
                     {
                         double dNumber = 0;
                         // If the fee text does not parse as a double, neither the zero check nor
                         // the limit check runs. The text is still converted by ConvertToDecimal
                         // when TOPAYMENT is set.
-                        if (double.TryParse(FeeEdit.Text.Trim(), out dNumber) == true)
+                        if (double.TryParse(ToPaymentEdit.Text.Trim(), out dNumber) == true)
                         {
                             if (dNumber == 0)
                             {
-                                TooltipHelper.ShowTip(FeeEdit, null, "到付面单到付款必填，且不能为0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                                TooltipHelper.ShowTip(ToPaymentEdit, null, "到付面单到付款必填，且不能为0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
 
                                 if (childControlName == "备注回车")
                                 {
                                     ToPaymentFeeTextSupplier.Focus();
-                                    FeeEdit.SelectAll();
+                                    ToPaymentEdit.SelectAll();
                                 }
                                 else
                                 {
-                                    FeeEdit.Focus();
-                                    FeeEdit.SelectAll();
+                                    ToPaymentEdit.Focus();
+                                    ToPaymentEdit.SelectAll();
                                 }
                                 return;
                             }
                             if (dNumber > dToPaymentNumber)
                             {
-                                TooltipHelper.ShowTip(FeeEdit, null, string.Format("到付款输入有误，必须大于0，小于等于{0}", dToPaymentNumber), ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                                TooltipHelper.ShowTip(ToPaymentEdit, null, string.Format("到付款输入有误，必须大于0，小于等于{0}", dToPaymentNumber), ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                                 if (childControlName == "备注回车")
                                 {
                                     ToPaymentFeeTextSupplier.Focus();
-                                    FeeEdit.SelectAll();
+                                    ToPaymentEdit.SelectAll();
                                 }
                                 else
                                 {
-                                    FeeEdit.Focus();
-                                    FeeEdit.SelectAll();
+                                    ToPaymentEdit.Focus();
+                                    ToPaymentEdit.SelectAll();
                                 }
                                 return;
                             }
@@ -718,28 +718,28 @@ namespace DRARELOR.WayBill
                     // fee field is disabled and emptied unless the code is an online-mall code.
                     if (IsOnlineMallBillCode(billCode) == false)
                     {
-                        FeeEdit.Enabled = false;
-                        FeeEdit.Text = string.Empty;
+                        ToPaymentEdit.Enabled = false;
+                        ToPaymentEdit.Text = string.Empty;
                     }
                 }
                 // A return-bill code is optional. When one is given it must satisfy IsReturnBill,
                 // and the tooltip lists the accepted shapes. This tooltip stays up for 3000 ms,
                 // longer than the others.
-                if (string.IsNullOrEmpty(ReceiverAddressText.Text.Trim()) == false && IsReturnBill(ReceiverAddressText.Text.Trim()) == false)
+                if (string.IsNullOrEmpty(ReturnBillCodeText.Text.Trim()) == false && IsReturnBill(ReturnBillCodeText.Text.Trim()) == false)
                 {
-                    TooltipHelper.ShowTip(ReceiverAddressText, null, "回单号填写有误！" + Environment.NewLine +
+                    TooltipHelper.ShowTip(ReturnBillCodeText, null, "回单号填写有误！" + Environment.NewLine +
                                          "1.2013开头后面八位数字" + Environment.NewLine +
                                          "2.90开头后面七位数字" + Environment.NewLine +
                                          "3.80开头后面六位数字", ToolTipLocation.BottomLeft, ToolTipType.Standard, 3000, true, ToolTipIconType.None, null, 0);
                     if (childControlName == "备注回车")
                     {
                         ReTxt.Focus();
-                        ReceiverAddressText.SelectAll();
+                        ReturnBillCodeText.SelectAll();
                     }
                     else
                     {
-                        ReceiverAddressText.Focus();
-                        ReceiverAddressText.SelectAll();
+                        ReturnBillCodeText.Focus();
+                        ReturnBillCodeText.SelectAll();
                     }
                     return;
                 }
@@ -751,72 +751,72 @@ namespace DRARELOR.WayBill
                 if (CommonValidate.IsStoreBillCode(BillCodeEdit.Text.Trim(), ref storePrice) == true)
                 {
                     AgreeCheckEdit.Checked = true;
-                    AmountEdit.Enabled = true;
-                    if (string.IsNullOrEmpty(QuantityEdit.Text.Trim()) == false)
+                    StorePriceEdit.Enabled = true;
+                    if (string.IsNullOrEmpty(FeeWeightEdit.Text.Trim()) == false)
                     {
                         decimal dSavePrice1 = 0;
                         // Only a weight that parses to exactly 0 is rejected here. Unparsable
                         // weight text passes this check.
-                        if (decimal.TryParse(QuantityEdit.Text.Trim(), out dSavePrice1) == true && dSavePrice1 == 0)
+                        if (decimal.TryParse(FeeWeightEdit.Text.Trim(), out dSavePrice1) == true && dSavePrice1 == 0)
                         {
-                            TooltipHelper.ShowTip(QuantityEdit, null, "保价单号重量必填，不能等于0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                            TooltipHelper.ShowTip(FeeWeightEdit, null, "保价单号重量必填，不能等于0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                             if (childControlName == "备注回车")
                                 SavePriceRemarkOrBzText.Focus();
                             else
                             {
-                                QuantityEdit.Focus();
+                                FeeWeightEdit.Focus();
                             }
                             return;
                         }
                         decimal dSavePrice = 0;
-                        if (decimal.TryParse(AmountEdit.Text.Trim(), out dSavePrice) == true)
+                        if (decimal.TryParse(StorePriceEdit.Text.Trim(), out dSavePrice) == true)
                         {
                             if (dSavePrice == 0)
                             {
-                                TooltipHelper.ShowTip(AmountEdit, null, "保价单号保价金额必填，不能等于0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                                TooltipHelper.ShowTip(StorePriceEdit, null, "保价单号保价金额必填，不能等于0", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                                 if (childControlName == "备注回车")
                                     StorePriceRemarkText.Focus();
                                 else
                                 {
-                                    AmountEdit.Focus();
+                                    StorePriceEdit.Focus();
                                 }
                                 return;
                             }
                             if (dSavePrice > storePrice)
                             {
-                                // The maximum is kept in AmountEdit.Tag when the amount exceeds
+                                // The maximum is kept in StorePriceEdit.Tag when the amount exceeds
                                 // it.
-                                AmountEdit.Tag = storePrice;
-                                TooltipHelper.ShowTip(AmountEdit, null, string.Format("当前保价单号最大保价金额是{0}元，请重新填写", storePrice), ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                                StorePriceEdit.Tag = storePrice;
+                                TooltipHelper.ShowTip(StorePriceEdit, null, string.Format("当前保价单号最大保价金额是{0}元，请重新填写", storePrice), ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                                 if (childControlName == "备注回车")
                                     StorePriceRemarkText.Focus();
                                 else
                                 {
-                                    AmountEdit.Focus();
+                                    StorePriceEdit.Focus();
                                 }
                                 return;
                             }
                         }
                         else
                         {
-                            TooltipHelper.ShowTip(AmountEdit, null, "保价面单金额必填", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                            TooltipHelper.ShowTip(StorePriceEdit, null, "保价面单金额必填", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                             if (childControlName == "备注回车")
                                 StorePriceRemarkText.Focus();
                             else
                             {
-                                AmountEdit.Focus();
+                                StorePriceEdit.Focus();
                             }
                             return;
                         }
                     }
                     else
                     {
-                        TooltipHelper.ShowTip(QuantityEdit, null, "保价单号重量必填", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                        TooltipHelper.ShowTip(FeeWeightEdit, null, "保价单号重量必填", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
                         if (childControlName == "备注回车")
                             SavePriceRemarkOrBzText.Focus();
                         else
                         {
-                            QuantityEdit.Focus();
+                            FeeWeightEdit.Focus();
                         }
                         return;
                     }
@@ -825,8 +825,8 @@ namespace DRARELOR.WayBill
                 {
                     // Non-insured codes have the amount field emptied and disabled, so STORE_PRICE
                     // is stored as zero and BL_STORE_PRICE as 0.
-                    AmountEdit.Text = string.Empty;
-                    AmountEdit.Enabled = false;
+                    StorePriceEdit.Text = string.Empty;
+                    StorePriceEdit.Enabled = false;
                 }
                 //代收货款
                 decimal dCodPayment =
@@ -841,8 +841,8 @@ namespace DRARELOR.WayBill
                 if (dCodPayment > decimal.Zero)
                 {
                     //收件区域不允许代收
-                    string chk = FilterPaymentAreaRows(GetLookUpDataSource(GetLookUpProperties(CompanyLookUp)) as DataTable,
-                        CompanyLookUp.Text) as string;
+                    string chk = FilterPaymentAreaRows(GetLookUpDataSource(GetLookUpProperties(ReceiverAreaLookUp)) as DataTable,
+                        ReceiverAreaLookUp.Text) as string;
                     if (chk != null && chk.Contains("1"))
                     {
                         TooltipHelper.ShowTip(GoodsPaymentText, null, "当前收件区域不允许录入代收货款", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
@@ -866,8 +866,8 @@ namespace DRARELOR.WayBill
 
                 // The area texts are split again, this time after trimming. The three-part checks
                 // above guarantee that indexes 0 to 2 exist in both arrays.
-                string[] reAreaCodes = CompanyLookUp.Text.Trim().Split('-');
-                string[] sendAreaCodes = AreaLookUp.Text.Trim().Split('-');
+                string[] reAreaCodes = ReceiverAreaLookUp.Text.Trim().Split('-');
+                string[] sendAreaCodes = SenderAreaLookUp.Text.Trim().Split('-');
                 DRARELOR_BILLEntityExtend drareLor_BILLEntity = new DRARELOR_BILLEntityExtend();
                 // The bill code passes through ToSafeSql before it is stored. The message entity
                 // below receives the same treatment.
@@ -879,36 +879,36 @@ namespace DRARELOR.WayBill
                 // FilterAreaById maps the area text to a '-'-joined id string in the same
                 // province-city-county order. Names and ids therefore line up by index, and this
                 // result must also have three parts.
-                string[] sendAreaIds = FilterAreaById(GetLookUpDataSource(GetLookUpProperties(AreaLookUp)) as DataTable, AreaLookUp.Text).ToString().Split('-');
+                string[] sendAreaIds = FilterAreaById(GetLookUpDataSource(GetLookUpProperties(SenderAreaLookUp)) as DataTable, SenderAreaLookUp.Text).ToString().Split('-');
                 SetSendProvinceId(drareLor_BILLEntity, ConvertToDecimal(sendAreaIds[0]));
                 SetSendCity(drareLor_BILLEntity, sendAreaCodes[1].Trim());
                 SetSendCityId(drareLor_BILLEntity, ConvertToDecimal(sendAreaIds[1]));
                 SetSendCounty(drareLor_BILLEntity, sendAreaCodes[2].Trim());
                 SetSendCountryId(drareLor_BILLEntity, ConvertToDecimal(sendAreaIds[2]));
-                SetSendMan(drareLor_BILLEntity, ConsigneeNameText.Text.Trim());
-                SetSendPhone(drareLor_BILLEntity, ConsignerText.Text.Trim());
-                SetLoadDeparture(drareLor_BILLEntity, AddressEdit.Text.Trim());
+                SetSendMan(drareLor_BILLEntity, SenderNameText.Text.Trim());
+                SetSendPhone(drareLor_BILLEntity, SenderPhoneText.Text.Trim());
+                SetLoadDeparture(drareLor_BILLEntity, SenderAddressEdit.Text.Trim());
                 // The stored address is the area text with its hyphens removed, followed by at
                 // most the first 50 characters of the street. For example, area "A-B-C" with
                 // street "D" gives "ABCD". LoadDeparture keeps the full street text.
-                SetSendAddress(drareLor_BILLEntity, AreaLookUp.Text.Trim().Replace("-", "") +
-                    (AddressEdit.Text.Trim().Length > 50 ? AddressEdit.Text.Trim().Substring(0, 50) : AddressEdit.Text.Trim()));
-                SetLoadDestination(drareLor_BILLEntity, CustomerNameText.Text.Trim());
+                SetSendAddress(drareLor_BILLEntity, SenderAreaLookUp.Text.Trim().Replace("-", "") +
+                    (SenderAddressEdit.Text.Trim().Length > 50 ? SenderAddressEdit.Text.Trim().Substring(0, 50) : SenderAddressEdit.Text.Trim()));
+                SetLoadDestination(drareLor_BILLEntity, ReceiverAddressText.Text.Trim());
                 SetReceiveProvince(drareLor_BILLEntity, reAreaCodes[0].Trim());
-                string[] receiveAreaIds = FilterAreaById(GetLookUpDataSource(GetLookUpProperties(CompanyLookUp)) as DataTable, CompanyLookUp.Text).ToString().Split('-');
+                string[] receiveAreaIds = FilterAreaById(GetLookUpDataSource(GetLookUpProperties(ReceiverAreaLookUp)) as DataTable, ReceiverAreaLookUp.Text).ToString().Split('-');
                 SetReceiveProvinceId(drareLor_BILLEntity, ConvertToDecimal(receiveAreaIds[0]));
                 SetReceiveCity(drareLor_BILLEntity, reAreaCodes[1].Trim());
                 SetReceiveCityId(drareLor_BILLEntity, ConvertToDecimal(receiveAreaIds[1]));
                 SetReceiveCounty(drareLor_BILLEntity, reAreaCodes[2].Trim());
                 SetReceiveCountryId(drareLor_BILLEntity, ConvertToDecimal(receiveAreaIds[2]));
-                SetReceiveMan(drareLor_BILLEntity, ConsigneeMobileText.Text.Trim());
-                SetReceivePhone(drareLor_BILLEntity, ConsigneePhoneText.Text.Trim());
-                SetReceiveAddress(drareLor_BILLEntity, CompanyLookUp.Text.Trim().Replace("-", "") +
-                    (CustomerNameText.Text.Trim().Length > 50 ? CustomerNameText.Text.Trim().Substring(0, 50) : CustomerNameText.Text.Trim()));
+                SetReceiveMan(drareLor_BILLEntity, ReceiverNameText.Text.Trim());
+                SetReceivePhone(drareLor_BILLEntity, ReceiverPhoneText.Text.Trim());
+                SetReceiveAddress(drareLor_BILLEntity, ReceiverAreaLookUp.Text.Trim().Replace("-", "") +
+                    (ReceiverAddressText.Text.Trim().Length > 50 ? ReceiverAddressText.Text.Trim().Substring(0, 50) : ReceiverAddressText.Text.Trim()));
                 // TOPAYMENT is taken from the fee field as entered. For Hong Kong receivers it may
                 // be converted just below.
-                drareLor_BILLEntity.TOPAYMENT = string.IsNullOrEmpty(FeeEdit.Text.Trim().Replace("_", string.Empty)) ? decimal.Zero :
-                    ConvertToDecimal(FeeEdit.Text.Trim().Replace("_", string.Empty));
+                drareLor_BILLEntity.TOPAYMENT = string.IsNullOrEmpty(ToPaymentEdit.Text.Trim().Replace("_", string.Empty)) ? decimal.Zero :
+                    ConvertToDecimal(ToPaymentEdit.Text.Trim().Replace("_", string.Empty));
                 drareLor_BILLEntity.GOODS_PAYMENT = dCodPayment;
 
                 // Conversion applies only when the receiver province is the Hong Kong entry and
@@ -946,40 +946,40 @@ namespace DRARELOR.WayBill
                     }
                 }
 
-                SetGoodsName(drareLor_BILLEntity, ServiceTypeCombo.Text.Trim());
+                SetGoodsName(drareLor_BILLEntity, GoodsNameCombo.Text.Trim());
 
                 #region 重量最大值为100KG
                 decimal ucWeight_P;
                 // Weight is parsed with hyphens removed, so "-120" is read as 120 and rejected.
                 // Unparsable text becomes 0 and passes. This check follows entity building but
                 // still returns before any write.
-                decimal.TryParse(QuantityEdit.Text.Trim().Replace("-", string.Empty), out ucWeight_P);
+                decimal.TryParse(FeeWeightEdit.Text.Trim().Replace("-", string.Empty), out ucWeight_P);
 
                 if (ucWeight_P > 100)
                 {
-                    TooltipHelper.ShowTip(QuantityEdit, null, "重量的最大值为100KG，请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                    QuantityEdit.Focus();
-                    QuantityEdit.SelectAll();
+                    TooltipHelper.ShowTip(FeeWeightEdit, null, "重量的最大值为100KG，请重新填写", ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
+                    FeeWeightEdit.Focus();
+                    FeeWeightEdit.SelectAll();
                     return;
                 }
 
                 #endregion
 
                 // FEE_WEIGHT strips underscores, not hyphens, before conversion.
-                drareLor_BILLEntity.FEE_WEIGHT = string.IsNullOrEmpty(QuantityEdit.Text.Trim().Replace("_", string.Empty)) == true ? decimal.Zero :
-                    ConvertToDecimal(QuantityEdit.Text.Trim().Replace("_", string.Empty));
+                drareLor_BILLEntity.FEE_WEIGHT = string.IsNullOrEmpty(FeeWeightEdit.Text.Trim().Replace("_", string.Empty)) == true ? decimal.Zero :
+                    ConvertToDecimal(FeeWeightEdit.Text.Trim().Replace("_", string.Empty));
                 drareLor_BILLEntity.TRAN_FEE = string.IsNullOrEmpty(FreightEdit.Text.Trim().Replace("_", string.Empty)) ? decimal.Zero :
                     ConvertToDecimal(FreightEdit.Text.Trim().Replace("_", string.Empty));
-                drareLor_BILLEntity.BL_RETURN_BILL = ReceiverAddressText.Text.Trim().Length > 0 ? 1 : 0;
-                SetReturnBillCode(drareLor_BILLEntity, ReceiverAddressText.Text.Trim().Replace("_", string.Empty));
+                drareLor_BILLEntity.BL_RETURN_BILL = ReturnBillCodeText.Text.Trim().Length > 0 ? 1 : 0;
+                SetReturnBillCode(drareLor_BILLEntity, ReturnBillCodeText.Text.Trim().Replace("_", string.Empty));
                 // An empty contact stores an empty string. TakeManCode comes from the contact
                 // editor's Tag and is empty when that Tag is null.
-                SetTakeMan(drareLor_BILLEntity, string.IsNullOrEmpty(ContactSelectEdit.Text.Trim()) ? "" : ContactSelectEdit.Text.Trim());
-                SetTakeManCode(drareLor_BILLEntity, ContactSelectEdit.Tag == null ? "" : ContactSelectEdit.Tag.ToString());
+                SetTakeMan(drareLor_BILLEntity, string.IsNullOrEmpty(TakeManEdit.Text.Trim()) ? "" : TakeManEdit.Text.Trim());
+                SetTakeManCode(drareLor_BILLEntity, TakeManEdit.Tag == null ? "" : TakeManEdit.Tag.ToString());
                 SetCustomer(drareLor_BILLEntity, CustomerButton.Text.Trim());
                 // The remark text is appended to the existing Remark, so any currency-conversion
                 // note comes first.
-                SetRemark(drareLor_BILLEntity, string.Concat(GetRemark(drareLor_BILLEntity), ReceiverAddressEdit.Text.Trim()));
+                SetRemark(drareLor_BILLEntity, string.Concat(GetRemark(drareLor_BILLEntity), RemarkEdit.Text.Trim()));
                 SetCreateUserName(drareLor_BILLEntity, GetUserName(GetSystemUserInfo()).ToString().Trim());
                 SetCreateUserNameId(drareLor_BILLEntity, ConvertToDecimal(GetUserId(GetSystemUserInfo())));
                 SetCreateSite(drareLor_BILLEntity, GetUserCompanyCode(GetSystemUserInfo()).ToString().Trim());
@@ -987,8 +987,8 @@ namespace DRARELOR.WayBill
                 // Both the create time and the message create time come from GetCurrentDateTime.
                 // The message time is read again a few lines later.
                 SetCreateOn2(drareLor_BILLEntity, GetCurrentDateTime());
-                drareLor_BILLEntity.STORE_PRICE = string.IsNullOrEmpty(AmountEdit.Text.Trim().Replace("_", string.Empty)) == true
-                    ? decimal.Zero : ConvertToDecimal(AmountEdit.Text.Trim().Replace("_", string.Empty));
+                drareLor_BILLEntity.STORE_PRICE = string.IsNullOrEmpty(StorePriceEdit.Text.Trim().Replace("_", string.Empty)) == true
+                    ? decimal.Zero : ConvertToDecimal(StorePriceEdit.Text.Trim().Replace("_", string.Empty));
                 drareLor_BILLEntity.BL_STORE_PRICE = drareLor_BILLEntity.STORE_PRICE > decimal.Zero ? 1 : 0;
                 // BL_RETURN_BILL is recomputed from the stored return code, which has underscores
                 // removed. This value replaces the one set from the raw field length above.
@@ -996,9 +996,9 @@ namespace DRARELOR.WayBill
                 // Payment type is derived from the customer and both amounts, so it uses the
                 // amounts after any currency conversion.
                 SetPaymentType(drareLor_BILLEntity, CommonValidate.BackPayMentType(GetCustomer(drareLor_BILLEntity) as string, drareLor_BILLEntity.TOPAYMENT, drareLor_BILLEntity.GOODS_PAYMENT));
-                // INER_NUM defaults to 1 when CustomerCodeEdit is blank. Otherwise its text, less
+                // INER_NUM defaults to 1 when PieceCountEdit is blank. Otherwise its text, less
                 // '_' mask characters, is converted. The same editor's Tag supplies the sub-bill codes below.
-                drareLor_BILLEntity.INER_NUM = string.IsNullOrEmpty(CustomerCodeEdit.Text.Trim().Replace("_", string.Empty)) == true ? decimal.One : ConvertToDecimal(CustomerCodeEdit.Text.Trim().Replace("_", string.Empty));
+                drareLor_BILLEntity.INER_NUM = string.IsNullOrEmpty(PieceCountEdit.Text.Trim().Replace("_", string.Empty)) == true ? decimal.One : ConvertToDecimal(PieceCountEdit.Text.Trim().Replace("_", string.Empty));
                 // COD flag is 1 only when GoodsPaymentText.Tag reads exactly "COD". A null Tag or
                 // any other value stores 0.
                 if (GoodsPaymentText.Tag != null)
@@ -1062,13 +1062,13 @@ namespace DRARELOR.WayBill
                 billInput.billCode = billCode;
                 List<DRARELOR_BILL_SUBEntity> reBackList =
                     new List<DRARELOR_BILL_SUBEntity>();
-                // Sub bills are built only when CustomerCodeEdit has a Tag and its text is not
+                // Sub bills are built only when PieceCountEdit has a Tag and its text is not
                 // "0". Each '/'-separated code in the Tag becomes one entity, so "X/Y" gives two.
-                if (CustomerCodeEdit.Tag != null &&
-                    CustomerCodeEdit.Text != "0")
+                if (PieceCountEdit.Tag != null &&
+                    PieceCountEdit.Text != "0")
                 {
                     string[] reSubCodes =
-                        CustomerCodeEdit.Tag.ToString().Split('/');
+                        PieceCountEdit.Tag.ToString().Split('/');
                     reBackList.AddRange(reSubCodes.Select(element => billInput.CreateSubBill(element)));
                 }
                 #region 多次操作处理同一数据库资源
@@ -1117,9 +1117,9 @@ namespace DRARELOR.WayBill
                             }
                             else
                             {
-                                // With no sub-bills and CustomerCodeEdit reading "1", the existing
+                                // With no sub-bills and PieceCountEdit reading "1", the existing
                                 // links for this code are still deleted before the commit.
-                                if (CustomerCodeEdit.Text == "1")
+                                if (PieceCountEdit.Text == "1")
                                 {
                                     //修改回单与多个订单关联表
                                     DeleteSubBill(billInput.subBillManager,
@@ -1139,8 +1139,8 @@ namespace DRARELOR.WayBill
                             ToolbarMenuItem.Enabled = true;
                             SaveBarButton.Enabled = false;
                             GoodsPaymentText.Enabled = false;
-                            FeeEdit.Enabled = false;
-                            AmountEdit.Enabled = false;
+                            ToPaymentEdit.Enabled = false;
+                            StorePriceEdit.Enabled = false;
                             BillCodeEdit.Enabled = true;
                             BillCodeEdit.Text = string.Empty;
                             // Clearing Tag returns the form to new-bill mode, so the next
@@ -1213,8 +1213,8 @@ namespace DRARELOR.WayBill
                     // This reset does not go through ClickBind, unlike the update path.
                     ResetForm(string.IsNullOrEmpty(GetCustomer(drareLor_BILLEntity) as string), false);
                     GoodsPaymentText.Enabled = false;
-                    FeeEdit.Enabled = false;
-                    AmountEdit.Enabled = false;
+                    ToPaymentEdit.Enabled = false;
+                    StorePriceEdit.Enabled = false;
                     if (childControlName == "备注回车")
                     {
                         StatusLabel2.Focus();

@@ -29,8 +29,8 @@ namespace DRARELOR.WayBill
         private void RefreshCheckStates(object sender, EventArgs e)
         {
             // Both values are trimmed, so input of only spaces counts as empty below.
-            var consignerValue = this.ConsignerText.Text.Trim();
-            var consigneePhoneValue = this.ConsigneePhoneText.Text.Trim();
+            var consignerValue = this.SenderPhoneText.Text.Trim();
+            var consigneePhoneValue = this.ReceiverPhoneText.Text.Trim();
 
             // While the toolbar save button is disabled, every notification box is enabled and
             // mirrors selectAllCheck, whatever the text fields hold.
@@ -66,10 +66,10 @@ namespace DRARELOR.WayBill
             // Tag must be set, or ToString throws; its text up to the first '~' is the pattern, so
             // a Tag "abc~def" gives "abc", which IsMatch finds anywhere in the text unless
             // anchored.
-            var consignerPrefix = this.ConsignerText.Tag.ToString().Split('~');
+            var consignerPrefix = this.SenderPhoneText.Tag.ToString().Split('~');
             var consignerMatch = Regex.IsMatch(consignerValue, consignerPrefix[0]);
 
-            var smsPrefix = this.ConsigneePhoneText.Tag.ToString().Split('~');
+            var smsPrefix = this.ReceiverPhoneText.Tag.ToString().Split('~');
             var consigneePhoneMatch = Regex.IsMatch(consigneePhoneValue, smsPrefix[0]);
 
             // When both match, all notification boxes are enabled and follow selectAllCheck.

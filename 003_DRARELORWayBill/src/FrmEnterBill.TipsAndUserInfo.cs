@@ -143,14 +143,14 @@ namespace DRARELOR.WayBill
                             // still shows the picker but writes nothing.
                             if (type == "寄件")
                             {
-                                ConsigneeNameText.Text = (string)GetFilterName(userInfo);
+                                SenderNameText.Text = (string)GetFilterName(userInfo);
                                 // The area is first set as "province-city-district"; if the
                                 // editor's text reads back empty, the bound area table is searched
                                 // instead.
-                                AreaLookUp.Text = string.Concat(new string[] { province, "-", city, "-", country });
-                                if (string.IsNullOrEmpty(AreaLookUp.Text))
+                                SenderAreaLookUp.Text = string.Concat(new string[] { province, "-", city, "-", country });
+                                if (string.IsNullOrEmpty(SenderAreaLookUp.Text))
                                 {
-                                    DataTable areaTable = AreaLookUp.Properties.DataSource as DataTable;
+                                    DataTable areaTable = SenderAreaLookUp.Properties.DataSource as DataTable;
                                     if (areaTable != null)
                                     {
                                         // Rows are narrowed by full name containing the province,
@@ -166,29 +166,29 @@ namespace DRARELOR.WayBill
                                             {
                                                 DataRow[] countryRows = cityRows.Where(dr => dr[BaseAreaEntity.FieldFullName].ToString().Contains(country)).ToArray();
                                                 if (countryRows.Length == 1)
-                                                    AreaLookUp.Text = countryRows[0][BaseAreaEntity.FieldFullName].ToString();
+                                                    SenderAreaLookUp.Text = countryRows[0][BaseAreaEntity.FieldFullName].ToString();
                                             }
                                         }
                                     }
                                 }
                                 // If the text is still empty after matching, the area falls back
                                 // to CachedValue.
-                                if (string.IsNullOrEmpty(AreaLookUp.Text))
-                                    AreaLookUp.Text = CachedValue;
-                                AddressEdit.Text = (string)GetFilterAddress(userInfo);
+                                if (string.IsNullOrEmpty(SenderAreaLookUp.Text))
+                                    SenderAreaLookUp.Text = CachedValue;
+                                SenderAddressEdit.Text = (string)GetFilterAddress(userInfo);
                                 // The person's uuid is kept in ScanText here; the recipient branch
                                 // stores it in LastScanCode instead.
                                 ScanText = (string)GetUuid(userInfo);
                             }
                             else if (type == "收件")
                             {
-                                ConsigneeMobileText.Text = (string)GetFilterName(userInfo);
+                                ReceiverNameText.Text = (string)GetFilterName(userInfo);
                                 // Same resolution as the sender branch, but run against
-                                // CompanyLookUp's bound table.
-                                CompanyLookUp.Text = string.Concat(new string[] { province, "-", city, "-", country });
-                                if (string.IsNullOrEmpty(CompanyLookUp.Text))
+                                // ReceiverAreaLookUp's bound table.
+                                ReceiverAreaLookUp.Text = string.Concat(new string[] { province, "-", city, "-", country });
+                                if (string.IsNullOrEmpty(ReceiverAreaLookUp.Text))
                                 {
-                                    DataTable areaTable = CompanyLookUp.Properties.DataSource as DataTable;
+                                    DataTable areaTable = ReceiverAreaLookUp.Properties.DataSource as DataTable;
                                     if (areaTable != null)
                                     {
                                         DataRow[] provinceRows = areaTable.Rows.Cast<DataRow>().Where(dr => dr[BaseAreaEntity.FieldFullName].ToString().Contains(province)).ToArray();
@@ -199,14 +199,14 @@ namespace DRARELOR.WayBill
                                             {
                                                 DataRow[] countryRows = cityRows.Where(dr => dr[BaseAreaEntity.FieldFullName].ToString().Contains(country)).ToArray();
                                                 if (countryRows.Length == 1)
-                                                    CompanyLookUp.Text = countryRows[0][BaseAreaEntity.FieldFullName].ToString();
+                                                    ReceiverAreaLookUp.Text = countryRows[0][BaseAreaEntity.FieldFullName].ToString();
                                             }
                                         }
                                     }
                                 }
-                                if (string.IsNullOrEmpty(CompanyLookUp.Text))
-                                    CompanyLookUp.Text = CachedValue;
-                                CustomerNameText.Text = (string)GetFilterAddress(userInfo);
+                                if (string.IsNullOrEmpty(ReceiverAreaLookUp.Text))
+                                    ReceiverAreaLookUp.Text = CachedValue;
+                                ReceiverAddressText.Text = (string)GetFilterAddress(userInfo);
                                 LastScanCode = (string)GetUuid(userInfo);
                             }
                         }
@@ -259,7 +259,7 @@ namespace DRARELOR.WayBill
         {
             // A copy of the lookup's table is exported when it has rows: its first column is renamed
             // to the 省市区 heading and the simple-spelling column is dropped.
-            DataTable areaTable = AreaLookUp.Properties.DataSource as DataTable;
+            DataTable areaTable = SenderAreaLookUp.Properties.DataSource as DataTable;
             if (areaTable != null && areaTable.Rows.Count > 0)
             {
                 areaTable = areaTable.Copy();

@@ -352,8 +352,8 @@ namespace DRARELOR.WayBill
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetLookupClick(object sender, EventArgs e)
         {
-            // Restores AreaLookUp to CachedValue, the same reset that ResetFormFields performs.
-            SetControlText(AreaLookUp, CachedValue);
+            // Restores SenderAreaLookUp to CachedValue, the same reset that ResetFormFields performs.
+            SetControlText(SenderAreaLookUp, CachedValue);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -431,12 +431,12 @@ namespace DRARELOR.WayBill
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ResetFormFields(object sender, EventArgs e)
         {
-            // Reloads the sender info, restores AreaLookUp to CachedValue and blanks the customer
+            // Reloads the sender info, restores SenderAreaLookUp to CachedValue and blanks the customer
             // and consigner fields. Other fields are not touched.
             LoadSenderInfo();
-            SetControlText(AreaLookUp, CachedValue);
+            SetControlText(SenderAreaLookUp, CachedValue);
             SetControlText(CustomerButton, "");
-            SetControlText(ConsignerText, "");
+            SetControlText(SenderPhoneText, "");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

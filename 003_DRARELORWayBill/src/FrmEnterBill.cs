@@ -88,16 +88,16 @@ namespace DRARELOR.WayBill
 
             // CachedValue is only a fallback. An area the reset left in place is kept, and only a
             // blank or whitespace-only area is filled.
-            if (AreaLookUp.Text.Trim().Length == 0)
+            if (SenderAreaLookUp.Text.Trim().Length == 0)
             {
-                AreaLookUp.Text = CachedValue;
+                SenderAreaLookUp.Text = CachedValue;
             }
 
             // Set after ResetForm so the reset cannot overwrite the default goods type. The
             // payment and fee boxes are disabled after that same reset.
-            ServiceTypeCombo.Text = "物品";
+            GoodsNameCombo.Text = "物品";
             GoodsPaymentText.Enabled = false;
-            FeeEdit.Enabled = false;
+            ToPaymentEdit.Enabled = false;
             BillCodeEdit.Focus();
             // The same notice is shown as a tooltip on checkGroup and then read aloud, so any edit
             // to the wording must be made in both places.
@@ -280,14 +280,14 @@ namespace DRARELOR.WayBill
         {
             // BillNoText stores the service type and BillCode stores the consigner text.
             // RestoreFormState reads them back crosswise in the same pairing.
-            BillNoText = ServiceTypeCombo.Text;
-            BillCode = ConsignerText.Text;
+            BillNoText = GoodsNameCombo.Text;
+            BillCode = SenderPhoneText.Text;
         }
 
         private void RestoreFormState()
         {
-            ServiceTypeCombo.Text = BillNoText;
-            ConsignerText.Text = BillCode;
+            GoodsNameCombo.Text = BillNoText;
+            SenderPhoneText.Text = BillCode;
         }
 
         private void LoadSenderInfo()
@@ -301,39 +301,39 @@ namespace DRARELOR.WayBill
                     // to the company name too.
                     if (string.IsNullOrEmpty(searchCustom.Rows[0]["ADDRESS"].ToString()))
                     {
-                        AddressEdit.Text = GetUserCompanyName(GetSystemUserInfo());
+                        SenderAddressEdit.Text = GetUserCompanyName(GetSystemUserInfo());
                     }
                     else
                     {
-                        AddressEdit.Text = searchCustom.Rows[0]["ADDRESS"].ToString();
+                        SenderAddressEdit.Text = searchCustom.Rows[0]["ADDRESS"].ToString();
                     }
 
                     if (string.IsNullOrEmpty(searchCustom.Rows[0]["FULLNAME"].ToString()))
                     {
-                        ConsigneeNameText.Text = GetUserCompanyName(GetSystemUserInfo());
+                        SenderNameText.Text = GetUserCompanyName(GetSystemUserInfo());
                     }
                     else
                     {
-                        ConsigneeNameText.Text = searchCustom.Rows[0]["FULLNAME"].ToString();
+                        SenderNameText.Text = searchCustom.Rows[0]["FULLNAME"].ToString();
                     }
 
                     // The goods type default is set only when a customer row exists. With no rows,
                     // the service type keeps its current text.
-                    ServiceTypeCombo.Text = "物品";
+                    GoodsNameCombo.Text = "物品";
                 }
                 else
                 {
                     // With a null or empty search result, both the address and the name get the
                     // company name.
-                    AddressEdit.Text = GetUserCompanyName(GetSystemUserInfo());
-                    ConsigneeNameText.Text = GetUserCompanyName(GetSystemUserInfo());
+                    SenderAddressEdit.Text = GetUserCompanyName(GetSystemUserInfo());
+                    SenderNameText.Text = GetUserCompanyName(GetSystemUserInfo());
                 }
 
                 // This is the same blank-area fallback as the reset handler, so sender loading
                 // also leaves an area that is already chosen unchanged.
-                if (AreaLookUp.Text.Trim().Length == 0)
+                if (SenderAreaLookUp.Text.Trim().Length == 0)
                 {
-                    AreaLookUp.Text = CachedValue;
+                    SenderAreaLookUp.Text = CachedValue;
                 }
             }
             catch (Exception ex)

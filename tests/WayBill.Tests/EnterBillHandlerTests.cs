@@ -50,7 +50,7 @@ namespace WayBill.Tests
                 ((DevExpress.XtraGrid.GridControl)Field(entry, "BillGrid")).DataSource = ((DataSet)FrmEnterBill.GetSessionInfo()).Tables["table1Name"];
                 view.FocusedRowHandle = view.LocateByValue(DRARELOR_BILLEntity.FieldBILL_CODE, codes[1]);
                 Assert.Equal(codes[1], Field(entry, "BillCodeEdit").Text);
-                Assert.Equal("收" + codes[1], Field(entry, "ConsigneeMobileText").Text);
+                Assert.Equal("收" + codes[1], Field(entry, "ReceiverNameText").Text);
                 Assert.Equal(DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"), Field(entry, "billDate").Text); // its own 寄件日期
                 view.MoveNext(); // the arrow key down
                 Assert.Equal(view.GetFocusedRowCellValue(DRARELOR_BILLEntity.FieldBILL_CODE).ToString(), Field(entry, "BillCodeEdit").Text);
@@ -79,7 +79,7 @@ namespace WayBill.Tests
                 Assert.Equal(bill.BILL_CODE, Field(entry, "BillCodeEdit").Text);
                 Assert.True(((CheckEdit)Field(entry, "ReceiverMarkCheck")).Checked);
                 typeof(FrmEnterBill).GetMethod("OnAddBillItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 修改
-                Field(entry, "QuantityEdit").Text = "3";
+                Field(entry, "FeeWeightEdit").Text = "3";
                 typeof(FrmEnterBill).GetMethod("OnSaveBarButtonItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 保存
             }
             using (var helper = new DotNet.Utilities.SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
@@ -122,8 +122,8 @@ namespace WayBill.Tests
             using (var entry = new FrmEnterBill())
             {
                 var down = new KeyEventArgs(Keys.A);
-                Control freight = Field(entry, "FreightEdit"), cod = Field(entry, "GoodsPaymentText"), senderName = Field(entry, "ConsigneeNameText"),
-                    receiverName = Field(entry, "ConsigneeMobileText"), senderAddress = Field(entry, "AddressEdit"), remark = Field(entry, "ReceiverAddressEdit");
+                Control freight = Field(entry, "FreightEdit"), cod = Field(entry, "GoodsPaymentText"), senderName = Field(entry, "SenderNameText"),
+                    receiverName = Field(entry, "ReceiverNameText"), senderAddress = Field(entry, "SenderAddressEdit"), remark = Field(entry, "RemarkEdit");
                 freight.Text = "005";
                 Raise(freight, "OnKeyDown", down);
                 Assert.Equal("0", freight.Text);
@@ -145,7 +145,7 @@ namespace WayBill.Tests
                 Assert.Equal("轻放", remark.Text);
                 // leaving the sender area with other than 省-市-区 while a bill is entered
                 ((DevExpress.XtraBars.BarItem)typeof(FrmEnterBill).GetField("SaveBarButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry)).Enabled = true;
-                Control area = Field(entry, "AreaLookUp");
+                Control area = Field(entry, "SenderAreaLookUp");
                 area.Text = "上海";
                 using (var boxes = new Scan.Tests.MessageBoxes(DialogResult.OK))
                 {
@@ -168,7 +168,7 @@ namespace WayBill.Tests
             {
                 entry.Show();
                 typeof(FrmEnterBill).GetMethod("OnToolbarItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 新增
-                var area = (GridLookUpEdit)Field(entry, "AreaLookUp");
+                var area = (GridLookUpEdit)Field(entry, "SenderAreaLookUp");
                 area.Focus();
                 area.Text = "";
                 Raise(area, "OnKeyUp", new KeyEventArgs(Keys.Back)); // the code's KeyUp opens the list on an empty box
@@ -193,8 +193,8 @@ namespace WayBill.Tests
             {
                 entry.Show();
                 typeof(FrmEnterBill).GetMethod("OnToolbarItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, new object[] { entry, null }); // 新增
-                var area = (GridLookUpEdit)Field(entry, "AreaLookUp");
-                Control address = ((BaseEdit)Field(entry, "AddressEdit")).InnerControl;
+                var area = (GridLookUpEdit)Field(entry, "SenderAreaLookUp");
+                Control address = ((BaseEdit)Field(entry, "SenderAddressEdit")).InnerControl;
                 area.Focus();
                 area.Text = "abc";
                 int before = boxes.Answered;
@@ -244,7 +244,7 @@ namespace WayBill.Tests
         {
             using (var entry = new FrmEnterBill())
             {
-                foreach (string name in new[] { "CustomerButton", "ContactSelectEdit", "ServiceTypeCombo", "ReceiverAddressEdit", "CustomerCodeEdit" })
+                foreach (string name in new[] { "CustomerButton", "TakeManEdit", "GoodsNameCombo", "RemarkEdit", "PieceCountEdit" })
                 {
                     var edit = (ButtonEdit)Field(entry, name);
                     edit.Text = "x1";
@@ -272,7 +272,7 @@ namespace WayBill.Tests
                 var manual = (CheckEdit)Field(entry, "ManualCheck");
                 var dispatch = (CheckEdit)Field(entry, "DispatchCheck");
                 manual.Checked = dispatch.Checked = true;
-                foreach (var phone in new[] { Field(entry, "ConsignerText"), Field(entry, "ConsigneePhoneText") })
+                foreach (var phone in new[] { Field(entry, "SenderPhoneText"), Field(entry, "ReceiverPhoneText") })
                 {
                     phone.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$"; // mobile ~ landline
                     phone.Text = "021-64000000";
@@ -300,7 +300,7 @@ namespace WayBill.Tests
                 var receive = (CheckEdit)Field(entry, "ReceiveCheck");
                 var dispatch = (CheckEdit)Field(entry, "DispatchCheck");
                 manual.Checked = true;
-                Control sender = Field(entry, "ConsignerText"), receiver = Field(entry, "ConsigneePhoneText");
+                Control sender = Field(entry, "SenderPhoneText"), receiver = Field(entry, "ReceiverPhoneText");
                 sender.Tag = receiver.Tag = @"^1\d{10}$~^0\d{2,3}-?\d{7,8}$"; // mobile ~ landline
                 sender.Text = "021-64000000";
                 receiver.Text = "13900000000";

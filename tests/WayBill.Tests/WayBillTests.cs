@@ -132,7 +132,7 @@ namespace WayBill.Tests
                 typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(customer, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
                 var freight = (DevExpress.XtraEditors.TextEdit)Field(form, "FreightEdit");
-                Assert.Equal("徐汇商行", ((System.Windows.Forms.Control)Field(form, "ConsigneeNameText")).Text);
+                Assert.Equal("徐汇商行", ((System.Windows.Forms.Control)Field(form, "SenderNameText")).Text);
                 Assert.False(freight.Enabled);
                 Assert.Equal(System.Drawing.SystemColors.Control, freight.InnerControl.BackColor);
                 Click(form, "OnToolbarItemClick"); // 新增: the next bill
@@ -158,18 +158,18 @@ namespace WayBill.Tests
                 Click(form, "OnToolbarItemClick"); // 新增
                 ((System.Windows.Forms.Control)Field(form, "BillCodeEdit")).Text = "740000000001";
                 ((System.Windows.Forms.Control)Field(form, "billDate")).Text = DateTime.Now.ToString("yyyy-MM-dd");
-                ((System.Windows.Forms.Control)Field(form, "ConsigneeNameText")).Text = "张三";
-                var senderPhone = (System.Windows.Forms.Control)Field(form, "ConsignerText");
+                ((System.Windows.Forms.Control)Field(form, "SenderNameText")).Text = "张三";
+                var senderPhone = (System.Windows.Forms.Control)Field(form, "SenderPhoneText");
                 senderPhone.Text = "13800000000";
                 senderPhone.Tag = @"^1\d{10}$~^0\d{9,11}$";
-                ((System.Windows.Forms.Control)Field(form, "ConsigneePhoneText")).Tag = senderPhone.Tag;
-                ((System.Windows.Forms.Control)Field(form, "AreaLookUp")).Text = "上海-上海市-徐汇区";
-                ((System.Windows.Forms.Control)Field(form, "AddressEdit")).Text = "漕溪路100号";
-                ((System.Windows.Forms.Control)Field(form, "ConsigneeMobileText")).Text = "李四";
-                ((System.Windows.Forms.Control)Field(form, "ConsigneePhoneText")).Text = "13900000000";
-                ((System.Windows.Forms.Control)Field(form, "CompanyLookUp")).Text = "北京-北京市-海淀区";
-                ((System.Windows.Forms.Control)Field(form, "CustomerNameText")).Text = "中关村大街1号";
-                ((System.Windows.Forms.Control)Field(form, "ServiceTypeCombo")).Text = "文件";
+                ((System.Windows.Forms.Control)Field(form, "ReceiverPhoneText")).Tag = senderPhone.Tag;
+                ((System.Windows.Forms.Control)Field(form, "SenderAreaLookUp")).Text = "上海-上海市-徐汇区";
+                ((System.Windows.Forms.Control)Field(form, "SenderAddressEdit")).Text = "漕溪路100号";
+                ((System.Windows.Forms.Control)Field(form, "ReceiverNameText")).Text = "李四";
+                ((System.Windows.Forms.Control)Field(form, "ReceiverPhoneText")).Text = "13900000000";
+                ((System.Windows.Forms.Control)Field(form, "ReceiverAreaLookUp")).Text = "北京-北京市-海淀区";
+                ((System.Windows.Forms.Control)Field(form, "ReceiverAddressText")).Text = "中关村大街1号";
+                ((System.Windows.Forms.Control)Field(form, "GoodsNameCombo")).Text = "文件";
                 ((System.Windows.Forms.Control)Field(form, "FreightEdit")).Text = "12";
                 Click(form, "OnSaveBarButtonItemClick"); // 保存
 
@@ -220,7 +220,7 @@ namespace WayBill.Tests
                 ((DevExpress.XtraGrid.GridControl)Field(entry, "BillGrid")).DataSource = ((DataSet)FrmEnterBill.GetSessionInfo()).Tables["table1Name"];
                 view.FocusedRowHandle = view.LocateByValue(DRARELOR_BILLEntity.FieldBILL_CODE, "750000000001");
                 entry.GetType().GetMethod("LoadBillFromGrid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(entry, null);
-                Assert.Equal("1", ((System.Windows.Forms.Control)Field(entry, "CustomerCodeEdit")).Text);
+                Assert.Equal("1", ((System.Windows.Forms.Control)Field(entry, "PieceCountEdit")).Text);
             }
             Assert.True(BillHelper.DeleteBills(new[] { "750000000001" }));
         }
