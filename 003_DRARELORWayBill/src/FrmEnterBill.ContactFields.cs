@@ -91,7 +91,7 @@ namespace DRARELOR.WayBill
         /// Buttons are told apart by their Tag string, compared without regard to case; a button
         /// with no Tag does nothing.
         /// </summary>
-        private void OnContactButtonPressed(object sender, ButtonPressedEventArgs e)
+        private void OnTakeManButtonPressed(object sender, ButtonPressedEventArgs e)
         {
             if (e.Button.Tag == null)
             {
@@ -111,7 +111,7 @@ namespace DRARELOR.WayBill
             }
         }
 
-        private void OnReceiverButtonPressed(object sender, ButtonPressedEventArgs e)
+        private void OnRemarkButtonPressed(object sender, ButtonPressedEventArgs e)
         {
             if (string.Equals(e.Button.Tag.ToString(), "Delete", StringComparison.OrdinalIgnoreCase))
             {
@@ -119,7 +119,7 @@ namespace DRARELOR.WayBill
             }
         }
 
-        private void OnContactKeyDown(object sender, KeyEventArgs e)
+        private void OnTakeManKeyDown(object sender, KeyEventArgs e)
         {
             // Alt+Down opens the same contact selection as the Select button, using the current
             // user's company code.
@@ -129,7 +129,7 @@ namespace DRARELOR.WayBill
             }
         }
 
-        private void OnCompanyKeyDown(object sender, KeyEventArgs e)
+        private void OnGoodsNameKeyDown(object sender, KeyEventArgs e)
         {
             // F5 reloads the service-type list, as the Refresh button does.
             if (e.KeyCode == Keys.F5)
@@ -209,7 +209,7 @@ namespace DRARELOR.WayBill
         /// Refresh and Delete are tested on their own rather than as alternatives, but one Tag can
         /// only equal one of them.
         /// </summary>
-        private void OnCompanyButtonPressed(object sender, ButtonPressedEventArgs e)
+        private void OnGoodsNameButtonPressed(object sender, ButtonPressedEventArgs e)
         {
             if (e.Button.Tag == null)
             {

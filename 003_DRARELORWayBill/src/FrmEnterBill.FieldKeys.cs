@@ -32,7 +32,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ValidateAmountKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void ValidateStorePriceKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             decimal num;
             // This length test uses the untrimmed text, so whitespace-only input goes on to the
@@ -79,7 +79,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void NameKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void SenderNameKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             CommonValidate.FilterSpecialChar(SenderNameText, false);
         }
@@ -89,7 +89,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ContactKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void ReceiverNameKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             CommonValidate.FilterSpecialChar(ReceiverNameText, true);
         }
@@ -99,7 +99,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PayTypeKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void GoodsNameKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             CommonValidate.FilterSpecialChar(GoodsNameCombo, true);
         }
@@ -109,7 +109,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ReceiverAddressKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void RemarkKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             CommonValidate.FilterSpecialChar(RemarkEdit, false);
         }
@@ -119,7 +119,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void SenderAddressKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void TakeManKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             CommonValidate.FilterSpecialChar(TakeManEdit, true);
         }
@@ -129,7 +129,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ValidateQuantityKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void ValidateFeeWeightKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             decimal num;
             // The text is trimmed before measuring, so blank input returns early.
@@ -160,7 +160,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ValidateVolumeKeyDown(object sender, KeyEventArgs e)
+        private void ValidateGoodsPaymentKeyDown(object sender, KeyEventArgs e)
         {
             decimal num;
             decimal num1;
@@ -190,7 +190,7 @@ namespace DRARELOR.WayBill
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ValidateFeeKeyDown(object sender, KeyEventArgs e)
+        private void ValidateToPaymentKeyDown(object sender, KeyEventArgs e)
         {
             decimal num;
             decimal num1;
