@@ -100,7 +100,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job1_EnteredBillIsSavedAndListed()
+        public void EnteredBillIsSavedAndListed()
         {
             var bill = NewBill("710000000001");
             using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
@@ -151,7 +151,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job1_BillTypedIntoTheEntryWindowIsSavedWithItsAreaIdsAndListed()
+        public void BillTypedIntoTheEntryWindowIsSavedWithItsAreaIdsAndListed()
         {
             using (var form = new FrmEnterBill())
             {
@@ -188,7 +188,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job4_ImportedRowsAreSavedLocallyAndRowsBreakingTheBillRuleAreRejected()
+        public void ImportedRowsAreSavedLocallyAndRowsBreakingTheBillRuleAreRejected()
         {
             // The rows as the import reads them from the bill template (columns "0".."27").
             var rows = new DataTable();
@@ -228,7 +228,7 @@ namespace WayBill.Tests
         /// <summary>导入客户运单 and 导入打印数据 store each bill's message from its code alone (AddMultiLocalBill): its three SMS types
         /// read back 0, the schema's defaults, which the entry form's reload (取消) reads as numbers.</summary>
         [Fact]
-        public void Job4_MessageOfAnImportedBillGetsTheDefaultSmsTypes()
+        public void MessageOfAnImportedBillGetsTheDefaultSmsTypes()
         {
             Assert.True(CommonValidate.AddMultiLocalBill(new List<DRARELOR_BILLEntityExtend> { NewBill("770000000001") }));
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL_MESSAGE WHERE BILL_CODE = '770000000001' AND SEND_SIGN_TYPE = '0' AND DISP_RECEIVE_TYPE = '0' AND DISP_DISPA_TYPE = '0'"));
@@ -237,7 +237,7 @@ namespace WayBill.Tests
 
         /// <summary>取消 (新增, then 是) with the middle of three bills focused reloads that bill, not another.</summary>
         [Fact]
-        public void Job1_CancelReloadsTheFocusedMiddleBill()
+        public void CancelReloadsTheFocusedMiddleBill()
         {
             string[] codes = { "770000000011", "770000000012", "770000000013" };
             Assert.True(CommonValidate.AddMultiLocalBill(codes.Select(c => { var b = NewBill(c); b.FEE_WEIGHT = 1; b.TRAN_FEE = 10; b.INER_NUM = 1; b.STORE_PRICE = 0; b.ORDER_TYPE = 0; return b; }).ToList()));
@@ -256,7 +256,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job8_BillPictureIsSentToThePdaInterface()
+        public void BillPictureIsSentToThePdaInterface()
         {
             string picture = Path.Combine(Dir, "760000000001.jpg");
             using (var bitmap = new System.Drawing.Bitmap(8, 8))
@@ -273,7 +273,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job8_ALargeBillPictureIsSentScaledDownWhenAsked()
+        public void ALargeBillPictureIsSentScaledDownWhenAsked()
         {
             string picture = Path.Combine(Dir, "760000000002.jpg");
             var random = new Random(7);
@@ -302,7 +302,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job5_BillReportShowsTheSavedBillWithItsSmsFlags()
+        public void BillReportShowsTheSavedBillWithItsSmsFlags()
         {
             var bill = NewBill("770000000001");
             bill.DrarelorBillMessage.SEND_SIGN_TYPE = 1;
@@ -323,7 +323,7 @@ namespace WayBill.Tests
 
         /// <summary>The printed cells show the bill's own values: 揽件人 its TAKE_MAN (not the freight).</summary>
         [Fact]
-        public void Job5_BillReportCellsShowTheBillsValues()
+        public void BillReportCellsShowTheBillsValues()
         {
             var bill = NewBill("770000000002");
             bill.TAKE_MAN = "王五";
@@ -343,7 +343,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job2_UploadStoresBillsOnTheServerAndCopiesThemToTheBackup()
+        public void UploadStoresBillsOnTheServerAndCopiesThemToTheBackup()
         {
             var bills = Enumerable.Range(1, 45).Select(i => NewBill("72" + i.ToString("0000000000"))).ToList();
             List<DRARELOR_BILLEntityExtend> uploaded = UploadBill.Upload(bills);
@@ -354,7 +354,7 @@ namespace WayBill.Tests
 
         /// <summary>A batch the interface refuses marks its own bills failed, not the bills of the batches it accepted.</summary>
         [Fact]
-        public void Job2_ARefusedBatchMarksOnlyItsOwnBillsFailed()
+        public void ARefusedBatchMarksOnlyItsOwnBillsFailed()
         {
             var bills = Enumerable.Range(1, 21).Select(i => NewBill("741" + i.ToString("000000000"))).ToList();
             bills[20].BILL_CODE = " ";  // the second batch, this bill alone, carries no bill code: the interface refuses it
@@ -365,7 +365,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job6_BigGoodsUploadedByTheFormReachTheServerWhichThenKnowsTheCode()
+        public void BigGoodsUploadedByTheFormReachTheServerWhichThenKnowsTheCode()
         {
             var goods = new DrarelorBigGoodsEntity
             {
@@ -380,7 +380,7 @@ namespace WayBill.Tests
 
         /// <summary>大货录单 shows its title and captions (the labels beside the fields, the save button).</summary>
         [Fact]
-        public void Job6_BigGoodsFormShowsItsCaptions()
+        public void BigGoodsFormShowsItsCaptions()
         {
             using (var form = new FrmBigGoods())
             {
@@ -392,7 +392,7 @@ namespace WayBill.Tests
 
         /// <summary>大货录单: a click on a row's tick box ticks that row, whatever was ticked before.</summary>
         [Fact]
-        public void Job6_BigGoodsTickBoxesTickEachClickedRow()
+        public void BigGoodsTickBoxesTickEachClickedRow()
         {
             using (var form = new FrmBigGoods())
             {
@@ -421,7 +421,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job9_ServerKnowsAnUploadedBillOnly()
+        public void ServerKnowsAnUploadedBillOnly()
         {
             UploadBill.Upload(new List<DRARELOR_BILLEntityExtend> { NewBill("730000000001") });
             Assert.True(CommonValidate.ExistServerBill("730000000001"));
@@ -429,7 +429,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job10_UpgradeAddsTheNewColumnsToAnOldBillDatabaseAndRecordsTheVersion()
+        public void UpgradeAddsTheNewColumnsToAnOldBillDatabaseAndRecordsTheVersion()
         {
             string old = Path.Combine(Dir, "old.db");
             using (var c = new SQLiteConnection("Data Source=" + old))
@@ -463,7 +463,7 @@ namespace WayBill.Tests
         }
 
         [Fact]
-        public void Job7_UploadedImageBillsAddToTheDaysEnteredCount()
+        public void UploadedImageBillsAddToTheDaysEnteredCount()
         {
             // The image-entry forms start the day's row on their first load and add each upload's count to it.
             CommonValidate.CheckFirtEnterForToday();
