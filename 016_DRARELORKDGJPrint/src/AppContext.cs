@@ -2,7 +2,7 @@ namespace DRARELOR.KDGJPrint
 {
     /// <summary>
     /// Stand-in for the obfuscator's runtime check that the print-data toolbar calls with a number
-    /// (FrmKDGJPrintData.7.cs); its logic is not in the code. It reports no error, so the buttons run as written.
+    /// (FrmKDGJPrintData.QueryAndUpload.cs); its logic is not in the code. It reports no error, so the buttons run as written.
     /// </summary>
     internal static class AppContext
     {

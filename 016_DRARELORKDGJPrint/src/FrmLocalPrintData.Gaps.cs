@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DRARELOR.KDGJPrint
 {
     /// <summary>
-    /// 本地打印数据：其余各部分调用、未见于 FrmLocalPrintData.9.cs 的表格与取值方法
+    /// 本地打印数据：其余各部分调用、未见于 FrmLocalPrintData.CallProxies.cs 的表格与取值方法
     /// </summary>
     public partial class FrmLocalPrintData
     {

@@ -1,4 +1,4 @@
-// Written from its callers (淘宝订单打印, FrmKDGJTBOrderPrintData.5.cs): no file holds this class.
+// Written from its callers (淘宝订单打印, FrmKDGJTBOrderPrintData.PrintButtons.cs): no file holds this class.
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DotNet.Utilities;

@@ -1,4 +1,4 @@
-// Written from its callers (淘宝订单打印, FrmKDGJTBOrderPrintData.3.cs): no file holds this class.
+// Written from its callers (淘宝订单打印, FrmKDGJTBOrderPrintData.GridChecks.cs): no file holds this class.
 using System.Drawing;
 
 namespace DRARELOR.KDGJPrint.Utilities

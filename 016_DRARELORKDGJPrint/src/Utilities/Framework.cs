@@ -1,4 +1,4 @@
-// Written from its callers (淘宝订单打印, FrmKDGJTBOrderPrintData.5.cs): no file holds this class, and nothing in the
+// Written from its callers (淘宝订单打印, FrmKDGJTBOrderPrintData.PrintButtons.cs): no file holds this class, and nothing in the
 // build turns the cloud print mode on.
 namespace DRARELOR.KDGJPrint.Utilities
 {

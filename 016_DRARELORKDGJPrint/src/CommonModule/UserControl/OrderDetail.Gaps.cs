@@ -18,8 +18,8 @@ using DRARELOR.KDGJUtil;
 namespace DRARELOR.KDGJPrint.CommonModule.UserControl
 {
     /// <summary>
-    /// 单票基本信息(海外购订单打印下方的订单详情)：设计代码(OrderDetail.5.cs)里 OrderDetail.cs 未声明的控件，
-    /// 省市区与保存代码(OrderDetail.3.cs)对同一批控件用的名字，订单窗体调用的 BindData 及设计代码挂上的事件
+    /// 单票基本信息(海外购订单打印下方的订单详情)：设计代码(OrderDetail.InitializeComponent.cs)里 OrderDetail.cs 未声明的控件，
+    /// 省市区与保存代码(OrderDetail.AreasAndSave.cs)对同一批控件用的名字，订单窗体调用的 BindData 及设计代码挂上的事件
     /// </summary>
     public partial class OrderDetail
     {
@@ -61,7 +61,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         private ComboBox cbxSendCity;
         private ComboBox cbxSendCounty;
 
-        // OrderDetail.3.cs 里同一批控件的名字
+        // OrderDetail.AreasAndSave.cs 里同一批控件的名字
         private ComboBox dnx6Y1YWur { get { return cbxRecProvince; } }
         private ComboBox dL76k1IOtr { get { return cbxRecCity; } }
         private ComboBox iBq6MSqqaT { get { return cbxRecCounty; } }

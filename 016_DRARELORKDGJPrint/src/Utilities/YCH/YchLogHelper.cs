@@ -1,7 +1,7 @@
 namespace DRARELOR.KDGJPrint.Utilities.YCH
 {
     /// <summary>
-    /// 御城河日志：读取平台订单等动作报给账户安全库(written from its caller, FrmNewOnlineOrderPrintData.2.cs)
+    /// 御城河日志：读取平台订单等动作报给账户安全库(written from its caller, FrmNewOnlineOrderPrintData.BindData.cs)
     /// </summary>
     public static class YchLogHelper
     {
