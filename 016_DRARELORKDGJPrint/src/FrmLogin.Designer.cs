@@ -12,22 +12,10 @@ namespace DRARELOR.KDGJPrint
 {
     public partial class FrmLogin : XtraForm
     {
-        // The log-on pieces name the same controls under a second set of names: each of these
-        // fields holds the control created under the readable name in InitializeComponent.
-        private SplashScreenManager DBVnXoCqA;   // splashScreenManager
-        private TextEdit xDNdwQapm;              // txtAccount
-        private TextEdit T5hyWNudg;              // txtPassWord
-        private Button edoE5vK1J;                // btnLogin
-        private CheckEdit Sf877NPfa;             // chkRememberPassword
-        private Button Bco3BJQ7X;                // btnMinimize
-        private Button Q3gVYhFIU;                // btnClose
-        private LabelControl ON9es9E1P;          // lblOldVersion
-        private LabelControl cRe5sdPUL;          // lblBsLogin
-        private IContainer KCHorpoCp;            // components
         /// <summary>
         /// 密码输入错误次数
         /// </summary>
-        private int Sc64hJCRe;
+        private int passwordErrorCount;
 
         private void InitializeComponent()
         {
@@ -211,27 +199,16 @@ namespace DRARELOR.KDGJPrint
             this.panelPassword.ResumeLayout(false);
             this.panelAccount.ResumeLayout(false);
             this.ResumeLayout(false);
-
-            this.DBVnXoCqA = this.splashScreenManager;
-            this.xDNdwQapm = this.txtAccount;
-            this.T5hyWNudg = this.txtPassWord;
-            this.edoE5vK1J = this.btnLogin;
-            this.Sf877NPfa = this.chkRememberPassword;
-            this.Bco3BJQ7X = this.btnMinimize;
-            this.Q3gVYhFIU = this.btnClose;
-            this.ON9es9E1P = this.lblOldVersion;
-            this.cRe5sdPUL = this.lblBsLogin;
-            this.KCHorpoCp = this.components;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color YJUxRDwZ5BOBruYDUHJ()
+        internal static Color GetBurlyWoodColor()
         {
             return Color.BurlyWood;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SVAeNAwQsK6KJwUhS5u(object c, Color d)
+        internal static void SetTransparencyKey(object c, Color d)
         {
             ((Form)c).TransparencyKey = d;
         }

@@ -37,7 +37,7 @@ namespace DRARELOR.KDGJPrint
             BaseSystemInfo.CurrentNickName = user.USERNAME;
             // Stored before FormLoginInfo runs, so the session reflects the checkbox even when the
             // remembered-credentials save below is skipped.
-            BaseSystemInfo.RememberPassword = Sf877NPfa.Checked;
+            BaseSystemInfo.RememberPassword = chkRememberPassword.Checked;
             FormLoginInfo(user);
             // The local credential rows are written on every login; when the box is unticked the
             // saved password and the flag are cleared, which the next start reads as not remembered.
@@ -85,7 +85,7 @@ namespace DRARELOR.KDGJPrint
         private void SetLoginInfoForCheck(UserInfoEntity user)
         {
             string constr = string.Empty;
-            bool isRemember = Sf877NPfa.Checked;
+            bool isRemember = chkRememberPassword.Checked;
             constr = ConStrHelper.BillCenterConnectionString;
             // The connection string carries a {StartupPath} placeholder, which must be replaced so
             // the SQLite file resolves under the application folder.
@@ -96,7 +96,7 @@ namespace DRARELOR.KDGJPrint
             manager.UpdateConfig("UserName","DBUser", "DBUserCode", SetLoginInfoNoDataBase(user.USERNAME),true);
             // The password saved here comes from the password box as typed (empty when the box is
             // unticked), not from user.Password, which SetLoginInfoSession encrypts separately.
-            manager.UpdateConfig("Password","DBUser", "DBUserCode", SetLoginInfoNoDataBase(isRemember ? T5hyWNudg.Text : string.Empty), true);
+            manager.UpdateConfig("Password","DBUser", "DBUserCode", SetLoginInfoNoDataBase(isRemember ? txtPassWord.Text : string.Empty), true);
             // The flag is written as bool.ToString() ("True") when the box is ticked, and cleared
             // (empty) when it is not.
             manager.UpdateConfig("RememberPassword","DBUser", "DBUserCode", isRemember ? isRemember.ToString() : string.Empty,true);
@@ -146,7 +146,7 @@ namespace DRARELOR.KDGJPrint
             {
                 // Enter anywhere on the form moves focus to the password box, which uses its own
                 // handler to start the login.
-                T5hyWNudg.Focus();
+                txtPassWord.Focus();
             }
         }
 
@@ -191,33 +191,33 @@ namespace DRARELOR.KDGJPrint
 
         private void btnLogon_MouseEnter(object sender, EventArgs e)
         {
-            edoE5vK1J.BackgroundImage = Properties.Resources.login_hover;
+            btnLogin.BackgroundImage = Properties.Resources.login_hover;
         }
 
         private void btnLogon_MouseLeave(object sender, EventArgs e)
         {
-            edoE5vK1J.BackgroundImage = Properties.Resources.login_normal;
+            btnLogin.BackgroundImage = Properties.Resources.login_normal;
         }
 
         private void simpleButton2_MouseEnter(object sender, EventArgs e)
         {
             // Growing from 22 to 25 pixels on hover gives visual feedback; MouseLeave restores 22.
-            Bco3BJQ7X.Size = new Size(25, 25);
+            btnMinimize.Size = new Size(25, 25);
         }
 
         private void simpleButton2_MouseLeave(object sender, EventArgs e)
         {
-            Bco3BJQ7X.Size = new Size(22, 22);
+            btnMinimize.Size = new Size(22, 22);
         }
 
         private void simpleButton3_MouseEnter(object sender, EventArgs e)
         {
-            Q3gVYhFIU.Size = new Size(25, 25);
+            btnClose.Size = new Size(25, 25);
         }
 
         private void simpleButton3_MouseLeave(object sender, EventArgs e)
         {
-            Q3gVYhFIU.Size = new Size(22, 22);
+            btnClose.Size = new Size(22, 22);
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -258,8 +258,8 @@ namespace DRARELOR.KDGJPrint
             {
                 // Confirming rollback enables one control and disables the other, then records
                 // IsOldVersion=true and IsLoginBs=false.
-                ON9es9E1P.Enabled = true;
-                cRe5sdPUL.Enabled = false;
+                lblOldVersion.Enabled = true;
+                lblBsLogin.Enabled = false;
                 int updatecode = manager.UpdateConfig("IsOldVersion", "DBConfig", "DBConfigCode", "true", true);
                 manager.UpdateConfig("IsLoginBs", "DBConfig", "DBConfigCode", "false", false);
             }
@@ -277,9 +277,9 @@ namespace DRARELOR.KDGJPrint
         {
             // Designer-generated disposal: the component container is released only when disposing
             // is true and it was created.
-            if (disposing && KCHorpoCp != null)
+            if (disposing && components != null)
             {
-                KCHorpoCp.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -95,10 +95,10 @@ namespace DRARELOR.KDGJPrint
             string sErrorMsg = "";
             try
             {
-                edoE5vK1J.Enabled = false;
-                if (!DBVnXoCqA.IsSplashFormVisible)
+                btnLogin.Enabled = false;
+                if (!splashScreenManager.IsSplashFormVisible)
                 {
-                    DBVnXoCqA.ShowWaitForm();
+                    splashScreenManager.ShowWaitForm();
                 }
                 if (CheckServer())
                 {
@@ -116,17 +116,17 @@ namespace DRARELOR.KDGJPrint
             {
                 // Runs in finally, so the wait form is closed even when the server check, the
                 // update check or the logon throws.
-                if (DBVnXoCqA != null && DBVnXoCqA.IsSplashFormVisible)
+                if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                 {
-                    DBVnXoCqA.CloseWaitForm();
+                    splashScreenManager.CloseWaitForm();
                 }
                 // "loginBs" closes the login form; the message handling below is skipped for it.
                 if (sErrorMsg == "loginBs")
                 {
                     //关闭
-                    if (DBVnXoCqA != null && DBVnXoCqA.IsSplashFormVisible)
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                     {
-                        DBVnXoCqA.CloseWaitForm();
+                        splashScreenManager.CloseWaitForm();
                     }
                     this.Close();
                 }
@@ -154,7 +154,7 @@ namespace DRARELOR.KDGJPrint
                 // Re-enabled in finally so the control is usable again unless the form was closed.
                 if (sErrorMsg != "loginBs")
                 {
-                    edoE5vK1J.Enabled = true;
+                    btnLogin.Enabled = true;
                 }
             }
         }

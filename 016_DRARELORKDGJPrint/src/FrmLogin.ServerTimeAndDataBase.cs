@@ -101,13 +101,13 @@ namespace DRARELOR.KDGJPrint
                 }
 
                 controlname = "登录";
-                BaseSystemInfo.UserInfo.UserName = this.xDNdwQapm.Text;
-                BaseSystemInfo.UserInfo.Password = this.T5hyWNudg.Text.DESEncrypt();
+                BaseSystemInfo.UserInfo.UserName = this.txtAccount.Text;
+                BaseSystemInfo.UserInfo.Password = this.txtPassWord.Text.DESEncrypt();
 
                 //组织登陆参数在WebAPI中登录
                 IEnumerable<KeyValuePair<string, string>> para = new KeyValuePair<string, string>[5]{
-                                                      new KeyValuePair<string, string>("username",   this.xDNdwQapm.Text.DESEncrypt()),
-                                                      new KeyValuePair<string, string>("password",   this.T5hyWNudg.Text.DESEncrypt()),
+                                                      new KeyValuePair<string, string>("username",   this.txtAccount.Text.DESEncrypt()),
+                                                      new KeyValuePair<string, string>("password",   this.txtPassWord.Text.DESEncrypt()),
                                                       new KeyValuePair<string, string>("timeStamp",  new DateCheck().TimeStamp().ToString()),
                                                       new KeyValuePair<string, string>("macAddress", BaseSystemInfo.UserInfo.MACAddress.DESEncrypt()),
                                                       new KeyValuePair<string, string>("version", "1.0")
@@ -118,9 +118,9 @@ namespace DRARELOR.KDGJPrint
                 controlname = "御城河";
                 if (standardData.msg != null && standardData.msg.Contains("2_异常S010"))
                 {
-                    if (DBVnXoCqA != null && this.DBVnXoCqA.IsSplashFormVisible)
+                    if (splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                     {
-                        this.DBVnXoCqA.CloseWaitForm();
+                        this.splashScreenManager.CloseWaitForm();
                     }
                     ErrorMsg = standardData.msg;
                     return ErrorMsg;
@@ -144,8 +144,8 @@ namespace DRARELOR.KDGJPrint
 
                 String IsLoginBs = null;
 
-                string phone = "drarelor" + xDNdwQapm.Text + "ydd";
-                string password = "app" + T5hyWNudg.Text + "ztj";
+                string phone = "drarelor" + txtAccount.Text + "ydd";
+                string password = "app" + txtPassWord.Text + "ztj";
                 DotNet.Utilities.BaseSystemInfo.webUsernameSecret = Convert.ToBase64String(Encoding.UTF8.GetBytes(phone)).Replace("+", "%2B");
                 DotNet.Utilities.BaseSystemInfo.webPasswordSecret = Convert.ToBase64String(Encoding.UTF8.GetBytes(password)).Replace("+", "%2B");
 
@@ -199,7 +199,7 @@ namespace DRARELOR.KDGJPrint
                                 //弹出框选择
                                 CustomizeFrom customizeFrom = new CustomizeFrom();
                                 customizeFrom.Owner = this;
-                                this.DBVnXoCqA.CloseWaitForm();
+                                this.splashScreenManager.CloseWaitForm();
                                 if (customizeFrom.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
                                 }
@@ -284,9 +284,9 @@ namespace DRARELOR.KDGJPrint
 
                 if (riskNum > 0.5)
                 {
-                    if (this.DBVnXoCqA != null && this.DBVnXoCqA.IsSplashFormVisible)
+                    if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
                     {
-                        this.DBVnXoCqA.CloseWaitForm();
+                        this.splashScreenManager.CloseWaitForm();
                     }
 
                     //---------------------------进行短信验证码验证----------------------------
@@ -301,11 +301,11 @@ namespace DRARELOR.KDGJPrint
                         ErrorMsg = "异常S9018:手机验证码失败 ,您正在非法操作,请退出" + messageyc;
                         return ErrorMsg;
                     }
-                    if (!this.DBVnXoCqA.IsSplashFormVisible)
+                    if (!this.splashScreenManager.IsSplashFormVisible)
                     {
-                        this.DBVnXoCqA.ShowWaitForm();
+                        this.splashScreenManager.ShowWaitForm();
                     }
-                    this.DBVnXoCqA.SetWaitFormDescription("正在登录,请稍后...");
+                    this.splashScreenManager.SetWaitFormDescription("正在登录,请稍后...");
                 }
 
 
@@ -371,15 +371,15 @@ namespace DRARELOR.KDGJPrint
         /// <returns>允许继续登录时返回true</returns>
         private bool CheckLoginAllowed()
         {
-            if (Sc64hJCRe < BaseSystemInfo.PasswordErrorLockLimit)
+            if (passwordErrorCount < BaseSystemInfo.PasswordErrorLockLimit)
             {
                 return true;
             }
 
-            this.T5hyWNudg.Text = string.Empty;
-            this.xDNdwQapm.Enabled = false;
-            this.T5hyWNudg.Enabled = false;
-            this.edoE5vK1J.Enabled = false;
+            this.txtPassWord.Text = string.Empty;
+            this.txtAccount.Enabled = false;
+            this.txtPassWord.Enabled = false;
+            this.btnLogin.Enabled = false;
 
             if (!BaseSystemInfo.CheckPasswordStrength)
             {

@@ -51,7 +51,7 @@ namespace DRARELOR.KDGJPrint
         public FrmLogin()
         {
             this.InitializeComponent();
-            SVAeNAwQsK6KJwUhS5u(this, YJUxRDwZ5BOBruYDUHJ());
+            SetTransparencyKey(this, GetBurlyWoodColor());
         }
 
         /// <summary>
