@@ -204,7 +204,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             this.simpleButton1.Size = new System.Drawing.Size(80, 28);
             this.simpleButton1.TabIndex = 4;
             this.simpleButton1.Text = "打印";
-            this.simpleButton1.Click += new System.EventHandler(this.vuhSZId4Z);
+            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
             // 
             // simpleButton2
             // 

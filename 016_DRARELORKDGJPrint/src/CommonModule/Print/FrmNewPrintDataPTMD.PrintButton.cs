@@ -33,106 +33,106 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void vuhSZId4Z(object sender, EventArgs e)
+        private void simpleButton1_Click(object sender, EventArgs e)
         {
             // Stops before any other check when the form's own validation fails.
-            if (!dUIqLXguA())
+            if (!CheckPrintInput())
             {
                 return;
             }
 
-            if (tbZTA5FZI == null || tbZTA5FZI.Count == 0)
+            if (printBillList == null || printBillList.Count == 0)
             {
                 XtraMessageBox.Show("请至少选中一条订单记录", DotNet.Utilities.AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }
 
-            if (jGi6oT8fGU.SelectedItem != null)
+            if (cmbTemplate.SelectedItem != null)
             {
                 // Looks up the waybill rule matching the chosen template; a default KeyValuePair
                 // with a null key means no rule matched.
-                KeyValuePair<string, string> firstRule = YHTrAt2yY.FirstOrDefault(AtA5Rs7SL);
+                KeyValuePair<string, string> firstRule = printDataDictionary.FirstOrDefault(IsSelectedTemplateRule);
                 // Template entries are stored as "code-remark", so the part before the first '-'
                 // is the express name and the next part is the template remark; a remark
                 // containing '-' is cut at that point.
-                this.MKhFXa7CP = jGi6oT8fGU.SelectedItem.ToString().Split('-')[0];
-                this.j0tcafRWf = jGi6oT8fGU.SelectedItem.ToString().Split('-')[1];
+                this.paramValue1 = cmbTemplate.SelectedItem.ToString().Split('-')[0];
+                this.paramValue2 = cmbTemplate.SelectedItem.ToString().Split('-')[1];
                 if (string.IsNullOrEmpty(firstRule.Key))
                 {
                     //未找到规则,使用系统默认模板
-                    dis.LoadFromFile(KUWKpwprVOsibFBL1IdR() + "\\Template\\" + "DRARELORBill.grf");
-                    this.PohsYfogl = KUWKpwprVOsibFBL1IdR() + "\\Template\\" + "DRARELORBill.grf";
+                    gridReport.LoadFromFile(GetStartupPath() + "\\Template\\" + "DRARELORBill.grf");
+                    this.paramValue4 = GetStartupPath() + "\\Template\\" + "DRARELORBill.grf";
                 }
                 else
                 {
                     //如果找到规则
-                    dis.LoadFromFile(firstRule.Value.Substring(firstRule.Value.LastIndexOf('|') + 1));
-                    this.Fusbbkr0L = firstRule.Value.Substring(0, firstRule.Value.LastIndexOf('|'));
-                    this.PohsYfogl = firstRule.Value.Substring(firstRule.Value.LastIndexOf('|') + 1);
+                    gridReport.LoadFromFile(firstRule.Value.Substring(firstRule.Value.LastIndexOf('|') + 1));
+                    this.paramValue3 = firstRule.Value.Substring(0, firstRule.Value.LastIndexOf('|'));
+                    this.paramValue4 = firstRule.Value.Substring(firstRule.Value.LastIndexOf('|') + 1);
                 }
             }
 
-            if (MKhFXa7CP == "中通快递")
+            if (paramValue1 == "中通快递")
             {
-                string billRegex = JlMyWNprI1ljDGc9tb6y() as string;
+                string billRegex = GetBillCodeRule() as string;
                 if (string.IsNullOrWhiteSpace(billRegex))
                 {
-                    billRegex = L8ZeIPprWkyOecsxJZO9() as string;
+                    billRegex = GetBillCodeRule() as string;
                 }
                 Regex rule = new Regex(billRegex ?? string.Empty);
                 // An empty waybill number skips this check; only a non-empty number must match the
                 // rule.
-                if (!string.IsNullOrEmpty(dje(acB6i818Bw.Text)) && !rule.IsMatch(dje(acB6i818Bw.Text)))
+                if (!string.IsNullOrEmpty(TrimText(txtPrintStart.Text)) && !rule.IsMatch(TrimText(txtPrintStart.Text)))
                 {
                     XtraMessageBox.Show("星达运单号规则验证失败,请检查运单号是否正确", DotNet.Utilities.AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     return;
                 }
             }
 
-            if (ucL6VBmtLW.SelectedItem != null && !string.IsNullOrWhiteSpace(ucL6VBmtLW.SelectedItem.ToString()))
+            if (cmbPrinter.SelectedItem != null && !string.IsNullOrWhiteSpace(cmbPrinter.SelectedItem.ToString()))
             {
-                djf(ucL6VBmtLW.SelectedItem.ToString(), "PTMD");
+                SavePrinterName(cmbPrinter.SelectedItem.ToString(), "PTMD");
             }
-            if (jGi6oT8fGU.SelectedItem != null && !string.IsNullOrWhiteSpace(jGi6oT8fGU.SelectedItem.ToString()))
+            if (cmbTemplate.SelectedItem != null && !string.IsNullOrWhiteSpace(cmbTemplate.SelectedItem.ToString()))
             {
-                NLeVkmprtMEgJPKatbBl(jGi6oT8fGU.SelectedItem.ToString(), "PTMD");
+                SaveDefaultTemplate(cmbTemplate.SelectedItem.ToString(), "PTMD");
             }
             // Assumes a printer is selected; with no selection SelectedItem is null and this line
             // throws.
-            this.dis.Printer.PrinterName = ucL6VBmtLW.SelectedItem.ToString();
+            this.gridReport.Printer.PrinterName = cmbPrinter.SelectedItem.ToString();
 
-            bool z = XtraMessageBox.Show(string.Format("是否立刻打印{0}条记录？", tbZTA5FZI.Count), DotNet.Utilities.AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.OK;
+            bool z = XtraMessageBox.Show(string.Format("是否立刻打印{0}条记录？", printBillList.Count), DotNet.Utilities.AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.OK;
             if (!z)
             {
                 return;
             }
 
             // A null result ends the print with nothing numbered or sent.
-            shopAddressInfo = GetSelecSendInfo(Qwx6xNVrhM);
+            shopAddressInfo = GetSelecSendInfo(comboBoxEdit1);
             if (shopAddressInfo == null)
             {
                 return;
             }
 
             // The progress bar gets one step per selected order and starts from zero.
-            djg(dnx6Y1YWur, tbZTA5FZI.Count);
-            dnx6Y1YWur.Value = 0;
-            long billCode = djh(acB6i818Bw.Text);
+            SetProgressMaximum(progressBar1, printBillList.Count);
+            progressBar1.Value = 0;
+            long billCode = ParseBillNumber(txtPrintStart.Text);
 
             //创建一个List用于状态更新
             List<DrarelorNewOrderPrintBillEntity> updatelist = new List<DrarelorNewOrderPrintBillEntity>();
 
             // Every selected order is numbered from the starting waybill number in list order:
             // starting at 1000 with three orders gives 1000, 1001 and 1002.
-            foreach (var item in tbZTA5FZI)
+            foreach (var item in printBillList)
             {
                 // The shop-address choice is read from the first selected order only and applied
                 // to all of them, so every waybill in one run uses the same sender source.
-                if (tbZTA5FZI.FirstOrDefault().UseShopAddress == "1")
+                if (printBillList.FirstOrDefault().UseShopAddress == "1")
                 {
                     item.SendMan = shopAddressInfo.SendMan;
-                    item.SendPhone = dji(shopAddressInfo);
-                    item.SendMobile = djj(shopAddressInfo);
+                    item.SendPhone = GetSenderPhone(shopAddressInfo);
+                    item.SendMobile = GetSenderMobile(shopAddressInfo);
                     item.SendProvince = shopAddressInfo.SendProvince;
                     item.SendCity = shopAddressInfo.SendCity;
                     item.SendCounty = shopAddressInfo.SendCounty;
@@ -150,16 +150,16 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 // "3" is the order state sent with the update, matching the "3" passed to
                 // UpdateBillState.
                 obj.OrderState = "3";
-                obj.ExpressName = MKhFXa7CP;
-                obj.ExpressRegex = Fusbbkr0L;
+                obj.ExpressName = paramValue1;
+                obj.ExpressRegex = paramValue3;
                 obj.TemplateUse = "普通面单";
-                obj.SendDate = djk(item);
-                djl(obj, item.Remark);
-                if (tbZTA5FZI.FirstOrDefault().UseShopAddress == "1")
+                obj.SendDate = GetSendDate(item);
+                SetRemark(obj, item.Remark);
+                if (printBillList.FirstOrDefault().UseShopAddress == "1")
                 {
                     obj.SendMan = shopAddressInfo.SendMan;
-                    obj.SendPhone = dji(shopAddressInfo);
-                    obj.SendMobile = djj(shopAddressInfo);
+                    obj.SendPhone = GetSenderPhone(shopAddressInfo);
+                    obj.SendMobile = GetSenderMobile(shopAddressInfo);
                     obj.SendProvince = shopAddressInfo.SendProvince;
                     obj.SendCity = shopAddressInfo.SendCity;
                     obj.SendCounty = shopAddressInfo.SendCounty;
@@ -187,20 +187,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
         /// <summary>
         /// 加载打印机信息
         /// </summary>
-        private void dja()
+        private void LoadPrinters()
         {
             // Only printers installed on this machine are offered.
             List<String> printerList = PrinterHelper.GetLocalPrinters();
-            ucL6VBmtLW.Properties.Items.AddRange(printerList.ToArray());
+            cmbPrinter.Properties.Items.AddRange(printerList.ToArray());
         }
 
         /// <summary>
         /// 初始化规则
         /// </summary>
-        private void djb()
+        private void LoadTemplates()
         {
             //绑定运单规则
-            List<BaseExpressEntity> baselist = RcC3utY6m.GetList<BaseExpressEntity>(0, null);
+            List<BaseExpressEntity> baselist = expressManager.GetList<BaseExpressEntity>(0, null);
 
             // With no express entries, no templates are listed and the print button finds no rule,
             // falling back to the default template.
@@ -213,7 +213,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             {
                 // Only templates meant for standard waybills and marked valid are offered for each
                 // express entry.
-                List<BaseTemplateEntity> templateList = o3mUnkujJ.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldExpressId, item1.Id), 0, null).FindAll(d => d.TemplateUse == "普通面单" && d.State == "有效");//模板用途为“普通面单”且有效的
+                List<BaseTemplateEntity> templateList = templateManager.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldExpressId, item1.Id), 0, null).FindAll(d => d.TemplateUse == "普通面单" && d.State == "有效");//模板用途为“普通面单”且有效的
 
                 if (templateList.Any())
                 {
@@ -221,12 +221,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                     {
                         // The list text doubles as the dictionary key, so only the first template
                         // with a given code and remark is listed.
-                        if (YHTrAt2yY.ContainsKey(item1.BingCode + "-" + m.Remark))
+                        if (printDataDictionary.ContainsKey(item1.BingCode + "-" + m.Remark))
                         {
                             continue;
                         }
-                        jGi6oT8fGU.Properties.Items.Add(item1.BingCode + "-" + m.Remark);
-                        YHTrAt2yY.Add(item1.BingCode + "-" + m.Remark, item1.ExpressRegex + "|" + m.References);
+                        cmbTemplate.Properties.Items.Add(item1.BingCode + "-" + m.Remark);
+                        printDataDictionary.Add(item1.BingCode + "-" + m.Remark, item1.ExpressRegex + "|" + m.References);
                     }
                 }
             }
@@ -246,7 +246,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                     {
                         // Clears the selection only when the local state update succeeds; the
                         // dialog still closes with OK either way.
-                        this.tbZTA5FZI = null;
+                        this.printBillList = null;
                     }
                     DialogResult = System.Windows.Forms.DialogResult.OK;
                 }

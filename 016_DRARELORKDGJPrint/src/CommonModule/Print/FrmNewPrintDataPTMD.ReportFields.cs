@@ -14,33 +14,33 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
         private void BindReportFields()
         {
             // This binding needs to be in place before any values are written into these fields.
-            QhbP0w3va = dis.FieldByName("二维码");
-            spRZ2iUUh = dis.FieldByName("打印时间");
-            IUWtidfe3 = dis.FieldByName("运单号");
-            yNxyDPy2B = dis.FieldByName("备注");
-            woojmmUxq = dis.FieldByName("大头笔");
+            grField1 = gridReport.FieldByName("二维码");
+            grField2 = gridReport.FieldByName("打印时间");
+            grField3 = gridReport.FieldByName("运单号");
+            grField4 = gridReport.FieldByName("备注");
+            grField5 = gridReport.FieldByName("大头笔");
             // "Page" and "Count" are the only English names in the list, so the template has to
             // spell them in exactly this case.
-            KOvA2X2Xn = dis.FieldByName("Page");
-            NbimfP8oO = dis.FieldByName("代收货款");
-            ntx2HmJY4 = dis.FieldByName("寄件人详址");
-            YPjIgNwgs = dis.FieldByName("收件人详址");
-            NrKe9eqCe = dis.FieldByName("收件人公司");
-            diu = dis.FieldByName("寄件人姓名");
-            vMLhHDndk = dis.FieldByName("寄件人公司");
-            diw = dis.FieldByName("订单号");
-            div = dis.FieldByName("寄件人电话");
-            YeHwrmyF3 = dis.FieldByName("始发地");
-            fZ7gCav3w = dis.FieldByName("收件人姓名");
-            OiVGXLA3l = dis.FieldByName("收件人电话");
-            cTYJTm5sT = dis.FieldByName("目的地");
-            ePxBG8wj0 = dis.FieldByName("品名");
-            onZDT1HvO = dis.FieldByName("数量");
-            p0vpcZu0y = dis.FieldByName("Count");
-            P6URQTNJQ = dis.FieldByName("到付款");
-            jMBQxHou6 = dis.FieldByName("重量");
-            dix = dis.FieldByName("发件网点");
-            KaE1d59RU = dis.FieldByName("费用总计");
+            grField6 = gridReport.FieldByName("Page");
+            grField7 = gridReport.FieldByName("代收货款");
+            grField8 = gridReport.FieldByName("寄件人详址");
+            grField9 = gridReport.FieldByName("收件人详址");
+            grField10 = gridReport.FieldByName("收件人公司");
+            grField11 = gridReport.FieldByName("寄件人姓名");
+            grField12 = gridReport.FieldByName("寄件人公司");
+            grField13 = gridReport.FieldByName("订单号");
+            grField14 = gridReport.FieldByName("寄件人电话");
+            grField15 = gridReport.FieldByName("始发地");
+            grField16 = gridReport.FieldByName("收件人姓名");
+            grField17 = gridReport.FieldByName("收件人电话");
+            grField18 = gridReport.FieldByName("目的地");
+            grField19 = gridReport.FieldByName("品名");
+            grField20 = gridReport.FieldByName("数量");
+            grField21 = gridReport.FieldByName("Count");
+            grField22 = gridReport.FieldByName("到付款");
+            grField23 = gridReport.FieldByName("重量");
+            grField24 = gridReport.FieldByName("发件网点");
+            grField25 = gridReport.FieldByName("费用总计");
         }
     }
 }

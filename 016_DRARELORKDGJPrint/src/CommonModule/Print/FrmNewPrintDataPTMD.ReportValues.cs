@@ -9,38 +9,38 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 	public partial class FrmNewPrintDataPTMD : BaseForm
 	{
 		/// <summary>
-		/// Writes one detail-grid record per waybill in tbZTA5FZI, in list order. Each Append must
+		/// Writes one detail-grid record per waybill in printBillList, in list order. Each Append must
 		/// be matched by the Post at the end of the loop body, or the record is left open.
 		/// </summary>
 		private void AssignedValue()
 		{
-			if (tbZTA5FZI == null || tbZTA5FZI.Count <= 0)
+			if (printBillList == null || printBillList.Count <= 0)
 			{
 				return;
 			}
 			int num = 0;
-			foreach (DrarelorNewOrderPrintBillEntity drarelorNewOrderPrintBillEntity in tbZTA5FZI)
+			foreach (DrarelorNewOrderPrintBillEntity drarelorNewOrderPrintBillEntity in printBillList)
 			{
-				// Progress is advanced through dnx6Y1YWur before each record, once per waybill.
-				dnx6Y1YWur.Invoke(new Action(EY2n5XtCS));
+				// Progress is advanced through progressBar1 before each record, once per waybill.
+				progressBar1.Invoke(new Action(StepProgress));
 				// num is the 1-based position of the current waybill. For a batch of 5, the
 				// records get 1 through 5, while the total field gets 5 on every record.
 				num++;
-				dis.DetailGrid.Recordset.Append();
-				if (IUWtidfe3 != null)
+				gridReport.DetailGrid.Recordset.Append();
+				if (grField3 != null)
 				{
-					IUWtidfe3.AsString = (string)vPwr8Tpr5RuxBwQwyhyZ(drarelorNewOrderPrintBillEntity);
+					grField3.AsString = (string)GetBillCode(drarelorNewOrderPrintBillEntity);
 				}
-				if (diu != null)
+				if (grField11 != null)
 				{
-					diu.AsString = (string)sjy5O9pYcAXSR6p9t00M(drarelorNewOrderPrintBillEntity);
+					grField11.AsString = (string)GetSendMan(drarelorNewOrderPrintBillEntity);
 				}
-				if (ntx2HmJY4 != null)
+				if (grField8 != null)
 				{
-					string firstProvince = (string)CR47ETpYncY0lPodjXHu(drarelorNewOrderPrintBillEntity);
-					string firstCity = (string)MPckIWpYeg013Di0eq9X(drarelorNewOrderPrintBillEntity);
-					string firstCounty = (string)BU0fXepYyXFXW41LD2dm(drarelorNewOrderPrintBillEntity);
-					string firstAddress = (string)rVWoJEpYt5TmqcCOIjec(drarelorNewOrderPrintBillEntity) + (string)djn(drarelorNewOrderPrintBillEntity);
+					string firstProvince = (string)GetSendProvince(drarelorNewOrderPrintBillEntity);
+					string firstCity = (string)GetSendCity(drarelorNewOrderPrintBillEntity);
+					string firstCounty = (string)GetSendCounty(drarelorNewOrderPrintBillEntity);
+					string firstAddress = (string)GetSendTown(drarelorNewOrderPrintBillEntity) + (string)GetSendAddress(drarelorNewOrderPrintBillEntity);
 					if (!string.IsNullOrEmpty(firstAddress))
 					{
 						if (!string.IsNullOrEmpty(firstProvince))
@@ -54,7 +54,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 								{
 									// For municipalities, only the first match of the sender
 									// province value is cut, over the full length of that value.
-									int firstIndex = djp(firstAddress, province);
+									int firstIndex = IndexOfText(firstAddress, province);
 									if (firstIndex > -1)
 									{
 										firstAddress = firstAddress.Remove(firstIndex, province.Length).Insert(firstIndex, "");
@@ -79,30 +79,30 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 					}
 					// The province, city and county are always put back in front. If the address
 					// was empty, the output is just the three region fields joined.
-					ntx2HmJY4.AsString = string.Concat(firstProvince, firstCity, firstCounty, firstAddress);
+					grField8.AsString = string.Concat(firstProvince, firstCity, firstCounty, firstAddress);
 				}
-				if (vMLhHDndk != null)
+				if (grField12 != null)
 				{
-					vMLhHDndk.AsString = (string)DyM4U2pYx0UFD4okB8bP(drarelorNewOrderPrintBillEntity);
+					grField12.AsString = (string)GetSendCompany(drarelorNewOrderPrintBillEntity);
 				}
-				if (div != null)
+				if (grField14 != null)
 				{
-					div.AsString = (string)BIi0WWpYEnUc0Pi0UlUc(drarelorNewOrderPrintBillEntity);
+					grField14.AsString = (string)GetSendPhone(drarelorNewOrderPrintBillEntity);
 				}
-				if (YeHwrmyF3 != null)
+				if (grField15 != null)
 				{
-					YeHwrmyF3.AsString = "";
+					grField15.AsString = "";
 				}
-				if (fZ7gCav3w != null)
+				if (grField16 != null)
 				{
-					fZ7gCav3w.AsString = (string)djq(drarelorNewOrderPrintBillEntity);
+					grField16.AsString = (string)GetRecMan(drarelorNewOrderPrintBillEntity);
 				}
-				if (YPjIgNwgs != null)
+				if (grField9 != null)
 				{
-					string secondProvince = (string)djo(drarelorNewOrderPrintBillEntity);
-					string secondCity = (string)jSWMJKpY78MMFKnGsH82(drarelorNewOrderPrintBillEntity);
-					string secondCounty = (string)fpE9ZmpYdGXrjdBdfGbT(drarelorNewOrderPrintBillEntity);
-					string secondAddress = (string)RBLC99pYsYbcfEDvZiU3(drarelorNewOrderPrintBillEntity) + (string)djr(drarelorNewOrderPrintBillEntity);
+					string secondProvince = (string)GetRecProvince(drarelorNewOrderPrintBillEntity);
+					string secondCity = (string)GetRecCity(drarelorNewOrderPrintBillEntity);
+					string secondCounty = (string)GetRecCounty(drarelorNewOrderPrintBillEntity);
+					string secondAddress = (string)GetRecTown(drarelorNewOrderPrintBillEntity) + (string)GetRecAddress(drarelorNewOrderPrintBillEntity);
 					if (!string.IsNullOrEmpty(secondAddress))
 					{
 						if (!string.IsNullOrEmpty(secondProvince))
@@ -112,7 +112,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 							// falls through to a full Replace.
 							if ((secondProvince.Contains("北京") || secondProvince.Contains("天津") || secondProvince.Contains("上海") || secondProvince.Contains("重庆")) && secondProvince.Count() == 2)
 							{
-								int secondIndex = djp(secondAddress, secondProvince);
+								int secondIndex = IndexOfText(secondAddress, secondProvince);
 								if (secondIndex > -1)
 								{
 									secondAddress = secondAddress.Remove(secondIndex, 2).Insert(secondIndex, "");
@@ -132,102 +132,102 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 							secondAddress = secondAddress.Replace(secondCounty, "");
 						}
 					}
-					YPjIgNwgs.AsString = string.Concat(secondProvince, secondCity, secondCounty, secondAddress);
+					grField9.AsString = string.Concat(secondProvince, secondCity, secondCounty, secondAddress);
 				}
-				if (NrKe9eqCe != null)
+				if (grField10 != null)
 				{
-					NrKe9eqCe.AsString = (string)djs(drarelorNewOrderPrintBillEntity);
+					grField10.AsString = (string)GetRecCompany(drarelorNewOrderPrintBillEntity);
 				}
-				if (OiVGXLA3l != null)
+				if (grField17 != null)
 				{
-					OiVGXLA3l.AsString = (string)wpP7yJpYChSRlLTpjWlW(drarelorNewOrderPrintBillEntity);
+					grField17.AsString = (string)GetRecPhone(drarelorNewOrderPrintBillEntity);
 				}
-				if (cTYJTm5sT != null)
+				if (grField18 != null)
 				{
-					cTYJTm5sT.AsString = "";
+					grField18.AsString = "";
 				}
-				if (ePxBG8wj0 != null)
+				if (grField19 != null)
 				{
 					// The two check boxes map to modes 1, 2 and 3 (first only, second only, both).
 					// With neither checked, the field is left blank.
-					if (LVh6nWKYgh.Checked && !diz.Checked)
+					if (checkEdit1.Checked && !checkEdit2.Checked)
 					{
-						ePxBG8wj0.AsString = (string)wqQhmXpYqg7htd5CvVVT(drarelorNewOrderPrintBillEntity, 1);
+						grField19.AsString = (string)GetGoodsInfo(drarelorNewOrderPrintBillEntity, 1);
 					}
-					else if (!LVh6nWKYgh.Checked && diz.Checked)
+					else if (!checkEdit1.Checked && checkEdit2.Checked)
 					{
-						ePxBG8wj0.AsString = (string)wqQhmXpYqg7htd5CvVVT(drarelorNewOrderPrintBillEntity, 2);
+						grField19.AsString = (string)GetGoodsInfo(drarelorNewOrderPrintBillEntity, 2);
 					}
-					else if (LVh6nWKYgh.Checked && diz.Checked)
+					else if (checkEdit1.Checked && checkEdit2.Checked)
 					{
-						ePxBG8wj0.AsString = (string)wqQhmXpYqg7htd5CvVVT(drarelorNewOrderPrintBillEntity, 3);
+						grField19.AsString = (string)GetGoodsInfo(drarelorNewOrderPrintBillEntity, 3);
 					}
 					else
 					{
-						ePxBG8wj0.AsString = "";
+						grField19.AsString = "";
 					}
 				}
-				if (onZDT1HvO != null)
+				if (grField20 != null)
 				{
-					if (LVh6nWKYgh.Checked && drarelorNewOrderPrintBillEntity.GoodInfo != null)
+					if (checkEdit1.Checked && drarelorNewOrderPrintBillEntity.GoodInfo != null)
 					{
-						onZDT1HvO.AsString = drarelorNewOrderPrintBillEntity.GoodInfo.Count().ToString();
+						grField20.AsString = drarelorNewOrderPrintBillEntity.GoodInfo.Count().ToString();
 					}
 					else
 					{
-						onZDT1HvO.AsString = "";
+						grField20.AsString = "";
 					}
 				}
-				string printText = (string)LXs1thpYvyNTFX9IDWwg(drarelorNewOrderPrintBillEntity);
+				string printText = (string)GetBuyerMessage(drarelorNewOrderPrintBillEntity);
 				// The fallback is used when printText is null or empty.
 				if (!string.IsNullOrEmpty(printText) && printText != "")
 				{
-					// yNxyDPy2B is written without a null check, unlike the other fields, so it
+					// grField4 is written without a null check, unlike the other fields, so it
 					// must be bound before this runs.
-					yNxyDPy2B.AsString = printText;
+					grField4.AsString = printText;
 				}
 				else
 				{
-					yNxyDPy2B.AsString = (string)qHJTD7prYOSaWoLd7g3j(drarelorNewOrderPrintBillEntity);
+					grField4.AsString = (string)GetRemark(drarelorNewOrderPrintBillEntity);
 				}
-				if (spRZ2iUUh != null)
+				if (grField2 != null)
 				{
-					spRZ2iUUh.AsString = (string)djk(drarelorNewOrderPrintBillEntity);
+					grField2.AsString = (string)GetSendDate(drarelorNewOrderPrintBillEntity);
 				}
-				if (jMBQxHou6 != null)
+				if (grField23 != null)
 				{
-					jMBQxHou6.AsString = "0";
+					grField23.AsString = "0";
 				}
-				if (woojmmUxq != null)
+				if (grField5 != null)
 				{
-					woojmmUxq.AsString = (string)QCkXF9prgn8VZmE3MgkY(drarelorNewOrderPrintBillEntity);
+					grField5.AsString = (string)GetBigPen(drarelorNewOrderPrintBillEntity);
 				}
-				if (p0vpcZu0y != null)
+				if (grField21 != null)
 				{
-					p0vpcZu0y.AsString = tbZTA5FZI.Count.ToString(CultureInfo.InvariantCulture);
+					grField21.AsString = printBillList.Count.ToString(CultureInfo.InvariantCulture);
 				}
-				if (KOvA2X2Xn != null)
+				if (grField6 != null)
 				{
-					KOvA2X2Xn.AsString = num.ToString(CultureInfo.InvariantCulture);
+					grField6.AsString = num.ToString(CultureInfo.InvariantCulture);
 				}
-				if (diw != null)
+				if (grField13 != null)
 				{
-					diw.AsString = (string)sjcY21pYgSMEuFvv43sO(drarelorNewOrderPrintBillEntity);
+					grField13.AsString = (string)GetTid(drarelorNewOrderPrintBillEntity);
 				}
-				if (P6URQTNJQ != null)
+				if (grField22 != null)
 				{
 					// The fee text gets the 元 suffix as is. An empty fee prints as just 元.
-					P6URQTNJQ.AsString = (string)Gces1bpYP0FyGttPJO9t(drarelorNewOrderPrintBillEntity) + "元";
+					grField22.AsString = (string)GetTopayMoney(drarelorNewOrderPrintBillEntity) + "元";
 				}
-				if (NbimfP8oO != null)
+				if (grField7 != null)
 				{
-					NbimfP8oO.AsString = (string)gW8JtepYN218dAFvN3eu(drarelorNewOrderPrintBillEntity) + "元";
+					grField7.AsString = (string)GetCollectionMoney(drarelorNewOrderPrintBillEntity) + "元";
 				}
-				if (dix != null)
+				if (grField24 != null)
 				{
-					dix.AsString = string.Format("{0}", cymJXApY59NJ0eSdQqQ6(drarelorNewOrderPrintBillEntity));
+					grField24.AsString = string.Format("{0}", GetSendSiteName(drarelorNewOrderPrintBillEntity));
 				}
-				dis.DetailGrid.Recordset.Post();
+				gridReport.DetailGrid.Recordset.Post();
 			}
 		}
 	}

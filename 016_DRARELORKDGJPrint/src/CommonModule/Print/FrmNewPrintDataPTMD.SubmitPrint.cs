@@ -29,9 +29,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
             // The count and time show when the batch was handed off, not when it finished
             // printing.
-            printInfo = dis.Printer.PrinterName + "正在打印" + tbZTA5FZI.Count + "条打印记录，已经提交给打印机，提交时间："
+            printInfo = gridReport.Printer.PrinterName + "正在打印" + printBillList.Count + "条打印记录，已经提交给打印机，提交时间："
                 + DateTime.Now.ToString(BaseSystemInfo.DateTimeFormat);
-            fp1zBN5pX.Show(this, AppMessage.MSG0000, printInfo);
+            alertControl.Show(this, AppMessage.MSG0000, printInfo);
 
             //打印机服务RpcSs是否启动           
             rpcSsStatus = GetServiceStatus("RpcSs");
@@ -46,12 +46,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 MessageBox.Show("系统RpcSs或则Spooler两个打印服务未启动", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
-            printerStatus = PrinterHelper.GetStatusMsg(dis.Printer.PrinterName);
-            statusInfo = dis.Printer.PrinterName + "打印机状态：" + printerStatus;
-            fp1zBN5pX.Show(this, AppMessage.MSG0000, statusInfo);
+            printerStatus = PrinterHelper.GetStatusMsg(gridReport.Printer.PrinterName);
+            statusInfo = gridReport.Printer.PrinterName + "打印机状态：" + printerStatus;
+            alertControl.Show(this, AppMessage.MSG0000, statusInfo);
             // The printer is made the default only after both status messages are shown. Setting
             // the default affects more than this form.
-            PrinterHelper.SetDefaultPrinter(dis.Printer.PrinterName);
+            PrinterHelper.SetDefaultPrinter(gridReport.Printer.PrinterName);
         }
         #endregion
 
@@ -72,7 +72,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             //任务结束后
             printTask.ContinueWith(new Action<Task>(PrintTaskFinished));
             //打印任务成功提交给打印机，打印{0}条数据。
-            MessageBox.Show(string.Format("打印任务成功提交给打印机，打印{0}条数据。", tbZTA5FZI.Count), AppMessage.MSG0000, MessageBoxButtons.OK);
+            MessageBox.Show(string.Format("打印任务成功提交给打印机，打印{0}条数据。", printBillList.Count), AppMessage.MSG0000, MessageBoxButtons.OK);
 
             //验证有什么错误
             if (errorList != null && errorList.Any())
@@ -85,7 +85,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
             // Set this flag before Close so FormClosing skips the confirmation prompt for a submit
             // the code started itself.
-            GIGEFQ3wf = true;
+            printFlag = true;
             //关闭窗体
             this.Close();
         }
@@ -125,9 +125,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
         private void FrmNewPrintDataPTMD_FormClosing(object sender, FormClosingEventArgs e)
         {
             bool cancelClose = false;
-            // The prompt only appears while GIGEFQ3wf is false, meaning the user is closing
+            // The prompt only appears while printFlag is false, meaning the user is closing
             // without going through SubmitPrint.
-            if (GIGEFQ3wf == false)
+            if (printFlag == false)
             {
                 cancelClose = MessageBox.Show("您好,如果您正在打印,请勿关闭,打印中关闭可能会造成发送打印机数据不完整,如果未打印可关闭？", AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel;
             }
@@ -142,8 +142,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             else
             {
                 //重置变量
-                tbZTA5FZI = null;
-                // tbZTA5FZI is nulled first, so any code that reads it after close sees null, not
+                printBillList = null;
+                // printBillList is nulled first, so any code that reads it after close sees null, not
                 // the batch.
                 this.DialogResult = DialogResult.OK;
             }
@@ -159,7 +159,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
         private void FillSendInfo(object sender, EventArgs e)
         {
             // If no sender is returned, SendInfo keeps its previous text.
-            shopAddressInfo = GetSelecSendInfo(Qwx6xNVrhM);
+            shopAddressInfo = GetSelecSendInfo(comboBoxEdit1);
             if (shopAddressInfo != null)
             {
                 SendInfo.Text = shopAddressInfo.senderName;
@@ -205,10 +205,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
         protected override void Dispose(bool disposing)
         {
-            // ETZHaeRRq is released only on an explicit dispose, never from the finalizer path.
-            if (disposing && ETZHaeRRq != null)
+            // components is released only on an explicit dispose, never from the finalizer path.
+            if (disposing && components != null)
             {
-                ETZHaeRRq.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
