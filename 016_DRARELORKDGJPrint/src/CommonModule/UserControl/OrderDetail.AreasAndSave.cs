@@ -17,21 +17,21 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
     {
         /// <summary>
         /// The cb1 and cb2 arguments are never read; the receiver and sender province lists are
-        /// always bound to dnx6Y1YWur and dbk.
+        /// always bound to cbxRecProvince and cbxSendProvince.
         /// </summary>
         public void BindAreaInfo(ComboBox cb1, ComboBox cb2)
         {
             List<BaseAreaEntity> listProvince = areaManager.GetProvince();
-            dnx6Y1YWur.DataSource = listProvince;
-            dnx6Y1YWur.DisplayMember = "FullName";
-            dnx6Y1YWur.ValueMember = "Id";
+            cbxRecProvince.DataSource = listProvince;
+            cbxRecProvince.DisplayMember = "FullName";
+            cbxRecProvince.ValueMember = "Id";
 
             // Each dropdown gets its own list from a separate call, so the receiver and sender
             // selections don't share one data source and move together.
             List<BaseAreaEntity> listProvinceSender = areaManager.GetProvince();
-            dbk.DataSource = listProvinceSender;
-            dbk.DisplayMember = "FullName";
-            dbk.ValueMember = "Id";
+            cbxSendProvince.DataSource = listProvinceSender;
+            cbxSendProvince.DisplayMember = "FullName";
+            cbxSendProvince.ValueMember = "Id";
         }
 
         private void cbxRecProvince_SelectedIndexChanged(object sender, EventArgs e)
@@ -39,7 +39,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             try
             {
                 //查出省
-                BaseAreaEntity baseAreaEntity = dnx6Y1YWur.SelectedItem as BaseAreaEntity;
+                BaseAreaEntity baseAreaEntity = cbxRecProvince.SelectedItem as BaseAreaEntity;
 
                 //查出市
                 if (baseAreaEntity != null)
@@ -48,9 +48,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                     // event, which in turn fills the district list, so one province change
                     // cascades down.
                     List<BaseAreaEntity> listCity = areaManager.GetListByParent(baseAreaEntity.Id);
-                    dL76k1IOtr.DataSource = listCity;
-                    dL76k1IOtr.DisplayMember = "FullName";
-                    dL76k1IOtr.ValueMember = "Id";
+                    cbxRecCity.DataSource = listCity;
+                    cbxRecCity.DisplayMember = "FullName";
+                    cbxRecCity.ValueMember = "Id";
                 }
             }
             catch (Exception ex)
@@ -65,15 +65,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         {
             try
             {
-                BaseAreaEntity baseAreaEntity = dL76k1IOtr.SelectedItem as BaseAreaEntity;
+                BaseAreaEntity baseAreaEntity = cbxRecCity.SelectedItem as BaseAreaEntity;
 
                 //查出县
                 if (baseAreaEntity != null)
                 {
                     List<BaseAreaEntity> listArea = areaManager.GetListByParent(baseAreaEntity.Id);
-                    iBq6MSqqaT.DataSource = listArea;
-                    iBq6MSqqaT.DisplayMember = "FullName";
-                    iBq6MSqqaT.ValueMember = "Id";
+                    cbxRecCounty.DataSource = listArea;
+                    cbxRecCounty.DisplayMember = "FullName";
+                    cbxRecCounty.ValueMember = "Id";
                 }
             }
             catch (Exception ex)
@@ -87,15 +87,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
             try
             {
                 //查出省
-                BaseAreaEntity baseAreaEntity = dbk.SelectedItem as BaseAreaEntity;
+                BaseAreaEntity baseAreaEntity = cbxSendProvince.SelectedItem as BaseAreaEntity;
 
                 //查出市
                 if (baseAreaEntity != null)
                 {
                     List<BaseAreaEntity> listCity = areaManager.GetListByParent(baseAreaEntity.Id);
-                    LVh6nWKYgh.DataSource = listCity;
-                    LVh6nWKYgh.DisplayMember = "FullName";
-                    LVh6nWKYgh.ValueMember = "Id";
+                    cbxSendCity.DataSource = listCity;
+                    cbxSendCity.DisplayMember = "FullName";
+                    cbxSendCity.ValueMember = "Id";
                 }
             }
             catch (Exception ex)
@@ -108,15 +108,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         {
             try
             {
-                BaseAreaEntity baseAreaEntity = LVh6nWKYgh.SelectedItem as BaseAreaEntity;
+                BaseAreaEntity baseAreaEntity = cbxSendCity.SelectedItem as BaseAreaEntity;
 
                 //县
                 if (baseAreaEntity != null)
                 {
                     List<BaseAreaEntity> listArea = areaManager.GetListByParent(baseAreaEntity.Id);
-                    FKw65VLwaZ.DataSource = listArea;
-                    FKw65VLwaZ.DisplayMember = "FullName";
-                    FKw65VLwaZ.ValueMember = "Id";
+                    cbxSendCounty.DataSource = listArea;
+                    cbxSendCounty.DisplayMember = "FullName";
+                    cbxSendCounty.ValueMember = "Id";
                 }
             }
             catch (Exception ex)
@@ -131,13 +131,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         /// </summary>
         private void btoSave_Click(object sender, EventArgs e)
         {
-            IUWtidfe3.Enabled = false;
+            btoSave.Enabled = false;
 
             if (IsValid())
             {
                 SaveOrder();
 
-                IUWtidfe3.Enabled = true;
+                btoSave.Enabled = true;
 
                 // The search results are refreshed only after a successful validation and save;
                 // the "0" argument is passed through to the callback as it stands.
@@ -149,7 +149,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
 
             // This runs on every path, including when validation fails, so the button is always
             // re-enabled.
-            IUWtidfe3.Enabled = true;
+            btoSave.Enabled = true;
         }
 
         /// <summary>
@@ -178,11 +178,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                 {
                     // At least one of the receiver's two phone fields must contain non-whitespace
                     // text.
-                    if (string.IsNullOrWhiteSpace(spRZ2iUUh.Text) && string.IsNullOrWhiteSpace(KaE1d59RU.Text))
+                    if (string.IsNullOrWhiteSpace(txtRecPhone.Text) && string.IsNullOrWhiteSpace(txtRecMoblie.Text))
                     {
-                        TooltipHelper.ShowTip(spRZ2iUUh, "收件人手机,电话不可同时为空",
+                        TooltipHelper.ShowTip(txtRecPhone, "收件人手机,电话不可同时为空",
                             ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                        spRZ2iUUh.Focus();
+                        txtRecPhone.Focus();
                         return false;
                     }
 
@@ -201,21 +201,21 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
 
             // For source "2", the receiver phones are checked first and then the sender phones.
             // The tooltip and focus go to the first field group that is missing.
-            bool aa = string.IsNullOrWhiteSpace(spRZ2iUUh.Text) && string.IsNullOrWhiteSpace(KaE1d59RU.Text);
+            bool aa = string.IsNullOrWhiteSpace(txtRecPhone.Text) && string.IsNullOrWhiteSpace(txtRecMoblie.Text);
             if (aa)
             {
-                TooltipHelper.ShowTip(spRZ2iUUh, "收件人手机,电话不可同时为空",
+                TooltipHelper.ShowTip(txtRecPhone, "收件人手机,电话不可同时为空",
                     ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                spRZ2iUUh.Focus();
+                txtRecPhone.Focus();
                 return false;
             }
 
-            bool bb = string.IsNullOrWhiteSpace(P6URQTNJQ.Text) && string.IsNullOrWhiteSpace(dbj.Text);
+            bool bb = string.IsNullOrWhiteSpace(txtSendPhone.Text) && string.IsNullOrWhiteSpace(txtSendMoblie.Text);
             if (bb)
             {
-                TooltipHelper.ShowTip(P6URQTNJQ, "发件人手机,电话不可同时为空",
+                TooltipHelper.ShowTip(txtSendPhone, "发件人手机,电话不可同时为空",
                     ToolTipLocation.BottomLeft, ToolTipType.Standard, 2000, true, ToolTipIconType.None, null, 0);
-                P6URQTNJQ.Focus();
+                txtSendPhone.Focus();
                 return false;
             }
 

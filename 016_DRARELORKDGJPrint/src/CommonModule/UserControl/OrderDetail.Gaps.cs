@@ -19,7 +19,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
 {
     /// <summary>
     /// 单票基本信息(海外购订单打印下方的订单详情)：设计代码(OrderDetail.InitializeComponent.cs)里 OrderDetail.cs 未声明的控件，
-    /// 省市区与保存代码(OrderDetail.AreasAndSave.cs)对同一批控件用的名字，订单窗体调用的 BindData 及设计代码挂上的事件
+    /// 省市区与保存代码(OrderDetail.AreasAndSave.cs)用的控件，订单窗体调用的 BindData 及设计代码挂上的事件
     /// </summary>
     public partial class OrderDetail
     {
@@ -60,19 +60,6 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
         private ComboBox cbxSendProvince;
         private ComboBox cbxSendCity;
         private ComboBox cbxSendCounty;
-
-        // OrderDetail.AreasAndSave.cs 里同一批控件的名字
-        private ComboBox dnx6Y1YWur { get { return cbxRecProvince; } }
-        private ComboBox dL76k1IOtr { get { return cbxRecCity; } }
-        private ComboBox iBq6MSqqaT { get { return cbxRecCounty; } }
-        private ComboBox dbk { get { return cbxSendProvince; } }
-        private ComboBox LVh6nWKYgh { get { return cbxSendCity; } }
-        private ComboBox FKw65VLwaZ { get { return cbxSendCounty; } }
-        private SimpleButton IUWtidfe3 { get { return btoSave; } }
-        private TextEdit spRZ2iUUh { get { return txtRecPhone; } }
-        private TextEdit KaE1d59RU { get { return txtRecMoblie; } }
-        private TextEdit P6URQTNJQ { get { return txtSendPhone; } }
-        private TextEdit dbj { get { return txtSendMoblie; } }
 
         /// <summary>订单窗体设计代码设置的条数</summary>
         public int ItemCount { get; set; }
