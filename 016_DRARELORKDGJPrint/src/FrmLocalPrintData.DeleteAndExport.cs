@@ -77,14 +77,14 @@ namespace DRARELOR.KDGJPrint
         {
             // This only checks that the grid has rows. An empty selection is reported at the else
             // branch below.
-            bool result = C3U6x9Dgpo.RowCount > 0;
+            bool result = gridViewBills.RowCount > 0;
             if (!result)
             {
                 XtraMessageBox.Show("请添加订单信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             //获取导出的数据
-            List<DrarelorPrintBillEntity> billCodeList = GetExportList(C3U6x9Dgpo);
+            List<DrarelorPrintBillEntity> billCodeList = GetExportList(gridViewBills);
             if (billCodeList.Any())
             {
                 string fileName = "Excel文件(*.xlsx)|*.xlsx";
@@ -107,11 +107,11 @@ namespace DRARELOR.KDGJPrint
         {
             // The pager is set to page 1 with 50000 rows, so the export holds at most the first
             // 50000 rows of the current filter. The pager keeps these settings afterwards.
-            this.Q3gVYhFIU.PageIndex = 1;
-            this.Q3gVYhFIU.PageSize = 50000;
+            this.pageCtrl.PageIndex = 1;
+            this.pageCtrl.PageSize = 50000;
             IDbHelper db = DBConHelper.DbHelper;
 
-            DataTable dt = db.Fill(string.Format(SqlStrHelper.CmdStrDrarelorBillPrinters, this.cmdStr, DotNet.Utilities.BaseSystemInfo.UserInfo.Code, this.Q3gVYhFIU.PageSize, (this.Q3gVYhFIU.PageIndex - 1) * this.Q3gVYhFIU.PageSize), this.dbParameters);
+            DataTable dt = db.Fill(string.Format(SqlStrHelper.CmdStrDrarelorBillPrinters, this.cmdStr, DotNet.Utilities.BaseSystemInfo.UserInfo.Code, this.pageCtrl.PageSize, (this.pageCtrl.PageIndex - 1) * this.pageCtrl.PageSize), this.dbParameters);
             
             if (dt == null || dt.Rows.Count <= 0)
             {
@@ -217,13 +217,13 @@ namespace DRARELOR.KDGJPrint
         {
             // This stays disabled until the threads are started and is enabled again on every
             // early return.
-            TdeqqDFx8A.Enabled = false;
-            bool hasRows = C3U6x9Dgpo.RowCount > 0;
+            barBigPen.Enabled = false;
+            bool hasRows = gridViewBills.RowCount > 0;
             if (!hasRows)
             {
-                Oqu6ROtUvu.Enabled = true;
+                barPrintAll.Enabled = true;
                 XtraMessageBox.Show("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                TdeqqDFx8A.Enabled = true;
+                barBigPen.Enabled = true;
                 return;
             }
             List<string> idlist = new List<string>();
@@ -232,9 +232,9 @@ namespace DRARELOR.KDGJPrint
             try
             {
                 DrarelorPrintBillManager dal = new DrarelorPrintBillManager(db);
-                for (int i = 0; i < C3U6x9Dgpo.RowCount; i++)
+                for (int i = 0; i < gridViewBills.RowCount; i++)
                 {
-                    object obj = C3U6x9Dgpo.GetRowCellValue(i, C3U6x9Dgpo.Columns["Check"]);
+                    object obj = gridViewBills.GetRowCellValue(i, gridViewBills.Columns["Check"]);
                     if (obj != null)
                     {
                         bool isCheck;
@@ -243,7 +243,7 @@ namespace DRARELOR.KDGJPrint
                         bool.TryParse(obj.ToString(), out isCheck);
                         if (isCheck)
                         {
-                            object objID = C3U6x9Dgpo.GetRowCellValue(i, "Id");
+                            object objID = gridViewBills.GetRowCellValue(i, "Id");
                             billCodeList.Add(dal.GetObject(objID.ToString()));
                         }
                     }
@@ -254,8 +254,8 @@ namespace DRARELOR.KDGJPrint
                 // After a failure nothing is looked up: the records read so far are only part of
                 // the ticked ones.
                 ProcessException(ex);
-                Oqu6ROtUvu.Enabled = true;
-                TdeqqDFx8A.Enabled = true;
+                barPrintAll.Enabled = true;
+                barBigPen.Enabled = true;
                 return;
             }
             finally
@@ -270,21 +270,21 @@ namespace DRARELOR.KDGJPrint
             bool result = billCodeList.Any();
             if (!result)
             {
-                Oqu6ROtUvu.Enabled = true;
+                barPrintAll.Enabled = true;
                 XtraMessageBox.Show("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                TdeqqDFx8A.Enabled = true;
+                barBigPen.Enabled = true;
                 return;
             }
             // Shown only when it is not already visible, so a second click does not open it twice.
-            if (!UExqSCvY7d.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                UExqSCvY7d.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
-            UExqSCvY7d.SetWaitFormCaption("正在智能获取省市区,请耐心等待...");
-            UExqSCvY7d.SetWaitFormDescription(string.Format("正在获取数据：{0}条", billCodeList.Count));
+            splashScreenManager.SetWaitFormCaption("正在智能获取省市区,请耐心等待...");
+            splashScreenManager.SetWaitFormDescription(string.Format("正在获取数据：{0}条", billCodeList.Count));
             BillCodeStar(billCodeList);
             // This runs once the batch threads have started, not once their checks finish.
-            TdeqqDFx8A.Enabled = true;
+            barBigPen.Enabled = true;
         }
 
         #region  检查运单信息

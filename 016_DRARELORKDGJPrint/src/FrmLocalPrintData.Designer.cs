@@ -5,7 +5,7 @@ namespace DRARELOR.KDGJPrint
 {
     partial class FrmLocalPrintData
     {
-        private System.ComponentModel.IContainer oe6CWofDb;
+        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.BarManager barManager;
         private DevExpress.XtraBars.Bar barTools;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
@@ -15,10 +15,10 @@ namespace DRARELOR.KDGJPrint
         private DevExpress.XtraBars.BarButtonItem qe;
         private DevExpress.XtraBars.BarButtonItem CnabHdCpw;
         private DevExpress.XtraBars.BarButtonItem barEdit;
-        private DevExpress.XtraBars.BarButtonItem kD9zut1qH;
+        private DevExpress.XtraBars.BarButtonItem barDelete;
         private DevExpress.XtraBars.BarButtonItem barRefresh;
-        private DevExpress.XtraBars.BarButtonItem Oqu6ROtUvu;
-        private DevExpress.XtraBars.BarButtonItem TdeqqDFx8A;
+        private DevExpress.XtraBars.BarButtonItem barPrintAll;
+        private DevExpress.XtraBars.BarButtonItem barBigPen;
         private DevExpress.XtraBars.BarButtonItem barPrintBranchCode;
         private DevExpress.XtraBars.BarSubItem barImport;
         private DevExpress.XtraBars.BarButtonItem barExc;
@@ -31,39 +31,39 @@ namespace DRARELOR.KDGJPrint
         private DevExpress.XtraBars.BarButtonItem barDeleted;
         private PanelControl panelQuery;
         private LabelControl lblShop;
-        private ComboBoxEdit ebS6OMKtmc;
+        private ComboBoxEdit cmbShop;
         private LabelControl lblOrderNo;
-        private MemoEdit u3CA98jrb;
+        private MemoEdit txtOrderNo;
         private LabelControl lblCreateOn;
-        private DateEdit EZf6fW3XwE;
+        private DateEdit dateStart;
         private LabelControl lblTo;
-        private DateEdit bHu6C6RPOO;
+        private DateEdit dateEnd;
         private LabelControl lblReceiver;
         private TextEdit qc;
         private LabelControl lblReceiverMobile;
-        private TextEdit eit6vaYH9J;
-        private SimpleButton nwV6yV14LJ;
+        private TextEdit txtReceiverPhone;
+        private SimpleButton btnQuery;
         private SimpleButton btnReset;
-        private SimpleButton j5gvT3HlW;
+        private SimpleButton btnReturnBottom;
         private DevExpress.XtraGrid.GridControl txtSendName;
-        private DevExpress.XtraGrid.Views.Grid.GridView C3U6x9Dgpo;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewBills;
         private System.Windows.Forms.ContextMenuStrip gridMenu;
         private System.Windows.Forms.ToolStripMenuItem SelectAllItem;
         private System.Windows.Forms.ToolStripMenuItem UncheckAllItem;
         private System.Windows.Forms.ToolStripMenuItem FocusedCellItem;
         private PanelControl panelPage;
-        private PageCtrl Q3gVYhFIU;
-        private System.Windows.Forms.ProgressBar edoE5vK1J;
-        private DevExpress.XtraBars.Alerter.AlertControl MBZ63c2KSb;
-        private DevExpress.XtraSplashScreen.SplashScreenManager UExqSCvY7d;
+        private PageCtrl pageCtrl;
+        private System.Windows.Forms.ProgressBar progressBarPrint;
+        private DevExpress.XtraBars.Alerter.AlertControl alertControl;
+        private DevExpress.XtraSplashScreen.SplashScreenManager splashScreenManager;
 
         /// <summary>
         /// 本地打印数据：店铺与查询条件、工具栏、表格、分页和上传进度
         /// </summary>
         private void InitializeComponent()
         {
-            this.oe6CWofDb = new System.ComponentModel.Container();
-            this.barManager = new DevExpress.XtraBars.BarManager(this.oe6CWofDb);
+            this.components = new System.ComponentModel.Container();
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.barTools = new DevExpress.XtraBars.Bar();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
@@ -72,10 +72,10 @@ namespace DRARELOR.KDGJPrint
             this.qe = new DevExpress.XtraBars.BarButtonItem();
             this.CnabHdCpw = new DevExpress.XtraBars.BarButtonItem();
             this.barEdit = new DevExpress.XtraBars.BarButtonItem();
-            this.kD9zut1qH = new DevExpress.XtraBars.BarButtonItem();
+            this.barDelete = new DevExpress.XtraBars.BarButtonItem();
             this.barRefresh = new DevExpress.XtraBars.BarButtonItem();
-            this.Oqu6ROtUvu = new DevExpress.XtraBars.BarButtonItem();
-            this.TdeqqDFx8A = new DevExpress.XtraBars.BarButtonItem();
+            this.barPrintAll = new DevExpress.XtraBars.BarButtonItem();
+            this.barBigPen = new DevExpress.XtraBars.BarButtonItem();
             this.barPrintBranchCode = new DevExpress.XtraBars.BarButtonItem();
             this.barImport = new DevExpress.XtraBars.BarSubItem();
             this.barExc = new DevExpress.XtraBars.BarButtonItem();
@@ -88,31 +88,31 @@ namespace DRARELOR.KDGJPrint
             this.barDeleted = new DevExpress.XtraBars.BarButtonItem();
             this.panelQuery = new PanelControl();
             this.lblShop = new LabelControl();
-            this.ebS6OMKtmc = new ComboBoxEdit();
+            this.cmbShop = new ComboBoxEdit();
             this.lblOrderNo = new LabelControl();
-            this.u3CA98jrb = new MemoEdit();
+            this.txtOrderNo = new MemoEdit();
             this.lblCreateOn = new LabelControl();
-            this.EZf6fW3XwE = new DateEdit();
+            this.dateStart = new DateEdit();
             this.lblTo = new LabelControl();
-            this.bHu6C6RPOO = new DateEdit();
+            this.dateEnd = new DateEdit();
             this.lblReceiver = new LabelControl();
             this.qc = new TextEdit();
             this.lblReceiverMobile = new LabelControl();
-            this.eit6vaYH9J = new TextEdit();
-            this.nwV6yV14LJ = new SimpleButton();
+            this.txtReceiverPhone = new TextEdit();
+            this.btnQuery = new SimpleButton();
             this.btnReset = new SimpleButton();
-            this.j5gvT3HlW = new SimpleButton();
+            this.btnReturnBottom = new SimpleButton();
             this.txtSendName = new DevExpress.XtraGrid.GridControl();
-            this.C3U6x9Dgpo = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridMenu = new System.Windows.Forms.ContextMenuStrip(this.oe6CWofDb);
+            this.gridViewBills = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.SelectAllItem = new System.Windows.Forms.ToolStripMenuItem();
             this.UncheckAllItem = new System.Windows.Forms.ToolStripMenuItem();
             this.FocusedCellItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panelPage = new PanelControl();
-            this.Q3gVYhFIU = new PageCtrl();
-            this.edoE5vK1J = new System.Windows.Forms.ProgressBar();
-            this.MBZ63c2KSb = new DevExpress.XtraBars.Alerter.AlertControl(this.oe6CWofDb);
-            this.UExqSCvY7d = new DevExpress.XtraSplashScreen.SplashScreenManager(this, null, true, true);
+            this.pageCtrl = new PageCtrl();
+            this.progressBarPrint = new System.Windows.Forms.ProgressBar();
+            this.alertControl = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
+            this.splashScreenManager = new DevExpress.XtraSplashScreen.SplashScreenManager(this, null, true, true);
             this.SuspendLayout();
             // 
             // barManager, barTools
@@ -124,7 +124,7 @@ namespace DRARELOR.KDGJPrint
             this.barManager.DockControls.Add(this.barDockControlRight);
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.qe, this.CnabHdCpw, this.barEdit, this.kD9zut1qH, this.barRefresh, this.Oqu6ROtUvu, this.TdeqqDFx8A,
+            this.qe, this.CnabHdCpw, this.barEdit, this.barDelete, this.barRefresh, this.barPrintAll, this.barBigPen,
             this.barPrintBranchCode, this.barImport, this.barExc, this.barImportBill, this.barImportRetail, this.barDownEx,
             this.barExport, this.barExportCurrentQuery, this.barExcelModuleExport, this.barDeleted});
             this.barTools.BarName = "Tools";
@@ -133,10 +133,10 @@ namespace DRARELOR.KDGJPrint
             this.barTools.ItemLinks.Add(this.qe);
             this.barTools.ItemLinks.Add(this.CnabHdCpw);
             this.barTools.ItemLinks.Add(this.barEdit);
-            this.barTools.ItemLinks.Add(this.kD9zut1qH);
+            this.barTools.ItemLinks.Add(this.barDelete);
             this.barTools.ItemLinks.Add(this.barRefresh);
-            this.barTools.ItemLinks.Add(this.Oqu6ROtUvu);
-            this.barTools.ItemLinks.Add(this.TdeqqDFx8A);
+            this.barTools.ItemLinks.Add(this.barPrintAll);
+            this.barTools.ItemLinks.Add(this.barBigPen);
             this.barTools.ItemLinks.Add(this.barPrintBranchCode);
             this.barTools.ItemLinks.Add(this.barImport);
             this.barTools.ItemLinks.Add(this.barExport);
@@ -147,14 +147,14 @@ namespace DRARELOR.KDGJPrint
             this.CnabHdCpw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAddLocalData_ItemClick);
             this.barEdit.Caption = "编辑";
             this.barEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BN_EDIT_ItemClick);
-            this.kD9zut1qH.Caption = "删除";
-            this.kD9zut1qH.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barDelete_ItemClick);
+            this.barDelete.Caption = "删除";
+            this.barDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barDelete_ItemClick);
             this.barRefresh.Caption = "刷新";
             this.barRefresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BN_REFRESH_ItemClick);
-            this.Oqu6ROtUvu.Caption = "上传打印";
-            this.Oqu6ROtUvu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtnPrintAll_Click);
-            this.TdeqqDFx8A.Caption = "获取大头笔";
-            this.TdeqqDFx8A.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BillData_ItemClick);
+            this.barPrintAll.Caption = "上传打印";
+            this.barPrintAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtnPrintAll_Click);
+            this.barBigPen.Caption = "获取大头笔";
+            this.barBigPen.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BillData_ItemClick);
             this.barPrintBranchCode.Caption = "网点编码";
             this.barPrintBranchCode.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnPrintBranchCode_ItemClick);
             this.barImport.Caption = "导入";
@@ -183,77 +183,77 @@ namespace DRARELOR.KDGJPrint
             // panelQuery
             // 
             this.panelQuery.Controls.Add(this.lblShop);
-            this.panelQuery.Controls.Add(this.ebS6OMKtmc);
+            this.panelQuery.Controls.Add(this.cmbShop);
             this.panelQuery.Controls.Add(this.lblOrderNo);
-            this.panelQuery.Controls.Add(this.u3CA98jrb);
+            this.panelQuery.Controls.Add(this.txtOrderNo);
             this.panelQuery.Controls.Add(this.lblCreateOn);
-            this.panelQuery.Controls.Add(this.EZf6fW3XwE);
+            this.panelQuery.Controls.Add(this.dateStart);
             this.panelQuery.Controls.Add(this.lblTo);
-            this.panelQuery.Controls.Add(this.bHu6C6RPOO);
+            this.panelQuery.Controls.Add(this.dateEnd);
             this.panelQuery.Controls.Add(this.lblReceiver);
             this.panelQuery.Controls.Add(this.qc);
             this.panelQuery.Controls.Add(this.lblReceiverMobile);
-            this.panelQuery.Controls.Add(this.eit6vaYH9J);
-            this.panelQuery.Controls.Add(this.nwV6yV14LJ);
+            this.panelQuery.Controls.Add(this.txtReceiverPhone);
+            this.panelQuery.Controls.Add(this.btnQuery);
             this.panelQuery.Controls.Add(this.btnReset);
-            this.panelQuery.Controls.Add(this.j5gvT3HlW);
+            this.panelQuery.Controls.Add(this.btnReturnBottom);
             this.panelQuery.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelQuery.Size = new System.Drawing.Size(1000, 76);
             this.lblShop.Location = new System.Drawing.Point(8, 10);
             this.lblShop.Text = "店铺";
-            this.ebS6OMKtmc.Location = new System.Drawing.Point(44, 6);
-            this.ebS6OMKtmc.Size = new System.Drawing.Size(140, 20);
+            this.cmbShop.Location = new System.Drawing.Point(44, 6);
+            this.cmbShop.Size = new System.Drawing.Size(140, 20);
             this.lblOrderNo.Location = new System.Drawing.Point(8, 44);
             this.lblOrderNo.Text = "订单号";
-            this.u3CA98jrb.Location = new System.Drawing.Point(56, 32);
-            this.u3CA98jrb.Size = new System.Drawing.Size(128, 40);
+            this.txtOrderNo.Location = new System.Drawing.Point(56, 32);
+            this.txtOrderNo.Size = new System.Drawing.Size(128, 40);
             this.lblCreateOn.Location = new System.Drawing.Point(196, 10);
             this.lblCreateOn.Text = "创建时间";
-            this.EZf6fW3XwE.Location = new System.Drawing.Point(256, 6);
-            this.EZf6fW3XwE.Size = new System.Drawing.Size(110, 20);
+            this.dateStart.Location = new System.Drawing.Point(256, 6);
+            this.dateStart.Size = new System.Drawing.Size(110, 20);
             this.lblTo.Location = new System.Drawing.Point(372, 10);
             this.lblTo.Text = "至";
-            this.bHu6C6RPOO.Location = new System.Drawing.Point(392, 6);
-            this.bHu6C6RPOO.Size = new System.Drawing.Size(110, 20);
+            this.dateEnd.Location = new System.Drawing.Point(392, 6);
+            this.dateEnd.Size = new System.Drawing.Size(110, 20);
             this.lblReceiver.Location = new System.Drawing.Point(196, 44);
             this.lblReceiver.Text = "收件人";
             this.qc.Location = new System.Drawing.Point(256, 40);
             this.qc.Size = new System.Drawing.Size(110, 20);
             this.lblReceiverMobile.Location = new System.Drawing.Point(372, 44);
             this.lblReceiverMobile.Text = "收件电话";
-            this.eit6vaYH9J.Location = new System.Drawing.Point(432, 40);
-            this.eit6vaYH9J.Size = new System.Drawing.Size(110, 20);
-            this.nwV6yV14LJ.Location = new System.Drawing.Point(560, 4);
-            this.nwV6yV14LJ.Size = new System.Drawing.Size(60, 24);
-            this.nwV6yV14LJ.Text = "查询";
-            this.nwV6yV14LJ.Click += new System.EventHandler(this.SetSqlWhere);
+            this.txtReceiverPhone.Location = new System.Drawing.Point(432, 40);
+            this.txtReceiverPhone.Size = new System.Drawing.Size(110, 20);
+            this.btnQuery.Location = new System.Drawing.Point(560, 4);
+            this.btnQuery.Size = new System.Drawing.Size(60, 24);
+            this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.SetSqlWhere);
             this.btnReset.Location = new System.Drawing.Point(626, 4);
             this.btnReset.Size = new System.Drawing.Size(60, 24);
             this.btnReset.Text = "重置";
             this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
-            this.j5gvT3HlW.Location = new System.Drawing.Point(692, 4);
-            this.j5gvT3HlW.Size = new System.Drawing.Size(70, 24);
-            this.j5gvT3HlW.Text = "返回底部";
-            this.j5gvT3HlW.Visible = false;
+            this.btnReturnBottom.Location = new System.Drawing.Point(692, 4);
+            this.btnReturnBottom.Size = new System.Drawing.Size(70, 24);
+            this.btnReturnBottom.Text = "返回底部";
+            this.btnReturnBottom.Visible = false;
             // 
-            // txtSendName, C3U6x9Dgpo
+            // txtSendName, gridViewBills
             // 
             this.txtSendName.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSendName.MainView = this.C3U6x9Dgpo;
+            this.txtSendName.MainView = this.gridViewBills;
             this.txtSendName.ContextMenuStrip = this.gridMenu;
-            this.txtSendName.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.C3U6x9Dgpo });
-            this.C3U6x9Dgpo.GridControl = this.txtSendName;
+            this.txtSendName.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewBills });
+            this.gridViewBills.GridControl = this.txtSendName;
             // 勾选随选中：gridViewBill_MouseDown 先切换原焦点行，gridView_SelectionChanged 再只勾选中单元格所在的行；表格本身不编辑
-            this.C3U6x9Dgpo.OptionsBehavior.Editable = false;
-            this.C3U6x9Dgpo.OptionsSelection.MultiSelect = true;
-            this.C3U6x9Dgpo.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
-            this.C3U6x9Dgpo.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gridView_SelectionChanged);
-            this.C3U6x9Dgpo.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView_RowCellStyle);
-            this.C3U6x9Dgpo.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridView_CustomDrawColumnHeader);
-            this.C3U6x9Dgpo.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);
-            this.C3U6x9Dgpo.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView_CustomColumnDisplayText);
-            this.C3U6x9Dgpo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridViewBill_MouseDown);
-            this.C3U6x9Dgpo.DoubleClick += new System.EventHandler(this.btnEdit_Click);
+            this.gridViewBills.OptionsBehavior.Editable = false;
+            this.gridViewBills.OptionsSelection.MultiSelect = true;
+            this.gridViewBills.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.gridViewBills.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.gridView_SelectionChanged);
+            this.gridViewBills.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView_RowCellStyle);
+            this.gridViewBills.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridView_CustomDrawColumnHeader);
+            this.gridViewBills.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);
+            this.gridViewBills.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView_CustomColumnDisplayText);
+            this.gridViewBills.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridViewBill_MouseDown);
+            this.gridViewBills.DoubleClick += new System.EventHandler(this.btnEdit_Click);
             // 
             // gridMenu
             // 
@@ -267,14 +267,14 @@ namespace DRARELOR.KDGJPrint
             // 
             // panelPage
             // 
-            this.panelPage.Controls.Add(this.Q3gVYhFIU);
-            this.panelPage.Controls.Add(this.edoE5vK1J);
+            this.panelPage.Controls.Add(this.pageCtrl);
+            this.panelPage.Controls.Add(this.progressBarPrint);
             this.panelPage.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelPage.Size = new System.Drawing.Size(1000, 30);
-            this.Q3gVYhFIU.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Q3gVYhFIU.CurrentPageChange += new System.EventHandler(this.BN_REFRESH_ItemClick);
-            this.edoE5vK1J.Dock = System.Windows.Forms.DockStyle.Right;
-            this.edoE5vK1J.Size = new System.Drawing.Size(200, 30);
+            this.pageCtrl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pageCtrl.CurrentPageChange += new System.EventHandler(this.BN_REFRESH_ItemClick);
+            this.progressBarPrint.Dock = System.Windows.Forms.DockStyle.Right;
+            this.progressBarPrint.Size = new System.Drawing.Size(200, 30);
             // 
             // FrmLocalPrintData
             // 

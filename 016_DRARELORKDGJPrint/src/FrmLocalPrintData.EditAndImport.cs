@@ -135,14 +135,14 @@ namespace DRARELOR.KDGJPrint
         private void BN_EDIT_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Editing is refused until a shop exists; the same guard opens import and add.
-            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.ebS6OMKtmc));
+            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.cmbShop));
             if (string.IsNullOrEmpty(selectOrgID))
             {
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // An empty grid is rejected before the check loop runs.
-            if (this.C3U6x9Dgpo.RowCount <= 0)
+            if (this.gridViewBills.RowCount <= 0)
             {
                 XtraMessageBox.Show("请选择一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -150,9 +150,9 @@ namespace DRARELOR.KDGJPrint
 
             string Ids = string.Empty;
             string billTypes = string.Empty;
-            for (int num = 0; num < this.C3U6x9Dgpo.RowCount; num++)
+            for (int num = 0; num < this.gridViewBills.RowCount; num++)
             {
-                object SelectItem = this.C3U6x9Dgpo.GetRowCellValue(num, this.C3U6x9Dgpo.Columns["Check"]);
+                object SelectItem = this.gridViewBills.GetRowCellValue(num, this.gridViewBills.Columns["Check"]);
                 if (SelectItem == null)
                 {
                     continue;
@@ -163,8 +163,8 @@ namespace DRARELOR.KDGJPrint
                 bool.TryParse(SelectItem.ToString(), out flag7);
                 if (flag7)
                 {
-                    Ids = Ids + this.C3U6x9Dgpo.GetRowCellValue(num, this.C3U6x9Dgpo.Columns["Id"]).ToString() + "_";
-                    billTypes = billTypes + this.C3U6x9Dgpo.GetRowCellValue(num, this.C3U6x9Dgpo.Columns["订单类型"]).ToString() + "_";
+                    Ids = Ids + this.gridViewBills.GetRowCellValue(num, this.gridViewBills.Columns["Id"]).ToString() + "_";
+                    billTypes = billTypes + this.gridViewBills.GetRowCellValue(num, this.gridViewBills.Columns["订单类型"]).ToString() + "_";
                 }
                 // Ids gets one "id_" per checked row, so one checked row splits into two parts
                 // ("5_" gives "5" and ""). A third part means a second row is checked, and the
@@ -188,16 +188,16 @@ namespace DRARELOR.KDGJPrint
                 try
                 {
                     DrarelorPrintBillManager manager = new DrarelorPrintBillManager(dbHelper);
-                    for (int i = 0; i < this.C3U6x9Dgpo.RowCount; i++)
+                    for (int i = 0; i < this.gridViewBills.RowCount; i++)
                     {
-                        object obj3 = this.C3U6x9Dgpo.GetRowCellValue(i, this.C3U6x9Dgpo.Columns["Check"]);
+                        object obj3 = this.gridViewBills.GetRowCellValue(i, this.gridViewBills.Columns["Check"]);
                         if (obj3 != null)
                         {
                             bool flag10;
                             bool.TryParse(obj3.ToString(), out flag10);
                             if (flag10)
                             {
-                                object obj2 = this.C3U6x9Dgpo.GetRowCellValue(i, "Id");
+                                object obj2 = this.gridViewBills.GetRowCellValue(i, "Id");
                                 entity = manager.GetObject(obj2.ToString());
                             }
                         }
@@ -278,7 +278,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void ImportRetailExcel(object sender, ItemClickEventArgs e)
         {
-            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.ebS6OMKtmc));
+            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.cmbShop));
             if (string.IsNullOrEmpty(selectOrgID))
             {
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -311,7 +311,7 @@ namespace DRARELOR.KDGJPrint
             // qe is disabled for as long as the add dialog is open and is enabled again on both
             // the early return and the normal exit.
             this.qe.Enabled = false;
-            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.ebS6OMKtmc));
+            string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.cmbShop));
             if (string.IsNullOrEmpty(selectOrgID))
             {
                 this.qe.Enabled = true;

@@ -38,7 +38,7 @@ namespace DRARELOR.KDGJPrint
         {
             InitializeComponent();
             // 店铺下拉框(查询、导入、新增前必选；列表的店铺列按店铺编号显示店铺名)
-            GetDrarelorOrderInfos(ebS6OMKtmc);
+            GetDrarelorOrderInfos(cmbShop);
             // 打开时按空条件查询
             Load += btnReset_Click;
         }

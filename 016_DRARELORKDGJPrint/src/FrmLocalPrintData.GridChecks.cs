@@ -34,13 +34,13 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnPrintBranchCode_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (GetRowCount(C3U6x9Dgpo) > 0)
+            if (GetRowCount(gridViewBills) > 0)
             {
                 List<string> idList = new List<string>();
                 // The bound is evaluated again on every pass, not cached.
-                for (int i = 0; i < GetRowCount(C3U6x9Dgpo); i++)
+                for (int i = 0; i < GetRowCount(gridViewBills); i++)
                 {
-                    object checkValue = GetRowCellValueByColumn(C3U6x9Dgpo, i, GetGridColumnByName(GetViewColumns(C3U6x9Dgpo), "Check"));
+                    object checkValue = GetRowCellValueByColumn(gridViewBills, i, GetGridColumnByName(GetViewColumns(gridViewBills), "Check"));
                     // A row with no value in "Check" counts as unchecked.
                     if (checkValue == null)
                     {
@@ -52,7 +52,7 @@ namespace DRARELOR.KDGJPrint
                     bool.TryParse(checkValue.ToString(), out isCheck);
                     if (isCheck)
                     {
-                        object id = GetRowCellValueByName(C3U6x9Dgpo, i, "Id");
+                        object id = GetRowCellValueByName(gridViewBills, i, "Id");
                         idList.Add(id.ToString());
                     }
                 }
@@ -91,7 +91,7 @@ namespace DRARELOR.KDGJPrint
             // The call with false is always paired with a call with true, both on the early return
             // and at the end.
             SetBarItemEnabled(CnabHdCpw, false);
-            string selectInfo = (string)ObjectToString(GetSelectOrderInfo(ebS6OMKtmc));
+            string selectInfo = (string)ObjectToString(GetSelectOrderInfo(cmbShop));
             if (selectInfo == null || IsNullOrEmpty(selectInfo))
             {
                 SetBarItemEnabled(CnabHdCpw, true);
@@ -116,11 +116,11 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void FocusedCellItem_Click(object sender, EventArgs e)
         {
-            if (GetFocusedDataRow(C3U6x9Dgpo) == null)
+            if (GetFocusedDataRow(gridViewBills) == null)
             {
                 return;
             }
-            string cellValue = GetFocusedRowCellValue(C3U6x9Dgpo, GetColumnCaption(GetFocusedColumn(C3U6x9Dgpo))).ToString();
+            string cellValue = GetFocusedRowCellValue(gridViewBills, GetColumnCaption(GetFocusedColumn(gridViewBills))).ToString();
             if (IsNullOrEmpty(cellValue))
             {
                 return;
@@ -137,7 +137,7 @@ namespace DRARELOR.KDGJPrint
 
         private void SelectAllItem_Click(object sender, EventArgs e)
         {
-            CheckAllRows(C3U6x9Dgpo);
+            CheckAllRows(gridViewBills);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace DRARELOR.KDGJPrint
 
         private void UncheckAllItem_Click(object sender, EventArgs e)
         {
-            UncheckAllRows(C3U6x9Dgpo);
+            UncheckAllRows(gridViewBills);
         }
 
         /// <summary>
@@ -191,8 +191,8 @@ namespace DRARELOR.KDGJPrint
             // toggles.
             if (GetMouseClicks(e) == 1 && GetMouseButton(e) == MouseButtons.Left)
             {
-                Point point = ControlPointToClient(GetGridControl(C3U6x9Dgpo), GetMousePosition());
-                GridHitInfo hitInfo = (GridHitInfo)CalcHitInfo(C3U6x9Dgpo, point);
+                Point point = ControlPointToClient(GetGridControl(gridViewBills), GetMousePosition());
+                GridHitInfo hitInfo = (GridHitInfo)CalcHitInfo(gridViewBills, point);
                 // A hit on the "Check" column that passes pWrfRL4R4EVN7ZGJv6Q switches all rows at
                 // once. The test below handles a single row in the same column.
                 if (IsInColumn(hitInfo) && StringEquals(GetColumnFieldName(GetHitColumn(hitInfo)), "Check"))
@@ -200,28 +200,28 @@ namespace DRARELOR.KDGJPrint
                     // The header toggle is all-or-nothing: it clears the rows only when every row
                     // is already checked, and otherwise checks them all. For example, 3 of 5
                     // checked becomes 5 of 5, not 0 of 5.
-                    Boolean isSelectAll = GetCheckedCount(C3U6x9Dgpo) == GetRowCount(C3U6x9Dgpo);
+                    Boolean isSelectAll = GetCheckedCount(gridViewBills) == GetRowCount(gridViewBills);
                     if (isSelectAll)
                     {
-                        UncheckAllRows(C3U6x9Dgpo);
+                        UncheckAllRows(gridViewBills);
                     }
                     else
                     {
-                        CheckAllRows(C3U6x9Dgpo);
+                        CheckAllRows(gridViewBills);
                     }
                 }
                 if (IsInRow(hitInfo) && IsInRowCell(hitInfo) && StringEquals(GetColumnFieldName(GetHitColumn(hitInfo)), "Check"))
                 {
                     // The focused row's current "Check" value sets the direction, so each click
                     // flips that one row.
-                    bool isUnchecked = !ToBoolean(GetFocusedRowCellValue(C3U6x9Dgpo, "Check"));
+                    bool isUnchecked = !ToBoolean(GetFocusedRowCellValue(gridViewBills, "Check"));
                     if (isUnchecked)
                     {
-                        CheckFocusedRow(C3U6x9Dgpo);
+                        CheckFocusedRow(gridViewBills);
                     }
                     else
                     {
-                        UncheckFocusedRow(C3U6x9Dgpo);
+                        UncheckFocusedRow(gridViewBills);
                     }
                 }
             }

@@ -31,7 +31,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            string shopInfo = (string)ObjectToString(GetSelectOrderInfo(ebS6OMKtmc));
+            string shopInfo = (string)ObjectToString(GetSelectOrderInfo(cmbShop));
             if (string.IsNullOrEmpty(shopInfo))
             {
                 MessageBox.Show("您还没有创建店铺，请先进行维护!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -45,9 +45,9 @@ namespace DRARELOR.KDGJPrint
                 DrarelorPrintBillManager manager = new DrarelorPrintBillManager(dbHelper);
                 // Each ticked row reloads the entity; the focused row's bill is loaded last, so it
                 // is the one kept.
-                for (int i = 0; i < C3U6x9Dgpo.RowCount; i++)
+                for (int i = 0; i < gridViewBills.RowCount; i++)
                 {
-                    object checkValue = C3U6x9Dgpo.GetRowCellValue(i, C3U6x9Dgpo.Columns["Check"]);
+                    object checkValue = gridViewBills.GetRowCellValue(i, gridViewBills.Columns["Check"]);
                     if (checkValue == null)
                     {
                         continue;
@@ -58,11 +58,11 @@ namespace DRARELOR.KDGJPrint
                     bool.TryParse(checkValue.ToString(), out isChecked);
                     if (isChecked)
                     {
-                        object id = C3U6x9Dgpo.GetRowCellValue(i, "Id");
+                        object id = gridViewBills.GetRowCellValue(i, "Id");
                         printBillEntity = (DrarelorPrintBillEntity)manager.GetObject(id.ToString());
                     }
                 }
-                object focusedId = C3U6x9Dgpo.GetFocusedRowCellValue("Id");
+                object focusedId = gridViewBills.GetFocusedRowCellValue("Id");
                 if (focusedId != null)
                 {
                     printBillEntity = (DrarelorPrintBillEntity)manager.GetObject(focusedId.ToString());
@@ -81,7 +81,7 @@ namespace DRARELOR.KDGJPrint
                 }
             }
 
-            DataRow dataRow = C3U6x9Dgpo.GetFocusedDataRow();
+            DataRow dataRow = gridViewBills.GetFocusedDataRow();
             if (dataRow == null)
             {
                 return;
@@ -133,14 +133,14 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void gridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            C3U6x9Dgpo.Appearance.FocusedRow.BackColor = Color.LightBlue;
-            C3U6x9Dgpo.OptionsSelection.EnableAppearanceFocusedRow = true;
-            C3U6x9Dgpo.Appearance.SelectedRow.BackColor = Color.FromArgb(255, 250, 205);
-            C3U6x9Dgpo.OptionsSelection.EnableAppearanceFocusedCell = true;
+            gridViewBills.Appearance.FocusedRow.BackColor = Color.LightBlue;
+            gridViewBills.OptionsSelection.EnableAppearanceFocusedRow = true;
+            gridViewBills.Appearance.SelectedRow.BackColor = Color.FromArgb(255, 250, 205);
+            gridViewBills.OptionsSelection.EnableAppearanceFocusedCell = true;
 
             // Both the focused row and ticked rows are bolded. ToLower makes "True" match as well.
-            if (e.RowHandle == C3U6x9Dgpo.FocusedRowHandle
-                || C3U6x9Dgpo.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
+            if (e.RowHandle == gridViewBills.FocusedRowHandle
+                || gridViewBills.GetRowCellValue(e.RowHandle, "Check").ToString().ToLower() == "true")
             {
                 e.Appearance.Font = BoldRowFont;
                 e.Appearance.ForeColor = Color.Black;
@@ -194,7 +194,7 @@ namespace DRARELOR.KDGJPrint
             e.Info.Appearance.ForeColor = Color.Black;
             e.Painter.DrawObject(e.Info);
             // The header box shows ticked only when the checked count equals DataRowCount.
-            DrawCheckBox(e.Graphics, e.Bounds, GetCheckedCount(C3U6x9Dgpo) == C3U6x9Dgpo.DataRowCount);
+            DrawCheckBox(e.Graphics, e.Bounds, GetCheckedCount(gridViewBills) == gridViewBills.DataRowCount);
             // Handled stops the grid from painting its own header over the box.
             e.Handled = true;
         }
@@ -250,12 +250,12 @@ namespace DRARELOR.KDGJPrint
         {
             // Ticks are set only after whu2gap2m runs, and this handler never clears a tick
             // itself.
-            UncheckAllRows(C3U6x9Dgpo);
-            GridCell[] selectedCells = C3U6x9Dgpo.GetSelectedCells();
+            UncheckAllRows(gridViewBills);
+            GridCell[] selectedCells = gridViewBills.GetSelectedCells();
             for (int i = 0; i < selectedCells.Length; i++)
             {
                 GridCell cell = selectedCells[i];
-                C3U6x9Dgpo.SetRowCellValue(cell.RowHandle, C3U6x9Dgpo.Columns["Check"], true);
+                gridViewBills.SetRowCellValue(cell.RowHandle, gridViewBills.Columns["Check"], true);
             }
         }
     }

@@ -62,18 +62,18 @@ namespace DRARELOR.KDGJPrint
         }
         private void FrmLocalPrintData_Load(object sender, EventArgs e)
         {
-            j5gvT3HlW.Visible = false;
+            btnReturnBottom.Visible = false;
             // The jump button stays hidden when there are 10 rows or fewer.
-            bool rowVisible = C3U6x9Dgpo.RowCount <= 10;
+            bool rowVisible = gridViewBills.RowCount <= 10;
             if (rowVisible)
             {
                 return;
             }
             // Half the row count, for example 12 for 25 rows.
-            int ss = C3U6x9Dgpo.RowCount / 2;
+            int ss = gridViewBills.RowCount / 2;
             //获取 GridView 中的垂直滚动条
-            FieldInfo field = C3U6x9Dgpo.GetType().GetField("scrollInfo", BindingFlags.Instance | BindingFlags.NonPublic);
-            ScrollInfo scrollInfo = field.GetValue(C3U6x9Dgpo) as ScrollInfo;
+            FieldInfo field = gridViewBills.GetType().GetField("scrollInfo", BindingFlags.Instance | BindingFlags.NonPublic);
+            ScrollInfo scrollInfo = field.GetValue(gridViewBills) as ScrollInfo;
             if (scrollInfo == null)
             {
                 return;
@@ -82,25 +82,25 @@ namespace DRARELOR.KDGJPrint
             // position further down offers a jump to the top.
             if (scrollInfo.VScroll.Value <= ss)
             {
-                j5gvT3HlW.Visible = true;
-                j5gvT3HlW.Text = "返回底部";
+                btnReturnBottom.Visible = true;
+                btnReturnBottom.Text = "返回底部";
             }
             else
             {
-                j5gvT3HlW.Visible = true;
-                j5gvT3HlW.Text = "返回顶部";
+                btnReturnBottom.Visible = true;
+                btnReturnBottom.Text = "返回顶部";
             }
         }
 
         private void BtnPrintAll_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.Oqu6ROtUvu.Enabled = false;
+            this.barPrintAll.Enabled = false;
             // An empty grid is reported the same way as having nothing ticked.
-            if (C3U6x9Dgpo.RowCount <= 0)
+            if (gridViewBills.RowCount <= 0)
             {
-                this.Oqu6ROtUvu.Enabled = true;
+                this.barPrintAll.Enabled = true;
                 XtraMessageBox.Show("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.Oqu6ROtUvu.Enabled = true;
+                this.barPrintAll.Enabled = true;
                 return;
             }
             int val = 0;
@@ -110,11 +110,11 @@ namespace DRARELOR.KDGJPrint
                 try
                 {
                     DrarelorPrintBillManager _localPrintManager = new DrarelorPrintBillManager(helper);
-                    for (int i = 0; i < C3U6x9Dgpo.RowCount; i++)
+                    for (int i = 0; i < gridViewBills.RowCount; i++)
                     {
                         // Rows without a Check value are skipped. A value that fails to parse
                         // leaves flag false, so that row counts as unticked.
-                        Object c = C3U6x9Dgpo.GetRowCellValue(i, C3U6x9Dgpo.Columns["Check"]);
+                        Object c = gridViewBills.GetRowCellValue(i, gridViewBills.Columns["Check"]);
                         if (c == null)
                         {
                             continue;
@@ -123,7 +123,7 @@ namespace DRARELOR.KDGJPrint
                         bool.TryParse(c.ToString(), out flag);
                         if (flag)//获取选中数据
                         {
-                            Object a = C3U6x9Dgpo.GetRowCellValue(i, "Id");//选中信息的流水号
+                            Object a = gridViewBills.GetRowCellValue(i, "Id");//选中信息的流水号
                             DrarelorPrintBillEntity drarelorPrintBillEntity = (DrarelorPrintBillEntity)_localPrintManager.GetObject(a.ToString());
                             selectList.Add(drarelorPrintBillEntity);
                         }
@@ -132,24 +132,24 @@ namespace DRARELOR.KDGJPrint
                 catch (System.Exception ex)
                 {
                     ProcessException(ex);
-                    this.Oqu6ROtUvu.Enabled = true;
+                    this.barPrintAll.Enabled = true;
                     return;
                 }
             }
             bool is_have = selectList.Any();
             if (!is_have)
             {
-                this.Oqu6ROtUvu.Enabled = true;
+                this.barPrintAll.Enabled = true;
                 XtraMessageBox.Show("请至少选中一条订单记录。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.Oqu6ROtUvu.Enabled = true;
+                this.barPrintAll.Enabled = true;
                 return;
             }
-            if (!UExqSCvY7d.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                UExqSCvY7d.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
-            UExqSCvY7d.SetWaitFormCaption("正在上传至服务器,请耐心等待...");
-            UExqSCvY7d.SetWaitFormDescription(string.Format("正在上传数据：{0}条", selectList.Count));
+            splashScreenManager.SetWaitFormCaption("正在上传至服务器,请耐心等待...");
+            splashScreenManager.SetWaitFormDescription(string.Format("正在上传数据：{0}条", selectList.Count));
             int indexs = 0;
             bool flag1 = false;
             List<DrarelorPrintBillEntity> list_out = new List<DrarelorPrintBillEntity>();
@@ -158,33 +158,33 @@ namespace DRARELOR.KDGJPrint
             checkFlag(selectList, out flag1, indexs, out list_out);
             if (!flag1)
             {
-                this.Oqu6ROtUvu.Enabled = true;
-                MBZ63c2KSb.Show(this, AppMessage.MSG0000, "检测到有数据省市区数据不完整,该条数据无法上传,请手动修改,其他数据可上传");
+                this.barPrintAll.Enabled = true;
+                alertControl.Show(this, AppMessage.MSG0000, "检测到有数据省市区数据不完整,该条数据无法上传,请手动修改,其他数据可上传");
             }
             bool is_have_list_out = list_out.Any();
             if (is_have_list_out)
             {
                 val = 0;
                 selectList = list_out;
-                UploadSelectedOrders(selectList, this, edoE5vK1J, out val);
+                UploadSelectedOrders(selectList, this, progressBarPrint, out val);
                 if (val > 0)
                 {
-                    this.Oqu6ROtUvu.Enabled = true;
-                    UExqSCvY7d.SetWaitFormDescription(string.Format("上传数据成功：{0}条", val));
+                    this.barPrintAll.Enabled = true;
+                    splashScreenManager.SetWaitFormDescription(string.Format("上传数据成功：{0}条", val));
                 }
                 else
                 {
-                    this.Oqu6ROtUvu.Enabled = true;
-                    UExqSCvY7d.SetWaitFormDescription(string.Format("上传数据失败", val));
+                    this.barPrintAll.Enabled = true;
+                    splashScreenManager.SetWaitFormDescription(string.Format("上传数据失败", val));
                 }
             }
-            if (UExqSCvY7d != null && UExqSCvY7d.IsSplashFormVisible)
+            if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
             {
-                UExqSCvY7d.CloseWaitForm();
+                splashScreenManager.CloseWaitForm();
             }
             // The list is refreshed even when no order passed the check.
             BN_REFRESH_ItemClick(sender, e);
-            this.Oqu6ROtUvu.Enabled = true;
+            this.barPrintAll.Enabled = true;
         }
 
         /// <summary>
@@ -284,15 +284,15 @@ namespace DRARELOR.KDGJPrint
                 // failed and flag is still true.
                 if (failCount > 0)
                 {
-                    MBZ63c2KSb.Show(form, AppMessage.MSG0000, string.Concat("上传失败:", failCount, ";系统提示：一次性不要太多，建议不超过100条"));
+                    alertControl.Show(form, AppMessage.MSG0000, string.Concat("上传失败:", failCount, ";系统提示：一次性不要太多，建议不超过100条"));
                 }
                 else if (successCount > 0 & flag)
                 {
-                    MBZ63c2KSb.Show(form, AppMessage.MSG0000, string.Concat(new object[] { "上传成功", successCount, "条，失败", failCount, "条；系统提示：一次性不要太多，建议不超过100条" }));
+                    alertControl.Show(form, AppMessage.MSG0000, string.Concat(new object[] { "上传成功", successCount, "条，失败", failCount, "条；系统提示：一次性不要太多，建议不超过100条" }));
                 }
                 else if (!flag)
                 {
-                    MBZ63c2KSb.Show(form, AppMessage.MSG0000, "上传失败:" + meg + ";系统提示：一次性不要太多，建议不超过100条");
+                    alertControl.Show(form, AppMessage.MSG0000, "上传失败:" + meg + ";系统提示：一次性不要太多，建议不超过100条");
                 }
             }
         }

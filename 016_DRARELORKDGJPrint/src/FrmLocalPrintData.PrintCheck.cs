@@ -142,16 +142,16 @@ namespace DRARELOR.KDGJPrint
         /// <param name="state"></param>
         private void SaveBillAddress(object state)
         {
-            if (!UExqSCvY7d.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                UExqSCvY7d.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
             // Calls made before every bill is counted only show the wait form.
             if (BillCodeCount == BillCodeIndex)
             {
-                if (!UExqSCvY7d.IsSplashFormVisible)
+                if (!splashScreenManager.IsSplashFormVisible)
                 {
-                    UExqSCvY7d.ShowWaitForm();
+                    splashScreenManager.ShowWaitForm();
                 }
                 // Lets the wait form paint before the database writes run on the UI thread.
                 Application.DoEvents();
@@ -199,13 +199,13 @@ namespace DRARELOR.KDGJPrint
                     }
                 }
                 Thread.Sleep(500);
-                if (UExqSCvY7d != null && UExqSCvY7d.IsSplashFormVisible)
+                if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                 {
-                    TdeqqDFx8A.Enabled = true;
-                    UExqSCvY7d.CloseWaitForm();
+                    barBigPen.Enabled = true;
+                    splashScreenManager.CloseWaitForm();
                 }
                 // The control is enabled even when the wait form was already closed.
-                TdeqqDFx8A.Enabled = true;
+                barBigPen.Enabled = true;
                 BN_REFRESH_ItemClick(null, null);
             }
         }
@@ -254,9 +254,9 @@ namespace DRARELOR.KDGJPrint
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (oe6CWofDb != null))
+            if (disposing && (components != null))
             {
-                oe6CWofDb.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

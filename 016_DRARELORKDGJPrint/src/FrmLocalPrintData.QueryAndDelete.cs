@@ -33,12 +33,12 @@ namespace DRARELOR.KDGJPrint
         {
             // The query button is disabled while the filter is built. Every validation exit below
             // turns it back on before returning.
-            nwV6yV14LJ.Enabled = false;
-            string txtOrderNoids = this.u3CA98jrb.Text;
-            string startDate = this.EZf6fW3XwE.Text;
-            string endDate = this.bHu6C6RPOO.Text;
+            btnQuery.Enabled = false;
+            string txtOrderNoids = this.txtOrderNo.Text;
+            string startDate = this.dateStart.Text;
+            string endDate = this.dateEnd.Text;
             string txtReceiver = this.qc.Text;
-            string txtReceiverMobile = this.eit6vaYH9J.Text;
+            string txtReceiverMobile = this.txtReceiverPhone.Text;
             List<KeyValuePair<string, object>> paras = new List<KeyValuePair<string, object>>();
             List<String> whereList = new List<String>();
             whereList.Add(" 1=1 ");
@@ -57,7 +57,7 @@ namespace DRARELOR.KDGJPrint
                 if (isPage)
                 {
                     XtraMessageBox.Show("订单号查询最多50个", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    nwV6yV14LJ.Enabled = true;
+                    btnQuery.Enabled = true;
                     return;
                 }
 
@@ -74,14 +74,14 @@ namespace DRARELOR.KDGJPrint
                 if (string.IsNullOrWhiteSpace(startDate))
                 {
                     XtraMessageBox.Show("请选择创建开始时间", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    nwV6yV14LJ.Enabled = true;
+                    btnQuery.Enabled = true;
                     return;
                 }
 
                 if (string.IsNullOrWhiteSpace(endDate))
                 {
                     XtraMessageBox.Show("请选择创建结束时间", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    nwV6yV14LJ.Enabled = true;
+                    btnQuery.Enabled = true;
                     return;
                 }
 
@@ -93,17 +93,17 @@ namespace DRARELOR.KDGJPrint
                 if (dateDiff.Days > 31)
                 {
                     XtraMessageBox.Show("最多选择查询31天数据", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    nwV6yV14LJ.Enabled = true;
+                    btnQuery.Enabled = true;
                     return;
                 }
 
                 // The shop is required in date mode. A value of "0" is treated the same as no shop
                 // selected.
-                string serverWebsite = GetSelectOrderInfo(ebS6OMKtmc).ShopId;
+                string serverWebsite = GetSelectOrderInfo(cmbShop).ShopId;
                 if (serverWebsite == null || string.IsNullOrWhiteSpace(serverWebsite.ToString()) || serverWebsite == "0")
                 {
                     XtraMessageBox.Show("请选择店铺", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    nwV6yV14LJ.Enabled = true;
+                    btnQuery.Enabled = true;
                     return;
                 }
                 #endregion
@@ -153,18 +153,18 @@ namespace DRARELOR.KDGJPrint
             Bind();
 
             if (parameters != null)
-                nwV6yV14LJ.Enabled = true;
+                btnQuery.Enabled = true;
         }
 
         private void btnReset_Click(object sender, EventArgs e)
         {
-            this.EZf6fW3XwE.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
-            this.bHu6C6RPOO.Text = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd");
-            this.u3CA98jrb.Text = "";
-            this.EZf6fW3XwE.Text = "";
-            this.bHu6C6RPOO.Text = "";
+            this.dateStart.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
+            this.dateEnd.Text = DateTime.Now.AddDays(0).ToString("yyyy-MM-dd");
+            this.txtOrderNo.Text = "";
+            this.dateStart.Text = "";
+            this.dateEnd.Text = "";
             this.qc.Text = "";
-            this.eit6vaYH9J.Text = "";
+            this.txtReceiverPhone.Text = "";
             // This resets to a match-all condition with no parameters.
             cmdStr = " 1=1 ";
             dbParameters = null;
@@ -175,7 +175,7 @@ namespace DRARELOR.KDGJPrint
         {
             // Import requires a shop to be selected. The list is requeried whether the dialog is
             // confirmed or cancelled.
-            object server = GetSelectOrderInfo(ebS6OMKtmc);
+            object server = GetSelectOrderInfo(cmbShop);
             if (server != null && !string.IsNullOrWhiteSpace(server.ToString()))
             {
                 Form frm = new FrmImportLocalExcel();
@@ -206,7 +206,7 @@ namespace DRARELOR.KDGJPrint
 
         private void barDownEx_ItemClick(object sender, ItemClickEventArgs e)
         {
-            object server = GetSelectOrderInfo(ebS6OMKtmc);
+            object server = GetSelectOrderInfo(cmbShop);
             if (server == null || string.IsNullOrWhiteSpace(server.ToString()))
             {
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -220,15 +220,15 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void barDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
-            kD9zut1qH.Enabled = false;
+            barDelete.Enabled = false;
 
-            bool flag = this.C3U6x9Dgpo.RowCount > 0;
+            bool flag = this.gridViewBills.RowCount > 0;
             if (flag)
             {
                 List<string> billOneceNoList = new List<string>();
-                for (int i = 0; i < this.C3U6x9Dgpo.RowCount; i++)
+                for (int i = 0; i < this.gridViewBills.RowCount; i++)
                 {
-                    object check = this.C3U6x9Dgpo.GetRowCellValue(i, this.C3U6x9Dgpo.Columns["Check"]);
+                    object check = this.gridViewBills.GetRowCellValue(i, this.gridViewBills.Columns["Check"]);
                     if (check == null)
                         continue;
 
@@ -237,7 +237,7 @@ namespace DRARELOR.KDGJPrint
                     bool.TryParse(check.ToString(), out flag2);
                     if (flag2)
                     {
-                        object id = C3U6x9Dgpo.GetRowCellValue(i, "Id");
+                        object id = gridViewBills.GetRowCellValue(i, "Id");
                         billOneceNoList.Add(id.ToString());
                     }
                 }
@@ -248,7 +248,7 @@ namespace DRARELOR.KDGJPrint
                     // end.
                     if (XtraMessageBox.Show(string.Format("确定删除选中的{0}条记录吗？", billOneceNoList.Count), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                     {
-                        kD9zut1qH.Enabled = true;
+                        barDelete.Enabled = true;
                         return;
                     }
 
@@ -269,7 +269,7 @@ namespace DRARELOR.KDGJPrint
                     }
                     catch (Exception ex)
                     {
-                        kD9zut1qH.Enabled = true;
+                        barDelete.Enabled = true;
                         DbHelper.RollbackTransaction();
                         ProcessException(ex);
                     }
@@ -291,7 +291,7 @@ namespace DRARELOR.KDGJPrint
 
             // This re-enables the delete button on every path that reaches the end, including the
             // "nothing selected" messages.
-            kD9zut1qH.Enabled = true;
+            barDelete.Enabled = true;
         }
 
     }

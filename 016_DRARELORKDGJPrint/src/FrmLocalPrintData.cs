@@ -45,27 +45,27 @@ namespace DRARELOR.KDGJPrint
 
             // Open the wait form only when none is showing, so a call made while one is already
             // open reuses it; the caption and description below are set either way.
-            if (!UExqSCvY7d.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                UExqSCvY7d.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
-            UExqSCvY7d.SetWaitFormCaption("正在查询,请稍后...");
-            UExqSCvY7d.SetWaitFormDescription("(若数据多建议缩小时间范围)");
+            splashScreenManager.SetWaitFormCaption("正在查询,请稍后...");
+            splashScreenManager.SetWaitFormDescription("(若数据多建议缩小时间范围)");
 
             #region 绑定数据
             // The count query uses the same filter text and parameters as the page query, so the
             // pager totals match the rows that are listed.
             dt = DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrCountLocalDrarelorBillPrinter, cmdStr, PubConstant.BillSourceNameZL), dbParameters);
-            recordCount = pagingPage(dt, Q3gVYhFIU.PageSize);
-            Q3gVYhFIU.SetPageCtrl(Q3gVYhFIU.PageIndex, recordCount, Q3gVYhFIU.PageSize);
+            recordCount = pagingPage(dt, pageCtrl.PageSize);
+            pageCtrl.SetPageCtrl(pageCtrl.PageIndex, recordCount, pageCtrl.PageSize);
             // A search by order number always fetches the first page.
             if (cmdStr.Contains("ORDER_NUMBER"))
             {
-                Q3gVYhFIU.PageIndex = 1;
+                pageCtrl.PageIndex = 1;
             }
             // The row offset is (PageIndex - 1) * PageSize; for example, page 3 with a page size
             // of 50 skips 100 rows and returns rows 101 to 150.
-            dt = DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrPagelocalDrarelorBillPrinter, cmdStr, PubConstant.BillSourceNameZL, Q3gVYhFIU.PageSize, (Q3gVYhFIU.PageIndex - 1) * Q3gVYhFIU.PageSize), dbParameters);
+            dt = DBConHelper.DbHelper.Fill(string.Format(SqlStrHelper.CmdStrPagelocalDrarelorBillPrinter, cmdStr, PubConstant.BillSourceNameZL, pageCtrl.PageSize, (pageCtrl.PageIndex - 1) * pageCtrl.PageSize), dbParameters);
             // The tick column is added before binding and moved to ordinal 0, so the grid creates
             // it as its first column and the settings below can find it.
             dt.Columns.Add("Check", typeof(bool));
@@ -121,60 +121,60 @@ namespace DRARELOR.KDGJPrint
             #endregion
 
             #region 设置列
-            C3U6x9Dgpo.Appearance.HeaderPanel.Font = new System.Drawing.Font("Tahoma", 9F);
-            C3U6x9Dgpo.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
+            gridViewBills.Appearance.HeaderPanel.Font = new System.Drawing.Font("Tahoma", 9F);
+            gridViewBills.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
             // Bind before the column settings, because those columns come from the bound table.
             // Every name used below must be a column of the page query result.
             this.txtSendName.DataSource = dt;
-            C3U6x9Dgpo.OptionsView.ColumnAutoWidth = false;
-            C3U6x9Dgpo.Columns["Id"].Visible = false;
-            C3U6x9Dgpo.Columns["Id"].Fixed = FixedStyle.Left;
-            C3U6x9Dgpo.Columns["Check"].Width = 22;//固定宽度
-            C3U6x9Dgpo.Columns["Check"].OptionsColumn.AllowSize = false;
-            C3U6x9Dgpo.Columns["Check"].OptionsColumn.AllowSort = DefaultBoolean.False;
-            C3U6x9Dgpo.Columns["Check"].OptionsColumn.AllowMove = false;
-            C3U6x9Dgpo.Columns["Check"].Fixed = FixedStyle.Left;
+            gridViewBills.OptionsView.ColumnAutoWidth = false;
+            gridViewBills.Columns["Id"].Visible = false;
+            gridViewBills.Columns["Id"].Fixed = FixedStyle.Left;
+            gridViewBills.Columns["Check"].Width = 22;//固定宽度
+            gridViewBills.Columns["Check"].OptionsColumn.AllowSize = false;
+            gridViewBills.Columns["Check"].OptionsColumn.AllowSort = DefaultBoolean.False;
+            gridViewBills.Columns["Check"].OptionsColumn.AllowMove = false;
+            gridViewBills.Columns["Check"].Fixed = FixedStyle.Left;
 
-            C3U6x9Dgpo.Columns["订单号"].AppearanceCell.BackColor = Color.LightYellow;
-            C3U6x9Dgpo.Columns["订单号"].Fixed = FixedStyle.Left;
-            C3U6x9Dgpo.Columns["订单号"].Width = 120;
-            C3U6x9Dgpo.Columns["店铺"].Fixed = FixedStyle.Left;
-            C3U6x9Dgpo.Columns["店铺"].Width = 80;
-            C3U6x9Dgpo.Columns["订单类型"].Width = 220;
-            C3U6x9Dgpo.Columns["订单类型"].Fixed = FixedStyle.Left;
-            C3U6x9Dgpo.Columns["到付款"].Fixed = FixedStyle.Left;
-            C3U6x9Dgpo.Columns["到付款"].Width = 60;
-            C3U6x9Dgpo.Columns["代收货款"].Fixed = FixedStyle.Left;
-            C3U6x9Dgpo.Columns["代收货款"].Width = 60;
-            C3U6x9Dgpo.Columns["收件人姓名"].Fixed = FixedStyle.Left;
-            C3U6x9Dgpo.Columns["收件人姓名"].AppearanceHeader.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
-            C3U6x9Dgpo.Columns["收件人姓名"].AppearanceHeader.ForeColor = Color.Red;
-            C3U6x9Dgpo.Columns["收件人姓名"].Width = 80;
+            gridViewBills.Columns["订单号"].AppearanceCell.BackColor = Color.LightYellow;
+            gridViewBills.Columns["订单号"].Fixed = FixedStyle.Left;
+            gridViewBills.Columns["订单号"].Width = 120;
+            gridViewBills.Columns["店铺"].Fixed = FixedStyle.Left;
+            gridViewBills.Columns["店铺"].Width = 80;
+            gridViewBills.Columns["订单类型"].Width = 220;
+            gridViewBills.Columns["订单类型"].Fixed = FixedStyle.Left;
+            gridViewBills.Columns["到付款"].Fixed = FixedStyle.Left;
+            gridViewBills.Columns["到付款"].Width = 60;
+            gridViewBills.Columns["代收货款"].Fixed = FixedStyle.Left;
+            gridViewBills.Columns["代收货款"].Width = 60;
+            gridViewBills.Columns["收件人姓名"].Fixed = FixedStyle.Left;
+            gridViewBills.Columns["收件人姓名"].AppearanceHeader.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
+            gridViewBills.Columns["收件人姓名"].AppearanceHeader.ForeColor = Color.Red;
+            gridViewBills.Columns["收件人姓名"].Width = 80;
 
-            C3U6x9Dgpo.Columns["收件电话"].Width = 100;
-            C3U6x9Dgpo.Columns["收件省份"].Width = 80;
-            C3U6x9Dgpo.Columns["收件城市"].Width = 80;
-            C3U6x9Dgpo.Columns["收件区县"].Width = 80;
-            C3U6x9Dgpo.Columns["收件人详细地址"].Width = 300;
-            C3U6x9Dgpo.Columns["收件人单位"].Width = 80;
-            C3U6x9Dgpo.Columns["收件邮编"].Width = 80;
+            gridViewBills.Columns["收件电话"].Width = 100;
+            gridViewBills.Columns["收件省份"].Width = 80;
+            gridViewBills.Columns["收件城市"].Width = 80;
+            gridViewBills.Columns["收件区县"].Width = 80;
+            gridViewBills.Columns["收件人详细地址"].Width = 300;
+            gridViewBills.Columns["收件人单位"].Width = 80;
+            gridViewBills.Columns["收件邮编"].Width = 80;
 
-            C3U6x9Dgpo.Columns["发件人姓名"].Width = 80;
-            C3U6x9Dgpo.Columns["发件电话"].Width = 100;
-            C3U6x9Dgpo.Columns["发件省份"].Width = 80;
-            C3U6x9Dgpo.Columns["发件城市"].Width = 80;
-            C3U6x9Dgpo.Columns["发件区县"].Width = 80;
-            C3U6x9Dgpo.Columns["发件详细地址"].Width = 300;
-            C3U6x9Dgpo.Columns["发件单位"].Width = 80;
-            C3U6x9Dgpo.Columns["发件邮编"].Width = 80;
+            gridViewBills.Columns["发件人姓名"].Width = 80;
+            gridViewBills.Columns["发件电话"].Width = 100;
+            gridViewBills.Columns["发件省份"].Width = 80;
+            gridViewBills.Columns["发件城市"].Width = 80;
+            gridViewBills.Columns["发件区县"].Width = 80;
+            gridViewBills.Columns["发件详细地址"].Width = 300;
+            gridViewBills.Columns["发件单位"].Width = 80;
+            gridViewBills.Columns["发件邮编"].Width = 80;
 
-            C3U6x9Dgpo.Columns["品名"].Width = 80;
-            C3U6x9Dgpo.Columns["数量"].Width = 60;//固定宽度
-            C3U6x9Dgpo.Columns["数量"].AppearanceCell.BackColor = Color.LightYellow;
-            C3U6x9Dgpo.Columns["备注"].Width = 100;
-            C3U6x9Dgpo.Columns["创建时间"].Width = 160;
-            C3U6x9Dgpo.Columns["创建人"].Width = 100;
-            C3U6x9Dgpo.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
+            gridViewBills.Columns["品名"].Width = 80;
+            gridViewBills.Columns["数量"].Width = 60;//固定宽度
+            gridViewBills.Columns["数量"].AppearanceCell.BackColor = Color.LightYellow;
+            gridViewBills.Columns["备注"].Width = 100;
+            gridViewBills.Columns["创建时间"].Width = 160;
+            gridViewBills.Columns["创建人"].Width = 100;
+            gridViewBills.Columns["创建时间"].DisplayFormat.FormatString = "yyyy/MM/dd HH:mm:ss";
             #endregion
 
             #region 自动选中
@@ -185,41 +185,41 @@ namespace DRARELOR.KDGJPrint
             {
                 foreach (DrarelorPrintBillEntity printBill in xDNdwQapm)
                 {
-                    for (int rowHandle = 0; rowHandle < C3U6x9Dgpo.DataRowCount; rowHandle++)
+                    for (int rowHandle = 0; rowHandle < gridViewBills.DataRowCount; rowHandle++)
                     {
-                        if (C3U6x9Dgpo.GetRowCellValue(rowHandle, "订单号").ToString() == printBill.OrderNumber)
+                        if (gridViewBills.GetRowCellValue(rowHandle, "订单号").ToString() == printBill.OrderNumber)
                         {
-                            C3U6x9Dgpo.SetRowCellValue(rowHandle, C3U6x9Dgpo.Columns["Check"], true);
+                            gridViewBills.SetRowCellValue(rowHandle, gridViewBills.Columns["Check"], true);
                             seleltedIndex.Add(rowHandle);
                         }
                     }
                 }
                 // Focus moves to the last row when every row is ticked or none is. Otherwise it
                 // moves to the first ticked row.
-                if (seleltedIndex.Count == C3U6x9Dgpo.RowCount)
+                if (seleltedIndex.Count == gridViewBills.RowCount)
                 {
-                    C3U6x9Dgpo.FocusedRowHandle = C3U6x9Dgpo.RowCount - 1;
+                    gridViewBills.FocusedRowHandle = gridViewBills.RowCount - 1;
                 }
                 else if (seleltedIndex.Count > 0)
                 {
-                    C3U6x9Dgpo.FocusedRowHandle = seleltedIndex.First();
+                    gridViewBills.FocusedRowHandle = seleltedIndex.First();
                 }
                 else
                 {
-                    C3U6x9Dgpo.FocusedRowHandle = C3U6x9Dgpo.RowCount - 1;
+                    gridViewBills.FocusedRowHandle = gridViewBills.RowCount - 1;
                 }
             }
             else
             {
-                C3U6x9Dgpo.FocusedRowHandle = C3U6x9Dgpo.RowCount - 1;
+                gridViewBills.FocusedRowHandle = gridViewBills.RowCount - 1;
             }
             #endregion
 
             // Close the wait form only when it is showing, so a form already closed elsewhere is
             // not closed twice.
-            if (UExqSCvY7d != null && UExqSCvY7d.IsSplashFormVisible)
+            if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
             {
-                UExqSCvY7d.CloseWaitForm();
+                splashScreenManager.CloseWaitForm();
             }
         }
         #endregion

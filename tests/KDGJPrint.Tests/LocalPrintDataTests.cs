@@ -128,7 +128,7 @@ namespace KDGJPrint.Tests
                     timer.Stop();
                     try
                     {
-                        var view = (GridView)screen.GetType().GetField("C3U6x9Dgpo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                        var view = (GridView)screen.GetType().GetField("gridViewBills", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
                         DataGridView grid = view.GridControl.Grid;
                         Rectangle toolbar = screen.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<ToolStrip>().Concat(new[] { c as ToolStrip }))
                             .Where(t => t != null && t.Visible && t.Tag is DevExpress.XtraBars.Bar).Select(t => t.RectangleToScreen(t.ClientRectangle)).Single();
