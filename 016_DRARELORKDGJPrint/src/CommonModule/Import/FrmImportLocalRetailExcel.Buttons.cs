@@ -29,9 +29,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         /// </summary>
         private void DoNext(object o)
         {
-            if (!IUWtidfe3.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                IUWtidfe3.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
 
             //检查校验是否全部完成
@@ -40,13 +40,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 return;
             }
 
-            j0tcafRWf.Properties.Stopped = true;
+            progressBarImport.Properties.Stopped = true;
             //表格自动刷新
-            this.j0tcafRWf.BeginInvoke(new Action(duw));
+            this.progressBarImport.BeginInvoke(new Action(OnCheckFinished));
 
-            if (!IUWtidfe3.IsSplashFormVisible)
+            if (!splashScreenManager.IsSplashFormVisible)
             {
-                IUWtidfe3.ShowWaitForm();
+                splashScreenManager.ShowWaitForm();
             }
             // Lets the queued refresh and the wait form paint before the database writes.
             Application.DoEvents();
@@ -99,16 +99,16 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             // Hours is the 0–23 part of the span, so whole days are dropped. For example, 1h 2m 3s
             // 45ms shows as " 耗时:1时2分3秒45毫秒". The 500 ms pause above is included in the time
             // shown.
-            MKhFXa7CP.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", ts.Hours, ts.Minutes, ts.Seconds,
+            lblElapsed.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", ts.Hours, ts.Minutes, ts.Seconds,
             ts.Milliseconds);
 
-            if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+            if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
             {
-                IUWtidfe3.CloseWaitForm();
-                AtA5Rs7SL.Enabled = true;
+                splashScreenManager.CloseWaitForm();
+                btnImport.Enabled = true;
             }
             // Re-enabled whether or not the wait form was open.
-            AtA5Rs7SL.Enabled = true;
+            btnImport.Enabled = true;
             this.Refresh();
         }
 
@@ -141,37 +141,37 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         {
             try
             {
-                xdnLrvXMc.Enabled = false;
-                if (string.IsNullOrEmpty(K1Dv0nVgF.Text.Trim()))
+                btnVerify.Enabled = false;
+                if (string.IsNullOrEmpty(txtExcelPath.Text.Trim()))
                 {
                     DoShowMessageBox("请选择录单模板", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    xdnLrvXMc.Enabled = true;
+                    btnVerify.Enabled = true;
                     return;
                 }
 
-                if (!File.Exists(K1Dv0nVgF.Text))
+                if (!File.Exists(txtExcelPath.Text))
                 {
                     DoShowMessageBox("选中文件不存在，请重新选择导入Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    xdnLrvXMc.Enabled = true;
+                    btnVerify.Enabled = true;
                     return;
                 }
 
-                if (!string.IsNullOrEmpty(K1Dv0nVgF.Text))
+                if (!string.IsNullOrEmpty(txtExcelPath.Text))
                 {
                     // Opens the chosen file with the program associated with its type.
-                    System.Diagnostics.Process.Start(K1Dv0nVgF.Text);
+                    System.Diagnostics.Process.Start(txtExcelPath.Text);
                 }
                 else
                 {
                     DoShowMessageBox("请选择Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    xdnLrvXMc.Enabled = true;
+                    btnVerify.Enabled = true;
                 }
-                xdnLrvXMc.Enabled = true;
+                btnVerify.Enabled = true;
             }
             catch (Exception ee)
             {
                 ProcessException(ee);
-                xdnLrvXMc.Enabled = true;
+                btnVerify.Enabled = true;
             }
         }
 
@@ -193,10 +193,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (yUrxyogvY != null))
+            if (disposing && (components != null))
             {
                 // Disposed before the base form releases its own resources.
-                yUrxyogvY.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -29,8 +29,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
         private void FrmImportLocalRetailExcel_Load(object sender, EventArgs e)
         {
-            GetDrarelorOrderInfos(dut);
-            K1Dv0nVgF.Text = string.Empty;
+            GetDrarelorOrderInfos(cmbShop);
+            txtExcelPath.Text = string.Empty;
         }
 
         /// <summary>
@@ -38,39 +38,39 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         /// </summary>
         public string getStoreId()
         {
-            DrarelorShopInfo shop = GetSelectOrderInfo(dut);
+            DrarelorShopInfo shop = GetSelectOrderInfo(cmbShop);
             return shop == null ? string.Empty : shop.ShopId;
         }
 
         /// <summary>
         /// 选择要导入的Excel文件
         /// </summary>
-        private void dUIqLXguA(object sender, EventArgs e)
+        private void btnBroweExcel_Click(object sender, EventArgs e)
         {
             using (OpenFileDialog op = new OpenFileDialog())
             {
                 op.Filter = "Excel文件|*.xls;*.xlsx";
                 if (op.ShowDialog() == DialogResult.OK)
                 {
-                    K1Dv0nVgF.Text = op.FileName;
+                    txtExcelPath.Text = op.FileName;
                 }
             }
         }
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            AtA5Rs7SL.Enabled = false;
-            wmf8cArkV.Visible = false;
+            btnImport.Enabled = false;
+            lblTip.Visible = false;
             listComplete.Clear();
             PrintBillEntities = new List<DrarelorPrintBillEntity>();
             Import();
-            AtA5Rs7SL.Enabled = true;
+            btnImport.Enabled = true;
         }
 
         /// <summary>
         /// 联网补全前停止上一次的线程
         /// </summary>
-        private void cZ5abWQ3T()
+        private void StopPreviousCheck()
         {
             StopCheckThreads();
         }
@@ -78,7 +78,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         /// <summary>
         /// 一个线程补全完一批：全部完成时写回本地库
         /// </summary>
-        private void duv(string code)
+        private void OnCheckBatchDone(string code)
         {
             DoNext(code);
         }
@@ -86,7 +86,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         /// <summary>
         /// 补全结束：显示进度文字
         /// </summary>
-        private void duw()
+        private void OnCheckFinished()
         {
             ShowProgress();
         }

@@ -34,40 +34,40 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             #region 具体逻辑
 
             DataTable excelData;
-            if (this.K1Dv0nVgF.Text.Trim() == "")
+            if (this.txtExcelPath.Text.Trim() == "")
             {
                 DialogResult dr1 = DotNet.Utilities.MessageBoxEx.Show("请选择订单模板", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                dUIqLXguA(this, null);
-                this.AtA5Rs7SL.Enabled = true;
+                btnBroweExcel_Click(this, null);
+                this.btnImport.Enabled = true;
                 return false;
             }
-            else if (!File.Exists(this.K1Dv0nVgF.Text))
+            else if (!File.Exists(this.txtExcelPath.Text))
             {
                 DotNet.Utilities.MessageBoxEx.Show("选中文件不存在，请重新选择导入Excel文件", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                dUIqLXguA(this, null);
-                this.AtA5Rs7SL.Enabled = true;
+                btnBroweExcel_Click(this, null);
+                this.btnImport.Enabled = true;
                 return false;
             }
             else
             {
                 StartDt = DateTime.Now;
                 //打开进度条
-                if (!IUWtidfe3.IsSplashFormVisible)
+                if (!splashScreenManager.IsSplashFormVisible)
                 {
-                    IUWtidfe3.ShowWaitForm();
+                    splashScreenManager.ShowWaitForm();
                 }
                 Application.DoEvents();
 
                 #region 打开Excel
                 try
                 {
-                    excelData = ExcelHelper.ExcelToDataTablelocal(K1Dv0nVgF.Text.Trim(), 19, 0, 1);
+                    excelData = ExcelHelper.ExcelToDataTablelocal(txtExcelPath.Text.Trim(), 19, 0, 1);
                     if (excelData.Columns.Count != 19)
                     {
-                        if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
-                            IUWtidfe3.CloseWaitForm();
+                        if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+                            splashScreenManager.CloseWaitForm();
                         DialogResult dr = DotNet.Utilities.MessageBoxEx.Show("您导入的模板格式有误，请确认模板再次操作!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        this.AtA5Rs7SL.Enabled = true;
+                        this.btnImport.Enabled = true;
 
                         return false;
                     }
@@ -75,9 +75,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     {
                         if (excelData.Rows.Count <= 0)
                         {
-                            if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
-                                IUWtidfe3.CloseWaitForm();
-                            this.AtA5Rs7SL.Enabled = true;
+                            if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+                                splashScreenManager.CloseWaitForm();
+                            this.btnImport.Enabled = true;
                             DialogResult dr = DotNet.Utilities.MessageBoxEx.Show("您导入数据为空，请确认模板再次操作!", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return false;
                         }
@@ -105,11 +105,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                 else
                                 {
                                     k++;
-                                    if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
-                                        IUWtidfe3.CloseWaitForm();
+                                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+                                        splashScreenManager.CloseWaitForm();
                                     DotNet.Utilities.MessageBoxEx.Show(string.Format("第{0}行数据 有问题 订单号{1}已经存在，导入失败", i, entity.OrderNumber), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     db.RollbackTransaction();
-                                    this.AtA5Rs7SL.Enabled = true;
+                                    this.btnImport.Enabled = true;
                                     result = false;
                                     return result;
                                 }
@@ -117,7 +117,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             if (k == 0)
                             {
                                 db.CommitTransaction();
-                                IUWtidfe3.SetWaitFormDescription(string.Format("正在导入Excel数据：{0}/{1}", i, excelData.Rows.Count));
+                                splashScreenManager.SetWaitFormDescription(string.Format("正在导入Excel数据：{0}/{1}", i, excelData.Rows.Count));
                             }
                         }
                         finally
@@ -129,14 +129,14 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         }
 
                         //不进行联网查询时需要将数据插入到已经导入成功的列表中
-                        if (PohsYfogl.Checked == false)
+                        if (chkGetAreaOnline.Checked == false)
                         {
                             listComplete.AddRange(billCodeList);
                         }
 
-                        if (PohsYfogl.Checked == true)
+                        if (chkGetAreaOnline.Checked == true)
                         {
-                            IUWtidfe3.SetWaitFormDescription("正在联网只能获取省市区信息，请稍后......");
+                            splashScreenManager.SetWaitFormDescription("正在联网只能获取省市区信息，请稍后......");
                             GetInternetBillList(billCodeList);
                             result = true;
                             return result;
@@ -146,13 +146,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         //当前毫秒，计算当前一共花了多少时间
                         TimeSpan ts = DateTime.Now.Subtract(StartDt);
                         //显示花费时间
-                        MKhFXa7CP.Text = string.Format("耗时:{0}时{1}分{2}秒{3}毫秒", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds);
-                        IUWtidfe3.SetWaitFormCaption("");
+                        lblElapsed.Text = string.Format("耗时:{0}时{1}分{2}秒{3}毫秒", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds);
+                        splashScreenManager.SetWaitFormCaption("");
                         //设置导入成功按钮是可用的
-                        if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                        if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                         {
-                            IUWtidfe3.CloseWaitForm();
-                            this.AtA5Rs7SL.Enabled = true;
+                            splashScreenManager.CloseWaitForm();
+                            this.btnImport.Enabled = true;
                         }
                         DotNet.Utilities.MessageBoxEx.Show(string.Format("总计{0}行数据 导入成功！", i), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Close();
@@ -172,9 +172,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 finally
                 {
                     //关闭进度条
-                    if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                     {
-                        IUWtidfe3.CloseWaitForm();
+                        splashScreenManager.CloseWaitForm();
                     }
                 }
                 #endregion
@@ -199,7 +199,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             BillCodeCount = billCodeList.Count;
             if (billCodeList.Any())
             {
-                j0tcafRWf.Properties.Stopped = false;
+                progressBarImport.Properties.Stopped = false;
                 PrintSourceBillList.Clear();
                 PrintSourceBillList = billCodeList;
                 int threadCount = billCodeList.Count > 100 ? Convert.ToInt32(Math.Ceiling((double)billCodeList.Count / 100)) : 1;
@@ -221,7 +221,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
                 int taskCount = billCodeList.Count / threadCount;
 
-                cZ5abWQ3T();
+                StopPreviousCheck();
 
                 for (int i = 1; i < threadCount + 1; i++)
                 {
@@ -303,15 +303,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                         item.SendProvince = baiduAddress.result.addressComponent.province;
                                         item.SendCity = baiduAddress.result.addressComponent.city;
                                         item.SendCounty = baiduAddress.result.addressComponent.district;
-                                        this.j0tcafRWf.BeginInvoke(new Action(() =>
+                                        this.progressBarImport.BeginInvoke(new Action(() =>
                                             {
-                                                this.j0tcafRWf.EditValue = Convert.ToInt32(this.j0tcafRWf.EditValue) + 1;
+                                                this.progressBarImport.EditValue = Convert.ToInt32(this.progressBarImport.EditValue) + 1;
                                             }));
                                     }
                                     catch (Exception ex)
                                     {
                                         DotNet.Utilities.MessageBoxEx.Show("错误信息" + ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                        this.AtA5Rs7SL.Enabled = true;
+                                        this.btnImport.Enabled = true;
                                     }
                                 }
                             }
@@ -327,31 +327,31 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                         item.ReceiveProvince = baiduAddress.result.addressComponent.province;
                                         item.ReceiveCity = baiduAddress.result.addressComponent.city;
                                         item.ReceiveCounty = baiduAddress.result.addressComponent.district;
-                                        this.j0tcafRWf.BeginInvoke(new Action(() =>
+                                        this.progressBarImport.BeginInvoke(new Action(() =>
                                             {
-                                                this.j0tcafRWf.EditValue = Convert.ToInt32(this.j0tcafRWf.EditValue) + 1;
+                                                this.progressBarImport.EditValue = Convert.ToInt32(this.progressBarImport.EditValue) + 1;
                                             }));
                                     }
                                     catch (Exception ex)
                                     {
                                         DotNet.Utilities.MessageBoxEx.Show("错误信息" + ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                        this.AtA5Rs7SL.Enabled = true;
+                                        this.btnImport.Enabled = true;
                                     }
                                 }
                             }
                             PrintBillEntities.Add(item);
-                            this.j0tcafRWf.BeginInvoke(new Action(() =>
+                            this.progressBarImport.BeginInvoke(new Action(() =>
                             {
                                 lock (PrintSourceBillList)
                                 {
                                     //增加文件是否导入成功列表存储
                                     listComplete.Add(item);
                                 }
-                                this.j0tcafRWf.EditValue = Convert.ToInt32(this.j0tcafRWf.EditValue) + 1;
+                                this.progressBarImport.EditValue = Convert.ToInt32(this.progressBarImport.EditValue) + 1;
                             }));
                         }
                         BillCodeIndex += currentPrintBillList.Count;
-                        this.BeginInvoke(new Action<string>(duv), new object[] { loadPrintMark.Code });
+                        this.BeginInvoke(new Action<string>(OnCheckBatchDone), new object[] { loadPrintMark.Code });
                     }
                     #endregion
                 }
@@ -361,7 +361,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             {
                 #region Code
                 ProcessException(ex);
-                this.AtA5Rs7SL.Enabled = true;
+                this.btnImport.Enabled = true;
                 #endregion
             }
         }

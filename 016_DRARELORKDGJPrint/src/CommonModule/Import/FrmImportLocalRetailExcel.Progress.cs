@@ -11,7 +11,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         private void ShowProgress()
         {
             // Fixed status text: address lookup finished, import starting, please wait.
-            j0tcafRWf.Text = "获取结束，开始导入,请稍后...";
+            progressBarImport.Text = "获取结束，开始导入,请稍后...";
         }
     }
 }

@@ -28,25 +28,25 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             // the "no data" message. Sheets over 100000 rows are rejected before any row is read.
             if (chooseDt != null && chooseDt.Rows.Count > 100000)
             {
-                if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                 {
-                    IUWtidfe3.CloseWaitForm();
+                    splashScreenManager.CloseWaitForm();
                 }
                 XtraMessageBox.Show(string.Format("请一次上传不超过10万条数据"), DotNet.Utilities.AppMessage.MSG0000,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                AtA5Rs7SL.Enabled = true;
+                btnImport.Enabled = true;
                 flag = false;
                 return flag;
             }
             if ((chooseDt == null) || (chooseDt.Rows.Count <= 0))
             {
-                if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                 {
-                    IUWtidfe3.CloseWaitForm();
+                    splashScreenManager.CloseWaitForm();
                 }
                 XtraMessageBox.Show("模板没有填写任何数据，导入失败", DotNet.Utilities.AppMessage.MSG0000,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                AtA5Rs7SL.Enabled = true;
+                btnImport.Enabled = true;
                 flag = false;
                 return flag;
             }
@@ -62,25 +62,25 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 // This flag is true when no order type is selected. It is checked inside the loop,
                 // so an empty sheet never reaches it, and it stops at the first row with an inline
                 // label instead of a message box.
-                bool hasOrderType = string.IsNullOrEmpty(dut.Text);
+                bool hasOrderType = string.IsNullOrEmpty(cmbShop.Text);
                 if (hasOrderType)
                 {
-                    if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                     {
-                        IUWtidfe3.CloseWaitForm();
+                        splashScreenManager.CloseWaitForm();
                     }
-                    AtA5Rs7SL.Enabled = true;
-                    wmf8cArkV.Visible = true;
-                    wmf8cArkV.Text = "请选择订单类型";
+                    btnImport.Enabled = true;
+                    lblTip.Visible = true;
+                    lblTip.Text = "请选择订单类型";
                     flag = false;
                     return flag;
                 }
-                head.Surplus1 = GetSelectOrderInfo(dut).ShopName;
+                head.Surplus1 = GetSelectOrderInfo(cmbShop).ShopName;
                 head.Surplus2 = getStoreId();
                 head.BillType = "2|" + orderType;
                 head.Surplus4 = head.BillType;
                 head.Weight = "0";
-                head.Surplus5 = GetSelectOrderInfo(dut).PaltformName;
+                head.Surplus5 = GetSelectOrderInfo(cmbShop).PaltformName;
                 // Cells are read by position, so the template column order (0 to 18) must match
                 // these indexes. Convert.ToString turns an empty DBNull cell into "".
                 head.OrderNumber = Convert.ToString(dataRow[0]).Trim();
@@ -122,13 +122,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     }
                     else
                     {
-                        if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                        if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                         {
-                            IUWtidfe3.CloseWaitForm();
+                            splashScreenManager.CloseWaitForm();
                         }
                         XtraMessageBox.Show(string.Format("第{0}行{1}数据数量格式不正确 ,如果没有 请给0，导入失败", sequence, ""), DotNet.Utilities.AppMessage.MSG0000,
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        AtA5Rs7SL.Enabled = true;
+                        btnImport.Enabled = true;
                         flag = false;
                         return flag;
                     }
@@ -174,25 +174,25 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 // number. The receiver is checked before the sender.
                 if (string.IsNullOrEmpty(head.ReceiveMan.Trim()) || string.IsNullOrEmpty(head.ReceivePhone.Trim()) || string.IsNullOrEmpty(head.ReceiveAddress.Trim()))
                 {
-                    if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                     {
-                        IUWtidfe3.CloseWaitForm();
+                        splashScreenManager.CloseWaitForm();
                     }
                     XtraMessageBox.Show(string.Format("第{0}行数据有问题(请检查收件人姓名，电话，详细地址是否均有值)，导入失败", sequence), DotNet.Utilities.AppMessage.MSG0000,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    AtA5Rs7SL.Enabled = true;
+                    btnImport.Enabled = true;
                     flag = false;
                     return flag;
                 }
                 if (string.IsNullOrEmpty(head.SendMan.Trim()) || string.IsNullOrEmpty(head.SendPhone.Trim()) || string.IsNullOrEmpty(head.SendAddress.Trim()))
                 {
-                    if (IUWtidfe3 != null && IUWtidfe3.IsSplashFormVisible)
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
                     {
-                        IUWtidfe3.CloseWaitForm();
+                        splashScreenManager.CloseWaitForm();
                     }
                     XtraMessageBox.Show(string.Format("第{0}行数据有问题(请检查发件人姓名，电话，详细地址是否均有值)，导入失败", sequence), DotNet.Utilities.AppMessage.MSG0000,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    AtA5Rs7SL.Enabled = true;
+                    btnImport.Enabled = true;
                     flag = false;
                     return flag;
                 }
