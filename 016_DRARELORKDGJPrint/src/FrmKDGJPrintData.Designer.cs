@@ -2,7 +2,7 @@ namespace DRARELOR.KDGJPrint
 {
     partial class FrmKDGJPrintData
     {
-        private DevExpress.XtraEditors.SimpleButton pvtqfP74GU;
+        private DevExpress.XtraEditors.SimpleButton btnReturnTop;
 
         /// <summary>
         /// 打印数据列表：查询条件、工具栏、表格、分页和进度
@@ -57,7 +57,7 @@ namespace DRARELOR.KDGJPrint
             this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton3 = new DevExpress.XtraEditors.SimpleButton();
-            this.pvtqfP74GU = new DevExpress.XtraEditors.SimpleButton();
+            this.btnReturnTop = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.txtSendName = new DevExpress.XtraGrid.GridControl();
             this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -189,7 +189,7 @@ namespace DRARELOR.KDGJPrint
             this.panelControl1.Controls.Add(this.simpleButton1);
             this.panelControl1.Controls.Add(this.simpleButton2);
             this.panelControl1.Controls.Add(this.simpleButton3);
-            this.panelControl1.Controls.Add(this.pvtqfP74GU);
+            this.panelControl1.Controls.Add(this.btnReturnTop);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelControl1.Size = new System.Drawing.Size(1000, 76);
             this.labelControl1.Location = new System.Drawing.Point(8, 10);
@@ -238,11 +238,11 @@ namespace DRARELOR.KDGJPrint
             this.simpleButton3.Size = new System.Drawing.Size(70, 24);
             this.simpleButton3.Text = "清空条件";
             this.simpleButton3.Click += new System.EventHandler(this.btnClearData_Click);
-            this.pvtqfP74GU.Location = new System.Drawing.Point(848, 4);
-            this.pvtqfP74GU.Size = new System.Drawing.Size(70, 24);
-            this.pvtqfP74GU.Text = "返回顶部";
-            this.pvtqfP74GU.Visible = false;
-            this.pvtqfP74GU.Click += new System.EventHandler(this.btnReturnTop_Click);
+            this.btnReturnTop.Location = new System.Drawing.Point(848, 4);
+            this.btnReturnTop.Size = new System.Drawing.Size(70, 24);
+            this.btnReturnTop.Text = "返回顶部";
+            this.btnReturnTop.Visible = false;
+            this.btnReturnTop.Click += new System.EventHandler(this.btnReturnTop_Click);
             // 
             // panelControl2: 表格
             // 

@@ -38,7 +38,7 @@ namespace DRARELOR.KDGJPrint
             FieldInfo field;
             ScrollInfo scrollInfo = null;
             int halfCount;
-            pvtqfP74GU.Visible = false;
+            btnReturnTop.Visible = false;
             if (gridView.RowCount <= 10)
             {
                 return;
@@ -50,13 +50,13 @@ namespace DRARELOR.KDGJPrint
 
             if (scrollInfo != null && scrollInfo.VScrollPosition <= halfCount)
             {
-                pvtqfP74GU.Visible = true;
-                pvtqfP74GU.Text = "返回底部";
+                btnReturnTop.Visible = true;
+                btnReturnTop.Text = "返回底部";
             }
             else if (scrollInfo != null && scrollInfo.VScrollPosition > halfCount)
             {
-                pvtqfP74GU.Visible = true;
-                pvtqfP74GU.Text = "返回顶部";
+                btnReturnTop.Visible = true;
+                btnReturnTop.Text = "返回顶部";
             }
         }
 
@@ -64,7 +64,7 @@ namespace DRARELOR.KDGJPrint
         {
             int focusedRow;
             focusedRow = gridView.FocusedRowHandle;
-            if (pvtqfP74GU.Text == "返回顶部")
+            if (btnReturnTop.Text == "返回顶部")
             {
                 if (focusedRow == 0)
                 {
@@ -77,7 +77,7 @@ namespace DRARELOR.KDGJPrint
                 }
                 gridView.SetRowCellValue(focusedRow, gridView.Columns["Check"], true);
             }
-            else if (pvtqfP74GU.Text == "返回底部")
+            else if (btnReturnTop.Text == "返回底部")
             {
                 if (focusedRow == gridView.RowCount - 1)
                 {

@@ -109,11 +109,11 @@ namespace DRARELOR.KDGJPrint
         private DevExpress.XtraEditors.LabelControl labelControl6;
 
         /// <summary>当前页的订单(表格一行一单，按订单号找回)</summary>
-        private List<DrarelorTBOrderPrintBillEntity> j82priwbY = new List<DrarelorTBOrderPrintBillEntity>();
+        private List<DrarelorTBOrderPrintBillEntity> pageOrders = new List<DrarelorTBOrderPrintBillEntity>();
         /// <summary>更新大头笔时选中的订单</summary>
-        private List<DrarelorTBOrderPrintBillEntity> g3WaTuKfX;
+        private List<DrarelorTBOrderPrintBillEntity> bigPenOrders;
         /// <summary>当前店铺的发件人</summary>
-        private ZpaAddressLibraryResult fmALBw1xV;
+        private ZpaAddressLibraryResult shopSender;
         /// <summary>授权店铺(平台名_店铺名 对应店铺Id)</summary>
         protected List<StoreInfoResultModel> StoreInfoResultModelList = new List<StoreInfoResultModel>();
         private DrarelorElecUserInfoEntity ExpressCodeInfo;
@@ -241,8 +241,8 @@ namespace DRARELOR.KDGJPrint
                 if (result != null && GetResultStatus(result))
                 {
                     SetPageCtrl(pageCtrl1, GetPageCtrlPageIndex(pageCtrl1), GetResultCount(result), GetPageCtrlPageSize(pageCtrl1));
-                    j82priwbY = result.data ?? new List<DrarelorTBOrderPrintBillEntity>();
-                    foreach (DrarelorTBOrderPrintBillEntity item in j82priwbY)
+                    pageOrders = result.data ?? new List<DrarelorTBOrderPrintBillEntity>();
+                    foreach (DrarelorTBOrderPrintBillEntity item in pageOrders)
                     {
                         if (defaultSenderEntity != null && IsNullOrEmpty(GetBillSendMan(item)))
                         {
@@ -266,7 +266,7 @@ namespace DRARELOR.KDGJPrint
                 }
                 else
                 {
-                    j82priwbY = new List<DrarelorTBOrderPrintBillEntity>();
+                    pageOrders = new List<DrarelorTBOrderPrintBillEntity>();
                     ShowAlert(alertControl1, this, new AlertInfo(AppMessage.MSG0000, (string)ConcatTwo("获取远程订单异常:", result == null ? "" : GetResultMsg(result))));
                 }
                 BindOrders();
@@ -293,7 +293,7 @@ namespace DRARELOR.KDGJPrint
             {
                 AddTableColumn(GetTableColumns(table), column, GetTypeFromHandle(typeof(string).TypeHandle));
             }
-            foreach (DrarelorTBOrderPrintBillEntity item in j82priwbY)
+            foreach (DrarelorTBOrderPrintBillEntity item in pageOrders)
             {
                 DataRow row = (DataRow)NewTableRow(table);
                 SetRowValue(row, "Check", false);
@@ -359,15 +359,15 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void PrintCheckedOrders(List<OrderBigPenModel> printOrderSendlist, ref int tempCount)
         {
-            foreach (DrarelorTBOrderPrintBillEntity item in g3WaTuKfX)
+            foreach (DrarelorTBOrderPrintBillEntity item in bigPenOrders)
             {
                 Invoke(new Action(IncrementProgress));
-                if (fmALBw1xV == null)
+                if (shopSender == null)
                 {
                     continue;
                 }
                 string remark = ApiDataAccessHelper.GetRemaike(
-                    string.Join(",", fmALBw1xV.SenderProvince, fmALBw1xV.SenderCity, fmALBw1xV.SenderCountry), fmALBw1xV.SenderTown + fmALBw1xV.SenderAddr,
+                    string.Join(",", shopSender.SenderProvince, shopSender.SenderCity, shopSender.SenderCountry), shopSender.SenderTown + shopSender.SenderAddr,
                     string.Join(",", item.RECEIVE_PROVINCE, item.RECEIVE_CITY, item.RECEIVE_COUNTY), item.RECEIVE_ADDRESS);
                 if (string.IsNullOrEmpty(remark))
                 {
@@ -377,12 +377,12 @@ namespace DRARELOR.KDGJPrint
                 {
                     OrderCode = item.ORDER_NUMBER,
                     BigPen = remark,
-                    SendAddress = fmALBw1xV.SenderTown + fmALBw1xV.SenderAddr,
-                    SendCity = fmALBw1xV.SenderCity,
-                    SendProvince = fmALBw1xV.SenderProvince,
-                    SendCounty = fmALBw1xV.SenderCountry,
-                    SendMan = fmALBw1xV.SenderName,
-                    SendPhone = fmALBw1xV.SenderPhone,
+                    SendAddress = shopSender.SenderTown + shopSender.SenderAddr,
+                    SendCity = shopSender.SenderCity,
+                    SendProvince = shopSender.SenderProvince,
+                    SendCounty = shopSender.SenderCountry,
+                    SendMan = shopSender.SenderName,
+                    SendPhone = shopSender.SenderPhone,
                     Ati = BaseSystemInfo.Ati,
                     UserIp = BaseSystemInfo.UserIp,
                     StoreId = GetGoodsNM(),

@@ -101,7 +101,7 @@ namespace DRARELOR.KDGJPrint
                         // Takes only the first entry with this order number. If none matches,
                         // FirstOrDefault gives null and that null is still added, so callers can
                         // receive null items.
-                        var order = j82priwbY.FirstOrDefault(q => q.ORDER_NUMBER == orderNumber);
+                        var order = pageOrders.FirstOrDefault(q => q.ORDER_NUMBER == orderNumber);
                         orderRecords.Add(order);
                     }
                 }

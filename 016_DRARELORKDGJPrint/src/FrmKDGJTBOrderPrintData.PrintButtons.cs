@@ -35,7 +35,7 @@ namespace DRARELOR.KDGJPrint
                    var printOrderSendlist = new List<OrderBigPenModel>();
                     // This refreshes the sender before the row check. GetSendAddressInfo only
                     // shows a tip when it fails, so the steps below still run with the previous
-                    // value of fmALBw1xV.
+                    // value of shopSender.
                     GetSendAddressInfo();
                     if (gridViewBills.RowCount <= 0)
                     {
@@ -45,14 +45,14 @@ namespace DRARELOR.KDGJPrint
 
                     // The checked rows are kept in a field rather than a local, unlike the other
                     // print handlers.
-                    g3WaTuKfX = GetCheckedRecord(gridViewBills); 
-                    if (g3WaTuKfX == null || g3WaTuKfX.Count == 0)
+                    bigPenOrders = GetCheckedRecord(gridViewBills); 
+                    if (bigPenOrders == null || bigPenOrders.Count == 0)
                     {
                         AppMsg.ShowTipForm("请至少选中一条订单记录", MessageBoxIcon.Asterisk);
                         return;
                     }
 
-                    foreach (var item in g3WaTuKfX)
+                    foreach (var item in bigPenOrders)
                     {
                         // An order is blocked only when its TradeStatus contains both phrases.
                         // TradeStatus must not be null here. The first match stops the whole
@@ -68,7 +68,7 @@ namespace DRARELOR.KDGJPrint
                     var tempCount = 0;
                     // The progress maximum equals the number of checked orders, so each order
                     // should advance it by one.
-                    prbMessage.Maximum = g3WaTuKfX.Count;
+                    prbMessage.Maximum = bigPenOrders.Count;
                     prbMessage.Value = 0;
                     // Printing runs on a worker thread. An exception thrown inside it never
                     // reaches the catch below, which covers only this setup.
@@ -266,14 +266,14 @@ namespace DRARELOR.KDGJPrint
                     MessageBoxIcon.Asterisk);
                 return;
             }
-            fmALBw1xV = addressResult.data;
+            shopSender = addressResult.data;
             labelControl6.Visible = true;
             // A print_type of "0" or "1" is shown as offline. Any other value, including null, is
             // shown as online.
-            labelControl6.Text = "当前发件人:" + fmALBw1xV.SenderName + " " + fmALBw1xV.SenderMobilePhone + " " +
-                                  fmALBw1xV.SenderProvince + " " + fmALBw1xV.SenderCity + " " +
-                                  fmALBw1xV.SenderAddr + " 打印模式:" +
-                                  (fmALBw1xV.SingleSource == "0" || fmALBw1xV.SingleSource == "1"
+            labelControl6.Text = "当前发件人:" + shopSender.SenderName + " " + shopSender.SenderMobilePhone + " " +
+                                  shopSender.SenderProvince + " " + shopSender.SenderCity + " " +
+                                  shopSender.SenderAddr + " 打印模式:" +
+                                  (shopSender.SingleSource == "0" || shopSender.SingleSource == "1"
                                       ? "线下"
                                       : "线上");
         }

@@ -130,7 +130,7 @@ namespace KDGJPrint.Tests
                 form.txtSendName.DataSource = table;
                 System.Windows.Forms.Application.DoEvents();
                 System.Drawing.Point at = form.txtSendName.Grid.PointToScreen(new System.Drawing.Point(60, 40));
-                var button = Field<SimpleButton>(form, "pvtqfP74GU");
+                var button = Field<SimpleButton>(form, "btnReturnTop");
                 Action<int> wheelDown = clicks =>
                 {
                     KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y + " click --delay 5 --repeat " + Math.Abs(clicks) + (clicks < 0 ? " 4" : " 5"));
