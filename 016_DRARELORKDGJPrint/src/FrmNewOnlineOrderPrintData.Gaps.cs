@@ -107,117 +107,117 @@ namespace DRARELOR.KDGJPrint
         }
 
         #region 调用代理(.6 调用的改名包装)
-        internal static DialogResult yn(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        internal static DialogResult ShowMessageBox(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return XtraMessageBox.Show((string)text, (string)caption, buttons, icon);
         }
 
-        internal static DialogResult yn(object text)
+        internal static DialogResult ShowMessageBox(object text)
         {
             return XtraMessageBox.Show((string)text);
         }
 
-        internal static object eh4U7YLiAWm63rQZsc1(object edit)
+        internal static object GetEditValue(object edit)
         {
             return ((BaseEdit)edit).EditValue;
         }
 
-        internal static int djfUtIy5yRROnJQh5ID(object view)
+        internal static int GetRowCount(object view)
         {
             return ((GridView)view).RowCount;
         }
 
-        internal static bool ym(object left, object right)
+        internal static bool StringEquals(object left, object right)
         {
             return (string)left == (string)right;
         }
 
-        internal static object rcS61byjFZ8L4ohpU6k(object order)
+        internal static object GetPrintStatus(object order)
         {
             return ((DrarelorNewOrderPrintBillEntity)order).PRINT_STATUS;
         }
 
-        internal static string vLQ78jy75IfFCYLNqdo(object format, object arg)
+        internal static string FormatString(object format, object arg)
         {
             return string.Format((string)format, arg);
         }
 
-        internal static object dtjGVxoxDfswy4KRiAh(object order)
+        internal static object GetTid(object order)
         {
             return ((DrarelorNewOrderPrintBillEntity)order).TID;
         }
 
-        internal static bool o8a0F6LYTpIXPD6RSDi(object text)
+        internal static bool IsNullOrEmpty(object text)
         {
             return string.IsNullOrEmpty((string)text);
         }
 
-        internal static object mCJE9Uo7HwJ5EEmiFu3(object order)
+        internal static object GetBillCode(object order)
         {
             return ((DrarelorNewOrderPrintBillEntity)order).BILL_CODE;
         }
 
-        internal static void fR24sHyraEjUOWb2fI6(object model, object storeId)
+        internal static void SetStoreId(object model, object storeId)
         {
             ((OrderPrintOrSendModel)model).StoreId = (string)storeId;
         }
 
-        internal static void zw(object form, object owner)
+        internal static void SetOwner(object form, object owner)
         {
             ((Form)form).Owner = (Form)owner;
         }
 
-        internal static DialogResult E4yUKry1gAUZgEXEKe1(object form)
+        internal static DialogResult ShowFormDialog(object form)
         {
             return ((Form)form).ShowDialog();
         }
 
-        internal static void I3eDyeyMtZA7W70Uo5O(object form)
+        internal static void DisposeForm(object form)
         {
             ((Form)form).Dispose();
         }
 
-        internal static void KW3vLLy36rGBgLEk1Wf(object control, bool enabled)
+        internal static void SetEnabled(object control, bool enabled)
         {
             ((Control)control).Enabled = enabled;
         }
 
-        internal static int o6jfxUyhS9Pg5n53a78(object list)
+        internal static int GetOrderCount(object list)
         {
             return ((List<DrarelorNewOrderPrintBillEntity>)list).Count;
         }
 
-        internal static void Tp0hNQyYqU9KoNIrUia(object order, object id)
+        internal static void SetOrderId(object order, object id)
         {
             ((DrarelorNewOrderPrintBillEntity)order).ID = (string)id;
         }
 
-        internal static object rPm6gGoFY6JWFFnaOkx(object order)
+        internal static object GetOrderId(object order)
         {
             return ((DrarelorNewOrderPrintBillEntity)order).ID;
         }
 
-        internal static void rwV2qMyXm2sS86QKrvb(object order, object enabled)
+        internal static void SetOrderEnabled(object order, object enabled)
         {
             ((DrarelorNewOrderPrintBillEntity)order).ENABLED = (string)enabled;
         }
 
-        internal static bool yo(object splash)
+        internal static bool IsSplashFormVisible(object splash)
         {
             return ((SplashScreenManager)splash).IsSplashFormVisible;
         }
 
-        internal static void JmWcOlL5EJgfkbphO5l(object splash)
+        internal static void ShowWaitForm(object splash)
         {
             ((SplashScreenManager)splash).ShowWaitForm();
         }
 
-        internal static void IfyL3LLhAsa0O0V5aG2(object splash, object caption)
+        internal static void SetWaitFormCaption(object splash, object caption)
         {
             ((SplashScreenManager)splash).SetWaitFormCaption((string)caption);
         }
 
-        internal static void Kw50LULjiwwYFMNF0NE(object splash, object description)
+        internal static void SetWaitFormDescription(object splash, object description)
         {
             ((SplashScreenManager)splash).SetWaitFormDescription((string)description);
         }

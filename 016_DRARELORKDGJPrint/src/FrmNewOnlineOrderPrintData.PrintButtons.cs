@@ -38,15 +38,15 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
             // A missing or blank shop stops the action before any order is looked at.
-            if (eh4U7YLiAWm63rQZsc1(cbmShop) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(cbmShop).ToString()))
+            if (GetEditValue(cbmShop) == null || string.IsNullOrWhiteSpace(GetEditValue(cbmShop).ToString()))
             {
-                yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ShowMessageBox("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
             // This counts the orders in the grid, not the checked ones, so an empty grid and an
             // empty selection give different messages.
-            var OrderCount = djfUtIy5yRROnJQh5ID(gridViewBills);
+            var OrderCount = GetRowCount(gridViewBills);
             if (OrderCount > 0)
             {
 
@@ -55,44 +55,44 @@ namespace DRARELOR.KDGJPrint
                 {
                     // Each checked order is checked before the dialog opens, and the first one
                     // that fails ends the whole print, so nothing is printed for any order.
-                    if (ym(rcS61byjFZ8L4ohpU6k(model), "1"))
+                    if (StringEquals(GetPrintStatus(model), "1"))
                     {
-                        yn(vLQ78jy75IfFCYLNqdo("订单号{0} 不允许打印,请先获取运单号和大头笔", dtjGVxoxDfswy4KRiAh(model)), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        ShowMessageBox(FormatString("订单号{0} 不允许打印,请先获取运单号和大头笔", GetTid(model)), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     // An order can pass the check above and still lack a waybill number, and
                     // electronic labels need one.
-                    if (o8a0F6LYTpIXPD6RSDi(mCJE9Uo7HwJ5EEmiFu3(model)))
+                    if (IsNullOrEmpty(GetBillCode(model)))
                     {
-                        yn(vLQ78jy75IfFCYLNqdo("订单号{0} 运单号为空,请在打印发货中先获取运单号", dtjGVxoxDfswy4KRiAh(model)), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        ShowMessageBox(FormatString("订单号{0} 运单号为空,请在打印发货中先获取运单号", GetTid(model)), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                 }
                 if (models.Any())
                 {
                     var searchModel = new OrderPrintOrSendModel();
-                    fR24sHyraEjUOWb2fI6(searchModel, ufdrZaBkF());
+                    SetStoreId(searchModel, ufdrZaBkF());
                     //获取所在的订单数据源
                     var sordersource = GetSelectOrderSource(cbmOrderSource);
                     var sordertype = GetSelectOrderInfo(cbmShop);
-                    FrmNewPrintDataDZMD frm = new FrmNewPrintDataDZMD(models, sordertype, sordersource, eh4U7YLiAWm63rQZsc1(cbmbusinessType).ToString());
-                    zw(frm, this);
+                    FrmNewPrintDataDZMD frm = new FrmNewPrintDataDZMD(models, sordertype, sordersource, GetEditValue(cbmbusinessType).ToString());
+                    SetOwner(frm, this);
                     // The list is reloaded, as the refresh button does, only when the dialog
                     // returns OK; on cancel the grid is left as it was.
-                    if (E4yUKry1gAUZgEXEKe1(frm) == System.Windows.Forms.DialogResult.OK)
+                    if (ShowFormDialog(frm) == System.Windows.Forms.DialogResult.OK)
                     {
                         BindData("0");
                     }
-                    I3eDyeyMtZA7W70Uo5O(frm);
+                    DisposeForm(frm);
                 }
                 else
                 {
-                    yn("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ShowMessageBox("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else
             {
-                yn("请添加订单信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ShowMessageBox("请添加订单信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -111,12 +111,12 @@ namespace DRARELOR.KDGJPrint
             // Stays false unless the user cancels the warning below, so printing goes ahead when
             // no checked order has a number.
             var isExisitWayBill = default(bool);
-            var OrderCount = djfUtIy5yRROnJQh5ID(gridViewBills);
+            var OrderCount = GetRowCount(gridViewBills);
             if (OrderCount > 0)
             {
-                if (eh4U7YLiAWm63rQZsc1(cbmShop) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(cbmShop).ToString()))
+                if (GetEditValue(cbmShop) == null || string.IsNullOrWhiteSpace(GetEditValue(cbmShop).ToString()))
                 {
-                    yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ShowMessageBox("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 var models = GetCheckedRecord(gridViewBills);
@@ -137,7 +137,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     // Only Cancel stops the print; OK carries on and the waybill numbers already
                     // held are printed over.
-                    isExisitWayBill = yn(vLQ78jy75IfFCYLNqdo("检测到{0}条数据已经有运单号,如果继续打印会浪费运单,谨慎操作,是否继续打印？", waybillCount),
+                    isExisitWayBill = ShowMessageBox(FormatString("检测到{0}条数据已经有运单号,如果继续打印会浪费运单,谨慎操作,是否继续打印？", waybillCount),
                         AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel;
                 }
                 if (isExisitWayBill)
@@ -146,22 +146,22 @@ namespace DRARELOR.KDGJPrint
                 }
                 if (models.Any())
                 {
-                    FrmNewPrintDataPTMD frm = new FrmNewPrintDataPTMD(models, GetSelectOrderInfo(cbmShop), GetSelectOrderSource(cbmOrderSource), eh4U7YLiAWm63rQZsc1(cbmbusinessType).ToString());
-                    zw(frm, this);
-                    if (E4yUKry1gAUZgEXEKe1(frm) == System.Windows.Forms.DialogResult.OK)
+                    FrmNewPrintDataPTMD frm = new FrmNewPrintDataPTMD(models, GetSelectOrderInfo(cbmShop), GetSelectOrderSource(cbmOrderSource), GetEditValue(cbmbusinessType).ToString());
+                    SetOwner(frm, this);
+                    if (ShowFormDialog(frm) == System.Windows.Forms.DialogResult.OK)
                     {
                         BindData("0");
                     }
-                    I3eDyeyMtZA7W70Uo5O(frm);
+                    DisposeForm(frm);
                 }
                 else
                 {
-                    yn("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ShowMessageBox("请至少选中一条订单记录。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else
             {
-                yn("请添加订单信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ShowMessageBox("请添加订单信息。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             #endregion
         }
@@ -218,23 +218,23 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
             // Every validation or cancel exit below repeats this call with true before returning.
-            KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, false);
+            SetEnabled(btnDeleteOrder, false);
             List<DrarelorNewOrderPrintBillEntity> list = null;
-            var OrderCount = djfUtIy5yRROnJQh5ID(gridViewBills);
+            var OrderCount = GetRowCount(gridViewBills);
             if (OrderCount > 0)
             {
-                if (eh4U7YLiAWm63rQZsc1(cbmShop) == null || string.IsNullOrWhiteSpace(eh4U7YLiAWm63rQZsc1(cbmShop).ToString()))
+                if (GetEditValue(cbmShop) == null || string.IsNullOrWhiteSpace(GetEditValue(cbmShop).ToString()))
                 {
-                    KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, true);
-                    yn("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    SetEnabled(btnDeleteOrder, true);
+                    ShowMessageBox("请选择店铺,如果没有 请先维护店铺信息", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 bool isCancel = default(bool);
                 var models = GetCheckedRecord(gridViewBills);
-                if (models == null || o6jfxUyhS9Pg5n53a78(models) == 0)
+                if (models == null || GetOrderCount(models) == 0)
                 {
-                    KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, true);
-                    yn("请至少选中一条订单", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    SetEnabled(btnDeleteOrder, true);
+                    ShowMessageBox("请至少选中一条订单", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
 
@@ -244,8 +244,8 @@ namespace DRARELOR.KDGJPrint
                     // The update gets a fresh entity for each checked order, carrying one copied
                     // value and the flag "1", not the grid rows themselves.
                     DrarelorNewOrderPrintBillEntity model = new DrarelorNewOrderPrintBillEntity();
-                    Tp0hNQyYqU9KoNIrUia(model, rPm6gGoFY6JWFFnaOkx(item));
-                    rwV2qMyXm2sS86QKrvb(model, "1");
+                    SetOrderId(model, GetOrderId(item));
+                    SetOrderEnabled(model, "1");
                     list.Add(model);
                 }
                 if (!list.Any())
@@ -254,21 +254,21 @@ namespace DRARELOR.KDGJPrint
                 }
                 // The count shown equals the number of checked orders, since one entity was built
                 // for each.
-                isCancel = yn(vLQ78jy75IfFCYLNqdo("确定删除选中的{0}条订单吗？", o6jfxUyhS9Pg5n53a78(list)), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel;
+                isCancel = ShowMessageBox(FormatString("确定删除选中的{0}条订单吗？", GetOrderCount(list)), AppMessage.MSG0000, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel;
                 if (isCancel)
                 {
-                    KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, true);
+                    SetEnabled(btnDeleteOrder, true);
                     return;
                 }
-                if (!yo(splashScreenManager1))
+                if (!IsSplashFormVisible(splashScreenManager1))
                 {
-                    JmWcOlL5EJgfkbphO5l(splashScreenManager1);
+                    ShowWaitForm(splashScreenManager1);
                 }
             }
             // The progress text is set before the update starts, so it is already visible while
             // the call runs.
-            IfyL3LLhAsa0O0V5aG2(splashScreenManager1, "正在处理,请稍后...");
-            Kw50LULjiwwYFMNF0NE(splashScreenManager1, "(若数据多建议缩小时间范围)");
+            SetWaitFormCaption(splashScreenManager1, "正在处理,请稍后...");
+            SetWaitFormDescription(splashScreenManager1, "(若数据多建议缩小时间范围)");
             // Callback receives the processed entities and the orders that failed once the update
             // finishes.
             NewOnLineClientHelp.UpdateBillState(list, new Action<List<DrarelorNewOrderPrintBillEntity>, List<object>>(Callback), _shopSelect, _sordersource, "3", "3", "删除");
@@ -282,16 +282,16 @@ namespace DRARELOR.KDGJPrint
             BeginInvoke(new EventHandler(delegate
             {
                 // The wait form and the disabled 删除 button from btnDeleteOrder_Click end here.
-                if (splashScreenManager1 != null && yo(splashScreenManager1))
+                if (splashScreenManager1 != null && IsSplashFormVisible(splashScreenManager1))
                 {
                     splashScreenManager1.CloseWaitForm();
                 }
-                KW3vLLy36rGBgLEk1Wf(btnDeleteOrder, true);
+                SetEnabled(btnDeleteOrder, true);
 
                 // With no failures only the success count is shown, e.g. "成功处理的记录5条".
                 if (callback_errorlist.Count == 0)
                 {
-                    yn("成功处理的记录" + callback_list.Count + "条", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ShowMessageBox("成功处理的记录" + callback_list.Count + "条", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
@@ -307,8 +307,8 @@ namespace DRARELOR.KDGJPrint
                     {
                         dataerr.Append("订单号：" + item + "未能成功处理;\r\n");
                     }
-                    yn(dataerr.ToString(), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    yn(dataerr.ToString());
+                    ShowMessageBox(dataerr.ToString(), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ShowMessageBox(dataerr.ToString());
                 }
                 // The list is queried again without the orders just handled.
                 BindData("0");
