@@ -113,7 +113,7 @@ namespace DRARELOR.KDGJPrint
                 // boxes.
                 BillInfo.billCode = checkEdit2.Checked ? this.Ordercode : "";
                 BillInfo.tid = checkEdit1.Checked ? this.Ordercode : "";
-                BillInfo.storeId = this.ufdrZaBkF();
+                BillInfo.storeId = this.GetSelectedShopId();
                 BillInfo.printStatus = string.Equals(cbmPrintState.EditValue.ToString(), "已打印") ? "3" : (string.Equals(cbmPrintState.EditValue.ToString(), "未打印") ? "1" : (string.Equals(cbmPrintState.EditValue.ToString(), "待打印") ? "2" : "12")); ///待打印:2,已打印:3,未打印1,合计:12
                 BillInfo.sorttype = "2";
                 BillInfo.createDateFrom = OrderCodeBeginDate;

@@ -92,7 +92,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 选中店铺的编号(查询的 storeId)；未选店铺时为空
         /// </summary>
-        private string ufdrZaBkF()
+        private string GetSelectedShopId()
         {
             DrarelorShopInfo shop = GetSelectOrderInfo(cbmShop);
             return shop == null ? "" : shop.ShopId;

@@ -71,7 +71,7 @@ namespace DRARELOR.KDGJPrint
                 if (models.Any())
                 {
                     var searchModel = new OrderPrintOrSendModel();
-                    SetStoreId(searchModel, ufdrZaBkF());
+                    SetStoreId(searchModel, GetSelectedShopId());
                     //获取所在的订单数据源
                     var sordersource = GetSelectOrderSource(cbmOrderSource);
                     var sordertype = GetSelectOrderInfo(cbmShop);
