@@ -51,7 +51,7 @@ namespace DRARELOR.KDGJPrint.UserControl
 
         private void MixPrintImage()
         {
-            FrmExportNewOrderImage newOrderImage = new FrmExportNewOrderImage(EntityList, EDcRKa6hA);
+            FrmExportNewOrderImage newOrderImage = new FrmExportNewOrderImage(EntityList, loadedTemplateFile);
             // The dialog is modal, so this call blocks until the export form is closed.
             newOrderImage.ShowDialog();
         }

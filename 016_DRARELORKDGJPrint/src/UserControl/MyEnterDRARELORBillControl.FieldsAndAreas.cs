@@ -14,36 +14,36 @@ namespace DRARELOR.KDGJPrint.UserControl
     public partial class MyEnterDRARELORBillControl : DevExpress.XtraEditors.XtraUserControl
     {
         // 电子面单模板字段(InitFields 按字段名取得，FillReportData 填值)
-        private grproLib.IGRField oPV0BwpBM;
-        private grproLib.IGRField i2M3VJTfh;
-        private grproLib.IGRField TDS6qOnMHI;
-        private grproLib.IGRField hftzMelqK;
-        private grproLib.IGRField D7U69q21ox;
-        private grproLib.IGRField fCg66OOyA3;
-        private grproLib.IGRField YaC6Sef6qO;
-        private grproLib.IGRField cpf;
-        private grproLib.IGRField ntd6TVq4sR;
-        private grproLib.IGRField tGS6Kxo4Ph;
-        private grproLib.IGRField gwr6rVdZWU;
-        private grproLib.IGRField HHk6i8YIri;
-        private grproLib.IGRField FKu626x9QI;
-        private grproLib.IGRField KPL6lEAEHC;
-        private grproLib.IGRField KpN6YpSu2c;
-        private grproLib.IGRField rL86xqqxtl;
-        private grproLib.IGRField WdE6Zynlwd;
-        private grproLib.IGRField cpg;
-        private grproLib.IGRField T6c6kbT9cQ;
-        private grproLib.IGRField ltl6btrpP3;
-        private grproLib.IGRField lqw6vUeCSp;
-        private grproLib.IGRField mRw6PR8DrN;
-        private grproLib.IGRField St56sbnur8;
-        private grproLib.IGRField bdW6LO15SK;
-        private grproLib.IGRField k6W6QCgeCj;
+        private grproLib.IGRField fieldBillCode;
+        private grproLib.IGRField fieldSendMan;
+        private grproLib.IGRField fieldOrigin;
+        private grproLib.IGRField fieldSendAddress;
+        private grproLib.IGRField fieldSendCompany;
+        private grproLib.IGRField fieldSendPhone;
+        private grproLib.IGRField fieldReceiveMan;
+        private grproLib.IGRField fieldDestination;
+        private grproLib.IGRField fieldReceiveAddress;
+        private grproLib.IGRField fieldReceiveCompany;
+        private grproLib.IGRField fieldReceivePhone;
+        private grproLib.IGRField fieldGoodsName;
+        private grproLib.IGRField fieldQuantity;
+        private grproLib.IGRField fieldBillRemark;
+        private grproLib.IGRField fieldPrintTime;
+        private grproLib.IGRField fieldWeight;
+        private grproLib.IGRField fieldTotalFee;
+        private grproLib.IGRField fieldBigPen;
+        private grproLib.IGRField fieldPage;
+        private grproLib.IGRField fieldCount;
+        private grproLib.IGRField fieldQRCode;
+        private grproLib.IGRField fieldOrderNumber;
+        private grproLib.IGRField fieldToPay;
+        private grproLib.IGRField fieldCollection;
+        private grproLib.IGRField fieldSendSite;
 
         /// <summary>
         /// 当前加载的打印模板文件
         /// </summary>
-        private string EDcRKa6hA;
+        private string loadedTemplateFile;
 
         public MyEnterDRARELORBillControl()
         {
@@ -92,8 +92,8 @@ namespace DRARELOR.KDGJPrint.UserControl
                     expressCode = express.ShortName;
                 }
             }
-            EDcRKa6hA = System.Windows.Forms.Application.StartupPath + (template == null ? "\\Template\\DRARELORBill.grf" : template.FilePath);
-            _grdReport.LoadFromFile(EDcRKa6hA);
+            loadedTemplateFile = System.Windows.Forms.Application.StartupPath + (template == null ? "\\Template\\DRARELORBill.grf" : template.FilePath);
+            _grdReport.LoadFromFile(loadedTemplateFile);
         }
 
         /// <summary>

@@ -22,31 +22,31 @@ namespace DRARELOR.KDGJPrint.UserControl
             // FieldByName can return null when the loaded template lacks a field. FillReportData
             // checks each field before writing, so a template may define any subset of these. This
             // must run after the template file is loaded.
-            oPV0BwpBM = _grdReport.FieldByName("运单号");
-            i2M3VJTfh = _grdReport.FieldByName("寄件人姓名");
-            TDS6qOnMHI = _grdReport.FieldByName("始发地");
-            hftzMelqK = _grdReport.FieldByName("寄件人详址");
-            D7U69q21ox = _grdReport.FieldByName("寄件人公司");
-            fCg66OOyA3 = _grdReport.FieldByName("寄件人电话");
-            YaC6Sef6qO = _grdReport.FieldByName("收件人姓名");
-            cpf = _grdReport.FieldByName("目的地");
-            ntd6TVq4sR = _grdReport.FieldByName("收件人详址");
-            tGS6Kxo4Ph = _grdReport.FieldByName("收件人公司");
-            gwr6rVdZWU = _grdReport.FieldByName("收件人电话");
-            HHk6i8YIri = _grdReport.FieldByName("品名");
-            FKu626x9QI = _grdReport.FieldByName("数量");
-            KPL6lEAEHC = _grdReport.FieldByName("备注");
-            KpN6YpSu2c = _grdReport.FieldByName("打印时间");
-            rL86xqqxtl = _grdReport.FieldByName("重量");
-            WdE6Zynlwd = _grdReport.FieldByName("费用总计");
-            cpg = _grdReport.FieldByName("大头笔");
-            T6c6kbT9cQ = _grdReport.FieldByName("Page");
-            ltl6btrpP3 = _grdReport.FieldByName("Count");
-            lqw6vUeCSp = _grdReport.FieldByName("二维码");
-            mRw6PR8DrN = _grdReport.FieldByName("订单号");
-            St56sbnur8 = _grdReport.FieldByName("到付款");
-            bdW6LO15SK = _grdReport.FieldByName("代收货款");
-            k6W6QCgeCj = _grdReport.FieldByName("发件网点");
+            fieldBillCode = _grdReport.FieldByName("运单号");
+            fieldSendMan = _grdReport.FieldByName("寄件人姓名");
+            fieldOrigin = _grdReport.FieldByName("始发地");
+            fieldSendAddress = _grdReport.FieldByName("寄件人详址");
+            fieldSendCompany = _grdReport.FieldByName("寄件人公司");
+            fieldSendPhone = _grdReport.FieldByName("寄件人电话");
+            fieldReceiveMan = _grdReport.FieldByName("收件人姓名");
+            fieldDestination = _grdReport.FieldByName("目的地");
+            fieldReceiveAddress = _grdReport.FieldByName("收件人详址");
+            fieldReceiveCompany = _grdReport.FieldByName("收件人公司");
+            fieldReceivePhone = _grdReport.FieldByName("收件人电话");
+            fieldGoodsName = _grdReport.FieldByName("品名");
+            fieldQuantity = _grdReport.FieldByName("数量");
+            fieldBillRemark = _grdReport.FieldByName("备注");
+            fieldPrintTime = _grdReport.FieldByName("打印时间");
+            fieldWeight = _grdReport.FieldByName("重量");
+            fieldTotalFee = _grdReport.FieldByName("费用总计");
+            fieldBigPen = _grdReport.FieldByName("大头笔");
+            fieldPage = _grdReport.FieldByName("Page");
+            fieldCount = _grdReport.FieldByName("Count");
+            fieldQRCode = _grdReport.FieldByName("二维码");
+            fieldOrderNumber = _grdReport.FieldByName("订单号");
+            fieldToPay = _grdReport.FieldByName("到付款");
+            fieldCollection = _grdReport.FieldByName("代收货款");
+            fieldSendSite = _grdReport.FieldByName("发件网点");
         }
         /// <summary>
         /// 数据请求
@@ -63,15 +63,15 @@ namespace DRARELOR.KDGJPrint.UserControl
                     // Page 1, 2, 3 and Count 3.
                     pageCount++;
                     _grdReport.DetailGrid.Recordset.Append();
-                    if (oPV0BwpBM != null)
+                    if (fieldBillCode != null)
                     {
-                        oPV0BwpBM.AsString = item.BILL_CODE;
+                        fieldBillCode.AsString = item.BILL_CODE;
                     }
-                    if (i2M3VJTfh != null)
+                    if (fieldSendMan != null)
                     {
-                        i2M3VJTfh.AsString = item.SEND_MAN;
+                        fieldSendMan.AsString = item.SEND_MAN;
                     }
-                    if (hftzMelqK != null)
+                    if (fieldSendAddress != null)
                     {
                         // The region parts are removed from the detail address and then put back
                         // in front of it, so the region appears only once. Example: province 广东,
@@ -105,25 +105,25 @@ namespace DRARELOR.KDGJPrint.UserControl
                         }
                         // string.Concat treats null parts as empty, so missing region parts are
                         // simply left out.
-                        hftzMelqK.AsString = string.Concat(item.SEND_PROVINCE, item.SEND_CITY, item.SEND_COUNTY, strSenderAddress);
+                        fieldSendAddress.AsString = string.Concat(item.SEND_PROVINCE, item.SEND_CITY, item.SEND_COUNTY, strSenderAddress);
                     }
-                    if (D7U69q21ox != null)
+                    if (fieldSendCompany != null)
                     {
-                        D7U69q21ox.AsString = item.SEND_COMPANY;
+                        fieldSendCompany.AsString = item.SEND_COMPANY;
                     }
-                    if (fCg66OOyA3 != null)
+                    if (fieldSendPhone != null)
                     {
-                        fCg66OOyA3.AsString = item.SEND_PHONE;
+                        fieldSendPhone.AsString = item.SEND_PHONE;
                     }
-                    if (TDS6qOnMHI != null)
+                    if (fieldOrigin != null)
                     {
-                        TDS6qOnMHI.AsString = string.Empty;
+                        fieldOrigin.AsString = string.Empty;
                     }
-                    if (YaC6Sef6qO != null)
+                    if (fieldReceiveMan != null)
                     {
-                        YaC6Sef6qO.AsString = item.REC_MAN;
+                        fieldReceiveMan.AsString = item.REC_MAN;
                     }
-                    if (ntd6TVq4sR != null)
+                    if (fieldReceiveAddress != null)
                     {
                         // The receiver address follows the same rule as the sender address: strip
                         // the region from the detail, then prefix it.
@@ -150,70 +150,70 @@ namespace DRARELOR.KDGJPrint.UserControl
                                 strReceiveAddress = strReceiveAddress.Replace(item.REC_COUNTY, "");
                             }
                         }
-                        ntd6TVq4sR.AsString = string.Concat(item.REC_PROVINCE, item.REC_CITY, item.REC_COUNTY, strReceiveAddress);
+                        fieldReceiveAddress.AsString = string.Concat(item.REC_PROVINCE, item.REC_CITY, item.REC_COUNTY, strReceiveAddress);
                     }
-                    if (tGS6Kxo4Ph != null)
+                    if (fieldReceiveCompany != null)
                     {
-                        tGS6Kxo4Ph.AsString = item.REC_COMPANY;
+                        fieldReceiveCompany.AsString = item.REC_COMPANY;
                     }
-                    if (gwr6rVdZWU != null)
+                    if (fieldReceivePhone != null)
                     {
-                        gwr6rVdZWU.AsString = item.REC_PHONE;
+                        fieldReceivePhone.AsString = item.REC_PHONE;
                     }
-                    if (cpf != null)
+                    if (fieldDestination != null)
                     {
-                        cpf.AsString = string.Empty;
+                        fieldDestination.AsString = string.Empty;
                     }
-                    if (HHk6i8YIri != null)
+                    if (fieldGoodsName != null)
                     {
-                        HHk6i8YIri.AsString = item.GoodInfo.FirstOrDefault().TITLE;
+                        fieldGoodsName.AsString = item.GoodInfo.FirstOrDefault().TITLE;
                     }
-                    if (FKu626x9QI != null)
+                    if (fieldQuantity != null)
                     {
-                        FKu626x9QI.AsString = item.GoodInfo.Count().ToString();
+                        fieldQuantity.AsString = item.GoodInfo.Count().ToString();
                     }
-                    if (KPL6lEAEHC != null)
+                    if (fieldBillRemark != null)
                     {
-                        KPL6lEAEHC.AsString = item.REMARK;
+                        fieldBillRemark.AsString = item.REMARK;
                     }
-                    if (KpN6YpSu2c != null)
+                    if (fieldPrintTime != null)
                     {
-                        KpN6YpSu2c.AsString = item.PRINTDATE;
+                        fieldPrintTime.AsString = item.PRINTDATE;
                     }
-                    if (rL86xqqxtl != null)
+                    if (fieldWeight != null)
                     {
                         // Weight is always printed as "0". Origin and destination are printed
                         // blank.
-                        rL86xqqxtl.AsString = "0";
+                        fieldWeight.AsString = "0";
                     }
-                    if (cpg != null)
+                    if (fieldBigPen != null)
                     {
-                        cpg.AsString = item.BIGPEN;
+                        fieldBigPen.AsString = item.BIGPEN;
                     }
-                    if (ltl6btrpP3 != null)
+                    if (fieldCount != null)
                     {
-                        ltl6btrpP3.AsString = EntityList.Count.ToString(NumberFormatInfo.InvariantInfo);
+                        fieldCount.AsString = EntityList.Count.ToString(NumberFormatInfo.InvariantInfo);
                     }
-                    if (T6c6kbT9cQ != null)
+                    if (fieldPage != null)
                     {
-                        T6c6kbT9cQ.AsString = pageCount.ToString(NumberFormatInfo.InvariantInfo);
+                        fieldPage.AsString = pageCount.ToString(NumberFormatInfo.InvariantInfo);
                     }
-                    if (mRw6PR8DrN != null)
+                    if (fieldOrderNumber != null)
                     {
-                        mRw6PR8DrN.AsString = item.TID;
+                        fieldOrderNumber.AsString = item.TID;
                     }
-                    if (St56sbnur8 != null)
+                    if (fieldToPay != null)
                     {
                         // Fees are printed with the 元 suffix. A null value prints as just 元.
-                        St56sbnur8.AsString = item.TOPAY_MONEY + "元";
+                        fieldToPay.AsString = item.TOPAY_MONEY + "元";
                     }
-                    if (bdW6LO15SK != null)
+                    if (fieldCollection != null)
                     {
-                        bdW6LO15SK.AsString = item.COLLECTION_MONEY + "元";
+                        fieldCollection.AsString = item.COLLECTION_MONEY + "元";
                     }
-                    if (k6W6QCgeCj != null)
+                    if (fieldSendSite != null)
                     {
-                        k6W6QCgeCj.AsString = string.Format("{0}", item.SEND_SITECODE);
+                        fieldSendSite.AsString = string.Format("{0}", item.SEND_SITECODE);
                     }
                     // The watermark belongs to the whole report, not the row. It is rebuilt and
                     // reloaded for every order from the same file path.
@@ -312,15 +312,15 @@ namespace DRARELOR.KDGJPrint.UserControl
             {
                 _grdReport.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
                 XtraMessageBox.Show("没有设置默认模板，将采用系统默认模板", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                // EDcRKa6hA always holds the path of the template actually loaded.
-                EDcRKa6hA = Application.StartupPath + "\\Template\\DRARELORBill.grf";
+                // loadedTemplateFile always holds the path of the template actually loaded.
+                loadedTemplateFile = Application.StartupPath + "\\Template\\DRARELORBill.grf";
             }
             else
             {
                 // The second part of the value, the template name, is loaded as the file path. The
                 // first part, the express id, becomes LogisticName.
                 _grdReport.LoadFromFile(kvp.Value.Split('|')[1]);
-                EDcRKa6hA = kvp.Value.Split('|')[1];
+                loadedTemplateFile = kvp.Value.Split('|')[1];
                 LogisticName = kvp.Value.Split('|')[0];
             }
         }
