@@ -19,7 +19,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 电子面单模板("快递名-模板名" → "快递简称|模板文件|快递编号"，LoadPrintTemplate 填)
         /// </summary>
-        private readonly Dictionary<string, string> Bco3BJQ7X = new Dictionary<string, string>();
+        private readonly Dictionary<string, string> templateDictionary = new Dictionary<string, string>();
 
         /// <summary>
         /// 当前打印用的模板文件
@@ -29,7 +29,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 报表字段：始发地、目的地、打印时间、费用总计、大头笔、Page、Count、二维码、到付款、发件网点(InitReportFields 取)
         /// </summary>
-        private IGRField ELKguoqZr, jAA6Sg1SNG, rHr6aDCfli, VQ36YdGFc4, nEH6smqZEx, cZW6ZFSAON, lVi6NhJMGU, abz, XTi62rkdpi, Fad6jrvmUE;
+        private IGRField fieldOrigin, fieldDestination, fieldPrintTime, fieldTotalFee, fieldBigPen, fieldPage, fieldCount, fieldQRCode, fieldToPay, fieldSendSite;
 
         public FrmNewAlreadyOrderPrintData()
         {

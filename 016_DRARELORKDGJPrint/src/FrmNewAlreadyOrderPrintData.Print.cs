@@ -169,7 +169,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     foreach (BaseTemplateEntity itemIn in templateList)
                     {
-                        Bco3BJQ7X.Add(string.Concat(item.Name, "-", itemIn.Name), string.Concat(item.ShortName, "|", itemIn.FilePath, "|", item.Id));
+                        templateDictionary.Add(string.Concat(item.Name, "-", itemIn.Name), string.Concat(item.ShortName, "|", itemIn.FilePath, "|", item.Id));
                     }
                 }
             }
@@ -180,7 +180,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void LoadBusinessTemplate(string selectTemplet, ref string expressName, ref string expressCode, ref string templateName, ref string extra)
         {
-            KeyValuePair<string, string> template = Bco3BJQ7X.FirstOrDefault(c => c.Key == selectTemplet);
+            KeyValuePair<string, string> template = templateDictionary.FirstOrDefault(c => c.Key == selectTemplet);
             expressName = selectTemplet.Split('-')[0];
             templateName = selectTemplet.Split('-')[1];
             if (!string.IsNullOrEmpty(template.Key))

@@ -21,29 +21,29 @@ namespace DRARELOR.KDGJPrint
             // for null, so a null field is skipped and the row is still posted.
             fieldKDcode = MainReport.FieldByName("运单号");
             fieldSender = MainReport.FieldByName("寄件人姓名");
-            ELKguoqZr = MainReport.FieldByName("始发地");
+            fieldOrigin = MainReport.FieldByName("始发地");
             fieldSenderAdress = MainReport.FieldByName("寄件人详址");
             fieldSenderCompany = MainReport.FieldByName("寄件人公司");
             fieldSenderDH = MainReport.FieldByName("寄件人电话");
             fieldRecipient = MainReport.FieldByName("收件人姓名");
-            jAA6Sg1SNG = MainReport.FieldByName("目的地");
+            fieldDestination = MainReport.FieldByName("目的地");
             fieldRecipientAdress = MainReport.FieldByName("收件人详址");
             fieldRecipientCompany = MainReport.FieldByName("收件人公司");
             fieldRecipientDH = MainReport.FieldByName("收件人电话");
             fieldGoodsInfo = MainReport.FieldByName("品名");
             fieldGoodsCount = MainReport.FieldByName("数量");
             fieldRemark = MainReport.FieldByName("备注");
-            rHr6aDCfli = MainReport.FieldByName("打印时间");
+            fieldPrintTime = MainReport.FieldByName("打印时间");
             fieldGoodWeight = MainReport.FieldByName("重量");
-            VQ36YdGFc4 = MainReport.FieldByName("费用总计");
-            nEH6smqZEx = MainReport.FieldByName("大头笔");
-            cZW6ZFSAON = MainReport.FieldByName("Page");
-            lVi6NhJMGU = MainReport.FieldByName("Count");
-            abz = MainReport.FieldByName("二维码");
+            fieldTotalFee = MainReport.FieldByName("费用总计");
+            fieldBigPen = MainReport.FieldByName("大头笔");
+            fieldPage = MainReport.FieldByName("Page");
+            fieldCount = MainReport.FieldByName("Count");
+            fieldQRCode = MainReport.FieldByName("二维码");
             fieldOrdercode = MainReport.FieldByName("订单号");
-            XTi62rkdpi = MainReport.FieldByName("到付款");
+            fieldToPay = MainReport.FieldByName("到付款");
             payment = MainReport.FieldByName("代收货款");
-            Fad6jrvmUE = MainReport.FieldByName("发件网点");
+            fieldSendSite = MainReport.FieldByName("发件网点");
         }
 
         #region 私有化方法==============================
@@ -112,10 +112,10 @@ namespace DRARELOR.KDGJPrint
                         fieldSenderDH.AsString = item.getSEND_Phone();
                     }
                     //始发地
-                    if (ELKguoqZr != null)
+                    if (fieldOrigin != null)
                     {
                         // Origin is always printed blank.
-                        ELKguoqZr.AsString = "";
+                        fieldOrigin.AsString = "";
                     }
                     //收件人姓名
                     if (fieldRecipient != null)
@@ -156,10 +156,10 @@ namespace DRARELOR.KDGJPrint
                         fieldRecipientDH.AsString = item.getRec_Phone();
                     }
                     //目的地
-                    if (jAA6Sg1SNG != null)
+                    if (fieldDestination != null)
                     {
                         // Destination is always printed blank.
-                        jAA6Sg1SNG.AsString = "";
+                        fieldDestination.AsString = "";
                     }
                     //品名
                     if (fieldGoodsInfo != null)
@@ -188,9 +188,9 @@ namespace DRARELOR.KDGJPrint
                         }
                     }
                     //打印时间
-                    if (rHr6aDCfli != null)
+                    if (fieldPrintTime != null)
                     {
-                        rHr6aDCfli.AsString = item.PRINTDATE;
+                        fieldPrintTime.AsString = item.PRINTDATE;
                     }
                     //重量
                     if (fieldGoodWeight != null)
@@ -199,20 +199,20 @@ namespace DRARELOR.KDGJPrint
                         fieldGoodWeight.AsString = "0";
                     }
                     //大头笔
-                    if (nEH6smqZEx != null)
+                    if (fieldBigPen != null)
                     {
-                        nEH6smqZEx.AsString = item.BIGPEN;
+                        fieldBigPen.AsString = item.BIGPEN;
                     }
                     //Count
-                    if (lVi6NhJMGU != null)
+                    if (fieldCount != null)
                     {
                         // Invariant culture keeps the digits the same on any system locale.
-                        lVi6NhJMGU.AsString = m_printbilllist.Count.ToString(CultureInfo.InvariantCulture);
+                        fieldCount.AsString = m_printbilllist.Count.ToString(CultureInfo.InvariantCulture);
                     }
                     //Page
-                    if (cZW6ZFSAON != null)
+                    if (fieldPage != null)
                     {
-                        cZW6ZFSAON.AsString = page.ToString(CultureInfo.InvariantCulture);
+                        fieldPage.AsString = page.ToString(CultureInfo.InvariantCulture);
                     }
                     //订单编号
                     if (fieldOrdercode != null)
@@ -220,9 +220,9 @@ namespace DRARELOR.KDGJPrint
                         fieldOrdercode.AsString = item.TID;
                     }
                     //到付款
-                    if (XTi62rkdpi != null)
+                    if (fieldToPay != null)
                     {
-                        XTi62rkdpi.AsString = item.TOPAY_MONEY + "元";
+                        fieldToPay.AsString = item.TOPAY_MONEY + "元";
                     }
                     //代收货款
                     if (payment != null)
@@ -230,9 +230,9 @@ namespace DRARELOR.KDGJPrint
                         payment.AsString = item.COLLECTION_MONEY + "元";
                     }
                     //发件网点
-                    if (Fad6jrvmUE != null)
+                    if (fieldSendSite != null)
                     {
-                        Fad6jrvmUE.AsString = string.Format("{0}", item.SEND_SITENAME);
+                        fieldSendSite.AsString = string.Format("{0}", item.SEND_SITENAME);
                     }
                     MainReport.DetailGrid.Recordset.Post();
                 }
