@@ -93,7 +93,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 线上打印选中的运单
         /// </summary>
-        private void YYTa5rzejhq(List<DrarelorPrintBillEntity> billList)
+        private void PrintOnline(List<DrarelorPrintBillEntity> billList)
         {
             if (PrintBills(billList, false))
             {
@@ -104,7 +104,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 扫描打印：按输入的订单号查询并打印
         /// </summary>
-        private void lVi6NhJMGU()
+        private void ScanPrint()
         {
             btnQuery_Click(this, EventArgs.Empty);
             selectAll(gridView);
@@ -114,7 +114,7 @@ namespace DRARELOR.KDGJPrint
             {
                 bills.Add(manager.GetObject(gridView.GetRowCellValue(i, "Id").ToString()));
             }
-            YYTa5rzejhq(bills);
+            PrintOnline(bills);
         }
 
         /// <summary>

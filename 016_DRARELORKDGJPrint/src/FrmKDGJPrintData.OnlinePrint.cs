@@ -74,7 +74,7 @@ namespace DRARELOR.KDGJPrint
                 // An empty list here means no row was ticked.
                 if (billList.Any())
                 {//线上打印
-                    this.YYTa5rzejhq(billList);
+                    this.PrintOnline(billList);
                 }
                 else
                 {
@@ -109,7 +109,7 @@ namespace DRARELOR.KDGJPrint
                 // Empty text skips the scan handler, but the box is still cleared.
                 if (!string.IsNullOrEmpty(memoEdit.Text))
                 {
-                    this.lVi6NhJMGU();
+                    this.ScanPrint();
                 }
                 memoEdit.Text = memoEdit.Text.Replace("\n", "").Replace("\t", "").Replace("\r", "");//去除换行
                 memoEdit.Text = "";

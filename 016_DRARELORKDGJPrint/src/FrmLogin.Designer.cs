@@ -116,7 +116,7 @@ namespace DRARELOR.KDGJPrint
             this.chkRememberPassword.Properties.Caption = "记住密码";
             this.chkRememberPassword.Size = new Size(100, 20);
             this.chkRememberPassword.TabIndex = 2;
-            this.chkRememberPassword.KeyDown += new KeyEventHandler(this.Sf877NPfa_KeyDown);
+            this.chkRememberPassword.KeyDown += new KeyEventHandler(this.chkRememberPassword_KeyDown);
             // 
             // lblForgetPassword / lblRegister
             // 

@@ -166,7 +166,7 @@ namespace DRARELOR.KDGJPrint
             }
         }
 
-        private void Sf877NPfa_KeyDown(object sender, KeyEventArgs e)
+        private void chkRememberPassword_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == (int)Keys.Return)
             {

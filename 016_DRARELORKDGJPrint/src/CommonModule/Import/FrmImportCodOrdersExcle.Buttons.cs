@@ -38,15 +38,15 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 return;
             }
 
-            XmFhcHbw3nkNxRJprFII(Qg9sOybwHrr3NKAaUbdw(marqueeProgressBarControl), true);
-            marqueeProgressBarControl.BeginInvoke(new Action(evetcjUVs));
+            SetProgressStopped(GetProgressProperties(marqueeProgressBarControl), true);
+            marqueeProgressBarControl.BeginInvoke(new Action(ClearProgressText));
 
             if (!splashScreenManager.IsSplashFormVisible)
             {
                 splashScreenManager.ShowWaitForm();
             }
 
-            qwj8jAbXGe9f3IbcGV0m();
+            DoEvents();
 
             // Skipped when there are no bills, or when listComplete already holds as many bills as
             // PrintBillEntities.
@@ -86,7 +86,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 // Recording the saved bills makes the count check above skip a repeat call with
                 // the same list.
                 listComplete.AddRange(PrintBillEntities);
-                YBC30CdEa();
+                RefreshGrid();
             }
 
             // The shown time is taken after this pause, so it always includes at least 1500 ms.
@@ -102,7 +102,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 btnImport.Enabled = true;
             }
 
-            xEUoyxbXp93dYKIlnxOM(this);
+            RefreshForm(this);
             btnImport.Enabled = true;
         }
 
@@ -164,7 +164,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     return;
                 }
 
-                gB9xPabwvDwAoxwdavgJ(txtFilePath.Text);
+                OpenFile(txtFilePath.Text);
                 simpleButton1.Enabled = true;
             }
             catch (Exception ex)
@@ -176,7 +176,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
         private void templete链接_Click(object sender, EventArgs e)
         {
-            sPDxTgbwSXd5VfBgMIt8("代收订单导入模板");
+            DownloadExcelTemplate("代收订单导入模板");
         }
 
         protected override void Dispose(bool disposing)

@@ -48,45 +48,45 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             bills.Clear();
         }
 
-        private static RepositoryItemMarqueeProgressBar Qg9sOybwHrr3NKAaUbdw(DevExpress.XtraEditors.MarqueeProgressBarControl bar)
+        private static RepositoryItemMarqueeProgressBar GetProgressProperties(DevExpress.XtraEditors.MarqueeProgressBarControl bar)
         {
             return bar.Properties;
         }
 
-        private static void XmFhcHbw3nkNxRJprFII(RepositoryItemMarqueeProgressBar properties, bool stopped)
+        private static void SetProgressStopped(RepositoryItemMarqueeProgressBar properties, bool stopped)
         {
             properties.Stopped = stopped;
         }
 
-        private static void qwj8jAbXGe9f3IbcGV0m()
+        private static void DoEvents()
         {
             Application.DoEvents();
         }
 
-        private static void xEUoyxbXp93dYKIlnxOM(Form form)
+        private static void RefreshForm(Form form)
         {
             form.Refresh();
         }
 
         /// <summary>验证：用关联的程序打开选中的Excel</summary>
-        private static void gB9xPabwvDwAoxwdavgJ(string path)
+        private static void OpenFile(string path)
         {
             System.Diagnostics.Process.Start(path);
         }
 
-        private static void sPDxTgbwSXd5VfBgMIt8(string templateName)
+        private static void DownloadExcelTemplate(string templateName)
         {
             DownloadTemplate.DownloadExcelTemplate(templateName);
         }
 
         /// <summary>清空进度条文字</summary>
-        private void evetcjUVs()
+        private void ClearProgressText()
         {
             marqueeProgressBarControl.Text = string.Empty;
         }
 
         /// <summary>补全写回后刷新列表</summary>
-        private void YBC30CdEa()
+        private void RefreshGrid()
         {
             FormatGridColumns();
         }
