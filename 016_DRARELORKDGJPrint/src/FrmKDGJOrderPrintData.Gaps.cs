@@ -25,17 +25,17 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 勾选的订单(submitPrintBills 填，BindListData 按它重新勾选，ShowExportOrderBillImage 导出它们)
         /// </summary>
-        private List<DrarelorOrderPrintBillEntity> avr = new List<DrarelorOrderPrintBillEntity>();
+        private List<DrarelorOrderPrintBillEntity> checkedOrders = new List<DrarelorOrderPrintBillEntity>();
 
         /// <summary>
         /// 面单图片的模板路径(ShowExportOrderBillImage 交给 FrmExportOrderBillImage)
         /// </summary>
-        private string avt;
+        private string billImageTemplatePath;
 
         /// <summary>
         /// 为真时查询与打印后只重绑本地列表；各部分都不把它设为真
         /// </summary>
-        private bool avs;
+        private bool onlyRebindLocal;
 
         /// <summary>
         /// 窗体构造方法

@@ -127,9 +127,9 @@ namespace DRARELOR.KDGJPrint
             #endregion
 
             List<int> chooseRowHanles = new List<int>();
-            if (avr.Any())
+            if (checkedOrders.Any())
             {
-                using (var ordersEnumerator = avr.GetEnumerator())
+                using (var ordersEnumerator = checkedOrders.GetEnumerator())
                 {
                     while (ordersEnumerator.MoveNext())
                     {

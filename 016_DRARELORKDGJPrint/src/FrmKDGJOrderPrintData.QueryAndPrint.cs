@@ -43,15 +43,15 @@ namespace DRARELOR.KDGJPrint
                 int count = gridViewBills.RowCount;
                 if (count > 0)
                 {
-                    avr = GetCheckedRecord(gridViewBills);
-                    if (avr == null || avr.Count == 0)
+                    checkedOrders = GetCheckedRecord(gridViewBills);
+                    if (checkedOrders == null || checkedOrders.Count == 0)
                     {
                         XtraMessageBox.Show("请至少选中一条订单记录", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     // The progress bar's range is the number of checked records, and it restarts
                     // at zero on every submission.
-                    progressBar1.Maximum = avr.Count;
+                    progressBar1.Maximum = checkedOrders.Count;
                     progressBar1.Value = 0;
 
                     // ShowExportOrderBillImage runs on a thread-pool thread, so this try/catch covers only the
@@ -224,7 +224,7 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
             ///获取订单
-            if (avs)
+            if (onlyRebindLocal)
             {
                 FromNetWork1();
             }
@@ -317,11 +317,11 @@ namespace DRARELOR.KDGJPrint
             printOrSendModel.StoreId = GetSourcePlatformName();
             FrmOrderPrintDataPTMD frmPrint = new FrmOrderPrintDataPTMD(printBills, printOrSendModel);
             frmPrint.Owner = this;
-            // Only an OK result refreshes the list, and the refresh follows the same avs switch as
+            // Only an OK result refreshes the list, and the refresh follows the same onlyRebindLocal switch as
             // the query.
             if (frmPrint.ShowDialog() == DialogResult.OK)
             {
-                if (avs)
+                if (onlyRebindLocal)
                 {
                     FromNetWork1();
                 }

@@ -45,11 +45,11 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void ShowExportOrderBillImage()
         {
-            // ShowDialog blocks, so the orders in avr are marked handled only after the export
+            // ShowDialog blocks, so the orders in checkedOrders are marked handled only after the export
             // window is closed.
-            using (var frm = new FrmExportOrderBillImage(avr, avt))
+            using (var frm = new FrmExportOrderBillImage(checkedOrders, billImageTemplatePath))
                 frm.ShowDialog();
-            DrarelorElecBillOrderHelper.UpdateDrarelorOrdeState(avr);
+            DrarelorElecBillOrderHelper.UpdateDrarelorOrdeState(checkedOrders);
         }
 
         /// <summary>

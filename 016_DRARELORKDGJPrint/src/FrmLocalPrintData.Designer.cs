@@ -12,8 +12,8 @@ namespace DRARELOR.KDGJPrint
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
-        private DevExpress.XtraBars.BarButtonItem qe;
-        private DevExpress.XtraBars.BarButtonItem CnabHdCpw;
+        private DevExpress.XtraBars.BarButtonItem barAdd;
+        private DevExpress.XtraBars.BarButtonItem barAddLocal;
         private DevExpress.XtraBars.BarButtonItem barEdit;
         private DevExpress.XtraBars.BarButtonItem barDelete;
         private DevExpress.XtraBars.BarButtonItem barRefresh;
@@ -39,7 +39,7 @@ namespace DRARELOR.KDGJPrint
         private LabelControl lblTo;
         private DateEdit dateEnd;
         private LabelControl lblReceiver;
-        private TextEdit qc;
+        private TextEdit txtReceiverName;
         private LabelControl lblReceiverMobile;
         private TextEdit txtReceiverPhone;
         private SimpleButton btnQuery;
@@ -69,8 +69,8 @@ namespace DRARELOR.KDGJPrint
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.qe = new DevExpress.XtraBars.BarButtonItem();
-            this.CnabHdCpw = new DevExpress.XtraBars.BarButtonItem();
+            this.barAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.barAddLocal = new DevExpress.XtraBars.BarButtonItem();
             this.barEdit = new DevExpress.XtraBars.BarButtonItem();
             this.barDelete = new DevExpress.XtraBars.BarButtonItem();
             this.barRefresh = new DevExpress.XtraBars.BarButtonItem();
@@ -96,7 +96,7 @@ namespace DRARELOR.KDGJPrint
             this.lblTo = new LabelControl();
             this.dateEnd = new DateEdit();
             this.lblReceiver = new LabelControl();
-            this.qc = new TextEdit();
+            this.txtReceiverName = new TextEdit();
             this.lblReceiverMobile = new LabelControl();
             this.txtReceiverPhone = new TextEdit();
             this.btnQuery = new SimpleButton();
@@ -124,14 +124,14 @@ namespace DRARELOR.KDGJPrint
             this.barManager.DockControls.Add(this.barDockControlRight);
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.qe, this.CnabHdCpw, this.barEdit, this.barDelete, this.barRefresh, this.barPrintAll, this.barBigPen,
+            this.barAdd, this.barAddLocal, this.barEdit, this.barDelete, this.barRefresh, this.barPrintAll, this.barBigPen,
             this.barPrintBranchCode, this.barImport, this.barExc, this.barImportBill, this.barImportRetail, this.barDownEx,
             this.barExport, this.barExportCurrentQuery, this.barExcelModuleExport, this.barDeleted});
             this.barTools.BarName = "Tools";
             this.barTools.Text = "Tools";
             this.barTools.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.barTools.ItemLinks.Add(this.qe);
-            this.barTools.ItemLinks.Add(this.CnabHdCpw);
+            this.barTools.ItemLinks.Add(this.barAdd);
+            this.barTools.ItemLinks.Add(this.barAddLocal);
             this.barTools.ItemLinks.Add(this.barEdit);
             this.barTools.ItemLinks.Add(this.barDelete);
             this.barTools.ItemLinks.Add(this.barRefresh);
@@ -141,10 +141,10 @@ namespace DRARELOR.KDGJPrint
             this.barTools.ItemLinks.Add(this.barImport);
             this.barTools.ItemLinks.Add(this.barExport);
             this.barTools.ItemLinks.Add(this.barDeleted);
-            this.qe.Caption = "新增";
-            this.qe.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BN_ADD_ItemClick);
-            this.CnabHdCpw.Caption = "新增本地订单";
-            this.CnabHdCpw.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAddLocalData_ItemClick);
+            this.barAdd.Caption = "新增";
+            this.barAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BN_ADD_ItemClick);
+            this.barAddLocal.Caption = "新增本地订单";
+            this.barAddLocal.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAddLocalData_ItemClick);
             this.barEdit.Caption = "编辑";
             this.barEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BN_EDIT_ItemClick);
             this.barDelete.Caption = "删除";
@@ -191,7 +191,7 @@ namespace DRARELOR.KDGJPrint
             this.panelQuery.Controls.Add(this.lblTo);
             this.panelQuery.Controls.Add(this.dateEnd);
             this.panelQuery.Controls.Add(this.lblReceiver);
-            this.panelQuery.Controls.Add(this.qc);
+            this.panelQuery.Controls.Add(this.txtReceiverName);
             this.panelQuery.Controls.Add(this.lblReceiverMobile);
             this.panelQuery.Controls.Add(this.txtReceiverPhone);
             this.panelQuery.Controls.Add(this.btnQuery);
@@ -217,8 +217,8 @@ namespace DRARELOR.KDGJPrint
             this.dateEnd.Size = new System.Drawing.Size(110, 20);
             this.lblReceiver.Location = new System.Drawing.Point(196, 44);
             this.lblReceiver.Text = "收件人";
-            this.qc.Location = new System.Drawing.Point(256, 40);
-            this.qc.Size = new System.Drawing.Size(110, 20);
+            this.txtReceiverName.Location = new System.Drawing.Point(256, 40);
+            this.txtReceiverName.Size = new System.Drawing.Size(110, 20);
             this.lblReceiverMobile.Location = new System.Drawing.Point(372, 44);
             this.lblReceiverMobile.Text = "收件电话";
             this.txtReceiverPhone.Location = new System.Drawing.Point(432, 40);

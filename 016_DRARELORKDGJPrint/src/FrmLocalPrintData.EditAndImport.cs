@@ -308,13 +308,13 @@ namespace DRARELOR.KDGJPrint
         /// <param name="e"></param>
         private void BN_ADD_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // qe is disabled for as long as the add dialog is open and is enabled again on both
+            // barAdd is disabled for as long as the add dialog is open and is enabled again on both
             // the early return and the normal exit.
-            this.qe.Enabled = false;
+            this.barAdd.Enabled = false;
             string selectOrgID = (string)ObjectToString(this.GetSelectOrderInfo(this.cmbShop));
             if (string.IsNullOrEmpty(selectOrgID))
             {
-                this.qe.Enabled = true;
+                this.barAdd.Enabled = true;
                 XtraMessageBox.Show("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -325,7 +325,7 @@ namespace DRARELOR.KDGJPrint
                 this.BN_REFRESH_ItemClick(sender, e);
             }
             DisposeComponent(form);
-            this.qe.Enabled = true;
+            this.barAdd.Enabled = true;
         }
         #endregion
 

@@ -90,11 +90,11 @@ namespace DRARELOR.KDGJPrint
         {
             // The call with false is always paired with a call with true, both on the early return
             // and at the end.
-            SetBarItemEnabled(CnabHdCpw, false);
+            SetBarItemEnabled(barAddLocal, false);
             string selectInfo = (string)ObjectToString(GetSelectOrderInfo(cmbShop));
             if (selectInfo == null || IsNullOrEmpty(selectInfo))
             {
-                SetBarItemEnabled(CnabHdCpw, true);
+                SetBarItemEnabled(barAddLocal, true);
                 ShowMessage("您还没有创建店铺，请先进行维护!", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -105,7 +105,7 @@ namespace DRARELOR.KDGJPrint
                 // kQlPNJpTt gets this handler's own sender and args, and only after an OK result.
                 BN_REFRESH_ItemClick(sender, e);
             }
-            SetBarItemEnabled(CnabHdCpw, true);
+            SetBarItemEnabled(barAddLocal, true);
             DisposeComponent(f);
         }
 

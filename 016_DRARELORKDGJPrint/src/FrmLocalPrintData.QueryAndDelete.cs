@@ -37,7 +37,7 @@ namespace DRARELOR.KDGJPrint
             string txtOrderNoids = this.txtOrderNo.Text;
             string startDate = this.dateStart.Text;
             string endDate = this.dateEnd.Text;
-            string txtReceiver = this.qc.Text;
+            string txtReceiver = this.txtReceiverName.Text;
             string txtReceiverMobile = this.txtReceiverPhone.Text;
             List<KeyValuePair<string, object>> paras = new List<KeyValuePair<string, object>>();
             List<String> whereList = new List<String>();
@@ -163,7 +163,7 @@ namespace DRARELOR.KDGJPrint
             this.txtOrderNo.Text = "";
             this.dateStart.Text = "";
             this.dateEnd.Text = "";
-            this.qc.Text = "";
+            this.txtReceiverName.Text = "";
             this.txtReceiverPhone.Text = "";
             // This resets to a match-all condition with no parameters.
             cmdStr = " 1=1 ";
