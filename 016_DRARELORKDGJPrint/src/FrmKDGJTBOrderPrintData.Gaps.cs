@@ -29,7 +29,7 @@ namespace DRARELOR.KDGJPrint
 {
     /// <summary>
     /// 淘宝订单打印：设计器代码所建控件的声明、构造、打开时的载入和订单查询，
-    /// 按 .3–.6 的调用与 .6 的调用代理(查询条件、寄件人、打印状态、订单状态、表格列)写成
+    /// 按 .GridChecks/.MenuHandlers/.PrintButtons/.CallProxies 的调用与 .CallProxies 的调用代理(查询条件、寄件人、打印状态、订单状态、表格列)写成
     /// </summary>
     public partial class FrmKDGJTBOrderPrintData
     {
@@ -282,7 +282,7 @@ namespace DRARELOR.KDGJPrint
         }
 
         /// <summary>
-        /// 表格：勾选列 Check，其余列为订单的各项(中文列名，.3/.4 按 Check、订单号、大头笔取值)
+        /// 表格：勾选列 Check，其余列为订单的各项(中文列名，.GridChecks/.MenuHandlers 按 Check、订单号、大头笔取值)
         /// </summary>
         private void BindOrders()
         {

@@ -18,14 +18,14 @@ namespace DRARELOR.KDGJPrint
     public partial class FrmNewOnlineOrderPrintData
     {
         /// <summary>
-        /// 打印模板下拉框(.4 的 cmbPrintModel_SelectedIndexChanged、GetTemplateName 用；设计器里没有它的位置)
+        /// 打印模板下拉框(.GridChecks 的 cmbPrintModel_SelectedIndexChanged、GetTemplateName 用；设计器里没有它的位置)
         /// </summary>
         private ComboBoxEdit cmbPrintModel;
 
         public FrmNewOnlineOrderPrintData()
         {
             InitializeComponent();
-            // 订单详情展开/收起时，表格与详情面板让出/收回高度(.10 的 ResizeDetailPanel)
+            // 订单详情展开/收起时，表格与详情面板让出/收回高度(.DetailPanel 的 ResizeDetailPanel)
             orderDetail1.CurrentAutoSize += ResizeDetailPanel;
         }
 
@@ -77,7 +77,7 @@ namespace DRARELOR.KDGJPrint
         }
 
         /// <summary>
-        /// 订单号框的回车(扫描打印)：.7 的 wdVHQ9l45 回车时调用的扫描打印 geqInhoys 没有文件写出，这里不做事
+        /// 订单号框的回车(扫描打印)：.OrderEdit.Alternate 的 wdVHQ9l45 回车时调用的扫描打印 geqInhoys 没有文件写出，这里不做事
         /// </summary>
         private void txtOrders_KeyDown(object sender, KeyEventArgs e)
         {
