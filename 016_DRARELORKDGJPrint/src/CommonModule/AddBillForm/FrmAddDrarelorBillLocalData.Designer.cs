@@ -15,11 +15,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
 		{
 			if (string.IsNullOrWhiteSpace(this.cmbShop.SelectedItem.ToString()))
 			{
-				this.P6URQTNJQ.Visible = true;
+				this.lblShopTip.Visible = true;
 				this.SBColse.Enabled = true;
 				return false;
 			}
-			this.P6URQTNJQ.Visible = false;
+			this.lblShopTip.Visible = false;
 
 			if (this.rdoPayType1.Checked && this.IsMoneyMissing())
 			{

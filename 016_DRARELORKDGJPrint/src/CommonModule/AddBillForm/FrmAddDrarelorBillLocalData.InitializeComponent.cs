@@ -12,7 +12,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
         /// <summary>
         /// 未选店铺时的提示
         /// </summary>
-        private LabelControl P6URQTNJQ;
+        private LabelControl lblShopTip;
 
         private void InitializeComponent()
         {
@@ -20,7 +20,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             this.lblShop = new System.Windows.Forms.Label();
             this.cmbShop = new ComboBoxEdit();
             this.lblShopTitle = new LabelControl();
-            this.P6URQTNJQ = new LabelControl();
+            this.lblShopTip = new LabelControl();
             this.groupReceiveMan = new GroupControl();
             this.lblReceiveMan = new LabelControl();
             this.txtReceiveMan = new TextEdit();
@@ -72,10 +72,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             this.cmbShop.Size = new Size(220, 21);
             this.lblShopTitle.Location = new Point(300, 15);
             this.lblShopTitle.Text = "本地订单";
-            this.P6URQTNJQ.Location = new Point(370, 15);
-            this.P6URQTNJQ.Text = "请选择店铺";
-            this.P6URQTNJQ.ForeColor = Color.Red;
-            this.P6URQTNJQ.Visible = false;
+            this.lblShopTip.Location = new Point(370, 15);
+            this.lblShopTip.Text = "请选择店铺";
+            this.lblShopTip.ForeColor = Color.Red;
+            this.lblShopTip.Visible = false;
             // 
             // groupReceiveMan 收件人信息
             // 
@@ -235,7 +235,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.AddBillForm
             this.Controls.Add(this.lblShop);
             this.Controls.Add(this.cmbShop);
             this.Controls.Add(this.lblShopTitle);
-            this.Controls.Add(this.P6URQTNJQ);
+            this.Controls.Add(this.lblShopTip);
             this.Controls.Add(this.groupReceiveMan);
             this.Controls.Add(this.groupBill);
             this.Controls.Add(this.btnSaveBill);
