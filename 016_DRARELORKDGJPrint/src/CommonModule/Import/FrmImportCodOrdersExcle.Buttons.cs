@@ -54,11 +54,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             {
                 DrarelorPrintBillManager drarelorPrintBillManager =
                     new DrarelorPrintBillManager(DBConHelper.DbHelper);
-                // When the counts match, gsh runs first and the source bills are then appended, so
+                // When the counts match, ClearBills runs first and the source bills are then appended, so
                 // the loop below also writes those.
                 if (PrintSourceBillList.Count == PrintBillEntities.Count)
                 {
-                    gsh(PrintBillEntities);
+                    ClearBills(PrintBillEntities);
                     PrintBillEntities.AddRange(PrintSourceBillList);
                 }
 
@@ -140,7 +140,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 // including an exception.
                 simpleButton1.Enabled = false;
                 // Checked in order: template, path, then file existence.
-                if (string.IsNullOrEmpty(gsf(txtFilePath.Text)))
+                if (string.IsNullOrEmpty(TrimText(txtFilePath.Text)))
                 {
                     MessageBox.Show("请选择录单模板", AppMessage.MSG0000, MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);

@@ -53,7 +53,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 if (string.IsNullOrEmpty(cmbStore.EditValue.ToString()))
                 {
                     lblStoreTip.Visible = true;
-                    lblStoreTip.Text = grv();
+                    lblStoreTip.Text = GetShopTip();
                     return false;
                 }
                 stasToAdd.Surplus1 = GetSelectOrderInfo(cmbStore).ShopName;

@@ -33,17 +33,17 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         }
 
         /// <summary>没有选店铺时的提示</summary>
-        private string grv()
+        private string GetShopTip()
         {
             return "请选择店铺";
         }
 
-        private static string gsf(string text)
+        private static string TrimText(string text)
         {
             return text.Trim();
         }
 
-        private static void gsh(List<DrarelorPrintBillEntity> bills)
+        private static void ClearBills(List<DrarelorPrintBillEntity> bills)
         {
             bills.Clear();
         }

@@ -246,7 +246,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             else
                             {
                                 this.lblStoreTip.Visible = true;
-                                this.lblStoreTip.Text = grv();
+                                this.lblStoreTip.Text = GetShopTip();
                                 this.btnImport.Enabled = true;
                             }
                         }

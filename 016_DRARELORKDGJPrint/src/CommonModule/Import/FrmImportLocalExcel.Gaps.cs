@@ -20,12 +20,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             listComplete = new List<DrarelorPrintBillEntity>();
         }
 
-        private static DateTime dtn()
+        private static DateTime GetNow()
         {
             return DateTime.Now;
         }
 
-        private static void dts(DevExpress.XtraSplashScreen.SplashScreenManager manager)
+        private static void ShowWaitForm(DevExpress.XtraSplashScreen.SplashScreenManager manager)
         {
             manager.ShowWaitForm();
         }
@@ -33,27 +33,27 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         /// <summary>
         /// 导入完成：关闭窗体并让调用方刷新列表
         /// </summary>
-        private static void dtt(Form form)
+        private static void SetDialogResultOK(Form form)
         {
             form.DialogResult = DialogResult.OK;
         }
 
-        private static string dtq(DrarelorPrintBillEntity entity)
+        private static string GetOrderNumber(DrarelorPrintBillEntity entity)
         {
             return entity.OrderNumber;
         }
 
-        private static int dtu(double value)
+        private static int ToInt32(double value)
         {
             return Convert.ToInt32(value);
         }
 
-        private static string dtv(BaiduAddressComponent component)
+        private static string GetCity(BaiduAddressComponent component)
         {
             return component.city;
         }
 
-        private static string dtw(Exception ex)
+        private static string GetExceptionMessage(Exception ex)
         {
             return ex.Message;
         }
@@ -87,7 +87,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         /// <summary>
         /// 联网补全一批之后：全部补全时把省市区写回本地库，关闭等待窗并结束导入
         /// </summary>
-        private void dtk(List<DrarelorPrintBillEntity> printBillEntities)
+        private void OnCheckBatchDone(List<DrarelorPrintBillEntity> printBillEntities)
         {
             if (BillCodeCount != BillCodeIndex)
             {
@@ -118,7 +118,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
             TimeSpan span = DateTime.Now - StartDt;
             lblElapsed.Text = string.Format(" 耗时:{0}时{1}分{2}秒{3}毫秒", span.Hours, span.Minutes, span.Seconds, span.Milliseconds);
             btnImport.Enabled = true;
-            dtt(this);
+            SetDialogResultOK(this);
         }
     }
 }

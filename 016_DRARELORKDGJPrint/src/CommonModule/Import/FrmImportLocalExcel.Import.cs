@@ -60,11 +60,11 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 return false;
             }
             // This is the start time for the elapsed-time label.
-            System.DateTime processBarStart = dtn();
+            System.DateTime processBarStart = GetNow();
             StartDt = processBarStart;
             if (!this.splashScreenManager.IsSplashFormVisible)
             {
-                dts(this.splashScreenManager);
+                ShowWaitForm(this.splashScreenManager);
             }
             // This lets the wait form paint before the blocking read on the UI thread.
             Application.DoEvents();
@@ -111,7 +111,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         foreach (DRARELOR.KDGJPrint.Model.DrarelorPrintBillEntity entity in billCodeList)
                         {
                             j++;
-                            bool bill = mManager.Exists(new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldOrderNumber, dtq(entity)));
+                            bool bill = mManager.Exists(new KeyValuePair<string, object>(DrarelorPrintBillEntity.FieldOrderNumber, GetOrderNumber(entity)));
                             if (bill)
                             {
                                 i++;
@@ -120,7 +120,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                     this.splashScreenManager.CloseWaitForm();
                                 }
                                 // j is the 1-based position in billCodeList.
-                                XtraMessageBox.Show("第" + j + "行数据 有问题 订单号" + dtq(entity) + "已经存在，导入失败", AppMessage.MSG0000, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                XtraMessageBox.Show("第" + j + "行数据 有问题 订单号" + GetOrderNumber(entity) + "已经存在，导入失败", AppMessage.MSG0000, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                                 dbHelper.RollbackTransaction();
                                 this.btnImport.Enabled = true;
                                 return false;
@@ -156,7 +156,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     #endregion
                     else
                     {
-                        DateTime EndDt = dtn();
+                        DateTime EndDt = GetNow();
                         TimeSpan temp = EndDt - processBarStart;
                         this.lblElapsed.Text = string.Format("耗时:{0}时{1}分{2}秒{3}毫秒", temp.Hours, temp.Minutes, temp.Seconds, temp.Milliseconds);
                         this.splashScreenManager.SetWaitFormDescription("导入成功！");
@@ -166,7 +166,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                             this.btnImport.Enabled = true;
                         }
                         XtraMessageBox.Show("总计" + j + "行数据 导入成功！", AppMessage.MSG0000, MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                        dtt(this);
+                        SetDialogResultOK(this);
                     }
                     #endregion
 
@@ -287,7 +287,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     // This uses the same split as the thread slices, without the cap of 5, giving
                     // batches of C+1 rows. For 201 rows, Cnt = 3 and C = 67, so the batches are
                     // 0-67, 68-135 and 136-200.
-                    int Cnt = markEntity.PrintBillEntities.Count > 100 ? dtu(Math.Ceiling(markEntity.PrintBillEntities.Count / 100d)) : 1;
+                    int Cnt = markEntity.PrintBillEntities.Count > 100 ? ToInt32(Math.Ceiling(markEntity.PrintBillEntities.Count / 100d)) : 1;
                     int C = markEntity.PrintBillEntities.Count / Cnt;
                     List<DrarelorPrintBillEntity> updataList;
                     for (int i = 1; i < Cnt + 1; i++)
@@ -321,12 +321,12 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                         try
                                         {
                                             entity.ReceiveProvince = address.result.addressComponent.province;//province
-                                            entity.ReceiveCity = dtv(address.result.addressComponent);//city
+                                            entity.ReceiveCity = GetCity(address.result.addressComponent);//city
                                             entity.ReceiveCounty = address.result.addressComponent.district;//area
                                         }
                                         catch (Exception ex)
                                         {
-                                            XtraMessageBox.Show("错误信息" + dtw(ex), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                            XtraMessageBox.Show("错误信息" + GetExceptionMessage(ex), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                             btnImport.Enabled = true;
                                         }
                                     }
@@ -356,7 +356,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         // This passes the thread's whole slice, not just the current batch.
                         MethodInvoker di = new MethodInvoker(delegate ()
                         {
-                            dtk(markEntity.PrintBillEntities);
+                            OnCheckBatchDone(markEntity.PrintBillEntities);
                         });
 
                         this.Invoke(di);

@@ -12,7 +12,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 {
     public partial class FrmNewOnLineOrderPrintTouristEditData : BaseForm
     {
-        private void drg()
+        private void SaveOrder()
         {
             string[] receiveArea;
             string[] sendArea;

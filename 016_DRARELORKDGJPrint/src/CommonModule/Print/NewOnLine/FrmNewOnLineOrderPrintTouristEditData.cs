@@ -296,7 +296,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
 
             if (flag)
             {
-                drg();
+                SaveOrder();
                 btnSaveBill.Enabled = true;
             }
 
