@@ -73,8 +73,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                         foreach (var itemBillEntity in groupBillList)
                         {
                             //地址解析
-                            FrmImportcollectingExcle.hi billLocals = new hi();
-                            billLocals.gra = this;
+                            FrmImportcollectingExcle.BillCheckState billLocals = new BillCheckState();
+                            billLocals.form = this;
                             if (string.IsNullOrEmpty(itemBillEntity.ReceiveProvince) || string.IsNullOrEmpty(itemBillEntity.ReceiveCity) || string.IsNullOrEmpty(itemBillEntity.ReceiveCounty))
                             {
                                 if (!string.IsNullOrEmpty(itemBillEntity.ReceiveAddress))
@@ -92,8 +92,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                     {
                                         try
                                         {
-                                            FrmImportcollectingExcle.hg receiveLocals = new hg();
-                                            receiveLocals.gqt = billLocals;
+                                            FrmImportcollectingExcle.ReceiveAreaState receiveLocals = new ReceiveAreaState();
+                                            receiveLocals.bill = billLocals;
                                             itemBillEntity.ReceiveProvince = ydResult.result.addressComponent.province;
                                             itemBillEntity.ReceiveCity = ydResult.result.addressComponent.city;
                                             itemBillEntity.ReceiveCounty = ydResult.result.addressComponent.district;
@@ -101,7 +101,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                             // Invoke blocks this worker until the UI thread has
                                             // run the update, so the grid never reads the row
                                             // while it is being changed.
-                                            marqueeProgressBar.Invoke(new Action(receiveLocals.gqu));
+                                            marqueeProgressBar.Invoke(new Action(receiveLocals.StepProgress));
                                         }
                                         catch (Exception ex)
                                         {
@@ -122,13 +122,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                                     {
                                         try
                                         {
-                                            FrmImportcollectingExcle.hh sendLocals = new hh();
-                                            sendLocals.gqw = billLocals;
+                                            FrmImportcollectingExcle.SendAreaState sendLocals = new SendAreaState();
+                                            sendLocals.bill = billLocals;
                                             itemBillEntity.SendProvince = ydResult.result.addressComponent.province;
                                             itemBillEntity.SendCity = ydResult.result.addressComponent.city;
                                             itemBillEntity.SendCounty = ydResult.result.addressComponent.district;
                                             sendLocals.entity = itemBillEntity;
-                                            marqueeProgressBar.Invoke(new Action(sendLocals.gqx));
+                                            marqueeProgressBar.Invoke(new Action(sendLocals.StepProgress));
                                         }
                                         catch (Exception ex)
                                         {
@@ -147,7 +147,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
 
                             billLocals.entity_ = itemBillEntity;
 
-                            marqueeProgressBar.Invoke(new Action(billLocals.grb));
+                            marqueeProgressBar.Invoke(new Action(billLocals.StepProgress));
                         }
 
                         // BillCodeIndex is compared with BillCodeCount in CheckBillMethod. Every

@@ -39,38 +39,38 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
         }
 
         /// <summary>一单补全完（加入待写回列表之后）</summary>
-        private sealed class hi
+        private sealed class BillCheckState
         {
-            public FrmImportcollectingExcle gra;
+            public FrmImportcollectingExcle form;
             public DrarelorPrintBillEntity entity_;
 
-            public void grb()
+            public void StepProgress()
             {
-                gra.StepProgress();
+                form.StepProgress();
             }
         }
 
         /// <summary>收件省市区补全之后</summary>
-        private sealed class hg
+        private sealed class ReceiveAreaState
         {
-            public hi gqt;
+            public BillCheckState bill;
             public DrarelorPrintBillEntity entity;
 
-            public void gqu()
+            public void StepProgress()
             {
-                gqt.gra.StepProgress();
+                bill.form.StepProgress();
             }
         }
 
         /// <summary>寄件省市区补全之后</summary>
-        private sealed class hh
+        private sealed class SendAreaState
         {
-            public hi gqw;
+            public BillCheckState bill;
             public DrarelorPrintBillEntity entity;
 
-            public void gqx()
+            public void StepProgress()
             {
-                gqw.gra.StepProgress();
+                bill.form.StepProgress();
             }
         }
     }
