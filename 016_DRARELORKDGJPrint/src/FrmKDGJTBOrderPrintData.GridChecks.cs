@@ -255,7 +255,7 @@ namespace DRARELOR.KDGJPrint
             }
             string result = "";
             // The result string holds the failure reason when the call fails. On success it is
-            // shown as-is, and only then does bco() run.
+            // shown as-is, and only then does bindData() run.
             if (!TBClientHelp.UpdateTBOrderSend(_OrderSendModelList, "", out result))
             {
                 XtraMessageBox.Show(("发货失败,失败原因:" + result).FormatWith(new object[] { _OrderSendModelList.Count }), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
