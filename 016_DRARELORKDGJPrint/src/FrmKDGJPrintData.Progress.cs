@@ -22,7 +22,7 @@ namespace DRARELOR.KDGJPrint
 			if (task.IsFaulted)
 			{
 				// task.Exception is an AggregateException wrapping the job's inner errors.
-				ProcessException((Exception)task.Exception);
+				ProcessException(task.Exception);
 			}
 		}
 
@@ -44,7 +44,7 @@ namespace DRARELOR.KDGJPrint
 		{
 			if (task.IsFaulted)
 			{
-				ProcessException((Exception)task.Exception);
+				ProcessException(task.Exception);
 			}
 		}
 	}

@@ -161,7 +161,7 @@ namespace DRARELOR.KDGJPrint
                 return;
             }
 
-            flag = MessageBox.Show(string.Format("确定合单选中的{0}条记录吗？\n合单后会删除原订单,产生新订单,默认以第一条数据为载体！", (object)idList.Count), DotNet.Utilities.AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel;
+            flag = MessageBox.Show(string.Format("确定合单选中的{0}条记录吗？\n合单后会删除原订单,产生新订单,默认以第一条数据为载体！", idList.Count), DotNet.Utilities.AppMessage.MSG0000, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel;
             if (flag)
             {
                 return;

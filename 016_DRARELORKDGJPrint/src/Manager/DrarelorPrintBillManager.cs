@@ -380,7 +380,7 @@ namespace DRARELOR.KDGJPrint.Manager
             sqlBuilder.SetDBNow(DrarelorPrintBillEntity.FieldModifiedOn);
             // Matches on Id, so an entity with Id 0 or an unknown Id updates no rows and returns
             // 0.
-            sqlBuilder.SetWhere(PrimaryKey, (object)entity.Id);
+            sqlBuilder.SetWhere(PrimaryKey, entity.Id);
             #endregion
             number = sqlBuilder.EndUpdate();
             return number;
