@@ -59,7 +59,7 @@ namespace DRARELOR.KDGJPrint
             this.simpleButton3 = new DevExpress.XtraEditors.SimpleButton();
             this.btnReturnTop = new DevExpress.XtraEditors.SimpleButton();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-            this.txtSendName = new DevExpress.XtraGrid.GridControl();
+            this.gridControlBills = new DevExpress.XtraGrid.GridControl();
             this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -246,13 +246,13 @@ namespace DRARELOR.KDGJPrint
             // 
             // panelControl2: 表格
             // 
-            this.panelControl2.Controls.Add(this.txtSendName);
+            this.panelControl2.Controls.Add(this.gridControlBills);
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSendName.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSendName.MainView = this.gridView;
-            this.txtSendName.ContextMenuStrip = this.contextMenuStrip;
-            this.txtSendName.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView });
-            this.gridView.GridControl = this.txtSendName;
+            this.gridControlBills.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControlBills.MainView = this.gridView;
+            this.gridControlBills.ContextMenuStrip = this.contextMenuStrip;
+            this.gridControlBills.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView });
+            this.gridView.GridControl = this.gridControlBills;
             this.gridView.OptionsView.ShowFooter = true;
             this.gridView.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridView1_ColumnHeaderCustomDrawEvent);
             this.gridView.CustomDrawRowIndicator += new DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView1_RowIndicatorCustomDrawEvent);

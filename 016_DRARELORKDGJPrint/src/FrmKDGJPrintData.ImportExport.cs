@@ -293,7 +293,7 @@ namespace DRARELOR.KDGJPrint
         {
             // This exports through gridView itself rather than its DataSource, so the output follows the
             // current grid view. The Word and PDF exports below do the same.
-            ExportHelper.Export(ExportEnum.Html, txtSendName, gridView, "");
+            ExportHelper.Export(ExportEnum.Html, gridControlBills, gridView, "");
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void btnExportWord_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExportHelper.Export(ExportEnum.Word, txtSendName, gridView, "");
+            ExportHelper.Export(ExportEnum.Word, gridControlBills, gridView, "");
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace DRARELOR.KDGJPrint
         /// </summary>
         private void btnExportPdf_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExportHelper.Export(ExportEnum.Pdf, txtSendName, gridView, "");
+            ExportHelper.Export(ExportEnum.Pdf, gridControlBills, gridView, "");
         }
     }
 }

@@ -51,7 +51,7 @@ namespace DRARELOR.KDGJPrint
 
             gridView.Appearance.HeaderPanel.Font = new Font("Tahoma", 9f);
             gridView.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
-            txtSendName.DataSource = dt;
+            gridControlBills.DataSource = dt;
             gridView.OptionsView.ColumnAutoWidth = false;
 
             #region 列的显示及宽度

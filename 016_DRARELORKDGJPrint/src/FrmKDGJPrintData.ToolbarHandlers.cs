@@ -75,7 +75,7 @@ namespace DRARELOR.KDGJPrint
             // The header handler must be attached before CreateDocument. Pages are built there, so
             // a handler added afterwards would leave them without the title.
             PrintableComponentLink link = new PrintableComponentLink(new PrintingSystem());
-            link.Component = this.txtSendName;
+            link.Component = this.gridControlBills;
             link.Landscape = true;
             link.PaperKind = System.Drawing.Printing.PaperKind.A4;
             link.CreatePageHeaderArea += new CreateAreaEventHandler(HeaderArea);

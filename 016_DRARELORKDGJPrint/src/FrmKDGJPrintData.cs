@@ -64,10 +64,10 @@ namespace DRARELOR.KDGJPrint
         private BarDockControl barDockControlLeft;
         private BarDockControl barDockControlRight;
         /// <summary>
-        /// Despite its name, txtSendName holds a GridControl, not a text editor, and it is public,
+        /// Despite its name, gridControlBills holds a GridControl, not a text editor, and it is public,
         /// so code outside this form can reach the grid through it.
         /// </summary>
-        public DevExpress.XtraGrid.GridControl txtSendName;
+        public DevExpress.XtraGrid.GridControl gridControlBills;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView;
         private BarButtonItem barButtonItem1;
         private BarButtonItem barButtonItem2;

@@ -45,7 +45,7 @@ namespace DRARELOR.KDGJPrint
         private SimpleButton btnQuery;
         private SimpleButton btnReset;
         private SimpleButton btnReturnBottom;
-        private DevExpress.XtraGrid.GridControl txtSendName;
+        private DevExpress.XtraGrid.GridControl gridControlBills;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewBills;
         private System.Windows.Forms.ContextMenuStrip gridMenu;
         private System.Windows.Forms.ToolStripMenuItem SelectAllItem;
@@ -102,7 +102,7 @@ namespace DRARELOR.KDGJPrint
             this.btnQuery = new SimpleButton();
             this.btnReset = new SimpleButton();
             this.btnReturnBottom = new SimpleButton();
-            this.txtSendName = new DevExpress.XtraGrid.GridControl();
+            this.gridControlBills = new DevExpress.XtraGrid.GridControl();
             this.gridViewBills = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.SelectAllItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -236,13 +236,13 @@ namespace DRARELOR.KDGJPrint
             this.btnReturnBottom.Text = "返回底部";
             this.btnReturnBottom.Visible = false;
             // 
-            // txtSendName, gridViewBills
+            // gridControlBills, gridViewBills
             // 
-            this.txtSendName.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSendName.MainView = this.gridViewBills;
-            this.txtSendName.ContextMenuStrip = this.gridMenu;
-            this.txtSendName.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewBills });
-            this.gridViewBills.GridControl = this.txtSendName;
+            this.gridControlBills.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControlBills.MainView = this.gridViewBills;
+            this.gridControlBills.ContextMenuStrip = this.gridMenu;
+            this.gridControlBills.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewBills });
+            this.gridViewBills.GridControl = this.gridControlBills;
             // 勾选随选中：gridViewBill_MouseDown 先切换原焦点行，gridView_SelectionChanged 再只勾选中单元格所在的行；表格本身不编辑
             this.gridViewBills.OptionsBehavior.Editable = false;
             this.gridViewBills.OptionsSelection.MultiSelect = true;
@@ -279,7 +279,7 @@ namespace DRARELOR.KDGJPrint
             // FrmLocalPrintData
             // 
             this.ClientSize = new System.Drawing.Size(1000, 600);
-            this.Controls.Add(this.txtSendName);
+            this.Controls.Add(this.gridControlBills);
             this.Controls.Add(this.panelPage);
             this.Controls.Add(this.panelQuery);
             this.Controls.Add(this.barDockControlLeft);

@@ -125,7 +125,7 @@ namespace DRARELOR.KDGJPrint
             gridViewBills.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
             // Bind before the column settings, because those columns come from the bound table.
             // Every name used below must be a column of the page query result.
-            this.txtSendName.DataSource = dt;
+            this.gridControlBills.DataSource = dt;
             gridViewBills.OptionsView.ColumnAutoWidth = false;
             gridViewBills.Columns["Id"].Visible = false;
             gridViewBills.Columns["Id"].Fixed = FixedStyle.Left;

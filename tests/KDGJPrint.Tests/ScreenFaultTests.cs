@@ -127,9 +127,9 @@ namespace KDGJPrint.Tests
                 table.Columns.Add("Check", typeof(bool));
                 table.Columns.Add("运单号");
                 for (int i = 0; i < 100; i++) table.Rows.Add(false, "75000000" + i);
-                form.txtSendName.DataSource = table;
+                form.gridControlBills.DataSource = table;
                 System.Windows.Forms.Application.DoEvents();
-                System.Drawing.Point at = form.txtSendName.Grid.PointToScreen(new System.Drawing.Point(60, 40));
+                System.Drawing.Point at = form.gridControlBills.Grid.PointToScreen(new System.Drawing.Point(60, 40));
                 var button = Field<SimpleButton>(form, "btnReturnTop");
                 Action<int> wheelDown = clicks =>
                 {
@@ -153,7 +153,7 @@ namespace KDGJPrint.Tests
                 wheelDown(30);
                 var few = table.Clone();
                 for (int i = 0; i < 5; i++) few.Rows.Add(false, "76000000" + i);
-                form.txtSendName.DataSource = few;
+                form.gridControlBills.DataSource = few;
                 System.Windows.Forms.Application.DoEvents();
                 Assert.False(button.Visible);
             }
@@ -172,8 +172,8 @@ namespace KDGJPrint.Tests
                 table.Columns.Add("Check", typeof(bool));
                 table.Columns.Add("收件电话");
                 for (int i = 0; i < 100; i++) table.Rows.Add(false, "1390000" + i);
-                form.txtSendName.DataSource = table;
-                var grid = form.txtSendName.Grid;
+                form.gridControlBills.DataSource = table;
+                var grid = form.gridControlBills.Grid;
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
                 Action<string, int, string> click = (column, row, how) =>
                 {
