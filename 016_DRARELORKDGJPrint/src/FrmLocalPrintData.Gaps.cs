@@ -24,7 +24,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 已排入打印的运单(查询后按订单号自动勾选)
         /// </summary>
-        private List<DrarelorPrintBillEntity> xDNdwQapm = new List<DrarelorPrintBillEntity>();
+        private List<DrarelorPrintBillEntity> queuedPrintBills = new List<DrarelorPrintBillEntity>();
 
         /// <summary>
         /// 获取大头笔：分批检查的任务(键 用户编号_批次)、已检查的运单、应检查和已检查的条数

@@ -181,9 +181,9 @@ namespace DRARELOR.KDGJPrint
             // Tick each row whose order number matches a bill already queued for printing. Every
             // queued bill is compared with every row on this page.
             seleltedIndex = new List<int>();
-            if (xDNdwQapm.Any())
+            if (queuedPrintBills.Any())
             {
-                foreach (DrarelorPrintBillEntity printBill in xDNdwQapm)
+                foreach (DrarelorPrintBillEntity printBill in queuedPrintBills)
                 {
                     for (int rowHandle = 0; rowHandle < gridViewBills.DataRowCount; rowHandle++)
                     {

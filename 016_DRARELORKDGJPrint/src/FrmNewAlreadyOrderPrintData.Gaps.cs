@@ -24,7 +24,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// 当前打印用的模板文件
         /// </summary>
-        private string yjlOGxqqW;
+        private string printTemplateFile;
 
         /// <summary>
         /// 报表字段：始发地、目的地、打印时间、费用总计、大头笔、Page、Count、二维码、到付款、发件网点(InitReportFields 取)

@@ -186,14 +186,14 @@ namespace DRARELOR.KDGJPrint
             if (!string.IsNullOrEmpty(template.Key))
             {
                 MainReport.LoadFromFile(template.Value.Split('|')[1]);
-                yjlOGxqqW = template.Value.Split('|')[1];
+                printTemplateFile = template.Value.Split('|')[1];
                 expressCode = template.Value.Split('|')[0];
             }
             else
             {
                 MainReport.LoadFromFile(Application.StartupPath + "\\Template\\DRARELORBill.grf");
                 MessageBox.Show("没有设置默认模板，将采用系统默认模板", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                yjlOGxqqW = Application.StartupPath + "\\Template\\DRARELORBill.grf";
+                printTemplateFile = Application.StartupPath + "\\Template\\DRARELORBill.grf";
             }
         }
     }

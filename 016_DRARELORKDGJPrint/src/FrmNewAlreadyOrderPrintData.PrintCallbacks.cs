@@ -36,7 +36,7 @@ namespace DRARELOR.KDGJPrint
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void printBtnHandler()
         {
-            FrmExportNewOrderImage frm = new FrmExportNewOrderImage(m_printbilllist, yjlOGxqqW);
+            FrmExportNewOrderImage frm = new FrmExportNewOrderImage(m_printbilllist, printTemplateFile);
             // Show is modeless, so this returns at once and the print window stays open beside
             // this form.
             frm.Show();
