@@ -62,7 +62,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         {
             // The cast is a plain cast, so it yields null when no value was ever saved, and every
             // getter here can return null.
-            string ExcelPath = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "ExcelPath");
+            string ExcelPath = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "ExcelPath");
             return ExcelPath;
         }
 
@@ -72,13 +72,13 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         /// <returns></returns>
         public static string GetDefaultPrinter()
         {
-            string printer = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "DefaultPrinter");
+            string printer = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "DefaultPrinter");
             return printer;
         }
 
         public static string GetDefaultTemplatePath()
         {
-            string path = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "DefaultPrintTemplate");
+            string path = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "DefaultPrintTemplate");
             return path;
         }
 
@@ -96,7 +96,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         /// <returns></returns>
         public static string GetServiceAddress()
         {
-            string serviceAddress = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "ServiceAddress");
+            string serviceAddress = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "ServiceAddress");
             return serviceAddress;
         }
 
@@ -128,13 +128,13 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
 
         public static string GetTodaySend()
         {
-            string result = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "TodaySend");
+            string result = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "TodaySend");
             return result;
         }
 
         public static string GetLoadDefaultSendMan()
         {
-            string result = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "LoadDefaultSendMan");
+            string result = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "LoadDefaultSendMan");
             return result;
         }
 
@@ -153,7 +153,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         /// <returns></returns>
         public static string GetLoadDefaultHarBor()
         {
-            string result = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "LoadDefaultHarBor");
+            string result = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "LoadDefaultHarBor");
             return result;
         }
 
@@ -163,7 +163,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         /// <returns></returns>
         public static string GetSyncTime()
         {
-            string result = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "SyncTime");
+            string result = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "SyncTime");
             return result;
         }
 
@@ -184,7 +184,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         /// <returns></returns>
         public static string GetPrintMarkFromServer()
         {
-            string result = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "GetPrintMarkFromServer");
+            string result = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "GetPrintMarkFromServer");
             return result;
         }
 
@@ -195,7 +195,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
 
         public static string GetAutoPasteAndRecognition()
         {
-            string result = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "AutoPasteAndRecognition");
+            string result = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "AutoPasteAndRecognition");
             return result;
         }
 
@@ -211,7 +211,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         {
             // The prefix must match the one used when saving, or the record saved under the other
             // OnInternet value is read instead.
-            string @info = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", BaseSystemInfo.OnInternet.ToString() + "DrarelorElecCustomer");
+            string @info = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", BaseSystemInfo.OnInternet.ToString() + "DrarelorElecCustomer");
 
             // An empty or missing value returns null rather than an empty entity, so callers must
             // check for null.
@@ -238,7 +238,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
 
         public static DrarelorElecUserInfoExtendEntity GetElecUserInfoExtendEntity()
         {
-            string @info = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", BaseSystemInfo.OnInternet.ToString() + "DrarelorElecCustomerExtend");
+            string @info = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", BaseSystemInfo.OnInternet.ToString() + "DrarelorElecCustomerExtend");
 
             bool result = !string.IsNullOrEmpty(@info);
             DrarelorElecUserInfoExtendEntity model;
@@ -280,7 +280,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         /// <returns></returns>
         public static string GetSystemFont()
         {
-            string font = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "FontSize");
+            string font = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "FontSize");
             return font;
 
         }
@@ -315,7 +315,7 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
 
         public static string GetDZMDDefaultPrintTemplatTypee()
         {
-            string path = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "DZMDDefaultPrintTemplateType");
+            string path = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "DZMDDefaultPrintTemplateType");
             return path;
         }
 
@@ -327,20 +327,20 @@ namespace DRARELOR.KDGJPrint.Utilities.Helper
         /// <returns></returns>
         public static string GetMDDefaultPrinter(string MDType)
         {
-            string printer = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", MDType + "DefaultPrinter");
+            string printer = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", MDType + "DefaultPrinter");
             return printer;
         }
 
         public static string GetMDDefaultTemplatePath(string MDType)
         {
-            string path = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", MDType + "DefaultPrintTemplate");
+            string path = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", MDType + "DefaultPrintTemplate");
             return path;
         }
         #endregion
 
         public static string GetSyncDRARELORBillMatch()
         {
-            string result = (string)ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "SyncDRARELORBillMatch");
+            string result = ParameterManager.GetParameter(BaseParameterEntity.TableName, "System", "System", "SyncDRARELORBillMatch");
             return result;
         }
 
