@@ -15,7 +15,7 @@ using Xunit;
 namespace KDGJPrint.Tests
 {
     /// <summary>
-    /// Job 5: 订单补打 (FrmNewAgainOrderPrintData, opened by the ribbon's 配载 and 淘宝自动补单打印) over the user's platform
+    /// 订单补打 (FrmNewAgainOrderPrintData, opened by the ribbon's 配载 and 淘宝自动补单打印) over the user's platform
     /// orders at the web API stand-in, through the running program (under an X display).
     /// </summary>
     public class FrmNewAgainOrderPrintDataTests

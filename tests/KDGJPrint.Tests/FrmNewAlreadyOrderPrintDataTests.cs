@@ -17,7 +17,7 @@ using Xunit;
 
 namespace KDGJPrint.Tests
 {
-    /// <summary>Job 5: 已打印订单 (FrmNewAlreadyOrderPrintData) over the user's platform orders at the web API stand-in (run under an X display).</summary>
+    /// <summary>已打印订单 (FrmNewAlreadyOrderPrintData) over the user's platform orders at the web API stand-in (run under an X display).</summary>
     public class FrmNewAlreadyOrderPrintDataTests
     {
         /// <summary>Signs in at the stand-in and gives the user a shop with two printed orders.</summary>

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace KDGJPrint.Tests
 {
-    /// <summary>Job 6: 打印数据 → 导入本地Excel stores the rows of a 12-column order workbook as bills (run under an X display).</summary>
+    /// <summary>打印数据 → 导入本地Excel stores the rows of a 12-column order workbook as bills (run under an X display).</summary>
     public class ImportTests
     {
         [Fact]

@@ -36,7 +36,7 @@ namespace KDGJPrint.Tests
             };
         }
 
-        /// <summary>Job 2: bills are added with consecutive ids and read back; one already stored (same bill and order number) is skipped.</summary>
+        /// <summary>Bills are added with consecutive ids and read back; one already stored (same bill and order number) is skipped.</summary>
         [Fact]
         public void AddingBillsStoresThemOnceAndReadsThemBack()
         {
@@ -51,7 +51,7 @@ namespace KDGJPrint.Tests
             Assert.Equal(3, manager.GetDataTable().Rows.Count);
         }
 
-        /// <summary>Job 2: a bill without an order number is not stored when no template is given.</summary>
+        /// <summary>A bill without an order number is not stored when no template is given.</summary>
         [Fact]
         public void BillsWithoutOrderNumberAreNotStoredWithoutTemplate()
         {
@@ -59,7 +59,7 @@ namespace KDGJPrint.Tests
             Assert.Equal(0, manager.AddHistory(new List<DrarelorPrintBillEntity> { Bill("7101", "") }, null));
         }
 
-        /// <summary>Job 3: a deleted bill goes to the recycle bin table and can be restored from it.</summary>
+        /// <summary>A deleted bill goes to the recycle bin table and can be restored from it.</summary>
         [Fact]
         public void RecycledBillCanBeRestored()
         {
@@ -78,7 +78,7 @@ namespace KDGJPrint.Tests
             Assert.Equal("R1", bills.GetObject("1").OrderNumber);
         }
 
-        /// <summary>Job 3: a batch of print records that fails on its second bill (never sent, no send date) is rolled
+        /// <summary>A batch of print records that fails on its second bill (never sent, no send date) is rolled
         /// back whole and reports no record saved, so the print dialog does not claim new records.</summary>
         [Fact]
         public void FailedPrintRecordBatchReportsNoneSaved()

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace KDGJPrint.Tests
 {
-    /// <summary>Job 3: the main window's 本地打印数据 (FrmLocalPrintData) lists the local bills (run under an X display).</summary>
+    /// <summary>The main window's 本地打印数据 (FrmLocalPrintData) lists the local bills (run under an X display).</summary>
     public class LocalPrintDataTests
     {
         private static string Query(string db, string sql)

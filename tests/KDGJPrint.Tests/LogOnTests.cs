@@ -20,7 +20,7 @@ namespace KDGJPrint.Tests
             return KdgjStart.WaitForWindow("欢迎使用", 60);
         }
 
-        /// <summary>Job 1: the program starts at its log-on window; a user the stand-in knows signs in and the main window opens.</summary>
+        /// <summary>The program starts at its log-on window; a user the stand-in knows signs in and the main window opens.</summary>
         [Fact]
         public void SigningInOpensTheMainWindow()
         {

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace KDGJPrint.Tests
 {
-    /// <summary>Job 3: the recycle bin (快递单回收站, FrmRecycleRecordLocalData) over the platform orders at the web API stand-in (run under an X display).</summary>
+    /// <summary>The recycle bin (快递单回收站, FrmRecycleRecordLocalData) over the platform orders at the web API stand-in (run under an X display).</summary>
     public class RecycleRecordTests
     {
         private static string Orders

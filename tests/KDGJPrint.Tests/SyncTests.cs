@@ -6,7 +6,7 @@ using Xunit;
 
 namespace KDGJPrint.Tests
 {
-    /// <summary>Job 8: 平台管理 → 基础数据同步 stores the server's transfer bill-number match table (run under an X display).</summary>
+    /// <summary>平台管理 → 基础数据同步 stores the server's transfer bill-number match table (run under an X display).</summary>
     public class SyncTests
     {
         [Fact]
