@@ -20,7 +20,7 @@ namespace DRARELOR.Scan.Utilities
             // default limit.
             ServicePointManager.DefaultConnectionLimit = 1024;
             // Enables TLS 1.0, 1.1 and 1.2 only. SSL3 is left out.
-            ServicePointManager.SecurityProtocol = (SecurityProtocolType)(SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12);
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
             // Accepts only certificates with no policy errors. Any chain or name mismatch fails
             // the request.
             ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback((object1, X509Certificate1, X509Chain1, SslPolicyErrors1) => SslPolicyErrors1 == System.Net.Security.SslPolicyErrors.None);//验证服务器证书回调
