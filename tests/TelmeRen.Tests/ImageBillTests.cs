@@ -75,12 +75,12 @@ namespace TelmeRen.Tests
             {
                 KeyUp(Field<TextEdit>(form, "feeWeightEdit"), "150");
                 Assert.Equal("100", Field<TextEdit>(form, "feeWeightEdit").Text);
-                KeyUp(Field<TextEdit>(form, "amountEdit"), "12000");
-                Assert.Equal("10000", Field<TextEdit>(form, "amountEdit").Text);
+                KeyUp(Field<TextEdit>(form, "storePriceEdit"), "12000");
+                Assert.Equal("10000", Field<TextEdit>(form, "storePriceEdit").Text);
                 KeyUp(Field<TextEdit>(form, "addressEdit"), "漕溪路100号$");
                 Assert.Equal("漕溪路100号", Field<TextEdit>(form, "addressEdit").Text);
-                KeyUp(Field<TextEdit>(form, "senderPhoneEdit"), "李四4");
-                Assert.Equal("李四", Field<TextEdit>(form, "senderPhoneEdit").Text);
+                KeyUp(Field<TextEdit>(form, "receiveManEdit"), "李四4");
+                Assert.Equal("李四", Field<TextEdit>(form, "receiveManEdit").Text);
             }
         }
 
@@ -91,7 +91,7 @@ namespace TelmeRen.Tests
         {
             using (var form = new FrmEnterImageBill())
             {
-                var courier = Field<ButtonEdit>(form, "receiverButtonEdit");
+                var courier = Field<ButtonEdit>(form, "takeManEdit");
                 Assert.Equal(new[] { "选择用户" }, Dialogs(() => courier.PerformClick(courier.Properties.Buttons[0])));
                 courier.Text = "王小明";
                 courier.Tag = "S001.001";
@@ -99,7 +99,7 @@ namespace TelmeRen.Tests
                 Assert.Equal("", courier.Text);
                 Assert.Null(courier.Tag);
 
-                var pieces = Field<ButtonEdit>(form, "billSearchButtonEdit");
+                var pieces = Field<ButtonEdit>(form, "pieceCountEdit");
                 pieces.Text = "2";
                 Assert.Equal(new[] { "子单号 " }, Dialogs(() => Raise(pieces, "OnValidating", new System.ComponentModel.CancelEventArgs())));
                 Assert.Equal("1", pieces.Text);
@@ -124,10 +124,10 @@ namespace TelmeRen.Tests
         {
             using (var form = new FrmEnterImageBill())
             {
-                Field<TextEdit>(form, "billCodeEdit2").Tag = "^1[0-9]{10}$~^0[0-9]{9,11}$";
-                Field<TextEdit>(form, "billCodeEdit2").Text = "13800000000";
-                Field<TextEdit>(form, "billCodeRangeEdit").Tag = "^1[0-9]{10}$~^0[0-9]{9,11}$";
-                Field<TextEdit>(form, "billCodeRangeEdit").Text = "13900000000";
+                Field<TextEdit>(form, "sendPhoneEdit").Tag = "^1[0-9]{10}$~^0[0-9]{9,11}$";
+                Field<TextEdit>(form, "sendPhoneEdit").Text = "13800000000";
+                Field<TextEdit>(form, "receivePhoneEdit").Tag = "^1[0-9]{10}$~^0[0-9]{9,11}$";
+                Field<TextEdit>(form, "receivePhoneEdit").Text = "13900000000";
                 Field<CheckEdit>(form, "autoSaveCheck").Checked = true;
                 Assert.True(Field<CheckEdit>(form, "firstCheck").Checked);
                 Assert.True(Field<CheckEdit>(form, "ReceiverCheckEdit").Checked);
