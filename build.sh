@@ -39,5 +39,6 @@ while read -r t f e s; do total=$((total+t)); failed=$((failed+f+e)); skipped=$(
   grep -E '^ +[^ ].*Total: +[0-9]+, Errors: +[0-9]+, Failed: +[0-9]+, Skipped: +[0-9]+' "$log" | grep -v 'GRAND TOTAL' |
   sed -E 's/.*Total: +([0-9]+), Errors: +([0-9]+), Failed: +([0-9]+), Skipped: +([0-9]+).*/\1 \3 \2 \4/')
 [ "$total" -eq 0 ] && failed=$((failed+1))
+grep -E "\[FAIL\]|Total: 1, Errors: 1," "$log"  # the failed tests again, beside the closing line
 echo "Tests: $((total-failed-skipped)) passed, $failed failed"
 [ "$failed" -eq 0 ]

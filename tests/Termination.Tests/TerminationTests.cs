@@ -7,9 +7,6 @@ namespace Termination.Tests
 {
     public class TerminationTests
     {
-        private static Process Mono(string args) => Process.Start(new ProcessStartInfo("mono", args)
-        { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true });
-
         [Fact]
         public void KillsTheProcessesWhoseNameHoldsTheArgumentAndCountsThem()
         {
@@ -19,18 +16,20 @@ namespace Termination.Tests
             string copy = Path.Combine(Path.GetTempPath(), name);
             File.Copy("/bin/sleep", copy, true);
             Process.Start("chmod", "+x " + copy).WaitForExit();
-            var victim = Process.Start(copy, "60");
             try
             {
-                var p = Mono("\"" + exe + "\" " + name.ToUpper());
+                // the tool stops at any process that exits while it reads the list, so it runs beside its victim alone,
+                // in a PID namespace of their own; the shell then tells how the victim ended (137: killed)
+                var p = Process.Start(new ProcessStartInfo("unshare",
+                    "-pf --mount-proc sh -c \"\\\"$0\\\" 60 & mono \\\"$1\\\" $2; wait $!; echo ended $?\" \"" + copy + "\" \"" + exe + "\" " + name.ToUpper())
+                { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true });
+                Assert.True(p.WaitForExit(60000));
                 string output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(victim.WaitForExit(5000));
                 Assert.Contains(name.ToUpper() + "已经完全退出，关闭1个进程。", output);
+                Assert.Contains("ended 137", output);
             }
             finally
             {
-                if (!victim.HasExited) victim.Kill();
                 File.Delete(copy);
             }
         }
