@@ -57,9 +57,9 @@ namespace DRARELOR.WayBill
             this.BillGridView.DataSourceChanged += new EventHandler(this.ConfigureCheckColumn);
             // Assigning the data source raises DataSourceChanged, so the handler attached above
             // runs before the count summary is set.
-            this.BillGrid.DataSource = new DataSet().Tables["table1Name"];
+            this.BillGrid.DataSource = Global.ds.Tables["table1Name"];
             this.BillGridView.Columns.ColumnByFieldName(DRARELOR_BILLEntity.FieldBILL_CODE).SummaryItem.SetSummary(SummaryItemType.Count, "BILL_CODE", "总计:{0}条");
-            // With bindData false only the layout is set up and no rows are bound.
+            // With bindData false the rows are bound but none is loaded into the editors.
             if (!bindData)
             {
                 return;
