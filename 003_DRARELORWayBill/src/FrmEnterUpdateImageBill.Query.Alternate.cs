@@ -53,7 +53,7 @@ namespace DRARELOR.WayBill
                     this.VEC9S58m5j.Focus();
                     return;
                 }
-                if (int.Parse(this.billCodeEdit.EditValue.ToString()) > 0)
+                if (this.billCodeEdit.Text.Length > 0)
                 {
                     base.ShowWarningMessage(string.Format("请先录完{0}条运单，已录：{1}，未录：{2}", billTable.Rows.Count, this.TotalLabel.Text, this.RemainingLabel.Text), AppMessage.MSG0000);
                     return;
