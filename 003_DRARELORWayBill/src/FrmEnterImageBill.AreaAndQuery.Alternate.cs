@@ -143,7 +143,7 @@ namespace DRARELOR.WayBill
                     return;
                 }
 
-                if (Convert.ToInt32(this.BillNo.Text) > 0)
+                if (this.BillNo.Text.Length > 0)
                 {
                     XtraMessageBox.Show(string.Format("请先录完{0}条运单，已录：{1}，未录：{2}", billTable.Rows.Count, this.CurrentIndexLabel.Text, this.LabelUnrecordedCount.Text), AppMessage.MSG0000);
                     return;
