@@ -224,11 +224,17 @@ namespace DRARELOR.WayBill
                             e.Cancel = true;
                         }
                     }
-                    billTable = null;//退出时清空全局变量
+                    if (!e.Cancel)
+                    {
+                        billTable = null;//退出时清空全局变量
+                    }
                 }
-                IsOpen = false;
-                ActiveInstance = null;
-                CurrentIndex = 0;//清空序号
+                if (!e.Cancel)
+                {
+                    IsOpen = false;
+                    ActiveInstance = null;
+                    CurrentIndex = 0;//清空序号
+                }
                 if (splashManager != null && splashManager.IsSplashFormVisible)
                 {
                     splashManager.CloseWaitForm();
