@@ -88,6 +88,10 @@ namespace DRARELOR.WayBill
                     e.Cancel = true;
                 }
             }
+            if (e.Cancel)
+            {
+                return;
+            }
             billTable = null;
             IsOpen = false;
             Instance = null;
