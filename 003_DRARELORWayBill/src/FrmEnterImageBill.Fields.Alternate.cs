@@ -272,10 +272,10 @@ namespace DRARELOR.WayBill
 
                 statusLabel.Text = GetPendingCount().ToString();
                 LoadSmsDefaultValues();
-                // Receipt range is shown as "begin~end", for example 1000~1999.
-                ReceiptNo.EditValue = string.Concat(GetBeginNumber(), "~", GetEndNumber());
-                // PriceRule shows the same range text as ReceiptNo.
-                PriceRule.EditValue = ReceiptNo.EditValue;
+                // The two phone rules are kept in the Tag as "begin~end", apart from the typed text.
+                ReceiptNo.Tag = string.Concat(GetBeginNumber(), "~", GetEndNumber());
+                // PriceRule keeps the same rules as ReceiptNo.
+                PriceRule.Tag = ReceiptNo.Tag;
 
                 // Runs last so the enable state covers every control filled above.
                 DRARELOR.WayBill.Utilities.CommonValidate.InitEnable(this, false, true);

@@ -227,9 +227,9 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            string[] receiptMark = ReceiptNo.EditValue.ToString().Split(new char[] { '~' });
+            string[] receiptMark = ReceiptNo.Tag.ToString().Split(new char[] { '~' });
             bool receiptMatched = Regex.IsMatch(strReceiptNo, receiptMark[0]);
-            string[] priceMark = PriceRule.EditValue.ToString().Split(new char[] { '~' });
+            string[] priceMark = PriceRule.Tag.ToString().Split(new char[] { '~' });
             bool priceMatched = Regex.IsMatch(strPriceRule, priceMark[0]);
             if (receiptMatched & priceMatched)
             {
