@@ -115,15 +115,15 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            if (PriceRule.EditValue == null)
+            if (PriceRule.Tag == null)
             {
                 return;
             }
 
-            string[] ruleArray = PriceRule.EditValue.ToString().Split('~');
+            string[] ruleArray = PriceRule.Tag.ToString().Split('~');
             string ruleText = PriceRule.Text.Trim();
-            bool isFirstRule = ruleText == ruleArray[0],
-                isSecondRule = ruleText == ruleArray[1];
+            bool isFirstRule = System.Text.RegularExpressions.Regex.IsMatch(ruleText, ruleArray[0]),
+                isSecondRule = System.Text.RegularExpressions.Regex.IsMatch(ruleText, ruleArray[1]);
             if (!isFirstRule && !isSecondRule)
             {
                 PriceRule.Focus();
