@@ -167,18 +167,18 @@ namespace DRARELOR.WayBill
 				// This is evaluated again after the store price is loaded, because that assignment
 				// overwrote the field reset earlier.
 				ReceiverPhone.Enabled = CommonValidate.IsStoreBillCode(BillNo.Text, ref storeBillCode);
-				var array = ReceiptNo.EditValue.ToString().Split('~');
+				var array = ReceiptNo.Tag.ToString().Split('~');
 
-				// The sign option is enabled only when the displayed phone contains the part of
-				// the edit value before the first '~'.
-				var issender = ReceiptNo.Text.Contains(array[0]);
+				// The sign option is enabled only when the displayed phone matches the rule before
+				// the first '~' of its Tag.
+				var issender = System.Text.RegularExpressions.Regex.IsMatch(ReceiptNo.Text.Trim(), array[0]);
 				SendSignCheck.Enabled = issender;
 				SendSignCheck.Checked = dt.Rows[0][DRARELOR_BILL_MESSAGEEntity.FieldSEND_SIGN_TYPE].ToString() == "1";
-				var array2 = PriceRule.EditValue.ToString().Split('~');
+				var array2 = PriceRule.Tag.ToString().Split('~');
 
 				// The same '~' rule on the receiver phone governs both the collect-payment and
 				// print-label options.
-				var issender2 = PriceRule.Text.Contains(array2[0]);
+				var issender2 = System.Text.RegularExpressions.Regex.IsMatch(PriceRule.Text.Trim(), array2[0]);
 				CheckCollectPayment.Enabled = issender2;
 				CheckPrintLabel.Enabled = issender2;
 				CheckCollectPayment.Checked = dt.Rows[0][DRARELOR_BILL_MESSAGEEntity.FieldDISP_RECEIVE_TYPE].ToString() == "1";
