@@ -61,7 +61,7 @@ namespace DRARELOR.WayBill
                     }
                     else if (shoudSumbitBillCodes.Length == 0 && unSubmitBillCodes.Length > 0)
                     {
-                        DataTable uploadDt = QueryBillsByCodes(shoudSumbitBillCodes);
+                        DataTable uploadDt = QueryBillsByCodes(unSubmitBillCodes);
                         if (uploadDt.Rows.Count > 0)
                         {
                             List<DRARELOR_BILLEntityExtend> succBills = CommonValidate.SubmitServerBill(uploadDt, out failedBills, out toSubmitBills);//上传运单
