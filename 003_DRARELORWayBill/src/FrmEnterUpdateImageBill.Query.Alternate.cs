@@ -150,14 +150,14 @@ namespace DRARELOR.WayBill
             }
             else if ((e.KeyCode == Keys.Left) && (e.Modifiers == Keys.Control))
             {
-                if ((billTable.Rows != null) && (billTable.Rows.Count > 0) && this.statusLabel.Enabled)
+                if ((billTable != null) && (billTable.Rows.Count > 0) && this.statusLabel.Enabled)
                 {
                     this.LoadPageRows(this, null);
                 }
             }
             else if ((e.KeyCode == Keys.Right) && (e.Modifiers == Keys.Control))
             {
-                if ((billTable.Rows != null) && (billTable.Rows.Count > 0) && this.ContinueLabel.Enabled)
+                if ((billTable != null) && (billTable.Rows.Count > 0) && this.ContinueLabel.Enabled)
                 {
                     this.OnRefreshClick(this, null);
                 }
