@@ -120,6 +120,11 @@ namespace DRARELOR.WayBill
                 OperLog.Log(this, ex, PageName);
                 splashManager.SetWaitFormCaption("");
                 splashManager.SetWaitFormDescription(GetExcptionMsg(ex));
+                if (splashManager.IsSplashFormVisible)
+                {
+                    Thread.Sleep(1000);
+                    splashManager.CloseWaitForm();
+                }
             }
             finally
             {
