@@ -40,11 +40,11 @@ namespace DRARELOR.WayBill
             {
                 return;
             }
-            // The Tag holds "value~...", and the part before the first '~' is compared with the
-            // trimmed text. If either field still matches its Tag, the related sign and payment
-            // flags below are kept; otherwise they are forced to 0. A null Tag throws here.
-            bool isSameReceipt = ReceiptNo.Text.Trim().Equals(ReceiptNo.Tag.ToString().Split('~')[0]);
-            bool isSamePriceRule = PriceRule.Text.Trim().Equals(PriceRule.Tag.ToString().Split('~')[0]);
+            // The Tag holds "rule~...", and the trimmed text is matched against the rule before the
+            // first '~'. If either field matches its rule, the related sign and payment flags below
+            // are kept; otherwise they are forced to 0. A null Tag throws here.
+            bool isSameReceipt = System.Text.RegularExpressions.Regex.IsMatch(ReceiptNo.Text.Trim(), ReceiptNo.Tag.ToString().Split('~')[0]);
+            bool isSamePriceRule = System.Text.RegularExpressions.Regex.IsMatch(PriceRule.Text.Trim(), PriceRule.Tag.ToString().Split('~')[0]);
             // Region text is expected as "province-city-county". Fewer than three parts throws
             // IndexOutOfRangeException, which is outside the try block, so no message is shown.
             string[] sendCatid = LookUpSenderRegion.Text.Trim().Split('-');
