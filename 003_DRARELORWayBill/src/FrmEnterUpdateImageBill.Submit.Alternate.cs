@@ -51,7 +51,13 @@ namespace DRARELOR.WayBill
                 {
                     DRARELOR_BILL_PICTUREManager backupPicManager = new DRARELOR_BILL_PICTUREManager();
                     int signCount = 0;
-                    System.Data.DataTable dtSignBill = SignBill.IsSignBill(array.Skip(0).Take(100).ToList(), out signCount);
+                    System.Data.DataTable dtSignBill = null;
+                    for (int start = 0; start < array.Length; start += 100)
+                    {
+                        var part = SignBill.IsSignBill(array.Skip(start).Take(100).ToList(), out signCount);
+                        if (part == null) continue;
+                        if (dtSignBill == null) dtSignBill = part; else dtSignBill.Merge(part);
+                    }
                     var enterList = new List<string>(array);
                     if (dtSignBill != null && dtSignBill.Rows.Count > 0)
                     {
