@@ -70,7 +70,10 @@ namespace DRARELOR.WayBill
                         }
                     }
                     if (array.Length == 0)
+                    {
+                        splashManager.CloseWaitForm();
                         return;
+                    }
                     var moveList = CommonHelper.GetImageDataJsonPreStack(array);
                     System.Data.DataTable dtMove = moveList.Clone();
                     foreach (DataRow dr in moveList.Rows)
