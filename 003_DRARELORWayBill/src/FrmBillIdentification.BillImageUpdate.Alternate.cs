@@ -133,7 +133,13 @@ namespace DRARELOR.WayBill
 
             int iBound;
 
-            dt = SignBill.IsSignBill(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(selectedIds, 0), 100)), out iBound);
+            dt = null;
+            for (int start = 0; start < selectedIds.Length; start += 100)
+            {
+                DataTable part = SignBill.IsSignBill(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(selectedIds, start), 100)), out iBound);
+                if (part == null) continue;
+                if (dt == null) dt = part; else dt.Merge(part);
+            }
             if (dt != null && dt.Rows.Count > 0)
             {
                 foreach (DataRow drs in dt.Rows)
