@@ -183,6 +183,7 @@ namespace DRARELOR.WayBill
                         catch (Exception ex)
                         {
                             logHelpertt.WriteLog("客户端请求查询图片是否重复接口错误信息:" + ex);
+                            response = new DRARELOR.WayBill.Model.Requeststatus();
                         }
                         if (GetRequestMessage(response).ToString() == "请求成功！")
                         {
