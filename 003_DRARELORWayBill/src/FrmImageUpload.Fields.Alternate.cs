@@ -203,6 +203,7 @@ namespace DRARELOR.WayBill
                                    catch (Exception ex)
                                     {
                                         logHelpertt.WriteLog("客户端请求上传接口错误信息:" + OrderSDK.JsonHelper.ExceptionToJson(ex));
+                                        response = new DRARELOR.WayBill.Model.Requeststatus();
 
                                     }
                                 }
