@@ -123,10 +123,10 @@ namespace DRARELOR.WayBill.Business
                     if (this.Identity && (this.DbHelper.CurrentDbType == DotNet.Utilities.CurrentDbType.Oracle || this.DbHelper.CurrentDbType == DotNet.Utilities.CurrentDbType.DB2))
                     {
                         //序列主键值
-                        new BaseSequenceManager(this.DbHelper);
-                        // Identity with ReturnId on for Oracle or DB2 writes the goods number as
-                        // the key. On other database types with identity, no key value is set
-                        // here.
+                        entity.GOODS_NO = decimal.Parse(new BaseSequenceManager(this.DbHelper).Increment(CurrentTableName));
+                        // Identity with ReturnId on for Oracle or DB2 writes the goods number just
+                        // drawn from the sequence as the key. On other database types with
+                        // identity, no key value is set here.
                         sb.SetValue(PrimaryKey, entity.GOODS_NO);
                     }
                 }

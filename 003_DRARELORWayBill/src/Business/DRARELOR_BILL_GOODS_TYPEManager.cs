@@ -79,7 +79,9 @@ namespace DRARELOR.WayBill.Business
             }
             else if ((this.DbHelper.CurrentDbType == CurrentDbType.Oracle) || (this.DbHelper.CurrentDbType == CurrentDbType.DB2))
             {
-                new BaseSequenceManager(this.DbHelper);
+                // With ReturnId on, the goods number is drawn from the sequence manager, so the key
+                // written and the GOODS_NO reported back below are that new value.
+                entity.GOODS_NO = decimal.Parse(new BaseSequenceManager(this.DbHelper).Increment(this.CurrentTableName));
                 builder.SetValue(this.PrimaryKey, entity.GOODS_NO, null);
             }
             // SetEntity also writes GOODS_NO, so on the paths above that already set the key, that
