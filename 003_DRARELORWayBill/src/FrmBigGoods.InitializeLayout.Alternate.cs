@@ -74,6 +74,12 @@ namespace DRARELOR.WayBill
             this.helpItem = new DevExpress.XtraBars.BarButtonItem();
             this.btnUpload = new DevExpress.XtraBars.BarButtonItem();
             this.btnExportData = new DevExpress.XtraBars.BarSubItem();
+            this.btnExportWord = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportPDF = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportCSV = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportExcelForxls = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExcelForxlsx = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExportHTML = new DevExpress.XtraBars.BarButtonItem();
             this.btnImport = new DevExpress.XtraBars.BarButtonItem();
             this.closeItem = new DevExpress.XtraBars.BarButtonItem();
             this.autoSaveItem = new DevExpress.XtraBars.BarButtonItem();
