@@ -187,6 +187,7 @@ namespace DRARELOR.WayBill
             checkCol.VisibleIndex = 0;
             checkCol.ColumnEdit = repositoryItemCheckEdit;
             checkCol.OptionsColumn.AllowEdit = true;
+            this.BigGoodsBandedView.Columns.Add(checkCol);
             this.detailBand.Columns.Insert(0, checkCol);
 
             LoadSubBills();

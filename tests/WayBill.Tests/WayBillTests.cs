@@ -420,6 +420,30 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>大货录单: a bill ticked in the list the form loads is deleted by 删除.</summary>
+        [Fact]
+        public void BigGoodsTickedInTheLoadedListIsDeleted()
+        {
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                new DrarelorBigGoodsManager(helper).Add(new DrarelorBigGoodsEntity { BillCode = "770000000013", SendDate = DateTime.Now, CreateOn = DateTime.Now, SendId = 21, Weight = 60, GoodsNum = 1 });
+            }
+            using (var form = new FrmBigGoods())
+            using (new Scan.Tests.MessageBoxes(System.Windows.Forms.DialogResult.Yes))
+            {
+                form.Show();
+                var view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)Field(form, "BigGoodsBandedView");
+                var check = view.Columns["Check"];
+                Assert.NotNull(check);
+                int row = Enumerable.Range(0, view.RowCount).First(r => "770000000013".Equals(view.GetRowCellValue(r, DrarelorBigGoodsEntity.FieldBillCode)));
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                form.GetType().GetMethod("OnCellClick", flags).Invoke(form, new object[] { view, new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(
+                    new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0), row, check, null) });
+                form.GetType().GetMethod("DeleteSelectedBills", flags).Invoke(form, new object[] { form, null });
+            }
+            Assert.Equal(0, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BIG_GOODS WHERE BILL_CODE = '770000000013'"));
+        }
+
         [Fact]
         public void ServerKnowsAnUploadedBillOnly()
         {
