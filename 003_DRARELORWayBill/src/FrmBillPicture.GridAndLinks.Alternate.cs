@@ -241,7 +241,7 @@ namespace DRARELOR.WayBill
                 return;
             }
 
-            string[] fileName = Directory.GetFileSystemEntries(folderTextEdit.Text);
+            string[] fileName = Directory.GetFiles(folderTextEdit.Text);
             int count = fileName.Length;
             int falsecount = 0;
             decimal pictureDecimal;
