@@ -95,12 +95,12 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>
-        /// Throws InvalidCastException when a is not an DrarelorBillStatus, and
+        /// Throws InvalidCastException when a is not a DRARELOR_BILL_PICTUREEntity, and
         /// NullReferenceException when a is null.
         /// </summary>
         internal static dynamic GetBillCode(object a)
         {
-            return ((DrarelorBillStatus)a).BillCode;
+            return ((DRARELOR_BILL_PICTUREEntity)a).BILL_CODE;
         }
 
         /// <summary>

@@ -272,6 +272,25 @@ namespace WayBill.Tests
             Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(Path.Combine(ServerDir, "pda", "signpictures", "760000000001.jpg")));
         }
 
+        /// <summary>图片上传: 加载图片 goes through the pictures of the work folder, reports what it added and enables 添加 again.</summary>
+        [Fact]
+        public void BillPictureLoadOfTheWorkFolderRunsThrough()
+        {
+            string folder = Path.Combine(Dir, "work");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "760000000003.jpg"), new byte[10]);
+            using (var form = new FrmBillPicture())
+            using (var boxes = new Scan.Tests.MessageBoxes(System.Windows.Forms.DialogResult.OK))
+            {
+                ((System.Windows.Forms.Control)Field(form, "workFolderEdit")).Text = folder;
+                form.GetType().GetMethod("AddPictures", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(object), typeof(EventArgs) }, null)
+                    .Invoke(form, new object[] { form, EventArgs.Empty });
+                // the closing message was shown and 添加 is enabled again
+                Assert.Equal(1, boxes.Answered);
+                Assert.True(((DevExpress.XtraBars.BarItem)Field(form, "addButton")).Enabled);
+            }
+        }
+
         [Fact]
         public void ALargeBillPictureIsSentScaledDownWhenAsked()
         {
