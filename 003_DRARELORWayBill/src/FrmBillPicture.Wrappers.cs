@@ -510,12 +510,12 @@ namespace DRARELOR.WayBill
         }
 
         /// <summary>
-        /// Lists both files and subfolders directly inside the path as full paths, without
-        /// descending further; a missing folder throws DirectoryNotFoundException.
+        /// Lists the files directly inside the path as full paths, not its subfolders and
+        /// nothing deeper; a missing folder throws DirectoryNotFoundException.
         /// </summary>
         internal static object ListFileSystemEntries(object path)
         {
-            return Directory.GetFileSystemEntries((string)path);
+            return Directory.GetFiles((string)path);
         }
 
         internal static void CloseDbHelper(object dbHelper)
