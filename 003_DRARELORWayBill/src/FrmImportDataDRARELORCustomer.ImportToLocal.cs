@@ -457,7 +457,6 @@ namespace DRARELOR.WayBill
                 model.BL_STORE_PRICE = model.STORE_PRICE > 0 ? 1 : 0;
                 model.BL_RETURN_BILL = ((string)GetReturnBillCode(model)).Length > 0 ? 1 : 0;
                 SetPaymentType(model, DRARELOR.WayBill.Utilities.CommonValidate.BackPayMentType((string)GetCustomer(model), model.TOPAYMENT, model.GOODS_PAYMENT));
-                model.TOPAYMENT = 0;
 
                 DRARELOR_BILL_MESSAGEEntity zoneModel = new DRARELOR_BILL_MESSAGEEntity();
                 SetMessageBillCode(zoneModel, TrimString(GetBillCode(model)));

@@ -967,5 +967,32 @@ namespace WayBill.Tests
             Assert.Equal(3m, PriceHelper.GetActuWeight("1008", 3.1m, 0.7m, 0.2m));
             Assert.Equal(3.5m, PriceHelper.GetActuWeight("1008", 3.4m, 0.7m, 0.2m));
         }
+
+        /// <summary>导入客户运单: the to-payment (到付金额) of an imported e-waybill order is stored with the bill.</summary>
+        [Fact]
+        public void CustomerImport_ToPaymentOfAnOrderIsStored()
+        {
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            var order = new DRARELOR.KDGJPrint.Model.DrarelorNewOrderPrintBillEntity
+            {
+                TID = "T42", BILL_CODE = "730000000042", SEND_MAN = "王五", SEND_MOBILE = "13700000000", SEND_PROVINCE = "上海", SEND_CITY = "上海市",
+                SEND_COUNTY = "徐汇区", SEND_ADDRESS = "漕溪路200号", REC_MAN = "赵六", REC_MOBILE = "13600000000", REC_PROVINCE = "北京", REC_CITY = "北京市",
+                REC_COUNTY = "海淀区", REC_ADDRESS = "中关村大街2号", COLLECTION_MONEY = "0", TOPAY_MONEY = "12"
+            };
+            DRARELOR.KDGJPrint.Utilities.ExcelHlHepers.getSelectServiceTable("客户运单", null, -1, null, null, new List<DRARELOR.KDGJPrint.Model.DrarelorNewOrderPrintBillEntity> { order });
+            string file = Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ZTOKHPrint"), "客户运单*", SearchOption.AllDirectories)
+                .Single(f => File.GetLastWriteTime(f) >= started);
+            DataTable rows = ExcelHelper.ExcelToDataTable(file, 30, 0, 1);
+            File.Delete(file);
+            var imported = new List<DRARELOR_BILLEntityExtend>();
+            var errors = new List<ApplicationErrorInfo>();
+            using (var form = new FrmImportDataDRARELORCustomer())
+            {
+                form.ImportToLocal(rows, ref imported, ref errors);
+            }
+            Assert.Empty(errors.Select(e => e.ErrorInfo));
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '730000000042' AND TOPAYMENT = 12 AND PAYMENT_TYPE = '到付'"));
+            Assert.True(BillHelper.DeleteBills(new[] { "730000000042" }));
+        }
     }
 }
