@@ -644,12 +644,9 @@ namespace DRARELOR.WayBill
                     //订单中的水单面单操作：水单（ 0=否，1=是）
                     model.BL_STORE_PRICE = model.STORE_PRICE > decimal.Zero ? 1 : 0;
                     model.BL_RETURN_BILL = GetReturnBillCode(model).Length > 0 ? 1 : 0;
-                    // The payment type is derived from TOPAYMENT and GOODS_PAYMENT while they
-                    // still hold the entered values, and TOPAYMENT is cleared straight after. This
-                    // order must be kept, or the payment type would be derived from a cleared
-                    // amount.
+                    // The payment type is derived from TOPAYMENT and GOODS_PAYMENT, which hold the
+                    // entered values.
                     SetPaymentType(model, CommonValidate.BackPayMentType(GetCustomer(model), model.TOPAYMENT, model.GOODS_PAYMENT));
-                    model.TOPAYMENT = decimal.Zero;
                     #endregion
 
                     #region 运单消息
