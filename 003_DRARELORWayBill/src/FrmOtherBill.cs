@@ -359,10 +359,10 @@ namespace DRARELOR.WayBill
                 {
                     foreach (string path in imagePathList)
                     {
-                        // Only files whose extension is exactly ".jpg" are skipped. Every other
-                        // crop gets a JPEG copy under the same base name, and the original file is
-                        // left in place.
-                        if (Path.GetExtension(path) != ".jpg")
+                        // Only files whose extension is ".jpg", in any case, are skipped. Every
+                        // other crop gets a JPEG copy under the same base name, and the original
+                        // file is left in place.
+                        if (Path.GetExtension(path).ToLower() != ".jpg")
                         {
                             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                             {
