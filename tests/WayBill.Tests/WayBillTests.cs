@@ -994,5 +994,27 @@ namespace WayBill.Tests
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '730000000042' AND TOPAYMENT = 12 AND PAYMENT_TYPE = '到付'"));
             Assert.True(BillHelper.DeleteBills(new[] { "730000000042" }));
         }
+
+        /// <summary>An upload state written under a culture whose dates read 12/21/2026 9:05:00 AM keeps its upload date.</summary>
+        [Fact]
+        public void UploadStateIsStoredWithItsDateUnderAUsCulture()
+        {
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DrarelorBillSqliteConnection))
+            {
+                new DRARELOR_BILLManager(helper).Add(NewBill("720000000091"), false, false);
+            }
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                Assert.True(CommonValidate.UpdateLocalBillState(new[] { "720000000091" }, "上传成功"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '720000000091' AND date(UPLOADDATE) = date('now','localtime')"));
+            Assert.True(CommonValidate.DeleteBill(new[] { "720000000091" }));
+        }
     }
 }

@@ -155,7 +155,7 @@ namespace DRARELOR.WayBill.Utilities
                 // The codes are escaped and joined into an IN list, so { "A1", "B2" } becomes IN
                 // ('A1','B2'). An empty array gives IN (''), which matches no normal code. The
                 // upload date is taken from DateTime.Now when the statement is built.
-                string str2 = string.Format("UPDATE {0} SET {1}='{6}',{2}=datetime('{3}') WHERE {4} in ('{5}')", DRARELOR.WayBill.Model.DRARELOR_BILLEntity.TableName, DRARELOR.WayBill.Model.DRARELOR_BILLEntityExtend.FieldUPLOADSTATE, DRARELOR.WayBill.Model.DRARELOR_BILLEntityExtend.FieldUPLOADDATE, DateTime.Now, DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldBILL_CODE, string.Join("','", billCodeArray.Select(billCode => EscapeSqlValue(billCode))), EscapeSqlValue(statusMessage));
+                string str2 = string.Format("UPDATE {0} SET {1}='{6}',{2}=datetime('{3}') WHERE {4} in ('{5}')", DRARELOR.WayBill.Model.DRARELOR_BILLEntity.TableName, DRARELOR.WayBill.Model.DRARELOR_BILLEntityExtend.FieldUPLOADSTATE, DRARELOR.WayBill.Model.DRARELOR_BILLEntityExtend.FieldUPLOADDATE, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture), DRARELOR.WayBill.Model.DRARELOR_BILLEntity.FieldBILL_CODE, string.Join("','", billCodeArray.Select(billCode => EscapeSqlValue(billCode))), EscapeSqlValue(statusMessage));
                 try
                 {
                     helper.BeginTransaction();
