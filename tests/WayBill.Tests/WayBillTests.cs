@@ -1016,5 +1016,19 @@ namespace WayBill.Tests
             Assert.Equal(1, Count(DrarelorDataBaseUtil.DrarelorBillSqliteConnection, "SELECT COUNT(*) FROM DRARELOR_BILL WHERE BILL_CODE = '720000000091' AND date(UPLOADDATE) = date('now','localtime')"));
             Assert.True(CommonValidate.DeleteBill(new[] { "720000000091" }));
         }
+
+        /// <summary>Cutting All out of a label picture keeps the three crops, one file each.</summary>
+        [Fact]
+        public void CutOfAllRegionsKeepsEachCrop()
+        {
+            string root = Path.Combine(Dir, "cut" + Guid.NewGuid().ToString("N"));
+            string source = Path.Combine(Dir, "label" + Guid.NewGuid().ToString("N") + ".jpg");
+            using (var picture = new System.Drawing.Bitmap(938, 540))
+            {
+                picture.Save(source, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            CutImageHelper.CutImageForDrarelor(source, Path.Combine(root, "CutImage"), "720000000101.jpg", CutImageHelper.DrarelorPicLocation.All);
+            Assert.Equal(3, Directory.GetFiles(root, "*", SearchOption.AllDirectories).Length);
+        }
     }
 }

@@ -1,6 +1,7 @@
 /*
  * Cuts one or all of three fixed rectangles out of a label image and saves them under a given
- * folder and name, using the image format chosen from the file extension. A table of pixel regions
+ * folder and name (with All, the name followed by the region's index), using the image format
+ * chosen from the file extension. A table of pixel regions
  * holds one row for a JPEG size band and one for a TIFF size band, and each row has Left, Right
  * and Bottom columns. Any image that fits neither band is first stretched to 938×540, which falls
  * inside the JPEG band, so the JPEG row's coordinates then apply.
@@ -160,7 +161,9 @@ namespace DRARELOR.WayBill.Utilities
                 {
                     DirectoryUtil.CreateDirectory(cutImageFoleder);
                 }
-                string saveName = cutImageFoleder + @"\" + newFileName;
+                // With All each crop gets its region index after the name (a.jpg gives a_0.jpg,
+                // a_1.jpg and a_2.jpg), so no crop overwrites another.
+                string saveName = cutImageFoleder + @"\" + (location == DrarelorPicLocation.All ? System.IO.Path.GetFileNameWithoutExtension(newFileName) + "_" + index + System.IO.Path.GetExtension(newFileName) : newFileName);
                 // The crop is written in the format picked from the source extension, not from
                 // newFileName.
                 bitmap.Save(saveName, format);
