@@ -169,9 +169,9 @@ namespace DRARELOR.WayBill.Utilities
                 {
                     DirectoryUtil.CreateDirectory(cutImageFoleder);
                 }
-                // Every region is saved under the same name, so with All the left and right crops
-                // are overwritten and only the bottom one is kept.
-                string newImageFile = cutImageFoleder + "\\" + newFileName;
+                // With All each crop gets its region index after the name (a.jpg gives a_0.jpg,
+                // a_1.jpg and a_2.jpg), so no crop overwrites another.
+                string newImageFile = cutImageFoleder + "\\" + (location == DrarelorPicLocation.All ? Path.GetFileNameWithoutExtension(newFileName) + "_" + j + Path.GetExtension(newFileName) : newFileName);
                 // 保存绘制的图像文件  
                 bitmap.Save(newImageFile, mmt);
                 }
