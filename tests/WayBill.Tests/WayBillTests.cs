@@ -1030,5 +1030,53 @@ namespace WayBill.Tests
             CutImageHelper.CutImageForDrarelor(source, Path.Combine(root, "CutImage"), "720000000101.jpg", CutImageHelper.DrarelorPicLocation.All);
             Assert.Equal(3, Directory.GetFiles(root, "*", SearchOption.AllDirectories).Length);
         }
+
+        /// <summary>An upload of more than 20 bills posts them all, 20 to a request.</summary>
+        [Fact]
+        public void UploadOfMoreThanTwentyBillsPostsEveryPage()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start(); int port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            var posted = new List<int>();
+            var field = typeof(UploadBillNew).GetField("urlAddr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object address = field.GetValue(null);
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            HttpListenerContext context = listener.GetContext();
+                            using (var reader = new StreamReader(context.Request.InputStream))
+                            {
+                                lock (posted) posted.Add(Newtonsoft.Json.Linq.JObject.Parse(reader.ReadToEnd())["dataList"].Count());
+                            }
+                            byte[] answer = System.Text.Encoding.UTF8.GetBytes("{}");
+                            context.Response.OutputStream.Write(answer, 0, answer.Length);
+                            context.Response.Close();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // the listener was stopped
+                    }
+                }) { IsBackground = true }.Start();
+                field.SetValue(null, "http://127.0.0.1:" + port + "/api_utf8/SortService");
+                try
+                {
+                    UploadBillNew.Upload(Enumerable.Range(1, 21).Select(i => NewBill("7800000000" + i.ToString("00"))).ToList());
+                }
+                finally
+                {
+                    field.SetValue(null, address);
+                    listener.Stop();
+                }
+            }
+            lock (posted) Assert.Equal(new[] { 20, 1 }, posted);
+        }
     }
 }

@@ -2,8 +2,8 @@
  * Sends a batch of waybills to a remote sort service and returns a list of records for the caller
  * to show. Upload first creates the two backup SQLite tables if they are missing. It then maps
  * each entity through GetArrayElementMethod into an anonymous record of trimmed strings and
- * formatted dates. Batches of more than 20 are cut into pages of 20 and joined as line-separated
- * text, while 20 or fewer are posted as one JSON request with the operator's codes and a MAC
+ * formatted dates. Batches of more than 20 are cut into pages of 20, each uploaded as a batch of
+ * its own, while 20 or fewer are posted as one JSON request with the operator's codes and a MAC
  * address found through a chain of fallbacks. Any records in the returned list are first written
  * to both backup tables.
  */
@@ -185,6 +185,8 @@ namespace DRARELOR.WayBill.Utilities
                             // every page index stays below the rounded-up count.
                             postDate = array.First().ToString();
                         }
+                        // The page is posted as a batch of 20 or fewer, as the single request below.
+                        Upload(pageList.ToList());
                     }
                 }
                 else
