@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading.Tasks;
 using DRARELOR.Platform.API;
 using DRARELOR.Platform.API.Gateway.Net;
+using DRARELOR.Platform.API.Server.Basic.Request;
 using DRARELOR.Platform.API.Server.Cainiao.Request;
 using DRARELOR.Platform.API.Server.CyvaVik.Request;
 using DRARELOR.Platform.API.Server.OrderCenter.Request;
@@ -65,6 +66,34 @@ namespace PlatformApi.Tests
 
                 Assert.True(result.Status);
                 Assert.Equal("1201", result.ResultValue);
+            }
+            finally { listener.Close(); }
+        }
+
+        [Fact]
+        public void AStaffUpdateCarriesAnOfficePhoneWithItsAreaCodeAsGiven()
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+            listener.Start();
+            string body = null;
+            var serve = Task.Run(() =>
+            {
+                var ctx = listener.GetContext();
+                using (var r = new StreamReader(ctx.Request.InputStream)) body = r.ReadToEnd();
+                var reply = Encoding.UTF8.GetBytes("{\"Status\":true,\"StatusCode\":\"200\",\"StatusMessage\":\"OK\"}");
+                ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+                ctx.Response.Close();
+            });
+            try
+            {
+                new DrarelorApiClient("YOUR_APP_ID", "YOUR_APP_SECRET").ConnectApi<NetGatewayResponse>(
+                    new BasicStaffBatchUpdateRequest { ID = 1, OfficePhone = "057188886666", QQ = "3012345678" });
+                serve.Wait();
+
+                var data = JObject.Parse(body)["Data"];
+                Assert.Equal("057188886666", (string)data["OfficePhone"]);
+                Assert.Equal("3012345678", (string)data["QQ"]);
             }
             finally { listener.Close(); }
         }

@@ -21,7 +21,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// 办公室电话
         /// </summary>
         [Required(ErrorMessage = "办公室电话OfficePhone不能为空")]
-        public int OfficePhone { get; set; }
+        public string OfficePhone { get; set; }
 
         /// <summary>
         /// 分机号
@@ -51,7 +51,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// QQ
         /// </summary>
         [Required(ErrorMessage = "QQ不能为空")]
-        public int QQ { get; set; }
+        public string QQ { get; set; }
 
         /// <summary>
         /// 描述
