@@ -29,7 +29,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// 办公室电话OfficePhone
         /// </summary>
         [Required(ErrorMessage = "办公室电话OfficePhone不能为空")]
-        public int OfficePhone { get; set; }
+        public String OfficePhone { get; set; }
         /// <summary>
         /// 分机号Extension
         /// </summary>
@@ -54,7 +54,7 @@ namespace DRARELOR.Platform.API.Server.Basic.Request
         /// QQ
         /// </summary>
         [Required(ErrorMessage = "QQ不能为空")]
-        public int QQ { get; set; }
+        public String QQ { get; set; }
        
         /// <summary>
         /// 描述Description
