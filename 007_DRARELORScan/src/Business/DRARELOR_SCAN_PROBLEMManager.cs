@@ -120,8 +120,8 @@ namespace DRARELOR.Scan.Business
         /// <param name="entity">本体</param>
         public string AddObject(DRARELOR_SCAN_PROBLEMEntity entity)
         {
-            // Returns the caller-supplied ID, or empty when ID is null, unless the
-            // database-generated key is read back below.
+            // Returns the caller-supplied ID, or empty when ID is null, unless a generated key
+            // replaces it below.
             string newId = string.Empty;
 
             if (entity.ID != null)
@@ -159,12 +159,14 @@ namespace DRARELOR.Scan.Business
                 else
                 {
                     // Within the identity branch this is reached for Oracle or DB2 only when
-                    // ReturnId is true; the caller's ID is then written as the key.
+                    // ReturnId is true; a key drawn from the sequence manager is then written and
+                    // returned.
                     if (this.Identity == true && (DbHelper.CurrentDbType == CurrentDbType.Oracle || DbHelper.CurrentDbType == CurrentDbType.DB2))
                     {
                         //自动增长,且返回自动增长列的值
                         BaseSequenceManager baseSequenceManager = new BaseSequenceManager(DbHelper);
-                        sqlBuilder.SetValue(PrimaryKey, entity.ID);
+                        newId = baseSequenceManager.Increment(CurrentTableName);
+                        sqlBuilder.SetValue(PrimaryKey, newId);
 
                     }
                 }
