@@ -198,9 +198,10 @@ namespace DRARELOR.KDGJPrint.Business
                 else if (this.Identity && useSequence)
                 {
                     BaseSequenceManager seq = new BaseSequenceManager(this.DbHelper);
-                    // On a sequence database that returns an id, the key is written from entity.Id
-                    // as given. The caller must fill in Id before calling, because it is also what
-                    // gets returned further down.
+                    // On a sequence database that returns an id, entity.Id is drawn from the
+                    // sequence manager and written as the key; it is also what gets returned
+                    // further down.
+                    entity.Id = decimal.Parse(seq.Increment(this.CurrentTableName));
                     sqlBuilder.SetValue(PrimaryKey, entity.Id);
                 }
             }
