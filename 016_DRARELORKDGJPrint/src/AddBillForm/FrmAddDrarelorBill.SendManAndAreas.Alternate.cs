@@ -153,9 +153,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 // and the box stays unchecked.
                 this.OsK3UlmH2n.Text = BaseBusinessLogic.Now.ToString(BaseSystemInfo.DateFormat);
             }
-            // iPm38wDcrs reads the same EnableExpGoods value as tTa3VYWgSk, so both boxes always
-            // end up in the same state.
-            string s2 = ManagerHelper.EnableExpGoods;
+            string s2 = ManagerHelper.GetLoadDefaultSendMan();
             if (string.IsNullOrEmpty(s2))
             {
                 this.iPm38wDcrs.Checked = false;
