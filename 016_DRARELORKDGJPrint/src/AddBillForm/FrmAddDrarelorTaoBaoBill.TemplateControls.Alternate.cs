@@ -246,7 +246,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             {
                 hhl.Checked = collectionSetting == "1";
             }
-            string onlineSetting = ManagerHelper.GetCheckSetting();
+            string onlineSetting = ManagerHelper.GetLoadDefaultSendMan();
             if (string.IsNullOrWhiteSpace(onlineSetting))
             {
                 lDw3fcqyAf.Checked = false;
