@@ -256,7 +256,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             string balanceSetting = GetCheckSetting();
             hjp.Checked = balanceSetting == "1";
 
-            string payItemSetting = GetCheckSetting();
+            string payItemSetting = ManagerHelper.GetLoadDefaultSendMan();
             lDw3fcqyAf.Checked = payItemSetting == "1";
         }
 
