@@ -118,8 +118,8 @@ namespace DRARELOR.KDGJPrint.AddBillForm
         /// </summary>
         private void LoadDefaultOptions()
         {
-            // Both options are read through the same call. A setting that fails the check turns
-            // the option off and clears the date text. Otherwise only the value "1" turns it on.
+            // A setting that fails the check turns the option off and clears the date text.
+            // Otherwise only the value "1" turns it on.
             string dateSetting = (string)wrnMOCnu81ffuoe2J9En();
             if (!mlhGvUnQ5yKepBDoEZHB(dateSetting))
             {
@@ -131,7 +131,7 @@ namespace DRARELOR.KDGJPrint.AddBillForm
                 KL5IOynsiec5ipDH32nS(lDw3fcqyAf, false);
                 d4YDEPnQV90usZsy8IqQ(iPm38wDcrs, "");
             }
-            string sendManSetting = (string)wrnMOCnu81ffuoe2J9En();
+            string sendManSetting = DRARELOR.KDGJPrint.Utilities.Helper.ManagerHelper.GetLoadDefaultSendMan();
             if (!mlhGvUnQ5yKepBDoEZHB(sendManSetting))
             {
                 DvY5ONnuKoFWygZl2aRj(LHQ3RXBlLe, huo(sendManSetting, "1"));
