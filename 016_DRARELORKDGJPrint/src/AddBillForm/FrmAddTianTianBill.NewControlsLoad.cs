@@ -82,10 +82,9 @@ namespace DRARELOR.KDGJPrint.AddBillForm
             //邮编快速搜索
             new_txtPostCode.ProcessGridKey += delegate(object sender1, System.Windows.Forms.KeyEventArgs e1)
             {
-                // The postcode list is filtered by area full name and simple spelling, the same
-                // two fields as the receiver-area list, so typing a place name narrows it; typed
-                // digits are matched only against those two fields.
-                GridLookUpEditHelper.FilterLookup(sender1, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldSimpleSpelling);
+                // The postcode list is filtered by area full name and postcode, so typing a place
+                // name or postcode digits narrows it.
+                GridLookUpEditHelper.FilterLookup(sender1, BaseAreaEntity.FieldFullName, BaseAreaEntity.FieldPostalcode);
             };
         }
     }
