@@ -25,7 +25,7 @@ namespace KDGJPrint.Tests
         private static string db;
 
         /// <summary>Signs in at the stand-in, gives the user a shop and a fresh bill database.</summary>
-        private static void SignIn()
+        internal static void SignIn()
         {
             KdgjStart.StartServer();
             string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
@@ -85,7 +85,7 @@ namespace KDGJPrint.Tests
         }
 
         /// <summary>Shows the form and runs the step, clicking OK on each message box it shows.</summary>
-        private static bool Answering(Form form, Func<bool> step)
+        internal static bool Answering(Form form, Func<bool> step)
         {
             bool done = false;
             var answerer = new Thread(() =>

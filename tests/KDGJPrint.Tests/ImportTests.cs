@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Threading;
 using NPOI.HSSF.UserModel;
+using DRARELOR.KDGJPrint.CommonModule.Import;
+using DRARELOR.KDGJPrint.Model;
 using NPOI.SS.UserModel;
 using Xunit;
 
@@ -69,6 +73,19 @@ namespace KDGJPrint.Tests
                 }
                 Assert.Equal("孙八", stored);
             }
+        }
+
+        /// <summary>导入本地Excel, 普通 orders: a row whose amount cell is blank stops the check with its row message, not an exception.</summary>
+        [Fact]
+        public void LocalExcelRowWithBlankAmountGetsItsRowMessage()
+        {
+            ImportOrdersTests.SignIn();
+            var table = new DataTable();
+            for (int c = 0; c < 12; c++) table.Columns.Add("c" + c);
+            table.Rows.Add("IM3002", "", "孙九", "13900000032", "浙江省", "杭州市", "西湖区", "文三路3号", "310000", "书", "1", "");
+            var form = new FrmImportLocalExcel();
+            List<DrarelorPrintBillEntity> bills = null;
+            Assert.False(ImportOrdersTests.Answering(form, () => form.CheckImportData(table, out bills, "0")));
         }
     }
 }

@@ -67,8 +67,8 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     p.GOODS_PAYMENT = 0;
 
                     // The order type is tested with Contains, so a type containing both "1" and
-                    // "3" takes this branch. Column 1 goes to GOODS_PAYMENT here, to TOPAYMENT
-                    // under "3", and is converted straight to TOPAYMENT otherwise.
+                    // "3" takes this branch. Column 1 goes to GOODS_PAYMENT here, and to TOPAYMENT
+                    // under "3" and otherwise.
                     if (orderType.Contains("1"))
                     {
                         p.TOPAYMENT = 0;
@@ -135,9 +135,19 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                     }
                     else
                     {
-                        // This branch has no row-numbered message. A non-numeric value raises
-                        // Convert's exception instead.
-                        p.TOPAYMENT = Convert.ToDecimal(dr[1].ToString().Trim());
+                        decimal amount = 0;
+                        if (!decimal.TryParse(dr[1].ToString().Trim(), out amount))
+                        {
+                            if (this.splashScreenManager != null && this.splashScreenManager.IsSplashFormVisible)
+                            {
+                                this.splashScreenManager.CloseWaitForm();
+                            }
+                            XtraMessageBox.Show(string.Format("第{0}行{1} 代收金额  格式不正确，导入失败", startNum, dr[1]), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            btnImport.Enabled = true;
+                            addSuccess = false;
+                            return addSuccess;
+                        }
+                        p.TOPAYMENT = amount;
                     }
 
                     p.ReceiveMan = dr[2].ToString().Trim();
