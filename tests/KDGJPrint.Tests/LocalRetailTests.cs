@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Threading;
+using DRARELOR.KDGJPrint.CommonModule.Import;
+using DRARELOR.KDGJPrint.Model;
 using DRARELOR.KDGJPrint.Utilities.Helper;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -144,6 +148,20 @@ namespace KDGJPrint.Tests
                 Assert.Equal("吴二", WaitFor("SELECT RECEIVE_MAN FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'LS4001'", "吴二"));
                 Assert.Equal("周一|杭州市|2|12.5|2|0|1|NULL", Query("SELECT SEND_MAN || '|' || RECEIVE_CITY || '|' || TOTAL_NUMBER || '|' || TOPAYMENT || '|' || BILL_TYPE || '|' || SURPLUS3 || '|' || quote(PRINT_STATUS) FROM DRARELOR_PRINT_BILL WHERE ORDER_NUMBER = 'LS4001'"));
             }
+        }
+
+        /// <summary>导入零售订单: a row whose to-pay cell is blank stops the check with its row message, not an exception.</summary>
+        [Fact]
+        public void RetailRowWithBlankToPayGetsItsRowMessage()
+        {
+            ImportOrdersTests.SignIn();
+            var table = new DataTable();
+            for (int c = 0; c < 19; c++) table.Columns.Add("c" + c);
+            table.Rows.Add("LS4002", "", "周一", "13800000041", "江苏省", "苏州市", "吴中区", "东吴路1号", "", "书", "2",
+                           "吴二", "13900000042", "浙江省", "杭州市", "西湖区", "文三路4号", "", "");
+            var form = new FrmImportLocalRetailExcel();
+            List<DrarelorPrintBillEntity> bills = null;
+            Assert.False(ImportOrdersTests.Answering(form, () => form.CheckImportData(table, out bills, "0")));
         }
     }
 }

@@ -85,9 +85,20 @@ namespace DRARELOR.KDGJPrint.CommonModule.Import
                 // these indexes. Convert.ToString turns an empty DBNull cell into "".
                 head.OrderNumber = Convert.ToString(dataRow[0]).Trim();
                 head.GOODS_PAYMENT = 0M;
-                // This has no fallback: a blank or non-numeric cell throws instead of giving a row
-                // error.
-                head.TOPAYMENT = decimal.Parse(dataRow[1].ToString().Trim());
+                decimal toPayment = 0M;
+                if (!decimal.TryParse(dataRow[1].ToString().Trim(), out toPayment))
+                {
+                    if (splashScreenManager != null && splashScreenManager.IsSplashFormVisible)
+                    {
+                        splashScreenManager.CloseWaitForm();
+                    }
+                    XtraMessageBox.Show(string.Format("第{0}行{1}数据到付金额格式不正确，导入失败", sequence, dataRow[1]), DotNet.Utilities.AppMessage.MSG0000,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    btnImport.Enabled = true;
+                    flag = false;
+                    return flag;
+                }
+                head.TOPAYMENT = toPayment;
                 head.SendMan = Convert.ToString(dataRow[2]).Trim();
                 head.SendPhone = Convert.ToString(dataRow[3]).Trim();
                 head.SendProvince = Convert.ToString(dataRow[4]).Trim();
