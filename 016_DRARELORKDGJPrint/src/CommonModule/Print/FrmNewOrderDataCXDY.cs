@@ -495,7 +495,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
         /// </summary>
         private void PrintCompleted()
         {
-            if (completeCount == source.Count())
+            completeCount++;
+            // Callback sets prbMessage.Maximum to the orders it prints, one job each.
+            if (completeCount == prbMessage.Maximum)
             {
                 Task task = new Task(() =>
                 {
@@ -513,7 +515,6 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 this.isPrintFinished = true;
                 this.Close();
             }
-            completeCount++;
         }
         private void FrmNewOrderData_FormClosing(object sender, FormClosingEventArgs e)
         {
