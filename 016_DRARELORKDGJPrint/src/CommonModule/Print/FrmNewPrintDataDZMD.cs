@@ -552,7 +552,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
 
         private void gridppReport_AfterPrint()
         {
-            if (count == upmessages.Count())
+            count++;
+            // Callback sets prbMessage.Maximum to the orders it prints, one job each.
+            if (count == prbMessage.Maximum)
             {
                 Task task = new Task(ExportImage);
                 task.Start();
@@ -568,7 +570,6 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                 _printFinished = true;
                 this.Close();
             }
-            count++;
         }
 
         private void FrmNewPrintDataDZMD_FormClosing(object sender, FormClosingEventArgs e)
