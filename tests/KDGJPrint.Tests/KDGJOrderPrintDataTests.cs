@@ -42,6 +42,63 @@ namespace KDGJPrint.Tests
             try { step(); } finally { done = true; }
         }
 
+        /// <summary>Answers each message box shown while the step runs with the given answer and returns the boxes' texts.</summary>
+        private static System.Collections.Generic.List<string> Answering(DialogResult answer, Action step)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try { step(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>The plain-waybill print dialog (FrmOrderPrintDataPTMD): closing it and answering Cancel to 确定关闭打印吗？ keeps it
+        /// open with the orders it was given, so 打印 then asks to print them.</summary>
+        [Fact]
+        public void CancelledCloseKeepsThePrintDialogsOrders()
+        {
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            var orders = new System.Collections.Generic.List<DRARELOR.KDGJPrint.Model.DrarelorOrderPrintBillEntity>
+            {
+                new DRARELOR.KDGJPrint.Model.DrarelorOrderPrintBillEntity { OrderNumber = "T31", ReceiveMan = "张三" },
+            };
+            var dialog = new DRARELOR.KDGJPrint.CommonModule.Print.FrmOrderPrintDataPTMD(orders, new DRARELOR.KDGJModel.Search.OrderPrintOrSendModel());
+            System.Collections.Generic.List<string> asked = null;
+            Exception failure = null;
+            dialog.Shown += (s, e) =>
+            {
+                try
+                {
+                    Answering(DialogResult.Cancel, dialog.Close); // 确定关闭打印吗？ Cancel
+                    var printers = (DevExpress.XtraEditors.ComboBoxEdit)Field(dialog, "comboBoxEdit1");
+                    var templates = (DevExpress.XtraEditors.ComboBoxEdit)Field(dialog, "comboBoxEdit2");
+                    printers.Properties.Items.Add("测试打印机");
+                    printers.SelectedItem = "测试打印机";
+                    templates.Properties.Items.Add("中通快递-默认");
+                    templates.SelectedItem = "中通快递-默认";
+                    ((Control)Field(dialog, "textEdit1")).Text = "880000031";
+                    asked = Answering(DialogResult.Cancel, ((DevExpress.XtraEditors.SimpleButton)Field(dialog, "simpleButton1")).PerformClick); // 打印, Cancel
+                }
+                catch (Exception ex) { failure = ex; }
+                Answering(DialogResult.OK, dialog.Close);
+            };
+            dialog.ShowDialog();
+            dialog.Dispose();
+            if (failure != null) throw new Exception("print dialog step failed", failure);
+            Assert.Contains("是否立刻打印1条记录", Assert.Single(asked));
+        }
+
         /// <summary>查询 by order numbers fetches them from the stand-in into the local order table and lists them; an order in the
         /// recycle bin is not listed. 发货 of a ticked order marks it shipped at the stand-in; the print dialog's report of a printed
         /// order marks it printed there, with its waybill number.</summary>

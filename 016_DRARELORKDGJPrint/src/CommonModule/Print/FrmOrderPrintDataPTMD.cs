@@ -354,6 +354,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             {
                 this.DialogResult = DialogResult.Abort;
                 e.Cancel = true;
+                return;
             }
             _PrintSelectEntity = null;
             this.DialogResult = DialogResult.OK;
