@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DotNet.Utilities;
 using DRARELOR.KDGJPrint;
@@ -18,6 +20,56 @@ namespace KDGJPrint.Tests
     /// <summary>淘宝订单打印 (FrmKDGJTBOrderPrintData; nothing built opens it) over the user's Taobao orders at the stand-in.</summary>
     public class KDGJTBOrderPrintDataTests
     {
+        /// <summary>Answers each message box shown while the step runs with the given answer and returns the boxes' texts.</summary>
+        private static System.Collections.Generic.List<string> Answering(DialogResult answer, Action step)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try { step(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>重新打印 (FrmTBOrderPrintDataCXDY) of an order whose template type names no stored template prints nothing and
+        /// says so (未打印成功), not that the job went to the printer.</summary>
+        [Fact]
+        public void ReprintWithNoMatchingTemplateSaysNothingWasPrinted()
+        {
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            var order = new DrarelorTBOrderPrintBillEntity { ORDER_NUMBER = "TB31", BILLCODE = "75300000031", RECEIVE_MAN = "张三", DRARELOR_TEMPLATE_TYPE = "" };
+            var dialog = new DRARELOR.KDGJPrint.CommonModule.Print.FrmTBOrderPrintDataCXDY(new System.Collections.Generic.List<DrarelorTBOrderPrintBillEntity> { order });
+            System.Collections.Generic.List<string> shown = null;
+            Exception failure = null;
+            dialog.Shown += (s, e) =>
+            {
+                try
+                {
+                    var printers = (DevExpress.XtraEditors.ComboBoxEdit)dialog.GetType().GetField("comboBoxEdit1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                    printers.Properties.Items.Add("测试打印机");
+                    printers.SelectedItem = "测试打印机";
+                    // 打印: OK to 是否立刻打印, to the outcome and to 确定关闭打印吗？ as the dialog closes
+                    shown = Answering(DialogResult.OK, ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick);
+                }
+                catch (Exception ex) { failure = ex; Answering(DialogResult.OK, dialog.Close); }
+            };
+            dialog.ShowDialog();
+            dialog.Dispose();
+            if (failure != null) throw new Exception("reprint dialog step failed", failure);
+            Assert.Contains("未打印成功1条数据", shown);
+            Assert.DoesNotContain(shown, t => t.Contains("打印任务成功提交给打印机"));
+        }
+
         /// <summary>
         /// 查询 with the screen's defaults (the first shop, 未打印, 买家已付款, the last 7 days) lists the shop's unprinted paid
         /// orders of those days only, with the default sender filled in where the order has none. The e-waybill dialog's

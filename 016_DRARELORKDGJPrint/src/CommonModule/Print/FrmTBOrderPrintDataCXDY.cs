@@ -133,13 +133,13 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             var list = m_BaseTemplateManager.GetList<BaseTemplateEntity>();
             if (m_DrarelorTBOrderPrintBillEntity != null)
             {
-                //打印个数
-                billCount++;
                 if (!string.IsNullOrEmpty(m_DrarelorTBOrderPrintBillEntity.DRARELOR_TEMPLATE_TYPE))
                 {
                     var distinctList = list.FirstOrDefault(c => c.Name == m_DrarelorTBOrderPrintBillEntity.DRARELOR_TEMPLATE_TYPE);
                     if (distinctList != null)
                     {
+                        //打印个数
+                        billCount++;
                         m_DrarelorTBOrderPrintBillEntity.TEMPLATEPATH = distinctList.FilePath;
                         m_GridPPReport.LoadFromFile(m_DrarelorTBOrderPrintBillEntity.TEMPLATEPATH);
                         m_GridPPReport.PrintEx(GRPrintGenerateStyle.grpgsPreviewAll, false);
