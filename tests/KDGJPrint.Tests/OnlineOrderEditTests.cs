@@ -86,6 +86,46 @@ namespace KDGJPrint.Tests
             Assert.Equal("T1", (string)stored["tid"]);
         }
 
+        /// <summary>The tourist edit dialog (FrmNewOnLineOrderPrintTouristEditData): a contact taken as the receiver fills the
+        /// receiver's company, and 保存 keeps the sender's company as it was.</summary>
+        [Fact]
+        public void ContactTakenAsReceiverFillsTheReceiversCompany()
+        {
+            SignInWithOrder();
+            JArray orders = JArray.Parse(File.ReadAllText(Orders));
+            orders[0]["sendMan"] = "王五";
+            orders[0]["sendMobile"] = "13800000000";
+            orders[0]["sendProvince"] = "上海";
+            orders[0]["sendCity"] = "上海市";
+            orders[0]["sendCounty"] = "青浦区";
+            orders[0]["sendAddress"] = "华新镇1号";
+            orders[0]["sendCompany"] = "寄件公司";
+            File.WriteAllText(Orders, orders.ToString());
+            var dialog = new FrmNewOnLineOrderPrintTouristEditData { entity = orders[0].ToObject<DrarelorNewOrderPrintBillEntity>() };
+            var contact = new DrarelorUserEntity
+            {
+                Realname = "李四", Mobile = "13700000000", Province = "浙江省", City = "杭州市", County = "西湖区", Address = "文三路2号", Company = "收件公司",
+            };
+            Exception failure = null;
+            DialogResult result = DialogResult.None;
+            dialog.Shown += (s, e) =>
+            {
+                try
+                {
+                    dialog.GetType().GetMethod("ShowReceiveUser", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { contact });
+                    Assert.Equal("收件公司", dialog.txtReceiveCompany.Text);
+                    Assert.Equal("寄件公司", dialog.txtSendCompany.Text);
+                    dialog.btnSaveBill.PerformClick();
+                }
+                catch (Exception ex) { failure = ex; dialog.Close(); }
+            };
+            result = dialog.ShowDialog();
+            if (failure != null) throw new Exception("tourist edit dialog step failed", failure);
+            Assert.Equal(DialogResult.OK, result);
+            JObject stored = (JObject)JArray.Parse(File.ReadAllText(Orders))[0];
+            Assert.Equal("收件公司 寄件公司", stored["recCompany"] + " " + stored["sendCompany"]);
+        }
+
         /// <summary>An order with only a fixed phone (its mobile empty) shows that phone in the dialog and keeps it on saving.</summary>
         [Fact]
         public void FixedPhoneIsShownAndSavedWhenTheMobileIsEmpty()

@@ -37,7 +37,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
                 txtReceivePhone.Text = c.Mobile;
             else
                 txtReceivePhone.Text = c.TelePhone;
-            txtSendCompany.Text = c.Company;
+            txtReceiveCompany.Text = c.Company;
             txtRemark.Text = c.Remark;
             dgvReceiveArea_EditValueChanged(this, null);
         }
