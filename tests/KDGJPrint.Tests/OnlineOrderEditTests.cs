@@ -86,6 +86,32 @@ namespace KDGJPrint.Tests
             Assert.Equal("T1", (string)stored["tid"]);
         }
 
+        /// <summary>保存 with the shop box cleared (its value null) shows the shop hint (lbstors) and keeps the dialog open.</summary>
+        [Fact]
+        public void SaveWithTheShopClearedShowsTheShopHint()
+        {
+            SignInWithOrder();
+            var order = JArray.Parse(File.ReadAllText(Orders))[0].ToObject<DrarelorNewOrderPrintBillEntity>();
+            var dialog = new FrmNewOnLineOrderPrintEditData { entity = order };
+            Exception failure = null;
+            bool hinted = false;
+            dialog.Shown += (s, e) =>
+            {
+                try
+                {
+                    Field<ComboBoxEdit>(dialog, "comboBoxEdit4").EditValue = null;
+                    dialog.btnSaveBill.PerformClick();
+                    hinted = Field<Label>(dialog, "lbstors").Visible && dialog.Visible;
+                }
+                catch (Exception ex) { failure = ex; }
+                dialog.Close();
+            };
+            dialog.ShowDialog();
+            if (failure != null) throw new Exception("edit dialog step failed", failure);
+            Assert.True(hinted);
+            Assert.Equal("张三", (string)((JObject)JArray.Parse(File.ReadAllText(Orders))[0])["recMan"]);
+        }
+
         /// <summary>The tourist edit dialog (FrmNewOnLineOrderPrintTouristEditData): a contact taken as the receiver fills the
         /// receiver's company, and 保存 keeps the sender's company as it was.</summary>
         [Fact]

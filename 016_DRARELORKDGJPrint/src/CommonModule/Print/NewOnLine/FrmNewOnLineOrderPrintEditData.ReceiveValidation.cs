@@ -13,9 +13,9 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print.NewOnLine
         /// </summary>
         private bool ValidateReceiveData()
         {
-            // EditValue.ToString() throws if EditValue is null. Only an empty string reaches the
-            // lbstors branch, and that branch shows no tooltip and moves no focus.
-            if (string.IsNullOrEmpty(this.comboBoxEdit4.EditValue.ToString()))
+            // A null or empty EditValue reaches the lbstors branch, and that branch shows no
+            // tooltip and moves no focus.
+            if (string.IsNullOrEmpty(Convert.ToString(this.comboBoxEdit4.EditValue)))
             {
                 this.lbstors.Visible = true;
                 this.btnSaveBill.Enabled = true;
