@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -105,6 +106,61 @@ namespace KDGJPrint.Tests
             };
             KdgjStart.RunUntilClosed(main);
             Assert.Equal("http://127.0.0.1/Login/Index?checkCode=B", ((Xilium.CefGlue.WindowsForms.CefWebBrowser)shown).StartUrl);
+        }
+
+        /// <summary>Answers each message box shown while the step runs with the given answer and returns the boxes' texts.</summary>
+        private static System.Collections.Generic.List<string> Answering(DialogResult answer, Action step)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try { step(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary>打印数据's print dialog (FrmPrintDataCXDYMD) in 再次打印 before any template is synced reprints the bill on the
+        /// default template and records the reprint in DRARELOR_PRINT_BILL_COMPLETE.</summary>
+        [Fact]
+        public void ReprintBeforeAnyTemplateIsSyncedUsesTheDefaultTemplate()
+        {
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            var bills = new System.Collections.Generic.List<DrarelorPrintBillEntity> { new DrarelorPrintBillEntity { OrderNumber = "DD3001", BillCode = "75300003001", ReceiveMan = "张三" } };
+            var dialog = new DRARELOR.KDGJPrint.CommonModule.Print.FrmPrintDataCXDYMD(bills);
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Exception failure = null;
+            dialog.Shown += (s, e) =>
+            {
+                try
+                {
+                    var printers = (ComboBoxEdit)dialog.GetType().GetField("cmbPrinter", flags).GetValue(dialog);
+                    printers.Properties.Items.Add("测试打印机");
+                    printers.SelectedItem = "测试打印机";
+                    ((ComboBoxEdit)dialog.GetType().GetField("cmbPrintMode", flags).GetValue(dialog)).SelectedItem = "再次打印";
+                    ((SimpleButton)dialog.GetType().GetField("simpleButton1", flags).GetValue(dialog)).PerformClick(); // 打印
+                }
+                catch (Exception ex) { failure = ex; }
+                Answering(DialogResult.OK, dialog.Close);
+            };
+            dialog.ShowDialog();
+            dialog.Dispose();
+            if (failure != null) throw new Exception("reprint step failed", failure);
+            using (var connection = new SQLiteConnection("Data Source=" + db))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand("SELECT COUNT(*) FROM DRARELOR_PRINT_BILL_COMPLETE WHERE ORDER_NUMBER = 'DD3001'", connection))
+                    Assert.Equal(1L, (long)command.ExecuteScalar());
+            }
         }
 
         /// <summary>打印数据 查询 by order numbers entered one a line (CR LF between them) lists every one of those bills.</summary>

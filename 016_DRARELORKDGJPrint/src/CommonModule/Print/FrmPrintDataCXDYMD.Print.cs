@@ -55,10 +55,10 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
             if (cmbPrintMode.EditValue.ToString() == "再次打印")
             {
                 var kva_template = currentInfo.FirstOrDefault();
-                outerInfor = kva_template.Key.ToString().Split('-')[0];
-                innerInfor = kva_template.Key.ToString().Split('-')[1];
                 if (!string.IsNullOrEmpty(kva_template.Key))
                 {
+                    outerInfor = kva_template.Key.ToString().Split('-')[0];
+                    innerInfor = kva_template.Key.ToString().Split('-')[1];
                     grpt.LoadFromFile(kva_template.Value.Split('|')[1]);
                     detailAddress = kva_template.Value.Split('|')[0];
                     C1212Print = kva_template.Value.Split('|')[1];
@@ -70,7 +70,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.Print
                     C1212Print = Application.StartupPath + "\\Template\\DRARELORBill.grf";
                 }
                 var templateEntity = kDGJTemplateManager.GetList<BaseTemplateEntity>(new KeyValuePair<string, object>(BaseTemplateEntity.FieldId, detailAddress), 0, null).FirstOrDefault();
-                if (templateEntity.Layer == "普通面单")
+                if (templateEntity != null && templateEntity.Layer == "普通面单")
                 {
                     XtraMessageBox.Show("普通面单不可以再次打印", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
