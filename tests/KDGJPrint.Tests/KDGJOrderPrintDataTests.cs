@@ -43,7 +43,7 @@ namespace KDGJPrint.Tests
         }
 
         /// <summary>Answers each message box shown while the step runs with the given answer and returns the boxes' texts.</summary>
-        private static System.Collections.Generic.List<string> Answering(DialogResult answer, Action step)
+        internal static System.Collections.Generic.List<string> Answering(DialogResult answer, Action step)
         {
             var texts = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 300 };

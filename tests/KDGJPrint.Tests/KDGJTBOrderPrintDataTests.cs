@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -20,24 +19,6 @@ namespace KDGJPrint.Tests
     /// <summary>淘宝订单打印 (FrmKDGJTBOrderPrintData; nothing built opens it) over the user's Taobao orders at the stand-in.</summary>
     public class KDGJTBOrderPrintDataTests
     {
-        /// <summary>Answers each message box shown while the step runs with the given answer and returns the boxes' texts.</summary>
-        private static System.Collections.Generic.List<string> Answering(DialogResult answer, Action step)
-        {
-            var texts = new System.Collections.Generic.List<string>();
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.DialogResult = answer;
-                }
-            };
-            timer.Start();
-            try { step(); } finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
-
         /// <summary>重新打印 (FrmTBOrderPrintDataCXDY) of an order whose template type names no stored template prints nothing and
         /// says so (未打印成功), not that the job went to the printer.</summary>
         [Fact]
@@ -59,9 +40,9 @@ namespace KDGJPrint.Tests
                     printers.Properties.Items.Add("测试打印机");
                     printers.SelectedItem = "测试打印机";
                     // 打印: OK to 是否立刻打印, to the outcome and to 确定关闭打印吗？ as the dialog closes
-                    shown = Answering(DialogResult.OK, ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick);
+                    shown = KDGJOrderPrintDataTests.Answering(DialogResult.OK, ((DevExpress.XtraEditors.SimpleButton)dialog.GetType().GetField("btnPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick);
                 }
-                catch (Exception ex) { failure = ex; Answering(DialogResult.OK, dialog.Close); }
+                catch (Exception ex) { failure = ex; KDGJOrderPrintDataTests.Answering(DialogResult.OK, dialog.Close); }
             };
             dialog.ShowDialog();
             dialog.Dispose();
