@@ -279,7 +279,7 @@ namespace DRARELOR.KDGJPrint.CommonModule.UserControl
                         if (fullExpressTypeEntity == null)
                         {
                             MessageBoxHelper.ShowMessageBox("未找到面单类型，使用普通面单！");
-                            fullExpressTypeEntity = ExpressTypeJsonBusiness.CreateExpressTypeInfo(listExpressTypeEntity, cmbORDERTYPE.SelectedItem.ToString().Trim());
+                            fullExpressTypeEntity = ExpressTypeJsonBusiness.CreateExpressTypeInfo(listExpressTypeEntity, "普通面单");
                         }
                         value = fullExpressTypeEntity.Info_Id;
                     }
