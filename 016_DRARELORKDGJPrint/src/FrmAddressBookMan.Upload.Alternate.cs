@@ -44,10 +44,10 @@ namespace DRARELOR.KDGJPrint
                     .DeserializeObject<List<ResultItem>>(result);
                 #region 获取服务器数据
 
-                // Only Department and MODIFIEDON are selected. The mapped entities are used just
-                // for company matching, so their other fields stay unset.
+                // Only UserId, Department and MODIFIEDON are selected. The mapped entities are used
+                // just for company matching and the matched row's id, so their other fields stay unset.
                 DataTable dt = userManager.DbHelper.ExecuteDatatable(CommandType.Text,
-                           "select Department,MODIFIEDON     from drarelor_USER");
+                           "select UserId,Department,MODIFIEDON     from drarelor_USER");
                 List<DrarelorUserEntity> userList = DataTableToList<DrarelorUserEntity>(dt);
 
                 // With an empty local table every server contact is added. The update and add
@@ -99,7 +99,7 @@ namespace DRARELOR.KDGJPrint
                         if (Equals(company, owother))
                         {
                             DrarelorUserEntity entityLocal = new DrarelorUserEntity();
-                            entityLocal.UserId = Convert.ToInt32(userManager.GetMaxId()) + 1;
+                            entityLocal.UserId = userList[j].UserId;
                             entityLocal.UserName = (string)realResult[i].UserName;
                             entityLocal.Branch = (string)realResult[i].Branch;
                             entityLocal.Department = (string)realResult[i].Department;
@@ -116,8 +116,7 @@ namespace DRARELOR.KDGJPrint
                             entityLocal.ContactFix = (string)realResult[i].ContactFix;
                             entityLocal.DepartmentCode = (string)realResult[i].Code;
                             entityLocal.IsRevise = "1";
-                            // Update receives a new entity whose UserId is max id plus one, not
-                            // the id of the matched local row.
+                            // Update receives the UserId of the matched local row.
                             userManager.Update(entityLocal);
                             // Removing the matched item here means the add step below only sees
                             // server contacts that had no local company match. Each removal shifts
@@ -202,7 +201,7 @@ namespace DRARELOR.KDGJPrint
                 // The local table is read again here, so rows added by the download merge count as
                 // existing contacts.
                 DataTable dt = userManager.DbHelper.ExecuteDatatable(CommandType.Text,
-                           "select Department,MODIFIEDON     from drarelor_USER");
+                           "select UserId,Department,MODIFIEDON     from drarelor_USER");
                 List<DrarelorUserEntity> userList = DataTableToList<DrarelorUserEntity>(dt);
 
                 for (int j = 0; j < Enumerable.Count(userList); j++)
@@ -214,7 +213,7 @@ namespace DRARELOR.KDGJPrint
                         if (Equals(company, owother))
                         {
                             DrarelorUserEntity entityLocal = new DrarelorUserEntity();
-                            entityLocal.UserId = Convert.ToInt32(userManager.GetMaxId()) + 1;
+                            entityLocal.UserId = userList[j].UserId;
                             entityLocal.UserName = (string)realResult[i].UserName;
                             entityLocal.Branch = (string)realResult[i].Branch;
                             entityLocal.Department = (string)realResult[i].Department;
