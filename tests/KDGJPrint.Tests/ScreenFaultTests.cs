@@ -372,6 +372,23 @@ namespace KDGJPrint.Tests
             }
         }
 
+        /// <summary>录单控件's print: an order whose 大头笔 holds no space still gets its watermark.</summary>
+        [Fact]
+        public void EnteredBillWithPlainBigPenGetsItsWatermark()
+        {
+            UseFreshDatabase();
+            MyEnterDRARELORBillControl control = null;
+            KDGJOrderPrintDataTests.Answering(System.Windows.Forms.DialogResult.OK, () => control = new MyEnterDRARELORBillControl());
+            using (control)
+            {
+                Field<List<DrarelorNewOrderPrintBillEntity>>(control, "EntityList").Add(new DrarelorNewOrderPrintBillEntity
+                { BILL_CODE = "730000000001", BIGPEN = "上海", GoodInfo = new List<DrarelorNewGoodsInfoEntity> { new DrarelorNewGoodsInfoEntity { TITLE = "书" } } });
+                var report = Field<grproLib.GridppReport>(control, "_grdReport");
+                report.PrintPreview(false);
+                Assert.EndsWith("twoSegmentCode.jpg", report.WatermarkFile);
+            }
+        }
+
         /// <summary>地址簿 导入Excel: a sheet with a 手机 column and no 电话 column is imported once its columns are paired.</summary>
         [Fact]
         public void AddressBookSheetWithoutTelephoneColumnIsImported()

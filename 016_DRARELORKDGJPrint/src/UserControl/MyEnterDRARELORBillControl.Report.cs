@@ -222,9 +222,9 @@ namespace DRARELOR.KDGJPrint.UserControl
                     {
                         string qrContent = string.Empty;
                         // The QR content is the second space-separated token of TransferCode. For
-                        // example, "A B" gives "B". When TransferCode is empty, the content stays
-                        // empty.
-                        if (!string.IsNullOrEmpty(item.BIGPEN) && item.BIGPEN.Split(' ').Count() > 0)
+                        // example, "A B" gives "B". When TransferCode is empty or holds no space,
+                        // the content stays empty.
+                        if (!string.IsNullOrEmpty(item.BIGPEN) && item.BIGPEN.Split(' ').Count() > 1)
                         {
                             qrContent = item.BIGPEN.Split(' ')[1];
                         }
