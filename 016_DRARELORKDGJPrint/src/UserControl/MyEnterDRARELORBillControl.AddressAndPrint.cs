@@ -158,6 +158,12 @@ namespace DRARELOR.KDGJPrint.UserControl
                 XtraMessageBox.Show("请先维护【基础折】-【电子面单设置】中设置线下电子面单信息,然后才能打印哦！", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
+            if (drarelorOrderEntity == null)
+            {
+                XtraMessageBox.Show("数据不完整，操作失败！", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                simpleButton6.Enabled = true;
+                return;
+            }
             // A non-empty PrintBillId means a reprint of an existing row, so that row's Id is
             // reused. It must be an integer string or Convert throws here, before the try block.
             if (!string.IsNullOrEmpty(PrintBillId))
@@ -172,12 +178,6 @@ namespace DRARELOR.KDGJPrint.UserControl
                 // zero-padded to 10 digits. For example, 12:30:45.12 on a given day gives "GJ" +
                 // "yyyyMMdd123045" + "12" + "0000004711", which is 28 characters in all.
                 drarelorOrderEntity.OrderNumber = "GJ" + DateTime.Now.ToString("yyyyMMddHHmmssff") + new Random().Next(1, 1000000000).ToString().PadLeft(10, '0');
-            }
-            if (drarelorOrderEntity == null)
-            {
-                XtraMessageBox.Show("数据不完整，操作失败！", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                simpleButton6.Enabled = true;
-                return;
             }
             try
             {
