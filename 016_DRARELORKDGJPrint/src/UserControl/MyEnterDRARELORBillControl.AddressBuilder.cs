@@ -67,10 +67,10 @@ namespace DRARELOR.KDGJPrint.UserControl
         {
             List<string> fromAddress = new List<string>() { entity.SendCompany, entity.SendMan, entity.SendAddress };
             List<string> sendAddress = new List<string>() { entity.ReceiveCompany, entity.ReceiveMan, entity.ReceiveAddress };
-            // Each side's parts are joined with commas, but the region codes are appended with no
-            // separator, e.g. "A,B,C" + "CN" + "D,E,F" + "US" gives "A,B,CCND,E,FUS". Null parts
-            // become empty, so the result is at least four commas and never blank.
-            string address = string.Join(",", fromAddress) + entity.EntryPortRegionCode + string.Join(",", sendAddress) + entity.DestPortRegionCode;
+            // Each side's parts and its region code are joined with commas, e.g. "A,B,C" + "CN" +
+            // "D,E,F" + "US" gives "A,B,C,CN,D,E,F,US". Null parts become empty, so the result is at
+            // least seven commas and never blank.
+            string address = string.Join(",", fromAddress) + "," + entity.EntryPortRegionCode + "," + string.Join(",", sendAddress) + "," + entity.DestPortRegionCode;
 
             if (!string.IsNullOrWhiteSpace(address))
             {
