@@ -389,9 +389,9 @@ namespace DRARELOR.KDGJPrint
             // list.
             this.avr = outList;
             this.avu.PrintEx(GRPrintGenerateStyle.grpgsPreviewAll, false);
-            // Deletes every row in DRARELOR_ORDER_PRINT_BILL, not only the printed ones. It runs as
-            // soon as PrintEx returns, whatever the user did in the preview.
-            new DrarelorOrderPrintBillManager(DBConHelper.DbHelper).ExecuteNonQuery(" delete from DRARELOR_ORDER_PRINT_BILL ");
+            // Deletes only the printed rows of DRARELOR_ORDER_PRINT_BILL, as soon as PrintEx returns.
+            var printedManager = new DrarelorOrderPrintBillManager(DBConHelper.DbHelper);
+            outList.ForEach(printed => printedManager.Delete(printed.Id.ToString()));
             this.updateBillInfo();
         }
     }
