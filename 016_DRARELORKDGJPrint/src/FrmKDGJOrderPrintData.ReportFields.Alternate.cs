@@ -161,7 +161,7 @@ namespace DRARELOR.KDGJPrint
                     }
                     //寄件人单位
                     if (avw != null)
-                        avw.AsString = TempletUtil.GetRecipientsDepartment(item);
+                        avw.AsString = TempletUtil.GeSenderDepartment(item);
                     //寄件人电话
                     if (avx != null)
                         avx.AsString = TempletUtil.GetSenderPhone(item);
@@ -188,7 +188,7 @@ namespace DRARELOR.KDGJPrint
                     }
                     //收件人公司
                     if (ZgU3YaWeRc != null)
-                        ZgU3YaWeRc.AsString = TempletUtil.GeSenderDepartment(item);
+                        ZgU3YaWeRc.AsString = TempletUtil.GetRecipientsDepartment(item);
                     //收件人电话
                     if (pAD3dTdwl8 != null)
                         pAD3dTdwl8.AsString = TempletUtil.GetRecipientsPhon(item);
@@ -248,7 +248,7 @@ namespace DRARELOR.KDGJPrint
             string remark = avu.Printer.PrinterName + "正在打印" + avr.Count + "条打印记录，已经提交给打印机，提交时间：" + DateTime.Now.ToString(BaseSystemInfo.DateTimeFormat);
             //显示预警框体,在窗口的右下角弹出
             ShowAlertControl(gdrINn6qxS, this, AppMessage.MSG0000, remark);
-            var RpcSsStatus = CheckWindowsServiceStatus("");
+            var RpcSsStatus = CheckWindowsServiceStatus("RpcSs");
             var SpoolerStatus = CheckWindowsServiceStatus("Spooler");
             if (!RpcSsStatus.Contains("服务已经启动") || !SpoolerStatus.Contains("服务已经启动"))
             {
