@@ -27,7 +27,7 @@ namespace DRARELOR.KDGJPrint
         private void miCopyCellValue_Click(object sender, EventArgs e)
         {
             if (gridViewBills.FocusedColumn == null) return;
-            string text = gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName).ToString();
+            string text = Convert.ToString(gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName));
             if (string.IsNullOrEmpty(text)) return;
             // Clipboard.SetText needs a single-threaded apartment thread, so the copy runs on its
             // own thread set to STA. SetApartmentState must be called before Start.
