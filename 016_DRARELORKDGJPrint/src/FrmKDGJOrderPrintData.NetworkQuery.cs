@@ -98,7 +98,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     // Sender details come from the default sender only when one is set and
                     // the order's sender name is blank.
-                    if (defaultReceiving_user != null && string.IsNullOrWhiteSpace(drarelorOrder.SendMan.Trim()))
+                    if (defaultReceiving_user != null && string.IsNullOrWhiteSpace(drarelorOrder.SendMan))
                     {
                         drarelorOrder.SendMan = defaultReceiving_user.Realname;
                         drarelorOrder.SendCity = defaultReceiving_user.Province + " " + defaultReceiving_user.City;

@@ -182,5 +182,81 @@ namespace KDGJPrint.Tests
             JToken printed = JArray.Parse(File.ReadAllText(orders)).First(o => (string)o["tid"] == "T21");
             Assert.Equal("3 75300000021", printed["printStatus"] + " " + printed["billCode"]);
         }
+
+        /// <summary>Signs in at the stand-in with a default sender (王五) and the given platform orders, opens 订单打印 and runs the step
+        /// on it once its start-up calls are done.</summary>
+        private static void WithScreen(JArray orders, Action<FrmKDGJOrderPrintData> step)
+        {
+            KdgjStart.StartServer();
+            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
+            using (var client = new WebClient())
+            {
+                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
+                {
+                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
+                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
+                });
+                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
+            }
+            BaseSystemInfo.WebApiUrl = url;
+            BaseSystemInfo.CurrentUserName = "13800138000";
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            using (var connection = new SQLiteConnection("Data Source=" + db))
+            {
+                connection.Open();
+                new SQLiteCommand("INSERT INTO DRARELOR_USER (REALNAME, ADDRESS, MOBILE, ISSENDORRECEIVE, ISDEFAULT) VALUES ('王五', '文三路1号', '13900000000', '1', '1')", connection).ExecuteNonQuery();
+            }
+            string file = Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders", "13800138000.json");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, orders.ToString());
+            Exception failure = null;
+            var screen = new FrmKDGJOrderPrintData();
+            screen.Shown += (s, e) =>
+            {
+                var timer = new Timer { Interval = 3000 };
+                timer.Tick += (a, b) =>
+                {
+                    timer.Stop();
+                    try { step(screen); }
+                    catch (Exception ex) { failure = ex; }
+                    screen.Close();
+                };
+                timer.Start();
+            };
+            KdgjStart.RunUntilClosed(screen);
+            if (failure != null) throw new Exception("订单打印 step failed", failure);
+        }
+
+        /// <summary>查询 of an order the server gives without a sender name lists it with the default sender.</summary>
+        [Fact]
+        public void QueryFillsTheDefaultSenderOfAnOrderWithoutOne()
+        {
+            string listed = null;
+            WithScreen(new JArray(), screen =>
+            {
+                var server = new HttpListener();
+                server.Prefixes.Add("http://127.0.0.1:" + (KdgjStart.Port + 1) + "/");
+                server.Start();
+                server.BeginGetContext(ar =>
+                {
+                    HttpListenerContext ctx = server.EndGetContext(ar);
+                    byte[] page = Encoding.UTF8.GetBytes("{\"status\":true,\"msg\":\"\",\"Count\":1,\"data\":[{\"OrderNumber\":\"T41\",\"SendMan\":null,\"ReceiveMan\":\"张三\",\"PrintStatus\":\"1\",\"CreateOn\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"CreateUserName\":\"13800138000\"}]}");
+                    ctx.Response.OutputStream.Write(page, 0, page.Length);
+                    ctx.Response.Close();
+                }, null);
+                BaseSystemInfo.WebApiUrl = "http://127.0.0.1:" + (KdgjStart.Port + 1) + "/";
+                try
+                {
+                    ((Control)Field(screen, "memoEdit1")).Text = "T41";
+                    ((DevExpress.XtraEditors.SimpleButton)Field(screen, "simpleButton1")).PerformClick(); // 查询
+                }
+                finally { server.Close(); }
+                listed = ((GridView)Field(screen, "gridViewBills")).GetRowCellValue(0, "发件人姓名") as string;
+            });
+            Assert.Equal("王五", listed);
+        }
     }
 }
