@@ -103,9 +103,10 @@ namespace DRARELOR.KDGJPrint
             }
 
             // InRowCell is tested before reading Column, so this branch only handles a click on a
-            // cell of the Check column and flips the focused row's current value.
+            // cell of the Check column; it focuses the clicked row and flips its current value.
             if (hInfo.InRow && hInfo.InRowCell && hInfo.Column.FieldName == "Check")
             {
+                gridViewBills.FocusedRowHandle = hInfo.RowHandle;
                 if (Convert.ToBoolean(gridViewBills.GetFocusedRowCellValue("Check")))
                 {
                     CancelFocusedRow(gridViewBills);

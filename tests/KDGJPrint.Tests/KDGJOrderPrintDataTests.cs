@@ -258,5 +258,34 @@ namespace KDGJPrint.Tests
             });
             Assert.Equal("王五", listed);
         }
+
+        /// <summary>A press on the tick box of an order other than the focused one ticks the pressed order (DevExpress raises MouseDown
+        /// before it moves the focus).</summary>
+        [Fact]
+        public void PressOnTickBoxTicksThePressedOrder()
+        {
+            var orders = new JArray(new[] { "T51", "T52" }.Select(t => new JObject
+            {
+                ["id"] = "O" + t, ["tid"] = t, ["enabled"] = "0", ["printStatus"] = "1", ["recMan"] = "张三", ["shopId"] = "S1",
+                ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
+            }));
+            string ticks = null;
+            WithScreen(orders, screen =>
+            {
+                ((Control)Field(screen, "memoEdit1")).Text = "T51\r\nT52";
+                ((DevExpress.XtraEditors.SimpleButton)Field(screen, "simpleButton1")).PerformClick(); // 查询
+                var view = (GridView)Field(screen, "gridViewBills");
+                view.FocusedRowHandle = 0;
+                DataGridView grid = view.GridControl.Grid;
+                System.Drawing.Rectangle box = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Check").Index, 1, false);
+                System.Drawing.Point at = grid.PointToScreen(new System.Drawing.Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+                KdgjStart.Run("xdotool", "mousemove " + at.X + " " + at.Y);
+                System.Drawing.Point inControl = view.GridControl.PointToClient(at);
+                screen.GetType().GetMethod("gridViewBillConstrl_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(screen, new object[] { view, new MouseEventArgs(MouseButtons.Left, 1, inControl.X, inControl.Y, 0) });
+                ticks = Convert.ToBoolean(view.GetRowCellValue(0, "Check")) + "|" + Convert.ToBoolean(view.GetRowCellValue(1, "Check"));
+            });
+            Assert.Equal("False|True", ticks);
+        }
     }
 }
