@@ -144,7 +144,7 @@ namespace DRARELOR.KDGJPrint
         {
             lock (testLock)
             {
-                this.Invoke(new DelPrint(DoPrint), new object[] { autoPrint });
+                CreateBigPrintData(autoPrint);
             }
         }
 
