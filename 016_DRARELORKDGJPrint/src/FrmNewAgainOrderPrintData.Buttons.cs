@@ -22,6 +22,7 @@ namespace DRARELOR.KDGJPrint
             int count;
             btnQuery.Enabled = false;
             count = 500;
+            Ordercode = string.Empty;
             arr = memoOrderCode.Text.Replace("\n", ",").Replace("\r", string.Empty).Split(',');
             if (!string.IsNullOrEmpty(memoOrderCode.Text))
             {

@@ -193,5 +193,36 @@ namespace KDGJPrint.Tests
             }
             File.Delete(file);
         }
+
+        /// <summary>A 查询 by order numbers that stops (no shop chosen) leaves no numbers behind: the next 查询 asks for its own
+        /// numbers only, not appended to the earlier ones.</summary>
+        [Fact]
+        public void SearchAgainTakesOnlyTheNewOrderNumbers()
+        {
+            FrmNewAlreadyOrderPrintDataTests.SignInWithPrintedOrders();
+            Exception failure = null;
+            string asked = null;
+            var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            main.Shown += (s, e) =>
+            {
+                Form screen = ChildFormManagementHelper.LoadMdiForm(main, "FrmNewAgainOrderPrintData", "DRARELOR.KDGJPrint");
+                Func<string, object> field = name => screen.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                try
+                {
+                    ((DevExpress.XtraEditors.ComboBoxEdit)field("cbShop")).SelectedIndex = -1;
+                    foreach (string codes in new[] { "T10\r\nX1", "T11\r\nX2" })
+                    {
+                        ((Control)field("memoOrderCode")).Text = codes;
+                        KDGJOrderPrintDataTests.Answering(DialogResult.OK, ((DevExpress.XtraEditors.SimpleButton)field("btnQuery")).PerformClick); // 查询, 请选择店铺
+                    }
+                    asked = (string)screen.GetType().GetField("Ordercode").GetValue(screen);
+                }
+                catch (Exception ex) { failure = ex; }
+                main.Close();
+            };
+            KdgjStart.RunUntilClosed(main);
+            if (failure != null) throw new Exception("订单补打 step failed", failure);
+            Assert.Equal("T11,X2", asked);
+        }
     }
 }
