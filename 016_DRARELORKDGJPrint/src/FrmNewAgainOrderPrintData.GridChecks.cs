@@ -70,7 +70,7 @@ namespace DRARELOR.KDGJPrint
                         // The header acts as a toggle: when every row is already ticked it clears
                         // them all, otherwise it ticks them all, including when only some are
                         // ticked.
-                        bool isAll = this.GetCheckedCount(gridViewOrder) == gridViewOrder.RowCount;
+                        bool isAll = this.GetCheckedCount(gridViewOrder) == gridViewOrder.DataRowCount;
                         if (isAll)
                             UnAll(gridViewOrder);
                         else
@@ -100,8 +100,9 @@ namespace DRARELOR.KDGJPrint
         /// <param name="gridView"></param>
         void All(GridView gridView)
         {
-            // Only row handles 0 to RowCount - 1 are set.
-            for (int i = 0; i < gridView.RowCount; i++)
+            // Data row handles run from 0 to DataRowCount - 1; RowCount also counts group rows and
+            // counts no row of a collapsed group.
+            for (int i = 0; i < gridView.DataRowCount; i++)
                 gridView.SetRowCellValue(i, gridView.Columns["Check"], true);
         }
         /// <summary>
@@ -110,7 +111,7 @@ namespace DRARELOR.KDGJPrint
         /// <param name="gridView"></param>
         void UnAll(GridView gridView)
         {
-            for (int i = 0; i < gridView.RowCount; i++)
+            for (int i = 0; i < gridView.DataRowCount; i++)
                 gridView.SetRowCellValue(i, gridView.Columns["Check"], false);
         }
         /// <summary>
@@ -317,7 +318,7 @@ namespace DRARELOR.KDGJPrint
 
             if (gridView.RowCount > 0)
             {
-                for (int i = 0; i < gridView.RowCount; i++)
+                for (int i = 0; i < gridView.DataRowCount; i++)
                 {
                     object checkValue = gridView.GetRowCellValue(i, gridView.Columns["Check"]);
                     if (checkValue != null)
