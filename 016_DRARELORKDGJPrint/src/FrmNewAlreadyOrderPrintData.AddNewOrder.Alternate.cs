@@ -82,7 +82,10 @@ namespace DRARELOR.KDGJPrint
                         }
 
                         //检查订单数据
-                        this.CheckRecAndSend(model, sender, e);
+                        if (!this.CheckRecAndSend(model, sender, e))
+                        {
+                            return;
+                        }
 
                         list.Add(model);
                         this.AddNewOrder(list, sender, e);
@@ -144,7 +147,7 @@ namespace DRARELOR.KDGJPrint
         /// <summary>
         /// <para>检查订单的收发件人必填数据</para>
         /// </summary>
-        public void CheckRecAndSend(DRARELOR.KDGJPrint.Model.DrarelorNewOrderPrintBillEntity model, object sender, EventArgs e)
+        public bool CheckRecAndSend(DRARELOR.KDGJPrint.Model.DrarelorNewOrderPrintBillEntity model, object sender, EventArgs e)
         {
             #region 数据检查
 
@@ -165,6 +168,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     XtraMessageBox.Show("收发件人不能为空。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     btnRefresh_Click(sender, e);
+                    return false;
                 }
             }
             else
@@ -178,6 +182,7 @@ namespace DRARELOR.KDGJPrint
                 {
                     XtraMessageBox.Show("收件人信息不能为空。", DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     btnRefresh_Click(sender, e);
+                    return false;
                 }
                 else
                 {
@@ -193,6 +198,7 @@ namespace DRARELOR.KDGJPrint
             }
 
             #endregion
+            return true;
         }
     }
 }
