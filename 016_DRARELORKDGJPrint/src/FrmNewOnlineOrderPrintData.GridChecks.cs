@@ -126,15 +126,16 @@ namespace DRARELOR.KDGJPrint
                 }
                 if (info.InRow && info.InRowCell && info.Column.FieldName == "Check")
                 {
-                    // This holds the new state: the inverse of the focused row's current value.
-                    bool isChecked = !Convert.ToBoolean(gridViewBills.GetFocusedRowCellValue("Check"));
+                    // This holds the new state: the inverse of the clicked row's current value (mouse
+                    // down comes before the grid moves focus to that row).
+                    bool isChecked = !Convert.ToBoolean(gridViewBills.GetRowCellValue(info.RowHandle, "Check"));
                     if (isChecked)
                     {
-                        SelectRow(gridViewBills);
+                        gridViewBills.SetRowCellValue(info.RowHandle, "Check", true);
                     }
                     else
                     {
-                        UnSelectRow(gridViewBills);
+                        gridViewBills.SetRowCellValue(info.RowHandle, "Check", false);
                     }
                 }
             }

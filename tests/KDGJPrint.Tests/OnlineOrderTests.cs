@@ -1,7 +1,12 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DRARELOR.KDGJPrint.Utilities;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -133,6 +138,45 @@ namespace KDGJPrint.Tests
                 Assert.Contains("运单号=730000000100", job);
                 Assert.DoesNotContain("H2", job);
             }
+        }
+
+        /// <summary>
+        /// With the first order focused, a click on the second order's tick box (the grid's mouse-down, which DevExpress raises
+        /// before it moves focus to the clicked row) ticks the second order and leaves the first as it was.
+        /// </summary>
+        [Fact]
+        public void ClickOnAnotherOrdersTickBoxTicksThatOrder()
+        {
+            FrmNewAlreadyOrderPrintDataTests.SignInWithPrintedOrders();
+            string orders = Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders", "13800138000.json");
+            File.WriteAllText(orders, File.ReadAllText(orders).Replace("\"printStatus\": \"3\"", "\"printStatus\": \"1\"").Replace("\"ordersource\": \"1\"", "\"ordersource\": \"0\"")); // not printed, 线下导入
+            string ticks = null;
+            var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            main.Shown += (s, e) =>
+            {
+                Form screen = ChildFormManagementHelper.LoadMdiForm(main, "FrmNewOnlineOrderPrintData", "DRARELOR.KDGJPrint");
+                var timer = new System.Windows.Forms.Timer { Interval = 3000 };
+                timer.Tick += (a, b) =>
+                {
+                    timer.Stop();
+                    Func<string, object> field = name => screen.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                    screen.GetType().GetMethod("simpleButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { field("simpleButton1"), EventArgs.Empty }); // 查询
+                    var view = (GridView)field("gridViewBills");
+                    var grid = view.GridControl.Controls.OfType<DataGridView>().First();
+                    view.FocusedRowHandle = 0;
+                    for (int i = 0; i < view.RowCount; i++) view.SetRowCellValue(i, "Check", false);
+                    var cell = grid.GetCellDisplayRectangle(view.Columns["Check"].VisibleIndex, 1, false);
+                    Point at = new Point(grid.Left + cell.X + cell.Width / 2, grid.Top + cell.Y + cell.Height / 2);
+                    Cursor.Position = view.GridControl.PointToScreen(at); // the handler hit-tests the pointer
+                    screen.GetType().GetMethod("gridViewBills_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(screen, new object[] { view, new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+                    ticks = string.Join(" ", Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "订单号") + ":" + view.GetRowCellValue(i, "Check")));
+                    main.Close();
+                };
+                timer.Start();
+            };
+            KdgjStart.RunUntilClosed(main);
+            Assert.Equal("T10:False T11:True", ticks);
         }
     }
 }
