@@ -265,6 +265,12 @@ namespace DRARELOR.KDGJPrint
                     ShowWaitForm(splashScreenManager1);
                 }
             }
+            else
+            {
+                SetEnabled(btnDeleteOrder, true);
+                ShowMessageBox("请添加订单信息。", AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             // The progress text is set before the update starts, so it is already visible while
             // the call runs.
             SetWaitFormCaption(splashScreenManager1, "正在处理,请稍后...");

@@ -178,5 +178,32 @@ namespace KDGJPrint.Tests
             KdgjStart.RunUntilClosed(main);
             Assert.Equal("T10:False T11:True", ticks);
         }
+
+        /// <summary>删除 (switch 488 on, as the program's App.config has it) on a screen that lists no order says 请添加订单信息。 and
+        /// leaves 删除 enabled.</summary>
+        [Fact]
+        public void DeleteWithNoOrderListedSaysSo()
+        {
+            FrmNewAlreadyOrderPrintDataTests.SignInWithPrintedOrders();
+            var settings = System.Configuration.ConfigurationManager.AppSettings;
+            FieldInfo readOnly = typeof(System.Collections.Specialized.NameObjectCollectionBase).GetField("_readOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+            readOnly.SetValue(settings, false);
+            settings.Set("CommonJudgeStates", "488");
+            System.Collections.Generic.List<string> asked = null;
+            bool enabled = false;
+            var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            main.Shown += (s, e) =>
+            {
+                Form screen = ChildFormManagementHelper.LoadMdiForm(main, "FrmNewOnlineOrderPrintData", "DRARELOR.KDGJPrint");
+                var button = (Control)screen.GetType().GetField("btnDeleteOrder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                asked = KDGJOrderPrintDataTests.Answering(DialogResult.OK, () => screen.GetType().GetMethod("btnDeleteOrder_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { button, EventArgs.Empty }));
+                enabled = button.Enabled;
+                main.Close();
+            };
+            try { KdgjStart.RunUntilClosed(main); }
+            finally { settings.Remove("CommonJudgeStates"); readOnly.SetValue(settings, true); }
+            Assert.Equal(new[] { "请添加订单信息。" }, asked);
+            Assert.True(enabled);
+        }
     }
 }
