@@ -255,7 +255,7 @@ namespace DRARELOR.KDGJPrint
             {
                 return;
             }
-            string text = gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName).ToString();
+            string text = Convert.ToString(gridViewBills.GetFocusedRowCellValue(gridViewBills.FocusedColumn.FieldName));
             if (!string.IsNullOrEmpty(text))
             {
                 try
