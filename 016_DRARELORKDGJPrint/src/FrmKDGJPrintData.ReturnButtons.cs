@@ -75,7 +75,6 @@ namespace DRARELOR.KDGJPrint
                 {
                     gridView.FocusedRowHandle = 0;
                 }
-                gridView.SetRowCellValue(focusedRow, gridView.Columns["Check"], true);
             }
             else if (btnReturnTop.Text == "返回底部")
             {
@@ -88,7 +87,6 @@ namespace DRARELOR.KDGJPrint
                 {
                     gridView.FocusedRowHandle = gridView.RowCount - 1;
                 }
-                gridView.SetRowCellValue(focusedRow, gridView.Columns["Check"], true);
             }
         }
         #endregion

@@ -183,5 +183,31 @@ namespace KDGJPrint.Tests
                 Assert.Equal(2, view.RowCount);
             }
         }
+
+        /// <summary>打印数据's 返回顶部 moves focus to the first bill and leaves the ticks as they were (the bill focused before stays unticked).</summary>
+        [Fact]
+        public void ReturnToTopLeavesTheFocusedBillUnticked()
+        {
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            var manager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
+            string[] orders = Enumerable.Range(4001, 12).Select(n => "DD" + n).ToArray();
+            foreach (string order in orders)
+                manager.Add(new DrarelorPrintBillEntity { OrderNumber = order, ReceiveMan = "张三", CreateOn = DateTime.Now }, true);
+            using (var form = new FrmKDGJPrintData())
+            {
+                const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((MemoEdit)typeof(FrmKDGJPrintData).GetField("memoEdit", flags).GetValue(form)).Text = string.Join("\r\n", orders);
+                typeof(FrmKDGJPrintData).GetMethod("btnQuery_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(FrmKDGJPrintData).GetField("gridView", flags).GetValue(form);
+                view.FocusedRowHandle = 5;
+                ((SimpleButton)typeof(FrmKDGJPrintData).GetField("btnReturnTop", flags).GetValue(form)).Text = "返回顶部";
+                typeof(FrmKDGJPrintData).GetMethod("btnReturnTop_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(0, view.FocusedRowHandle);
+                Assert.False((bool)view.GetRowCellValue(5, "Check"));
+            }
+        }
     }
 }
