@@ -188,7 +188,7 @@ namespace DRARELOR.KDGJPrint
                                             // Value only advances when PrintManager returns true,
                                             // so a failed record leaves the count short of
                                             // Maximum.
-                                            this.progressBar.Value = ++this.recordIndex;
+                                            Invoke(new Action(() => this.progressBar.Value = ++this.recordIndex));
                                         }
                                         #endregion
                                     }
@@ -198,7 +198,7 @@ namespace DRARELOR.KDGJPrint
                         task.Start();
                         // One continuation is attached per task, so this runs once for every task
                         // that finishes, not once per batch.
-                        task.ContinueWith(a => { EndPrint(); this.progressBar.Value = 0; });
+                        task.ContinueWith(a => { EndPrint(); Invoke(new Action(() => this.progressBar.Value = 0)); });
                     }
                     this.timer.Start();
                     #endregion

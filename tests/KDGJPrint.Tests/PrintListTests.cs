@@ -209,5 +209,44 @@ namespace KDGJPrint.Tests
                 Assert.False((bool)view.GetRowCellValue(5, "Check"));
             }
         }
+
+        /// <summary>打印数据's 批量打印 of more than 100 ticked bills (two print tasks) prints every bill; the tasks step the progress
+        /// bar on the window's thread (a cross-thread set fails the task once WinForms checks for it).</summary>
+        [Fact]
+        public void BatchPrintOfMoreThanAHundredBillsPrintsEachBill()
+        {
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            var manager = new DrarelorPrintBillManager(DBConHelper.DbHelper);
+            string[] orders = Enumerable.Range(5001, 101).Select(n => "DD" + n).ToArray();
+            foreach (string order in orders)
+                manager.Add(new DrarelorPrintBillEntity { OrderNumber = order, ReceiveMan = "张三", CreateOn = DateTime.Now }, true);
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                using (var form = new FrmKDGJPrintData())
+                {
+                    form.Show();
+                    const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    ((MemoEdit)typeof(FrmKDGJPrintData).GetField("memoEdit", flags).GetValue(form)).Text = string.Join("\r\n", orders);
+                    typeof(FrmKDGJPrintData).GetMethod("btnQuery_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    typeof(FrmKDGJPrintData).GetMethod("selectAll_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    typeof(FrmKDGJPrintData).GetMethod("BatchLoad_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    var field = typeof(FrmKDGJPrintData).GetField("recordIndex", flags);
+                    for (int i = 0; i < 300 && (int)field.GetValue(form) < 101; i++) { Application.DoEvents(); Thread.Sleep(100); }
+                    Application.DoEvents();
+                    form.Hide();
+                }
+            }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
+            using (var connection = new SQLiteConnection("Data Source=" + db))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand("SELECT COUNT(*) FROM DRARELOR_PRINT_BILL WHERE PRINT_STATUS = '打印完成'", connection))
+                    Assert.Equal(101L, (long)command.ExecuteScalar());
+            }
+        }
     }
 }
