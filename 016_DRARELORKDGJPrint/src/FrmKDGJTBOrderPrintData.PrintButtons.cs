@@ -54,10 +54,10 @@ namespace DRARELOR.KDGJPrint
 
                     foreach (var item in bigPenOrders)
                     {
-                        // An order is blocked only when its TradeStatus contains both phrases.
-                        // TradeStatus must not be null here. The first match stops the whole
-                        // batch, so no order is printed.
-                        if (item.ORDER_STATUS.Contains("买家已付款") && item.ORDER_STATUS.Contains("卖家部分发货"))
+                        // An order is blocked unless its status is paid or partly shipped (shipped,
+                        // finished or closed). TradeStatus must not be null here. The first match
+                        // stops the whole batch, so no order is printed.
+                        if (!item.ORDER_STATUS.Contains("买家已付款") && !item.ORDER_STATUS.Contains("卖家部分发货"))
                         {
                             AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭",item.ORDER_NUMBER),
                                 MessageBoxIcon.Asterisk);
@@ -108,7 +108,7 @@ namespace DRARELOR.KDGJPrint
             }
             foreach (var item in checkedRecord)
             {
-                if (item.ORDER_STATUS.Contains("买家已付款") && item.ORDER_STATUS.Contains("卖家部分发货"))
+                if (!item.ORDER_STATUS.Contains("买家已付款") && !item.ORDER_STATUS.Contains("卖家部分发货"))
                 {
                     AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭", item.ORDER_NUMBER),
                         MessageBoxIcon.Asterisk);
@@ -202,7 +202,7 @@ namespace DRARELOR.KDGJPrint
 
                 foreach (var item in checkedRecord)
                 {
-                    if (item.ORDER_STATUS.Contains("买家已付款") && item.ORDER_STATUS.Contains("卖家部分发货"))
+                    if (!item.ORDER_STATUS.Contains("买家已付款") && !item.ORDER_STATUS.Contains("卖家部分发货"))
                     {
                         AppMsg.ShowTipForm(string.Format("订单号{0} 已发货交易成功或已关闭", item.ORDER_NUMBER),
                             MessageBoxIcon.Asterisk);

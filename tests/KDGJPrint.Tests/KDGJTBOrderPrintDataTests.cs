@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -157,6 +158,72 @@ namespace KDGJPrint.Tests
                 Assert.Equal(1, view.RowCount);
                 Assert.Equal("SELLER_CONSIGNED_PART", view.GetRowCellValue(0, "订单号"));
                 Assert.Equal("卖家部分发货", view.GetRowCellValue(0, "订单状态"));
+                form.Hide();
+            }
+        }
+
+        /// <summary>Signs in at the stand-in and gives the user the shop S1 holding these unprinted orders of today, each an order
+        /// number and its ORDER_STATUS code.</summary>
+        private static void StartWithOrders(params string[] numbersAndStates)
+        {
+            KdgjStart.StartServer();
+            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
+            using (var client = new WebClient())
+            {
+                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
+                {
+                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
+                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
+                });
+                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
+            }
+            BaseSystemInfo.WebApiUrl = url;
+            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
+            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
+            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
+            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            string kdgj = Path.Combine(StubServer.Host.DataDir, "kdgj");
+            Directory.CreateDirectory(Path.Combine(kdgj, "shops"));
+            Directory.CreateDirectory(Path.Combine(kdgj, "tborders"));
+            File.WriteAllText(Path.Combine(kdgj, "shops", "13800138000.json"),
+                "[{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S1\",\"ShopName\":\"测试店\"}]");
+            var orders = new JArray();
+            for (int i = 0; i < numbersAndStates.Length; i += 2)
+            {
+                orders.Add(new JObject
+                {
+                    ["ID"] = "ID" + numbersAndStates[i], ["ORDER_NUMBER"] = numbersAndStates[i], ["StoreId"] = "S1", ["PRINT_STATUS"] = "1", ["ORDER_STATUS"] = numbersAndStates[i + 1],
+                    ["ORDER_DATE"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["RECEIVE_MAN"] = "张三", ["SEND_MAN"] = "李四",
+                });
+            }
+            File.WriteAllText(Path.Combine(kdgj, "tborders", "13800138000.json"), orders.ToString());
+        }
+
+        /// <summary>电子面单打印 of a ticked order the seller has already shipped (卖家已发货) refuses it (已发货交易成功或已关闭) and opens
+        /// no dialog (the e-waybill dialog FrmOrderPrintDataDZMD, or the sender settings it opens).</summary>
+        [Fact]
+        public void ElectronicPrintOfAShippedOrderIsRefused()
+        {
+            StartWithOrders("TB51", "WAIT_BUYER_CONFIRM_GOODS");
+            using (var form = new FrmKDGJTBOrderPrintData())
+            {
+                form.Show();
+                ((DevExpress.XtraEditors.ComboBoxEdit)form.GetType().GetField("cbmOrderState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).SelectedItem = "卖家已发货";
+                form.GetType().GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                var view = (GridView)form.GetType().GetField("gridViewBills", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal("卖家已发货", view.GetRowCellValue(0, "订单状态"));
+                view.SetRowCellValue(0, "Check", true);
+                bool opened = false;
+                var closer = new Timer { Interval = 300 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList()) { opened = true; dialog.Close(); }
+                };
+                closer.Start();
+                var shown = KDGJOrderPrintDataTests.Answering(DialogResult.OK, () => form.GetType().GetMethod("mBinBtnPrintDizhimiandan_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }));
+                closer.Stop();
+                Assert.False(opened);
+                Assert.Contains("订单号TB51 已发货交易成功或已关闭", shown);
                 form.Hide();
             }
         }
