@@ -105,35 +105,6 @@ namespace KDGJPrint.Tests
         [Fact]
         public void QueryListsTheStandInsOrders()
         {
-            KdgjStart.StartServer();
-            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
-            using (var client = new WebClient())
-            {
-                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
-                {
-                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
-                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
-                });
-                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
-            }
-            BaseSystemInfo.WebApiUrl = url;
-            BaseSystemInfo.CurrentUserName = "13800138000";
-            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
-            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
-            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
-            typeof(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
-            // 发货 opens the database beside the program (Application.StartupPath, here the runner's)
-            FieldInfo billPrint = typeof(DRARELOR.KDGJPrint.Utilities.Helper.ConStrHelper).GetField("BillPrintConnectionString");
-            billPrint.GetValue(null);
-            billPrint.SetValue(null, "Data Source=" + db);
-            using (var connection = new SQLiteConnection("Data Source=" + db))
-            {
-                connection.Open();
-                // the default sender, so 查询 does not ask for one
-                new SQLiteCommand("INSERT INTO DRARELOR_USER (REALNAME, ADDRESS, MOBILE, ISSENDORRECEIVE, ISDEFAULT) VALUES ('王五', '文三路1号', '13900000000', '1', '1')", connection).ExecuteNonQuery();
-            }
-            string orders = Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders", "13800138000.json");
-            Directory.CreateDirectory(Path.GetDirectoryName(orders));
             var list = new JArray();
             foreach (var o in new[] { new[] { "T21", "0", "1" }, new[] { "T22", "0", "3" }, new[] { "T23", "1", "1" } })
             {
@@ -143,37 +114,21 @@ namespace KDGJPrint.Tests
                     ["createDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["goodInfo"] = new JArray(new JObject { ["title"] = "商品", ["num"] = "1" }),
                 });
             }
-            File.WriteAllText(orders, list.ToString());
-
             string[] listed = null;
-            Exception failure = null;
-            var screen = new FrmKDGJOrderPrintData();
-            screen.Shown += (s, e) =>
+            WithScreen(list, screen =>
             {
-                var timer = new Timer { Interval = 3000 };
-                timer.Tick += (a, b) =>
+                ((Control)Field(screen, "memoEdit1")).Text = "T21\r\nT22\r\nT23";
+                ((DevExpress.XtraEditors.SimpleButton)Field(screen, "simpleButton1")).PerformClick(); // 查询
+                var view = (GridView)Field(screen, "gridViewBills");
+                listed = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "订单号").ToString()).OrderBy(t => t).ToArray();
+                for (int i = 0; i < view.RowCount; i++)
                 {
-                    timer.Stop();
-                    try
-                    {
-                        ((Control)Field(screen, "memoEdit1")).Text = "T21\r\nT22\r\nT23";
-                        ((DevExpress.XtraEditors.SimpleButton)Field(screen, "simpleButton1")).PerformClick(); // 查询
-                        var view = (GridView)Field(screen, "gridViewBills");
-                        listed = Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "订单号").ToString()).OrderBy(t => t).ToArray();
-                        for (int i = 0; i < view.RowCount; i++)
-                        {
-                            view.SetRowCellValue(i, "Check", view.GetRowCellValue(i, "订单号").ToString() == "T22");
-                        }
-                        ((DevExpress.XtraEditors.ComboBoxEdit)Field(screen, "cmbStoreName")).EditValue = "淘宝_S1";
-                        AnsweringMessageBoxes(() => screen.GetType().GetMethod("ToolStripButtonSend_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, null })); // 发货, OK
-                    }
-                    catch (Exception ex) { failure = ex; }
-                    screen.Close();
-                };
-                timer.Start();
-            };
-            KdgjStart.RunUntilClosed(screen);
-            if (failure != null) throw new Exception("订单打印 query failed", failure);
+                    view.SetRowCellValue(i, "Check", view.GetRowCellValue(i, "订单号").ToString() == "T22");
+                }
+                ((DevExpress.XtraEditors.ComboBoxEdit)Field(screen, "cmbStoreName")).EditValue = "淘宝_S1";
+                AnsweringMessageBoxes(() => screen.GetType().GetMethod("ToolStripButtonSend_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, null })); // 发货, OK
+            });
+            string orders = Path.Combine(StubServer.Host.DataDir, "kdgj", "neworders", "13800138000.json");
             Assert.Equal(new[] { "T21", "T22" }, listed);
             Assert.Equal(new[] { "T22" }, JArray.Parse(File.ReadAllText(orders)).Where(o => (string)o["sendStatus"] == "1").Select(o => (string)o["tid"]).ToArray());
             string msg;
@@ -204,6 +159,10 @@ namespace KDGJPrint.Tests
             string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
             BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
             typeof(DRARELOR.KDGJPrint.Utilities.Helper.DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
+            // 发货 opens the database beside the program (Application.StartupPath, here the runner's)
+            FieldInfo billPrint = typeof(DRARELOR.KDGJPrint.Utilities.Helper.ConStrHelper).GetField("BillPrintConnectionString");
+            billPrint.GetValue(null);
+            billPrint.SetValue(null, "Data Source=" + db);
             using (var connection = new SQLiteConnection("Data Source=" + db))
             {
                 connection.Open();

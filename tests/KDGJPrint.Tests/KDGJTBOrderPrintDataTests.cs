@@ -115,39 +115,7 @@ namespace KDGJPrint.Tests
         [Fact]
         public void QueryByPartlyShippedStateListsThePartlyShippedOrder()
         {
-            KdgjStart.StartServer();
-            string url = "http://127.0.0.1:" + KdgjStart.Port + "/";
-            using (var client = new WebClient())
-            {
-                byte[] answer = client.UploadValues(url + "api/KDGJ/ZTOKDGJ_Token", new NameValueCollection
-                {
-                    { "username", StubServer.KdgjCipher.Encrypt("13800138000") },
-                    { "password", StubServer.KdgjCipher.Encrypt("123456") },
-                });
-                BaseSystemInfo.Token = (string)JObject.Parse(Encoding.UTF8.GetString(answer))["data"]["Toekn"];
-            }
-            BaseSystemInfo.WebApiUrl = url;
-            string db = KdgjStart.MakeDatabase("DRARELOR.KDGJBill");
-            BaseSystemInfo.BusinessDbType = CurrentDbType.SQLite;
-            BaseSystemInfo.BusinessDbConnection = "Data Source=" + db;
-            typeof(DBConHelper).GetField("DbHelper").SetValue(null, DbHelperFactory.GetHelper(CurrentDbType.SQLite, "Data Source=" + db));
-
-            string kdgj = Path.Combine(StubServer.Host.DataDir, "kdgj");
-            Directory.CreateDirectory(Path.Combine(kdgj, "shops"));
-            Directory.CreateDirectory(Path.Combine(kdgj, "tborders"));
-            File.WriteAllText(Path.Combine(kdgj, "shops", "13800138000.json"),
-                "[{\"PaltformId\":\"1\",\"PaltformName\":\"淘宝\",\"ShopId\":\"S1\",\"ShopName\":\"测试店\"}]");
-            var orders = new JArray();
-            foreach (string state in new[] { "WAIT_SELLER_SEND_GOODS", "SELLER_CONSIGNED_PART" })
-            {
-                orders.Add(new JObject
-                {
-                    ["ID"] = "ID" + state, ["ORDER_NUMBER"] = state, ["StoreId"] = "S1", ["PRINT_STATUS"] = "1", ["ORDER_STATUS"] = state,
-                    ["ORDER_DATE"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["RECEIVE_MAN"] = "张三", ["SEND_MAN"] = "李四",
-                });
-            }
-            File.WriteAllText(Path.Combine(kdgj, "tborders", "13800138000.json"), orders.ToString());
-
+            StartWithOrders("WAIT_SELLER_SEND_GOODS", "WAIT_SELLER_SEND_GOODS", "SELLER_CONSIGNED_PART", "SELLER_CONSIGNED_PART");
             using (var form = new FrmKDGJTBOrderPrintData())
             {
                 form.Show();
