@@ -235,7 +235,7 @@ namespace DRARELOR.WayBill
                 this.EditButton.Enabled = true;
                 this.DeleteButton.Enabled = true;
                 this.CancelEditButton.Enabled = false;
-                this.BigGoodsBandedView.MoveBy(this.BigGoodsBandedView.FocusedRowHandle);
+                this.BigGoodsBandedView.MoveBy(0);
                 this.BillNoEdit.Enabled = true;
                 DRARELOR.WayBill.Utilities.CommonValidate.InitEnable(this, false, false);
             }

@@ -439,6 +439,26 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>大货录单: 取消 (新增, then 是) with the second of three rows focused leaves that row focused.</summary>
+        [Fact]
+        public void BigGoodsCancelKeepsTheFocusedRow()
+        {
+            using (var form = new FrmBigGoods())
+            using (new Scan.Tests.MessageBoxes(System.Windows.Forms.DialogResult.Yes))
+            {
+                form.Show();
+                var view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)Field(form, "BigGoodsBandedView");
+                var table = new DataTable();
+                table.Columns.Add(DrarelorBigGoodsEntity.FieldBillCode, typeof(string));
+                foreach (string code in new[] { "770000000021", "770000000022", "770000000023" }) table.Rows.Add(code);
+                ((DevExpress.XtraGrid.GridControl)Field(form, "BigGoodsGrid")).DataSource = table;
+                view.FocusedRowHandle = 1;
+                Click(form, "OnAddButtonClick"); // 新增
+                Click(form, "OnCancelButtonClick"); // 取消 → 是
+                Assert.Equal(1, view.FocusedRowHandle);
+            }
+        }
+
         /// <summary>大货录单: a bill ticked in the list the form loads is deleted by 删除.</summary>
         [Fact]
         public void BigGoodsTickedInTheLoadedListIsDeleted()
