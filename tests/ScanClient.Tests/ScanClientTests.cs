@@ -937,5 +937,18 @@ namespace ScanClient.Tests
                 set.OnlineUploadLog = old;
             }
         }
+
+        /// <summary>Scan ids handed out on several threads at once, from the first (unseeded) call on, are all different.</summary>
+        [Fact]
+        public void ScanId_IdsHandedOutAtOnceOnSeveralThreadsAreUnique()
+        {
+            var scan = new ScanDBService(f.Factory);
+            DRARELOR.Scan.ClientData.Dao.Dal.SequenceDal.DefaultId = -1;
+            var ids = new System.Collections.Concurrent.ConcurrentBag<int>();
+            var threads = Enumerable.Range(0, 8).Select(_ => new Thread(() => { for (var i = 0; i < 20000; i++) ids.Add(scan.CreateId()); })).ToList();
+            threads.ForEach(t => t.Start());
+            threads.ForEach(t => t.Join());
+            Assert.Equal(ids.Count, ids.Distinct().Count());
+        }
     }
 }

@@ -51,22 +51,27 @@ namespace DRARELOR.Scan.ClientData.Dao.Dal
             int ret;
             try
             {
-                // The first call seeds the counter from the largest stored ID, so new IDs continue
-                // above existing rows.
-                if (DefaultId == -1)
+                // One thread at a time seeds, increments and reads the counter, so no two
+                // callers get the same value.
+                lock (locker)
                 {
-                    DefaultId = GetMaxId();
+                    // The first call seeds the counter from the largest stored ID, so new IDs continue
+                    // above existing rows.
+                    if (DefaultId == -1)
+                    {
+                        DefaultId = GetMaxId();
+                    }
+                    // The increment happens after seeding, so an empty table (seeded as 1) hands out 2
+                    // first.
+                    Interlocked.Increment(ref DefaultId);
+                    // Near the top of the int range the counter restarts at 1, so a returned value is
+                    // always positive.
+                    if (DefaultId >= int.MaxValue - 1)
+                    {
+                        DefaultId = 1;
+                    }
+                    ret = DefaultId;
                 }
-                // The increment happens after seeding, so an empty table (seeded as 1) hands out 2
-                // first.
-                Interlocked.Increment(ref DefaultId);
-                // Near the top of the int range the counter restarts at 1, so a returned value is
-                // always positive.
-                if (DefaultId >= int.MaxValue - 1)
-                {
-                    DefaultId = 1;
-                }
-                ret = DefaultId;
             }
             catch (Exception ex)
             {
