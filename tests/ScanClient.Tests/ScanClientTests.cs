@@ -950,5 +950,19 @@ namespace ScanClient.Tests
             threads.ForEach(t => t.Join());
             Assert.Equal(ids.Count, ids.Distinct().Count());
         }
+
+        /// <summary>
+        /// Plugin models compare consistently: equal versions are equal, and models of two IDs compare opposite ways
+        /// round, so a list of them sorts by ID, then by version.
+        /// </summary>
+        [Fact]
+        public void Plugins_ModelsCompareConsistentlyByIdThenVersion()
+        {
+            var a = new ScanPluginModel { ID = 1, Version = "1.2" };
+            Assert.Equal(0, a.CompareTo(new ScanPluginModel { ID = 1, Version = "1.2.0" }));
+            var list = new[] { "2:1.0", "1:1.10", "1:1.2", "2:0.9" }.Select(v => new ScanPluginModel { ID = int.Parse(v.Split(':')[0]), Version = v.Split(':')[1] }).ToList();
+            list.Sort();
+            Assert.Equal(new[] { "1.2", "1.10", "0.9", "1.0" }, list.Select(m => m.Version));
+        }
     }
 }

@@ -896,10 +896,12 @@ namespace DRARELOR.Scan.Models
         /// <returns></returns>
         public int CompareTo(ScanPluginModel other)
         {
-            // Any missing input returns -1 at once: a null other, an empty version on either side,
-            // or a different ID. This method never returns 0, so equal versions also give -1. Only
-            // a strictly higher version on this instance gives 1.
-            if (other == null || string.IsNullOrEmpty(other.Version) || string.IsNullOrEmpty(this.Version) || this.ID != other.ID) { return -1; }
+            // Models are ordered by ID first, then by version: a null other comes first, an empty
+            // version before any other, and equal versions give 0. A strictly higher version on
+            // this instance gives 1.
+            if (other == null) return 1;
+            if (this.ID != other.ID) return this.ID.CompareTo(other.ID);
+            if (string.IsNullOrEmpty(other.Version) || string.IsNullOrEmpty(this.Version)) return string.IsNullOrEmpty(other.Version).CompareTo(string.IsNullOrEmpty(this.Version));
             try
             {
                 string ov = "";//当前版本
@@ -938,11 +940,12 @@ namespace DRARELOR.Scan.Models
                 long nvval = 0;
                 // Parsing fails when a segment has a non-digit character, or when the joined
                 // digits are too large for a long (more than 19 digits, about seven segments).
-                // Either case returns -1.
+                // Such a version comes before any version that parses, and two such versions are
+                // equal.
                 if (long.TryParse(ov, out ovval) && long.TryParse(nv, out nvval))
                 {
                     // Segments are compared as numbers from left to right. A higher segment on this
-                    // instance returns 1. An equal or lower version returns -1.
+                    // instance returns 1, a lower one -1, and equal versions 0.
                     int count = Math.Max(versionArray.Length, otherVersionArray.Length);
                     for (int i = 0; i < count; i++)
                     {
@@ -951,9 +954,9 @@ namespace DRARELOR.Scan.Models
                         if (i < otherVersionArray.Length) long.TryParse(otherVersionArray[i], out b);
                         if (a != b) return a > b ? 1 : -1;
                     }
-                    return -1;
+                    return 0;
                 }
-                else return -1;
+                else return long.TryParse(ov, out ovval).CompareTo(long.TryParse(nv, out nvval));
             }
             catch { }
             // This is reached only when splitting or padding threw. The failure is reported as -1,
