@@ -14,6 +14,7 @@ using DRARELOR.Scan.ClientData.Common;
 using DRARELOR.Scan.ClientData.窗体.ScanForm.其他窗体;
 using DRARELOR.Scan.ClientData.Common.Core.Enums;
 using MenuAttribute = DRARELOR.Scan.ClientData.Models.MenuAttribute;
+using BarCodeVo = DRARELOR.Scan.ClientData.Utilities.BarCodeVo;
 using DRARELOR.Scan.ClientData.Common.SqlHelper;
 using DRARELOR.Scan.ClientData.Devices;
 using DRARELOR.Scan.ClientData.Dao;
@@ -963,6 +964,23 @@ namespace ScanClient.Tests
             var list = new[] { "2:1.0", "1:1.10", "1:1.2", "2:0.9" }.Select(v => new ScanPluginModel { ID = int.Parse(v.Split(':')[0]), Version = v.Split(':')[1] }).ToList();
             list.Sort();
             Assert.Equal(new[] { "1.2", "1.10", "0.9", "1.0" }, list.Select(m => m.Version));
+        }
+
+        /// <summary>
+        /// The barcode tool's system settings shown in their boxes and read back (one box per setting, as the attributes
+        /// name them): the second picture folder and the lowest weight put out each keep their own value.
+        /// </summary>
+        [Fact]
+        public void BarCodeSettings_SecondPictureFolderAndMinimumOutputWeightKeepTheirValues()
+        {
+            var vo = new BarCodeVo();
+            var controls = typeof(BarCodeVo.SystemVo).GetProperties().Select(vo.GetCodeAttribute).Where(a => a != null).GroupBy(a => a.Name)
+                .Select(g => g.First().Type == typeof(CxFlatUI.CxFlatTextBox) ? (Control)new CxFlatUI.CxFlatTextBox { Name = g.Key }
+                    : new CxFlatUI.CxFlatComboBox { Name = g.Key, BindingContext = new BindingContext(), DataSource = new[] { new BarCodeVo.DisplayReal("1", "1") }, DisplayMember = "DisplayText", ValueMember = "RealValue" }).ToList();
+            vo.SetSystemVoUI(new BarCodeVo.SystemVo { DeviceNum = 1, WeightOutPrecision = 1, ImageSavePath2 = "/data/pic2", MinWeightOut = 0.5 }, controls);
+            var back = vo.GetSystemVoUI(controls);
+            Assert.Equal("/data/pic2", back.ImageSavePath2);
+            Assert.Equal(0.5, back.MinWeightOut);
         }
     }
 }

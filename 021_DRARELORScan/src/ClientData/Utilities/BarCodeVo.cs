@@ -218,7 +218,7 @@ namespace DRARELOR.Scan.ClientData.Utilities
             /// <summary>
             /// 返回最小重量
             /// </summary>
-            [Description("最小输出重量"), BarCodeAttribute("textBox4", typeof(CxFlatTextBox))]
+            [Description("最小输出重量"), BarCodeAttribute("textBox12", typeof(CxFlatTextBox))]
 
             public double MinWeightOut { get; set; }
 
