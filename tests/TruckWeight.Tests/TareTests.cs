@@ -56,6 +56,37 @@ namespace TruckWeight.Tests
         }
 
         [Fact]
+        public void AStartPlanRefusedWithCodeFiveIsNotTakenAsValid()
+        {
+            // The stand-in has no start-plan check: a listener of this test answers it, code 5.
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start(); int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port; free.Stop();
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            var baseUrl = typeof(LoadometerService).GetField("baseUrl", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            object old = baseUrl.GetValue(null);
+            baseUrl.SetValue(null, "http://127.0.0.1:" + port);
+            var serve = listener.GetContextAsync().ContinueWith(t =>
+            {
+                byte[] reply = System.Text.Encoding.UTF8.GetBytes("{\"StatusCode\":\"200\",\"Status\":true,\"Message\":\"\",\"Result\":5}");
+                t.Result.Response.OutputStream.Write(reply, 0, reply.Length);
+                t.Result.Response.Close();
+            });
+            try
+            {
+                var valid = new LoadometerService().WeightStartPlanValid(new DRARELOR.TruckWeight.Model.VO.TruckWeightFormVO { TruckNum = "沪A12345", BatchNo = "B1", SiteId = 12345 });
+                Assert.True(serve.Wait(5000));
+                Assert.False(valid.Item1, valid.Item2);
+            }
+            finally
+            {
+                baseUrl.SetValue(null, old);
+                listener.Close();
+            }
+        }
+
+        [Fact]
         public void TareListOpensWithAnEmptyCameraChannelAndTheOtherCameraPlays()
         {
             var parameters = new DotNet.Business.BaseParameterManager(new SqLiteHelper(TruckDb()), "BaseParameter");

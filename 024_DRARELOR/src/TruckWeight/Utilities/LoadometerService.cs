@@ -344,7 +344,7 @@ namespace DRARELOR.TruckWeight.Utilities
                         }
                         else
                         {
-                            return Tuple.Create(false, batchNoValidResult[resultModel.Result.Value <= 5 && resultModel.Result.Value >= 0 ? resultModel.Result.Value : 1]);
+                            return Tuple.Create(false, batchNoValidResult[resultModel.Result.Value < batchNoValidResult.Length && resultModel.Result.Value >= 0 ? resultModel.Result.Value : 1]);
                         }
                     }
                 }
