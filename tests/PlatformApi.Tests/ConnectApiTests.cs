@@ -12,6 +12,7 @@ using DRARELOR.Platform.API.Server.Basic.Request;
 using DRARELOR.Platform.API.Server.Cainiao.Request;
 using DRARELOR.Platform.API.Server.CyvaVik.Request;
 using DRARELOR.Platform.API.Server.OrderCenter.Request;
+using DRARELOR.Platform.API.Server.Sms.Request;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -94,6 +95,31 @@ namespace PlatformApi.Tests
                 var data = JObject.Parse(body)["Data"];
                 Assert.Equal("057188886666", (string)data["OfficePhone"]);
                 Assert.Equal("3012345678", (string)data["QQ"]);
+            }
+            finally { listener.Close(); }
+        }
+
+        [Fact]
+        public void AMonthReportOfSeveralYearsGivesOneRowAYear()
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+            listener.Start();
+            var serve = Task.Run(() =>
+            {
+                var ctx = listener.GetContext();
+                var reply = Encoding.UTF8.GetBytes("{\"Status\":true,\"StatusCode\":\"200\",\"StatusMessage\":\"OK\",\"Data\":[{\"y\":2026,\"Jan\":5,\"YearCount\":5},{\"y\":2025,\"Dec\":7,\"YearCount\":7}]}");
+                ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+                ctx.Response.Close();
+            });
+            try
+            {
+                var result = new DrarelorApiClient("YOUR_APP_ID", "YOUR_APP_SECRET").ConnectApi(new SmsMonthReportRequest { StartTime = 2025, SiteCode = "12345" });
+                serve.Wait();
+
+                Assert.True(result.Status, result.StatusMessage);
+                Assert.Equal(new[] { 2026, 2025 }, result.ResultData.Select(r => r.y));
+                Assert.Equal(7, result.ResultData[1].Dec);
             }
             finally { listener.Close(); }
         }

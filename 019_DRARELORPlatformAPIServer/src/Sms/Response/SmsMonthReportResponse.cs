@@ -5,7 +5,7 @@ namespace DRARELOR.Platform.API.Server.Sms.Response
     /// <summary>
     /// sms.query.monthreport 返回对象
     /// </summary>
-    public class SmsMonthReportResponse:NetGatewayResponse<SmsMonthReportItem>
+    public class SmsMonthReportResponse:NetGatewayResponse<SmsMonthReportItem[]>
     {
     }
 
