@@ -449,5 +449,14 @@ namespace KDGJPrint.Tests
             Assert.Equal("浙江省", Convert.ToString(table.Rows[0]["省份"]));
             Assert.Equal("文三路2号", Convert.ToString(table.Rows[0]["详细地址"]));
         }
+
+        /// <summary>A result set with its list: Count (记录数) is the number of records in the list.</summary>
+        [Fact]
+        public void AResultSetWithAListCountsItsRecords()
+        {
+            var result = new DRARELOR.KDGJUtil.StandardResult<string>();
+            result.Set(true, "", new List<string> { "a", "b", "c" });
+            Assert.Equal(3, result.Count);
+        }
     }
 }

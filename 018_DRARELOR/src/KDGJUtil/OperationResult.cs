@@ -275,11 +275,11 @@ namespace DRARELOR.KDGJUtil
             this.status = status_;
             this.msg = msg_;
             this.data = data_;
-            // Paging is fixed here whatever data_ holds: PageIndex 1, PageSize 500 and Count 1,
-            // even for an empty, null or 30-item list.
+            // Paging is fixed here whatever data_ holds: PageIndex 1 and PageSize 500; Count is
+            // the number of items in data_, 0 for a null list.
             this.PageIndex = 1;
             this.PageSize = 500;
-            this.Count = 1;
+            this.Count = data_ == null ? 0 : data_.Count;
         }
 
         /// <summary>
