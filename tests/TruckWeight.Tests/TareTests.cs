@@ -86,6 +86,32 @@ namespace TruckWeight.Tests
             }
         }
 
+        /// <summary>Runs the step with the program's local time in the given zone, then goes back to the machine's.</summary>
+        private static void InZone(string zone, Action step)
+        {
+            string machine = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+            try { step(); }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", machine);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        [Fact]
+        public void ALocalSummerTimeGivesItsUnixMilliseconds()
+        {
+            InZone("Europe/Berlin", () => Assert.Equal(1782900000000L, TimeHelper.GetTimeSpan(new DateTime(2026, 7, 1, 12, 0, 0, DateTimeKind.Local))));
+        }
+
+        [Fact]
+        public void AWeighingOfASummerDayShowsItsLocalTime()
+        {
+            InZone("Europe/Berlin", () => Assert.Equal("2026-07-01 12:00:00", new WeightDTO { RecordDate = 1782900000000L }.RecordDateStr));
+        }
+
         [Fact]
         public void TareListOpensWithAnEmptyCameraChannelAndTheOtherCameraPlays()
         {
