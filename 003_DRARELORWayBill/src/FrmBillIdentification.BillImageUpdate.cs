@@ -299,8 +299,14 @@ namespace DRARELOR.WayBill
                 }
                 sceneBill.Dispose();
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                if (splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
+                ShowMessageBox(string.Concat("修改失败。", exception.Message), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                WriteExceptionToFile(GetCurrentUserInfo(), exception, null);
             }
         }
 
