@@ -110,6 +110,12 @@ namespace DRARELOR.WayBill
             }
             catch (Exception ex)
             {
+                if (splashManager.IsSplashFormVisible)
+                {
+                    splashManager.CloseWaitForm();
+                }
+                MessageBox.Show("修改失败。" + ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                LogHelper.WriteLog(GetMethodName(), ex);
             }
         }
         #region SHA1签名
