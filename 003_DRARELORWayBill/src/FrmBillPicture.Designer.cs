@@ -101,9 +101,12 @@ namespace DRARELOR.WayBill
             {
                 CommitDbTransaction(dbHelper);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RollbackDbTransaction(dbHelper);
+                RestoreControlsAfterFailure();
+                ShowXtraMessage("添加失败。" + ex.Message, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
             }
             finally
             {

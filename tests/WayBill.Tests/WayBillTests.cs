@@ -291,6 +291,59 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>图片上传: 加载图片 whose commit fails reports the failure, not that the pictures were added.</summary>
+        [Fact]
+        public void BillPictureLoadWhoseCommitFailsReportsTheFailure()
+        {
+            string folder = Path.Combine(Dir, "work-read");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "760000000004.jpg"), new byte[10]);
+            using (var form = new FrmBillPicture())
+            {
+                ((System.Windows.Forms.Control)Field(form, "workFolderEdit")).Text = folder;
+                // the bill rule as it takes Mono's paths, which have no '\' to cut the file name at
+                form.GetType().GetField("currentFolder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, @"7\d{11}$");
+                var texts = WhileTheBillDatabaseIsRead(() => form.GetType().GetMethod("AddPictures", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(object), typeof(EventArgs) }, null)
+                    .Invoke(form, new object[] { form, EventArgs.Empty }));
+                Assert.Contains(texts, t => t.StartsWith("添加失败"));
+            }
+        }
+
+        /// <summary>Runs a step while another connection reads the bill database, so a commit there fails (after a second),
+        /// and answers its message boxes; returns their texts.</summary>
+        private static List<string> WhileTheBillDatabaseIsRead(Action step)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                    box.DialogResult = System.Windows.Forms.DialogResult.OK;
+                }
+            };
+            string saved = UserConfigHelper.GetValue("DrarelorBill");
+            UserConfigHelper.SetValue("DrarelorBill", saved + ";Default Timeout=1");
+            try
+            {
+                using (var reader = new SQLiteConnection(saved))
+                {
+                    reader.Open();
+                    using (var begin = new SQLiteCommand("BEGIN", reader)) begin.ExecuteNonQuery();
+                    using (var read = new SQLiteCommand("SELECT COUNT(*) FROM sqlite_master", reader)) read.ExecuteScalar();
+                    timer.Start();
+                    step();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                UserConfigHelper.SetValue("DrarelorBill", saved);
+            }
+            return texts;
+        }
+
         [Fact]
         public void ALargeBillPictureIsSentScaledDownWhenAsked()
         {
