@@ -324,13 +324,15 @@ namespace DRARELOR.WayBill
                 }
             }
 
+            string failure = null;
             try
             {
                 CommitDbTransaction(helper);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RollbackDbTransaction(helper);
+                failure = ex.Message;
             }
             finally
             {
@@ -341,7 +343,11 @@ namespace DRARELOR.WayBill
             Thread.Sleep(1000);
             splashManager.CloseWaitForm();
             LoadThirdBillData();
-            if (errorCount != 0)
+            if (failure != null)
+            {
+                MessageBoxEx.Show("添加失败。" + failure, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (errorCount != 0)
             {
                 MessageBoxEx.Show(string.Format("本次成功添加{0}张图片,{1}张图片由于单号错误添加失败。", maxCount - errorCount, errorCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -309,6 +309,28 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>其他单号图片: 加载图片 whose commit fails reports the failure, not that the pictures were added.</summary>
+        [Fact]
+        public void OtherBillLoadWhoseCommitFailsReportsTheFailure()
+        {
+            string folder = Path.Combine(Dir, "other-read");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "760000000005.jpg"), new byte[10]);
+            using (var helper = new SqLiteHelper(BaseSystemInfo.UserCenterDbConnection))
+            {
+                // the site, as the sync brings it (the form reads its province)
+                helper.ExecuteNonQuery("INSERT OR IGNORE INTO BaseOrganize (Id,Code,FullName,ProvinceId) VALUES ('21','021','上海网点','31')");
+            }
+            using (var form = new FrmOtherBill())
+            {
+                ((System.Windows.Forms.Control)Field(form, "WorkFolderEdit")).Text = folder;
+                // the bill rule as it takes Mono's paths, which have no '\' to cut the file name at
+                form.GetType().GetField("ImagePrefix", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, @"7\d{11}$");
+                var texts = WhileTheBillDatabaseIsRead(() => Click(form, "AddThirdBillPictures"));
+                Assert.Contains(texts, t => t.StartsWith("添加失败"));
+            }
+        }
+
         /// <summary>Runs a step while another connection reads the bill database, so a commit there fails (after a second),
         /// and answers its message boxes; returns their texts.</summary>
         private static List<string> WhileTheBillDatabaseIsRead(Action step)
