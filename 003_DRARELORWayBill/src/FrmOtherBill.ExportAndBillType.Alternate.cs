@@ -93,13 +93,15 @@ namespace DRARELOR.WayBill
                 }
             }
 
+            string failure = null;
             try
             {
                 CommitDbTransaction(helper);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RollbackDbTransaction(helper);
+                failure = ex.Message;
             }
             finally
             {
@@ -110,7 +112,11 @@ namespace DRARELOR.WayBill
             SleepThread(1000);
             CloseSplashWaitForm(SplashManager);
             LoadBillGrid();
-            if (errorCount != 0)
+            if (failure != null)
+            {
+                ShowMessage("添加失败。" + failure, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (errorCount != 0)
             {
                 ShowMessage(FormatText("本次成功添加{0}张图片,{1}张图片由于单号错误添加失败。", maxCount - errorCount, errorCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
