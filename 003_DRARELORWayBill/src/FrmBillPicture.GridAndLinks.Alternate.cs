@@ -315,13 +315,15 @@ namespace DRARELOR.WayBill
                 pictureManager.Add(pictureEntity, false, false);
             }
 
+            string failure = null;
             try
             {
                 CommitDbTransaction(dbHelper);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RollbackDbTransaction(dbHelper);
+                failure = ex.Message;
             }
             finally
             {
@@ -334,7 +336,11 @@ namespace DRARELOR.WayBill
             splashManager.CloseWaitForm();
             DataBind();//界面显示数据
 
-            if (falsecount != 0)
+            if (failure != null)
+            {
+                ShowMessageBox("添加失败。" + failure, DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (falsecount != 0)
             {
                 ShowMessageBox(string.Format("本次成功添加{0}张图片,{1}张图片由于单号错误添加失败。", count - falsecount, falsecount), DotNet.Utilities.AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
