@@ -129,20 +129,26 @@ namespace DRARELOR.WayBill
             }
             #endregion
 
+            string failure = null;
             try
             {
                 CommitDbTransaction(dbHelper);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RollbackDbTransaction(dbHelper);
+                failure = ex.Message;
             }
             BindGridData();
             System.Threading.Thread.Sleep(1000);
 
             splashManager.CloseWaitForm();
 
-            if (errorCount != 0)
+            if (failure != null)
+            {
+                MessageBoxEx.Show("添加失败。" + failure, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (errorCount != 0)
             {
                 MessageBoxEx.Show(string.Format("本次成功添加{0}张图片,{1}张图片由于单号错误添加失败。", pictureCount - errorCount, errorCount), AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -331,6 +331,34 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>其他单号图片: 添加 of a picture chosen in the file dialog whose commit fails reports the failure, not that it was added.</summary>
+        [Fact]
+        public void OtherBillPictureAddedWhoseCommitFailsReportsTheFailure()
+        {
+            string picture = Path.Combine(Dir, "760000000006.jpg");
+            File.WriteAllBytes(picture, new byte[10]);
+            using (var helper = new SqLiteHelper(BaseSystemInfo.UserCenterDbConnection))
+            {
+                helper.ExecuteNonQuery("INSERT OR IGNORE INTO BaseOrganize (Id,Code,FullName,ProvinceId) VALUES ('21','021','上海网点','31')");
+            }
+            using (var form = new FrmOtherBill())
+            using (var choose = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                var dialog = Field(form, "openFileDialog");
+                // the user types the picture's path into the dialog and presses its open button
+                choose.Tick += (s, e) =>
+                {
+                    if (!((System.Windows.Forms.Form)typeof(System.Windows.Forms.CommonDialog).GetField("form", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).Visible) return;
+                    ((System.Windows.Forms.Control)typeof(System.Windows.Forms.FileDialog).GetField("fileNameComboBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).Text = picture;
+                    ((System.Windows.Forms.Button)typeof(System.Windows.Forms.FileDialog).GetField("openSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                };
+                choose.Start();
+                // (keeping the folder afterwards writes to the same database, still read, and fails too)
+                var texts = WhileTheBillDatabaseIsRead(() => Record.Exception(() => Click(form, "UploadPictures")));
+                Assert.Contains(texts, t => t.StartsWith("添加失败"));
+            }
+        }
+
         /// <summary>Runs a step while another connection reads the bill database, so a commit there fails (after a second),
         /// and answers its message boxes; returns their texts.</summary>
         private static List<string> WhileTheBillDatabaseIsRead(Action step)
