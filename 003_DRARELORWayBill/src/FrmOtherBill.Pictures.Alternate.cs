@@ -146,20 +146,26 @@ namespace DRARELOR.WayBill
                 }
             }
 
+            String failure = null;
             try
             {
                 CommitDbTransaction(sqLiteHelper);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 RollbackDbTransaction(sqLiteHelper);
+                failure = ex.Message;
             }
             LoadBillGrid();
 
             Thread.Sleep(1000);
             SplashManager.CloseWaitForm();
 
-            if (intFailCount != 0)
+            if (failure != null)
+            {
+                ShowMessage("添加失败。" + failure, AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (intFailCount != 0)
             {
                 ShowMessage(String.Format("本次成功添加{0}张图片,{1}张图片由于单号错误添加失败。", intFileCount - intFailCount, intFailCount),
                     AppMessage.MSG0000, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
