@@ -359,6 +359,38 @@ namespace WayBill.Tests
             }
         }
 
+        /// <summary>图像识别: 修改 of a listed bill that has no local picture fails; it says so and closes its wait form.</summary>
+        [Fact]
+        public void BillIdentificationUpdateThatFailsReportsTheFailure()
+        {
+            var texts = new List<string>();
+            using (var helper = new SqLiteHelper(DrarelorDataBaseUtil.DRARELORBillPictureDataSqliteConnection))
+            {
+                // the picture-data table as shipped, with no picture of the bill
+                helper.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase", "DRARELOR.BILL.PICTURE.sql")));
+            }
+            using (var form = new FrmBillIdentification())
+            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                var rows = new DataTable();
+                rows.Columns.Add("BILL_CODE"); rows.Columns.Add("Check", typeof(bool));
+                rows.Rows.Add("780000000099", true);
+                ((DevExpress.XtraGrid.GridControl)Field(form, "gridControl")).DataSource = rows;
+                answer.Tick += (s, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                        box.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                Click(form, "UpdateBillImage");
+                Assert.Contains(texts, t => t.StartsWith("修改失败"));
+                Assert.False(((DevExpress.XtraSplashScreen.SplashScreenManager)Field(form, "splashManager")).IsSplashFormVisible);
+            }
+        }
+
         /// <summary>Runs a step while another connection reads the bill database, so a commit there fails (after a second),
         /// and answers its message boxes; returns their texts.</summary>
         private static List<string> WhileTheBillDatabaseIsRead(Action step)

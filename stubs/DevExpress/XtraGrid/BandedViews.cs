@@ -57,7 +57,13 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool Contains(BandedGridColumn column) { return List.Contains(column); }
         public int IndexOf(BandedGridColumn column) { return List.IndexOf(column); }
         public void AddRange(BandedGridColumn[] columns) { foreach (var c in columns) Add(c); }
-        protected override void OnInsertComplete(int index, object value) { ((BandedGridColumn)value).SetOwnerBand(band); band.View?.OnColumnsChanged(); }
+        protected override void OnInsertComplete(int index, object value)
+        {
+            ((BandedGridColumn)value).SetOwnerBand(band);
+            // a band's columns are columns of its view too
+            if (band.View != null && !band.View.Columns.Contains((BandedGridColumn)value)) band.View.Columns.Add((BandedGridColumn)value);
+            band.View?.OnColumnsChanged();
+        }
         protected override void OnRemoveComplete(int index, object value) { if (((BandedGridColumn)value).OwnerBand == band) ((BandedGridColumn)value).SetOwnerBand(null); band.View?.OnColumnsChanged(); }
         IEnumerator<BandedGridColumn> IEnumerable<BandedGridColumn>.GetEnumerator() { foreach (BandedGridColumn c in List) yield return c; }
     }
