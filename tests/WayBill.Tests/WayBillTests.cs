@@ -370,21 +370,12 @@ namespace WayBill.Tests
                 helper.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase", "DRARELOR.BILL.PICTURE.sql")));
             }
             using (var form = new FrmBillIdentification())
-            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (AnswerMessageBoxes(texts))
             {
                 var rows = new DataTable();
                 rows.Columns.Add("BILL_CODE"); rows.Columns.Add("Check", typeof(bool));
                 rows.Rows.Add("780000000099", true);
                 ((DevExpress.XtraGrid.GridControl)Field(form, "gridControl")).DataSource = rows;
-                answer.Tick += (s, e) =>
-                {
-                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
-                        box.DialogResult = System.Windows.Forms.DialogResult.OK;
-                    }
-                };
-                answer.Start();
                 Click(form, "UpdateBillImage");
                 Assert.Contains(texts, t => t.StartsWith("修改失败"));
                 Assert.False(((DevExpress.XtraSplashScreen.SplashScreenManager)Field(form, "splashManager")).IsSplashFormVisible);
@@ -396,15 +387,6 @@ namespace WayBill.Tests
         private static List<string> WhileTheBillDatabaseIsRead(Action step)
         {
             var texts = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
-                    box.DialogResult = System.Windows.Forms.DialogResult.OK;
-                }
-            };
             string saved = UserConfigHelper.GetValue("DrarelorBill");
             UserConfigHelper.SetValue("DrarelorBill", saved + ";Default Timeout=1");
             try
@@ -414,16 +396,30 @@ namespace WayBill.Tests
                     reader.Open();
                     using (var begin = new SQLiteCommand("BEGIN", reader)) begin.ExecuteNonQuery();
                     using (var read = new SQLiteCommand("SELECT COUNT(*) FROM sqlite_master", reader)) read.ExecuteScalar();
-                    timer.Start();
-                    step();
+                    using (AnswerMessageBoxes(texts)) step();
                 }
             }
             finally
             {
-                timer.Dispose();
                 UserConfigHelper.SetValue("DrarelorBill", saved);
             }
             return texts;
+        }
+
+        /// <summary>Answers the message boxes that open (OK) until disposed, keeping their texts.</summary>
+        private static System.Windows.Forms.Timer AnswerMessageBoxes(List<string> texts)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                    box.DialogResult = System.Windows.Forms.DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         [Fact]
