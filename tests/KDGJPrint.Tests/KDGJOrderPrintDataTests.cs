@@ -39,7 +39,7 @@ namespace KDGJPrint.Tests
                 }
             }) { IsBackground = true };
             answerer.Start();
-            try { step(); } finally { done = true; }
+            try { step(); } finally { done = true; answerer.Join(); } // no click of it falls into a later test
         }
 
         /// <summary>Answers each message box shown while the step runs with the given answer and returns the boxes' texts.</summary>

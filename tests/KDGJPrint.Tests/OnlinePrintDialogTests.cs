@@ -91,7 +91,7 @@ namespace KDGJPrint.Tests
                 }
             }) { IsBackground = true };
             answerer.Start();
-            try { step(); } finally { done = true; }
+            try { step(); } finally { done = true; answerer.Join(); } // no click of it falls into a later test
         }
 
         /// <summary>Opens 海外购订单打印 from a main window as its ribbon item does, lists the shop's orders (查询), ticks them all,

@@ -104,7 +104,7 @@ namespace KDGJPrint.Tests
                 }
             }) { IsBackground = true };
             answerer.Start();
-            try { step(); } finally { done = true; }
+            try { step(); } finally { done = true; answerer.Join(); } // no click of it falls into a later test
         }
 
         private static void Tick(GridView view, string tid)

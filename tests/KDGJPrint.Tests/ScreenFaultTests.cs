@@ -400,7 +400,7 @@ namespace KDGJPrint.Tests
             foreach (string column in new[] { "姓名", "手机", "省份", "城市", "区县", "详细地址" }) sheet.Columns.Add(column);
             sheet.Rows.Add("李四", "13900000002", "浙江省", "杭州市", "西湖区", "文三路2号");
             bool done = false;
-            new Thread(() =>
+            var answerer = new Thread(() =>
             {
                 while (!done)
                 {
@@ -408,7 +408,8 @@ namespace KDGJPrint.Tests
                     foreach (string id in KdgjStart.Run("xdotool", "search --name ^OK$").Split('\n').Where(i => i.Trim().Length > 0))
                         KdgjStart.Run("xdotool", "mousemove --window " + id.Trim() + " 5 5 click 1");
                 }
-            }) { IsBackground = true }.Start();
+            }) { IsBackground = true };
+            answerer.Start();
             using (var form = new FrmSelectFieldForSendMan(sheet))
             {
                 form.Show();
@@ -418,7 +419,7 @@ namespace KDGJPrint.Tests
                     Field<System.Windows.Forms.ListBox>(form, "lbTarget").SelectedItem = column.ColumnName;
                     Invoke(form, "butOnAdd_Click");
                 }
-                try { Invoke(form, "ImprnBut_Click"); } finally { done = true; }
+                try { Invoke(form, "ImprnBut_Click"); } finally { done = true; answerer.Join(); }
             }
             Assert.Equal("1", Query(string.Format(SqlStrHelper.CmdStrForSendUserCouunt, " REALNAME = '李四' ", "13800138000")));
         }
